@@ -1,0 +1,13 @@
+using System.CodeDom.Compiler;
+using System.ServiceModel;
+
+namespace schemas.xmlsoap.org.ws._2004._08.eventing
+{
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [ServiceContractAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing", ConfigurationName="schemas.xmlsoap.org.ws._2004._08.eventing.IOneWay")]
+    public interface IOneWay
+    {
+        [OperationContractAttribute(IsOneWay=true, Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/IOneWay/OneWay")]
+        void OneWay(System.ServiceModel.Channels.Message request);
+    }
+}

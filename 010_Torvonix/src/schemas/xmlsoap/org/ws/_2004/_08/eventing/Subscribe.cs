@@ -1,0 +1,90 @@
+namespace schemas.xmlsoap.org.ws._2004._08.eventing {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Subscribe", Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing")]
+    public class Subscribe : object, System.Runtime.Serialization.IExtensibleDataObject {
+        
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private schemas.xmlsoap.org.ws._2004._08.eventing.Delivery DeliveryField;
+        
+        private System.ServiceModel.EndpointAddressAugust2004 EndToField;
+        
+        private schemas.xmlsoap.org.ws._2004._08.eventing.Expires ExpiresField;
+        
+        private System.ServiceModel.Dispatcher.XPathMessageFilter FilterField;
+        
+        private string FilterDialectField;
+        
+        private string ClientAppNameField;
+        
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public schemas.xmlsoap.org.ws._2004._08.eventing.Delivery Delivery {
+            get {
+                return this.DeliveryField;
+            }
+            set {
+                this.DeliveryField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.ServiceModel.EndpointAddressAugust2004 EndTo {
+            get {
+                return this.EndToField;
+            }
+            set {
+                this.EndToField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public schemas.xmlsoap.org.ws._2004._08.eventing.Expires Expires {
+            get {
+                return this.ExpiresField;
+            }
+            set {
+                this.ExpiresField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.ServiceModel.Dispatcher.XPathMessageFilter Filter {
+            get {
+                return this.FilterField;
+            }
+            set {
+                this.FilterField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string FilterDialect {
+            get {
+                return this.FilterDialectField;
+            }
+            set {
+                this.FilterDialectField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=5)]
+        public string ClientAppName {
+            get {
+                return this.ClientAppNameField;
+            }
+            set {
+                this.ClientAppNameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,88 @@
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
+{
+    /// <summary>
+    /// The service interface for a SiplacePro.ElectricalEntity business object instance.
+    /// 
+    /// <para>
+    /// The service interface for a ElectricalEntity business object instance. 
+    /// </para>
+    /// </summary>
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Service/Business/Objects/IElectric" +
+        "alEntity", SessionMode=System.ServiceModel.SessionMode.Required)]
+    public interface IElectricalEntity
+    {
+        
+        /// <summary>
+        /// The service operation for ElectricalEntity.Reload.
+        /// </summary>
+        /// <param name="nOid">Referenced instance OID.</param>
+        /// <param name="nParentId">Parent node ID of instance to reload.</param>
+        /// <param name="nServerId">Settings container adat base ID.</param>
+        /// <returns>The specified business object.</returns>
+        [System.ServiceModel.OperationContractAttribute(Name="Reload")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ElectricalEntity Reload(int nOid, int nParentId, int nServerId);
+        
+        /// <summary>
+        /// The service operation for ElectricalEntity.AssociationChanged.
+        /// </summary>
+        /// <param name="nOid">Referenced instance OID.</param>
+        /// <param name="nParentId">Parent node ID of instance to reload.</param>
+        /// <param name="nServerId">Settings container adat base ID.</param>
+        /// <param name="aid">AssociationId of ElectricalEntity.</param>
+        [System.ServiceModel.OperationContractAttribute(Name="AssociationChanged")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        [System.Obsolete]
+        void AssociationChanged(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.AssociationId aid);
+        
+        /// <summary>
+        /// The generated version of AssociationChanged
+        /// </summary>
+        /// <param name="nOid">Referenced instance OID.</param>
+        /// <param name="nParentId">Parent node ID of instance to reload.</param>
+        /// <param name="nServerId">Settings container adat base ID.</param>
+        /// <param name="aid">AssociationId of ElectricalEntity.</param>
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void AssociationChanged_Int(int nOid, int nParentId, int nServerId, int aid);
+        
+        /// <summary>
+        /// The service operation for ElectricalEntity.Create.
+        /// </summary>
+        /// <returns>The specified business object.</returns>
+        [System.ServiceModel.OperationContractAttribute(Name="Create")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ElectricalEntity Create();
+        
+        /// <summary>
+        /// The service operation for ElectricalEntity.CreateWithInitialData.
+        /// </summary>
+        /// <param name="dcInitializeData">An intialized DataContract which contains client initialize-data.</param>
+        /// <returns>The specified business object.</returns>
+        [System.ServiceModel.OperationContractAttribute(Name="CreateWithInitialData")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ElectricalEntity CreateWithInitialData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ElectricalEntity dcInitializeData);
+        
+        /// <summary>
+        /// The service operation for ElectricalEntity.set_Orientation_Int
+        /// </summary>
+        /// <param name="nOid">Referenced instance OID.</param>
+        /// <param name="nParentId">Parent node ID of instance to reload.</param>
+        /// <param name="nServerId">Settings container adat base ID.</param>
+        /// <param name="value">Value to set.</param>
+        [System.ServiceModel.OperationContractAttribute(Name="set_Orientation_Int")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_Orientation_Int(int nOid, int nParentId, int nServerId, int value);
+        
+        /// <summary>
+        /// The service operation for ElectricalEntity.set_Type_Int
+        /// </summary>
+        /// <param name="nOid">Referenced instance OID.</param>
+        /// <param name="nParentId">Parent node ID of instance to reload.</param>
+        /// <param name="nServerId">Settings container adat base ID.</param>
+        /// <param name="value">Value to set.</param>
+        [System.ServiceModel.OperationContractAttribute(Name="set_Type_Int")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_Type_Int(int nOid, int nParentId, int nServerId, int value);
+    }
+}

@@ -1,0 +1,428 @@
+using Cyretix.As.Oib.SiplacePro.Proxy.Types;
+
+namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
+{
+    public static partial class SupportedIds
+    {
+        /// <summary>
+        /// returns true if the acc. object type is supported by this version
+        /// </summary>
+        /// <param name="ot"><see cref="ObjectType"/></param>
+        /// <returns>True if object type is supported </returns>
+        public static bool IsSupported(ObjectType ot)
+        {
+            // This is an allow-list by exact value. Support depends only on whether ot appears
+            // among the case labels below, and nothing is inferred from a name or prefix. The
+            // method holds no state and reads nothing else, so the answer for a given value never
+            // changes while the program runs.
+            switch (ot)
+            {
+                // The order of these labels carries no meaning. The same value cannot appear
+                // twice, because C# rejects duplicate case labels at compile time. To support
+                // another kind, add one label anywhere in this run; to withdraw one, delete its
+                // label and that value falls to the default branch.
+                case ObjectType.CadWizardFormat:
+                case ObjectType.Line:
+                case ObjectType.NozzleType:
+                case ObjectType.Board:
+                case ObjectType.VisionDataManager:
+                case ObjectType.ComponentShape:
+                case ObjectType.User:
+                case ObjectType.Folder:
+                case ObjectType.ClusterJob:
+                case ObjectType.OptRestrictions:
+                case ObjectType.Setup:
+                case ObjectType.PlacementList:
+                case ObjectType.FiducialType:
+                case ObjectType.Station:
+                case ObjectType.Recipe:
+                case ObjectType.Inventory:
+                case ObjectType.SecurityManager:
+                case ObjectType.Job:
+                case ObjectType.Blob:
+                case ObjectType.Table:
+                case ObjectType.TrayReserveType:
+                case ObjectType.ComponentPackage:
+                case ObjectType.ProductionSchedule:
+                case ObjectType.Component:
+                case ObjectType.OptRestrictionRule:
+                case ObjectType.SPIPlacingAreaCollection:
+                case ObjectType.SPIPlacingArea:
+                case ObjectType.StationSetupCollection:
+                case ObjectType.CameraBlobCollection:
+                case ObjectType.FeederInventoryData:
+                case ObjectType.ClusterRecipeCollection:
+                case ObjectType.GroupGridMissing:
+                case ObjectType.VisionSystem:
+                case ObjectType.LinearReserve:
+                case ObjectType.DrawPointCollection:
+                case ObjectType.CameraCollection:
+                case ObjectType.Camera:
+                case ObjectType.AttachableHead:
+                case ObjectType.ClusterRecipeRefCollection:
+                case ObjectType.GroupGridMissingCollection:
+                case ObjectType.PolarityMark:
+                case ObjectType.TrayReserveCollection:
+                case ObjectType.ReceptacleMatrix:
+                case ObjectType.UserCollection:
+                case ObjectType.UserGroupCollection:
+                case ObjectType.Privilege:
+                case ObjectType.PolygonPointCollection:
+                case ObjectType.Point3d:
+                case ObjectType.FeederInventoryDataCollection:
+                case ObjectType.ReserveTypeCollection:
+                case ObjectType.StationSetup:
+                case ObjectType.Point2d:
+                // An element kind and its collection kind are separate values. NozzleCollection
+                // here and Nozzle further down are both listed, and dropping either makes only
+                // that one value report false.
+                case ObjectType.NozzleCollection:
+                case ObjectType.LeadGullwing:
+                case ObjectType.Position:
+                case ObjectType.MachineNozzleAcceleration:
+                case ObjectType.FeederInventory:
+                case ObjectType.DipHandlingInfo:
+                case ObjectType.LeadJBend:
+                case ObjectType.BoardDIB:
+                case ObjectType.Receptacle:
+                case ObjectType.OptRestrictionRuleCollection:
+                case ObjectType.RecipeElement:
+                case ObjectType.FiducialPlacementCollection:
+                case ObjectType.ComponentPlacementCollection:
+                case ObjectType.Nozzle:
+                case ObjectType.NozzleOnSegmentCollection:
+                case ObjectType.PanelNameCollection:
+                case ObjectType.StationCameraBlobCollection:
+                case ObjectType.FiducialPlacement:
+                case ObjectType.Point3dCollection:
+                case ObjectType.StationInLine:
+                case ObjectType.Segment:
+                case ObjectType.StopEdgeCollection:
+                case ObjectType.OptParamValueCollection:
+                case ObjectType.OptMessageStringCollection:
+                case ObjectType.ComponentPlacement:
+                case ObjectType.AdjustableNozzleMagazineCollection:
+                case ObjectType.MatrixTrayFeeder:
+                case ObjectType.LinearFeeder:
+                case ObjectType.TrackArea:
+                case ObjectType.MTCAcceleration:
+                case ObjectType.GroupGrid:
+                case ObjectType.PickupLocation:
+                case ObjectType.CompMaxSetupCountCollection:
+                case ObjectType.BoardSide:
+                case ObjectType.Barcode:
+                case ObjectType.TapeReserve:
+                case ObjectType.PickUpPlaceYRuleCollection:
+                case ObjectType.BlobContainerCollection:
+                case ObjectType.PrivilegeCollection:
+                case ObjectType.SegmentCollection:
+                case ObjectType.JobRefCollection:
+                case ObjectType.FeederOffset:
+                case ObjectType.BarcodeCollection:
+                case ObjectType.IllegalCharCollection:
+                case ObjectType.ProductionScheduleElementCollection:
+                case ObjectType.NozzleLocation:
+                case ObjectType.NozzleChanger:
+                case ObjectType.LeadWraparound:
+                case ObjectType.PanelMatrix:
+                case ObjectType.StopperInfo:
+                case ObjectType.StopEdge:
+                case ObjectType.UserGroup:
+                case ObjectType.RecipeCollection:
+                case ObjectType.StationLocationCollection:
+                case ObjectType.FiducialCollection:
+                case ObjectType.TapeReserveCollection:
+                case ObjectType.TrayReserve:
+                case ObjectType.LineCameraBlobCollection:
+                case ObjectType.PolygonPoint:
+                case ObjectType.NozzleAccelerationCollection:
+                case ObjectType.NozzleCameraRel:
+                case ObjectType.XMLOptParamCollection:
+                case ObjectType.ClusterCollection:
+                case ObjectType.ClusterRecipeList:
+                case ObjectType.TrackAreaCollection:
+                case ObjectType.DIPF:
+                case ObjectType.OmittedPanelCollection:
+                case ObjectType.ProductionScheduleElement:
+                case ObjectType.StationInLineCollection:
+                case ObjectType.Fiducial:
+                case ObjectType.BodyHCyl:
+                case ObjectType.GroupType:
+                case ObjectType.PanelInkSpotReferenceCollection:
+                case ObjectType.StopperInfoCollection:
+                case ObjectType.FiducialList:
+                case ObjectType.AdjustableNozzleMagazine:
+                case ObjectType.NozzleAcceleration:
+                case ObjectType.ClusterRecipe:
+                case ObjectType.Group:
+                case ObjectType.LeadBallCircle:
+                case ObjectType.StreamWrapper:
+                case ObjectType.LinearReserveCollection:
+                case ObjectType.SecurityCollection:
+                case ObjectType.NozzleCrossSection:
+                case ObjectType.GroupCollection:
+                case ObjectType.StationLocation:
+                case ObjectType.CarrierCollection:
+                case ObjectType.TrayFeeder:
+                case ObjectType.TapeFeeder:
+                case ObjectType.BodyRect:
+                case ObjectType.BodyVCyl:
+                case ObjectType.PanelCollection:
+                case ObjectType.CameraBlobContainer:
+                case ObjectType.HeadStepCollection:
+                case ObjectType.Carrier:
+                case ObjectType.BodyPolygon:
+                case ObjectType.Panel:
+                case ObjectType.CameraBlob:
+                case ObjectType.ResourceExclusionCollection:
+                case ObjectType.CommentManager:
+                case ObjectType.ProductionDataManager:
+                case ObjectType.LeadColumn:
+                case ObjectType.LeadPolygonCircle:
+                case ObjectType.LeadBlob:
+                case ObjectType.FidShapeRectangle:
+                case ObjectType.FidShapeDiamond:
+                case ObjectType.FidShapeEllipse:
+                case ObjectType.FidShapeCross:
+                case ObjectType.LeadCorner:
+                case ObjectType.FiducialDIPF:
+                case ObjectType.CommentTypeCollection:
+                case ObjectType.CommentCollection:
+                case ObjectType.PrecedencesCollection:
+                case ObjectType.Precedence:
+                case ObjectType.DownloadData:
+                case ObjectType.LastDownloadRecipeData:
+                case ObjectType.LastDownloadSetupData:
+                case ObjectType.RecipeLastOptimizedCollection:
+                case ObjectType.OptimizerData:
+                case ObjectType.DownloadDataCollection:
+                case ObjectType.LineControlData:
+                case ObjectType.LongDoubleCollection:
+                case ObjectType.LeadCenteringPin:
+                case ObjectType.NextManufacturedData:
+                case ObjectType.NextManufacturedDataCollection:
+                case ObjectType.NextManufacturedProductionScheduleData:
+                case ObjectType.NextManufacturedRecipeDataCollection:
+                case ObjectType.NextManufacturedRecipeDataPS:
+                case ObjectType.NextManufacturedJobDataCollection:
+                case ObjectType.AllowedResourceTypeCollection:
+                case ObjectType.LinearReserveTypeCollection:
+                case ObjectType.LinearFixedReserveCollection:
+                case ObjectType.CarrierTypeCollection:
+                case ObjectType.TableLocationCollection:
+                case ObjectType.AllowedFeederTypeCollection:
+                case ObjectType.TapeFixedReserveCollection:
+                case ObjectType.NextManufacturedJobData:
+                case ObjectType.NextManufacturedRecipeDataJob:
+                case ObjectType.BoardElement:
+                case ObjectType.BoardElementCollection:
+                case ObjectType.NextManufacturedBoardArrayData:
+                case ObjectType.NextManufacturedBoardArrayDataCollection:
+                case ObjectType.StationConveyorSystem:
+                case ObjectType.StationConveyorSystemSetup:
+                case ObjectType.RotationSymetricInterpolationPoint:
+                case ObjectType.RotationSymetricInterpolationPointCollection:
+                case ObjectType.RotationSymetricOutline:
+                case ObjectType.GerberLayerTypeDisplaySetting:
+                case ObjectType.GerberLayerDisplaySetting:
+                case ObjectType.GerberLayerDisplaySettingCollection:
+                case ObjectType.GerberFile:
+                case ObjectType.LeadRectangle:
+                case ObjectType.HeadPositionCollection:
+                case ObjectType.HeadActionCollection:
+                case ObjectType.ValidNozzleType:
+                case ObjectType.ValidNozzleTypeCollection:
+                case ObjectType.ValidHeadOption:
+                case ObjectType.ValidHeadOptionCollection:
+                case ObjectType.ValidPlacementOption:
+                case ObjectType.ValidPlacementOptionCollection:
+                case ObjectType.AdditionalOperationInformation:
+                case ObjectType.StaticSegment:
+                case ObjectType.StaticSegmentCollection:
+                case ObjectType.GerberFileCollection:
+                case ObjectType.GerberData:
+                case ObjectType.CustomDataExtension:
+                case ObjectType.CustomDataExtensionCollection:
+                case ObjectType.ComponentMaxSetupCount:
+                case ObjectType.NozzleChangerCollection:
+                case ObjectType.TableInsert:
+                case ObjectType.TrayFeederAssignment:
+                case ObjectType.AssignedTrayFeederCollection:
+                case ObjectType.TapeFeederCycleTimeCollection:
+                case ObjectType.FeederSpeedProfileSettings:
+                case ObjectType.TrackInformation:
+                case ObjectType.TrackInformationCollection:
+                case ObjectType.FiducialBarcodeFilter:
+                // FidShapeBarcode is matched on its own, separately from the other FidShape labels
+                // above. Removing it here does not affect them, and keeping them does not cover
+                // it.
+                case ObjectType.FidShapeBarcode:
+                case ObjectType.FiducialBarcodeFilterCollection:
+                case ObjectType.PlacementOffset:
+                case ObjectType.AlternativeComponent:
+                case ObjectType.AlternativeComponentCollection:
+                case ObjectType.AdvancedNozzleSettings:
+                case ObjectType.ComponentSensorSettings:
+                case ObjectType.VerificationAttribute:
+                case ObjectType.VerificationAttributeCollection:
+                case ObjectType.SupportPinType:
+                case ObjectType.SupportPinList:
+                case ObjectType.SupportPinPosition:
+                case ObjectType.SupportPinPositionCollection:
+                case ObjectType.SpecificSupportPinPositionConfig:
+                case ObjectType.SpecificSupportPinPositionConfigCollection:
+                case ObjectType.PlacingAreaSpecificSupportPinPositionConfig:
+                case ObjectType.PlacingAreaSpecificSupportPinPositionConfigCollection:
+                case ObjectType.PlacementRangeLimit:
+                case ObjectType.GlueDot:
+                case ObjectType.GlueDotCollection:
+                case ObjectType.GlueHandlingInfo:
+                case ObjectType.FixedProcessingFeederDivisionCollection:
+                case ObjectType.ProcessMaterial:
+                case ObjectType.DipFluxMaterialParameters:
+                case ObjectType.GlueMaterialParameters:
+                case ObjectType.ProcessingFeeder:
+                case ObjectType.ProcessingFeederDivision:
+                case ObjectType.ProcessingFeederDivisionCollection:
+                case ObjectType.DipFluxDivision:
+                case ObjectType.GlueDivision:
+                case ObjectType.GridBoard:
+                case ObjectType.GridPanelType:
+                case ObjectType.GridPackageMap:
+                case ObjectType.GridPanelTypeCollection:
+                case ObjectType.GridPanel:
+                case ObjectType.GridPanelCollection:
+                case ObjectType.GridPackageTypeCollection:
+                case ObjectType.WaferLevelPackageBoardElement:
+                case ObjectType.WaferLevelPackageBoardElementCollection:
+                case ObjectType.GridPackageType:
+                case ObjectType.LeadPinRectangle:
+                case ObjectType.LeadPinRound:
+                case ObjectType.MultiLineJob:
+                case ObjectType.ReferableNamedObjectReferenceCollection:
+                case ObjectType.FolderReferenceCollection:
+                case ObjectType.BoardWidthRestriction:
+                case ObjectType.ProcessAttribute:
+                case ObjectType.ProcessAttributeCollection:
+                case ObjectType.ExternalLink:
+                case ObjectType.ExternalLinkCollection:
+                case ObjectType.CadImportMappingRule:
+                case ObjectType.ProductionData:
+                case ObjectType.RecipeProductionInfo:
+                case ObjectType.RecipeProductionInfoCollection:
+                case ObjectType.SystemSetting:
+                case ObjectType.SystemSettingCollection:
+                case ObjectType.Printer:
+                case ObjectType.PrinterInLine:
+                case ObjectType.PrinterInLineCollection:
+                case ObjectType.GenericLineDevice:
+                case ObjectType.GenericDeviceInLine:
+                case ObjectType.GenericDeviceInLineCollection:
+                case ObjectType.LineTopology:
+                case ObjectType.LineSection:
+                case ObjectType.LineSectionCollection:
+                case ObjectType.LineSlot:
+                case ObjectType.LineSlotCollection:
+                case ObjectType.LineDevice:
+                case ObjectType.LineDeviceCollection:
+                case ObjectType.ConveyorLaneAssignment:
+                case ObjectType.ConveyorLaneAssignmentCollection:
+                case ObjectType.BillOfMaterialsFormat:
+                case ObjectType.DIPFPlacementOffset:
+                case ObjectType.AlternativeComponentShapeSelectionRule:
+                case ObjectType.AlternativeComponentShapeDefinitions:
+                case ObjectType.AlternativeComponentShapeSelectionRuleCollection:
+                case ObjectType.AlternativeComponentShapeDescription:
+                case ObjectType.AlternativeComponentShapeCollection:
+                case ObjectType.PrinterSetup:
+                case ObjectType.PrinterBlobContainerCollection:
+                case ObjectType.PrinterSpecificBlobCollection:
+                case ObjectType.PatternFeature:
+                case ObjectType.PatternFeatureEdgel:
+                case ObjectType.PatternFeatureEdgelCollection:
+                case ObjectType.ConveyorShuttleOption:
+                case ObjectType.ShuttleLaneSetting:
+                case ObjectType.ShuttleLaneSettingCollection:
+                case ObjectType.ReferablePrinterCleaningProfileCollection:
+                // Several labels from here on are collection kinds whose single-element name
+                // appears nowhere in this switch, for example GantryCollection and
+                // ScannerCollection. A value for such an element would report false even though
+                // its collection reports true.
+                case ObjectType.FeederSetupRuleCollection:
+                case ObjectType.FeederSetupRuleListCollection:
+                case ObjectType.FixedRailPositionCollection:
+                case ObjectType.GantryCollection:
+                case ObjectType.HardwareConfigurationCollection:
+                case ObjectType.HeadGeomRestrictionCollection:
+                case ObjectType.LocationCollection:
+                case ObjectType.NozzleChangerPositionCollection:
+                case ObjectType.NozzleMagazineCollection:
+                case ObjectType.NozzleMagazineTypeCollection:
+                case ObjectType.OptionCollection:
+                case ObjectType.PlacingAreaCollection:
+                case ObjectType.ReceptacleNCCollection:
+                case ObjectType.ScannerCollection:
+                case ObjectType.StaticAttachableHeadCollection:
+                case ObjectType.StaticCameraCollection:
+                case ObjectType.StaticConveyorLaneTypeCollection:
+                case ObjectType.StaticNozzleChangerCollection:
+                case ObjectType.StaticPlacementRangeLimitCollection:
+                case ObjectType.StaticStationConveyorSystemCollection:
+                case ObjectType.StaticSupportPinPickerCollection:
+                case ObjectType.StaticTableCollection:
+                case ObjectType.StaticVisionSystemCollection:
+                case ObjectType.StationConveyorClearanceSettingCollection:
+                case ObjectType.StaticStationConveyorSystemToDoubleCollection:
+                case ObjectType.XmlPrinterIntegrityCheckMessageCollection:
+                case ObjectType.PlacementPositionInspection:
+                case ObjectType.PlacementPositionInspectionCollection:
+                case ObjectType.DeviceConnectionInfo:
+                case ObjectType.DeviceConnectionInfoCollection:
+                case ObjectType.VacuumToolType:
+                case ObjectType.VacuumToolSettings:
+                case ObjectType.VacuumToolSettingsCollection:
+                case ObjectType.VacuumToolSetup:
+                case ObjectType.VacuumToolSetupCollection:
+                case ObjectType.TheHermesStandardWhisperingConfiguration:
+                case ObjectType.TheHermesStandardWhisperingLaneConfiguration:
+                case ObjectType.TheHermesStandardWhisperingLaneConfigurationCollection:
+                case ObjectType.RejectFeederDivision:
+                case ObjectType.InspectionSystem:
+                case ObjectType.InspectionSystemInLine:
+                case ObjectType.InspectionSystemInLineCollection:
+                // ElectricalEntity and the names below that share its prefix are distinct values.
+                // Listing the general one does not cover the specific ones, so each needs its own
+                // label.
+                case ObjectType.ElectricalEntity:
+                case ObjectType.ElectricalEntityResistor:
+                case ObjectType.ElectricalEntityCapacitorStandard:
+                case ObjectType.ElectricalEntityCapacitorPolarized:
+                case ObjectType.ElectricalEntityInductor:
+                case ObjectType.ElectricalEntityDiode:
+                case ObjectType.ElectricalVerificationHandling:
+                case ObjectType.VectorOfLongCollection:
+                case ObjectType.ToleranceLimit:
+                case ObjectType.ScaledValue:
+                case ObjectType.ScaledValueWithTolerances:
+                case ObjectType.ElectricalMeasuringCapabilities:
+                case ObjectType.ElectricalMeasuringCapability:
+                case ObjectType.ElectricalMeasuringCapabilityCollection:
+                case ObjectType.ResourceSpecificFeederSpeedAdaptationCollection:
+                case ObjectType.InterferingEdgeInfoCollection:
+                case ObjectType.FiducialBarcodeCondition:
+                case ObjectType.FiducialBarcodeConditionText:
+                case ObjectType.FrontBacksideOffsetMeasurement:
+                    // All labels above share this one return, and the section has no other
+                    // statements. No kind gets handling of its own here, and no label can fall
+                    // through to anything but true.
+                    return true;
+                // Every ObjectType value without a label above lands here. That includes any
+                // member not named in this list and any integer cast to ObjectType that matches no
+                // member. The method then returns false rather than throwing, so a caller cannot
+                // tell an unknown value from a known but unsupported one.
+                default:
+                    return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects {
+    
+    
+    /// <remarks/>
+    public enum KernelFlag {
+        
+        /// <remarks/>
+        Undefined,
+        
+        /// <remarks/>
+        Silent,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
+{
+	public sealed class Transaction
+	{
+		public Transaction()
+		{
+		}
+	}
+}

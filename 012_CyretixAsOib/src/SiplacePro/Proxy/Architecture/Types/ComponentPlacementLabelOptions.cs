@@ -1,0 +1,19 @@
+namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types {
+    
+    
+    /// <remarks/>
+    public enum ComponentPlacementLabelOptions {
+        
+        /// <remarks/>
+        None,
+        
+        /// <remarks/>
+        ReferenceDesignator,
+        
+        /// <remarks/>
+        ComponentIdentity,
+        
+        /// <remarks/>
+        ComponentShapeIdentity,
+    }
+}

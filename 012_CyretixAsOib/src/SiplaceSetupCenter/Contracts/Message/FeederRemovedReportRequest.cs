@@ -1,0 +1,45 @@
+using System.ServiceModel;
+using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
+using Cyretix.As.Oib.WS.Eventing.Contracts.Messages;
+using Cyretix.As.Oib.Common.Utilities;
+using System.Text;
+
+namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Message
+{
+	/// <summary>
+	/// Event message for a removed feeder, sent under the shared SetupCenter notify topic.
+	/// </summary>
+	[MessageContract(WrapperNamespace = "http://www.siplace.com/OIB/2008/05/SetupCenter/Contracts/Message")]
+	public class FeederRemovedReportRequest : EventContractBase
+	{
+		/// <summary>
+		/// Parameterless constructor serves deserialization and leaves Resource null.
+		/// </summary>
+		public FeederRemovedReportRequest() : base("SIPLACE:OIB:SetupCenter:Notify") {}
+
+		public FeederRemovedReportRequest(FeederRemovedReport feederRemovedReport) : base("SIPLACE:OIB:SetupCenter:Notify")
+		{
+			this.Resource = feederRemovedReport;
+		}
+		/// <summary>
+		/// Body element name and namespace are part of the wire contract.
+		/// </summary>
+		[MessageBodyMember(Name = "FeederRemovedReport", Namespace = "http://www.siplace.com/OIB/2008/05/SetupCenter/Contracts/Message")]
+		public FeederRemovedReport Resource { get; set; }
+
+		/// <summary>
+		/// Log text; any exception is swallowed and the partial text returned.
+		/// </summary>
+		public override string ToString()
+		{
+			StringBuilder sb = new StringBuilder();
+			try
+			{
+				sb.Append(base.ToString() + ", ");
+				sb.AppendFormatSafe(" Resource: '{0}'", Resource);
+			}
+			catch {}
+			return sb.ToString();
+		}
+	}
+}

@@ -1,0 +1,18 @@
+namespace Cyretix.As.Oib.Common.ServiceModel.Configuration
+{
+    /// <summary>
+    /// Selects how services are discovered. The declaration order fixes Eventing as 0 and the
+    /// default.
+    /// </summary>
+    public enum DiscoveryMode
+    {
+        /// <summary>
+        /// Eventing discovery mode
+        /// </summary>
+        Eventing,
+        /// <summary>
+        /// UDP discovery mode
+        /// </summary>
+        UDP
+    }
+}

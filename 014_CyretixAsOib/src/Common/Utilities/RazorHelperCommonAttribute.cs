@@ -1,0 +1,12 @@
+using System;
+
+namespace Cyretix.As.Oib.Common.Utilities
+{
+  /// <summary>
+  /// Marker only: it carries no data and applies to methods alone.
+  /// </summary>
+  [AttributeUsage(AttributeTargets.Method)]
+  public sealed class RazorHelperCommonAttribute : Attribute
+  {
+  }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.ServiceModel;
+using System.Text;
+using Cyretix.As.Oib.Common.Utilities;
+
+namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
+{
+    /// <summary>
+    /// Reply to a confirmation, carrying only the viewer Guid as a string.
+    /// </summary>
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    public class ConfirmationReceivedResponse
+    {
+        public override string ToString()
+        {
+            StringBuilder objResultString = new StringBuilder();
+            try
+            {
+                // A null ViewerGUID still formats; any exception leaves an empty string.
+                objResultString.AppendFormatSafe("ViewerGUID: {0}, ", this.ViewerGUID);
+            }
+            catch (Exception) { }
+            return objResultString.ToString();
+        }
+        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        public String ViewerGUID 
+        { 
+            get; 
+            set; 
+        }
+        public ConfirmationReceivedResponse() { }
+    }
+}

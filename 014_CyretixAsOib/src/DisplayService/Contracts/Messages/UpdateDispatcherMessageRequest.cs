@@ -1,0 +1,34 @@
+using System.Text;
+using System.Collections.Generic;
+using System.ServiceModel;
+using Cyretix.As.Oib.DisplayService.Contracts.Data;
+using Cyretix.As.Oib.Common.Utilities;
+
+namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
+{
+    /// <summary>
+    /// Request to update a message; the message and viewer list start non-null.
+    /// </summary>
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    public class UpdateDispatcherMessageRequest
+    {
+        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        public Message Message = new Message();
+        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        public List<ViewerRegistration> Viewers = new List<ViewerRegistration>();
+        public UpdateDispatcherMessageRequest() { }
+
+        public override string ToString()
+        {
+            StringBuilder objResultString = new StringBuilder();
+            try
+            {
+                objResultString.AppendFormatSafe("Message: '{0}', ", this.Message);
+                // Viewers are formatted through Log(); a failure leaves only the message part.
+                objResultString.AppendFormatSafe(" Viewers: '{0}',", this.Viewers.Log());
+            }
+            catch { }
+            return objResultString.ToString();
+        }
+    }
+}

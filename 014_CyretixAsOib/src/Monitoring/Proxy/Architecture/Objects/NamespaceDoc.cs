@@ -1,0 +1,9 @@
+namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
+{
+    /// <summary>
+    /// Documents the Namespace
+    /// </summary>
+    class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using System.Text;
+using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
+using System.Runtime.Serialization;
+using Cyretix.As.Oib.Common.Utilities;
+using Cyretix.As.Oib.SiplacePro.Contracts.Data.Assembly;
+
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
+{
+	/// <summary>
+	/// Wire contract for a vision pattern. It has an overall size, a display colour and a list of
+	/// edge points.
+	/// </summary>
+	[DataContract(Name = "PatternFeature", Namespace = "http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Data/Business/Objects/")]
+	public class PatternFeature : NonServerObjectBase
+	{
+		[DataMember]
+		public double SizeX { get; set; }
+
+		[DataMember]
+		public double SizeY { get; set; }
+
+		[DataMember]
+		public System.Drawing.Color Color { get; set; }
+
+		[DataMember]
+		public double PointPairDistance { get; set; }
+
+		/// <summary>
+		/// Each edgel carries its own offset and angle. The list order is whatever the sender
+		/// supplied.
+		/// </summary>
+		[DataMember]
+		public List<PatternFeatureEdgel> Edgels { get; set; }
+
+		/// <summary>
+		/// Builds a one-line log text, including each edgel's own ToString output.
+		/// </summary>
+		public override string ToString()
+		{
+			StringBuilder shelter = new StringBuilder();
+			// Exceptions while formatting are swallowed, and the partial text is returned.
+			try
+			{
+				shelter.AppendFormatSafe("{0}, ", base.ToString());
+				shelter.AppendFormatSafe("SizeX: {0}, ", this.SizeX);
+				shelter.AppendFormatSafe("SizeY: {0}, ", this.SizeY);
+				shelter.AppendFormatSafe("Color: {0}, ", this.Color);
+				shelter.AppendFormatSafe("PointPairDistance: {0}, ", this.PointPairDistance);
+				shelter.AppendFormatSafe("Edgels: {0}, ", this.Edgels.Log());
+			}
+			catch { /* Nothing can be done */  }
+			return shelter.ToString();
+		}
+	}
+
+}

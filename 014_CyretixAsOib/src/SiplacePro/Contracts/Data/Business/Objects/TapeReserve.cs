@@ -1,0 +1,35 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using System.Text;
+using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Interfaces;
+using Cyretix.As.Oib.Common.Utilities;
+
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
+{
+    /// <summary>
+    /// Tape reserve contract. Apart from the inherited state, it adds only the tape pitch.
+    /// </summary>
+    [DataContract(Name = "TapeReserve", Namespace = "http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Data/Business/Objects/")]
+    public class TapeReserve : IReserve
+    {
+        [DataMember]
+        public int TapePitch { get; set; }
+
+        /// <summary>
+        /// The base summary comes first, then the pitch, and each field ends with ", ".
+        /// </summary>
+        public override string ToString()
+        {
+            StringBuilder text = new StringBuilder();
+            try
+            {
+                text.AppendFormatSafe("{0}, ", base.ToString());
+                text.AppendFormatSafe("TapePitch: {0}, ", this.TapePitch);
+            }
+            catch
+            {
+            }
+            return text.ToString();
+        }
+    }
+}

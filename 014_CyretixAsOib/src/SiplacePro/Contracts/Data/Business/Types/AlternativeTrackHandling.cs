@@ -1,0 +1,343 @@
+using System.Runtime.Serialization;
+
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types
+{
+    /// <summary>
+    /// Plain enum, not flags: a field holds exactly one of these values, and the numbers are what
+    /// the contract carries, so they must not be reordered or renumbered.
+    /// </summary>
+    [DataContract(Name = "AlternativeTrackHandling", Namespace = "http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Data/Business/Types/")]
+    public enum AlternativeTrackHandling : int
+    {
+        /// <summary>
+        /// Zero is also the default of an uninitialised int, so an unset field reads as Undefined
+        /// rather than as either real behaviour.
+        /// </summary>
+        [EnumMember]
+        Undefined = 0,
+
+        /// <summary>
+        /// The two real values are declared out of numeric order: this one is 2 while the next one
+        /// is 1. Code that compares or sorts by the numeric value, or assumes declaration order
+        /// matches it, gets the opposite order from the listing.
+        /// </summary>
+        [EnumMember]
+        StayOnTrackUntilFeederIsEmpty = 2,
+
+        /// <summary>
+        /// Value 1 switches to the alternative track automatically; it is distinct from the
+        /// stay-on-track behaviour at 2, and neither is a combination of the other.
+        /// </summary>
+        [EnumMember]
+        UseAlternativeTrackAutomatically = 1,
+
+        /// <summary>
+        /// The reserved members continue without gaps from 3 upward, so ReservedN is always N + 2.
+        /// They keep the range named so that these values still map to a member.
+        /// </summary>
+        [EnumMember]
+        Reserved1 = 3,
+
+        [EnumMember]
+        Reserved2 = 4,
+
+        [EnumMember]
+        Reserved3 = 5,
+
+        [EnumMember]
+        Reserved4 = 6,
+
+        [EnumMember]
+        Reserved5 = 7,
+
+        [EnumMember]
+        Reserved6 = 8,
+
+        [EnumMember]
+        Reserved7 = 9,
+
+        [EnumMember]
+        Reserved8 = 10,
+
+        [EnumMember]
+        Reserved9 = 11,
+
+        [EnumMember]
+        Reserved10 = 12,
+
+        [EnumMember]
+        Reserved11 = 13,
+
+        [EnumMember]
+        Reserved12 = 14,
+
+        [EnumMember]
+        Reserved13 = 15,
+
+        [EnumMember]
+        Reserved14 = 16,
+
+        [EnumMember]
+        Reserved15 = 17,
+
+        [EnumMember]
+        Reserved16 = 18,
+
+        [EnumMember]
+        Reserved17 = 19,
+
+        [EnumMember]
+        Reserved18 = 20,
+
+        [EnumMember]
+        Reserved19 = 21,
+
+        [EnumMember]
+        Reserved20 = 22,
+
+        [EnumMember]
+        Reserved21 = 23,
+
+        [EnumMember]
+        Reserved22 = 24,
+
+        [EnumMember]
+        Reserved23 = 25,
+
+        [EnumMember]
+        Reserved24 = 26,
+
+        [EnumMember]
+        Reserved25 = 27,
+
+        [EnumMember]
+        Reserved26 = 28,
+
+        [EnumMember]
+        Reserved27 = 29,
+
+        [EnumMember]
+        Reserved28 = 30,
+
+        [EnumMember]
+        Reserved29 = 31,
+
+        [EnumMember]
+        Reserved30 = 32,
+
+        [EnumMember]
+        Reserved31 = 33,
+
+        [EnumMember]
+        Reserved32 = 34,
+
+        [EnumMember]
+        Reserved33 = 35,
+
+        [EnumMember]
+        Reserved34 = 36,
+
+        [EnumMember]
+        Reserved35 = 37,
+
+        [EnumMember]
+        Reserved36 = 38,
+
+        [EnumMember]
+        Reserved37 = 39,
+
+        [EnumMember]
+        Reserved38 = 40,
+
+        [EnumMember]
+        Reserved39 = 41,
+
+        [EnumMember]
+        Reserved40 = 42,
+
+        [EnumMember]
+        Reserved41 = 43,
+
+        [EnumMember]
+        Reserved42 = 44,
+
+        [EnumMember]
+        Reserved43 = 45,
+
+        [EnumMember]
+        Reserved44 = 46,
+
+        [EnumMember]
+        Reserved45 = 47,
+
+        [EnumMember]
+        Reserved46 = 48,
+
+        [EnumMember]
+        Reserved47 = 49,
+
+        [EnumMember]
+        Reserved48 = 50,
+
+        [EnumMember]
+        Reserved49 = 51,
+
+        [EnumMember]
+        Reserved50 = 52,
+
+        [EnumMember]
+        Reserved51 = 53,
+
+        [EnumMember]
+        Reserved52 = 54,
+
+        [EnumMember]
+        Reserved53 = 55,
+
+        [EnumMember]
+        Reserved54 = 56,
+
+        [EnumMember]
+        Reserved55 = 57,
+
+        [EnumMember]
+        Reserved56 = 58,
+
+        [EnumMember]
+        Reserved57 = 59,
+
+        [EnumMember]
+        Reserved58 = 60,
+
+        [EnumMember]
+        Reserved59 = 61,
+
+        [EnumMember]
+        Reserved60 = 62,
+
+        [EnumMember]
+        Reserved61 = 63,
+
+        [EnumMember]
+        Reserved62 = 64,
+
+        [EnumMember]
+        Reserved63 = 65,
+
+        [EnumMember]
+        Reserved64 = 66,
+
+        [EnumMember]
+        Reserved65 = 67,
+
+        [EnumMember]
+        Reserved66 = 68,
+
+        [EnumMember]
+        Reserved67 = 69,
+
+        [EnumMember]
+        Reserved68 = 70,
+
+        [EnumMember]
+        Reserved69 = 71,
+
+        [EnumMember]
+        Reserved70 = 72,
+
+        [EnumMember]
+        Reserved71 = 73,
+
+        [EnumMember]
+        Reserved72 = 74,
+
+        [EnumMember]
+        Reserved73 = 75,
+
+        [EnumMember]
+        Reserved74 = 76,
+
+        [EnumMember]
+        Reserved75 = 77,
+
+        [EnumMember]
+        Reserved76 = 78,
+
+        [EnumMember]
+        Reserved77 = 79,
+
+        [EnumMember]
+        Reserved78 = 80,
+
+        [EnumMember]
+        Reserved79 = 81,
+
+        [EnumMember]
+        Reserved80 = 82,
+
+        [EnumMember]
+        Reserved81 = 83,
+
+        [EnumMember]
+        Reserved82 = 84,
+
+        [EnumMember]
+        Reserved83 = 85,
+
+        [EnumMember]
+        Reserved84 = 86,
+
+        [EnumMember]
+        Reserved85 = 87,
+
+        [EnumMember]
+        Reserved86 = 88,
+
+        [EnumMember]
+        Reserved87 = 89,
+
+        [EnumMember]
+        Reserved88 = 90,
+
+        [EnumMember]
+        Reserved89 = 91,
+
+        [EnumMember]
+        Reserved90 = 92,
+
+        [EnumMember]
+        Reserved91 = 93,
+
+        [EnumMember]
+        Reserved92 = 94,
+
+        [EnumMember]
+        Reserved93 = 95,
+
+        [EnumMember]
+        Reserved94 = 96,
+
+        [EnumMember]
+        Reserved95 = 97,
+
+        [EnumMember]
+        Reserved96 = 98,
+
+        [EnumMember]
+        Reserved97 = 99,
+
+        [EnumMember]
+        Reserved98 = 100,
+
+        [EnumMember]
+        Reserved99 = 101,
+
+        /// <summary>
+        /// Reserved100 is 102, the highest value named here; an int outside 0 to 102 has no member
+        /// in this contract.
+        /// </summary>
+        [EnumMember]
+        Reserved100 = 102,
+    };
+
+}

@@ -1,0 +1,347 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types
+{
+    /// <summary>
+    /// Plain enum: a setup position is in exactly one matching mode. The numbers are part of the
+    /// shared contract and must stay as declared.
+    /// </summary>
+    [DataContract(Name = "ArbitrarySetupMode", Namespace = "http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Data/Business/Types/")]
+    [Obsolete]
+    public enum ArbitrarySetupMode : int
+    {
+        /// <summary>
+        /// Zero is also the default of an unset int field, so an uninitialised value means the
+        /// strictest match, exact position, rather than an undefined state.
+        /// </summary>
+        [EnumMember]
+        ExactPosition = 0,
+
+        /// <summary>
+        /// Values 1 and 2 each relax one dimension of the position, level or track. The enum has no
+        /// Flags attribute, so they are separate members and not meant to be OR-ed.
+        /// </summary>
+        [EnumMember]
+        ArbitraryLevel = 1,
+
+        [EnumMember]
+        ArbitraryTrack = 2,
+
+        /// <summary>
+        /// Its value 3 equals ArbitraryLevel | ArbitraryTrack numerically, yet it is its own named
+        /// member; the member name is spelled as it stands and is part of the serialized contract,
+        /// so renaming it changes the wire value.
+        /// </summary>
+        [EnumMember]
+        ArbitraryTackAndLevel = 3,
+
+        /// <summary>
+        /// The reserved members start right after the last real mode and continue without gaps, so
+        /// ReservedN is always N + 3.
+        /// </summary>
+        [EnumMember]
+        Reserved1 = 4,
+
+        [EnumMember]
+        Reserved2 = 5,
+
+        [EnumMember]
+        Reserved3 = 6,
+
+        [EnumMember]
+        Reserved4 = 7,
+
+        [EnumMember]
+        Reserved5 = 8,
+
+        [EnumMember]
+        Reserved6 = 9,
+
+        [EnumMember]
+        Reserved7 = 10,
+
+        [EnumMember]
+        Reserved8 = 11,
+
+        [EnumMember]
+        Reserved9 = 12,
+
+        [EnumMember]
+        Reserved10 = 13,
+
+        [EnumMember]
+        Reserved11 = 14,
+
+        [EnumMember]
+        Reserved12 = 15,
+
+        [EnumMember]
+        Reserved13 = 16,
+
+        [EnumMember]
+        Reserved14 = 17,
+
+        [EnumMember]
+        Reserved15 = 18,
+
+        [EnumMember]
+        Reserved16 = 19,
+
+        [EnumMember]
+        Reserved17 = 20,
+
+        [EnumMember]
+        Reserved18 = 21,
+
+        [EnumMember]
+        Reserved19 = 22,
+
+        [EnumMember]
+        Reserved20 = 23,
+
+        [EnumMember]
+        Reserved21 = 24,
+
+        [EnumMember]
+        Reserved22 = 25,
+
+        [EnumMember]
+        Reserved23 = 26,
+
+        [EnumMember]
+        Reserved24 = 27,
+
+        [EnumMember]
+        Reserved25 = 28,
+
+        [EnumMember]
+        Reserved26 = 29,
+
+        [EnumMember]
+        Reserved27 = 30,
+
+        [EnumMember]
+        Reserved28 = 31,
+
+        [EnumMember]
+        Reserved29 = 32,
+
+        [EnumMember]
+        Reserved30 = 33,
+
+        [EnumMember]
+        Reserved31 = 34,
+
+        [EnumMember]
+        Reserved32 = 35,
+
+        [EnumMember]
+        Reserved33 = 36,
+
+        [EnumMember]
+        Reserved34 = 37,
+
+        [EnumMember]
+        Reserved35 = 38,
+
+        [EnumMember]
+        Reserved36 = 39,
+
+        [EnumMember]
+        Reserved37 = 40,
+
+        [EnumMember]
+        Reserved38 = 41,
+
+        [EnumMember]
+        Reserved39 = 42,
+
+        [EnumMember]
+        Reserved40 = 43,
+
+        [EnumMember]
+        Reserved41 = 44,
+
+        [EnumMember]
+        Reserved42 = 45,
+
+        [EnumMember]
+        Reserved43 = 46,
+
+        [EnumMember]
+        Reserved44 = 47,
+
+        [EnumMember]
+        Reserved45 = 48,
+
+        [EnumMember]
+        Reserved46 = 49,
+
+        [EnumMember]
+        Reserved47 = 50,
+
+        [EnumMember]
+        Reserved48 = 51,
+
+        [EnumMember]
+        Reserved49 = 52,
+
+        [EnumMember]
+        Reserved50 = 53,
+
+        [EnumMember]
+        Reserved51 = 54,
+
+        [EnumMember]
+        Reserved52 = 55,
+
+        [EnumMember]
+        Reserved53 = 56,
+
+        [EnumMember]
+        Reserved54 = 57,
+
+        [EnumMember]
+        Reserved55 = 58,
+
+        [EnumMember]
+        Reserved56 = 59,
+
+        [EnumMember]
+        Reserved57 = 60,
+
+        [EnumMember]
+        Reserved58 = 61,
+
+        [EnumMember]
+        Reserved59 = 62,
+
+        [EnumMember]
+        Reserved60 = 63,
+
+        [EnumMember]
+        Reserved61 = 64,
+
+        [EnumMember]
+        Reserved62 = 65,
+
+        [EnumMember]
+        Reserved63 = 66,
+
+        [EnumMember]
+        Reserved64 = 67,
+
+        [EnumMember]
+        Reserved65 = 68,
+
+        [EnumMember]
+        Reserved66 = 69,
+
+        [EnumMember]
+        Reserved67 = 70,
+
+        [EnumMember]
+        Reserved68 = 71,
+
+        [EnumMember]
+        Reserved69 = 72,
+
+        [EnumMember]
+        Reserved70 = 73,
+
+        [EnumMember]
+        Reserved71 = 74,
+
+        [EnumMember]
+        Reserved72 = 75,
+
+        [EnumMember]
+        Reserved73 = 76,
+
+        [EnumMember]
+        Reserved74 = 77,
+
+        [EnumMember]
+        Reserved75 = 78,
+
+        [EnumMember]
+        Reserved76 = 79,
+
+        [EnumMember]
+        Reserved77 = 80,
+
+        [EnumMember]
+        Reserved78 = 81,
+
+        [EnumMember]
+        Reserved79 = 82,
+
+        [EnumMember]
+        Reserved80 = 83,
+
+        [EnumMember]
+        Reserved81 = 84,
+
+        [EnumMember]
+        Reserved82 = 85,
+
+        [EnumMember]
+        Reserved83 = 86,
+
+        [EnumMember]
+        Reserved84 = 87,
+
+        [EnumMember]
+        Reserved85 = 88,
+
+        [EnumMember]
+        Reserved86 = 89,
+
+        [EnumMember]
+        Reserved87 = 90,
+
+        [EnumMember]
+        Reserved88 = 91,
+
+        [EnumMember]
+        Reserved89 = 92,
+
+        [EnumMember]
+        Reserved90 = 93,
+
+        [EnumMember]
+        Reserved91 = 94,
+
+        [EnumMember]
+        Reserved92 = 95,
+
+        [EnumMember]
+        Reserved93 = 96,
+
+        [EnumMember]
+        Reserved94 = 97,
+
+        [EnumMember]
+        Reserved95 = 98,
+
+        [EnumMember]
+        Reserved96 = 99,
+
+        [EnumMember]
+        Reserved97 = 100,
+
+        [EnumMember]
+        Reserved98 = 101,
+
+        [EnumMember]
+        Reserved99 = 102,
+
+        /// <summary>
+        /// Reserved100 is 103, the highest value named here; an int outside 0 to 103 has no member
+        /// in this contract.
+        /// </summary>
+        [EnumMember]
+        Reserved100 = 103,
+    };
+}

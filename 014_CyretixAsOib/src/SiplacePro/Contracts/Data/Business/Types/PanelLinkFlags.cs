@@ -1,0 +1,338 @@
+#pragma warning disable 1591
+
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types
+{
+    /// <summary>
+    /// This type carries no FlagsAttribute, so the serializer treats each value as one exact
+    /// member. Combining members with | gives a number that has to match a declared member on its
+    /// own, or serialization throws.
+    /// </summary>
+    [System.Runtime.Serialization.DataContractAttribute(Name="PanelLinkFlags", Namespace="http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Data/Business/Types/")]
+    [System.Obsolete]
+    public enum PanelLinkFlags
+    {
+        
+        /// <summary>
+        /// None is 0, so it is the default value of any field of this type.
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        None = 0,
+        
+        /// <summary>
+        /// Omit is 2 and there is no member with value 1. A stored 1 cannot be serialized, and Omit
+        /// | 1 evaluates to 3, which writes as Reserved1 rather than as a combination.
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Omit = 2,
+        
+        /// <summary>
+        /// From 3 upward the reserved members fill every value through 102. Most bitwise
+        /// combinations in that range therefore serialize silently under a Reserved name instead of
+        /// failing.
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved1 = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved2 = 4,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved3 = 5,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved4 = 6,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved5 = 7,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved6 = 8,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved7 = 9,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved8 = 10,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved9 = 11,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved10 = 12,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved11 = 13,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved12 = 14,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved13 = 15,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved14 = 16,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved15 = 17,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved16 = 18,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved17 = 19,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved18 = 20,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved19 = 21,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved20 = 22,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved21 = 23,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved22 = 24,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved23 = 25,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved24 = 26,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved25 = 27,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved26 = 28,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved27 = 29,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved28 = 30,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved29 = 31,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved30 = 32,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved31 = 33,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved32 = 34,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved33 = 35,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved34 = 36,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved35 = 37,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved36 = 38,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved37 = 39,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved38 = 40,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved39 = 41,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved40 = 42,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved41 = 43,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved42 = 44,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved43 = 45,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved44 = 46,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved45 = 47,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved46 = 48,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved47 = 49,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved48 = 50,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved49 = 51,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved50 = 52,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved51 = 53,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved52 = 54,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved53 = 55,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved54 = 56,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved55 = 57,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved56 = 58,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved57 = 59,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved58 = 60,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved59 = 61,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved60 = 62,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved61 = 63,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved62 = 64,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved63 = 65,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved64 = 66,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved65 = 67,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved66 = 68,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved67 = 69,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved68 = 70,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved69 = 71,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved70 = 72,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved71 = 73,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved72 = 74,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved73 = 75,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved74 = 76,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved75 = 77,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved76 = 78,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved77 = 79,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved78 = 80,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved79 = 81,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved80 = 82,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved81 = 83,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved82 = 84,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved83 = 85,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved84 = 86,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved85 = 87,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved86 = 88,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved87 = 89,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved88 = 90,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved89 = 91,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved90 = 92,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved91 = 93,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved92 = 94,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved93 = 95,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved94 = 96,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved95 = 97,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved96 = 98,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved97 = 99,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved98 = 100,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved99 = 101,
+        
+        /// <summary>
+        /// Reserved100 = 102 is the highest declared value. Anything larger has no name and cannot
+        /// be written.
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reserved100 = 102,
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,32 @@
+using System.ServiceModel;
+
+using Cyretix.As.Oib.WS.Eventing.Contracts.Messages;
+
+using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Data;
+
+
+namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Message
+{
+	[MessageContract(WrapperNamespace = Namespace.LCMessage)]
+	public class SetupDownloadReportRequest : EventContractBase
+	{
+		public SetupDownloadReportRequest()
+		{
+			// This parameterless constructor sets a topic that differs from the one set by the
+			// report constructor below.
+			SubscriptionTopic = "OIB_LineControl_SetupDownload";
+		}
+
+		/// <summary>
+		/// Wraps a report for the eventing channel. The topic string is what subscribers filter on.
+		/// </summary>
+		public SetupDownloadReportRequest(SetupDownloadReport setupDownloadReport)
+		{
+			SubscriptionTopic = "OIB_LineControl_Download";
+			SetupDownloadReport = setupDownloadReport;
+		}
+
+		[MessageBodyMember(Namespace = Namespace.LCMessage)]
+		public SetupDownloadReport SetupDownloadReport { get; set; }
+	}
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using System.ServiceModel.Configuration;
+using System.Text;
+using Cyretix.As.Oib.Common.Utilities;
+
+namespace Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Data
+{
+    /// <summary>
+    /// Every member is required, so deserializing a message that lacks any of them fails.
+    /// </summary>
+    [DataContract(Namespace = Constants.NamespaceUriData, Name = @"OptimizerStartedReport")]
+    public class OptimizerStartedReport
+    {
+        [DataMember(Name = "ServiceComputer", IsRequired = true)]
+        public string strServiceComputer;
+
+        [DataMember(Name = "JobName", IsRequired = true)]
+        public string strJobName;
+
+        [DataMember(Name = "ClusterJob", IsRequired = true)]
+        public bool bClusterJob;
+
+        [DataMember(Name = "ClientEndpoint", IsRequired = true)]
+        public string strClientEndpoint;
+
+        /// <summary>
+        /// Logged with the current culture's default date format, not in ISO form.
+        /// </summary>
+        [DataMember(Name = "UTCTime", IsRequired = true)]
+        public DateTime timeUTCTime;
+
+        public override string ToString()
+        {
+            StringBuilder sbResult = new StringBuilder();
+            try
+            {
+                sbResult.AppendFormatSafe("ServiceComputer: {0}", strServiceComputer);
+                sbResult.AppendFormatSafe(", JobName: {0}", strJobName);
+                sbResult.AppendFormatSafe(", ClusterJob: {0}", bClusterJob);
+                sbResult.AppendFormatSafe(", ClientEndpoint: {0}", strClientEndpoint);
+                sbResult.AppendFormatSafe(", UTCTime: {0}", timeUTCTime);
+            }
+            catch {/* eat exceptions in case of invalid itens in object*/}
+
+            return sbResult.ToString();
+        }
+    }
+}

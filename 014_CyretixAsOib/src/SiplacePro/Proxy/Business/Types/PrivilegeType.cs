@@ -1,0 +1,47 @@
+namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Types {
+    /// <summary>
+    /// Values 35 to 99 are unused; the later group starts at 100, so numbering must not be
+    /// compacted.
+    /// </summary>
+    public enum PrivilegeType {
+        Undefined = 0,
+        Packageform = 1,
+        Component = 2,
+        Fiducial = 3,
+        Placementlist = 4,
+        Board = 5,
+        Stencil = 6,
+        Table = 7,
+        Setup = 8,
+        Recipe = 9,
+        Job = 10,
+        Wafflepacktray = 11,
+        Station = 12,
+        Line = 13,
+        Folder = 14,
+        Nozzletypes = 15,
+        Componentpackages = 16,
+        Inventory = 17,
+        Optimizerrestrictions = 18,
+        Productionschedules = 19,
+        Siplacepro = 20,
+        Importexport = 21,
+        Linecontrol = 22,
+        Security = 23,
+        Settings = 24,
+        Optimizersettings = 25,
+        Optimizer = 26,
+        Systemblob = 27,
+        Supportpintype = 28,
+        Supportpinlist = 29,
+        Processmaterial = 30,
+        Cadwizardformat = 31,
+        Printerprocess = 32,
+        Clusterjob = 33,
+        Multilinejob = 34,
+        Datamaintenance = 100,
+        LogOffOtherUsers = 101,
+        ProductionPlaning = 102,
+        ProductionPlaningPreparation = 103,
+    }
+}

@@ -1,0 +1,21 @@
+namespace Cyretix.As.Oib.SiplacePro.Proxy
+{
+    partial class ProxyInstaller
+    {
+        private System.ComponentModel.IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using Cyretix.As.Oib.Common.Utilities;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Text;
+
+namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
+{
+    /// <summary>
+    /// Only SetupPath carries DataMember, so Machine and PrinterCapabilities are not serialized and
+    /// stay null on a received instance.
+    /// </summary>
+    [DataContract(Namespace = "http://www.siplace.com/OIB/2008/05/SetupCenter/Contracts/Data")]
+    public class PrinterCapabilitiesData
+    {
+        public MachineLocator Machine { get; set; }
+
+        [DataMember()]
+        public string SetupPath { get; set; }
+
+        public List<PrinterCapability> PrinterCapabilities { get; set; }
+
+        public override string ToString()
+        {
+            StringBuilder buffer = new StringBuilder();
+            try
+            {
+                buffer.AppendFormatSafe("Machine: '{0}', ", this.Machine);
+                buffer.AppendFormatSafe(", SetupPath: '{0}', ", this.SetupPath);
+                // A null PrinterCapabilities list is handled by Log() or by the catch below.
+                buffer.AppendFormatSafe(", PrinterCapabilities: '{0}', ", this.PrinterCapabilities.Log());
+            }
+            catch { }
+            return buffer.ToString();
+        }  
+    }
+}

@@ -1,0 +1,53 @@
+namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Message
+{
+    using Cyretix.As.Oib.Common.Utilities;
+    using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
+    using Cyretix.As.Oib.WS.Eventing.Contracts.Messages;
+    using System.ServiceModel;
+    using System.Text;
+
+    /// <summary>
+    /// Packaging-unit deletion event. It shares the notify action with all setup-center events, and
+    /// the body element name identifies it.
+    /// </summary>
+    [MessageContract(WrapperNamespace="http://www.siplace.com/OIB/2008/05/SetupCenter/Contracts/Message")]
+    public class PackagingUnitDeletedReportRequest : EventContractBase
+    {
+        /// <summary>
+        /// Parameterless constructor for the serializer. Resource stays null until it is assigned.
+        /// </summary>
+        public PackagingUnitDeletedReportRequest() : base("SIPLACE_OIB_SetupCenter_Notify")
+        {
+        }
+
+        public PackagingUnitDeletedReportRequest(PackagingUnitDeletedReport deletedPackagingUnitsReport) : base("SIPLACE_OIB_SetupCenter_Notify")
+        {
+            this.Resource = deletedPackagingUnitsReport;
+        }
+
+        /// <summary>
+        /// Exceptions are swallowed, so whatever text was built so far is returned and logging
+        /// cannot throw.
+        /// </summary>
+        public override string ToString()
+        {
+            StringBuilder builder = new StringBuilder();
+            try
+            {
+                builder.Append(base.ToString() + ", ");
+                builder.AppendFormatSafe(" Resource: '{0}'", new object[] { this.Resource });
+            }
+            catch
+            {
+            }
+            return builder.ToString();
+        }
+
+        /// <summary>
+        /// The element Name is part of the wire contract. Keep it stable even if the property or
+        /// type is renamed.
+        /// </summary>
+        [MessageBodyMember(Name="PackagingUnitDeletedReport", Namespace="http://www.siplace.com/OIB/2008/05/SetupCenter/Contracts/Message")]
+        public PackagingUnitDeletedReport Resource { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.ObjectModel;
+using Cyretix.As.Oib.UserManagement.Proxy.Business.Objects;
+
+namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
+{
+	/// <summary>
+	/// Observable list of roles, so bound views refresh on add or remove.
+	/// </summary>
+	public class Roles : ObservableCollection<Role>
+	{
+	}
+}

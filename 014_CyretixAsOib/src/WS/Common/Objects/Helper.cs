@@ -1,0 +1,40 @@
+using System.Diagnostics;
+using System.IO;
+using System.Xml;
+using System.ServiceModel;
+
+using Cyretix.As.Oib.WS.Common.Objects;
+
+namespace Cyretix.As.Oib.WS.Common.Objects
+{
+	/// <summary>
+	/// Helper class for debugging
+	/// </summary>
+	public sealed class Helper
+	{
+		/// <summary>
+		/// The constructor
+		/// </summary>
+		private Helper() {}
+	
+		/// <summary>
+		/// This is a debug method that writes an indented XML output for the object to the debug output
+		/// </summary>
+		/// <param name="resource">The object</param>
+		public static void ShowMe(object resource)
+		{
+			// Blank lines bracket the output in the trace.
+			Trace.WriteLine(string.Empty);
+			if (resource != null)
+			{
+				// The writer is given no content, so output.ToString() is empty and the object
+				// itself is never written.
+				StringWriter output = new StringWriter();
+				XmlTextWriter writer = new XmlTextWriter(output);
+				writer.Formatting = Formatting.Indented;
+				Trace.WriteLine(output.ToString());
+			}
+			Trace.WriteLine(string.Empty);
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using System.Runtime.Serialization;
+using System.Text;
+using Cyretix.As.Oib.Common.Utilities;
+
+namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
+{
+    [DataContract(Namespace = "http://schemas.xmlsoap.org/ws/2004/08/eventing")]
+    public class UpdateEventSourceResponse
+    {
+        [DataMember]
+        public bool EndpointWasFoundAndUpdated { get; set; }
+
+        /// <summary>
+        /// Describes an instance of this class for logging.
+        /// </summary>
+        /// <returns>A <see cref="string"/> containing the data of an instance of this</returns>
+        public override string ToString()
+        {
+            var strBuilder = new StringBuilder();
+
+            try
+            {
+                strBuilder.AppendFormatSafe("EndpointWasFoundAndUpdated: {0}", EndpointWasFoundAndUpdated);
+            }
+            catch
+            {
+            }
+
+            return (strBuilder.ToString());
+        }
+    }
+}

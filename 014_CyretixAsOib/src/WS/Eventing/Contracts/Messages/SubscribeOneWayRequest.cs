@@ -1,0 +1,13 @@
+using System.ServiceModel;
+
+namespace Cyretix.As.Oib.WS.Eventing.Contracts.Messages
+{
+	/// <summary>
+	/// Oneway subscribe request message.
+	/// </summary>
+	/// <remarks>The subscribe request message is sent by a subscriber node to issue a subscription with another node's event service.</remarks>
+	[MessageContract(WrapperNamespace="http://www.siplace.com/OIB/2008/05/WS/Eventing/Contracts/Message")]
+	public class SubscribeOneWayRequest : SubscribeRequest
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System.ServiceModel;
+
+namespace Cyretix.As.Oib.WS.Eventing.Contracts.Messages
+{
+    /// <summary>
+    /// Utc Time Request Message
+    /// </summary>
+    [MessageContract(WrapperNamespace = "http://schemas.xmlsoap.org/ws/2004/08/eventing")]
+    public class UtcTimeRequest
+    {
+    }
+}

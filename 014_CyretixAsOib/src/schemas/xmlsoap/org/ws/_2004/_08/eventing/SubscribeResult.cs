@@ -1,0 +1,69 @@
+namespace schemas.xmlsoap.org.ws._2004._08.eventing {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SubscribeResult", Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing")]
+    public class SubscribeResult : object, System.Runtime.Serialization.IExtensibleDataObject {
+        
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private bool AlreadyExistsField;
+        
+        private Expires ExpiresField;
+        
+        private SubscriptionManager SubscriptionManagerField;
+        
+        private Delivery DeliveryField;
+        
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool AlreadyExists {
+            get {
+                return this.AlreadyExistsField;
+            }
+            set {
+                this.AlreadyExistsField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Expires Expires {
+            get {
+                return this.ExpiresField;
+            }
+            set {
+                this.ExpiresField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SubscriptionManager SubscriptionManager {
+            get {
+                return this.SubscriptionManagerField;
+            }
+            set {
+                this.SubscriptionManagerField = value;
+            }
+        }
+                
+        [System.Runtime.Serialization.DataMemberAttribute(Order=3)]
+        public Delivery Delivery {
+            get {
+                return this.DeliveryField;
+            }
+            set {
+                this.DeliveryField = value;
+            }
+        }
+    }
+}

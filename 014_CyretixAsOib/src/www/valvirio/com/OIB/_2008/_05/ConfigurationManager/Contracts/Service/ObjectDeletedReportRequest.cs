@@ -1,0 +1,22 @@
+namespace www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="ObjectDeletedReportRequest", WrapperNamespace="http://www.siplace.com/OIB/2008/05/ConfigurationManager/Contracts/Message", IsWrapped=true)]
+    public class ObjectDeletedReportRequest {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://www.siplace.com/OIB/2008/05/WS/Eventing/Contracts/Message")]
+        public string SubscriptionTopic;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.siplace.com/OIB/2008/05/ConfigurationManager/Contracts/Message", Order=0)]
+        public www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data.ObjectDeletedReport ObjectDeletedReport;
+        
+        public ObjectDeletedReportRequest() {
+        }
+        
+        public ObjectDeletedReportRequest(string SubscriptionTopic, www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data.ObjectDeletedReport ObjectDeletedReport) {
+            this.SubscriptionTopic = SubscriptionTopic;
+            this.ObjectDeletedReport = ObjectDeletedReport;
+        }
+    }
+}

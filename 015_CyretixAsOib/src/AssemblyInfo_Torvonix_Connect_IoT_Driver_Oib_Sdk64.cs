@@ -1,0 +1,3 @@
+using System.Reflection;
+
+[assembly: AssemblyVersion("6.4.0.0")]

@@ -1,0 +1,34 @@
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
+{
+    using System.Runtime.Serialization;
+    using Cyretix.As.Oib.Common.Utilities;
+    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
+
+    /// <summary>Represents a resistor.</summary>
+    [DataContract(Name = "ElectricalEntityResistor", Namespace = "http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Data/Business/Objects/")]
+    public class ElectricalEntityResistor : NonServerObjectBase
+    {
+        /// <summary>Gets or sets resistance.</summary>
+        [DataMember]
+        public ScaledValueWithTolerances Resistance { get; set; }
+
+        /// <summary>Returns a string that represents the current object.</summary>
+        /// <returns>A string that represents the current object.</returns>
+        public override string ToString()
+        {
+            // If Resistance is null, it prints as empty text rather than throwing.
+            var sb = new System.Text.StringBuilder();
+            try
+            {
+                sb.AppendFormatSafe("{0}, ", base.ToString());
+                sb.AppendFormatSafe("Resistance: {0}, ", this.Resistance);
+            }
+            catch
+            {
+                // ignored
+            }
+
+            return sb.ToString();
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
+using Siplace.Connect.Diagnostic;
+
+namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
+{
+    /// <summary>
+    /// Tape feeder type, identified by its numeric Code.
+    /// </summary>
+    public class TapeFeederType : ObjectBase
+    {
+		public int Code { get; set; }
+
+        #region public properties
+        public List<TapeFixedReserve> TapeFixedReserves
+        {
+            get;
+        }
+		#endregion
+	}
+}

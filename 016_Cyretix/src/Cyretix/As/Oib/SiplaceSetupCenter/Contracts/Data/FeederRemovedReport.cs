@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using System;
+using System.Xml.Serialization;
+using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
+
+namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
+{
+    /// <summary>
+    /// Report for messages received
+    /// </summary>
+	public class FeederRemovedReport
+	{
+        /// <summary>
+        /// Plain field that is null until assigned. One report can cover several removed feeders.
+        /// </summary>
+        public List<FeederLocation> FeederLocations;
+
+        /// <summary>
+        /// The factory location
+        /// </summary>
+        public string FactoryLocation;
+
+        /// <summary>
+        /// Date and time of the event, e.g. utc
+        /// </summary>
+        public DateTime TimeStamp;
+    }
+}

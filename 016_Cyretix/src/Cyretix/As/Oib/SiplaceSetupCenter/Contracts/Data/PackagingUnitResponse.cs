@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Types;
+
+namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
+{
+	/// <summary>
+	/// Results is null until assigned. Check it before iterating.
+	/// </summary>
+	public class PackagingUnitResponse
+	{
+        public List<PackagingUnitResult> Results { get; set; }
+
+		public PackagingUnitResponse()
+		{
+		}
+	}
+}

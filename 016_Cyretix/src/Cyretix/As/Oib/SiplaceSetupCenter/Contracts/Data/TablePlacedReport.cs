@@ -1,0 +1,19 @@
+using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
+using System.Xml.Serialization;
+
+namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
+{
+    /// <summary>
+    /// Report for messages received
+    /// </summary>
+	public class TablePlacedReport
+	{
+
+		/// <summary>
+		/// Has no data. The type alone marks the event.
+		/// </summary>
+		public TablePlacedReport()
+		{
+		}
+	}
+}

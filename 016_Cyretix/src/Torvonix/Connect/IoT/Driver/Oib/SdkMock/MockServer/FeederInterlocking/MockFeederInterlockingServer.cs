@@ -1,0 +1,47 @@
+using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects;
+using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service;
+using System;
+using System.Linq;
+using System.ServiceModel;
+
+namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.FeederInterlocking
+{
+    public class MockFeederInterlockingServer
+    {
+        public ISiplaceFeederExternalControl NewClient(System.Collections.Generic.List<ServiceDescription> registeredServices)
+        {
+            // Exact name match. The first registered match wins.
+            var service = registeredServices.FirstOrDefault(s => s.ServiceName == "SIPLACE.Feeder.ExternalControl");
+            if (service == null)
+            {
+                throw new Exception("No 'SIPLACE.Feeder.ExternalControl' service registered!");
+            }
+             
+            var binding = new WSHttpBinding
+            {
+                BypassProxyOnLocal = true,
+                TransactionFlow = false,
+                UseDefaultWebProxy = false,
+                MaxReceivedMessageSize = 2147483647L,
+                ReaderQuotas =
+                    {
+                        MaxDepth = int.MaxValue,
+                        MaxStringContentLength = int.MaxValue
+                    },
+                Security =
+                    {
+                        Mode = SecurityMode.None,
+                        Transport = { ClientCredentialType = HttpClientCredentialType.Windows }
+                    }
+            };
+            // Removes "/mex" from the metadata URL to get the service address. An empty
+            // MetadataEndpoints list throws.
+            var factory = new ChannelFactory<ISiplaceFeederExternalControl>(binding,  new EndpointAddress(service.MetadataEndpoints[0].ToString().Replace("/mex", "")));
+
+            var client = factory.CreateChannel();
+
+            return client;
+        }
+
+    }
+}

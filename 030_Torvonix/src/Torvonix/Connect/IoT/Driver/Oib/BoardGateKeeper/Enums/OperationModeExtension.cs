@@ -1,0 +1,47 @@
+using System;
+
+namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper.Enums
+{
+    /// <summary>
+    /// The different operation modes supported by the BoardGatekeeper API.
+    /// </summary>
+    public enum OperationMode
+    {
+        /// <summary>
+        /// The operation mode is unknown.
+        /// </summary>
+        Unknown = -1,
+
+        /// <summary>
+        /// The Notification operation mode.
+        /// </summary>
+        Notification = 0x00000000,
+
+        /// <summary>
+        /// The Interlocking operation mode
+        /// </summary>
+        Interlocking = 0x00000001
+    }
+
+    internal static class OperationModeExtension
+    {
+        /// <summary>
+        /// Unchecked cast: numbers outside the defined modes are returned as is, not mapped to
+        /// Unknown.
+        /// </summary>
+        public static OperationMode ToOperationMode(this int value)
+        {
+            return (OperationMode)value;
+        }
+        public static OperationMode ToOperationMode(this string value)
+        {
+            // On failed parse TryParse writes default, so null or unmatched text yields
+            // Notification (0), not Unknown.
+            OperationMode ret = OperationMode.Unknown;
+
+            Enum.TryParse(value, out ret);
+
+            return ret;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Oib;
+using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Driver;
+using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib;
+using www.valvirio.com.OIB._2019_11.MaintenanceData.Contracts.Data;
+
+namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Extensions
+{
+    public static class StationExtensions
+    {
+        #region Public Methods
+
+        /// <summary>
+        /// Adds or refreshes the station in the shared m_Stations map, keyed by MachineId. It
+        /// returns a separate single-entry map whose Model is always empty.
+        /// </summary>
+        public static Dictionary<string, IStationData> ParseToStationData(this IOibCore oibCore, StationIdentification stationIdentification, Dictionary<string, IStationData> m_Stations)
+        {
+            string stationSerialNumber = stationIdentification.MachineId;
+
+            // An existing entry is updated in place rather than replaced, so references already
+            // held to it see the new values.
+            if (m_Stations.ContainsKey(stationSerialNumber))
+            {
+                m_Stations[stationSerialNumber].SerialNumber = stationIdentification.MachineId;
+                m_Stations[stationSerialNumber].FullPath = stationIdentification.StationFullPath;
+                m_Stations[stationSerialNumber].FriendlyName = oibCore.ResolveStationName(stationIdentification.StationFullPath);
+                m_Stations[stationSerialNumber].LineFullPath = stationIdentification.LineFullPath;
+            }
+            else
+            {
+                m_Stations[stationSerialNumber] = new StationData()
+                {
+                    SerialNumber = stationIdentification.MachineId,
+                    FullPath = stationIdentification.StationFullPath,
+                    FriendlyName = oibCore.ResolveStationName(stationIdentification.StationFullPath),
+                    LineFullPath = stationIdentification.LineFullPath
+                };
+            }
+            // The returned object is a fresh instance and not the one stored in m_Stations, so
+            // changes to it do not reach the shared map.
+            Dictionary<string, IStationData> retVal = new Dictionary<string, IStationData>();
+            string stationSerialNumber1 = stationIdentification.MachineId;
+            retVal.Add(stationSerialNumber1, new StationData()
+            {
+                SerialNumber = stationSerialNumber1,
+                FullPath = stationIdentification.StationFullPath,
+                FriendlyName = oibCore.ResolveStationName(stationIdentification.StationFullPath),
+                LineFullPath = stationIdentification.LineFullPath,
+                Model = ""
+            });
+            return retVal;
+        }
+
+        #endregion
+    }
+
+}
