@@ -42,7 +42,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// <param name="key">key used to retrieve value</param>
         /// <param name="defaultValue">default value if the key is missing</param>
         /// <returns>value associated with the specified key if it exists, else default</returns>
-        public static V GetValue<K, V>(this ConcurrentDictionary<K, V> dictionary, K key, V defaultValue)
+        public static V GetValue<K, V>(this ConcurrentDictionary<K, V> dictionary, K key, V defaultValue = default(V))
         {
             // TryGetValue overwrites the out argument with default(V) when the key is missing, so
             // a missing key returns default(V), not the passed default.

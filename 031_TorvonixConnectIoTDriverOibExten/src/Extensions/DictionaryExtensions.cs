@@ -36,7 +36,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// <param name="key">key used to retrieve value</param>
         /// <param name="defaultValue">default value in case the key is missing</param>
         /// <returns>value for the specified key, else default</returns>
-        public static T Get<T>(this IDictionary<string, object> dic, string key, T defaultValue)
+        public static T Get<T>(this IDictionary<string, object> dic, string key, T defaultValue = default(T))
         {   
             // A missing key returns the caller's default untouched, before any conversion.
             if (!dic.HasKey(key)) return defaultValue;
@@ -103,6 +103,18 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         public static int GetValue(this IDictionary<string, object> dic, string key, int defaultValue)
         {
             return dic.Get(key, defaultValue).ToString().ToInt(defaultValue);
+        }
+
+        /// <summary>
+        /// Gets a value of type T from a dictionary for the specified key
+        /// </summary>
+        /// <param name="dic">dictionary to get the value</param>
+        /// <param name="key">key used to retrieve value</param>
+        /// <param name="defaultValue">default value in case the key is missing</param>
+        /// <returns>value for the specified key, else default</returns>
+        public static T GetValue<T>(this IDictionary<string, object> dic, string key, T defaultValue)
+        {
+            return dic.Get(key, defaultValue);
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// </summary>
         /// <param name="obj">Object to serialize</param>
         /// <returns>JSON as a string</returns>
-        public static string SerializeObject(object obj)
+        public static string SerializeObject(this object obj)
         {
             // Ignoring reference loops drops a back-reference instead of throwing on a cyclic
             // object graph, so a cycle loses that member without any error.
@@ -38,7 +38,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// <param name="propNamesToIgnore">Properties to be ignored</param>
         /// <param name="forceCamelCase">Boolean argument to force the keys to be in camel case</param>
         /// <returns>JSON as a string</returns>
-        public static string SerializeObject(object obj, IEnumerable<string> propNamesToIgnore, bool forceCamelCase = false)
+        public static string SerializeObject(this object obj, IEnumerable<string> propNamesToIgnore, bool forceCamelCase = false)
         {
             // The resolver is built again on every call, so the contract cache is not shared
             // between calls with different ignore lists.
@@ -57,7 +57,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// <param name="obj">Object to be serialized and deserialized</param>
         /// <param name="propNamesToIgnore">Properties to be ignored</param>
         /// <param name="forceCamelCase">Boolean argument to force the keys to be in camel case</param>
-        public static object StripObjectProperties(object obj, IEnumerable<string> propNamesToIgnore, bool forceCamelCase = false)
+        public static object StripObjectProperties(this object obj, IEnumerable<string> propNamesToIgnore, bool forceCamelCase = false)
         {
             // The round trip drops every ignored property before the result is rebuilt as an
             // ExpandoObject.
@@ -74,7 +74,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// <param name="json">JSON as a string</param>
         /// <typeparam name="T">Type of the object</typeparam>
         /// <returns>Object as Type</returns>
-        public static T Deserialize<T>(string json)
+        public static T Deserialize<T>(this string json)
         {
             return JsonConvert.DeserializeObject<T>(json);
         }
@@ -85,7 +85,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// </summary>
         /// <param name="obj">object  that will be converted to dynamic</param>
         /// <returns>dynamic object</returns>
-        public static dynamic ToDynamic(object obj)
+        public static dynamic ToDynamic(this object obj)
         {
             var serializedJson = JsonExtensions.SerializeObject(obj);
 

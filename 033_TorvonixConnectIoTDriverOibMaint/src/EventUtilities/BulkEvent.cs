@@ -85,7 +85,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.EventUtilities
                 // The timer fires once after 5 seconds and then cancels itself. If the count limit
                 // has already emitted and cleared the batch, it can instead flush a newer batch
                 // early.
-                m_BulkEventCancellationToken.PeriodicRun(numberSecondsToEmit, () =>
+                BackgroundWorker.PeriodicRun(m_BulkEventCancellationToken, numberSecondsToEmit, () =>
                 {
                     EmitOccurrencesNow();
                     m_BulkEventCancellationToken.Cancel();

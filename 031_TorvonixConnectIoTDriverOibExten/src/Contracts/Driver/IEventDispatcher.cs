@@ -37,7 +37,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Driver
         /// </summary>
         /// <param name="eventId"></param>
         /// <param name="properties"></param>
-        void TriggerEvent(string eventId, Dictionary<string, object> properties);
+        void TriggerEvent(string eventId, Dictionary<string, object> properties = null);
 
         /// <summary>
         /// Check if a specific event id is registered

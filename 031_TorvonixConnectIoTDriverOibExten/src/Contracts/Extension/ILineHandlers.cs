@@ -20,7 +20,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Extension
         /// </summary>
         /// <param name="lineFullPath"></param>
         /// <returns></returns>
-        T Get(string lineFullPath);
+        T Get(string lineFullPath = "");
 
         /// <summary>
         /// Checks if a specific line is supported for this handler

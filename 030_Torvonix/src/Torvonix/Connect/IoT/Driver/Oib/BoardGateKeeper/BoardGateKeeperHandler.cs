@@ -252,11 +252,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper
 
                     this.m_SharedServices.OibConfigurationManager.RegisterOibService(
                         serviceName: this.c_ClientServiceName,
-                        version: "1.0",
-                        title: @"Connect IoT BoardNotification Handler for " + path,
-                        description: @"Examplesoft Connect IoT BoardGateKeeper Handler for " + path,
+                        serviceVersion: "1.0",
+                        productName: @"Connect IoT BoardNotification Handler for " + path,
+                        productDesc: @"Examplesoft Connect IoT BoardGateKeeper Handler for " + path,
                         uri: this.m_ServiceHost.Description.Endpoints[0].Address.Uri,
-                        path: serviceIsa95Path);
+                        factoryLayoutElement: serviceIsa95Path);
 
                     this.m_Log.Info(@"BoardGateKeeperService successfully registered in OIB for '" + path + @"'");
                 }
