@@ -86,6 +86,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib
                 m_PropertiesHandler = m_Provider.GetRequiredService<IPropertiesHandler>();
                 m_OibCore = m_Provider.GetRequiredService<IOibCore>();
                 m_OibConfigurationManager = m_Provider.GetRequiredService<IOibConfigurationManager>();
+                m_OibSubscriptionManager = m_Provider.GetRequiredService<IOibSubscriptionManager>();
                 m_EventDispatcher = m_Provider.GetRequiredService<IEventDispatcher>();
                 m_ExtensionsInstancesHandler = m_Provider.GetRequiredService<ExtensionsInstancesHandler>();
             }
@@ -256,13 +257,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib
 
                     // Docking stations are connected only in OnePerEnterprise mode. Any other
                     // enabled mode logs an error and connect continues.
-                    if (dockingCommunicationSettings.EnableDockingStations != EnableMode.Disabled && !myToken.IsCancellationRequested)
+                    if (dockingCommunicationSettings.EnableDockingStations != EnableMode.None && !myToken.IsCancellationRequested)
                     {
                         //in this release we can only support DockingStations when it is one per enterprise
                         if (dockingCommunicationSettings.EnableDockingStations == EnableMode.OnePerEnterprise)
                         {
                             //get the subscription for each docking station and pass it around
-                            var existingSubscriptions = (m_OibConfigurationManager as OibConfigurationManager).GetSubscriptionsByTopic("SIPLACE_OIB_SetupCenter_NotifyNew");
+                            var existingSubscriptions = (m_OibConfigurationManager as OibConfigurationManager).GetSubscriptionsByTopic(Oib.InternalExtensions.DockingStations.SiplaceSetupCenterEventReceiver.EventReceiverSubscriptionDescription.SubscriptionTopic);
 
                             // The NotifyNew subscriptions are fetched once and handed to every
                             // station's Connect.

@@ -31,7 +31,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Extensions.Oib
 			{
 				FullPath = workCell.CustomAttributes["SIPLACEProPath"],
 				Name = oibCore.ResolveLineName(workCell.CustomAttributes["SIPLACEProPath"]),
-				FriendlyName = workCell.GetParentOfType(ObjectType.Line)?.Name,
+				FriendlyName = workCell.GetParentOfType(ObjectType.ProductionLine)?.Name,
 				Area = workCell.GetParentOfType(ObjectType.Area)?.Name,
 				Site = workCell.GetParentOfType(ObjectType.Site)?.Name,
 				Isa95Path = line.Path,

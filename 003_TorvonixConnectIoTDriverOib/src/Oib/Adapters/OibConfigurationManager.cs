@@ -1,7 +1,6 @@
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.EquipmentModel.Contracts;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Data;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Service;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase;
@@ -230,7 +229,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Adapters
                     }
                     catch (Exception ex)
                     {
-                        m_Log.Warning($"DockingStationSupport: Endpoint '{endpoint.GetServiceEndpoint().Address}' could not be resolved! : {ex.Message}");
+                        m_Log.Warning($"DockingStationSupport: Endpoint '{endpoint}' could not be resolved! : {ex.Message}");
                     }
 
                     // A failed resolution leaves endpointAddress null, so no configuration is
@@ -343,7 +342,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Adapters
                 var line = item;
                 // A tagged object that is not a Line but sits directly under one is replaced by
                 // that parent line. The original item is still the receiver of GetLineData.
-                if ((Isa95Base)line != null && line.ObjectType != Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectType.Line && line.Parent != null && line.Parent.ObjectTypeBase == Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectType.Line)
+                if ((Isa95Base)line != null && line.ObjectType != Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectType.ProductionLine && line.Parent != null && line.Parent.ObjectTypeBase == Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectType.ProductionLine)
                 {
                     line = (Isa95Base)(ProductionLine)line.Parent;
                 }

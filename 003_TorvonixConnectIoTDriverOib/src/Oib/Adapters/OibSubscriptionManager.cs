@@ -336,11 +336,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Adapters
             if (_subscriptionManager == null)
             {
                 Uri uri = _oibConfigurationManager.FindServiceEndpoint(
-                    applicationName: "Eventing",
+                    serviceName: "Eventing",
                     scheme: "net.tcp",
-                    interfaceName: "",
-                    method: null,
-                    excludeThisApplication: true
+                    endpointContainsText: "",
+                    isa95Path: null,
+                    resolveMex: true
                 );
 
                 //Force to use eventing, because the services are sometimes different

@@ -75,7 +75,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
             // When the caller passes no list, the existing subscriptions for the NotifyNew topic
             // are fetched. They are searched so a reconnect does not leave an older subscription
             // for the same subject active beside the new one.
-            if (subscriptions == null) subscriptions = (m_OibConfigurationManager as OibConfigurationManager).GetSubscriptionsByTopic("SIPLACE_OIB_SetupCenter_NotifyNew");
+            if (subscriptions == null) subscriptions = (m_OibConfigurationManager as OibConfigurationManager).GetSubscriptionsByTopic(EventReceiverSubscriptionDescription.SubscriptionTopic);
             if (subscriptions != null)
             {
                 // Matches on the NotifyTo address ending in "/" plus the full subject, ignoring
@@ -121,6 +121,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
             m_SiplaceSetupCenterProxy.SubscribeToCoreEventsExtended(m_CommunicationSettings.ConfigurationManagerAddress, m_CommunicationSettings.ConfigurationManagerPort, true, subject, m_OibCore.TcpPort((m_CommunicationSettings as CommunicationSettings).SetupCenterCallbackPort, m_CommunicationSettings.CallbackBasePort + 500), true);
             // SubscriptionId is only available after the subscribe call above has returned.
             m_Log.Info("SetupCenter Subscription '{0}' created (via Proxy)", m_SiplaceSetupCenterProxy.SubscriptionId.Value);
+            // NewRecipeActive has its own receiver, on a callback path that ends with the subject.
+            m_setupCenterEventReceiver.SubscribeToCoreEvents(new EventReceiverSubscriptionDescription
+            {
+                CoreComputerName = m_CommunicationSettings.ConfigurationManagerAddress,
+                CorePortNumber = m_CommunicationSettings.ConfigurationManagerPort,
+                EventReceiverCallbackServiceAddress = receiverEndpoint + "/" + Uri.EscapeUriString(subject)
+            });
         }
 
         /// <summary>
@@ -144,6 +151,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
                     // Clearing the field makes a repeated Disconnect a no-op.
                     m_SiplaceSetupCenterProxy = null;
                 }
+                m_setupCenterEventReceiver.Dispose();
             }
             catch (Exception ex)
             {
@@ -205,7 +213,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
                     {
                         dockingStationId = feederLocation.DockingStation.DockingStationId;
 
-                        if ((m_CommunicationSettings as CommunicationSettings).EnableDockingStations == true)
+                        if ((m_CommunicationSettings as CommunicationSettings).EnableDockingStations != ExtensionBase.Enums.EnableMode.None)
                         {
                             //** Add a new docking creation if not found
                             if (!dockings.ContainsKey(dockingStationId))

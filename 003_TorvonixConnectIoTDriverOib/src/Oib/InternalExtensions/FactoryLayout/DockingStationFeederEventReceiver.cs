@@ -68,7 +68,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.FactoryLayout
                     };
                     lines.Add(instanceLine);
 
-                    IEnumerable<IStationData> stations = m_SiplacePro.GetStations(lineFullPath: instanceLine.FullPath, getHeadSlots: true, productionContextLoaded: workCellData);
+                    IEnumerable<IStationData> stations = m_SiplacePro.GetStations(lineFullPath: instanceLine.FullPath, resolveSerialNumbers: true, workCellData: workCellData);
                     foreach (var station in stations)
                     {
                         // Matching is on the OID's string form, so the ignore list must hold the
@@ -124,7 +124,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.FactoryLayout
             #region Docking Stations
             // When docking stations are disabled, an empty collection keeps the DockingStations
             // key present in the output.
-            ConcurrentDictionary<string, DockingStationData> dockingStations = ((Torvonix.Connect.IoT.Driver.Oib.Driver.Objects.CommunicationSettings)m_CommunicationSettings).EnableDockingStations ? ((Adapters.OibCore)m_OibCore).DockingStations : new ConcurrentDictionary<string, DockingStationData>();
+            ConcurrentDictionary<string, DockingStationData> dockingStations = ((Torvonix.Connect.IoT.Driver.Oib.Driver.Objects.CommunicationSettings)m_CommunicationSettings).EnableDockingStations != EnableMode.None ? ((Adapters.OibCore)m_OibCore).DockingStations : new ConcurrentDictionary<string, DockingStationData>();
             #endregion
 
             // The Select calls are deferred, so ToJson runs only when the result is enumerated or

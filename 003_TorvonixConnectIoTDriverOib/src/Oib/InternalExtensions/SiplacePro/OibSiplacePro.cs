@@ -14,16 +14,9 @@ using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Oib;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Driver;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib.Objects;
-using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib.Objects.TrackReserve;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Enums;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions;
-using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib.Objects.Optimization;
-using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib.Objects.Recipe;
-using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib.Objects.Setup;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.Traceability;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.Traceability.Metadata;
-using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib.Objects.TraceabilityMetadata;
 using Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro.Objects;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -523,8 +516,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro
                                                         }
                                                     }
                                                 break;
-                                                case FeederSpecies.Cartridge:
-                                                case FeederSpecies.Tube:
+                                                case FeederSpecies.Tray:
+                                                case FeederSpecies.MatrixTray:
+                                                case FeederSpecies.Processing:
+                                                case FeederSpecies.Wafer:
                                                     m_Log.Warning($"Unsupported FeederSpecies '{feeder.Species}' on Setup");
                                                 break;
                                                 default:

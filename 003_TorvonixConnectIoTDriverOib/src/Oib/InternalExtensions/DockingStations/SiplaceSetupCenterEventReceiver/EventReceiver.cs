@@ -630,7 +630,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
                 _siplaceSetupCenterCallbackServiceHost = new ServiceHost(new SiplaceSetupCenterCallbackService(this));
                 // The binding is derived from the callback address string, so its scheme decides
                 // the transport of the callback host.
-                var binding = subscriptionDescription.EventReceiverCallbackServiceAddress.CreateBindingFromEndpointString();
+                var binding = EndpointHelper.CreateBindingFromEndpointString(subscriptionDescription.EventReceiverCallbackServiceAddress);
                 _siplaceSetupCenterCallbackServiceHost.AddServiceEndpoint(
                     typeof(ISiplaceSetupCenterNotifyNewDuplex),
                     binding,
@@ -803,7 +803,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
                     {
                         // Closing is bounded to two seconds, and any failure is ignored so that
                         // disposal always completes.
-                        _siplaceSetupCenterCallbackServiceHost.CloseCommunicationObject(TimeSpan.FromSeconds(2));
+                        EndpointHelper.CloseCommunicationObject(_siplaceSetupCenterCallbackServiceHost, TimeSpan.FromSeconds(2));
                     }
                     catch (Exception)
                     {

@@ -105,7 +105,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
                 Path = "Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManager"
             };
             EndpointAddress endpointSubscriptionManagerService = new EndpointAddress(uriBuilder.Uri);
-            var binding = endpointSubscriptionManagerService.ToString().CreateBindingFromEndpointString(false, false);
+            var binding = EndpointHelper.CreateBindingFromEndpointString(endpointSubscriptionManagerService.ToString(), false, false);
             return ChannelFactory<ISubscriptionManager>.CreateChannel(binding, endpointSubscriptionManagerService);
         }
 

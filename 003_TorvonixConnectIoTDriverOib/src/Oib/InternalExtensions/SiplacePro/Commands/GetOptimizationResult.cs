@@ -6,7 +6,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro.Comm
     using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Driver;
     using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib;
     using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions;
-    using Torvonix.Connect.IoT.Driver.Oib.Oib.Wrapper;
 
     using Microsoft.Extensions.DependencyInjection;
 
