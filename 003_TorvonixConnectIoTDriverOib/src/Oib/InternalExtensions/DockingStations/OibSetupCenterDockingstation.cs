@@ -19,6 +19,7 @@ using Microsoft.Extensions.DependencyInjection;
 
 using Cyretix.As.Oib.WS.Eventing.Contracts.Messages;
 using Torvonix.Connect.IoT.Driver.Oib.Oib.Adapters;
+using Torvonix.Connect.IoT.Driver.Oib.SetupCenter.SetupCenter.Enums;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
 {

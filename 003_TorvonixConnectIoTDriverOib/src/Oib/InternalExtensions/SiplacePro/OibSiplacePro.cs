@@ -19,6 +19,9 @@ using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business;
 using Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro.Objects;
 using Microsoft.Extensions.DependencyInjection;
+using AlternativeComponent = Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro.Objects.AlternativeComponent;
+using OptimizationResultDataPerModule = Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro.Objects.OptimizationResultDataPerModule;
+using BoardSide = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BoardSide;
 
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro

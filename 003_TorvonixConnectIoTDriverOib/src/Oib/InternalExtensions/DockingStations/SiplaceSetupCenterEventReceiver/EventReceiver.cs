@@ -8,6 +8,7 @@ using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Data;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Messages;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Service;
+using SiplaceSetupCenterEventReceiver;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations.SiplaceSetupCenterEventReceiver
 {

@@ -11,6 +11,7 @@ using System.Xml;
 using System.Xml.XPath;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Service;
+using SiplaceSetupCenterEventReceiver;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations.SiplaceSetupCenterEventReceiver
 {
