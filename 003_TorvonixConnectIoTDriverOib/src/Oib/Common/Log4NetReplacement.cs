@@ -81,10 +81,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Common
                     break;
                 case SdkLogLevel.Information:
                     // Information drops only Debug messages.
-                    exec = level == Logger.LogLevel.Info || level == Logger.LogLevel.Warning || level == Logger.LogLevel.Error;
+                    exec = level == Logger.LogLevel.Info || level == Logger.LogLevel.Warn || level == Logger.LogLevel.Error;
                     break;
                 case SdkLogLevel.Warning:
-                    exec = level == Logger.LogLevel.Warning || level == Logger.LogLevel.Error;
+                    exec = level == Logger.LogLevel.Warn || level == Logger.LogLevel.Error;
                     break;
                 case SdkLogLevel.Error:
                     exec = level == Logger.LogLevel.Error;
@@ -106,7 +106,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Common
                     case Logger.LogLevel.Info:
                         _log.Info(strMessage, args);
                         break;
-                    case Logger.LogLevel.Warning:
+                    case Logger.LogLevel.Warn:
                         _log.Warning(strMessage, args);
                         break;
                     case Logger.LogLevel.Error:

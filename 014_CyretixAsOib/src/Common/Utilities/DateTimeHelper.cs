@@ -38,7 +38,7 @@ namespace Cyretix.As.Oib.Common.Utilities
     /// </summary>
     /// <param name="dtInput">Input DateTime to be converted to UTC type</param>
     /// <returns>Returns a DateTime in a converted type to type UTC.</returns>
-    public static DateTime ToUtc(DateTime dtInput)
+    public static DateTime ToUtc(this DateTime dtInput)
     {
       // Unspecified is treated as local, so ToUniversalTime shifts it by the machine offset.
       if (dtInput.Kind == DateTimeKind.Unspecified)
@@ -69,7 +69,7 @@ namespace Cyretix.As.Oib.Common.Utilities
     /// </summary>
     /// <param name="dt">date time to convert</param>
     /// <returns>XML formatted string that deserializes as a date time with the mode of UTC.</returns>
-    public static string ToUtcString(DateTime dt)
+    public static string ToUtcString(this DateTime dt)
     {
       return XmlConvert.ToString(dt, XmlDateTimeSerializationMode.Utc);
     }
@@ -141,7 +141,7 @@ namespace Cyretix.As.Oib.Common.Utilities
     /// <summary>
     /// Durations are represented with a leading P
     /// </summary>
-    public static bool IsDuration(string strTime)
+    public static bool IsDuration(this string strTime)
     {
       if (string.IsNullOrEmpty(strTime))
       {
@@ -161,7 +161,7 @@ namespace Cyretix.As.Oib.Common.Utilities
     /// Additional valid entries include {-}YYYYMMDD
     /// </param>
     /// <returns>Returns a date time of the given string.</returns>
-    public static DateTime ConvertStringToDateTime(string strTime)
+    public static DateTime ConvertStringToDateTime(this string strTime)
     {
       // Null throws here; a leading "-P" negative duration is not caught by this check and goes to
       // the date path.

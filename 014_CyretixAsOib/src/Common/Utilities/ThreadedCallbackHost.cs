@@ -93,20 +93,19 @@ namespace Cyretix.As.Oib.Common.Utilities
 
             var strBaseAddressList = new List<string> { strBaseAddress };
             // All of these string-based overloads use long timeouts: 1 hour for close, receive and
-            // send, and 5 hours for open. Transfer is streamed, not buffered.
+            // send, and 5 hours for open.
             var binding = EndpointHelper.CreateBindingFromEndpointString(
                 strBaseAddress,
                 strBinding,
-                timeSpanCloseReceiveTimeout: TimeSpan.FromHours(1.0),
-                timeSpanCloseSendTimeout: TimeSpan.FromHours(1.0),
-                timeSpanOpenTimeout: TimeSpan.FromHours(5.0),
-                timeSpanSendTimeout: TimeSpan.FromHours(1.0),
-                reliable: true,
-                transferModeBuffered: false,
-                usePortSharing: EndpointHelper.TcpPortSharingEnabled,
-                tcpListenBackLogSize: EndpointHelper.TcpListenBackLogSize,
-                useCertificate: securityParameters.UseCertificate,
-                downgradeToHttp: false);
+                closeTimeout: TimeSpan.FromHours(1.0),
+                receiveTimeout: TimeSpan.FromHours(1.0),
+                openTimeout: TimeSpan.FromHours(5.0),
+                sendTimeout: TimeSpan.FromHours(1.0),
+                bReliable: true,
+                bTransactionFlow: false,
+                portSharingEnabled: EndpointHelper.TcpPortSharingEnabled,
+                tcpListenBacklogSize: EndpointHelper.TcpListenBackLogSize,
+                securityEnabled: securityParameters.UseCertificate);
 
             List<string> endpointAddressList;
             // Reliable and the well-known application behavior are both forced on here. A null
@@ -142,13 +141,13 @@ namespace Cyretix.As.Oib.Common.Utilities
             var binding = EndpointHelper.CreateBindingFromEndpointString(
                 strBaseAddress,
                 strBinding,
-                timeSpanCloseReceiveTimeout: TimeSpan.FromHours(1.0),
-                timeSpanCloseSendTimeout: TimeSpan.FromHours(1.0),
-                timeSpanOpenTimeout: TimeSpan.FromHours(5.0),
-                timeSpanSendTimeout: TimeSpan.FromHours(1.0),
-                reliable: bReliable,
-                transferModeBuffered: false,
-                usePortSharing: EndpointHelper.TcpPortSharingEnabled);
+                closeTimeout: TimeSpan.FromHours(1.0),
+                receiveTimeout: TimeSpan.FromHours(1.0),
+                openTimeout: TimeSpan.FromHours(5.0),
+                sendTimeout: TimeSpan.FromHours(1.0),
+                bReliable: bReliable,
+                bTransactionFlow: false,
+                portSharingEnabled: EndpointHelper.TcpPortSharingEnabled);
             // The null fills allowDifferentPort.
             return StartCallback(strBaseAddress, binding, serviceClass, serviceInterface, bReliable, null, out strEndpointAddress);
         }
@@ -176,13 +175,13 @@ namespace Cyretix.As.Oib.Common.Utilities
             var binding = EndpointHelper.CreateBindingFromEndpointString(
                 strBaseAddress,
                 strBinding,
-                timeSpanCloseReceiveTimeout: TimeSpan.FromHours(1.0),
-                timeSpanCloseSendTimeout: TimeSpan.FromHours(1.0),
-                timeSpanOpenTimeout: TimeSpan.FromHours(5.0),
-                timeSpanSendTimeout: TimeSpan.FromHours(1.0),
-                reliable: bReliable,
-                transferModeBuffered: false,
-                usePortSharing: EndpointHelper.TcpPortSharingEnabled);
+                closeTimeout: TimeSpan.FromHours(1.0),
+                receiveTimeout: TimeSpan.FromHours(1.0),
+                openTimeout: TimeSpan.FromHours(5.0),
+                sendTimeout: TimeSpan.FromHours(1.0),
+                bReliable: bReliable,
+                bTransactionFlow: false,
+                portSharingEnabled: EndpointHelper.TcpPortSharingEnabled);
 
             // Passes false for applyWellKnownApplicationBehavior together with the caller's
             // security parameters. Reliability is carried by the binding built above from
@@ -213,16 +212,15 @@ namespace Cyretix.As.Oib.Common.Utilities
             var binding = EndpointHelper.CreateBindingFromEndpointString(
                 strBaseAddress,
                 strBinding,
-                timeSpanCloseReceiveTimeout: TimeSpan.FromHours(1.0),
-                timeSpanCloseSendTimeout: TimeSpan.FromHours(1.0),
-                timeSpanOpenTimeout: TimeSpan.FromHours(5.0),
-                timeSpanSendTimeout: TimeSpan.FromHours(1.0),
-                reliable: bReliable,
-                transferModeBuffered: false,
-                usePortSharing: EndpointHelper.TcpPortSharingEnabled,
-                tcpListenBackLogSize: EndpointHelper.TcpListenBackLogSize,
-                useCertificate: false,
-                downgradeToHttp: false);
+                closeTimeout: TimeSpan.FromHours(1.0),
+                receiveTimeout: TimeSpan.FromHours(1.0),
+                openTimeout: TimeSpan.FromHours(5.0),
+                sendTimeout: TimeSpan.FromHours(1.0),
+                bReliable: bReliable,
+                bTransactionFlow: false,
+                portSharingEnabled: EndpointHelper.TcpPortSharingEnabled,
+                tcpListenBacklogSize: EndpointHelper.TcpListenBackLogSize,
+                securityEnabled: false);
 
             // The null fills allowDifferentPort. The binding was built without a certificate.
             return StartCallback(strBaseAddress, binding, serviceClass, serviceInterface, bReliable, null, applyWellKnownApplicationBehavior,

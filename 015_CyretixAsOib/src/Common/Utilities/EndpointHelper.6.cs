@@ -11,17 +11,12 @@ using System.ServiceModel.Configuration;
 using System.ServiceModel.Description;
 using System.Threading;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Security.UserManagement;
-using Cyretix.Simflow.Common;
-using Cyretix.Simflow.Common.UserManagement.Extensions;
-using CYRETIX.AS.OIB.ClientEndpoint.Configuration;
 using System.Messaging;
 using System.Net.Sockets;
 using Cyretix.As.Oib.Common.Utilities;
 using System.Globalization;
 using System.IO;
 using System.Diagnostics;
-using CYRETIX.AS.OIB.ClientEndpoint.Interfaces;
 
 namespace Cyretix.As.Oib.Common.Utilities
 {

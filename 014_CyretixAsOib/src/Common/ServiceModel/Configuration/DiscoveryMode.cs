@@ -13,6 +13,10 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Configuration
         /// <summary>
         /// UDP discovery mode
         /// </summary>
-        UDP
+        UDP,
+        /// <summary>
+        /// The notification manager at the configured notificationManagerAddress
+        /// </summary>
+        NotificationManager
     }
 }
