@@ -26,6 +26,11 @@ namespace Cyretix.As.Oib.Common.Utilities
         /// </summary>
         private static readonly Dictionary<int, WorkerHost> AllHosts = new Dictionary<int, WorkerHost>();
 
+        /// <summary>
+        /// Whether the workers log their hosts' start, stop and state changes at Info (else at Debug).
+        /// </summary>
+        public static bool LogServiceHostInfo { get; set; } = true;
+
         #endregion
 
         #region Public Static Methods

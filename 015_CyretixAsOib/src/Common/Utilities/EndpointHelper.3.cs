@@ -125,7 +125,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                     return true;
 
                 // Let's check all the IP address of this system
-                IPAddress[] addresses = GetIpAddresses();
+                var addresses = GetIpAddresses();
                 foreach (var address in addresses)
                 {
                     if (tempAddress.Equals(address))
@@ -148,7 +148,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                 var serviceHostInfo = GetServiceHostInfo(host);
                 // The calling assembly is passed so the log entry is attributed to the caller, not
                 // to this helper.
-                Logger.DoLog(Assembly.GetCallingAssembly(), EndpointHelperType, logAsInfo ? Logger.LogLevel.Info : Logger.LogLevel.Trace, $"Opening {serviceHostInfo}");
+                Logger.DoLog(Assembly.GetCallingAssembly(), EndpointHelperType, logAsInfo ? Logger.LogLevel.Info : Logger.LogLevel.Debug, $"Opening {serviceHostInfo}");
                 host.Open();
                 Logger.DoLog(Assembly.GetCallingAssembly(), EndpointHelperType, $"Successfully opened {serviceHostInfo}");
             }
@@ -167,7 +167,7 @@ namespace Cyretix.As.Oib.Common.Utilities
             if (host != null)
             {
                 var serviceHostInfo = GetServiceHostInfo(host);
-                Logger.DoLog(Assembly.GetCallingAssembly(), EndpointHelperType, logAsInfo ? Logger.LogLevel.Info : Logger.LogLevel.Trace, $"Closing {serviceHostInfo}");
+                Logger.DoLog(Assembly.GetCallingAssembly(), EndpointHelperType, logAsInfo ? Logger.LogLevel.Info : Logger.LogLevel.Debug, $"Closing {serviceHostInfo}");
                 CloseCommunicationObject(host, closeTimeout);
                 Logger.DoLog(Assembly.GetCallingAssembly(), EndpointHelperType, $"Successfully closed {serviceHostInfo}");
             }

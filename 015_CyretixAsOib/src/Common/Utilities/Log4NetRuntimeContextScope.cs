@@ -92,6 +92,13 @@ namespace Cyretix.As.Oib.Common.Utilities
     public Log4NetRuntimeContextScope(string operationName) :
     this(CurrentCYRETIXContextId, string.IsNullOrWhiteSpace(CurrentOperationName) ? operationName : CurrentOperationName, CurrentClientProcessInfo) { }
 
+    /// <summary>
+    /// Restores a context taken with CurrentParameters, e.g. on another thread. Without a context
+    /// id a fresh one is made.
+    /// </summary>
+    public Log4NetRuntimeContextScope(ContextParameters parameters) :
+    this(parameters.ContextGuid?.ToString() ?? string.Empty, parameters.OperationName, parameters.ProcessInfo) { }
+
     private Log4NetRuntimeContextScope(string existingContextId, string operationName, string processInfo)
     {
       if (existingContextId == null)
