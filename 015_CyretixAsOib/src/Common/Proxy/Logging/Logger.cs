@@ -191,6 +191,15 @@ namespace Cyretix.As.Oib.Common.Proxy.Logging
 			DoLogInt(Assembly.GetCallingAssembly(), null, LogLevel.Debug, strMessage, args);
 		}
 
+		/// <summary>
+		/// Logs at Debug level only when <paramref name="condition"/> is set, e.g. Logger.IsDebugEnabled.
+		/// </summary>
+		public static void DoLogIf(bool condition, string strMessage, params object[] args)
+		{
+			if (condition)
+				DoLogInt(Assembly.GetCallingAssembly(), null, LogLevel.Debug, strMessage, args);
+		}
+
         /// <summary>
         /// A null assembly is replaced by the caller's assembly; callerStackBoundaryDeclaringType
         /// lets log4net report the real caller instead of this class.
