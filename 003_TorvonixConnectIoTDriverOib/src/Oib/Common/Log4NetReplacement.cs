@@ -61,10 +61,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Common
         /// The DoLogInt.
         /// </summary>
         /// <param name="ass">The ass<see cref="Assembly"/>.</param>
+        /// <param name="callerStackBoundaryDeclaringType">The callerStackBoundaryDeclaringType<see cref="Type"/>.</param>
         /// <param name="level">The level<see cref="Logger.LogLevel"/>.</param>
         /// <param name="strMessage">The strMessage<see cref="string"/>.</param>
         /// <param name="args">The args<see cref="object[]"/>.</param>
-        public static void DoLogInt(Assembly ass, Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel level, string strMessage, params object[] args)
+        public static void DoLogInt(Assembly ass, Type callerStackBoundaryDeclaringType, Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel level, string strMessage, params object[] args)
         {
             bool exec = false;
 
