@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Types;
 using System.Xml.Serialization;
 
 namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data

@@ -1,5 +1,4 @@
 using System;
-using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Types;
 using System.Xml.Serialization;
 
 namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Types;
 
 namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 {

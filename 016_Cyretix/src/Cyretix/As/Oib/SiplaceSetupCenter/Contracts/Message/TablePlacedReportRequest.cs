@@ -1,5 +1,4 @@
 using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
-using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Types;
 using System.Xml.Serialization;
 
 namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Message

@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace Cyretix.As.Oib.ValvirioPro.LineControl.Contracts
+namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts
 {
     /// <summary>
     /// Gives the possible results of the integrity checker.

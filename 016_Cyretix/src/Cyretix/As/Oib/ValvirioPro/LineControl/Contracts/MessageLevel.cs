@@ -3,9 +3,9 @@ using System.Diagnostics;
 using System.ServiceModel;
 using System.Runtime.Serialization;
 
-using Notification=Cyretix.As.Oib.ValvirioPro.LineControl.Contracts;
+using Notification=Cyretix.As.Oib.SiplacePro.LineControl.Contracts;
 
-namespace Cyretix.As.Oib.ValvirioPro.LineControl.Contracts {
+namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts {
     /// <summary>
     /// Gives the possible levels for messages produced by the integrity checker
     /// </summary>

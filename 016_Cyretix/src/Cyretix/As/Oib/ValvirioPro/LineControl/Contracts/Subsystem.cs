@@ -2,9 +2,9 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Runtime.Serialization;
 
-using Notification=Cyretix.As.Oib.ValvirioPro.LineControl.Contracts;
+using Notification=Cyretix.As.Oib.SiplacePro.LineControl.Contracts;
 
-namespace Cyretix.As.Oib.ValvirioPro.LineControl.Contracts {
+namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts {
     /// <summary>
     /// Gives the possible subsystems.
     /// </summary>

@@ -22,7 +22,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 
         public event BoardProcessedEvent BoardProcessedEventReceived;
 
-        public event StationEvent StationEventReceived;
+        public event Cyretix.As.Oib.Monitoring.Proxy.Business.EventArgs.StationEvent StationEventReceived;
 
         public event RecipeDownloadEvent RecipeDownloadEventReceived;
 

@@ -1,4 +1,3 @@
-using Cyretix.As.Oib.Common.Value;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using System;

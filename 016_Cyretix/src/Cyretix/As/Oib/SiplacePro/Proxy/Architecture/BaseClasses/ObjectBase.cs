@@ -1,9 +1,7 @@
 using System;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;
-using Cyretix.As.Oib.Common.Diagnostics;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Diagnostics;
 
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses

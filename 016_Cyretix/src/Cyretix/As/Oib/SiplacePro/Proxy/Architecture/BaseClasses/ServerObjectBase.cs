@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;
-using Cyretix.As.Oib.Common.Diagnostics;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Diagnostics;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 

@@ -1,8 +1,6 @@
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;
-using Cyretix.As.Oib.Common.Diagnostics;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Diagnostics;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using System;
 using System.Collections.Generic;

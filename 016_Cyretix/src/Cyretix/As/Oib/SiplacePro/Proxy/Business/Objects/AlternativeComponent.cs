@@ -1,4 +1,3 @@
-using Cyretix.As.Oib.SetupCenter.Contracts.Data;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

@@ -2,7 +2,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Siplace.Connect.Diagnostic;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

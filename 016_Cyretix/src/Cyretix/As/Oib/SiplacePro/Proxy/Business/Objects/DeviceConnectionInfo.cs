@@ -1,5 +1,3 @@
-using Siplace.Connect.Diagnostic;
-using Siplace.DataTypes;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -1,11 +1,5 @@
-using Cyretix.As.Oib.SetupCenter.Contracts.Data;
-using Cyretix.As.Oib.SiplacePro.DataLayer;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Siplace.Connect.Diagnostic;
-using Siplace.DataTypes;
-using Siplace.DataTypes.Sequences;
-using Siplace.DataTypes.Structures;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

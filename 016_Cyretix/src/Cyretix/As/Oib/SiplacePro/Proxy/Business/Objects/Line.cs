@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using Cyretix.As.Oib.SetupCenter.Contracts.Data;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Siplace.Connect.Diagnostic;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
-using Siplace.Connect.Diagnostic;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -1,6 +1,5 @@
 using System;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Siplace.Connect.Diagnostic;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 

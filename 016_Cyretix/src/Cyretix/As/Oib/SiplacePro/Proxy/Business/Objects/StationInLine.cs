@@ -1,7 +1,5 @@
-using Cyretix.As.Oib.SiplacePro.DataLayer;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Siplace.Connect.Diagnostic;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

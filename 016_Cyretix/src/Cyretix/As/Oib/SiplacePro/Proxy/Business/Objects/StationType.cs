@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Siplace.Connect.Diagnostic;
+using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

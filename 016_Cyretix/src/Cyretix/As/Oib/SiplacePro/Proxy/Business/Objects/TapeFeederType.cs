@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Siplace.Connect.Diagnostic;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -2,9 +2,9 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Runtime.Serialization;
 
-using Cyretix.As.Oib.ValvirioPro.LineControl.Contracts.Faults;
+using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Faults;
 
-namespace Cyretix.As.Oib.ValvirioPro.LineControl.Contracts.Faults
+namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Faults
 {
     #region LineControlErrorEnum
 

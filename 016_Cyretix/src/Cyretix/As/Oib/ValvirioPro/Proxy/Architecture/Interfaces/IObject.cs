@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Types;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
+using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
-namespace Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces
+namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces
 {
     public interface IObject
     {

@@ -1,4 +1,4 @@
-namespace Cyretix.As.Oib.ValvirioPro.Proxy.Business.Interfaces
+namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces
 {
     #region Interface Declaration
 

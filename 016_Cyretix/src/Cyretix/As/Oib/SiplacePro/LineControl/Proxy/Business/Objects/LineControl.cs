@@ -1,4 +1,3 @@
-using Cyretix.As.Oib.Common.Diagnostics;
 using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Data;
 using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Faults;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;

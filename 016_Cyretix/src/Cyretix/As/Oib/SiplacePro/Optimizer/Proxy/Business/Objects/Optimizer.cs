@@ -1,14 +1,9 @@
 using Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Data;
-using Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Faults;
 using Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enums;
-using Cyretix.As.Oib.SiplacePro.Proxy.Interface.Enums;
-using Cyretix.As.Oib.SiplacePro.Proxy.OeeCore.Enums;
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
-using Cyretix.As.Oib.Common.Diagnostics;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects

@@ -1,4 +1,4 @@
-namespace Cyretix.As.Oib.ValvirioPro.LineControl.Proxy.Business.Objects
+namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 {
     /// <summary>
     /// Both events pass the affected endpoint and a free-text comment, one raised on reconnect and

@@ -1,6 +1,6 @@
 using System;
 
-namespace Cyretix.As.Oib.ValvirioPro.Optimizer.Proxy.Business.Interfaces
+namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces
 {
     public interface IConfigure
     {

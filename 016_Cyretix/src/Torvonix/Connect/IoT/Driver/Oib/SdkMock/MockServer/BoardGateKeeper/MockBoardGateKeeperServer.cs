@@ -90,7 +90,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.BoardGateKeeper
             // Ensure to have a mex endpoint to describe service interface as wsdl
             var behavior = m_ServiceHost.Description.Behaviors.Find<System.ServiceModel.Description.ServiceMetadataBehavior>() as System.ServiceModel.Description.ServiceMetadataBehavior ?? new System.ServiceModel.Description.ServiceMetadataBehavior();
             behavior.HttpGetEnabled = true;
-            behavior.MetadataExporter.PolicyVersion = System.ServiceModel.Description.PolicyVersion.Policy15;
+            // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
+            try { new Action(() => behavior.MetadataExporter.PolicyVersion = System.ServiceModel.Description.PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
             // Behaviors is keyed by type, so Add throws if a ServiceMetadataBehavior was found
             // above rather than created.
             m_ServiceHost.Description.Behaviors.Add(behavior);

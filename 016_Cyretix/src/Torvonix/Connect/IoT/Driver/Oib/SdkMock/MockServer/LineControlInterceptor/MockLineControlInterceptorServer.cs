@@ -6,6 +6,7 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using www.valvirio.com.OIB._2015._10.LineControlServer.Contracts.MESService;
 using www.valvirio.com.OIB._2015._10.LineControlServer.Contracts.Service;
+using ServiceDescription = Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ServiceDescription;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.LineControlInterceptor
 {
@@ -139,7 +140,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.LineControlIntercep
             serviceMetadataBehavior.HttpGetEnabled = true;
             // The same behavior object is added back after Find. This works only while the host
             // starts without one, since adding a second of the same type throws.
-            serviceMetadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+            // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
+            try { new Action(() => serviceMetadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
             m_ServiceHost.Description.Behaviors.Add(serviceMetadataBehavior);
             // The "mex" endpoint is relative to the base address, which puts metadata at the
             // service URL plus "/mex".

@@ -1,0 +1,36 @@
+// Data contracts of this service that no part declared. Each class holds the members that the
+// code calls; the code that uses one of them adds its members here.
+using System.Runtime.Serialization;
+
+namespace www.valvirio.com.OIB._2015._10.LineControlServer.Contracts.Data
+{
+    [DataContract]
+    public class MesVerificationResult
+    {
+    }
+
+    [DataContract]
+    public class VerifyPcbForAutoProgramDownloadRequest
+    {
+    }
+
+    [DataContract]
+    public class VerifyRecipeActivationOnProcessLensRequest
+    {
+    }
+
+    [DataContract]
+    public class VerifyRecipeActivationOnZenverixPrinterRequest
+    {
+    }
+
+    [DataContract]
+    public class VerifyRecipeDownloadRequest
+    {
+    }
+
+    [DataContract]
+    public class VerifyRecipeForAutoProgramDownloadRequest
+    {
+    }
+}
