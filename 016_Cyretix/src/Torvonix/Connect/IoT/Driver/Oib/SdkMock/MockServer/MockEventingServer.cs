@@ -39,13 +39,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                     List<Subscription> result = m_SubscribedTopics.ContainsKey(search.Topic) ? m_SubscribedTopics[search.Topic] : new List<Subscription>();
                     return JsonConvert.SerializeObject(result);
                 case "Subscriber/Subscribe":
-                    var req2 = JsonConvert.DeserializeObject<SubscribeRequest>(req.Arguments[0].ToString());
-                    // Expires must be set, as .Value throws InvalidOperationException when it is
-                    // null.
-                    return CreateInternalSubscription(req2.SubscriptionTopic, null, req2.Subscribe.Delivery.NotifyTo.ToString(), req2.Subscribe.Expires.Value, req2.Subscribe.Delivery.DeliveryMode);
                 case "Subscriber/Subscribe2":
-                    // Arguments are topic, endpoint, expiry and delivery mode; expiry is accepted
-                    // but never stored.
+                    // Both overloads send topic, endpoint, expiry and delivery mode; expiry is
+                    // accepted but never stored.
                     return CreateInternalSubscription(req.Arguments[0].ToString(), null, req.Arguments[1].ToString(), (DateTime)req.Arguments[2], req.Arguments[3].ToString());
                 case "Subscriber/Subscribe3":
                     // Arguments are topic, filter data type, filter data value, endpoint, expiry

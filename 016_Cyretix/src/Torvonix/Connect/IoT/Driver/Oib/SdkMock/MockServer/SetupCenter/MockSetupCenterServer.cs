@@ -110,7 +110,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
                 // MachineId echoes the input.
                 case "SiplaceSetupCenter/IsMachineReadyForMoveOutChangeoverTables":
                     {
-                        string machineId = req.Arguments[0].ToString();
+                        string machineId = JsonConvert.DeserializeObject<Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.IsMachineReadyForMoveOutChangeoverTablesRequest>(req.Arguments[0].ToString()).MachineId;
 
                         return JsonConvert.SerializeObject(
                             new Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.IsMachineReadyForMoveOutChangeoverTablesResponse()
