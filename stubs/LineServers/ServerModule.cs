@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer;
+
+namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
+{
+    /// <summary>
+    /// The mock servers that one extension (or the core) talks to, as the stand-in starts them.
+    /// Each subclass is found by reflection; it starts its servers, registers their service
+    /// descriptions with the configuration manager and adds the typed commands that fire the
+    /// servers' events at the driver.
+    /// </summary>
+    public abstract class ServerModule
+    {
+        /// <summary>
+        /// A typed command: its usage text and what it does with the words after its name.
+        /// </summary>
+        public class Command
+        {
+            public string Usage;
+            public Action<string[]> Run;
+        }
+
+        /// <summary>
+        /// The name that selects this module on the command line (the extension's name).
+        /// </summary>
+        public abstract string Name { get; }
+
+        public Dictionary<string, Command> Commands { get; } = new Dictionary<string, Command>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// Starts the servers and registers them at the given factory-layout element.
+        /// </summary>
+        public abstract void Start(MockConfigurationManager configurationManager, string layoutElement);
+
+        public virtual void Stop()
+        {
+        }
+
+        protected void AddCommand(string name, string usage, Action<string[]> run)
+        {
+            Commands[name] = new Command { Usage = usage, Run = run };
+        }
+    }
+}
