@@ -11,6 +11,7 @@ using System.Xml;
 using System.Xml.XPath;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Service;
+using SiplaceSetupCenterEventReceiver;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations.SiplaceSetupCenterEventReceiver
 {
@@ -105,7 +106,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
                 Path = "Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManager"
             };
             EndpointAddress endpointSubscriptionManagerService = new EndpointAddress(uriBuilder.Uri);
-            var binding = endpointSubscriptionManagerService.ToString().CreateBindingFromEndpointString(false, false);
+            var binding = EndpointHelper.CreateBindingFromEndpointString(endpointSubscriptionManagerService.ToString(), false, false);
             return ChannelFactory<ISubscriptionManager>.CreateChannel(binding, endpointSubscriptionManagerService);
         }
 
