@@ -114,6 +114,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         }
 
         /// <summary>
+        /// One call to the server whose reply is read with the type names it carries.
+        /// </summary>
+        internal T Request<T>(string method, params object[] args)
+        {
+            var serializerSettings = new JsonSerializerSettings()
+            {
+                TypeNameHandling = TypeNameHandling.Objects
+            };
+            var response = new TcpSimpleClient(m_AdapterEndpoint, 2000).RequestSimple<string>(method, args);
+            return JsonConvert.DeserializeObject<T>(response, serializerSettings);
+        }
+
+        /// <summary>
         /// Gets the used objects of a given identity
         /// </summary>
         public List<Identity> GetUsedObjects(Identity identity, bool bCascade)

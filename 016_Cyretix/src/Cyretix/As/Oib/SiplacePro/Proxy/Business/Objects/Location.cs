@@ -12,7 +12,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     public class Location : ObjectBase
     {
         #region public properties
-        public Location LocationType
+        public Business.Types.Location LocationType
         {
             get; set;
         }

@@ -100,7 +100,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 } }
             };
 
-            return new Recipe
+            return recipeIdentity.Object as Recipe ?? new Recipe
             {
                 FullPath = "",
                 Setup = new Setup

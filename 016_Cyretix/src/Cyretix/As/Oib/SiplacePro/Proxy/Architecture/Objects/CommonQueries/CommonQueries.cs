@@ -1,5 +1,4 @@
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using System;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
 {
@@ -16,17 +15,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
 
         public QuerySetupsForLineResult QuerySetupsForLine(Identity lineIdentity)
         {
-            throw new NotImplementedException("CommonQueries/QuerySetupsForLine");
+            return _session.Request<QuerySetupsForLineResult>("CommonQueries/QuerySetupsForLine", lineIdentity.FullPath);
         }
 
         public QueryForBoardAttributesOfRecipeResult QueryForBoardAttributesOfRecipe(Identity recipeIdentity)
         {
-            throw new NotImplementedException("CommonQueries/QueryForBoardAttributesOfRecipe");
+            return _session.Request<QueryForBoardAttributesOfRecipeResult>("CommonQueries/QueryForBoardAttributesOfRecipe", recipeIdentity.FullPath);
         }
 
         public QueryJobsForLineResult QueryJobsForLine(Identity lineIdentity)
         {
-            throw new NotImplementedException("CommonQueries/QueryJobsForLine");
+            return _session.Request<QueryJobsForLineResult>("CommonQueries/QueryJobsForLine", lineIdentity.FullPath);
         }
     }
 }

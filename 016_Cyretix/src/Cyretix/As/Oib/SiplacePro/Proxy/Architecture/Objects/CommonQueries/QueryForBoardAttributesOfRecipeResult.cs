@@ -7,6 +7,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
     {
         public Identity RecipeIdentity { get; }
 
-        public List<QueryForBoardAttributesOfRecipeResultRow> Rows { get; }
+        public List<QueryForBoardAttributesOfRecipeResultRow> Rows { get; set; }
     }
 }

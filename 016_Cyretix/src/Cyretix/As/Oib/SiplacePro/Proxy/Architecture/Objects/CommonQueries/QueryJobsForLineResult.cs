@@ -7,6 +7,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
     {
         public Identity LineIdentity { get; }
 
-        public List<QueryJobsForLineResultRow> Rows { get; }
+        public List<QueryJobsForLineResultRow> Rows { get; set; }
     }
 }

@@ -7,6 +7,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
     {
         public Identity LineIdentity { get; }
 
-        public List<QuerySetupsForLineResultRow> Rows { get; }
+        public List<QuerySetupsForLineResultRow> Rows { get; set; }
     }
 }

@@ -2,6 +2,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
 {
     public class QuerySetupsForLineResultRow : CommonQueryResultBase
     {
-        public Identity SetupIdentity { get; }
+        public Identity SetupIdentity { get; set; }
     }
 }
