@@ -11,7 +11,6 @@ using System.Threading;
 
 using Cyretix.As.Oib.Common.ServiceModel.Behaviors;
 using Microsoft.Extensions.DependencyInjection;
-using Newtonsoft.Json;
 
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Driver;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib;
@@ -216,12 +215,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Adapters
         }
 
         /// <summary>
-        /// Reads the data that a service sends as text in place of the object: the object's JSON.
+        /// Decrypts the data that a service sends encrypted in place of the object. The encryption
+        /// of these payloads is not known to this build, so the data is refused and the sender is
+        /// told it was not accepted; plain payloads never come here.
         /// </summary>
         public T ValidateService3<T>(string obj, string e)
         {
-            m_Log.Debug($"Reading the '{typeof(T).Name}' sent as text by '{obj}'");
-            return JsonConvert.DeserializeObject<T>(e);
+            throw new NotSupportedException($"Encrypted '{typeof(T).Name}' data from '{obj}' can't be read: send the plain object");
         }
 
         #endregion Public Methods
