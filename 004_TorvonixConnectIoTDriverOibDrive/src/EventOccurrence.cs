@@ -47,9 +47,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock
 
             EventId = eventData.Get<string>("eventId", "");
             MessageId = eventData.Get<string>("messageId", "");
-            // The "values" key is required: a missing key throws KeyNotFoundException, unlike the
-            // two identifiers, which default to an empty string.
-            EventProperties = JsonConvert.DeserializeObject<Dictionary<string,object>>(eventData["values"].ToString());
+            // The "Properties" key (as the driver's EventOccurrence.ToJson names it) is required: a
+            // missing key throws KeyNotFoundException, unlike the two identifiers, which default to
+            // an empty string.
+            EventProperties = JsonConvert.DeserializeObject<Dictionary<string,object>>(eventData["Properties"].ToString());
         }
     }
 }

@@ -125,9 +125,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests
             Assert.IsTrue(scenario.Driver.Log.ContainsText("info: [Core] Extension 'Eventing' will be used in a 'OnePerLine' mode although it is configured as 'OnePerEnterprise'")); // Eventing is configured to be 1 per 'Enterprise', but will be used in a 1 per 'Line' mode
 
             // Waiting until a line reports "Communicating" ensures the per-line eventing
-            // subscription exists before the subscriber list is read; the result is discarded, so
-            // a timeout does not fail the test by itself.
-            _ = scenario.WaitForEventOccurrence(5000, (e) => "Communicating" == e.EventProperties["Driver.Property.State"]?.ToString());
+            // subscription exists before the subscriber list is read; a timeout throws.
+            scenario.WaitForEventOccurrence(5000, (e) => "Communicating" == e.EventProperties["Driver.Property.State"]?.ToString());
 
             System.Collections.Generic.List<string> subscribers = eventing.GetSubscribers("Line1");
             Assert.AreEqual(1, subscribers.Count);
@@ -154,7 +153,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests
             Assert.IsTrue(scenario.Driver.Log.ContainsText("info: [Core] Connecting to OIB using the 'PerLine' mode"));
             Assert.IsTrue(scenario.Driver.Log.ContainsText("info: [Core] Extension 'Eventing' will be used in a 'OnePerLine' mode although it is configured as 'OnePerEnterprise'")); // Eventing is configured to be 1 per 'Enterprise', but will be used in a 1 per 'Line' mode
 
-            _ = scenario.WaitForEventOccurrence(5000, (e) => "Communicating" == e.EventProperties["Driver.Property.State"]?.ToString());
+            scenario.WaitForEventOccurrence(5000, (e) => "Communicating" == e.EventProperties["Driver.Property.State"]?.ToString());
 
             System.Collections.Generic.List<string> subscribers = eventing.GetSubscribers("Line1");
             Assert.AreEqual(1, subscribers.Count);

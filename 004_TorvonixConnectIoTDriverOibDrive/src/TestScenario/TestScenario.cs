@@ -1,4 +1,3 @@
-using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Commands;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects;
 using Torvonix.Connect.IoT.Driver.Oib.DriverMock.Utilities;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions;

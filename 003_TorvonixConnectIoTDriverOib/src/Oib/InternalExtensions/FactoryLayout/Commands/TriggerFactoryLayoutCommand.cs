@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Driver;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Driver;
+using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions;
 using Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.FactoryLayout;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -42,9 +43,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.FactoryLayout.C
 
             Dictionary<string, dynamic> eventArgs = new Dictionary<string, dynamic>();
 
-            // The layout is built synchronously before the event is raised. If GetStructure
-            // throws, no event is dispatched and the command fails.
-            eventArgs.Add("OIB.Property.FactoryLayoutByEvent", new FactoryLayoutHandler(Provider).GetStructure());
+            // The layout is built synchronously before the event is raised, with camel-case names.
+            // If GetStructure throws, no event is dispatched and the command fails.
+            eventArgs.Add("OIB.Property.FactoryLayoutByEvent", JsonExtensions.StripObjectProperties(new FactoryLayoutHandler(Provider).GetStructure(), new string[0], true));
 
             // Instantiate event occurrence
             EventOccurrence eventOccurrence = new EventOccurrence(eventFriendlyName, eventArgs);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;
 using Newtonsoft.Json;
@@ -108,7 +109,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
     {
         // Each call opens a new client. The method name is the request key the mock backend
         // expects.
-        return (new TcpSimpleClient(CurrentSessionEndpoint, 2000).RequestJson<List<Isa95Base>>("GetAllObjects", strCustomAttributeKey));
+        return FromLayout(new TcpSimpleClient(CurrentSessionEndpoint, 2000).RequestJson<List<Isa95Base>>("GetAllObjects", strCustomAttributeKey));
     }
 
     /// <summary>
@@ -117,7 +118,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
     /// <returns>List of objects</returns>
     public List<Isa95Base> GetAllObjects()
     {
-        return (new TcpSimpleClient(CurrentSessionEndpoint, 2000).RequestJson<List<Isa95Base>>("GetAllObjects"));
+        return FromLayout(new TcpSimpleClient(CurrentSessionEndpoint, 2000).RequestJson<List<Isa95Base>>("GetAllObjects"));
     }
 
 
@@ -129,7 +130,29 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
     /// <returns>List of objects</returns>
     public List<Isa95Base> GetAllObjects(String strCustomAttributeKey, String strCustomAttributeValue)
     {
-        return (new TcpSimpleClient(CurrentSessionEndpoint, 2000).RequestJson<List<Isa95Base>>("GetAllObjects", strCustomAttributeKey, strCustomAttributeValue));
+        return FromLayout(new TcpSimpleClient(CurrentSessionEndpoint, 2000).RequestJson<List<Isa95Base>>("GetAllObjects", strCustomAttributeKey, strCustomAttributeValue));
+    }
+
+    /// <summary>
+    /// The objects as the factory layout holds them: of their own class and with their parents,
+    /// matched by OID (the reply carries neither).
+    /// </summary>
+    private List<Isa95Base> FromLayout(List<Isa95Base> objects)
+    {
+        List<Isa95Base> nodes = new List<Isa95Base>();
+        Action<Isa95Base> add = null;
+        add = node =>
+        {
+            nodes.Add(node);
+            List<Isa95Base> children = new List<Isa95Base>();
+            children.AddRange((node as Enterprise)?.Sites ?? new List<Site>());
+            children.AddRange((node as Site)?.Areas ?? new List<Area>());
+            children.AddRange((node as Site)?.ProductionLines ?? (node as Area)?.ProductionLines ?? new List<ProductionLine>());
+            children.AddRange((node as ProductionLine)?.WorkCells ?? new List<WorkCell>());
+            children.ForEach(add);
+        };
+        add(Enterprise);
+        return objects.Select(o => nodes.FirstOrDefault(n => n.OID == o.OID) ?? o).ToList();
     }
 
     /// <summary>

@@ -55,9 +55,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         public ObjectType ObjectType { get; set; }
 
         /// <summary>
-        /// Base object type
+        /// Base object type: the layout's objects are of the base types themselves.
         /// </summary>
-        public ObjectType ObjectTypeBase { get; set; }
+        public ObjectType ObjectTypeBase => ObjectType;
 
         /// <summary>
         /// Gets or Sets the parent of the layout element.
