@@ -26,6 +26,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public string RefDesignator { get; set; }
 
-        public List<AlternativeComponent> AlternativeComponents { get; }
+        public List<AlternativeComponent> AlternativeComponents { get; } = new List<AlternativeComponent>();
     }
 }

@@ -140,7 +140,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
 
         /// <summary>
         /// One line ('Line1', as the default factory layout names it) with one station, a setup, a
-        /// job with one recipe on one board, and a few feeder, nozzle and head types.
+        /// job with one recipe on one board (one panel matrix, one placement), and a few feeder, nozzle and head types.
         /// </summary>
         public void AddDefaultDummyData()
         {
@@ -153,7 +153,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                         { 'MCLocationID': 1, 'LocationType': 'FrontLeft', 'StaticAttachableHeads': [ { 'Type': { 'Name': 'CP20P2', 'ID': 'Cp_20Plus2' } } ] } ] } ] } ] } } } ] } ],
                 'Setups': [ { 'Name': 'Setup1', 'FullPath': 'Setups\\Setup1', 'OID_Long': 3001, 'Line': { 'FullPath': 'Line1' } } ],
                 'Boards': [ { 'Name': 'Board1', 'FullPath': 'Boards\\Board1', 'OID_Long': 4001,
-                    'TopSide': { 'ChildPanels': { 'Matrix1': { 'Name': 'Matrix1', 'Rows': 1, 'Columns': 2, 'PanelNames': { '[0, 0]': 'Panel1', '[0, 1]': 'Panel2' } } } },
+                    'TopSide': { 'ChildPanels': { 'Matrix1': { 'Name': 'Matrix1', 'Rows': 1, 'Columns': 2, 'PanelNames': { '[0, 0]': 'Panel1', '[0, 1]': 'Panel2' },
+                        'Panel': { 'PlacementList': { 'FullPath': 'PlacementLists\\PL1', 'ComponentPlacements': { 'R1': { 'RefDesignator': 'R1',
+                            'Component': { 'Name': 'RES-0402', 'FullPath': 'Components\\RES-0402' } } } } } } } },
                     'BottomSide': { 'ChildPanels': {} } } ],
                 'Recipes': [ { 'Name': 'Recipe1', 'FullPath': 'Recipes\\Recipe1', 'OID_Long': 5001, 'ConveyorLane': 'RightLane',
                     'Setup': { 'FullPath': 'Setups\\Setup1' }, 'BoardElements': [ { 'Board': { 'FullPath': 'Boards\\Board1' }, 'BoardSideProduced': 'Top' } ] } ],
