@@ -149,8 +149,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                 'ProductVersion': '1.0.0.0',
                 'Lines': [ { 'Name': 'Line1', 'FullPath': 'Line1', 'OID_Long': 2000004, 'StationInLines': [ { 'ConveyorLaneCount': 1, 'Station': {
                     'Name': 'Station1', 'FullPath': 'Line1\\Station1', 'OID_Long': 2000005, 'IPAddressString': '127.0.0.1',
-                    'Type': { 'Name': 'SX2', 'PlacingAreas': [ { 'SubID': 1, 'Gantrys': [ { 'StationPositionId': 1, 'Locations': [
-                        { 'MCLocationID': 1, 'LocationType': 'FrontLeft', 'StaticAttachableHeads': [ { 'Type': { 'Name': 'CP20P2', 'ID': 'Cp_20Plus2' } } ] } ] } ] } ] } } } ] } ],
+                    'Type': { 'Name': 'PlacerA', 'PlacingAreas': [ { 'SubID': 1, 'Gantrys': [ { 'StationPositionId': 1, 'Locations': [
+                        { 'MCLocationID': 1, 'LocationType': 'FrontLeft', 'StaticAttachableHeads': [ { 'Type': { 'Name': 'Head20', 'ID': 'Cp_20Plus2' } } ] } ] } ] } ] } } } ] } ],
                 'Setups': [ { 'Name': 'Setup1', 'FullPath': 'Setups\\Setup1', 'OID_Long': 3001, 'Line': { 'FullPath': 'Line1' } } ],
                 'Boards': [ { 'Name': 'Board1', 'FullPath': 'Boards\\Board1', 'OID_Long': 4001,
                     'TopSide': { 'ChildPanels': { 'Matrix1': { 'Name': 'Matrix1', 'Rows': 1, 'Columns': 2, 'PanelNames': { '[0, 0]': 'Panel1', '[0, 1]': 'Panel2' },
@@ -163,7 +163,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                     'Recipes': [ { 'Recipe': { 'FullPath': 'Recipes\\Recipe1' } } ] } ],
                 'FeederTypes': [ { 'Name': 'S 8mm', 'FullPath': 'FeederTypes\\S 8mm', 'OID_Long': 7001, 'Code': 8 } ],
                 'NozzleTypes': [ { 'Name': '1001 Standard', 'FullPath': 'NozzleTypes\\1001 Standard', 'OID_Long': 8001 } ],
-                'HeadTypes': [ { 'Name': 'CP20P2', 'FullPath': 'HeadTypes\\CP20P2', 'OID_Long': 9001 } ]
+                'HeadTypes': [ { 'Name': 'Head20', 'FullPath': 'HeadTypes\\Head20', 'OID_Long': 9001 } ]
             }".Replace("'", "\""));
         }
 

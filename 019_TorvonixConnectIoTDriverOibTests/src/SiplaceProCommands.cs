@@ -1,0 +1,39 @@
+using Torvonix.Connect.IoT.Driver.Oib.DriverMock;
+using Torvonix.Connect.IoT.Driver.Oib.DriverMock.TestScenario;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using Newtonsoft.Json.Linq;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Torvonix.Connect.IoT.Driver.Oib.Tests
+{
+    [TestClass]
+    public class SiplaceProCommands
+    {
+        [TestMethod]
+        public async Task JobAndRecipeDetailsFromTheServersData()
+        {
+            TestScenario scenario = await new TestScenario()
+                                          .SetOneSiteMultipleLines()
+                                          .RegisterSPIServer("Enterprise")
+                                          .Connect();
+
+            JArray jobs = JArray.Parse(scenario.Driver.ExecuteCommand<string>(new ExecuteCommand("SiplacePro.Command.GetJobDetails", new Dictionary<string, object>
+            {
+                { "LineFullPath", "Line1" },
+                { "JobFullPath", "Jobs\\Job1" }
+            })));
+            Assert.AreEqual("Setups\\Setup1", (string)jobs[0]["JobSetupFullPath"]);
+            Assert.AreEqual("Boards\\Board1", (string)jobs[0]["Recipes"][0]["BoardFullPaths"][0]);
+
+            JObject recipe = JObject.Parse(scenario.Driver.ExecuteCommand<string>(new ExecuteCommand("SiplacePro.Command.GetRecipeDetails", new Dictionary<string, object>
+            {
+                { "LineFullPath", "Line1" },
+                { "JobFullPath", "Jobs\\Job1" },
+                { "RecipeFullPath", "Recipes\\Recipe1" }
+            })));
+            Assert.AreEqual("Recipes\\Recipe1", (string)recipe["RecipeFullPath"]);
+            Assert.AreEqual("R1", (string)recipe["Boards"][0]["PlacementLists"][0]["ComponentPlacements"][0]["ReferenceDesignator"]);
+        }
+    }
+}
