@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 namespace Torvonix.Connect.IoT.Driver.Oib.Tests
 {
     [TestClass]
-    public class SiplaceProCommands
+    public class LinePlanningCommands
     {
         [TestMethod]
         public async Task JobAndRecipeDetailsFromTheServersData()

@@ -9,11 +9,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
     /// boards and feeder, nozzle and head types from; its data comes from line-planning.json beside
     /// the stand-in. It fires no events.
     /// </summary>
-    public class SiplaceProModule : ServerModule
+    public class LinePlanningModule : ServerModule
     {
         private MockSiplaceProServer m_Server;
 
-        public override string Name => "SiplacePro";
+        public override string Name => "LinePlanning";
 
         public override void Start(MockConfigurationManager configurationManager, string layoutElement)
         {
