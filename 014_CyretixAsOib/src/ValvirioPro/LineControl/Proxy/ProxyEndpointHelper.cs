@@ -10,7 +10,7 @@ using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.UserManagement.Proxy.Utilities;
 
-namespace Cyretix.As.Oib.ValvirioPro.LineControl.Proxy
+namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy
 {
     /// <summary>
     /// All settings here are static and read lazily from application settings under the

@@ -3,7 +3,7 @@ using System.Configuration.Install;
 
 using Cyretix.As.Oib.Common.Utilities;
 
-namespace Cyretix.As.Oib.ValvirioPro.LineControl.Proxy
+namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy
 {
     /// <summary>
     /// RunInstaller(true) lets installer tools pick up this class and run it during install.

@@ -1,4 +1,4 @@
-namespace Cyretix.As.OIB.SiplaceSetupCenter.Proxy.Business.Types
+namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Types
 {
     /// <summary>
     /// The type of verification

@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using Cyretix.As.Oib.Common.Utilities;
 
-namespace Cyretix.As.Oib.ValvirioPro.LineControl.Contracts.Data
+namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Data
 {
     /// <summary>
     /// The namespace URI is part of the wire contract, so changing it breaks exchange with peers

@@ -4,7 +4,7 @@ using System.Text;
 using System.Transactions;
 using Cyretix.As.Oib.Common.Utilities;
 
-namespace Cyretix.As.Oib.ValvirioPro.LineControl.Contracts.Data
+namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Data
 {
     /// <summary>
     /// This shares the same namespace URI as the other data contracts, and the serializer matches

@@ -1,4 +1,4 @@
-namespace Cyretix.As.Oib.ValvirioPro.Proxy.Business.Objects
+namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
     using System;
     using System.Collections.Generic;

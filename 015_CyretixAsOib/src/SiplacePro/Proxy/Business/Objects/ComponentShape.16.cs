@@ -29,7 +29,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </summary>
     [Serializable]
     [SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
-    public sealed class ComponentShape : ServerObjectBase, IRestrictionObjectBase, IProxy
+    public sealed partial class ComponentShape : ServerObjectBase, IRestrictionObjectBase, IProxy
    {
 		
 	#region Fields

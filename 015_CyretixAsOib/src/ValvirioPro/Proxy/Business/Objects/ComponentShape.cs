@@ -27,7 +27,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Xml.Serialization;
 
-namespace Cyretix.As.Oib.ValvirioPro.Proxy.Business.Objects {
+namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     public sealed partial class ComponentShape : ServerObjectBase, IDeserializationCallback {
         [DefaultValue(TravelProfileTypePickUpMoveDown.Standard)]
         [Documentation("Z axis movement profile of the downward motion, when picking up a component.")]

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Types
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types
 {
     ///<summary>Flag that defines the character of Conveyorin the RunTimeGraph</summary>
     ///<remarks>The hex-values are set to allow ORing several modes within a machine configuration. Those flags should sum up to the same value, to prevent inconsistencies within the configuration.</remarks>

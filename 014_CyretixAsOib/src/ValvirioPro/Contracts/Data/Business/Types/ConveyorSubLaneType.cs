@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Types
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types
 {
     ///<summary>The conveyor types</summary>
     [Obsolete]

@@ -10,7 +10,7 @@ using Cyretix.As.Oib.ValvirioPro.Contracts.Data.Types;
 using Cyretix.As.Oib.ValvirioPro.Contracts.Faults;
 // End of WCF reference configuration section
 ///////////////////////////////////////////////////////////////////////////////
-namespace Cyretix.As.Oib.ValvirioPro.Contracts.Service.Business.Objects
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {
 /// <summary>
 /// Remote access interface for the BoardDIB class.

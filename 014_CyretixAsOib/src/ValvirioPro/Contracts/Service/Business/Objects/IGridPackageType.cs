@@ -9,7 +9,7 @@ using Cyretix.As.Oib.ValvirioPro.Contracts.Faults;
 using d = Cyretix.As.Oib.ValvirioPro.Contracts.Service;
 using da = Cyretix.As.Oib.ValvirioPro.Contracts.Service.Architecture.Interfaces;
 
-namespace Cyretix.As.Oib.ValvirioPro.Contracts.Service.Business.Objects
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {
 	/// <summary>
 	/// GridPackageTypeBO

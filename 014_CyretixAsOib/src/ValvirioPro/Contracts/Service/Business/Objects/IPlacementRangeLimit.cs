@@ -1,4 +1,4 @@
-namespace Cyretix.As.Oib.ValvirioPro.Contracts.Service.Business.Objects
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {
     using Cyretix.As.Oib.ValvirioPro.Contracts.Service.Architecture.Interfaces;
     using System;

@@ -12,7 +12,7 @@ using Cyretix.As.Oib.ValvirioPro.LineControl.Contracts.Service;
 
 using Cyretix.As.Oib.ValvirioPro.LineControl.Proxy.Business.Objects;
 
-namespace Cyretix.As.Oib.ValvirioPro.LineControl.Proxy.Business.Services
+namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Services
 {
     /// <summary>
     /// Implementation of the DownloadReceiver Callback - WCF Service responsmible for receiving

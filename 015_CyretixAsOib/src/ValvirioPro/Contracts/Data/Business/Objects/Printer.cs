@@ -1,4 +1,4 @@
-namespace Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 {
     using System.Collections.Generic;
     using System.Runtime.Serialization;

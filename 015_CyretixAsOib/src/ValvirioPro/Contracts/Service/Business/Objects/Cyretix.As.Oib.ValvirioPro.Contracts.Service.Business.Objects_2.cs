@@ -12,7 +12,7 @@ using Cyretix.As.Oib.ValvirioPro.Contracts;
 using Cyretix.As.Oib.ValvirioPro.Contracts.Faults;
 
 //Auto-generated code
-namespace Cyretix.As.Oib.ValvirioPro.Contracts.Service.Business.Objects
+namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {
     #region IAtxCommon
 
