@@ -10,10 +10,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
 
     using Architecture.Attributes;
 
-    using Cyretix.As.Oib.Common.Architecture.Services;
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.Common.Utilities;
-    using Cyretix.As.Oib.Common.Utilities.Extensions;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 
     using Types;

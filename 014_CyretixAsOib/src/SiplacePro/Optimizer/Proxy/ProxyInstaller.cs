@@ -2,8 +2,6 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
 {
     using System.Configuration.Install;
     using System.ComponentModel;
-    using Common.Utilities;
-    using Common.ServiceHosting;
 
     /// <summary>
     /// Picked up by installutil. BeforeInstall applies the required TCP settings before any install

@@ -16,7 +16,6 @@ using System.ServiceModel.Security;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using Cyretix.As.Oib.UserManagement.Common.Metadata;
 using Cyretix.As.Oib.UserManagement.Common.Utilities;
 using Cyretix.As.Oib.UserManagement.Proxy.Business;
 using Cyretix.As.Oib.UserManagement.Proxy.Business.Objects;

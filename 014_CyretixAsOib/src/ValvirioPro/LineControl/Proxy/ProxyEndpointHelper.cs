@@ -45,7 +45,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy
         private static X509FindType? s_clientCertificateX509FindType;
         private static StoreName? s_clientCertificateStoreName;
 
-        private const string AppSettingsPrepender = "Cyretix.As.Oib.ValvirioPro.LineControl.Proxy";
+        private const string AppSettingsPrepender = "Cyretix.As.Oib.SiplacePro.LineControl.Proxy";
         #endregion
 
         #region Properties

@@ -4,7 +4,6 @@ namespace Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Message
     using System.ServiceModel;
     using System.Text;
     using Cyretix.As.Oib.Common.Utilities;
-    using Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Data;
     using Cyretix.As.Oib.WS.Eventing.Contracts.Messages;
 
     /// <summary>

@@ -2,7 +2,6 @@ namespace Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Message
 {
     using System.ServiceModel;
     using Cyretix.As.Oib.Common.Utilities;
-    using Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Data;
     using Cyretix.As.Oib.WS.Eventing.Contracts.Messages;
     using System.Text;
 

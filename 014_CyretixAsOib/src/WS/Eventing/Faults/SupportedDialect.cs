@@ -11,7 +11,6 @@ namespace Cyretix.As.Oib.WS.Eventing.Faults
     using Cyretix.As.Oib.WS.Eventing.Faults.Types;
     using Cyretix.As.Oib.WS.Eventing.Globals;
     using Cyretix.As.Oib.WS.Eventing.Contracts.Data;
-    using Cyretix.As.Oib.Common.Contracts.Faults.Types;
 
 
     #endregion

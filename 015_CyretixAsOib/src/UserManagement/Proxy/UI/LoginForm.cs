@@ -2,7 +2,6 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.UserManagement.Proxy.Plugins;
 using Cyretix.As.Oib.UserManagement.Proxy.Properties;
-using Cyretix.As.Oib.UserManagement.Proxy.Settings;
 using Cyretix.As.Oib.UserManagement.Proxy.Tokens;
 using Cyretix.As.Oib.UserManagement.Proxy.Utilities;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.Text;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.ConfigurationManager.Contracts.Extensions;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects;

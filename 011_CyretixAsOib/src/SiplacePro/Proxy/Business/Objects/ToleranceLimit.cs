@@ -4,26 +4,19 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Criteria;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Intercepts;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Criteria;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
-using ProxyDataUtils = Cyretix.As.Oib.SiplacePro.Proxy.DataUtils;
 using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using ProxyCommonTypes = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 
 using DataBase = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using DataCommon = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.CommonTypes;
 using DataNotify = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using DataBusObj = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 

@@ -8,14 +8,11 @@ using System.Timers;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.Monitoring.Common.Proxy;
 using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Base;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.EventArgs;
-using Cyretix.As.Oib.Monitoring.Proxy.Utilities;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Data;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Messages;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Service;
-using Cyretix.As.Oib.WS.Eventing.Contracts.Service.Contracts;
 
 using Timer = System.Timers.Timer;
 

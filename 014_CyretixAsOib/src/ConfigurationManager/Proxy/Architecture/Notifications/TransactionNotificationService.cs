@@ -1,12 +1,10 @@
 #region using
 
-using Cyretix.As.Oib.Common.Proxy.Enums;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Notifications;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Service.Notifications;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Enums;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects;

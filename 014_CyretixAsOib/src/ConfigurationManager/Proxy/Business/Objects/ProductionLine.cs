@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.Text;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Proxy.Service;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Notifications;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Service;

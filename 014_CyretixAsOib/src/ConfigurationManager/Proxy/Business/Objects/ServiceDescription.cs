@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Cyretix.As.Oib.Common.Contracts.Framework;
 using Cyretix.As.Oib.Common.Contracts.Service;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;

@@ -16,7 +16,6 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces;
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications;
-    using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Common;
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper;
 
     #endregion

@@ -10,7 +10,6 @@ using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Session;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces;
-using Agent = Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Agent;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections;
 
 namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects

@@ -15,7 +15,6 @@ using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces;
-using Agent = Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Agent;
 
 namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 {

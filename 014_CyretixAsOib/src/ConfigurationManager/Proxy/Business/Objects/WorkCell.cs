@@ -18,7 +18,6 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications;
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects;
-    using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Proxies;
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper;
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces;
     /// <summary>

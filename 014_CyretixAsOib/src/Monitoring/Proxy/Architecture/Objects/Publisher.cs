@@ -1,5 +1,4 @@
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Monitoring.Contracts.DataContracts;
 using Cyretix.As.Oib.Monitoring.Contracts.Service;
 using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Base;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses;

@@ -1,10 +1,7 @@
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Heartbeater;
-using Cyretix.As.Oib.Monitoring.Proxy.WCFProxies;
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Configuration.WcfServicesConfiguration;
 
 namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 {

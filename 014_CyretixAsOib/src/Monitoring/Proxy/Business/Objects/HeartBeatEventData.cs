@@ -2,8 +2,6 @@ using System;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.Helper;
-using Cyretix.As.Oib.Monitoring.Proxy.Business.Internals;
-using Cyretix.As.Oib.Monitoring.Proxy.Business.Objects.SchemaBased;
 using System.Collections.Generic;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 

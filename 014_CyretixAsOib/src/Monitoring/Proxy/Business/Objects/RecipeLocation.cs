@@ -3,7 +3,6 @@ using System.Text;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Types;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.Types;
 

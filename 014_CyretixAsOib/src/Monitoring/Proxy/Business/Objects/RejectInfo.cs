@@ -1,7 +1,6 @@
 using System;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses;
-using Cyretix.As.Oib.Monitoring.Proxy.Business.Internals;
 
 namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 {

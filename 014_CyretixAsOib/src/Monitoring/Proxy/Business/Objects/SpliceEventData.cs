@@ -4,8 +4,6 @@ using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.Helper;
-using Cyretix.As.Oib.Monitoring.Proxy.Business.Internals;
-using Cyretix.As.Oib.Monitoring.Proxy.Business.Objects.SchemaBased;
 
 
 namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects

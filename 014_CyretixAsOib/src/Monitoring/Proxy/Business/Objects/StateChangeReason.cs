@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.Monitoring.Contracts.Data.Ois;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses;
-using Cyretix.As.Oib.Monitoring.Proxy.Business.Internals;
 
 namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 {

@@ -4,7 +4,6 @@ using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.Monitoring.Contracts.Data.Ois;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.Helper;
-using Cyretix.As.Oib.Monitoring.Proxy.Business.Internals;
 
 namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 {

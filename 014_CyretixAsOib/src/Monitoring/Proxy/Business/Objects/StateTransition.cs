@@ -2,7 +2,6 @@ using System;
 using Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Ois;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses;
-using Cyretix.As.Oib.Monitoring.Proxy.Business.Internals;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.Types;
 
 namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects

@@ -7,16 +7,8 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Data
     using System.Runtime.Serialization;
 
     using Cyretix.As.Oib.Common.Utilities;
-    using Cyretix.As.Oib.SiplacePro.Services.Common;
-    using Cyretix.As.Oib.SiplacePro.Services.Common.Data;
-    using Cyretix.As.Oib.SiplacePro.Common.Data;
-    using Cyretix.As.Oib.SiplacePro.Container.Data;
 
-    using Cyretix.As.Oib.SiplacePro.SystemComponentData;
-    using Cyretix.As.Oib.SiplacePro.SystemComponentData.Data;
-    using Cyretix.As.Oib.SiplacePro.SystemComponentData.Instructions;
 
-    using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.General;
 
     [DataContract(Namespace = "http://www.vendor.example/OIB/2008/05/SiplacePro/LineControl/Contracts/Data")]
     public class DownloadResult

@@ -2,7 +2,6 @@ using System;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Messaging;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;

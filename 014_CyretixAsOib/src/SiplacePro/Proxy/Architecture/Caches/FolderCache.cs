@@ -10,7 +10,6 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches

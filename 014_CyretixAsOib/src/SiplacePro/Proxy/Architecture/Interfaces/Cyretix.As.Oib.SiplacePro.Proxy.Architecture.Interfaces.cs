@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Mapping;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;

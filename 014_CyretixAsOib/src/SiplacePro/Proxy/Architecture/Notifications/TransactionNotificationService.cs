@@ -9,7 +9,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications {
     using System.Timers;
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.Common.Utilities;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.CommonTypes;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Remodeled;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Notifications;

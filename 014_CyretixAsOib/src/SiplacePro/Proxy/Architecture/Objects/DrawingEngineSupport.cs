@@ -3,12 +3,10 @@ using System.Drawing;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using System.IO;
 using System.Drawing.Imaging;
-using Cyretix.As.Oib.Common.ServerDataContracts;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Exceptions.Business;
 using Cyretix.As.Oib.SiplacePro.Proxy;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects

@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.Common.Proxy.SessionManagement;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
 

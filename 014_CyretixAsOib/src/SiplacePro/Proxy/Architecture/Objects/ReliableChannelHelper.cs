@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Threading;
 using System.ServiceModel;
 using System.ServiceModel.Security;
-using Cyretix.As.Oib.Common.Framework;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;

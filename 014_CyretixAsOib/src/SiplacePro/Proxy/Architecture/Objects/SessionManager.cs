@@ -14,7 +14,6 @@ using Cyretix.As.Oib.Common;
 using Cyretix.As.Oib.Common.ServiceModel.Behaviors;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Common;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Proxy.Utilities;
 using ISession = Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects.ISession;

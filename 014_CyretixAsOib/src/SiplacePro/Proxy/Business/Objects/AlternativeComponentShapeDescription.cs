@@ -13,7 +13,6 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
@@ -21,7 +20,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using PlantModelTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using CommonProxyUtils = Cyretix.As.Oib.Common.Proxy.Utils;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	/// <summary>

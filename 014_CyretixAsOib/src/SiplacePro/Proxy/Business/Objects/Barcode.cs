@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using Cyretix.As.Oib.Common.Proxy.Exceptions;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
@@ -20,7 +19,6 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Base;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

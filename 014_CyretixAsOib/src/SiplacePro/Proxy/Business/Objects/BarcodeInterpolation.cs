@@ -17,7 +17,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using ContractsData = Cyretix.As.Oib.SiplacePro.Contracts.Data;
     using ContractsService = Cyretix.As.Oib.SiplacePro.Contracts.Service;
     using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-    using ProxyZipper = Cyretix.As.Oib.SiplacePro.Proxy.Archive.ZipHandling;
 
     
     /// <summary>

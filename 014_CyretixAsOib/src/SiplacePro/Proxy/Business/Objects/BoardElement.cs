@@ -3,7 +3,6 @@ using System.Net.Sockets;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Proxy.Utils;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;

@@ -8,7 +8,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 
-using RollbackManager = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.Rollback;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
 

@@ -18,18 +18,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.Security.Permissions;
     using System.ComponentModel;
     using System.Runtime.Serialization;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Constraints.Objects;
     using System.IO;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Headers.Objects;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Processings.Objects;
     using System.Drawing;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Parameters.Objects;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Helpers;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
     using SC = System.Collections.Generic;
-    using Cyretix.As.Oib.Common.Packages;
 
     /// <summary>
     ///    Refer to the <see cref="Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.BodyPolygon"/> constructors.

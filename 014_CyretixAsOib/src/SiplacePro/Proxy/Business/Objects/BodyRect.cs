@@ -1,7 +1,6 @@
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
@@ -16,7 +15,6 @@ using System.Linq;
 using gs = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using svc = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using proxies = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using semaphore = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.SemaphoreStore;
 using System.Drawing;
 
 #pragma warning disable 1591, 1587, 1570, 1572, 1573, 1574, 1584, 4018

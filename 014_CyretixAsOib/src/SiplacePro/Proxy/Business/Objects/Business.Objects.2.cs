@@ -19,7 +19,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Service.SpiAdapter;
 
     using Cyretix.As.Oib.Common.Proxy.Logging;
 

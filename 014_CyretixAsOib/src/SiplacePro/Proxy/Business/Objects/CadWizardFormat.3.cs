@@ -7,18 +7,10 @@ using System.ServiceModel;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Delegates;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.UITypeEditors;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections.Converter;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.DataTransfer;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.DataTransfer.Filters;
-using Cyretix.As.Oib.SiplacePro.Proxy.Interface;
-using Cyretix.As.Oib.SiplacePro.Proxy.Interface.Logic;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 

@@ -6,8 +6,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Client;
-using Cyretix.As.Oib.SiplacePro.Proxy.Client.Services.BusinessObjects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 

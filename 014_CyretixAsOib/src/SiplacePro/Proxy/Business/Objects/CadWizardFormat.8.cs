@@ -4,14 +4,11 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Serialization;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.SiplaceServer;
 using Cyretix.As.Oib.SiplacePro.Proxy.Helper;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Localization;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

@@ -6,16 +6,11 @@ using System.Runtime.Serialization;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utilities;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Serialization;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Queries;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Impersonation;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
 
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -17,11 +17,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     
     using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
-    using DataContractSerializationExtensions;
 
-    using DataContractBase = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.DataContractBase;
     
-    using DataContractBusinessBase = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.DataContractBusinessBase;
     
 
     /// <summary>

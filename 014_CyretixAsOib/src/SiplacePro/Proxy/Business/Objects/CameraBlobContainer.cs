@@ -5,24 +5,16 @@ using System.ServiceModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Constants;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Constants;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Converters.Factories;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.External;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Json;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.External;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Businesstypes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Validation;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Proxy;

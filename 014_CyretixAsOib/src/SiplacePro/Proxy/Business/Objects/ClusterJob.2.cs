@@ -3,12 +3,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.Diagnostics.CodeAnalysis;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Identities;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Services;
     using Contracts.Data.Architecture.BaseClasses;
     using Contracts.Data.Business.Objects;
-    using localCallBackService;
 
     /// <summary>
     /// Proxy object for cluster jobs

@@ -13,7 +13,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Exceptions;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
     using System;
     using System.Collections.Generic;

@@ -8,10 +8,8 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.WCF;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

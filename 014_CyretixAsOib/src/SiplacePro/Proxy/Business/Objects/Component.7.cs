@@ -4,18 +4,14 @@ using System.Linq;
 using System.Xml.Serialization;
 using Cyretix.As.Oib.Common.Contracts;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Communication;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.RemoteHosting;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Coordination;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Components.Geometries;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

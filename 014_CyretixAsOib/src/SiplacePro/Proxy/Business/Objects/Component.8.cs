@@ -8,7 +8,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.ServerIf;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;

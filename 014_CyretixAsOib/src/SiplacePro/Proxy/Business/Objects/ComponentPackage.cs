@@ -18,7 +18,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Torvonix.Adapters.SiplacePro.Proxy.v6_3.System;
 using ProxyArch=Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using GenArch=Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using GenBiz=Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;

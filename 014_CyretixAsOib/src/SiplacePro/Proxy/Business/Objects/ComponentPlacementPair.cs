@@ -8,18 +8,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.ServiceModel;
     using System.ServiceModel.Channels;
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using Cyretix.As.Oib.Common.Proxy.Exceptions;
     using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enums;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-    using JobService = Cyretix.As.Oib.Common.Proxy.Services.Job;
 
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Assemblies;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Assemblies;
 
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;

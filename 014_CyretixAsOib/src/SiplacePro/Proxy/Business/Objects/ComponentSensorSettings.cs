@@ -11,7 +11,6 @@ using System.Net.Sockets;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Tools;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
@@ -20,20 +19,15 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using ProxyObj = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using ProxyCol = Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
-using ProxyBizMod = Cyretix.As.Oib.SiplacePro.Proxy.Business.Models;
 using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using ProxyBiz = Cyretix.As.Oib.SiplacePro.Proxy.Business;
 using DataContractObj = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-using DataContractBizMod = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Models;
 using DataContractBizTypes = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
 using DataContractArch = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
-using DataContractDef = Cyretix.As.Oib.SiplacePro.Contracts.Data.Definitions;
 using DataContractNotify = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
-using Cyretix.As.Oib.Setup.Helper.Deployment;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 #endregion
 

@@ -15,11 +15,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utility;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.BrowserMetaData;
-using Cyretix.As.Oib.SiplacePro.Proxy.Read;
-using Cyretix.As.Oib.SiplacePro.Proxy.Search;
-using Cyretix.As.Oib.SiplacePro.Proxy.Sort;
-using Cyretix.As.Oib.SiplacePro.Proxy.Analysis;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

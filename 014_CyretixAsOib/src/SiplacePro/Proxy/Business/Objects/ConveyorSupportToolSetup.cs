@@ -5,17 +5,13 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Collections.Generic;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.SiplacePro.Legacy.Contracts.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Assist;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Helpers;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects 
 {

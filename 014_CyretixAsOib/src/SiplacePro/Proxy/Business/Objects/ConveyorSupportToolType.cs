@@ -12,7 +12,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.ServiceModel.Channels;
     using System.ServiceModel.Configuration;
 
-    using Cyretix.As.Oib.SiplacePro.Proxy.Data;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
@@ -24,11 +23,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Base;
 
-    using Cyretix.As.Oib.Common.Proxy.Tools;
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using AD = Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationDirection;
     using SPT = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
     /// <summary>

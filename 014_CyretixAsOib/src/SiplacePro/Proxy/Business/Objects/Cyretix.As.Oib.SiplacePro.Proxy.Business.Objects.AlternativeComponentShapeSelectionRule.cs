@@ -6,7 +6,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;

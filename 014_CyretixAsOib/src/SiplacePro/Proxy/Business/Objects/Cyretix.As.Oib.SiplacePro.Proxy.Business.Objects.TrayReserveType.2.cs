@@ -2,7 +2,6 @@
 // ReSharper disable UnusedMember.Local
 // Comment line above so that regeneration of class does not destroy it
 // Initial warning suppressions then can be decided if corrections must be applied.
-using Cyretix.As.Oib.Common.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
@@ -11,7 +10,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Configuration.Objects;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

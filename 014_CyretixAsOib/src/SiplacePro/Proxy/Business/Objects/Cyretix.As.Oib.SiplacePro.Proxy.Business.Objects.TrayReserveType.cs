@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enums;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;

@@ -1,8 +1,6 @@
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.RuleCheck;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Actions;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;

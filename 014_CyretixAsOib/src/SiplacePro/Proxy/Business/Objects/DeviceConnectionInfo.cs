@@ -19,12 +19,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.Common.Proxy.Logging;
 
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Validation;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Classes;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enumerators;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;

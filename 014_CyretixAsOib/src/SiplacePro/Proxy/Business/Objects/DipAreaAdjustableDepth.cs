@@ -13,7 +13,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using DataBClasses = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
     using DataObjects = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Event;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;

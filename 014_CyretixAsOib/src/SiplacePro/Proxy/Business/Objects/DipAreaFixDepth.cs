@@ -14,8 +14,6 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Constants;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enums;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
@@ -25,7 +23,6 @@ using System.ComponentModel;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using System.Linq;
-using Cyretix.As.Oib.SiplacePro.Proxy.Data.Extensions.OibDataConversionExtensions;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

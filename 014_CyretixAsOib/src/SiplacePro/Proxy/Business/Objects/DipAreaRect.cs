@@ -18,10 +18,7 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using System.Drawing;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Modules.SiplacePro.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.GlobalModules.Collections;
 using System.ComponentModel;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.GlobalModules.Objects;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

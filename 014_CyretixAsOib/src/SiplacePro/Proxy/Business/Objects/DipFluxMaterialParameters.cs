@@ -8,21 +8,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using System.Security.Principal;
 	using System.ServiceModel;
 	using Cyretix.As.Oib.Common.Proxy.Logging;
-	using Cyretix.As.Oib.Common.Proxy.Types;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Utils;
 	
 	// -------------------------------------------------------------------
 	/// <summary>

@@ -11,27 +11,13 @@ using System.Net.Sockets;
 using System.Diagnostics;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Attributes;
-using Cyretix.As.Oib.SiplacePro.Proxy.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Rollback;
-using Cyretix.As.Oib.SiplacePro.Proxy.ObjectInstanceDelegates;
 
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Participant.Business;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Participant.Notification;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Participant.Undo;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Decorator;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Register;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Type;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Test;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.TypeDescription;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.Common.Proxy.Communication;
-using Cyretix.As.Oib.Common.Proxy.Exceptions;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
@@ -39,22 +25,7 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Methods;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Queries;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Test.Persistence;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Persistence;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Base.Hosting;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Persistence;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Test.Queries;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Queries;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Subscription;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Base.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Parameters;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Commands;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Test.Methods;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Methods;
 
 #endregion
     

@@ -16,8 +16,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utils;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Helpers;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 	/// <summary>

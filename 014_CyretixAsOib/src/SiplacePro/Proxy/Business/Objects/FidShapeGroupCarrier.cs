@@ -11,7 +11,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Utils.Extensions;
     using System;
     using System.ComponentModel;
     using System.Collections.Generic;

@@ -6,7 +6,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Rollback;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 	

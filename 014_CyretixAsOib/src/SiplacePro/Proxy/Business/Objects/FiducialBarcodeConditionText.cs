@@ -10,18 +10,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Assoc;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Assoc;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Associations;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.Assoc;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Assoc;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Collections;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 	

@@ -5,7 +5,6 @@ using System.Linq;
 using System.ServiceModel;
 using System.Net.Sockets;
 using System.Runtime.Serialization;
-using Cyretix.As.Oib.Common.Proxy.Exceptions;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;

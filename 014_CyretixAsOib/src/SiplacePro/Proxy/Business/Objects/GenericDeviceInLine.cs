@@ -22,7 +22,6 @@ using ProxyBiz = Cyretix.As.Oib.SiplacePro.Proxy.Business;
 using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using ProxyBizObjects = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using ProxyBase = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using ProxyMisc = Cyretix.As.Oib.SiplacePro.Proxy.Miscellaneous;
 using ProxyObjects = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;

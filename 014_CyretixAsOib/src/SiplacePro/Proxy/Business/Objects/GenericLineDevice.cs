@@ -15,9 +15,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.CompilerServices;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Errors;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 
@@ -25,13 +22,9 @@ using ProxyContract = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objec
 using ProxyData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using ProxyDataArch = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using ProxyNotifications = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using ProxyError = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Errors;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using ClientInterface = Cyretix.As.Oib.SiplacePro.Proxy.Services;
-using ClientService = Cyretix.As.Oib.SiplacePro.Services.Service.DataContainer;
 using ClientBizData = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using ClientBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using ClientCollections = Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
 using ProxyBiz = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 

@@ -4,7 +4,6 @@ using SysArch = System;
 
 using PCU = Cyretix.As.Oib.Common.Proxy.Utilities;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
-using CR = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Common;
 using ProxyNotification = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 

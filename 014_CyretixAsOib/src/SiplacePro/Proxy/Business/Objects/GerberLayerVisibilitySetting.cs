@@ -4,15 +4,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.Generic;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Filters.Expressions;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-    using Cyretix.As.Oib.Common.Proxy.Dynamic;
-    using Cyretix.As.Oib.Common.Proxy.Utility;
     using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
     using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
     using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;

@@ -8,7 +8,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using ProxyContracts = Cyretix.As.Oib.SiplacePro.Contracts;
     using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
     using ProxyBase = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-    using ProxyUtil = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utilities;
     using ProxyObjects = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using ProxyInterfaces = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using ProxyAttributes = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;

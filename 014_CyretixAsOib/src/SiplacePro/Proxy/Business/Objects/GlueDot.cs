@@ -19,7 +19,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Helpers;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;

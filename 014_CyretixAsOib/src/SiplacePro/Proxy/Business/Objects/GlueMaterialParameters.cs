@@ -8,10 +8,7 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.BaseClasses;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.SiplacePro.Proxy.AutomationClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DataExchangeObjects;
 
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Design;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.SiplacePro.Contracts.Contracts;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;

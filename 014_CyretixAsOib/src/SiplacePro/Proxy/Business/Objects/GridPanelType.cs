@@ -20,7 +20,6 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using DataContractBiz = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business;
 using DataContractBizObj = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using DataContractBizTypes = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
-using DataContractProcSetup = Cyretix.As.Oib.SiplacePro.Contracts.Data.Process.Setup;
 //--------------------------------------------------------------------------------------
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -18,7 +18,6 @@ using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using DataContractArchBaseClasses = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using DataContractBusinessObjects = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Types;
 using System.ServiceModel;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

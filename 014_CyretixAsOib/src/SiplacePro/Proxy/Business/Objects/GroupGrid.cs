@@ -11,23 +11,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Conversion;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Extensions;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.HelperTypes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
     using DataContractBizTypes = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
     using DataContractBizObjects = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using DataContractArchObjects = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
     using DataContractArchNotifications = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-    using DataContractDataHelperTypes = Cyretix.As.Oib.SiplacePro.Contracts.Data.HelperTypes;
     using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-    using ProxyHelperTypes = Cyretix.As.Oib.SiplacePro.Proxy.HelperTypes;
     using ServiceContract = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.IGroupGrid;
     
     

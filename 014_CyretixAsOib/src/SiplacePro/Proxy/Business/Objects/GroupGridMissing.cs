@@ -7,7 +7,6 @@ using System.Linq;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Filters;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
@@ -22,7 +21,6 @@ using BoolList = System.Collections.Generic.List<bool?>;
 using IntList = System.Collections.Generic.List<int>;
 using LongList = System.Collections.Generic.List<long>;
 using DblList = System.Collections.Generic.List<double?>;
-using PlaceEventReceivedArgs = Cyretix.As.Oib.Common.Proxy.Communication.PlaceMessaging.PlaceEventReceivedArgs;
 
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

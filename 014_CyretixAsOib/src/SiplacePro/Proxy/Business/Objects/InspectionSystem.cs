@@ -9,7 +9,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Validation.Rules;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using ProxyBiz = Cyretix.As.Oib.SiplacePro.Proxy.Business;

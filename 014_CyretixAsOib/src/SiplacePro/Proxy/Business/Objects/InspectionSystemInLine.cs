@@ -2,23 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Properties;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using ProxyBiz = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using ProxyObjectModel = Cyretix.As.Oib.SiplacePro.Proxy.Objectmodel;
 using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using ProxyContractsArch = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 using ProxyContractsBiz = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business;
-using ProxyContractsObjectModel = Cyretix.As.Oib.SiplacePro.Contracts.Data.Objectmodel;
-using ProxyContractsLocal = Cyretix.As.Oib.SiplacePro.Proxy.Contracts.Data;
 using Notifications = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using interfaces = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Attributes = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
 

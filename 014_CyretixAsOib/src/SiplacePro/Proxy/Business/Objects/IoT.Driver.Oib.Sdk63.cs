@@ -1,5 +1,4 @@
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Types.Logging;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;

@@ -12,8 +12,6 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Logging;
-using Definition = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.DefinitionAttribute;
 using System.Drawing;
 using System.ServiceModel;
 using System.Net.Sockets;

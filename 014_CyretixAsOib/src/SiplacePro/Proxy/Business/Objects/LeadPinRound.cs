@@ -4,25 +4,17 @@ using System.Runtime.Serialization;
 using System.Net.Sockets;
 using System.ComponentModel;
 using System.Collections.Generic;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Managers;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Files;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Connection;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using System.Windows.Forms;
-using Cyretix.As.Oib.SiplacePro.Proxy.Activation;
-using Cyretix.As.Oib.SiplacePro.Proxy.Factories;
 using Cyretix.As.Oib.Common.Proxy.Logging;using System.Text;
-using Cyretix.As.Oib.Common.Proxy.Exceptions;
 using System.Drawing;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Criteria.Implementation;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Criteria.Interfaces;
 
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

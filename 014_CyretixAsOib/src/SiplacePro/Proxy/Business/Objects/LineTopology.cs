@@ -4,15 +4,11 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Domain.DataTypes;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Modules.Common;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Lavalink.Measurements;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.ClientServer;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;

@@ -17,25 +17,20 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Factories;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utilities;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utilities.Object;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.NotificationArguments;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 // AID Model Links
 using Cyretix.As.Oib.SiplacePro.Proxy.Business;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Lots;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

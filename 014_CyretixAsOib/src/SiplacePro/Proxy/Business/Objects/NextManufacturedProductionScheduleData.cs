@@ -11,16 +11,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	 using System.Runtime.CompilerServices;
      using Cyretix.As.Oib.Common.Proxy;
 	 using Cyretix.As.Oib.Common.Proxy.Logging;
-	 using Cyretix.As.Oib.Common.Proxy.WCF;
 	 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
      using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
      using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
      using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DomainSetup;
      using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
      using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
      using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Translators;
      using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
      using Cyretix.As.Oib.SiplacePro.Proxy.Types;
      using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;

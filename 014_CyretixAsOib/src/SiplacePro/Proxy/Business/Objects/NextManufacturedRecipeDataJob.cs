@@ -17,7 +17,6 @@ using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using ContractData = Cyretix.As.Oib.SiplacePro.Contracts.Data;
 using ContractArch = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 using ContractService = Cyretix.As.Oib.SiplacePro.Contracts.Service;
-using ProxyUtil = Cyretix.As.Oib.SiplacePro.Proxy.Util;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

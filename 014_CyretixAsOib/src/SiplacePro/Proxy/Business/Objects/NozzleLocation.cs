@@ -15,7 +15,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 
 using ProxyCommon = Cyretix.As.Oib.SiplacePro.Proxy.Types;

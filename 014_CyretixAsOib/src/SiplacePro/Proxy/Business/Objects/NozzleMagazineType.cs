@@ -10,13 +10,11 @@ using DataContracts = Cyretix.As.Oib.SiplacePro.Contracts.Data;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enums;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using SystemServices = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.SystemService;
 using Log = Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using ProxyObjects = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;

@@ -18,19 +18,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enumerators;
 
 	using ProxyArchTypes = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 	using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 	using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
-	using ProxyExceptions = Cyretix.As.Oib.SiplacePro.Proxy.Exceptions;
 	using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 	using DataArch = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 	using ServiceArch = Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
-	using ServiceTypes = Cyretix.As.Oib.SiplacePro.Contracts.Service.Types;
 
 	using DataBusObjs = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-	using ServiceColl = Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Collections;
 	using ServiceBusObjs = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 
     

@@ -19,9 +19,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using ProxyArchBaseClasses = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 	using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
-	using ProxyBizBaseClasses = Cyretix.As.Oib.SiplacePro.Proxy.Business.BaseClasses;
 	using ProxyBiz = Cyretix.As.Oib.SiplacePro.Proxy.Business;
-	using ProxyOib = Cyretix.As.Oib.SiplacePro.Proxy.Business.Oib;
 	using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 	using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 	using System.Drawing;

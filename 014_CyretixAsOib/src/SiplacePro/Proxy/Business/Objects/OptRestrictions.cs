@@ -8,12 +8,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Converters;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Rules;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utility;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;

@@ -12,13 +12,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Extensions;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Operations;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Notification;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Services.Local;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.ApplicationExtension;
     using Cyretix.As.Oib.Common.Contracts.Data;
     
     #endregion

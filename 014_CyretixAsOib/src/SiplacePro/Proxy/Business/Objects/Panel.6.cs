@@ -11,16 +11,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.Transactions;
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Handlers;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Conversions;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Client;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Serialization;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Transactions;
-    using Cyretix.As.Oib.SiplacePro.ServiceContracts.Session;
 
 	public sealed partial class Panel : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{

@@ -10,7 +10,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Info;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
@@ -18,9 +17,7 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Types.Business.Objects;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;

@@ -10,8 +10,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.Containers;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rio;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Proxy;
 using SC = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;

@@ -9,31 +9,22 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Attributes;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.WindowsComputers.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Users;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Information;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.WindowsComputers.Objects;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.History;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Information.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 using PeriodSettingsData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PeriodSettings;

@@ -14,15 +14,12 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Additional;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
-using Cyretix.As.Oib.SiplacePro.Proxy.Service.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Parameters;
 using Cyretix.As.Oib.Common.Proxy;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {

@@ -12,7 +12,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Validations;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

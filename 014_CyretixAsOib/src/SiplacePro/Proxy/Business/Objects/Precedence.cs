@@ -8,7 +8,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using ProxyArch             = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
     using Cyretix.As.Oib.Common.Proxy.Logging;
 
-    using Cyretix.As.Oib.SiplacePro.Proxy.Types.Enumerations;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;

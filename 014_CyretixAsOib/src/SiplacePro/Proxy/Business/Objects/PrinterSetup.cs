@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 
-using Cyretix.As.Oib.Common.Proxy.Exceptions;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
@@ -15,8 +14,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Types.Win32;
-using Cyretix.As.Oib.SiplacePro.Proxy.Utils;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using ServerInterface = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.IPrinterSetup;

@@ -9,7 +9,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 
-using Cyretix.As.Oib.SiplacePro.Contracts.Log;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;

@@ -9,9 +9,7 @@ using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using Cyretix.As.Oib.Common.Proxy.Diagnostics;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Proxy.Security;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
@@ -19,16 +17,11 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Plugins;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.BusinessObjects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Utilities;
-using Cyretix.As.Oib.SiplacePro.Proxy.Utilities.GetTypeInformation;
 
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

@@ -1,5 +1,4 @@
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-using Cyretix.As.Oib.SiplacePro.Proxy.Managers;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using System;
 using System.Collections.Generic;

@@ -16,7 +16,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using ObjectBaseOService = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Types;
 using System.Collections.Generic;
-using Cyretix.As.Oib.SiplacePro.Proxy.Exceptions;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -11,9 +11,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Factories;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Executor;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;

@@ -10,21 +10,17 @@ using System.Security.Permissions;
 using System.Runtime.InteropServices;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Drawing = System.Drawing;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-using Cyretix.As.Oib.SiplacePro.Proxy.Resources.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Interceptor;
-using Cyretix.As.Oib.SiplacePro.Proxy.Properties;
 using DAT = Cyretix.As.Oib.SiplacePro.Contracts.Data;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -2,15 +2,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Connection;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Tracing;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Exceptions;
 	using Cyretix.As.Oib.Common.Proxy.Logging;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;

@@ -10,7 +10,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Types.UnitsToStrings;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;

@@ -5,7 +5,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Helpers;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 	using System.ComponentModel;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;

@@ -6,17 +6,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using System.Collections.Generic;
 	using Cyretix.As.Oib.Common.Proxy.Logging;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Attributes;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Queries;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Transactions;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Other;
 
 	[Serializable()]
 	public sealed class StaticCamera : NonServerObjectBase, IDeserializationCallback, Architecture.Interfaces.IProxy, IUndo

@@ -1,4 +1,3 @@
-using Cyretix.As.Oib.Common.Shared.Extensions;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;

@@ -3,7 +3,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.ComponentModel;
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.ServiceFaults;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
@@ -12,7 +11,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utilities;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 

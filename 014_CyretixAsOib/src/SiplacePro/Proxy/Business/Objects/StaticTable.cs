@@ -17,7 +17,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using BaseContract = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using BusinessContract = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using BusinessService = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Types.Equipment;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

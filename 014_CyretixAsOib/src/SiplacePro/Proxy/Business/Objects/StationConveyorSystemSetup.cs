@@ -16,12 +16,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
     using ContractsDataBizObjects = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using ContractsDataBizTypes = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
-    using ContractsDataCommon = Cyretix.As.Oib.SiplacePro.Contracts.Data.Common;
     using ContractsServiceBizObjects = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-    using ContractsServiceCommon = Cyretix.As.Oib.SiplacePro.Contracts.Service.Common;
     using ProxyBizObjects = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
     using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-    using ProxyConstants = Cyretix.As.Oib.SiplacePro.Proxy.Constants;
     using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
     using System.Diagnostics.CodeAnalysis;
 

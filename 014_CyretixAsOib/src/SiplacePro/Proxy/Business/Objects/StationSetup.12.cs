@@ -5,12 +5,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Common;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Schema;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Util;
 
     public sealed partial class StationSetup : NonServerObjectBase
     {

@@ -15,8 +15,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DataProvision;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DataProvision.DataAccessProviders.CacheBased;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -11,22 +11,16 @@ using System.ServiceModel;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Support;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Proxy.Communication;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Services;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using BT=Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using SA=Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Attributes;
 using SO=Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-using SC=Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Collections;
 using ST=Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
-using SCO=Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Collections;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
 #region StationSetup
 public sealed partial class StationSetup : NonServerObjectBase,IDeserializationCallback,IProxy,IUndo{

@@ -1,6 +1,5 @@
 using System;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.SiplacePro.Contracts.Services.PickPlace;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
@@ -9,8 +8,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using System.Collections;
 using System.ServiceModel;
-using Cyretix.As.Oib.SiplacePro.Contracts.Control.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Control.Architecture.AlarmsErrorsWarnings;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

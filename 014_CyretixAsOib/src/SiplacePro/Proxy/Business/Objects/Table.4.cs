@@ -5,24 +5,13 @@ using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Windows.Forms;
-using Cyretix.As.Common.Underlying;
-using Cyretix.As.Common.Underlying.Math.OptimizerMath.OffsetDetermination;
-using Cyretix.As.Oib.Components.DualTool.Proxy.Services.Interfaces;
-using Cyretix.As.Oib.Components.Feeding.Proxy;
-using Cyretix.As.Oib.Setup.MetaTable.Proxy;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Essentials;
-using Cyretix.As.Oib.SiplacePro.Proxy.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Services;
-using Cyretix.As.Oib.SiplacePro.Proxy.Services.CommunicationTalk;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.Eqf.Common;
-using Cyretix.Eqf.Common.CommonInterfaces;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -3,7 +3,6 @@ using System.ServiceModel;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Enums;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

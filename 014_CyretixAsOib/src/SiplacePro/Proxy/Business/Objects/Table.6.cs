@@ -6,7 +6,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.Xml.Serialization;
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Enums;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;

@@ -13,15 +13,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using System.Xml.Serialization;
 	using System.Xml.Schema;
 
-	using Cyretix.As.Oib.Common.Proxy.Business.Proxies;
 	using Cyretix.As.Oib.Common.Proxy.Logging;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.TransactionHandling;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Converter;
 
 	#endregion
 

@@ -3,7 +3,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using System.ComponentModel;
     using System.Collections.Generic;
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using Cyretix.As.Oib.Common.Proxy.Aspect;
     using System.Runtime.Serialization;
 
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
@@ -12,11 +11,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Helpers;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Reliability;
     using Business = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business;
-    using CommClient = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Comm.Client;
     using Data = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using DataBaseClasses = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
     using PropertyType = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType;

@@ -19,10 +19,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-	using Cyretix.As.Oib.SiplacePro.SupportingClasses.Sessions;
 	
-	using Constants = Cyretix.As.Oib.Common.Proxy.Constants;
-	using IPackage = Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces.IPackage;
 
 	/// <summary>
 	///Proxy for a tray feeder type.

@@ -9,14 +9,9 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.ServiceModel;
-using Cyretix.As.Oib.SiplacePro.Proxy.Diagnose.Exceptions;
-using Cyretix.As.Oib.SiplacePro.Proxy.Diagnose.Extensions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.SubSystems;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Extensions;
-using Cyretix.As.Oib.SiplacePro.Proxy.CoreExtensions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

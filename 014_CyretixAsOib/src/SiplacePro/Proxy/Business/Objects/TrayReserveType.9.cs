@@ -5,8 +5,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.ObjectSpace;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.ObjectSpace.Queries;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 
 namespace  Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

@@ -8,7 +8,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.SubSystems;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;

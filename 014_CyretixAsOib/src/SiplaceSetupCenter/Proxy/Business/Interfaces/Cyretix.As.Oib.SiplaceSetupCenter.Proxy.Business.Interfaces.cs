@@ -4,7 +4,6 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Interfaces
     using System.Threading;
     using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
     using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Faults;
-    using Cyretix.As.OIB.SiplaceSetupCenter.Proxy.Business.Types;
     
     
     /// <summary>

@@ -6,17 +6,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.Runtime.Serialization;
 
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using Cyretix.As.Oib.ValvirioPro.Contracts.Data.Architecture.DataHelpers;
-    using Cyretix.As.Oib.ValvirioPro.Contracts.Data.Architecture.Interfaces;
-    using Cyretix.As.Oib.ValvirioPro.Contracts.Service.Business.Objects;
-    using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Attributes;
-    using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.BaseClasses;
-    using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces;
-    using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Objects;
-    using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Rollback;
-    using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Serialization;
-    using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Types;
-    using Cyretix.As.Oib.ValvirioPro.Proxy.Types;
+    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.DataHelpers;
+    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Interfaces;
+    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
+    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
+    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
+    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
+    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
+    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
+    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Serialization;
+    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
+    using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
     /// <summary>
     /// Defines position and orientation.
@@ -88,7 +88,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
         }
 
-        internal CameraPosition(Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.CameraPosition data, Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject parent, Session session) : base(session)
+        internal CameraPosition(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraPosition data, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, Session session) : base(session)
         {
             // The parent is set before LoadData so that loading, and the base class's undo
             // bookkeeping in base.LoadData, run with the hierarchy already in place.
@@ -101,7 +101,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             this.AddToServerObjectSubObjectCache(parent);
         }
 
-        internal CameraPosition(Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject parent, AssociationId aid, Session session) : base(session)
+        internal CameraPosition(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, AssociationId aid, Session session) : base(session)
         {
             this.SetParent(parent, false, true);
 
@@ -114,7 +114,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             this.AddToServerObjectSubObjectCache(parent);
         }
 
-        internal CameraPosition(Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.CameraPosition data, Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject parent, AssociationId aid, Session session) : base(session)
+        internal CameraPosition(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraPosition data, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, AssociationId aid, Session session) : base(session)
         {
             this.SetParent(parent, false, true);
             this.LoadData(data);
@@ -130,11 +130,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region INTERNALMETHODS
 
-        internal override void LoadDataFromBase(Cyretix.As.Oib.ValvirioPro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is ignored without an error, and this object keeps its
             // previous values.
-            Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.CameraPosition cp = data as Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.CameraPosition;
+            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraPosition cp = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraPosition;
 
             if (cp != null)
             {
@@ -143,7 +143,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
 
-        internal void LoadData(Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.CameraPosition data)
+        internal void LoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraPosition data)
         {
             // Called in base constructor, locking ensures thread-sage.
             lock (LockObject)
@@ -273,15 +273,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         #region PROCESSINGMETHODS
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject FindObject(Int32 nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(Int32 nOid)
         {
             // Widening Int32 to long is lossless, so both overloads find the same objects.
             return FindObject((long)nOid);
         }
 
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject FindObject(long nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(long nOid)
         {
-            Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject machObjFind = null;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject machObjFind = null;
 
             if (Logger.IsDebugEnabled)
             {
@@ -321,14 +321,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(Int32 nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(Int32 nOid)
         {
             return FindObjectDeep((long)nOid);
         }
 
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(long nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(long nOid)
         {
-            Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject machObjFind = null;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject machObjFind = null;
 
             if (Logger.IsDebugEnabled)
             {
@@ -397,7 +397,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             } // finally
         }
 
-        public override void GetChildSubObjects(List<Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject> childObjects)
+        public override void GetChildSubObjects(List<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject> childObjects)
         {
             if (childObjects == null)
             {
@@ -416,14 +416,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject FindServerObject(Int32 nServerObjectId)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(Int32 nServerObjectId)
         {
             return FindServerObject((long)nServerObjectId);
         }
 
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject FindServerObject(long nServerObjectId)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(long nServerObjectId)
         {
-            Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject machObjFind = null;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject machObjFind = null;
 
             if (Logger.IsDebugEnabled)
             {
@@ -517,12 +517,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         #region INTERNALHIERACHYMETHODS
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject InternalFindObject(Int32 nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObject(Int32 nOid)
         {
             return InternalFindObject((long)nOid);
         }
 
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject InternalFindObject(long nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObject(long nOid)
         {
             try
             {
@@ -546,12 +546,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject InternalFindObjectDeep(Int32 nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObjectDeep(Int32 nOid)
         {
             return InternalFindObjectDeep((long)nOid);
         }
 
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject InternalFindObjectDeep(long nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObjectDeep(long nOid)
         {
             try
             {
@@ -574,12 +574,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject InternalFindServerObject(Int32 nServerObjectId)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindServerObject(Int32 nServerObjectId)
         {
             return InternalFindServerObject((long)nServerObjectId);
         }
 
-        public override Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject InternalFindServerObject(long nServerObjectId)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindServerObject(long nServerObjectId)
         {
             try
             {
@@ -603,7 +603,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// This object has no sub-objects, so the list passed in is left unchanged.
         /// </summary>
-        public override void InternalGetChildSubObjects(List<Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces.IObject> childObjects)
+        public override void InternalGetChildSubObjects(List<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject> childObjects)
         {
         }
 

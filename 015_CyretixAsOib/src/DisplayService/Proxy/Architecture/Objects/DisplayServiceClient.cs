@@ -13,7 +13,6 @@ using Cyretix.As.Oib.DisplayService.Proxy;
 using Cyretix.As.Oib.DisplayService.Proxy.Architecture.Callback;
 using System.Text;
 using System.Threading;
-using Cyretix.As.Oib.DisplayService.Proxy.Properties;
 using System.ServiceModel.Channels;
 
 namespace Cyretix.As.Oib.DisplayService.Proxy.Architecture.Objects

@@ -10,8 +10,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Detail;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Services;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects

@@ -10,19 +10,13 @@ using System.ServiceModel.Channels;
 using System.Threading;
 using System.Timers;
 using System.Transactions;
-using CYRETIX.AS.OIB.UserManagement.Extensions;
 using Cyretix.As.Oib.Common;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.ServiceModel.Behaviors;
-using Cyretix.As.Oib.Common.TenantIsolation;
-using Cyretix.As.Oib.Common.TenantIsolation.CustomTypes;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.SiplacePro.Base.Objects.RequestCancellation;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data;
-using Cyretix.As.Oib.SiplacePro.Contracts.Message;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enumerations;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
@@ -30,12 +24,7 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.ClientUpdateSer
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SubscriptionService;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonitor;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utilities;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Data.Manager.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Diagnostics;
-using Cyretix.As.Oib.SiplacePro.Proxy.PublicData.Objects;
 using LoadDataRequest = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.LoadDataRequest;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects {

@@ -21,24 +21,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     using Cyretix.As.Oib.Common.ServiceModel.Behaviors;
     using Cyretix.As.Oib.Common.Utilities;
     using Cyretix.As.Oib.Common.Proxy.Utilities;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Authorisation;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.ClientUpdateService;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.NotificationQueues;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SubscriptionService;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonitor;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Commands.Objects;
-    using Cyretix.As.Oib.SiplacePro.Proxy.IO.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
     using Contracts.Data.Architecture.Objects;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Enumerations;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Exceptions;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects;
 
     [Serializable]

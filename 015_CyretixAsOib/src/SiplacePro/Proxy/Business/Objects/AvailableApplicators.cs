@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 
-using Cyretix.As.Oib.SiplacePro.Proxy.Internal;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;

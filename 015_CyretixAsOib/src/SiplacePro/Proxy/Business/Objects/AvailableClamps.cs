@@ -9,9 +9,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Collections;
     using Bus = Cyretix.As.Oib.SiplacePro.Proxy.Business;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Extensions;
     using Logger = Cyretix.As.Oib.Common.Proxy.Logging.Logger;
     using System.Net.Sockets;
     using System.ServiceModel;

@@ -9,7 +9,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.Common.Utilities;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Enumerations;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;

@@ -6,7 +6,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Management;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 

@@ -6,9 +6,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-    using Cyretix.As.Oib.SiplacePro.ServerInterfaces.Business.ClientDataService;
-    using Cyretix.As.Oib.SiplacePro.ServerInterfaces.Business.ProductionDataService;
-    using Cyretix.As.Oib.SiplacePro.ServerInterfaces.Common;
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;

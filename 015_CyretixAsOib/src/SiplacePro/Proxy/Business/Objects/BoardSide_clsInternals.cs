@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Helpers;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DataSynchronization;
-using AP_SK_Net.MessageDispatcher;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

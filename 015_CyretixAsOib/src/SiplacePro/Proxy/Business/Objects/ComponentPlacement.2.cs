@@ -13,14 +13,12 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Service;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions.ConstraintViolation;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Io;
 
 using ComponentPlacementDataImpl = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ComponentPlacement;
 using AlternativeComponentDataImpl = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.AlternativeComponent;

@@ -5,13 +5,10 @@ using System.Collections.Generic;
 
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Types.CM9;
-using Cyretix.As.Oib.Common.DataModel.Subset;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

@@ -10,7 +10,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using System.Collections.Generic;
     using System.Drawing;
 
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enums;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
@@ -19,11 +18,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-    using Cyretix.As.Oib.Common.Logging;
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using Cyretix.As.Oib.Common.Proxy.ExtensionMethods;
     using Cyretix.As.Oib.Common.Utilities;
-    using AdapterExceptions;
 
     #endregion Using
 

@@ -8,7 +8,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.Grps;
 using System.ComponentModel;
 using Cyretix.As.Oib.Common.Utilities;
 using Newtonsoft.Json;

@@ -4,16 +4,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DomainClasses;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Extensions;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces.Channels;
-    using uCompConstant = Cyretix.As.Oib.SiplacePro.Proxy.Types.Global.ComponentConstant;
-    using uUserConstant = Cyretix.As.Oib.SiplacePro.Proxy.Types.Global.UserConstant;
-    using uSimulationDataConstant = Cyretix.As.Oib.SiplacePro.Proxy.Types.Global.SimulationDataConstant;
-    using uComponentClassType = Cyretix.As.Oib.SiplacePro.Proxy.Types.Global.ComponentClassType;
-    using uPadMarkDirectionType = Cyretix.As.Oib.SiplacePro.Proxy.Types.Global.PadMarkDirectionType;
-    using uOIB = Cyretix.As.Oib.SiplacePro.Proxy.Types.Global.OIB;
-    using uComponentShapeMetrologyReference = Cyretix.As.Oib.SiplacePro.Proxy.Types.Global.ComponentShapeMetrologyReference;
     #region Class ComponentShape
 
     /// <summary>

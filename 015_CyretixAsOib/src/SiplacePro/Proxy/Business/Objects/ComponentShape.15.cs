@@ -8,7 +8,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.ErrorHandling;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -7,15 +7,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DataBaseColumnInfo;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Helpers;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
   using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
   using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Helpers;
   using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Types.ErrorHandling;
 
   using Cyretix.As.Oib.Common.Proxy.Logging;
   /// <summary>

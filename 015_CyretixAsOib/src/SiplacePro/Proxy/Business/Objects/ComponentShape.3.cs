@@ -5,9 +5,7 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using System.Net.Sockets;
 
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Services;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
@@ -15,13 +13,8 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.UserManagement;
-using Cyretix.As.Oib.SiplacePro.Proxy.UserManagement.Datastores;
-using Cyretix.As.Oib.SiplacePro.Proxy.UserManagement.Exceptions;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.SiplacePro.Proxy.UserManagement.USESecurityService;
-using Cyretix.As.Oib.SiplacePro.Proxy.UserManagement.UseExtensions;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects 
 {

@@ -9,20 +9,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.EventArgs;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Helpers;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rules;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Services.CommunicationService;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Validation;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Data.Architecture.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Data.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Local.Basic;
-    using Cyretix.As.Oib.SiplacePro.Proxy.LocalSession.Architecture.Rules;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
     /// <summary>

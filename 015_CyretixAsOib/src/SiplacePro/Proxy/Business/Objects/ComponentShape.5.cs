@@ -1,9 +1,7 @@
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using Cyretix.As.Oib.Common.Proxy.Session;
     using Cyretix.As.Oib.Common.Utilities;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Aspects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;

@@ -12,14 +12,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Controls;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enums;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Helper;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Enums;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Helper;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;

@@ -11,12 +11,9 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.ObjectImplementations;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Services.RemotableEvents;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Newtonsoft.Json;
-using Cyretix.AS.OIB.UserManagement.Extensions;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -1,10 +1,7 @@
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using Cyretix.As.Oib.Common.Proxy.Types;
     using Cyretix.As.Oib.Common.Utilities;
-    using Cyretix.As.Oib.Common.Utilities.CustomEvents;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.FaultExceptions;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
@@ -15,7 +12,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectApi;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

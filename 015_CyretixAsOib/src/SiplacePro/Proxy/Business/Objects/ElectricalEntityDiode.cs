@@ -16,7 +16,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
   using Cyretix.As.Oib.SiplacePro.Proxy.Types;
   using System;
   using System.Collections.Generic;

@@ -3,18 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Setup.Enum;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Services.ClientSessions;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Services.Helper;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Presentation;
-using Cyretix.As.Oib.SiplacePro.Proxy.Services;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Types.Exceptions;
-using Cyretix.As.Oib.SiplacePro.Proxy.Types.Server;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
     /// <summary>

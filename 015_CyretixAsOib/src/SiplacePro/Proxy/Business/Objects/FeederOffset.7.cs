@@ -2,16 +2,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
     using Architecture.Attributes;
     using Architecture.BaseClasses;
-    using Architecture.Extensions;
-    using Architecture.Factories;
     using Architecture.Interfaces;
     using Architecture.Objects;
-    using Architecture.Proxies;
     using Architecture.Rollback;
-    using Base.Objects;
-    using Common.Proxy.Exceptions;
-    using Common.Proxy.Logging;
-    using Factories;
     using System;
     using System.Collections.Generic;
     using System.Runtime.Serialization;

@@ -10,15 +10,12 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-using ClientDataContracts = Lib.Objects.Data;
-using ClientManagerContracts = Lib.Objects.Service;
 using ClientServiceContracts = Cyretix.As.Oib.SiplacePro.Contracts.Service;
 using ClientUtilities = Cyretix.As.Oib.Common.Utilities;
 using System.Drawing;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
 using System.Net.Sockets;
-using CYRETIX.AS.OIB.UserManagement.Extensions;
 
 
 using System.Runtime.Serialization;

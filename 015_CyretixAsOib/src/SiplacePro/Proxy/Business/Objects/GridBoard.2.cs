@@ -2,26 +2,13 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using Cyretix.As.Oib.SiplacePro.Contracts.Common.Behavior;
-using Cyretix.As.Oib.SiplacePro.Contracts.Common.Enum;
-using Cyretix.As.Oib.SiplacePro.Contracts.Common.Enum.Geometry;
-using Cyretix.As.Oib.SiplacePro.Contracts.Common.Enum.Primitive;
-using Cyretix.As.Oib.SiplacePro.Contracts.Common.Types.Geometry;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Logging;
-using Cyretix.As.Oib.SiplacePro.Contracts.Proxy;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enum;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Properties;
-using Cyretix.As.Oib.SiplacePro.Proxy.Common.Types.Geometry;
-using Cyretix.As.Oib.SiplacePro.Proxy.Common.Types.Geometry.Update;
-using SessionType = Cyretix.As.Oib.SiplacePro.Contracts.Proxy.SessionType;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Collections.Generic;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
-using SpiCommon = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Common;
 using SpiType = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using DataDef = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business;
 using ServiceDef = Cyretix.As.Oib.SiplacePro.Contracts.Service;

@@ -11,12 +11,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
   using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
   using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
   using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-  using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.BaseClasses;
   using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Metadata;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;

@@ -3,26 +3,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     #region Using Directives
 
     using Cyretix.As.Oib.Common.Contracts;
-    using Cyretix.As.Oib.Common.Data.Types;
-    using Cyretix.As.Oib.Common.Messaging;
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using Cyretix.As.Oib.Common.Util;
     using Cyretix.As.Oib.Common.Utilities;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Messages;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enumerations;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Extensions.Class;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
     using System;

@@ -7,7 +7,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using System.Data.SqlClient;
     using System.Resources;
 
-    using Siemens.SiplacePro.Integration.SDK.Attributes;
     using Cyretix.As.Oib.Common.Utilities;
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business;
@@ -16,16 +15,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
     using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-    using ProxyGeometryTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Geometry.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Geometry;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.OrderedDictionary;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Session;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Logging;
 
     #region Class: NozzleType
     public sealed partial class NozzleType : ServerObjectBase, ICustomizableResourceObject {

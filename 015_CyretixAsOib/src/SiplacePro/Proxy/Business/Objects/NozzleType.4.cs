@@ -15,7 +15,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.Common.Proxy.Session.Constants;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 

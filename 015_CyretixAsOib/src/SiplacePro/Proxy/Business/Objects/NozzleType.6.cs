@@ -9,7 +9,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
@@ -21,8 +20,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Exceptions;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Properties;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
     using System;
     using System.ComponentModel;

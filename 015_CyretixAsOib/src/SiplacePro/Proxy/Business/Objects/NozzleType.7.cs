@@ -2,14 +2,9 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Extensions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Contracts;
-using Cyretix.As.Oib.SiplacePro.Proxy.Contracts.Architecture;
-using Cyretix.As.Oib.SiplacePro.Proxy.Contracts.Architecture.Exceptions;
-using Cyretix.As.Oib.SiplacePro.Proxy.Support.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
@@ -22,11 +17,6 @@ using System.ServiceModel;
 using System.Timers;
 using System.Windows.Forms;
 using A = Cyretix.As.Oib;
-using Cyretix.As.Oib.InternalToolbox;
-using Cyretix.As.Oib.SiplacePro.Proxy.Support.WeakEvents;
-using Cyretix.As.Oib.SiplacePro.Proxy.Support;
-using Cyretix.As.Oib.SiplacePro.Proxy.Contracts.Data;
-using Cyretix.As.Oib.SiplacePro.Proxy.Tools;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -7,9 +7,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Util;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.EventArgs;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
     /// <summary>Provides access to resource of type NozzleType.</summary>

@@ -18,8 +18,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using System.Xml.Serialization;
     using System.ServiceModel;
     using System.Net.Sockets;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.ExceptionManagement;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Architecture.Types;
 
     [Serializable()]
     public sealed class Ots : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo

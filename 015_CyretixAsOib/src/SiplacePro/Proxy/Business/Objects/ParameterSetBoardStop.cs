@@ -20,7 +20,6 @@ using SiplaceProService = Cyretix.As.Oib.SiplacePro.Contracts.Service;
 using SiplaceProTypeV2 = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 using SiplaceProBizObj = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using SiplaceProObj = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Control.Setup;
 
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

@@ -20,7 +20,6 @@ using CyretixDataArch = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 using CyretixDataBase = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using CyretixDataBusiness = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using CyretixServiceBusinessObjects = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;   
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Rollback;
 using System.Net.Sockets;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 

@@ -10,19 +10,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using System.ServiceModel;
     using System.ServiceModel.Security;
     
-    using Cyretix.As.Oib.Common.Proxy.Extensions.Loging;
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.Common.Utilities;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data;
-    using Cyretix.As.Oib.SiplacePro.Proxy.ArchConstants;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Enumerations;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
     using Logger = Cyretix.As.Oib.Common.Proxy.Logging.Logger;
     using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;

@@ -11,7 +11,6 @@ using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using ProxyAssociationId = Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId;
 using ProxyObjectType = Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType;
 using ProxyPropertyId = Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId;
-using ProxyUniqueIdType = Cyretix.As.Oib.SiplacePro.Proxy.Types.UniqueIdType;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Notification = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.Common.Utilities;

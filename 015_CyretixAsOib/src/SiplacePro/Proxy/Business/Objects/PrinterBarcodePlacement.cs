@@ -15,7 +15,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Interfaces = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using DataObjectsBiz = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-    using DataObjectsStRpt = Cyretix.As.Oib.SiplacePro.Contracts.Data.StandardReports.Objects;
     using DataObjectsArch = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
     using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using ProxyBiz = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;

@@ -14,16 +14,13 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.InputBaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using DataObjects = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using DataBaseClasses = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Logger = Cyretix.As.Oib.Common.Proxy.Logging.Logger;
-using Cyretix.As.Oib.Common.Result;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -1,7 +1,5 @@
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
-    using Cyretix.As.Oib.Common.DataObjects.UserManagement;
-    using Cyretix.As.Oib.Common.Enumerations;
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.Common.Utilities;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;

@@ -8,17 +8,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
     using ProxyArch    = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
     using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-    using ProxyEvents  = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
     using ProxyIntfcs  = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using ProxyObjs    = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using ProxyRBH     = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper;
     using ProxyRollback  = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using ProxyTypes   = Cyretix.As.Oib.SiplacePro.Proxy.Types;
-    using ProxyValidations = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Validation;
     using Annotation   = Cyretix.As.Oib.Common.Utilities;
 
     using ProxyAs      = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-    using ProxyBehAs   = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BehaviorAttributes;
     using System.Collections.Generic;
     #endregion
 

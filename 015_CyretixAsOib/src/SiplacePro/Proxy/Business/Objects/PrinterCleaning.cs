@@ -9,7 +9,6 @@ using ProxyTypes    = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using System.Collections.ObjectModel;
 using Cyretix.As.Oib.Common.Utilities;
 
-using DataContractContracts         = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Contracts;
 using DataContractNotifications     = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using DataContractBase              = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using DataContractObjects           = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;

@@ -9,7 +9,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using ProxyArch  = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using ProxyArchB  = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using ProxyArchI  = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using ProxyArchR  = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Resources;
 using ProxyTypes  = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;

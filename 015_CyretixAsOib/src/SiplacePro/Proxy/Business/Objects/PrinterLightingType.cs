@@ -8,8 +8,6 @@ using System.Net.Sockets;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.Common.Contracts.Log4Net;
-using Cyretix.As.Oib.Common.Contracts.Workspace;
 
 using ProxyArch          = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using ProxyArchBaseClass = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;

@@ -6,19 +6,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using ObjectType = Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType;
-    using ClassHelpers = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Classes.ClassHelpers;
-    using Business.ProxyEvents;
     using Types;
     using Architecture;
     using Architecture.Interfaces;
     using Architecture.BaseClasses;
     using Architecture.Collections;
-    using Architecture.Events;
     using Architecture.Exceptions;
-    using Architecture.Logging;
     using Architecture.Objects;
-    using Architecture.Sessions;
-    using ProxyBase = Architecture.BaseClasses.ProxyBase;
     
     public sealed partial class PrinterProgramData
     {

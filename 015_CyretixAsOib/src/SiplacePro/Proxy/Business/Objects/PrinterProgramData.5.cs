@@ -3,17 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Trace;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events.EventInvokations;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Managers;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectCollections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Session;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.UndoAndRedo;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.Common.Utilities;
 

@@ -6,8 +6,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ToolingData;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PrinterData;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -1,7 +1,6 @@
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
     using Cyretix.As.Oib.Common.Proxy;
-    using Cyretix.As.Oib.Common.Proxy.Exceptions;
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.Common.Utilities;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data;

@@ -13,21 +13,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Loading;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.UserManagement;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 
-    using Cyretix.As.Oib.Common.Proxy.CommandResults;
-    using Cyretix.As.Oib.Common.Proxy.Exceptions;
     using Cyretix.As.Oib.Common.Proxy.Logging;
 	using Cyretix.As.Oib.Common.Utilities;
-    using Cyretix.As.Oib.Common.Utilities.Tracing;
 
-    using Cyretix.As.Oib.TextsKeysService.Proxy.Objects;
 
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Loading.PropertyData;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Loading.PropertyFilters;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Configuration;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 

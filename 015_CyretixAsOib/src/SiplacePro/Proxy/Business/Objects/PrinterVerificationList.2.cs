@@ -6,7 +6,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
   using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utilities;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
   using Cyretix.As.Oib.SiplacePro.Proxy.Types;
   using Cyretix.As.Oib.Common.Proxy.Logging;

@@ -4,10 +4,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   using System.Collections.Generic;
   using System.ServiceModel;
 
-  using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.BaseClasses;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utilities;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
   using Cyretix.As.Oib.SiplacePro.Proxy.Types;

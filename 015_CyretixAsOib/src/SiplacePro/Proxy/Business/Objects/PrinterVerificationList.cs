@@ -5,7 +5,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   using System.ServiceModel;
 
   using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-  using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.BaseClasses;
   using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;

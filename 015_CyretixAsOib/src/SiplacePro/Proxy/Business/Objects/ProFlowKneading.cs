@@ -16,7 +16,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using ProFlowKneadingData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ProFlowKneading;

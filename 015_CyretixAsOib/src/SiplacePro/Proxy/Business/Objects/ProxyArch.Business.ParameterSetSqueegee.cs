@@ -8,7 +8,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.Runtime.Serialization;
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.Common.Utilities;
-    using ProxyFault = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Fault;
     using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
     using ObjectsData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Service = Cyretix.As.Oib.SiplacePro.Contracts.Service;

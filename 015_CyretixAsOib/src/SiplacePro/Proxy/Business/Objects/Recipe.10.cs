@@ -10,8 +10,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Enumerators;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 

@@ -3,25 +3,16 @@ using System.ServiceModel;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Runtime.Serialization;
-using Cyretix.As.Oib.Common.Types.Extensions;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.Common.Utilities.Extensions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Proxy;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Factory;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Serializers;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Comparer;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Extensions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Commands;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

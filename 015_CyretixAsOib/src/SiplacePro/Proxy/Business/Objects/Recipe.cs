@@ -18,7 +18,6 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using DataContractSerializer = System.Runtime.Serialization.DataContractSerializer;
-using OpenRuntimeException = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions.OpenRuntimeException;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 //
 // *********************************************************************

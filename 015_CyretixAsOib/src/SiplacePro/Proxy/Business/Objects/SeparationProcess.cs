@@ -15,7 +15,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
     #region Internal
 
-    using Cyretix.As.Common;
     using Cyretix.As.Oib.Common;
     using Cyretix.As.Oib.Common.Utilities;
     using Cyretix.As.Oib.Common.Proxy.Logging;
@@ -32,7 +31,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Sessions;
     using SeparationProcessData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SeparationProcess;
     using ExternalLinkData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ExternalLink;
     using ObjectBaseData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase;

@@ -21,8 +21,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using ProxyFounService = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
     using ProxyFounArchNotifData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
     using ProxyFounArchData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-    using ProxyFounArch = Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.BaseClasses;
-    using ProxyFounMessages = Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Message_Contracts;
 	[Serializable]
 	public sealed partial class SmartPinPlacementZone :  ProxyArch.NonServerObjectBase, IDeserializationCallback,ProxyArchInterfaces.IProxy, ProxyArchInterfaces.IUndo{
 

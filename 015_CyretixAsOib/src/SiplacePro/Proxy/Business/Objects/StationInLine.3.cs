@@ -9,7 +9,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-    using Arg = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Globals.Arg;
     using Logger = Cyretix.As.Oib.Common.Proxy.Logging.Logger;
     using IProxyObject = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject;
     using PropertyType = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType;

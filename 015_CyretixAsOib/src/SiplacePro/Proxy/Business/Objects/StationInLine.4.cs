@@ -6,10 +6,7 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Cache;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Constants;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

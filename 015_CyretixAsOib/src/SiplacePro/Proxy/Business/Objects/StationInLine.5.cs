@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
@@ -12,10 +11,8 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using T = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.SiplacePro.Contracts.Datasets;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using T1 = Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.BusinessLogics;
 
 // this file contains the business object
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

@@ -3,24 +3,15 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Proxy.Configuration;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.Common.CommonBase;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Queries;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.CollectionQueryPackets;
-using Cyretix.As.Oib.SiplacePro.Contracts.Services;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.ObjectModelDefinitions.ContainmentTypes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Conversion;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Session;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Experimental;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 

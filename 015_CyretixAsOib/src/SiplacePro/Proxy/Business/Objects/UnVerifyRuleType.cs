@@ -8,7 +8,6 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 using System.ComponentModel;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 

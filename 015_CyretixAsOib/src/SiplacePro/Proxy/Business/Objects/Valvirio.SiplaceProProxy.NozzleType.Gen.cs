@@ -11,8 +11,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Business;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Common.Messages;
-using Cyretix.As.Oib.SiplacePro.Proxy.Models;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using System;
 using System.ComponentModel;

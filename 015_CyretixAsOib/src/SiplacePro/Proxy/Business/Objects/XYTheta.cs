@@ -19,7 +19,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.Common.Utilities;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 	using AssociationId = Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId;

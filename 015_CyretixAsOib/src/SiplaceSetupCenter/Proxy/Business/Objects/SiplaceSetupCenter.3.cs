@@ -9,10 +9,8 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
 
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.Common.Utilities;
-    using Cyretix.As.Oib.Setup.Instance;
     using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
     using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service;
-    using Cyretix.As.OIB.SiplaceSetupCenter.Proxy.Business.Types;
 
     using ISiplaceSetupCenter =
         Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Interfaces.ISiplaceSetupCenter;

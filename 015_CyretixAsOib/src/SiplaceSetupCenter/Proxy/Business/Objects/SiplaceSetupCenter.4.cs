@@ -7,7 +7,6 @@ using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
 using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service;
 using Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using schemas.xmlsoap.org.ws._2004._08.addressing;
 using schemas.xmlsoap.org.ws._2004._08.eventing;
 
 namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects

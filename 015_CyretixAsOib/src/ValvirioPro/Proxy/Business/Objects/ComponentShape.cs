@@ -1,23 +1,23 @@
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Attributes;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Serialization;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Business.Attributes;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Business.EventArgs;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Business.Events;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Business.Interfaces;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Business.Objects.Plugins;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Business.Plugins;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Business.Types;
-using Cyretix.As.Oib.ValvirioPro.Proxy.BusinessServices.Common.Cache.PrimaryKeyCacheUtilities;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Disassembler.Objects;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Policy;
-using Cyretix.As.Oib.ValvirioPro.Proxy.Types;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Serialization;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
+using Cyretix.As.Oib.SiplacePro.Proxy.Business.Attributes;
+using Cyretix.As.Oib.SiplacePro.Proxy.Business.EventArgs;
+using Cyretix.As.Oib.SiplacePro.Proxy.Business.Events;
+using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
+using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Plugins;
+using Cyretix.As.Oib.SiplacePro.Proxy.Business.Plugins;
+using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
+using Cyretix.As.Oib.SiplacePro.Proxy.BusinessServices.Common.Cache.PrimaryKeyCacheUtilities;
+using Cyretix.As.Oib.SiplacePro.Proxy.Disassembler.Objects;
+using Cyretix.As.Oib.SiplacePro.Proxy.Policy;
+using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using System;
 using System.Collections.Concurrent;
 using System.ComponentModel;
@@ -32,7 +32,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [DefaultValue(TravelProfileTypePickUpMoveDown.Standard)]
         [Documentation("Z axis movement profile of the downward motion, when picking up a component.")]
         [Model(false)]
-        [PropertyStereoType(Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Types.PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public TravelProfileTypePickUpMoveDown TravelProfileTypePickupLower
         {
             get
@@ -128,7 +128,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [DefaultValue(TravelProfileTypePickUpMoveUp.Standard)]
         [Documentation("Z axis movement profile of the upward motion, when a component was picked up.")]
         [Model(false)]
-        [PropertyStereoType(Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Types.PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public TravelProfileTypePickUpMoveUp TravelProfileTypePickupRaise
         {
             get
@@ -205,7 +205,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [DefaultValue(TravelProfileTypePlacementMoveDown.Standard)]
         [Documentation("Z axis movement profile of the downward motion, when placing a component on the board.")]
         [Model(false)]
-        [PropertyStereoType(Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Types.PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public TravelProfileTypePlacementMoveDown TravelProfileTypePlaceLower
         {
             get
@@ -281,7 +281,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [DefaultValue(TravelProfileTypePlacementMoveUp.Standard)]
         [Documentation("Z axis movement profile of the upward motion, when placing a component on the board.")]
         [Model(false)]
-        [PropertyStereoType(Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Types.PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public TravelProfileTypePlacementMoveUp TravelProfileTypePlaceRaise
         {
             get
@@ -356,7 +356,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [DefaultValue(PrecisionClass.Undefined)]
         [Documentation("Determines if components of this shape need to be handled by a special process, due to accuracy and precision reasons.")]
         [Model(true)]
-        [PropertyStereoType(Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Types.PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public PrecisionClass RequiredPrecisionClass
         {
             get
@@ -420,7 +420,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [DefaultValue(Orientation90Degrees.Value0)]
         [Documentation("Specifies the orientation of the nozzle, when the component is picked. Default is 0 degrees. Station software version less than 60x only support 0 and 90 degrees. In case a component shape is downloaded to such a station, the values 180 and 270 degrees will be converted to 0 and 90 degrees.")]
         [Model(true)]
-        [PropertyStereoType(Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Types.PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public Orientation90Degrees NozzleOrientation
         {
             get
@@ -473,8 +473,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Documentation("Collection which contains references to external documents.")]
         [TypeConverter(typeof(ExpandableObjectConverter))]
         [Model(true)]
-        [CollectionType("ExternalLink", (Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Attributes.CollectionTypeAttribute.PartType.Key), 1, (ObjectStereotype.Object), (PropertyId.ExternalLinkCollection_Token1))]
-        [PropertyStereoType(Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Types.PropertyType.Collection)]
+        [CollectionType("ExternalLink", (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.CollectionTypeAttribute.PartType.Key), 1, (ObjectStereotype.Object), (PropertyId.ExternalLinkCollection_Token1))]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Collection)]
         public ListProxy<ExternalLink> ExternalLinks
         {
             get
@@ -488,7 +488,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [RangeValue((-1000), 1000)]
         [DefaultValue(0)]
         [Model(true)]
-        [PropertyStereoType(Cyretix.As.Oib.ValvirioPro.Proxy.Architecture.Types.PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public double CompressionDistance
         {
             get

@@ -3,7 +3,6 @@ using System.Threading;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 

@@ -1,6 +1,5 @@
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SubscriptionService
 {
-    using Cyretix.As.Oib.Common.Proxy.Exceptions;
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Remodeled;

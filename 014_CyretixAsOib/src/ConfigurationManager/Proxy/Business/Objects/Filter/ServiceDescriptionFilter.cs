@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.ServiceModel;
-using Cyretix.As.Oib.Common.Proxy.Business.Proxy;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Text;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.SharedTypes;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
 using Cyretix.As.Oib.Common.Utilities;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
 using Cyretix.As.Oib.Common.Utilities;
 using System.Text;

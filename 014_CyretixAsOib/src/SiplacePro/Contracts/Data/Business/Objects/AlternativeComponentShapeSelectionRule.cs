@@ -6,8 +6,6 @@ using System.ServiceModel;
 
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
-using Cyretix.As.Oib.Common.BaseLib.Serialization.DataContractSurrogates;
-using Cyretix.As.Oib.Common.BaseLib.Serialization;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 {

@@ -7,12 +7,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 	using Cyretix.As.Oib.Common.Utilities;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-	using Cyretix.As.Oib.SiantatorPro.Contracts.Data;
-	using Cyretix.As.Oib.CipPro.Contracts.Data;
 	using Cyretix.As.Oib.Common.Utilities;
-	using Cyretix.As.Oib.Communication.Infrastructure;
-	using Cyretix.As.Oib.Communication.Playground;
-	using Cyretix.As.Oib.Diagnostics;
 
 
     #region GenericDeviceInLine

@@ -2,9 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Text;
 
-using Cyretix.As.Oib.Common.Communication;
-using Cyretix.As.Oib.Common.Communication.Serialization;
-using Cyretix.As.Oib.Common.Communication.WcfServices;
 using Cyretix.As.Oib.Common.Utilities;
 using ExtensionMethods = Cyretix.As.Oib.Common.Utilities.ExtensionMethods;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;

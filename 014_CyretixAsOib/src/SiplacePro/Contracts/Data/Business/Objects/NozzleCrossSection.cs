@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {

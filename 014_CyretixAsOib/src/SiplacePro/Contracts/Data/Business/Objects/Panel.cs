@@ -6,7 +6,6 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.Common.Utilities;
 using System.Collections.Concurrent;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Assembly;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 {

@@ -2,7 +2,6 @@ using System.Text;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Assembly;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 {

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Text;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Assembly;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 {

@@ -11,7 +11,6 @@ using System.Xml.Serialization;
 using System.Text;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Dependencies;
 using Cyretix.As.Oib.Common.Utilities;
 
 using System.Runtime.Serialization;

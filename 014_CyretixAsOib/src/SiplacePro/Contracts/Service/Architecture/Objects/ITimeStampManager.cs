@@ -5,20 +5,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using big = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.HandlingStructureLevels.Collections;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Record;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.StoredData.Collections;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.StoredData.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Contracts.Utilities;
 using System.ServiceModel;
 using Objects = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
-using Cyretix.As.Product.Siplace.PcbAssembly.Server.Contracts.Service;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects
 {

@@ -2,7 +2,6 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
     using System;
     using System.ServiceModel;
     using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Serializers;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;

@@ -1,9 +1,7 @@
 using System;
 using System.ServiceModel;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Data.Modification;
 using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Query;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects

@@ -3,26 +3,13 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
     using System;
     using System.Collections.Generic;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Attributes;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Base;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Base;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Implementation;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Persistant;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
     using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Properties;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Resources;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Resources.Base;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Resources.Implementation;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Base;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.DBLink.Base;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Implementation;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Proxy;
     using System.ServiceModel;
     
     

@@ -5,7 +5,6 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
     using System.Collections.Generic;
     using System.ServiceModel;
     using System.ServiceModel.Description;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Architecture;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Faults;

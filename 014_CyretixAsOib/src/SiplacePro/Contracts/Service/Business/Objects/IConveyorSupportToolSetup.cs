@@ -3,12 +3,9 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.ServiceModel;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data;
 using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Base;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Enumerations;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Contracts.FrameworkDefinitions.Service.Architecture.Data;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {

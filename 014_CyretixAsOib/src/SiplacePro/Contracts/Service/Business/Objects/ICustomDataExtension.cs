@@ -1,8 +1,5 @@
 using System.ServiceModel;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Datamanager;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Database;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Networkless;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
 

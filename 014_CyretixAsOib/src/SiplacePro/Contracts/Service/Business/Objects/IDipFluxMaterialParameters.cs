@@ -1,23 +1,12 @@
 using System;
 using System.ServiceModel;
-using Cyretix.As.Oib.Framework.Business;
-using Cyretix.As.Oib.Framework.License;
-using Cyretix.As.Oib.Framework.Server;
-using Cyretix.As.Oib.Framework.Serialize;
-using Cyretix.As.Oib.Framework.Service.Net;
-using Cyretix.As.Oib.Framework.Service.Net.Configuration;
-using Cyretix.As.Oib.Framework.Service.Net.Dispatch;
 using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Equipment;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Owner;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-using Logging = Cyretix.As.Oib.Framework.Logging;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {

@@ -5,9 +5,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Extensions;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Data.Archive;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
 
     /// <summary>

@@ -12,7 +12,6 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
-using Cyretix.As.Oib.SiplacePro.Contracts.Basic;
 
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects

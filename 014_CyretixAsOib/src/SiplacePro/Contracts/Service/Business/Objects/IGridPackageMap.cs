@@ -6,7 +6,6 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Enums;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
 
     /// <summary>

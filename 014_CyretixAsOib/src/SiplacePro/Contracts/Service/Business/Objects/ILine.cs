@@ -6,7 +6,6 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 	using System.ServiceModel.Description;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-	using Cyretix.As.Oib.SiplacePro.Contracts.ServiceModel.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;

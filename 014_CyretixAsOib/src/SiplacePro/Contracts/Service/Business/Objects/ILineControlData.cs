@@ -3,8 +3,6 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
     using System.ServiceModel;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Common.Interface;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Common.Base;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
     using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
     

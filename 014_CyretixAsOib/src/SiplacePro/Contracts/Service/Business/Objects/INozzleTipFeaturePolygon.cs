@@ -2,9 +2,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {
     using System;
     using System.ServiceModel;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Collections;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.VTypes;
     
     
     /// <summary>

@@ -6,35 +6,9 @@ using System.Runtime.CompilerServices;
 
 using System.ServiceModel;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Base;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Enums;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Classes;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Metadata;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Comments;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Classes;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Base;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Manufacturing.Classes;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Machine.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Machine.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Machine.Helper;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Ui.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Ui.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Repair.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Ici.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Numbering.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Database.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.UserManagement.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.UserManagement.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.UserManagement.Helper;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Scrap.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.GlobalPpm.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.GlobalPpm.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.GlobalPpm.Helper;
 using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 
     [ServiceContractAttribute(SessionMode=SessionMode.Required, Namespace="http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Service/Business/Objects/IPrinterBoardElement")]

@@ -8,12 +8,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 
     using Cyretix.As.Oib.SiplacePro.Contracts;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Parameter;
     using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Base;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Common.Types;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
 

@@ -1,11 +1,9 @@
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {
-    using Cyretix.As.Oib.Contracts.Diagnostics.TraceService;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
     using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Callback;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
     
     

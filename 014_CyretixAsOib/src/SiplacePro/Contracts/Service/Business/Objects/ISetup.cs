@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.Xml.Serialization;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Services;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;

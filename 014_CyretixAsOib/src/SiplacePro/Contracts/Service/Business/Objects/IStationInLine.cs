@@ -4,7 +4,6 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Collections;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects

@@ -5,7 +5,6 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
     using System.Xml.Serialization;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Exceptions;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
 
 

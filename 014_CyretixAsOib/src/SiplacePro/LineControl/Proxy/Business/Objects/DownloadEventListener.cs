@@ -12,7 +12,6 @@ using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Data;
 using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Service;
 using Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Services;
-using Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Utilities;
 using Cyretix.As.Oib.UserManagement.Proxy.Utilities;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Data;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Messages;

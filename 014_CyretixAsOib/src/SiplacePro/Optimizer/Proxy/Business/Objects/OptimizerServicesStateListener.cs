@@ -4,7 +4,6 @@ using System.ServiceModel.Description;
 using System.Threading;
 using System.Timers;
 
-using Cyretix.As.Oib.Common.Proxy.Exceptions;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Optimizer.Contracts;

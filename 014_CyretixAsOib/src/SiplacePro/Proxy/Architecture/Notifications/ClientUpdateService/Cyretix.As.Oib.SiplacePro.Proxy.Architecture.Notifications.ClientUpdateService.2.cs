@@ -13,8 +13,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.OperationCalls;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DataLayer.TransferObjects;
 
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.ClientUpdateService

@@ -6,15 +6,12 @@ using System.ServiceModel;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DataLayer;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DataLayer.TransferObjects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.ClientUpdateService;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.OperationCalls;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.DataAccess.DataServices.Subscriptions;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SubscriptionService
 {

@@ -7,9 +7,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
     using Cyretix.As.Oib.SiplacePro.Contracts.Data;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Services;
     using Cyretix.As.Oib.SiplacePro.Proxy;
-    using Cyretix.As.Oib.SiplacePro.Proxy.FaultContracts;
     using DataContracts = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries;
     
     /// <summary>

@@ -1,14 +1,10 @@
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
-using Cyretix.As.Oib.SiplacePro.Services.InputOutput.WorkAndSession.Data;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using DC = Cyretix.As.Oib.SiplacePro.Contracts.Data;
 using System.ComponentModel;
 using Cyretix.As.Oib.Common.Utilities;
 using System.Text;
-using Cyretix.As.Oib.Common.Types;
-using Cyretix.As.Oib.Common.PropertyViews;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Infrastructure;
 
 // Do not hand edit Imap
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries

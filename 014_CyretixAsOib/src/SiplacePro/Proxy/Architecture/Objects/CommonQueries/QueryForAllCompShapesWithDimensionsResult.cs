@@ -1,4 +1,3 @@
-using Cyretix.As.Oib.Common.Architecture.Objects.CommonQueries;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries;

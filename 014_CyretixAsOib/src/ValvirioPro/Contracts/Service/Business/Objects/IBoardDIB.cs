@@ -5,9 +5,9 @@ using System.ServiceModel;
 // WCF reference configuration section
 #pragma warning disable 1591 // Disables compiler warnings about non-documented members
 using System.ServiceModel;
-using Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects;
-using Cyretix.As.Oib.ValvirioPro.Contracts.Data.Types;
-using Cyretix.As.Oib.ValvirioPro.Contracts.Faults;
+using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
+using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
+using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 // End of WCF reference configuration section
 ///////////////////////////////////////////////////////////////////////////////
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
@@ -16,7 +16,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 /// Remote access interface for the BoardDIB class.
 /// </summary>
 [ServiceContract(SessionMode = SessionMode.Required, Namespace = @"http://www.valvirio.com/OIB/2008/05/ValvirioPro/Contracts/Service/Business/Objects/IBoardDIB")]    
-			public interface IBoardDIB : Cyretix.As.Oib.ValvirioPro.Contracts.Service.Architecture.Interfaces.IChannelPing
+			public interface IBoardDIB : Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces.IChannelPing
 	{
 		// Methods
 		// These methods are invoked remotely by clients to do something on server side.
@@ -29,9 +29,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <returns>Reloaded object.</returns>
 		[OperationContract(Name= @"Reload")]
-		[FaultContract (typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract (typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
-		Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.BoardDIB Reload(int nOid, int nParentId, int nServerId);
+		Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BoardDIB Reload(int nOid, int nParentId, int nServerId);
 
 		/// <summary>
 		/// Reloads this object.
@@ -41,8 +41,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <returns>Reloaded object.</returns>
 		[OperationContract(Name = @"Reload_Long")]
-		[FaultContract (typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
-		Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.BoardDIB Reload_Long(long nOid, long nParentId, long nServerId);
+		[FaultContract (typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
+		Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BoardDIB Reload_Long(long nOid, long nParentId, long nServerId);
 		
 		/// <summary>
 		/// Change association.
@@ -52,9 +52,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="aid">Identifies the association.</param>
 		[OperationContract(Name = @"AssociationChanged")]
-		[FaultContract (typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract (typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete]
-		void AssociationChanged(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.ValvirioPro.Contracts.Data.Types.AssociationId aid);
+		void AssociationChanged(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.AssociationId aid);
 
 		/// <summary>
 		/// Change association.
@@ -64,7 +64,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="aid">Identifies the association.</param>
 		[OperationContract]
-		[FaultContract (typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract (typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void AssociationChanged_Int(int nOid, int nParentId, int nServerId, int aid);
 
@@ -76,7 +76,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="aid">Identifies the association.</param>
 		[OperationContract]
-		[FaultContract (typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract (typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void AssociationChanged_Int_Long(long nOid, long nParentId, long nServerId, int aid);		
 
             
@@ -86,8 +86,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 						   /// </summary>
 						   /// <returns>Created BoardDIB</returns>
 			            [OperationContract(Name = @"Create")]
-			            [FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
-			            Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.BoardDIB Create();
+			            [FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+			            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BoardDIB Create();
 		
 					/// <summary>
 						   /// Creates a BoardDIB. The members of the business object created are initialized with passed values.
@@ -96,8 +96,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 						   /// <param name="dcInitializeData">specifies the values for the members of the business object.</param>
 						   /// <returns>Created BoardDIB</returns>
 			            [OperationContract(Name = @"CreateWithInitialData")]
-			            [FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
-			            Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.BoardDIB CreateWithInitialData(Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.BoardDIB dcInitializeData);
+			            [FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+			            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BoardDIB CreateWithInitialData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BoardDIB dcInitializeData);
 	
 
 		/// <summary>
@@ -107,9 +107,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nParentId">The Oid of the parent object</param>
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		[OperationContract(Name = @"get_BlobNi")]
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
-		Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.Blob get_BlobNi(int nOid, int nParentId, int nServerId);
+		Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Blob get_BlobNi(int nOid, int nParentId, int nServerId);
 
 		/// <summary>
 		/// Get method relating to Blob.
@@ -118,8 +118,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nParentId">The Oid of the parent object</param>
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		[OperationContract(Name = @"get_BlobNi_Long")]
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
-		Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.Blob get_BlobNi_Long(long nOid, long nParentId, long nServerId);
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
+		Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Blob get_BlobNi_Long(long nOid, long nParentId, long nServerId);
 		
 		/// <summary>
 		/// Get method relating to Blob.
@@ -129,9 +129,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <returns>The method to get from.</returns>
 		[OperationContract(Name = @"get_Blob")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
-		Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.Blob get_Blob(int nOid, int nParentId, int nServerId);
+		Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Blob get_Blob(int nOid, int nParentId, int nServerId);
 
 		/// <summary>
 		/// Get method relating to Blob.
@@ -141,8 +141,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <returns>The method to get from.</returns>
 		[OperationContract(Name = @"get_Blob_Long")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
-		Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.Blob get_Blob_Long(long nOid, long nParentId, long nServerId);		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
+		Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Blob get_Blob_Long(long nOid, long nParentId, long nServerId);		
 		
 		/// <summary>
 		/// Set method relating to Blob.
@@ -152,7 +152,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_Blob")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void set_Blob(int nOid, int nParentId, int nServerId, System.Nullable<int> value);
 
@@ -164,7 +164,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_Blob_Long")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void set_Blob_Long(long nOid, long nParentId, long nServerId, System.Nullable<long> value);		
 					
 		#region methods for Blob references
@@ -179,7 +179,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="nCouplerOid">The Identifier which references the Blob for the set operation.</param>
 		[OperationContract(Name = @"set_BlobRef")]
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void set_BlobRef(int nOid, int nParentId, int nServerId, System.Nullable<int> nCouplerOid);
 
@@ -191,7 +191,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="nCouplerOid">The Identifier which references the Blob for the set operation.</param>
 		[OperationContract(Name = @"set_BlobRef_Long")]
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void set_BlobRef_Long(long nOid, long nParentId, long nServerId, System.Nullable<long> nCouplerOid);
 		
 		/// <summary>
@@ -202,7 +202,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <returns>The method to get from.</returns>
 		[OperationContract(Name = @"get_BlobRef")]
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		int get_BlobRef(int nOid, int nParentId, int nServerId);
 
@@ -214,7 +214,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <returns>The method to get from.</returns>
 		[OperationContract(Name = @"get_BlobRef_Long")]
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		long get_BlobRef_Long(long nOid, long nParentId, long nServerId);		
 		
 		#endregion
@@ -227,7 +227,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_XMLBoardDIBParams")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void set_XMLBoardDIBParams(int nOid, int nParentId, int nServerId, System.Nullable<int> value);
 
@@ -239,7 +239,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_XMLBoardDIBParams_Long")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void set_XMLBoardDIBParams_Long(long nOid, long nParentId, long nServerId, System.Nullable<long> value);		
 		
 
@@ -251,7 +251,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ShearX")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void set_ShearX(int nOid, int nParentId, int nServerId, double value);
 
@@ -263,7 +263,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ShearX_Long")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void set_ShearX_Long(long nOid, long nParentId, long nServerId, double value);		
 		
 
@@ -275,7 +275,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ShearY")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void set_ShearY(int nOid, int nParentId, int nServerId, double value);
 
@@ -287,7 +287,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ShearY_Long")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void set_ShearY_Long(long nOid, long nParentId, long nServerId, double value);		
 		
 
@@ -299,7 +299,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ScaleX")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void set_ScaleX(int nOid, int nParentId, int nServerId, double value);
 
@@ -311,7 +311,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ScaleX_Long")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void set_ScaleX_Long(long nOid, long nParentId, long nServerId, double value);		
 		
 
@@ -323,7 +323,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ScaleY")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void set_ScaleY(int nOid, int nParentId, int nServerId, double value);
 
@@ -335,7 +335,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ScaleY_Long")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void set_ScaleY_Long(long nOid, long nParentId, long nServerId, double value);		
 		
 
@@ -347,7 +347,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_Rotate")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void set_Rotate(int nOid, int nParentId, int nServerId, double value);
 
@@ -359,7 +359,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_Rotate_Long")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void set_Rotate_Long(long nOid, long nParentId, long nServerId, double value);		
 		
 
@@ -371,7 +371,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ImageOffsetX")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void set_ImageOffsetX(int nOid, int nParentId, int nServerId, double value);
 
@@ -383,7 +383,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ImageOffsetX_Long")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void set_ImageOffsetX_Long(long nOid, long nParentId, long nServerId, double value);		
 		
 
@@ -395,7 +395,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ImageOffsetY")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void set_ImageOffsetY(int nOid, int nParentId, int nServerId, double value);
 
@@ -407,7 +407,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_ImageOffsetY_Long")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void set_ImageOffsetY_Long(long nOid, long nParentId, long nServerId, double value);		
 		
 
@@ -419,7 +419,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_OriginalFileName")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		void set_OriginalFileName(int nOid, int nParentId, int nServerId, string value);
 
@@ -431,7 +431,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// <param name="nServerId">The ServerId, determines which backend instance manages this object</param>
 		/// <param name="value">The value to set.</param>
 		[OperationContract(Name = @"set_OriginalFileName_Long")]		
-		[FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]		
+		[FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]		
 		void set_OriginalFileName_Long(long nOid, long nParentId, long nServerId, string value);		
 		
 
@@ -457,8 +457,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 						   /// <param name="strOriginalFileName">value for the member.</param>
 						   /// <returns>Created BoardDIB</returns>
 			            [OperationContract(Name = @"CreateInitialized")]
-			            [FaultContract(typeof(Cyretix.As.Oib.ValvirioPro.Contracts.Faults.ValvirioProInterfaceFault))]
-			            Cyretix.As.Oib.ValvirioPro.Contracts.Data.Business.Objects.BoardDIB CreateInitialized(int objBlob, int objXMLBoardDIBParams, double? dShearX, double? dShearY, double? dScaleX, double? dScaleY, double? dRotate, double? dImageOffsetX, double? dImageOffsetY, string strOriginalFileName);
+			            [FaultContract(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+			            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BoardDIB CreateInitialized(int objBlob, int objXMLBoardDIBParams, double? dShearX, double? dShearY, double? dScaleX, double? dScaleY, double? dRotate, double? dImageOffsetX, double? dImageOffsetY, string strOriginalFileName);
 			
 	}
 }

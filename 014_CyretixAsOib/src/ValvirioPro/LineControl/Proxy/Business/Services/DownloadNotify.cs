@@ -2,15 +2,15 @@ using System;
 using System.Linq;
 using System.ServiceModel;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.ValvirioPro.LineControl.Proxy.Business.Messages;
+using Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Messages;
 using Cyretix.As.Oib.Common.Utilities;
 				
 
-using Cyretix.As.Oib.ValvirioPro.LineControl.Contracts.Message;
-using Cyretix.As.Oib.ValvirioPro.LineControl.Contracts.Data;
-using Cyretix.As.Oib.ValvirioPro.LineControl.Contracts.Service;
+using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Message;
+using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Data;
+using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Service;
 
-using Cyretix.As.Oib.ValvirioPro.LineControl.Proxy.Business.Objects;
+using Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects;
 
 namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Services
 {

@@ -4,8 +4,6 @@ using System.Text;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.EventData;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.ExceptionHandler;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// <summary>

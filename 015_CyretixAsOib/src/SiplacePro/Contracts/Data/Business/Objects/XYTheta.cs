@@ -17,9 +17,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
     using Cyretix.As.Oib.Common.Utilities;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.EnumTypes;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Interfaces;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.NotificationTypes;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;

@@ -3,8 +3,6 @@ using System.CodeDom.Compiler;
 using System.ServiceModel;
 using System.Xml.Serialization;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Collections;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Structs;
 using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;

@@ -7,7 +7,6 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
 
-using Cyretix.As.Oib.SiplacePro.Contracts.Communication;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {

@@ -6,7 +6,6 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using System.Drawing;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.GraphiteDataTypes;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {

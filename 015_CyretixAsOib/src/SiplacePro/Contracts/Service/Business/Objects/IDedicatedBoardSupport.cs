@@ -2,7 +2,6 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Types;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Containers;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
     using Cyretix.As.Oib.SiplacePro.Contracts.Faults;

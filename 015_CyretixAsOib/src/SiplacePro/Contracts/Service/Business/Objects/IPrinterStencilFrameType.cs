@@ -2,14 +2,12 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 {
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Extensions;
     using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
 
     using System;
     using System.Diagnostics.CodeAnalysis;
 
-    using Console = Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Helpers.GlobalConnect.GlobalConnectTraceSourceContainer;
 
     using System.ServiceModel;
 

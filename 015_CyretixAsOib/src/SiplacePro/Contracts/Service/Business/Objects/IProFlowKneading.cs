@@ -2,17 +2,6 @@ using System;
 using System.ServiceModel;
 using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Architecture.Aspects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Architecture.Delegates;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.Aspects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.Delegates;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.Architecture.Aspects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Common.Enums;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Common.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Common.Objects.Identity;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Common.Objects.Collections;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Common.Security;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects

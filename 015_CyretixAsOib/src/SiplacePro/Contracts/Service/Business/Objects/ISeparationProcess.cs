@@ -7,7 +7,6 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Enumerations;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 
     /// <summary>

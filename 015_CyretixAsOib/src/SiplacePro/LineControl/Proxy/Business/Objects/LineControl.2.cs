@@ -13,7 +13,6 @@ using System.Text;
 using System.Threading;
 using System.Timers;
 using System.Transactions;
-using CYRETIX.AS.OIB.UserManagement.Extensions;
 using Cyretix.As.Oib.Common.Proxy;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;

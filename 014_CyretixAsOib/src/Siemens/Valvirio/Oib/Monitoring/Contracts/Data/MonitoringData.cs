@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.Text;
-using Cyretix.As.Oib.Common.Data;
 using Cyretix.As.Oib.Common.Utilities;
 using Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring;
 using Cyretix.As.Oib.Monitoring.Contracts.Data.Ois;

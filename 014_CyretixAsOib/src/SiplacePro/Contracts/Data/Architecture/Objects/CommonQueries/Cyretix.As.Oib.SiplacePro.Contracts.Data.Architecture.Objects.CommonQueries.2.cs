@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Cyretix.As.Oib.Common.Data;
 using Cyretix.As.Oib.Common.Utilities;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.Common.Utilities.Data;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries
 {

@@ -1,5 +1,4 @@
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.SiplacePro.Common.Contracts.Data.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
 using System.Runtime.Serialization;
 using System.Text;

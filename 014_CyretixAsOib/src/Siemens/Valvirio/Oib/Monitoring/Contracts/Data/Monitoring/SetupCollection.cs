@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Text;
 using Cyretix.As.Oib.Common.Utilities;
 using Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Sis;
-using Siemens.Valvirio.Oib.Monitoring.Contracts.Service;
 
 namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring
 {
