@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
     /// certificates and timeouts from app settings under the AppSettingsPrepender prefix. All
     /// cached values are static and shared by every caller in the process.
     /// </summary>
-    internal class ProxyEndpointHelper : EndpointHelper
+    internal class ProxyEndpointHelper : Cyretix.As.Oib.Common.Utilities.EndpointHelper
     {
         #region Security
 
@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
         private static X509FindType? s_clientCertificateX509FindType;
         private static StoreName? s_clientCertificateStoreName;
 
-        internal static ServiceSecurityParameters CallbackSecurityParameters
+        internal static Cyretix.As.Oib.Common.Utilities.ServiceSecurityParameters CallbackSecurityParameters
         {
             get
             {
@@ -111,7 +111,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
             set { s_callbackCertificateStoreName = value; }
         }
 
-        internal static ServiceSecurityParameters ClientSecurityParameters
+        internal static Cyretix.As.Oib.Common.Utilities.ServiceSecurityParameters ClientSecurityParameters
         {
             get
             {
@@ -277,7 +277,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
         public static ChannelFactory<T> GetChannelFactory<T>(
             string strName,
             string strAppender,
-            ClientIdMessageInspector inspector)
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector)
         {
             // A null endpoint selects the GlobalServiceEndpoint based branches of
             // GetChannelFactoryInt.
@@ -287,7 +287,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
         public static ChannelFactory<T> GetChannelFactory<T>(
             System.ServiceModel.EndpointAddress endpointAddress,
             System.ServiceModel.Channels.Binding binding,
-            ClientIdMessageInspector inspector)
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector)
         {
             // Timeouts come from the given binding when there is one, otherwise from the
             // configured defaults. Only the address is taken from endpointAddress, so a null
@@ -314,7 +314,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
             string strName,
             string strEndpoint,
             string strAppender,
-            ClientIdMessageInspector inspector)
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector)
         {
             return GetChannelFactoryInt<T>(
                 strName,
@@ -330,7 +330,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
         public static ChannelFactory<T> GetChannelFactoryCheckAlive<T>(
             string strName,
             string strAppender,
-            ClientIdMessageInspector inspector)
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector)
         {
             return GetChannelFactoryCheckAlive<T>(strName, null, strAppender, inspector);
         }
@@ -339,7 +339,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
             string strName,
             string strEndpoint,
             string strAppender,
-            ClientIdMessageInspector inspector)
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector)
         {
             // Fixed timeouts instead of configured ones: 10 minutes each for open, close and send,
             // and an unlimited receive timeout.
@@ -435,7 +435,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
             string strName,
             string strEndpoint,
             string strAppender,
-            ClientIdMessageInspector inspector,
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector,
             TimeSpan openTimeout,
             TimeSpan closeTimeout,
             TimeSpan sendTimeout,

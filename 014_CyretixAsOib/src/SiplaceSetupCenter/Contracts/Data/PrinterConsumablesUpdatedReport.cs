@@ -15,7 +15,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
         /// Represents the modified printers's consumables details
         /// </summary>
         [DataMember]
-        public Common.Contracts.Data.PrinterConsumableData PrinterConsumableData;
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterConsumableData PrinterConsumableData;
 
         /// <summary>
         /// overridden ToString method

@@ -166,7 +166,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Also carries an association id. It is set after LoadData, and it is what
         /// OnUpdatedAssociation sends to the server.
         /// </summary>
-        internal ToleranceLimit(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ToleranceLimit data, Architecture.Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Objects.Session session)
+        internal ToleranceLimit(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ToleranceLimit data, Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Objects.Session session)
             : base(session)
         {
             SetParent(parent, false, true);
@@ -197,7 +197,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Created with default values and marked loaded without fetching anything. Reads return
         /// the defaults until an update notification or a load changes them.
         /// </summary>
-        internal ToleranceLimit(Architecture.Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Objects.Session session)
+        internal ToleranceLimit(Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Objects.Session session)
             : base(session)
         {
             SetParent(parent, false, true);

@@ -16,7 +16,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
         /// <summary>
         /// This overload records the object type in which the PID is located.
         /// </summary>
-        internal PropertyUpdateArgs(CMVariant newValue, CMVariant oldValue, Isa95Base parentObject, ObjectType objectType, PropertyIds pid, int newVersion, int oldVersion, string userAccountName)
+        internal PropertyUpdateArgs(CMVariant newValue, CMVariant oldValue, Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base parentObject, ObjectType objectType, PropertyIds pid, int newVersion, int oldVersion, string userAccountName)
             : base(parentObject, newVersion, oldVersion, ArgsType.PropertyUpdate, userAccountName)
         {
             NewValue = newValue;

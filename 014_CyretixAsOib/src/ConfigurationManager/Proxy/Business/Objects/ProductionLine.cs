@@ -109,7 +109,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 			}
 		}
 
-		IWorkCell Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IProductionLine.CreateNewWorkCellAndAddToCollection()
+		Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IWorkCell Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IProductionLine.CreateNewWorkCellAndAddToCollection()
 		{
 			return CreateNewWorkCellAndAddToCollection();
 		}

@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
     {
         #region Private Members
 
-        private ChannelFactory<Contracts.Service.IStorageUnit> _factory;
+        private ChannelFactory<www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.IStorageUnit> _factory;
 
         #endregion
 
@@ -109,7 +109,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
         #region Private
 
-        private Contracts.Service.IStorageUnit GetChannel()
+        private www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.IStorageUnit GetChannel()
         {
             // The factory is handed back in and reassigned, so the helper can keep or replace it
             // on each call and EndpointAddress reflects the latest one.

@@ -25,9 +25,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
     /// </summary>
     [Guid("32FCED35-0F95-4874-B9CF-C94B2ACC5292")]
     [ClassInterface(ClassInterfaceType.None)]
-    [ComDefaultInterface(typeof(IWorkCell))]
+    [ComDefaultInterface(typeof(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IWorkCell))]
     [Serializable]
-    public class WorkCell : Isa95Base, IWorkCell
+    public class WorkCell : Isa95Base, Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IWorkCell
     {
         #region Static Fields
 
@@ -125,7 +125,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         /// <value>
         /// The sub work cells.
         /// </value>
-        IVector IWorkCell.SubWorkCells
+        IVector Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IWorkCell.SubWorkCells
         {
             get
             {
@@ -180,7 +180,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         /// Creates the new work cell and add to work cell list.
         /// </summary>
         /// <returns></returns>
-        IWorkCell IWorkCell.CreateNewWorkCellAndAddToCollection()
+        Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IWorkCell Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IWorkCell.CreateNewWorkCellAndAddToCollection()
         {
             return this.CreateNewWorkCellAndAddToCollection();
         }
@@ -218,7 +218,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         /// Gets the channel.
         /// </summary>
         /// <returns></returns>
-        internal override IIsa95Base GetBaseChannel()
+        internal override Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IIsa95Base GetBaseChannel()
         {
             return this.GetChannel();
         }

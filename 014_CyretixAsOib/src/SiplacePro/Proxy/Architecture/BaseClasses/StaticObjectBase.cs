@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
         /// String sirID = SIRs.Item(ResourceIDs.SIR1).Name;
         /// </code>
         /// </summary>
-        public ResourceIDs ResourceID
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs ResourceID
         {
             get
             {

@@ -120,7 +120,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 
 
         internal static NamedObjectBase CreateNewServerObjectFromResourceId(Session session, ObjectServerType objectType,
-            ResourceIDs resourceId, Folder folder)
+            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder)
         {
             lock (session.LockObject)
             {
@@ -141,7 +141,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         }
 
 
-        internal static NamedObjectBase CreateNewServerObjectFromTypeFolderNameUserText(Session session, ResourceIDs resourceId,
+        internal static NamedObjectBase CreateNewServerObjectFromTypeFolderNameUserText(Session session, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,
             ObjectServerType objectType, Folder folder, string name, string userText)
         {
             lock (session.LockObject)

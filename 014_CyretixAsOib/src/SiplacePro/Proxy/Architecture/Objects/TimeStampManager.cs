@@ -431,7 +431,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 		/// <returns></returns>
         [Obsolete("Please use method GetObjectWithSpecifiedTimeStamps2 instead.")]
 		public Dictionary<Identity, double> GetObjectWithSpecifiedTimeStamps(Identity identity,
-			Types.ObjectType[] nObjectTypes, bool bPropagateRecursively,
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType[] nObjectTypes, bool bPropagateRecursively,
 			out ServerObjectBase serverObject)
 		{
 			// Starts empty so that using up all retries still converts and returns an empty
@@ -481,7 +481,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// <param name="serverObject">The out value of server object.</param>
         /// <returns></returns>
         public Dictionary<IObject, double> GetObjectWithSpecifiedTimeStamps2(Identity identity,
-            Types.ObjectType[] nObjectTypes, bool bPropagateRecursively,
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType[] nObjectTypes, bool bPropagateRecursively,
             out ServerObjectBase serverObject)
         {
             // Starts empty so that using up all retries yields an empty dictionary and a null
@@ -534,7 +534,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 		/// <returns></returns>
         [Obsolete("Please use method GetObjectWithSpecifiedTimeStamps2 instead.")]
 		public Dictionary<Identity, double> GetObjectWithSpecifiedTimeStamps(Identity identity,
-			Types.ObjectType[] nObjectTypes, bool bPropagateRecursively,
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType[] nObjectTypes, bool bPropagateRecursively,
 			bool bUseOid, out ServerObjectBase serverObject)
 		{
 			Dictionary<Int64, double> retVal = new Dictionary<Int64, double>();

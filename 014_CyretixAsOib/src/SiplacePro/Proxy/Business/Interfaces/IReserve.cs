@@ -21,7 +21,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces
 		/// Sets the component, its offset and the fixed flag in one call; the result tells whether
 		/// it was assigned.
 		/// </summary>
-		Boolean AssignComponentAndOffset(Component pComponent, FeederOffset pFeederOffset, Boolean bIsFixed);
+		Boolean AssignComponentAndOffset(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Component pComponent, FeederOffset pFeederOffset, Boolean bIsFixed);
 		Int32 CycleTime
 		{
 		    get;
@@ -41,12 +41,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces
 		    get;
 		}
 
-		Component Component
+		Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Component Component
 		{
 		    get;
 		}
 
-		Component ComponentObject
+		Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Component ComponentObject
 		{
 		    get;
 		

@@ -64,7 +64,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <param name="parent">The parent of this object.</param>
     /// <param name="aid">The association id the new object will have.</param>
     /// <param name="session">The session the new object will belong to.</param>
-    internal ActiveSegment(Contracts.Data.Business.Objects.ActiveSegment data, IObject parent, Types.AssociationId aid, Session session)
+    internal ActiveSegment(Contracts.Data.Business.Objects.ActiveSegment data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
       : base(session)
     {
       // The parent is set before LoadData so that loading and the cache registration that follows

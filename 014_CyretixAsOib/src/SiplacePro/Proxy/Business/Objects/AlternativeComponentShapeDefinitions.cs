@@ -30,7 +30,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Holds the information about alternative component shapes of one component shape.
 	/// </summary>
 	[Serializable]
-	public sealed class AlternativeComponentShapeDefinitions : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class AlternativeComponentShapeDefinitions : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		private ProxyArch.Collections.DictionaryProxy<ComponentShape, AlternativeComponentShapeDescription> _fieldAlternativeComponentShapes;
 		private ProxyBizTypes.AlternativeComponentShapeSelector _fieldAlternativeSelectionMode = ProxyBizTypes.AlternativeComponentShapeSelector.VisionSystem;
@@ -238,7 +238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Data of any other contract type is ignored without an error.
 		/// </summary>
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.AlternativeComponentShapeDefinitions descendant = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.AlternativeComponentShapeDefinitions;
 			if (descendant != null)
@@ -1159,7 +1159,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			// The argument is checked before logging, because the finally block below reads its
 			// Count.
@@ -1427,7 +1427,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			try
 			{

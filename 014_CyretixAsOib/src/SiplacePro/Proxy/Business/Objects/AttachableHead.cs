@@ -28,7 +28,7 @@ using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	[Serializable]
-	public sealed class AttachableHead : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class AttachableHead : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		private ListProxy<Segment> _fieldSegments;
 		private StaticAttachableHead _fieldStaticAttachableHead;
@@ -333,7 +333,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             AddToServerObjectSubObjectCache(parent);
         }
 #endregion
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.AttachableHead dataObject = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.AttachableHead;
 			if (dataObject != null)
@@ -1059,7 +1059,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					Logger.DoLog("AttachableHead[{1}].FindObjectDeep({0}) did not find Object", nOid, OID_Long);
 			}
 		}
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			if (dictServerObjects == null)
 				throw new ArgumentNullException("dictServerObjects");
@@ -1304,7 +1304,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				#endregion
 			}
 		}
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try {
 				// Children are reported one level below this object; with nHierarchyLevel 2 passed

@@ -620,10 +620,10 @@ internal static Dictionary<Int64, NamedObjectBase> LoadObjects(List<Int64> idsOf
         [TypeConverter(typeof(ExpandableObjectConverter))][PropertyStereoType(Architecture.Types.PropertyType.Collection), Model(true), Documentation("Links to a list of available nozzles."), CollectionType("ResourceIDs", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Enum)]
 		
 
-		public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<ResourceIDs> AllowedNozzleTypes
+		public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs> AllowedNozzleTypes
 		{
 			get { return _fieldAllowedNozzleTypes; }
-		} private Proxy.Architecture.Collections.ListProxy<ResourceIDs> _fieldAllowedNozzleTypes;
+		} private Proxy.Architecture.Collections.ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs> _fieldAllowedNozzleTypes;
 
         /// <summary>
         /// Read-only link to associated ICameraType objects in the IAllowedResourceTypeCollection.
@@ -631,10 +631,10 @@ internal static Dictionary<Int64, NamedObjectBase> LoadObjects(List<Int64> idsOf
         [TypeConverter(typeof(ExpandableObjectConverter))][PropertyStereoType(Architecture.Types.PropertyType.Collection), Model(true), Documentation("Read-only link to associated ICameraType objects in the IAllowedResourceTypeCollection."), CollectionType("ResourceIDs", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Enum)]
 		
 
-		public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<ResourceIDs> AllowedCameraTypes
+		public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs> AllowedCameraTypes
 		{
 			get { return _fieldAllowedCameraTypes; }
-		} private Proxy.Architecture.Collections.ListProxy<ResourceIDs> _fieldAllowedCameraTypes;
+		} private Proxy.Architecture.Collections.ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs> _fieldAllowedCameraTypes;
 
         /// <summary>
         /// Read-only link to associated INozzleChangerTypes in the IAllowedResourceTypeCollection.
@@ -642,10 +642,10 @@ internal static Dictionary<Int64, NamedObjectBase> LoadObjects(List<Int64> idsOf
         [TypeConverter(typeof(ExpandableObjectConverter))][PropertyStereoType(Architecture.Types.PropertyType.Collection), Model(true), Documentation("Read-only link to associated INozzleChangerTypes in the IAllowedResourceTypeCollection."), CollectionType("ResourceIDs", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Enum)]
 		
 
-		public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<ResourceIDs> AllowedNozzleChangerTypes
+		public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs> AllowedNozzleChangerTypes
 		{
 			get { return _fieldAllowedNozzleChangerTypes; }
-		} private Proxy.Architecture.Collections.ListProxy<ResourceIDs> _fieldAllowedNozzleChangerTypes;
+		} private Proxy.Architecture.Collections.ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs> _fieldAllowedNozzleChangerTypes;
 
         /// <summary>
         /// Collision border of a head in z direction , in case the head moves without components.

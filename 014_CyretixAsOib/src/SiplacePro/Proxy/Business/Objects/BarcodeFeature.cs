@@ -147,7 +147,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="data">The one and only parameter - data.</param>
         /// <param name="parent">The parent object of this instance.</param>
         /// <param name="session">An instance of a Session with an active RMI connection.</param>
-        internal BarcodeFeature(Contracts.BarcodeFeature data, ProxyArch.Interfaces.IObject parent, ProxyArch.Objects.Session session)
+        internal BarcodeFeature(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BarcodeFeature data, ProxyArch.Interfaces.IObject parent, ProxyArch.Objects.Session session)
             : base(session)
         {
             // The parent is set before LoadData, because the load registers this object and may
@@ -166,7 +166,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="parent">The parent object of this instance.</param>
         /// <param name="aid">The AssociationId of the association in which this object will be placed under its parent.</param>
         /// <param name="session">An instance of a Session with an active RMI connection.</param>
-        internal BarcodeFeature(Contracts.BarcodeFeature data, ProxyArch.Interfaces.IObject parent, ProxyEnums.AssociationId aid, ProxyArch.Objects.Session session)
+        internal BarcodeFeature(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BarcodeFeature data, ProxyArch.Interfaces.IObject parent, ProxyEnums.AssociationId aid, ProxyArch.Objects.Session session)
             : base(session)
         {
             this.SetParent(parent, false, true);
@@ -243,7 +243,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Loads the data of this Object.
 	/// </summary>
 	/// <param name="data">The Data to load.</param>
-	internal void LoadData(Contracts.BarcodeFeature data)
+	internal void LoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BarcodeFeature data)
 	{
 	    // Every load runs under the object lock, so a reload and a notification-driven load cannot
 	    // interleave on the same instance.

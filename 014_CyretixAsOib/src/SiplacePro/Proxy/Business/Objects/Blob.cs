@@ -35,7 +35,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
    {
       #region " variables "
 
-      private ResourceIDs _fieldBaseTypeID;
+      private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
       private BlobType _fieldType;
       private DictionaryProxy<int, string> _fieldComments;
       private string _fieldCustomFormat = "";
@@ -1161,11 +1161,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
       #region " PROPERTIES "
 
 
-      [DefaultValue(ResourceIDs.Undefined)]
+      [DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
       [Documentation("BaseTypeID")]
       [Model(true)]
       [PropertyStereoType(PropertyType.Primitive)]
-      public ResourceIDs BaseTypeID
+      public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
       {
          get
          {
@@ -1591,7 +1591,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
       /// Without a session, it returns Undefined and makes no call.
       /// </summary>
       [Model(false)]
-      public ResourceIDs BaseResourceObjectId
+      public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseResourceObjectId
       {
          get
          {

@@ -30,7 +30,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     ///  
     /// </summary>
     [Serializable]
-    public sealed class BodyPolygon : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class BodyPolygon : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>
         /// Creates and initializes an <see cref="Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.BodyPolygon"/> object.  (Use this constructor only if connecting to one SPI adapter.)
@@ -390,7 +390,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             AddToServerObjectSubObjectCache(parent);
         }
 
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is ignored without an error, leaving the object unchanged.
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BodyPolygon castData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BodyPolygon;
@@ -1438,7 +1438,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
 
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // A null dictionary throws before any logging. The finally block below reads its
             // Count, so it must not be null.
@@ -1744,7 +1744,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// This routine is used to retrieve all in-memory child server objects of this instance and assign these IObject references to the dictionary collection passed in. This is a private internal method and shouldn't be called by the user of the library.
         /// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -28,7 +28,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </summary>
     /// <version>3.5.76.0</version>
     [Serializable()]
-    public sealed class BodyRect : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
+    public sealed class BodyRect : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
     {
         #region Private variables (_fieldXXX) ####################################################
 
@@ -505,7 +505,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         ///     Retrieve / Update       From base object
         ///   </para>
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Perform a cast in case the parameter is a downcast of the actual base type
             gs.BodyRect downcast = data as gs.BodyRect;
@@ -1442,7 +1442,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="nHierarchyLevel">Distance from requesting parent. Used to limit
         /// the number of objects that gets included.</param>
         /// <param name="dictServerObjects">Unique references of all items that are included</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // This check must stay before the try, because the finally block below dereferences
             // dictServerObjects.Count.
@@ -1777,7 +1777,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Perform actual retrieval of child nodes.
         /// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

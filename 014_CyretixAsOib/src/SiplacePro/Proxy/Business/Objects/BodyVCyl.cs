@@ -334,7 +334,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       AddToServerObjectSubObjectCache(parent);
     }
 
-    internal BodyVCyl(DC.Business.Objects.BodyVCyl data, IObject parent, Types.AssociationId aid, ProxyArch.Session session)
+    internal BodyVCyl(DC.Business.Objects.BodyVCyl data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Session session)
       : base(session)
     {
       this.SetParent(parent,false,true);
@@ -367,7 +367,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Built without data: its fields keep their declared defaults, but it is marked loaded anyway.
     /// </summary>
-    internal BodyVCyl(IObject parent, Types.AssociationId aid, ProxyArch.Session session)
+    internal BodyVCyl(IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Session session)
       : base(session)
     {
       this.SetParent(parent,false,true);

@@ -177,7 +177,7 @@ public sealed partial class CameraBlobContainer : Cyretix.As.Oib.SiplacePro.Prox
 	/// so the load sees it. The object is then cached as a sub-object of the parent's server
 	/// object.
 	/// </summary>
-	internal CameraBlobContainer(global::Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlobContainer data, IObject parent, Session session)
+	internal CameraBlobContainer(global::Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlobContainer data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 	:base(session)
 	{        
 		SetParent(parent);
@@ -190,7 +190,7 @@ public sealed partial class CameraBlobContainer : Cyretix.As.Oib.SiplacePro.Prox
 	/// As above, but this overload also records the association id. OnUpdatedAssociation later
 	/// sends that id to the server.
 	/// </summary>
-	internal CameraBlobContainer(global::Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlobContainer data, IObject parent, AssociationId aid, Session session)
+	internal CameraBlobContainer(global::Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlobContainer data, IObject parent, AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 	:base(session)
 	{        
 		SetParent(parent);
@@ -204,7 +204,7 @@ public sealed partial class CameraBlobContainer : Cyretix.As.Oib.SiplacePro.Prox
 	/// This builds the container from a create notification, with no data round trip. All three
 	/// collections start empty, and the object is marked loaded immediately.
 	/// </summary>
-	internal CameraBlobContainer(IObject parent, NotificationCreateSubObject notificationCreate, Session session)
+	internal CameraBlobContainer(IObject parent, NotificationCreateSubObject notificationCreate, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 	:base(session, notificationCreate)
 	{        
 		SetParent(parent);
@@ -284,7 +284,7 @@ public sealed partial class CameraBlobContainer : Cyretix.As.Oib.SiplacePro.Prox
     /// This builds an empty container under parent for the given association. It has no server data
     /// and no notification, but its handlers are wired as for a non-resource object.
     /// </summary>
-    internal CameraBlobContainer(IObject parent, AssociationId aid, Session session)
+    internal CameraBlobContainer(IObject parent, AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
     :base(session)
 	{        
 		SetParent(parent);

@@ -20,7 +20,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>The camera type</summary>
     /// <remarks><para>Changes which affect the behavior of the set methods of the properties of this type, must be marked accordingly in the service interface type (e.g. {MES}ICameraType) too!</para></remarks>
     [Serializable]
-    public sealed class CameraType : StaticObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class CameraType : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.StaticObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>Backing store for the <see cref="ID"/> property (read-only).</summary>
         private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.CameraType _fieldID;
@@ -1333,7 +1333,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="dictServerObjects">Dictionary of child objects with the server as key "used as a list" with no duplicates.</param>
         /// <remarks>The returned objects will be added to the fields dictionary.</remarks>
         public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
-                                                   Dictionary<ServerObjectBase, int> dictServerObjects)
+                                                   Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // The argument is checked before the try block, so a null argument is not logged as an
             // error.
@@ -1611,7 +1611,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="dictServerObjects">Dictionary of child objects with the server as key "used as a list" with no duplicates.</param>
         /// <remarks>The returned objects will be added to the fields dictionary.</remarks>
         public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
-                                                           Dictionary<ServerObjectBase, int> dictServerObjects)
+                                                           Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // no child server objects
         }

@@ -23,7 +23,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     
     
     [Serializable()]
-    public sealed class ClusterRecipeList : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo {
+    public sealed class ClusterRecipeList : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo {
         
         private ListProxy<ClusterRecipe> _fieldClusterRecipes;
 
@@ -614,7 +614,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             return foundObject;
         }
         
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects) {
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects) {
             if ((dictServerObjects == null)) {
                 throw new System.ArgumentNullException("dictServerObjects");
             }
@@ -810,7 +810,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             }
         }
         
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects) {
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects) {
             try {
                 // The level is raised before descending, so children are reported one level below
                 // the caller's level.

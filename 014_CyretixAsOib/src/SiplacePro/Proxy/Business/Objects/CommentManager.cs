@@ -34,7 +34,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             this.LoadData(data);
         }
 
-        internal override void LoadDataFromBase(ObjectBase data) {
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data) {
             Contracts.Data.Business.Objects.CommentManager d = data as Contracts.Data.Business.Objects.CommentManager;
             if (d != null) {
                 this.LoadData(d);
@@ -493,7 +493,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <param name="nHierarchyLevel">Current level of hierarchy of parent.</param>
         /// <param name="dictServerObjects">Dictionary to add child objects.</param>
         public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
-                                Dictionary<ServerObjectBase, int> dictServerObjects)
+                                Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // The null check comes before the try block, so this exception is thrown without the
             // error log entry.
@@ -804,7 +804,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <param name="nHierarchyLevel">Current level of hierarchy of parent.</param>
         /// <param name="dictServerObjects">Dict to add call child objects to.</param>
         public override void  InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, 
-                        Dictionary<ServerObjectBase, int> dictServerObjects)
+                        Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

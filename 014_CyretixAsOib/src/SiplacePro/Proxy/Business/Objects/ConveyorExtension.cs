@@ -89,7 +89,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// For internal use only!
         /// Do not call.
         /// </summary>
-        internal ConveyorExtension(IObject parent, Types.AssociationId aid, Session session)
+        internal ConveyorExtension(IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
             : base(session)
         {
             // With no data this object keeps default field values: SubID 0 and ExtensionLength
@@ -107,7 +107,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// For internal use only!
         /// Do not call.
         /// </summary>
-        internal ConveyorExtension(Contracts.Data.Business.Objects.ConveyorExtension data, IObject parent, Types.AssociationId aid, Session session)
+        internal ConveyorExtension(Contracts.Data.Business.Objects.ConveyorExtension data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
             : base(session)
         {
             this.SetParent(parent, false, true);

@@ -32,7 +32,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </summary>
     [Serializable]
     [SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
-    public sealed partial class ConveyorSupportToolType: ServerObjectBase, IDeserializationCallback, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IUndo
+    public sealed partial class ConveyorSupportToolType: Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, IDeserializationCallback, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IUndo
     {
 
         #region private fields
@@ -2212,7 +2212,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// <see cref="Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject.GetChildServerObjects(bool, int, Dictionary&lt;ServerObjectBase, int>)">See base class.</see>
         /// </summary>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // Checked before the try block so the finally block can read dictServerObjects.Count
             // without a null reference.
@@ -2587,7 +2587,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// <see cref="Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.InternalIObject.InternalGetChildServerObjects(bool, int, Dictionary&lt;ServerObjectBase, int>)">see base class</see>
         /// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

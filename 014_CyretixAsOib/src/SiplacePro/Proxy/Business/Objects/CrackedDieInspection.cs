@@ -20,7 +20,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// This class uses the base class NonServerObjectBase and holds information for sub objects or other objects that control sub objects.
     /// </summary>
     [Serializable]
-    public sealed class CrackedDieInspection : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class CrackedDieInspection : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region IDeserializationCallback Member
         /// <summary>
@@ -265,7 +265,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         #endregion
 
         #region Methods
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of a different contract type is ignored silently instead of causing an error.
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CrackedDieInspection dataCrackedDieInspection =
@@ -1019,7 +1019,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region GetServerObjects / Find Methods
 
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // The null check comes before the try, so a null dictionary is not logged as an
             // internal error.
@@ -1302,7 +1302,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
 
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

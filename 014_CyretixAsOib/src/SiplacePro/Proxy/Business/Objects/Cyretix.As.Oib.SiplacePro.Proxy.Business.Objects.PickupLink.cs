@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <para> A  feeder  is a station used to present the components to the placement machine.  Tray,  Drum  and  Tape feeder derived from this base class. </para>  <para>A component s pickup link defines a station for its pickup operation.   </para><para>Each component can have N pickup links, each aimed at at a different station, allows for the specification of partial tape or drum loads. </para>
     /// </summary>
     [Serializable]
-    public sealed class PickupLink : NonServerObjectBase
+    public sealed class PickupLink : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase
     {
         /// <summary>
         /// Pickup index, unique identifier of a fiducial placement position for optimization and download purposes. Default: 0.
@@ -272,7 +272,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Loads the data from the base class.
         /// </summary>
         /// <param name="data">Object containing data for new or updated object.</param>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other contract type is ignored, leaving the current values in place.
             var dataServer = data as Contracts.Data.Business.Objects.PickupLink;
@@ -351,7 +351,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         public override void InternalGetChildServerObjects(
             bool bOnlyIncludeLoaded,
             int nHierarchyLevel,
-            Dictionary<ServerObjectBase, int> dictServerObjects)
+            Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             
         }
@@ -440,7 +440,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         public override void GetChildServerObjects(
             bool bOnlyIncludeLoaded,
             int nHierarchyLevel,
-            Dictionary<ServerObjectBase, int> dictServerObjects)
+            Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
         }
 

@@ -137,7 +137,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             /// <summary>
             /// Constructor <c>TableInsert</c> will instantiate new TableInsert based on a new Created TableInsert Object.
             /// </summary>
-            public TableInsert(ProxyArch.Session session) : base (session) {
+            public TableInsert(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base (session) {
                 if (Logger.IsDebugEnabled) {
                     Logger.DoLog("Starting TableInsert(ProxyArch.Session session)");
                 }
@@ -172,7 +172,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
              /// <summary>
              /// Constructor <c>TableInsert</c> will instantiate new TableInsert based on the TableInsert Data Class.
              /// </summary>
-             internal TableInsert(Data.Business.Objects.TableInsert data, ProxyArchInterfaces.IObject parent, ProxyArch.Session session) : base(session)
+             internal TableInsert(Data.Business.Objects.TableInsert data, ProxyArchInterfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session)
              {
                  // Setup the Parent property of this Object 
                  SetParent(parent, false, true);
@@ -186,7 +186,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
              /// <summary>
              /// Constructor <c>TableInsert</c> will instantiate new TableInsert based on the TableInsert Data Class.
              /// </summary>
-             internal TableInsert(Data.Business.Objects.TableInsert data, ProxyArchInterfaces.IObject parent, ProxyTypes.AssociationId aid, ProxyArch.Session session) : base(session)
+             internal TableInsert(Data.Business.Objects.TableInsert data, ProxyArchInterfaces.IObject parent, ProxyTypes.AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session)
              {
                  // Setup the Parent property and Association ID of this Object 
                  SetParent(parent, false, true);
@@ -202,7 +202,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
              /// <summary>
              /// Constructor <c>TableInsert</c> will instantiate new TableInsert based on the TableInsert Notification.
              /// </summary>
-             internal TableInsert(ProxyArchInterfaces.IObject parent, Data.Architecture.Notifications.NotificationCreateSubObject notificationCreate, ProxyArch.Session session) : base(session, notificationCreate)
+             internal TableInsert(ProxyArchInterfaces.IObject parent, Data.Architecture.Notifications.NotificationCreateSubObject notificationCreate, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session, notificationCreate)
              {
                  // Setup the Parent property of this Object 
                  SetParent(parent, false, true);
@@ -221,7 +221,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
              /// <summary>
              /// Constructor <c>TableInsert</c> will instantiate new TableInsert for Undo/Redo purpose only. DO NOT USE ANYWHERE ELSE.
              /// </summary>
-             internal TableInsert(ProxyArchInterfaces.IObject parent, ProxyTypes.AssociationId aid, ProxyArch.Session session) : base(session)
+             internal TableInsert(ProxyArchInterfaces.IObject parent, ProxyTypes.AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session)
              {
                  // Setup the Parent property and Association ID of this Object 
                  SetParent(parent, false, true);

@@ -31,7 +31,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     [SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
     [Serializable()]
     public sealed class SupportPinType : ServerObjectBase, IDeserializationCallback, IProxy, IUndo {
-        private ResourceIDs _fieldBaseTypeID;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
         private Color _fieldColor;
         private DictionaryProxy<int, string> _fieldComments;
         private RotationSymetricOutline _fieldRotationSymetricalOutline;
@@ -866,10 +866,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// Stored as an int on the server and cast back to ResourceIDs on load.
         /// </summary>
         [Documentation("Base ResourceID, System resource identifier for an original nozzle type (e.g., 412 PP)  or an original feeder type or support pin type on which a user-defined nozzle or a user-defined feeder is based.")]
-        [DefaultValue(ResourceIDs.Undefined)]
+        [DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
         [Model(true)]
         [PropertyStereoType(PropertyType.Primitive)]
-        public ResourceIDs BaseTypeID {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID {
             get {
                 return this._fieldBaseTypeID;
             }
@@ -1185,7 +1185,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         }
         
         [Model(false)]
-        public ResourceIDs BaseResourceObjectId {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseResourceObjectId {
             get {
                 ResourceIDs val = ResourceIDs.Undefined;
                 int nCountServiceRetries = 0;

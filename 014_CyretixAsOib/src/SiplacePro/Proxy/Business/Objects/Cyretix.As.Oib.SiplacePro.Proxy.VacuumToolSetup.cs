@@ -23,7 +23,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// Class representing object VacuumToolSetup (table ATTACH_SETUP, OBJECT_TYPE '4063').
     /// </summary>
 	[Serializable]
-	public sealed class VacuumToolSetup : NonServerObjectBase, IProxy, IUndo, IDeserializationCallback
+	public sealed class VacuumToolSetup : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IProxy, IUndo, IDeserializationCallback
 	{
 		#region IDeserializationCallback Members
 		#region "Protected Methods"
@@ -238,7 +238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			AddToServerObjectSubObjectCache(parent);
 		}
 
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other contract type is silently ignored.
             Contracts.Data.Business.Objects.VacuumToolSetup dt = data as Contracts.Data.Business.Objects.VacuumToolSetup;
@@ -652,7 +652,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="bOnlyIncludeLoaded">if true, retrieve only Objects that are loaded or in cache</param>
 		/// <param name="nHierarchyLevel">the level relative to the start node</param>
 		/// <param name="dictServerObjects">the dictionary that accumulates the server objects</param>
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			// Checked before logging, because the finally block reads dictServerObjects.Count.
 			if (dictServerObjects == null)
@@ -968,7 +968,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 		
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

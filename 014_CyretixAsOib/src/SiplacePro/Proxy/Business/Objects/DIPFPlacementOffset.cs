@@ -274,7 +274,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
     
-        internal DIPFPlacementOffset(Contracts.DIPFPlacementOffset data, IObject parent, ProxyArch.Objects.Session session)
+        internal DIPFPlacementOffset(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.DIPFPlacementOffset data, IObject parent, ProxyArch.Objects.Session session)
         : base(session)
         {
             // This overload passes true as the second argument of SetParent, while the overloads
@@ -283,7 +283,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             LoadData(data);
             AddToServerObjectSubObjectCache(parent);
         }
-        internal DIPFPlacementOffset(Contracts.DIPFPlacementOffset data, IObject parent, AssociationId aid, ProxyArch.Objects.Session session)
+        internal DIPFPlacementOffset(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.DIPFPlacementOffset data, IObject parent, AssociationId aid, ProxyArch.Objects.Session session)
         : base(session)
         {
             SetParent(parent, false, true);
@@ -347,7 +347,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Initializes the proxy member fields with the values
         /// coming from the server.
         /// </summary>
-        internal void LoadData(Contracts.DIPFPlacementOffset data)
+        internal void LoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.DIPFPlacementOffset data)
         {
             lock (LockObject)
             {

@@ -35,7 +35,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <remarks>
     /// </remarks>
     [Serializable] 
-    public sealed class DipAreaFixDepth : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
+    public sealed class DipAreaFixDepth : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
     {
         #region Constructor
 
@@ -224,7 +224,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Loads the state of object stored in the server. This method is used internally by the OIB framework.
         /// </summary>
         /// <param name="data"> the server object </param>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {  
             // Data of any other type is ignored silently, with no exception and no change.
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.DipAreaFixDepth object_iDataDipAreaFixDepth = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.DipAreaFixDepth;
@@ -1136,7 +1136,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         public override void GetChildServerObjects(
             bool bOnlyIncludeLoaded, 
             int nHierarchyLevel, 
-            Dictionary<ServerObjectBase, int> dictServerObjects)
+            Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             if (dictServerObjects == null)
             {
@@ -1457,7 +1457,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Collects recursively the server objects aggregated in the object tree hierarchy of the current instance.
         /// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

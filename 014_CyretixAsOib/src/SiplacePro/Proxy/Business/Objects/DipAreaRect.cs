@@ -24,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
     [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
     [Serializable]
-    public sealed class DipAreaRect : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class DipAreaRect : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>
         /// The initial field values match the DefaultValue attributes on the properties: OffsetX
@@ -944,7 +944,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes")]
         public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
-               Dictionary<ServerObjectBase, int> dictServerObjects)
+               Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // The null check is made before the try, so the finally block that reads
             // dictServerObjects.Count never sees a null dictionary.
@@ -1212,7 +1212,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes")]
         public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
-                Dictionary<ServerObjectBase, int> dictServerObjects)
+                Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -23,7 +23,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// counterpart of class ClipDipConfiguration.ClipDipBurnInFluxDivision and ClipDipConfiguration.ClipDipCleanFluxDivision
     /// </summary>
     [Serializable]
-    public sealed class DipFluxDivision : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class DipFluxDivision : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Fields
 
@@ -526,7 +526,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Data of any other contract type is ignored silently.
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             var dipfluxdivision = data as Contracts.Data.Business.Objects.DipFluxDivision;
             if (dipfluxdivision != null)
@@ -1006,7 +1006,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Collects server objects reachable from this division with their hierarchy depth; the
         /// dictionary must be supplied by the caller.
         /// </summary>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             if (dictServerObjects == null) throw new ArgumentNullException("dictServerObjects");
             #region Logging
@@ -1280,7 +1280,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 Logger.DoLog("DipFluxDivision.InternalFindServerObject(): Got exception!", Logger.LogLevel.Error, ex); throw;
             }
         }
-        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

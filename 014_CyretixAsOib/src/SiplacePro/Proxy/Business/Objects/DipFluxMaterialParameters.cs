@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Contains flux parameters and is associated to a dip device.
 	/// </summary>
 	[Serializable]
-	public sealed class DipFluxMaterialParameters : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class DipFluxMaterialParameters : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 
 		//---------------------------------------------------------------
@@ -271,7 +271,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		//---------------------------------------------------------------
 		#region LoadDataFromBase(...)
 		//---------------------------------------------------------------
-		internal override void LoadDataFromBase(ObjectBase data) {
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data) {
 			// Data of any other contract type is ignored without an error.
 			Contracts.Data.Business.Objects.DipFluxMaterialParameters localData = data as Contracts.Data.Business.Objects.DipFluxMaterialParameters;
 			if (localData != null) {
@@ -1429,7 +1429,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		//---------------------------------------------------------------
 		#region GetChildServerObjects
 		//---------------------------------------------------------------
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects) {
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects) {
 			// The argument is checked before the try block, so the finally block can read Count
 			// without a null check.
 			if (dictServerObjects == null)
@@ -1675,7 +1675,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		//---------------------------------------------------------------
 		#region InternalGetChildServerObjects
 		//---------------------------------------------------------------
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try {
 				// The level is raised only in this call's copy of the parameter, so the caller's

@@ -141,7 +141,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			AddToServerObjectSubObjectCache(parent);
 		}
 	
-		internal ElectricalEntityCapacitorStandard(DataObjects.ElectricalEntityCapacitorStandard data, Architecture.Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Session session) : base(session)
+		internal ElectricalEntityCapacitorStandard(DataObjects.ElectricalEntityCapacitorStandard data, Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Session session) : base(session)
 		{
 			SetParent(parent, false, true);
 			LoadData(data);
@@ -173,7 +173,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Builds an empty, already loaded proxy with no server data; the fields stay at their
 		/// defaults until notifications arrive.
 		/// </summary>
-		internal ElectricalEntityCapacitorStandard(Architecture.Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Session session) : base(session)
+		internal ElectricalEntityCapacitorStandard(Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Session session) : base(session)
 		{   
 			SetParent(parent, false, true);
 			

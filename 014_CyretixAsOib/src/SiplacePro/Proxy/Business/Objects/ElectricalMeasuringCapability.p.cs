@@ -36,7 +36,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </summary>
     [Serializable]
     public sealed class ElectricalMeasuringCapability: 
-        NonServerObjectBase,
+        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase,
         IDeserializationCallback,
         IProxy,
         IUndo
@@ -307,7 +307,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         #region Load, Reload, LoadData
 
         /// <inheritdoc />
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is ignored without error, so a wrong data object leaves this
             // proxy unchanged.
@@ -808,7 +808,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">Only include the objects that are already loaded.</param>
         /// <param name="nHierarchyLevel">Current hierarchy level.</param>
         /// <param name="dictServerObjects">The result dictionary with the IObj's as key and number as value.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // Checked before the try because the finally block reads dictServerObjects.Count.
             if (dictServerObjects == null) { throw new ArgumentNullException("dictServerObjects"); }
@@ -1134,7 +1134,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
 
         /// <inheritdoc />
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -23,7 +23,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
     [Serializable]
     public sealed class ElectricalVerificationHandling
-        : NonServerObjectBase,
+        : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase,
             IDeserializationCallback,
             IProxy,
             IUndo
@@ -1494,7 +1494,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         public override void GetChildServerObjects(
             bool bOnlyIncludeLoaded,
             int nHierarchyLevel,
-            Dictionary<ServerObjectBase, int> dictServerObjects
+            Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects
             )
         {
             // The null check must come first, because the finally block below reads
@@ -1874,7 +1874,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         public override void InternalGetChildServerObjects(
             bool bOnlyIncludeLoaded,
             int nHierarchyLevel,
-            Dictionary<ServerObjectBase, int> dictServerObjects
+            Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects
             )
         {
             try

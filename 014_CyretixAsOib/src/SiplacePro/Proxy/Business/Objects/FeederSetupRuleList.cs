@@ -48,7 +48,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         }
 
         /// <summary>Constructor for the NonServerObject type, in case of a reference (association) to this object.</summary>
-        internal FeederSetupRuleList(Architecture.Interfaces.IObject parent, Types.AssociationId aid, Architecture.Objects.Session session) : base(session) {
+        internal FeederSetupRuleList(Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Architecture.Objects.Session session) : base(session) {
             this.SetParent(parent, false, true);
             _aid = aid;
             // No data is loaded here, so this instance is marked loaded with an empty rule field.
@@ -58,7 +58,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         }
 
         /// <summary>Constructor for the NonServerObject type, in case of a reference (association) to this object.</summary>
-        internal FeederSetupRuleList(Contracts.Data.Business.Objects.FeederSetupRuleList data, Architecture.Interfaces.IObject parent, Types.AssociationId aid, Architecture.Objects.Session session) : base(session) {
+        internal FeederSetupRuleList(Contracts.Data.Business.Objects.FeederSetupRuleList data, Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Architecture.Objects.Session session) : base(session) {
             this.SetParent(parent, false, true);
             this.LoadData(data);
             // The association id is set after LoadData, so it is kept even when LoadData returns

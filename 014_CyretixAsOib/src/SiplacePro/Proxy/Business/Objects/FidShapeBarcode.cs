@@ -27,7 +27,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// serialized on LockObject.
     /// </summary>
     [Serializable]
-    public sealed class FidShapeBarcode : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class FidShapeBarcode : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         private VisionSystemBarcode _fieldVisionSystemBarcode;
         private double _fieldWidth;
@@ -558,7 +558,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Data of any other type is ignored without an error.
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeBarcode dataObject = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeBarcode;
             if (dataObject != null)
@@ -1026,7 +1026,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// A null dictionary is rejected before any logging, so the count in the finally block can
         /// always be read.
         /// </summary>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             if (dictServerObjects == null)
             {
@@ -1421,7 +1421,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// The hierarchy level is raised once for all children. Resource children are skipped, so
         /// shared objects are not collected through this object.
         /// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// </summary>
 	[Serializable]
 	[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
-	public sealed class FidShapeCarrier : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class FidShapeCarrier : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		#region private variables and public constructors/initializer
 		private FidShapeGroupCarrier _fieldCarrier = null;
@@ -216,7 +216,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Loads the data if it is a FidShapeCarrier data object.
 		/// </summary>
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			// Data of any other type is ignored silently.
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeCarrier dataFidShapeCarrier = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeCarrier;
@@ -704,7 +704,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Method to collect the child server objects.
 		/// </summary>
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			// The null check must come before the try block, because the finally block reads
 			// dictServerObjects.Count.
@@ -1041,7 +1041,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Collects the child server objects of the children.
 		/// </summary>
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Describes a diamond shaped fiducial marker.
 	/// </summary>
     [Serializable]
-	public sealed class FidShapeDiamond : NonServerObjectBase , IDeserializationCallback, IProxy, IUndo
+	public sealed class FidShapeDiamond : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase , IDeserializationCallback, IProxy, IUndo
 	{
         #region Members
 		/// <summary>
@@ -435,7 +435,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Data of any other contract type is ignored silently, and nothing is thrown.
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeDiamond FidShapeDiamondData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeDiamond;
             if (FidShapeDiamondData != null)
@@ -1438,7 +1438,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				return foundObject;
 		}
 
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			// The null check comes before the try block because the finally block below reads
 			// dictServerObjects.Count.
@@ -1751,7 +1751,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		#endregion InternalFindServerObj
 
 		#region InternalGetChildServerObjects
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

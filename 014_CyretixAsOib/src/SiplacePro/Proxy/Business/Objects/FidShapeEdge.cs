@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// directly.
     /// </summary>
     [Serializable]
-    public sealed class FidShapeEdge : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class FidShapeEdge : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Private Members
 
@@ -224,7 +224,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Data of another type is ignored without an error, so a mismatched object never
         /// overwrites these fields.
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             FidShapeEdgeData d = data as FidShapeEdgeData;
             if (d != null)
@@ -786,7 +786,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             return ret;
         }
 
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // Checked before logging because the finally block reads dictServerObjects.Count.
             if (dictServerObjects == null)
@@ -1022,7 +1022,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
 
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

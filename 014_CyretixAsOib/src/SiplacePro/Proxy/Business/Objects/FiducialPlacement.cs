@@ -46,7 +46,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bTeachPosition">Determines if the exact position of the fiducial  needs to be taught by the station software.</param>
         /// <param name="strRefDesignator">The reference designator (unique id) of the associated component for local Fiducial Placements. Note: This property is called 'Placement Position Reference' in the Desk's user interface.</param>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use FiducialPlacement(ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, ProxyBiz.FiducialType objFiducialType, bool? bTeachPosition, string strRefDesignator)
+        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType objFiducialType, bool? bTeachPosition, string strRefDesignator)
         {
             if (FrameworkLogging.Logger.IsDebugEnabled)
             {
@@ -167,7 +167,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bTeachPosition">Determines if the exact position of the fiducial  needs to be taught by the station software.</param>
         /// <param name="strRefDesignator">The reference designator (unique id) of the associated component for local Fiducial Placements. Note: This property is called 'Placement Position Reference' in the Desk's user interface.</param>
         /// <param name="session">The session to be used for the new object.</param>
-        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, ProxyBiz.FiducialType objFiducialType, bool? bTeachPosition, string strRefDesignator, Session session)
+        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType objFiducialType, bool? bTeachPosition, string strRefDesignator, Session session)
             : base(session)
         {
             if (FrameworkLogging.Logger.IsDebugEnabled)
@@ -276,7 +276,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="strRefDesignator">The reference designator (unique id) of the associated component for local Fiducial Placements. Note: This property is called 'Placement Position Reference' in the Desk's user interface.</param>
         /// <param name="bUseMaxFieldOfView">Specify UseMaxFieldOfView</param>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use FiducialPlacement(ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, ProxyBiz.FiducialType objFiducialType, string strRefDesignator, bool? bUseMaxFieldOfView)
+        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType objFiducialType, string strRefDesignator, bool? bUseMaxFieldOfView)
         {
             if (FrameworkLogging.Logger.IsDebugEnabled)
             {
@@ -385,7 +385,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="objFiducialType">The type of fiducial.</param>
         /// <param name="strRefDesignator">The reference designator (unique id) of the associated component for local Fiducial Placements. Note: This property is called 'Placement Position Reference' in the Desk's user interface.</param>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use FiducialPlacement(ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, ProxyBiz.FiducialType objFiducialType, string strRefDesignator)
+        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType objFiducialType, string strRefDesignator)
             : this(strFiducialDesignator, bPanelFid, bOmit, bLocalFid, dAngle, bPrintOnly, dPositionTolerance, bPreselectForInitialPositionRecognition, null, objFiducialType, strRefDesignator)
         {
         }
@@ -405,7 +405,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bTeachPosition">Determines if the exact position of the fiducial  needs to be taught by the station software.</param>
         /// <param name="strRefDesignator">The reference designator (unique id) of the associated component for local Fiducial Placements. Note: This property is called 'Placement Position Reference' in the Desk's user interface.</param>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use FiducialPlacement(ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, bool? bTeachPosition, ProxyBiz.FiducialType objFiducialType, string strRefDesignator)
+        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, bool? bTeachPosition, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType objFiducialType, string strRefDesignator)
             : this(strFiducialDesignator, bPanelFid, bOmit, bLocalFid, dAngle, bPrintOnly, dPositionTolerance, bPreselectForInitialPositionRecognition, objFiducialType, bTeachPosition, strRefDesignator)
         {
         }
@@ -424,7 +424,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="objFiducialType">The type of fiducial.</param>
         /// <param name="strRefDesignator">The reference designator (unique id) of the associated component for local Fiducial Placements. Note: This property is called 'Placement Position Reference' in the Desk's user interface.</param>
         /// <param name="session">The session to be used for the new object.</param>
-        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, ProxyBiz.FiducialType objFiducialType, string strRefDesignator, ProxyArch.Session session)
+        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType objFiducialType, string strRefDesignator, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
             : this(strFiducialDesignator, bPanelFid, bOmit, bLocalFid, dAngle, bPrintOnly, dPositionTolerance, bPreselectForInitialPositionRecognition, null, objFiducialType, strRefDesignator, session)
         {
         }
@@ -444,7 +444,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="objFiducialType">The type of fiducial.</param>
         /// <param name="strRefDesignator">The reference designator (unique id) of the associated component for local Fiducial Placements. Note: This property is called 'Placement Position Reference' in the Desk's user interface.</param>
         /// <param name="session">The session to be used for the new object.</param>
-        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, bool? bTeachPosition, ProxyBiz.FiducialType objFiducialType, string strRefDesignator, ProxyArch.Session session)
+        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, bool? bTeachPosition, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType objFiducialType, string strRefDesignator, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
             : this(strFiducialDesignator, bPanelFid, bOmit, bLocalFid, dAngle, bPrintOnly, dPositionTolerance, bPreselectForInitialPositionRecognition, objFiducialType, bTeachPosition, strRefDesignator, session)
         {
         }
@@ -464,7 +464,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="strRefDesignator">The reference designator (unique id) of the associated component for local Fiducial Placements. Note: This property is called 'Placement Position Reference' in the Desk's user interface.</param>
         /// <param name="bUseMaxFieldOfView">Specify UseMaxFieldOfView</param>
         /// <param name="session">The session to be used for the new object.</param>
-        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, ProxyBiz.FiducialType objFiducialType, string strRefDesignator, bool? bUseMaxFieldOfView, ProxyArch.Session session)
+        public FiducialPlacement(string strFiducialDesignator, bool? bPanelFid, bool? bOmit, bool? bLocalFid, double? dAngle, bool? bPrintOnly, double? dPositionTolerance, bool? bPreselectForInitialPositionRecognition, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType objFiducialType, string strRefDesignator, bool? bUseMaxFieldOfView, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
             : base(session)
         {
             if (FrameworkLogging.Logger.IsDebugEnabled)
@@ -2413,7 +2413,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Gets or sets the FiducialType.
         /// </summary>
         [Model(true)]
-        public ProxyBiz.FiducialType FiducialType
+        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType FiducialType
         {
             get
             {

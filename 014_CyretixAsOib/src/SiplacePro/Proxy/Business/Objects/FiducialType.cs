@@ -39,7 +39,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     public sealed class FiducialType : ServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Fields
-        private ResourceIDs _fieldBaseTypeID;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
         private FiducialDIPF _fieldFiducialDIPF;
         private DictionaryProxy<int, string> _fieldComments;
         private bool _fieldSuppressLimitCheck;
@@ -59,11 +59,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         }
 
         /// <summary>Returns or sets the base type id.</summary>
-        [DefaultValue(ResourceIDs.Undefined)]
+        [DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
         [Documentation("BaseTypeID")]
         [Model(true)]
         [PropertyStereoType(PropertyType.Primitive)]
-        public ResourceIDs BaseTypeID
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
         {
             get { return _fieldBaseTypeID; }
             set
@@ -366,7 +366,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
         /// <summary>Returns the id of the base resource object.</summary>
         [Model(false)]
-        public ResourceIDs BaseResourceObjectId
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseResourceObjectId
         {
             get
             {

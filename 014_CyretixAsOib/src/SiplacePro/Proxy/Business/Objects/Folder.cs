@@ -28,7 +28,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// In SIPLACE Pro, Folder objects are used to organize and group objects into a hierarchical tree. The objects can be grouped according to their <see cref="TypeOfFolder">FolderType</see>.
     /// </summary>
     [Serializable]
-    public sealed class Folder : ServerObjectBase, IEquatable<Folder>, IDeserializationCallback, IProxy, IUndo
+    public sealed class Folder : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, IEquatable<Folder>, IDeserializationCallback, IProxy, IUndo
     {
         #region Private fields
 
@@ -808,7 +808,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">Only include loaded objects</param>
         /// <param name="nHierarchyLevel">Current recursion level.</param>
         /// <param name="dictServerObjects">Dictionary containing found child server objects.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             if (dictServerObjects == null)
             {
@@ -1034,7 +1034,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">Only include loaded objects</param>
         /// <param name="nHierarchyLevel">Current recursion level.</param>
         /// <param name="dictServerObjects">Dictionary containing found child server objects.</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {
@@ -1336,7 +1336,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             return SessionManager.GetChannel<IFolder>("IFolder", SessionInstance);
         }
 
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             if (data is Folder_CR_Long)
             {

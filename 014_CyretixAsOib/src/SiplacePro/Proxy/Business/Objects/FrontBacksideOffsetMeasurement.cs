@@ -21,7 +21,7 @@ using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	[Serializable]
-	public sealed class FrontBacksideOffsetMeasurement : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class FrontBacksideOffsetMeasurement : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		private bool _fieldEnabled;
 
@@ -190,7 +190,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			this.AddToServerObjectSubObjectCache(parent);
 		}
 
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			Contracts.Data.Business.Objects.FrontBacksideOffsetMeasurement frontBacksideOffsetMeasurement = data as Contracts.Data.Business.Objects.FrontBacksideOffsetMeasurement;
 			if (frontBacksideOffsetMeasurement != null)
@@ -678,7 +678,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			return result;
 		}
 
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			// The null check comes before the try block because the finally block reads
 			// dictServerObjects.Count.
@@ -978,7 +978,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

@@ -24,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
     // Partial Class 
     [Serializable]
-    public sealed partial class GerberData : NonServerObjectBase, IDeserializationCallback
+    public sealed partial class GerberData : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback
     {
         #region Fields
         private ListProxy<GerberFile> _fieldGerberFiles;
@@ -1351,7 +1351,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Loads proxy values from arch data object.
         /// </summary>
         /// <param name="data">Arch data object.</param>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // A null argument or data of another type is ignored without an error.
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.GerberData gerberData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.GerberData;

@@ -29,7 +29,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Class GlueDot.
 	/// </summary>
 	[Serializable()]
-	public sealed class GlueDot : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class GlueDot : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 	#region Fields
 
@@ -470,7 +470,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		#region LoadData
 
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			SiplacePro.Contracts.Data.Business.Objects.GlueDot objectData = data as SiplacePro.Contracts.Data.Business.Objects.GlueDot;
 
@@ -1330,7 +1330,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="bOnlyIncludeLoaded">Whether or not to include only loaded objects.</param>
 		/// <param name="nHierarchyLevel">The hierarchy level we are at.</param>
 		/// <param name="dictServerObjects">An array list containing the server objects we find.</param>
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			if (dictServerObjects == null)
 				throw new ArgumentNullException("dictServerObjects");
@@ -1683,7 +1683,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="bOnlyIncludeLoaded">Whether or not to include only loaded objects.</param>
 		/// <param name="nHierarchyLevel">The hierarchy level we are at.</param>
 		/// <param name="dictServerObjects">An array list containing the server objects we find.</param>
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

@@ -28,7 +28,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// THIS is neccessary for BACKWARD compatibility!!!
 	/// </summary>
 	[Serializable]
-	public sealed class GridPackageMap : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class GridPackageMap : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		#region Constants
 
@@ -286,7 +286,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Any input that is not a GridPackageMap contract object, null included, is ignored
 		/// without an error.
 		/// </summary>
-		internal override void LoadDataFromBase( ObjectBase data )
+		internal override void LoadDataFromBase( Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data )
 		{
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.GridPackageMap _data = data as Contracts.Data.Business.Objects.GridPackageMap;
 			if ( _data != null )
@@ -1278,7 +1278,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			return obj;
 		}
 
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			if (dictServerObjects == null)
 			{
@@ -1549,7 +1549,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		#region Get child server object
 
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			try
 			{

@@ -30,7 +30,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// If this class is instantiated on a client, the corresponding object will be created on the server if it is not already existing.
     /// </summary>
     [Serializable()]
-    public sealed class GroupGridMissing : NonServerObjectBase, IDeserializationCallback, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IUndo
+    public sealed class GroupGridMissing : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IUndo
     {
         private int _fieldFirstRow = 0;
         private int _fieldNumberOfRows = 0;
@@ -345,7 +345,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Data of any other type is ignored without an error, so callers must pass a
         /// dt.GroupGridMissing for anything to happen.
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             dt.GroupGridMissing dataDerived = data as dt.GroupGridMissing;
             if (dataDerived != null)
@@ -972,7 +972,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         /// <param name="bOnlyIncludeLoaded">True: return only currently loaded objects connected to the DOE.</param>
         /// <param name="dictServerObjects">The list to add all child server objects to. The hierarchy level is always 1 at the root call.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // The null check comes before the try because the finally block reads
             // dictServerObjects.Count; without it, a null argument would fail again inside

@@ -40,7 +40,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <exception cref="SrvModelException">CreateFromFolder could not be called.</exception>
         /// <exception cref="NetSockSocketException">Error occurred while trying to communicate with the "CreateFromFolder" method.</exception>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use InspectionSystem(ProxyBizTypes.ResourceIDs resourceId, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public InspectionSystem(ResourceIDs resourceId)
+        public InspectionSystem(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
         {
             // This constructor and the other obsolete ones use the session from the default base
             // constructor.
@@ -112,7 +112,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <exception cref="SrvModelException">CreateFromFolder could not be called.</exception>
         /// <exception cref="NetSockSocketException">Error occurred while trying to communicate with the "CreateFromFolder" method.</exception>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use InspectionSystemProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public InspectionSystem(ResourceIDs resourceId, Folder folder)
+        public InspectionSystem(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder)
         {
             // Same retry pattern as the first constructor, creating the object directly in the
             // given folder.
@@ -171,7 +171,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <exception cref="SrvModelException">CreateFromFolderWithNameUserText could not be called.</exception>
         /// <exception cref="NetSockSocketException">Error occurred while trying to communicate with the "CreateFromFolderWithNameUserText" method.</exception>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use InspectionSystem(ProxyBizTypes.ResourceIDs resourceId,string strName,string strUserText, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public InspectionSystem(ResourceIDs resourceId, string strName, string strUserText)
+        public InspectionSystem(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, string strName, string strUserText)
         {
             using (TransactionScope ts = new TransactionScope(SessionInstance))
             {
@@ -230,7 +230,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <exception cref="SrvModelException">CreateFromFolderWithNameUserText could not be called.</exception>
         /// <exception cref="NetSockSocketException">Error occurred while trying to communicate with the "CreateFromFolderWithNameUserText" method.</exception>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use InspectionSystem(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public InspectionSystem(ResourceIDs resourceId, Folder folder, string strName, string strUserText)
+        public InspectionSystem(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, string strName, string strUserText)
         {
             using (TransactionScope ts = new TransactionScope(SessionInstance))
             {
@@ -287,7 +287,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <exception cref="SrvModelException">CreateFromFolderWithName could not be called.</exception>
         /// <exception cref="NetSockSocketException">Error occurred while trying to communicate with the "CreateFromFolderWithName" method.</exception>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use InspectionSystem(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public InspectionSystem(ResourceIDs resourceId, Folder folder, string strName)
+        public InspectionSystem(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, string strName)
         {
             using (TransactionScope ts = new TransactionScope(SessionInstance))
             {
@@ -338,7 +338,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="session">The server instance from which the object should be created.</param>
         /// <exception cref="SrvModelException">CreateFromFolder could not be called.</exception>
         /// <exception cref="NetSockSocketException">Error occurred while trying to communicate with the "CreateFromFolder" method.</exception>
-        public InspectionSystem(ResourceIDs resourceId, ProxyArch.Objects.Session session)
+        public InspectionSystem(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, ProxyArch.Objects.Session session)
             : base(session)
         {
             // Session-aware overload: the base constructor binds this object to the given session
@@ -394,7 +394,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="session">The server instance from which the object should be created.</param>
         /// <exception cref="SrvModelException">CreateFromFolder could not be called.</exception>
         /// <exception cref="NetSockSocketException">Error occurred while trying to communicate with the "CreateFromFolder" method.</exception>
-        public InspectionSystem(ResourceIDs resourceId, Folder folder, ProxyArch.Objects.Session session)
+        public InspectionSystem(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, ProxyArch.Objects.Session session)
             : base(session)
         {
             using (TransactionScope ts = new TransactionScope(SessionInstance))
@@ -447,7 +447,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="session">The server instance from which the object should be created.</param>
         /// <exception cref="SrvModelException">CreateFromFolderWithNameUserText could not be called.</exception>
         /// <exception cref="NetSockSocketException">Error occurred while trying to communicate with the "CreateFromFolderWithNameUserText" method.</exception>
-        public InspectionSystem(ResourceIDs resourceId, string strName, string strUserText, ProxyArch.Objects.Session session)
+        public InspectionSystem(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, string strName, string strUserText, ProxyArch.Objects.Session session)
             : base(session)
         {
             using (TransactionScope ts = new TransactionScope(SessionInstance))
@@ -502,7 +502,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="session">The server instance from which the object should be created.</param>
         /// <exception cref="SrvModelException">CreateFromFolderWithNameUserText could not be called.</exception>
         /// <exception cref="NetSockSocketException">Error occurred while trying to communicate with the "CreateFromFolderWithNameUserText" method.</exception>
-        public InspectionSystem(ResourceIDs resourceId, Folder folder, string strName, string strUserText, ProxyArch.Objects.Session session)
+        public InspectionSystem(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, string strName, string strUserText, ProxyArch.Objects.Session session)
             : base(session)
         {
             using (TransactionScope ts = new TransactionScope(SessionInstance))
@@ -555,7 +555,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="session">The server instance from which the object should be created.</param>
         /// <exception cref="SrvModelException">CreateFromFolderWithName could not be called.</exception>
         /// <exception cref="NetSockSocketException">Error occurred while trying to communicate with the "CreateFromFolderWithName" method.</exception>
-        public InspectionSystem(ResourceIDs resourceId, Folder folder, string strName, ProxyArch.Objects.Session session)
+        public InspectionSystem(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, string strName, ProxyArch.Objects.Session session)
             : base(session)
         {
             using (TransactionScope ts = new TransactionScope(SessionInstance))

@@ -20,7 +20,7 @@ using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	[Serializable]
-	public sealed class LeadCorner : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class LeadCorner : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		#region Private data
 
@@ -318,7 +318,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Data of any other contract type is silently ignored.
 		/// </summary>
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LeadCorner data1 = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LeadCorner;
 			if (data1 != null)
@@ -908,7 +908,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				}
 			}
 		}
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			// The null check runs before the try block, so the finally block that reads Count
 			// never sees a null dictionary.
@@ -1270,7 +1270,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
         }
 
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

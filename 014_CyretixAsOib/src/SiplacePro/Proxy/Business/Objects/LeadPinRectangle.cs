@@ -23,7 +23,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
     /// <summary>Class LeadPinRectangle.</summary>
     [Serializable]
-    public sealed class LeadPinRectangle : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class LeadPinRectangle : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>
         /// Color has no initializer, so until data is loaded it holds the default Color value
@@ -393,7 +393,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             IsLoaded = true;
             this.AddToServerObjectSubObjectCache(parent);
         }
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
           // Data of any other contract type is ignored without error.
           var dataCast = data as LeadPinRectangleData;
@@ -1094,7 +1094,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           /// <param name="bOnlyIncludeLoaded">A <see cref="bool" />.</param>
           /// <param name="nHierarchyLevel">A <see cref="int" />.</param>
           /// <param name="dictServerObjects">A <see cref="Dictionary{K, V}" />.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // The null check comes before the try so that the finally block, which reads
             // dictServerObjects.Count, never runs with a null dictionary.
@@ -1372,7 +1372,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           /// <param name="bOnlyIncludeLoaded">A <see cref="bool" />.</param>
           /// <param name="nHierarchyLevel">A <see cref="int" />.</param>
           /// <param name="dictServerObjects">A <see cref="Dictionary{K, V}" />.</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

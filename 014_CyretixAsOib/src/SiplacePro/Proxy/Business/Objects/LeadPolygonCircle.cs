@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Represents a <see cref="LeadPolygonCircle"/> object. <see cref="LeadPolygonCircle"/> objects store characteristic information about circular leads: brightness, diameter, diameter tolerance and color.
 	/// </summary>
 	[Serializable]
-	public sealed class LeadPolygonCircle :	NonServerObjectBase,
+	public sealed class LeadPolygonCircle :	Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase,
 		// List required interfaces
 		IDeserializationCallback
 		, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy
@@ -393,7 +393,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Used to load object from delete contract
 		/// </summary>
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			Contracts.Data.Business.Objects.LeadPolygonCircle objectData = data as Contracts.Data.Business.Objects.LeadPolygonCircle;
 			if (objectData != null)
@@ -911,7 +911,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 //////////////
 // Method: InternalGetChildServerObjects
 //////////////
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			if (dictServerObjects == null)
 			{
@@ -1188,7 +1188,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		public override void InternalGetChildServerObjects( 
 			bool bOnlyIncludeLoaded,
 			int nHierarchyLevel,
-			Dictionary<ServerObjectBase,int> dictServerObjects)
+			Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase,int> dictServerObjects)
 
 		{
 			try

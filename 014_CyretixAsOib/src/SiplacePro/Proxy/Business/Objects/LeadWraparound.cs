@@ -34,7 +34,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   /// Lead wraparound is a type of SMT lead, lead-type component which has leads bent partially around the component body.
   /// </summary>
   [Serializable]
-  public sealed class LeadWraparound : NonServerObjectBase, IDeserializationCallback, ProxyArch.Interfaces.IProxy, ProxyArch.Interfaces.IUndo
+  public sealed class LeadWraparound : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, ProxyArch.Interfaces.IProxy, ProxyArch.Interfaces.IUndo
   {
     #region Members
 
@@ -1315,7 +1315,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Returns the child server objects of the current tree having the proper state property
     /// </summary>
-    public override void GetChildServerObjects ( bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects )
+    public override void GetChildServerObjects ( bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects )
     {
       // Checked before logging because the finally block below reads dictServerObjects.Count.
       if ( dictServerObjects == null )
@@ -1631,7 +1631,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Returns the child server objects of the current tree having the proper state property
     /// </summary>
-    public override void InternalGetChildServerObjects ( bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects )
+    public override void InternalGetChildServerObjects ( bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects )
     {
       try
       {

@@ -173,7 +173,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Initializes LineControlData object.
 		/// </summary>
-		internal LineControlData(Contracts.Data.Business.Objects.LineControlData data, IObject parent, Types.AssociationId aid, Session session) : 
+		internal LineControlData(Contracts.Data.Business.Objects.LineControlData data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session) : 
 				base(session)
 		{
 			this.SetParent(parent, false, true);
@@ -234,7 +234,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Initializes LineControlData object.
 		/// </summary>
-		internal LineControlData(IObject parent, Types.AssociationId aid, Session session) : 
+		internal LineControlData(IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session) : 
 				base(session)
 		{
 			this.SetParent(parent, false, true);

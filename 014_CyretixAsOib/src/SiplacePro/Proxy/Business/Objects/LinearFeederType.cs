@@ -56,7 +56,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
     private ListProxy<LinearFixedReserve> _fieldLinearFixedReserves;
 
-    private ResourceIDs _fieldBaseTypeID;
+    private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
 
     private double _fieldOffsetHole1Hole2X;
 
@@ -595,11 +595,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     }
 
 
-    [DefaultValue(ResourceIDs.Undefined)]
+    [DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
     [Documentation(@"Base ResourceID, System resource identifier for an original nozzletype (e.g., 412 PP)  or an original feeder type on which a user-defined nozzle or a user-defined feeder is based.")]
     [Model(true)]
     [PropertyStereoType(PropertyType.Primitive)]
-    public ResourceIDs BaseTypeID
+    public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
     {
       get { return _fieldBaseTypeID; }
     }

@@ -24,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         private Receptacle _fieldReceptacle;
 
-        private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs _fieldBaseTypeID;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
 
         private int _fieldCycleTime;
 
@@ -586,7 +586,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Model(true)]
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Documentation(@"Base ResourceID, System resource identifier for an original nozzletype (e.g., 412 PP)  or an original feeder type on which a user-defined nozzle or a user-defined feeder is based.")]
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.PropertyStereoType(Architecture.Types.PropertyType.Primitive)]
-        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs BaseTypeID
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
         {
             get
             {

@@ -203,7 +203,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// This object is marked as loaded without any data. The primitive fields keep their zero
 		/// defaults and the lists stay null until LoadData runs.
 		/// </summary>
-		internal Location(Architecture.Interfaces.IObject parent, Types.AssociationId aid, Architecture.Objects.Session session)
+		internal Location(Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Architecture.Objects.Session session)
 			: base(session)
 		{
 			SetParent(parent, false, true);
@@ -215,7 +215,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// The association ID is assigned after LoadData, so it is not yet set while the load runs.
 		/// </summary>
-		internal Location(Contracts.Data.Business.Objects.Location data, Architecture.Interfaces.IObject parent, Types.AssociationId aid, Architecture.Objects.Session session)
+		internal Location(Contracts.Data.Business.Objects.Location data, Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Architecture.Objects.Session session)
 			: base(session)
 		{
 			SetParent(parent, false, true);

@@ -41,7 +41,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 // <Stereotype>System</Stereotype>
 /// <summary>Settings for acceleration factors of the MTC movements.</summary>
 [Serializable()]
-public sealed class MTCAcceleration: NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+public sealed class MTCAcceleration: Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 {
   private double _fieldMaxCarrierYAccel = ((double)(1.5));
   private double _fieldMaxCarrierZAccel = ((double)(0.8));
@@ -675,7 +675,7 @@ public sealed class MTCAcceleration: NonServerObjectBase, IDeserializationCallba
   /// <param name="bOnlyIncludeLoaded">Boolean. True to only include loaded objects, False to force loading  of new objects.</param>
   /// <param name="nHierarchyLevel">Int32. Number of hierarchy levels from the initial object.</param>
   /// <param name="dictServerObjects">Dictionary(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32). Dictionary containing the locked server objects.</param>
-  public override void GetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+  public override void GetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
   {
     // The null check sits outside the try because the finally block reads dictServerObjects.Count.
     if(dictServerObjects == null)
@@ -919,7 +919,7 @@ public sealed class MTCAcceleration: NonServerObjectBase, IDeserializationCallba
   /// <param name="bOnlyIncludeLoaded">Boolean. True to only include loaded objects, False to force loading  of new objects.</param>
   /// <param name="nHierarchyLevel">Int32. Number of hierarchy levels from the initial object.</param>
   /// <param name="dictServerObjects">Dictionary(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32). Dictionary containing the locked server objects.</param>
-  public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+  public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
   {
     try
     {

@@ -99,7 +99,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         double _fieldVelocityZ2;
         double _fieldCarrierTravelDistanceY;
         double _fieldCarrierTravelDistanceY2;
-        ResourceIDs _fieldBaseTypeID = ResourceIDs.Undefined;
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID = ResourceIDs.Undefined;
         double _fieldMaxComponentAndTrayHeight;
 
         /// <summary>
@@ -1415,11 +1415,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// BaseTypeID
         /// </summary>
-        [DefaultValue(ResourceIDs.Undefined)]
+        [DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
         [Documentation("BaseTypeID")]
         [Model(true)]
         [PropertyStereoType(Architecture.Types.PropertyType.Primitive)]
-        public ResourceIDs BaseTypeID
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
         {
             get
             {

@@ -24,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
    /// Represents a Data access object for <see cref="NextManufacturedData"/> data.
    /// </summary>
    [Serializable()]
-   public sealed class NextManufacturedData : NonServerObjectBase, IDeserializationCallback, IUndo, IProxy
+   public sealed class NextManufacturedData : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IUndo, IProxy
    {
       #region Private Fields
       /// <summary>
@@ -1285,7 +1285,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       /// <param name="bOnlyIncludeLoaded">When true only send back objects that are loaded</param>
       /// <param name="nHierarchyLevel">Initial value should be zero (0) for the parameter.  It is incremented by this function for each hierarchy level it recursivly searches.  Can be usefull for debugging.</param>
       /// <param name="dictServerObjects">The input-output dictionary of server objects.</param>
-      public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+      public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
       {
          // Checked before logging, so a null dictionary throws before the start entry is logged.
          if (dictServerObjects == null) throw new ArgumentNullException("dictServerObjects");
@@ -1777,7 +1777,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       /// <param name="bOnlyIncludeLoaded">When true only send back objects that are loaded</param>
       /// <param name="nHierarchyLevel">Initial value should be zero (0) for the parameter.  It is incremented by this function for each hierarchy level it recursivly searches.  Can be usefull for debugging.</param>
       /// <param name="dictServerObjects">The input-output dictionary of server objects.</param>
-      public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+      public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
       {
          // Resource children are skipped, so their subtrees never add server objects.
          try

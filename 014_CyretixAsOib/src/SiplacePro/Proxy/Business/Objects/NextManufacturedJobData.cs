@@ -24,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// from the stream.
     /// </summary>
     [Serializable]
-    public sealed class NextManufacturedJobData : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
+    public sealed class NextManufacturedJobData : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
     {
         private ListProxy<NextManufacturedRecipeDataJob> _fieldNextManufacturedJobDataCol;
         /// <summary>
@@ -443,7 +443,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Pass data on to sub-objects for processing.
         /// </summary>
         /// <param name="data">Data Contract retrieved from Processor/Service.</param>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data contracts of any other type are ignored without a message.
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.NextManufacturedJobData dataDowncasted = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.NextManufacturedJobData;
@@ -819,7 +819,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <inheritdoc />
         public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
                                                       System.Collections.Generic.Dictionary
-                                                          <ServerObjectBase, int> dictServerObjects)
+                                                          <Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             if (dictServerObjects == null)
                 throw new ArgumentNullException("dictServerObjects");
@@ -1053,7 +1053,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <inheritdoc />
         public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
                                                               System.Collections.Generic.Dictionary
-                                                                  <ServerObjectBase, int> dictServerObjects)
+                                                                  <Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -31,7 +31,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
    /// notifications update the local state without calling back to the server.
    /// </summary>
    [Serializable()]
-   public sealed class NextManufacturedProductionScheduleData : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+   public sealed class NextManufacturedProductionScheduleData : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
    {
 
     #region Attributes
@@ -368,7 +368,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// This method is required to be implemented according to the object base
 		/// </summary>
 		/// <param name="data">A data contract which is a wrapper class for all persistent data used internally</param>
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.NextManufacturedProductionScheduleData newData = data	as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.NextManufacturedProductionScheduleData;
 			if (newData != null) LoadData(newData);
@@ -939,7 +939,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="bOnlyIncludeLoaded">Should only loaded child objects be added.</param>
 		/// <param name="nHierarchyLevel">Hierarchy Level</param>
 		/// <param name="dictServerObjects">Dictionary to contain all the child server objects</param>
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			// A null dictionary is rejected before anything is logged or searched.
 			if(dictServerObjects == null) throw new ArgumentNullException("dictServerObjects");
@@ -1263,7 +1263,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="bOnlyIncludeLoaded">Should only loaded child objects be added.</param>
 		/// <param name="nHierarchyLevel">Hierarchy Level</param>
 		/// <param name="dictServerObjects">Dictionary to contain all the child server objects</param>
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
             try
             {

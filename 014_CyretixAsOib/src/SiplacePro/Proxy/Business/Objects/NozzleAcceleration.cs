@@ -419,7 +419,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="parent">Parent object of this instance</param>
 		/// <param name="associationId">The association for this instance</param>
 		/// <param name="session">Session</param>
-		internal NozzleAcceleration(Contracts.Data.Business.Objects.NozzleAcceleration data, IObject parent, Types.AssociationId associationId, Session session) : base(session)
+		internal NozzleAcceleration(Contracts.Data.Business.Objects.NozzleAcceleration data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId associationId, Session session) : base(session)
 		{
 			SetParent(parent, false, true);
 			LoadData(data);
@@ -465,7 +465,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="parent">Parent object of this instance</param>
 		/// <param name="associationId">The association for this instance</param>
 		/// <param name="session">Session object of this instance</param>
-		internal NozzleAcceleration(IObject parent, Types.AssociationId associationId, Session session) 
+		internal NozzleAcceleration(IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId associationId, Session session) 
 			: base(session)
 		{
 			SetParent(parent, false, true);

@@ -143,7 +143,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// The association id is stored after LoadData. OnUpdatedAssociation later sends it to the
 		/// server as an int.
 		/// </summary>
-		internal NozzleContaminationScan(Contracts.Data.Business.Objects.NozzleContaminationScan data, Architecture.Interfaces.IObject parent, Types.AssociationId aid, Architecture.Objects.Session session): base(session)
+		internal NozzleContaminationScan(Contracts.Data.Business.Objects.NozzleContaminationScan data, Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Architecture.Objects.Session session): base(session)
 		{
 			SetParent(parent, false, true);
 			LoadData(data);
@@ -173,7 +173,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Creates an empty proxy for an association. The fields keep their initial defaults and
 		/// the object is treated as loaded.
 		/// </summary>
-		internal NozzleContaminationScan(  Architecture.Interfaces.IObject parent, Types.AssociationId aid, Architecture.Objects.Session session ) : base(session)
+		internal NozzleContaminationScan(  Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Architecture.Objects.Session session ) : base(session)
 		{
 			SetParent(parent, false, true);
 			UpdateObjectType(Types.ObjectType.NozzleContaminationScan);

@@ -29,7 +29,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// local fields only after success.
     /// </summary>
     [Serializable]
-    sealed public class NozzleLocation : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    sealed public class NozzleLocation : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Constructors (1, internal 2)
 
@@ -337,7 +337,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region Data Loading & Reloading
 
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			// first check to see if the object passed in was Null.  If so, then don't load data.
 			Contracts.Data.Business.Objects.NozzleLocation derivedData=data as Contracts.Data.Business.Objects.NozzleLocation;
@@ -892,7 +892,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region GetChildServerObjects (1)
 
-		public override void GetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+		public override void GetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			if (dictServerObjects == null) throw new ArgumentNullException("dictServerObjects");
 
@@ -1238,7 +1238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		#endregion [ public override IObject InternalFindServerObject (Int64 nServerObjectId) ]
 
-        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			try
 			{

@@ -15,7 +15,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Proxy.Types;
     
     [Serializable()]
-    public sealed class NozzleMagazine : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class NozzleMagazine : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         private NozzleMagazineType _fieldType;
         /// <summary>
@@ -88,7 +88,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Data of any other contract type is ignored without an error.
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             Contracts.Data.Business.Objects.NozzleMagazine fullObject = data as Contracts.Data.Business.Objects.NozzleMagazine;
             if (fullObject != null)
@@ -286,7 +286,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// The argument is checked before logging so that the finally block can safely read Count.
         /// </summary>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             if (dictServerObjects == null)
             {
@@ -533,7 +533,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// A magazine has no child server objects, so nothing is added; the public wrapper still
         /// logs the dictionary count.
         /// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
         }
 

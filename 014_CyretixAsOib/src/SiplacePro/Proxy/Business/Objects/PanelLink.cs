@@ -24,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// used.
 	/// </summary>
 	[Serializable]
-	public sealed class PanelLink : NonServerObjectBase
+	public sealed class PanelLink : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase
 	{
 		internal PanelLink(Session session, PanelLinkData data, AssociationId aid, Recipe parentRecipe)
 			: base(session)
@@ -259,7 +259,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		#region Overrides
 
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			// Data of any other type is ignored without an error, and the current values are kept.
 			PanelLinkData temp = data as PanelLinkData;
@@ -369,7 +369,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// This leaves the dictionary unchanged, because a panel link owns no server objects.
 		/// </summary>
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 		}
 
@@ -460,7 +460,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			return result;
 		}
 
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 		}
 

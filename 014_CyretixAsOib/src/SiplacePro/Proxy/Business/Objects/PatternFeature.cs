@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// A pattern feature contains information about a feature that can be searched at a combined mark to use it as a mark for the correction of X/Y position and angle.
 	/// </summary>
 	[Serializable]
-	public sealed class PatternFeature : NonServerObjectBase, 
+	public sealed class PatternFeature : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, 
 			
 			IDeserializationCallback,
 			IProxy, IUndo
@@ -399,7 +399,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
 		#endregion
 		
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			var dataObject = data as Contracts.Data.Business.Objects.PatternFeature;
 			
@@ -1170,7 +1170,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 		
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			if (dictServerObjects == null) throw new ArgumentNullException("dictServerObjects");
 		
@@ -1469,7 +1469,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
 		
 				
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

@@ -32,7 +32,7 @@ using PeriodSettingsData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Obj
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	[Serializable]
-	public sealed class PeriodSettings : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class PeriodSettings : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		#region Fields
 
@@ -1027,7 +1027,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		#endregion
 
 		#region GetChildServerObjects
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			if (dictServerObjects == null)
 			{
@@ -1312,7 +1312,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		#endregion
 
 		#region InternalGetChildServerObjects
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

@@ -19,7 +19,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using PickupOffsetData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PickupOffset;
 
     [Serializable]
-    public sealed class PickupOffset : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class PickupOffset : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         private double _fieldAngle;
         private double _fieldComponentLocationX;
@@ -245,7 +245,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             return obj2;
         }
 
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // The argument is checked before the try block, so a null argument is thrown without
             // being logged as an error.
@@ -505,7 +505,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// This object adds no child server objects and no child sub-objects, so the collections
         /// passed in are left unchanged.
         /// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
         }
 
@@ -550,7 +550,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             base.SetParentsAfterDeserialization();
         }
 
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is ignored silently, leaving the current values untouched.
             PickupOffsetData data2 = data as PickupOffsetData;

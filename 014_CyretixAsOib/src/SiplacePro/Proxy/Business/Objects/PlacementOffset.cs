@@ -30,7 +30,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Defines an offset for individual component placements.
 	/// </summary>
   [Serializable]
-  public sealed class PlacementOffset : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+  public sealed class PlacementOffset : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		#region Fields
 		private double _fieldOffsetY;
@@ -856,7 +856,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			return retObject;
 		}
 
-		public override void GetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+		public override void GetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			// The null check is needed because the finally block reads dictServerObjects.Count.
 			if (dictServerObjects == null) throw new ArgumentNullException("dictServerObjects");
@@ -1077,7 +1077,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			return retObject;
 		}
 
-		public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+		public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			try
 			{

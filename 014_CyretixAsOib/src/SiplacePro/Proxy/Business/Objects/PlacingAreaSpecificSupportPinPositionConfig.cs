@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// through the Adding, Removing and Clearing handlers.
     /// </summary>
     [Serializable]
-    public sealed class PlacingAreaSpecificSupportPinPositionConfig : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
+    public sealed class PlacingAreaSpecificSupportPinPositionConfig : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
     {
         private DictionaryProxy<string, SpecificSupportPinPositionConfig> _fieldSpecificSupportPinPositionConfigurations;
 
@@ -697,7 +697,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// The null check comes before the try, because the finally block reads
         /// dictServerObjects.Count for its log line.
         /// </summary>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             if (dictServerObjects == null)
             {
@@ -964,7 +964,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         #endregion
 
         #region InternalGetChildServerObjects
-        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

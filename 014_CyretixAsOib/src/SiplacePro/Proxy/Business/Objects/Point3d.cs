@@ -26,7 +26,7 @@ using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	[Serializable]
-	public sealed class Point3d : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class Point3d : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		#region Attribute Fields
 
@@ -268,7 +268,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 
-		internal Point3d(Point3dData data, IObject parent, Session session)
+		internal Point3d(Point3dData data, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, Session session)
 			: base(session)
 		{
 			// Sub-objects received with their parent's data are attached to the parent before
@@ -280,7 +280,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			AddToServerObjectSubObjectCache(parent);
 		}
 
-		internal Point3d(Point3dData data, IObject parent, AssociationId aid, Session session)
+		internal Point3d(Point3dData data, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, AssociationId aid, Session session)
 			: base(session)
 		{
 			SetParent(parent, false, true);
@@ -289,7 +289,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			AddToServerObjectSubObjectCache(parent);
 		}
 
-		internal Point3d(IObject parent, NotificationCreateSubObject notificationCreate, Session session)
+		internal Point3d(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, NotificationCreateSubObject notificationCreate, Session session)
 			: base(session, notificationCreate)
 		{
 			SetParent(parent, false, true);
@@ -304,7 +304,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			AddToServerObjectSubObjectCache(parent);
 		}
 
-		internal Point3d(IObject parent, AssociationId aid, Session session)
+		internal Point3d(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, AssociationId aid, Session session)
 			: base(session)
 		{
 			SetParent(parent, false, true);
@@ -802,14 +802,14 @@ internal override void ProcessUpdateNotification(NotificationUpdate notification
 }
 
 [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-public override IObject FindObject(int nOid)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(int nOid)
 {
 	// The int overloads widen to long and delegate, so both forms always return the same result
 	// for the same id.
 	return this.FindObject((long)nOid);
 }
 
-public override IObject FindObject(long nOid)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(long nOid)
 {
 	IObject ret = null;
 	if (Logger.IsDebugEnabled)
@@ -840,12 +840,12 @@ public override IObject FindObject(long nOid)
 }
 
 [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-public override IObject FindObjectDeep(int nOid)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(int nOid)
 {
 	return this.FindObjectDeep((long)nOid);
 }
 
-public override IObject FindObjectDeep(long nOid)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(long nOid)
 {
 	IObject ret = null;
 	if (Logger.IsDebugEnabled)
@@ -875,7 +875,7 @@ public override IObject FindObjectDeep(long nOid)
 	return ret;
 }
 
-public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 {
 	// The dictionary is checked before logging because the finally block below reads its Count.
 	if (dictServerObjects == null)
@@ -903,7 +903,7 @@ public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarc
 	}
 }
 
-public override void GetChildSubObjects(List<IObject> childObjects)
+public override void GetChildSubObjects(List<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject> childObjects)
 {
 	if (childObjects == null)
 	{
@@ -921,12 +921,12 @@ public override void GetChildSubObjects(List<IObject> childObjects)
 }
 
 [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-public override IObject FindServerObject(int nServerObjectId)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(int nServerObjectId)
 {
 	return this.FindServerObject((long)nServerObjectId);
 }
 
-public override IObject FindServerObject(long nServerObjectId)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(long nServerObjectId)
 {
 	IObject ret = null;
 	if (Logger.IsDebugEnabled)
@@ -1026,12 +1026,12 @@ void IUndo.Undo(UndoOperation operation)
 }
 
 [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-public override IObject InternalFindObject(int nOid)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObject(int nOid)
 {
 	return this.InternalFindObject((long)nOid);
 }
 
-public override IObject InternalFindObject(long nOid)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObject(long nOid)
 {
 	try
 	{
@@ -1051,12 +1051,12 @@ public override IObject InternalFindObject(long nOid)
 }
 
 [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-public override IObject InternalFindObjectDeep(int nOid)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObjectDeep(int nOid)
 {
 	return this.InternalFindObjectDeep((long)nOid);
 }
 
-public override IObject InternalFindObjectDeep(long nOid)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObjectDeep(long nOid)
 {
 	try
 	{
@@ -1074,12 +1074,12 @@ public override IObject InternalFindObjectDeep(long nOid)
 }
 
 [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-public override IObject InternalFindServerObject(int nServerObjectId)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindServerObject(int nServerObjectId)
 {
 	return this.InternalFindServerObject((long)nServerObjectId);
 }
 
-public override IObject InternalFindServerObject(long nServerObjectId)
+public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindServerObject(long nServerObjectId)
 {
 	try
 	{
@@ -1095,7 +1095,7 @@ public override IObject InternalFindServerObject(long nServerObjectId)
 	}
 }
 
-public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 {
 	try
 	{
@@ -1111,7 +1111,7 @@ public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int 
 	}
 }
 
-public override void InternalGetChildSubObjects(List<IObject> childObjects)
+public override void InternalGetChildSubObjects(List<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject> childObjects)
 {
 	try
 	{

@@ -19,7 +19,7 @@ using DataBiz = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	[Serializable]
-	public sealed class PrinterBoardElement : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class PrinterBoardElement : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		/// <summary>
 		/// Holds only the OID of the referenced PrinterBoard; the object itself is resolved lazily
@@ -206,7 +206,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Data of any other type is ignored without error.
 		/// </summary>
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			var subTypeData = data as DataBiz.PrinterBoardElement;
 			if (subTypeData != null)
@@ -820,7 +820,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="bOnlyIncludeLoaded">Indicates whether only already loaded objects are to be included.</param>
 		/// <param name="nHierarchyLevel">Indicates the hierarchy level starting with zero ( =  representation of the called object).</param>
 		/// <param name="dictServerObjects">Dictionary of all relevant objects. Empty at call. The child nodes are inserted with the matching hierarchy level.</param>
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			// Checked before the try because the finally block reads dictServerObjects.Count.
 			if (dictServerObjects == null)
@@ -1109,7 +1109,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

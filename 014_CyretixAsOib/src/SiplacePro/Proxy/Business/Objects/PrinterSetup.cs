@@ -24,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     [Serializable()]
     [SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
     [System.Obsolete("This class is no more supported in SIPLACE Pro 18.0 or higher")]
-    public sealed class PrinterSetup : ServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class PrinterSetup : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         Line _fieldLine;
         DictionaryProxy<int, string> _fieldComments;
@@ -477,7 +477,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// The cast throws InvalidCastException if the data is not printer setup data.
         /// </summary>
-        internal PrinterSetup(NamedObjectBase data, ProxyArch.Session session) : base(session) { LoadData((ObjectData)data); }
+        internal PrinterSetup(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.NamedObjectBase data, ProxyArch.Session session) : base(session) { LoadData((ObjectData)data); }
 
         void Load(long nOid)
         {
@@ -1154,7 +1154,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// A null dictionary is rejected before logging, because the finally block reads its Count.
         /// </summary>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             if (dictServerObjects == null)
             {
@@ -1442,7 +1442,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// nHierarchyLevel is raised by one, so direct children are recorded one level below the
         /// caller. The Line is added only once. Its own children are still walked on every visit.
         /// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

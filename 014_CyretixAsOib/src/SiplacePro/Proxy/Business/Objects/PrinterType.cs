@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// Implementation of the PrinterType service.
     /// </summary>
     [Serializable]
-    public sealed class PrinterType : StaticObjectBase, IProxy, IUndo, IDeserializationCallback
+    public sealed class PrinterType : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.StaticObjectBase, IProxy, IUndo, IDeserializationCallback
     {
         #region fields
         private double _fieldSizeX;
@@ -748,7 +748,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="nHierarchyLevel">Hierarchy level how deep the child objects should be looked for. 
         /// If -1 then all child objects will be retrieved. 0 means root object. 1 means direct child objects..</param>
         /// <param name="dictServerObjects">Dictionary to be filled with the OIDs of child objects and their corresponding hierarchy Level.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // Checked before anything is logged. The finally block reads dictServerObjects.Count
             // and needs a non-null dictionary.
@@ -1081,7 +1081,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Empty on purpose for this type. The public wrapper therefore adds nothing to the
         /// dictionary.
         /// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
         }
 

@@ -602,7 +602,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		[Model(true)]
 		[Documentation("Color which is displayed in case the Process Material is shown.")]
-		[PropertyStereoType(PropertyType.Primitive)]
+		[PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
 		[DefaultValue(null)]
 		public NET.Color Color
 		{
@@ -670,7 +670,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Model(true)]
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		[Documentation("Comments")]
-		[PropertyStereoType(PropertyType.Collection)]
+		[PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Collection)]
 		[CollectionType("int", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Int, PropertyId.CommentCollection_Token1)]
 		[CollectionType("string", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.String, PropertyId.CommentCollection_Token2)]
 		public DictionaryProxy<Int32, String> Comments
@@ -684,7 +684,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Model(true)]
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		[Documentation("Collection which contains references to external documents.")]
-		[PropertyStereoType(PropertyType.Collection)]
+		[PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Collection)]
 		[CollectionType("ExternalLink", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Object, PropertyId.ExternalLinkCollection_Token1)]
 		public ListProxy<ExternalLink> ExternalLinks
 		{
@@ -697,7 +697,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Model(true)]
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		[Documentation("Supplier Barcodes")]
-		[PropertyStereoType(PropertyType.Collection)]
+		[PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Collection)]
 		[CollectionType("Barcode", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Object, PropertyId.BarcodeCollection_Token1)]
 		public ListProxy<Barcode> SupplierBarcodes
 		{
@@ -802,7 +802,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Model(false)]
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		[Documentation("Dip flux specific parameters if the SubClass is set to DipFlux. Can be null.")]
-		[PropertyStereoType(PropertyType.Aggregate)]
+		[PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Aggregate)]
 		public DipFluxMaterialParameters DipFluxParameters
 		{
 			get
@@ -911,7 +911,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Model(false)]
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		[Documentation("Glue specific parameters if the SubClass is set to Glue. Can be null.")]
-		[PropertyStereoType(PropertyType.Aggregate)]
+		[PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Aggregate)]
 		public GlueMaterialParameters GlueParameters
 		{
 			get

@@ -51,7 +51,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         private double _fieldOffsetHole1Hole2X;
         private double _fieldOffsetHole1Hole2Y;
         private double _fieldSizeY;
-        private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs _fieldBaseTypeID;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
         private double _fieldSizeZ;
         private double _fieldSizeX;
         private double _fieldOffsetZeroPointX;
@@ -573,7 +573,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs.Undefined)]
         [Model(true)]
         [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
-        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs BaseTypeID
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
         {
             get
             {
@@ -812,7 +812,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
         [Model(false)]
-        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs BaseResourceObjectId
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseResourceObjectId
         {
             get
             {

@@ -23,7 +23,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// A projection of a proxy SIPLACE Pro object on the client side.
     /// </summary>
     [Serializable]
-    public sealed class ProductionData : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class ProductionData : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
         // ================================================================================
         #region Fields
@@ -783,7 +783,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="bOnlyIncludeLoaded">If true, then will only include loaded objects.</param>
         /// <param name="nHierarchyLevel">The hierarchy level depth to search.</param>
         /// <param name="dictServerObjects">The dictionary to store the child objects within.</param>
-        public override void GetChildServerObjects (bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects (bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             if (dictServerObjects == null)
                 throw new ArgumentNullException ("dictServerObjects");
@@ -1059,7 +1059,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Recursive call for GetChildServerObjects
         /// Used internally in the case of ProductionData, which does not have any child server objects.
         /// </summary>
-        public override void InternalGetChildServerObjects (bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects (bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

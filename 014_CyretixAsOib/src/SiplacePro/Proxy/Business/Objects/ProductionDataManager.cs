@@ -23,7 +23,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// channel use through LockObject.
     /// </summary>
     [Serializable()]
-    public sealed class ProductionDataManager : NamedObjectBase, 
+    public sealed class ProductionDataManager : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase, 
             IProxy, 
             IUndo
     {
@@ -150,7 +150,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             return ((InternalIObject)this.OptimizerData)?.InternalFindServerObject(nOid);
         }
 
-        protected override void OnInternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        protected override void OnInternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // Resource objects are shared rather than owned, so their children are not collected
             // into this hierarchy.
@@ -803,7 +803,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         #endregion
 
         #region Loaddata
-        internal override void LoadDataFromBase(ObjectBase data) 
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data) 
         { 
             Contracts.Data.Business.Objects.ProductionDataManager obj = data as Contracts.Data.Business.Objects.ProductionDataManager; 
             // Data of any other contract type is ignored silently, and the current state is kept.
@@ -1152,7 +1152,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             return retVal; 
         }
 
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects) 
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects) 
         { 
             // The null check comes before the try block. Without it, the log in finally would
             // throw a second exception when reading Count.
@@ -1450,7 +1450,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region InternalGetChildServerObjects and InternalGetChildSubObjects operations
 
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects) 
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects) 
         { 
             try 
             { 

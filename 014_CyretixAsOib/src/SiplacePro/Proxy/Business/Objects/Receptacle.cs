@@ -25,7 +25,7 @@ using DAT = Cyretix.As.Oib.SiplacePro.Contracts.Data;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	[Serializable]
-	public sealed partial class Receptacle : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IUndo
+	public sealed partial class Receptacle : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IUndo
 	{
 		private double _fieldOffsetZeroPointX;
 		private double _fieldOffsetZeroPointY;
@@ -375,7 +375,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 #region Data Loader
 
 		// This only gets called for transient objects that raise the ClearOldObject event
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			// Data of any other type is ignored without an error.
 			DAT.Business.Objects.Receptacle subObjectData = data as DAT.Business.Objects.Receptacle;
@@ -1482,7 +1482,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			return returnObject;
 		}
 
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			// The null check comes before the finally block, which reads dictServerObjects.Count.
 			if (dictServerObjects == null)
@@ -1702,7 +1702,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

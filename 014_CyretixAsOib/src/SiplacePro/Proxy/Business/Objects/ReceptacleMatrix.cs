@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// Receptacle Matrix.
     /// </summary>
     [Serializable]
-    public sealed class ReceptacleMatrix : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class ReceptacleMatrix : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Private Property Members
 
@@ -1305,7 +1305,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">Set if only loaded objects should be updated.</param>
         /// <param name="nHierarchyLevel">Number of levels up to the root of proxy where this is called from.</param>
         /// <param name="dictServerObjects">The dictionary of to update.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // The null check sits outside the try because the finally block reads
             // dictServerObjects.Count.
@@ -1635,7 +1635,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">Set if only loaded objects should be updated.</param>
         /// <param name="nHierarchyLevel">Number of levels up to the root of proxy where this is called from.</param>
         /// <param name="dictServerObjects">Dictionary of Server Objects to update the load level of, if it already exists in the dictionary. Otherwise a new entry is added.</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
     [Serializable]
-	public sealed class RotationSymetricOutline : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class RotationSymetricOutline : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Safe data
 
@@ -944,7 +944,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">Set to true to only include the loaded objects. Otherwise all child objects are returned.</param>
         /// <param name="nHierarchyLevel">Hierarchy level for this object relative to starting object. Object will be added to the dictionary, if it does not already exists with a smaller hierarchy level.</param>
         /// <param name="dictServerObjects">Dictionary with already added objects. Any object not added will be placed in this dictionary.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // Checked before the try, so a null dictionary never reaches the finally block, which
             // reads its Count.
@@ -1269,7 +1269,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">Set to true to only include the loaded objects. Otherwise all child objects are returned.</param>
         /// <param name="nHierarchyLevel">Hierarchy level for this object relative to starting object. Object will be added to the dictionary, if it does not already exists with a smaller hierarchy level.</param>
         /// <param name="dictServerObjects">Dictionary with already added objects. Any object not added will be placed in this dictionary.</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

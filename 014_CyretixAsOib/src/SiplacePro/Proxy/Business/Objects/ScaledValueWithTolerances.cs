@@ -184,7 +184,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Instantiates a <see cref="ScaledValueWithTolerances"/> from service data.
 		/// </summary>
-		internal ScaledValueWithTolerances(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ScaledValueWithTolerances data, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, Types.AssociationId aid, Architecture.Objects.Session session) : 
+		internal ScaledValueWithTolerances(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ScaledValueWithTolerances data, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Architecture.Objects.Session session) : 
 				base(session)
 		{
 			this.SetParent(parent, false, true);

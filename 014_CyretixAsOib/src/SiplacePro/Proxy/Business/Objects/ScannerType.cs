@@ -22,7 +22,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Proxy class for patter "ScannerType".
 	/// </summary>
 	[Serializable()]
-	public sealed class ScannerType : StaticObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class ScannerType : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.StaticObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		#region IDeserialization
 		#pragma warning disable 1591
@@ -287,7 +287,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// </summary>
 		#pragma warning disable 1591
 		
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			// Data of any other contract type is ignored without an error.
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ScannerType dataCasted = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ScannerType;
@@ -533,7 +533,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		#endregion
 		#region GetChildServerObjects
 		
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			// The null check sits outside the try block because the finally block reads
 			// dictServerObjects.Count.
@@ -742,7 +742,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// A scanner type has no child server objects, so nothing is added.
 		/// </summary>
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 		}
 		

@@ -22,7 +22,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// "Describes an IStation object's spacial area, typically containing a head" "Each object that has a<br />three-dimensional physical presence is defined by its origin (corner) along with an area<br />that it occupies above (x), to the side (y), and below (z) (delta).  To obtain the origin of a<br />taskiSpatialCube, the X, Y, and Z corner properties should be added to an origin for a<br />station."
     /// </summary>
     [Serializable]
-    public sealed class SpatialCube : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class SpatialCube : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>
         /// These six values are set only in LoadData; the Get methods below query the service and
@@ -99,7 +99,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
         #endregion
         #region internalLoadData
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is ignored silently, leaving the current values unchanged.
             SpatialCubeData p = data as SpatialCubeData;
@@ -593,7 +593,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Retrieves the child proxies for this object
         /// </summary>
 	    public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
-			Dictionary<ServerObjectBase, int> dictServerObjects)
+			Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 	    {
 	        // Checked before the try, so the finally block's Count access never sees a null
 	        // dictionary.
@@ -840,7 +840,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Retrieves the child proxies for this object
         /// </summary>
         public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
-			Dictionary<ServerObjectBase, int> dictServerObjects)
+			Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
 		}
         /// <summary>

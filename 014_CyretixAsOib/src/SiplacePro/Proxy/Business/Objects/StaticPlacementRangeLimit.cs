@@ -27,7 +27,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// StaticPlacementRangeLimit.
     /// </summary>
     [Serializable()]
-    public sealed class StaticPlacementRangeLimit : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class StaticPlacementRangeLimit : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>
         /// These offsets are read-only from outside. They are set only in LoadData and default to
@@ -349,7 +349,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">Indicates whether only loaded objects should be included.</param>
         /// <param name="nHierarchyLevel">The Hierarchy level for which objects should be returnd, null to return all.</param>
         /// <param name="dictServerObjects">The dictionary of objects to add this object and all its child objects to.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // The argument check sits outside the try block, so a null dictionary throws without
             // an error log entry. The finally block also reads the dictionary's Count, which would
@@ -597,7 +597,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">Indicates whether only loaded objects should be included.</param>
         /// <param name="nHierarchyLevel">The Hierarchy level for which objects should be returnd, null to return all.</param>
         /// <param name="dictServerObjects">The dictionary of objects to add this object and all its child objects to.</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // NonServerObject cannot have any child objects.
             return;

@@ -36,7 +36,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         private int _fieldNozzleChangerPositionIndex;
         private int _fieldTablePositionId;
         private StaticTableTravelRangeSelector _fieldHeadTravelRangeSelector = StaticTableTravelRangeSelector.Default;
-        private DictionaryProxy<ResourceIDs, FeederSetupRuleList> _fieldFeederSetupRuleOverrides;
+        private DictionaryProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, FeederSetupRuleList> _fieldFeederSetupRuleOverrides;
         private int _fieldCameraPositionIndex;
         #endregion
 
@@ -332,7 +332,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [CollectionType("ResourceIDs", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Enum)]
         [CollectionType("FeederSetupRuleList", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.StaticObject)]
         [PropertyStereoType(PropertyType.Collection)]
-        public DictionaryProxy<ResourceIDs, FeederSetupRuleList> FeederSetupRuleOverrides
+        public DictionaryProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, FeederSetupRuleList> FeederSetupRuleOverrides
         {
             get
             {

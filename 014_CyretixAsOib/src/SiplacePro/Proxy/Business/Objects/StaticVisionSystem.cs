@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   /// and that type object is created lazily and cached in _fieldType.
   /// </summary>
   [Serializable()]
-  public sealed class StaticVisionSystem : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+  public sealed class StaticVisionSystem : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
   {
     internal StaticVisionSystem()
     {
@@ -88,7 +88,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       SetParentsAfterDeserialization();
     }
     
-    internal override void LoadDataFromBase(ObjectBase data)
+    internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
     {
       // Data of any other contract type is ignored without error and leaves the current state
       // untouched.
@@ -304,7 +304,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     ///   objects.
     /// </summary>
     /// <param name="nHierarchyLevel">What is the level in the hierarchy (the client should use 0).</param>
-    public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+    public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
     {
       // The argument is checked outside the try, so a null dictionary is thrown without an error
       // log entry.
@@ -597,7 +597,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     ///   Retrieve all resource objects that are part of this object model.
     /// </summary>
     /// <param name="nHierarchyLevel">What is the level in the hierarchy (the client should use 0).</param>
-    public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+    public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
     {
     }
     

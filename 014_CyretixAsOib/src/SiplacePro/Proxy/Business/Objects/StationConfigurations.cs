@@ -81,7 +81,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="parent">This objects parent.</param>
         /// <param name="aid">The unique Association ID for the AID this object holds.</param>
         /// <param name="session">The session that this object will use to communicate with the server.</param>
-        internal StationConfigurations(Architecture.Interfaces.IObject parent, Types.AssociationId aid, Architecture.Objects.Session session)
+        internal StationConfigurations(Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Architecture.Objects.Session session)
             : base(session)
         {
             SetParent(parent, false, true);
@@ -105,7 +105,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="session">The session that this object will use to communicate with the server.</param>
         internal StationConfigurations(Contracts.Data.Business.Objects.StationConfigurations data,
                            Architecture.Interfaces.IObject parent,
-                           Types.AssociationId aid,
+                           Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid,
                            Architecture.Objects.Session session)
             : base(session)
         {

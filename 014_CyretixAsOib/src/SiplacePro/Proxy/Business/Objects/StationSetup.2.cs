@@ -19,7 +19,7 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
-  public sealed partial class StationSetup : NonServerObjectBase, IDeserializationCallback
+  public sealed partial class StationSetup : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback
   {
     #region Attributes
 
@@ -618,7 +618,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     }
     #endregion Constructors for server object
 
-    internal override void LoadDataFromBase(ObjectBase data)
+    internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
     {
       Contracts.Data.Business.Objects.StationSetup dataSpecific = data as Contracts.Data.Business.Objects.StationSetup;
       // Data of any other contract type is silently ignored.

@@ -17,7 +17,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
     public sealed partial class Table : ServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
-        public Table(ResourceIDs resourceId, ClientSession session) : base(session)
+        public Table(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, ClientSession session) : base(session)
         {
             // The create call runs inside a session transaction scope, so the new object takes
             // part in the session's transaction.
@@ -83,7 +83,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Same as the temp-folder overload, except the caller's folder is used. folder must not be
         /// null, since its OID_Long is read inside the retry loop.
         /// </summary>
-        public Table(ResourceIDs resourceId, Folder folder, ClientSession session) : base(session)
+        public Table(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, ClientSession session) : base(session)
         {
             using (TransactionScope scope = new TransactionScope(SessionInstance))
             {
@@ -132,7 +132,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Creates the table in the session's temp folder for tables, with the given name and user
         /// text passed through unchanged to the service.
         /// </summary>
-        public Table(ResourceIDs resourceId, string strName, string strUserText, ClientSession session)
+        public Table(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, string strName, string strUserText, ClientSession session)
             : base(session)
         {
             using (TransactionScope scope = new TransactionScope(SessionInstance))
@@ -179,7 +179,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Creates the table in the given folder with name and user text. folder must not be null.
         /// </summary>
-        public Table(ResourceIDs resourceId, Folder folder, string strName, string strUserText, ClientSession session)
+        public Table(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, string strName, string strUserText, ClientSession session)
             : base(session)
         {
             using (TransactionScope scope = new TransactionScope(SessionInstance))
@@ -225,7 +225,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Creates the table in the given folder with a name but no user text.
         /// </summary>
-        public Table(ResourceIDs resourceId, Folder folder, string strName, ClientSession session)
+        public Table(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, string strName, ClientSession session)
             : base(session)
         {
             using (TransactionScope scope = new TransactionScope(SessionInstance))

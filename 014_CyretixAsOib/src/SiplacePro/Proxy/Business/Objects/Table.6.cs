@@ -18,7 +18,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// The class representing the remote instance on the client. 
     /// This should not be modified to preserve consistency with the server.
     /// </summary>
-    public sealed partial class Table : ServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed partial class Table : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Overridden proxy methods
 

@@ -39,7 +39,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		[Obsolete("This constructor only works when connecting to one SPI adapter. Please use Table(ProxyBizTypes.ResourceIDs resourceId,"
 			+	" ProxyArch.Session session) if you are connecting to more than one adapter.")]
-		public Table (ProxyBizTypes.ResourceIDs resourceId)
+		public Table (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
 		{
 			using(ProxyArchObjects.TransactionScope ts = new ProxyArchObjects.TransactionScope(SessionInstance))
 			{
@@ -100,7 +100,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		}
 		[Obsolete("This constructor only works when connecting to one SPI adapter. Please use TableProxyBizTypes.ResourceIDs resourceId,"
 			+	"ProxyBiz.Folder folder, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-		public Table (ProxyBizTypes.ResourceIDs resourceId,Folder folder)
+		public Table (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,Folder folder)
 		{
 			using(ProxyArchObjects.TransactionScope ts = new ProxyArchObjects.TransactionScope(SessionInstance))
 			{
@@ -147,7 +147,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		}
 		[Obsolete("This constructor only works when connecting to one SPI adapter. Please use Table(ProxyBizTypes.ResourceIDs resourceId,"
 			+"string strName,string strUserText, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-		public Table (ProxyBizTypes.ResourceIDs resourceId,string strName,string strUserText)
+		public Table (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,string strName,string strUserText)
 		{
 			using(ProxyArchObjects.TransactionScope ts = new ProxyArchObjects.TransactionScope(SessionInstance))
 			{
@@ -196,7 +196,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		}
 		[Obsolete("This constructor only works when connecting to one SPI adapter. Please use Table(ProxyBizTypes.ResourceIDs resourceId,"
 			+"ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-		public Table (ProxyBizTypes.ResourceIDs resourceId,Folder folder,string strName,string strUserText)
+		public Table (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,Folder folder,string strName,string strUserText)
 		{
 			using(ProxyArchObjects.TransactionScope ts = new ProxyArchObjects.TransactionScope(SessionInstance))
 			{
@@ -244,7 +244,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		}
 		[Obsolete("This constructor only works when connecting to one SPI adapter. Please use Table(ProxyBizTypes.ResourceIDs resourceId,"
 			+"ProxyBiz.Folder folder,string strName, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-		public Table (ProxyBizTypes.ResourceIDs resourceId,Folder folder,string strName)
+		public Table (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,Folder folder,string strName)
 		{
 			using(ProxyArchObjects.TransactionScope ts = new ProxyArchObjects.TransactionScope(SessionInstance))
 			{

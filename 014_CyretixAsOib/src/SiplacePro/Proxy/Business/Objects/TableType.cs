@@ -35,7 +35,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
         private ProxyArch.Collections.DictionaryProxy<int, Point3d> _fieldDrawPoints;
 
-        private ProxyArch.Collections.DictionaryProxy<SpBus.Types.ResourceIDs, StartEndTrackArea> _fieldAllowedFeederTypes;
+        private ProxyArch.Collections.DictionaryProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, StartEndTrackArea> _fieldAllowedFeederTypes;
 
         private double _fieldOffsetPinOneX;
 
@@ -43,7 +43,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
         private SpBus.Types.FeederGeneration _fieldSupportedFeederGeneration;
 
-        private SpBus.Types.ResourceIDs _fieldBaseTypeID;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
 
         private int _fieldStationDeviceId;
 
@@ -565,7 +565,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [CollectionType("ResourceIDs", CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.Enum)]
         [CollectionType("StartEndTrackArea", CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.StaticObject)]
         [PropertyStereoTypeAttribute(ProxyArch.Types.PropertyType.Collection)]
-        public ProxyArch.Collections.DictionaryProxy<SpBus.Types.ResourceIDs, StartEndTrackArea> AllowedFeederTypes {
+        public ProxyArch.Collections.DictionaryProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, StartEndTrackArea> AllowedFeederTypes {
             get {
                 return this._fieldAllowedFeederTypes;
             }
@@ -605,7 +605,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Model(true)]
         [DefaultValue(Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs.Undefined)]
         [PropertyStereoTypeAttribute(ProxyArch.Types.PropertyType.Primitive)]
-        public SpBus.Types.ResourceIDs BaseTypeID {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID {
             get {
                 return this._fieldBaseTypeID;
             }

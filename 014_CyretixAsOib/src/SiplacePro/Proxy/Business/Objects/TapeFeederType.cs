@@ -577,7 +577,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Documentation("Base ResourceID, System resource identifier for an original nozzletype (e.g., 412 PP)  or an original feeder type on which a user-defined nozzle or a user-defined feeder is based.")]
       [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
       [Model(true)]
-		public Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs BaseTypeID
+		public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
 		{
 			get { return _fieldBaseTypeID; }
 		}
@@ -1773,7 +1773,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       /// an unloaded instance reports.
       /// </summary>
       private double _fieldOffsetTrayTeachingToolY = 272;
-      private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs _fieldBaseTypeID;
+      private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
       private int _fieldTrackStep = 6;
       private int _fieldTrackCount = 6;
       private double _fieldOffsetHole1Hole2X;

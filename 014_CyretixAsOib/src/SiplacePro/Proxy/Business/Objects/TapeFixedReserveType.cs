@@ -32,7 +32,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// </summary>
 		private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.PickUpPlaceX _fieldPickUpPlaceX = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.PickUpPlaceX.Normal;
 		private ReceptacleMatrix _fieldReceptacleMatrix; 
-		private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs _fieldBaseTypeID;
+		private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
 		private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.PickUpPlaceY _fieldPickUpPlaceY;
 		/// <summary>
 		/// The key pairs an operator with a double and maps to a double. The pair is rebuilt from
@@ -45,7 +45,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// The key pairs a ResourceIDs value with an int and maps to an int. It is rebuilt from the
 		/// wire form in LoadData.
 		/// </summary>
-		private DictionaryProxy<KeyValuePair<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs, int>, int> _fieldFeederSpeedProfileAdaptations;
+		private DictionaryProxy<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, int>, int> _fieldFeederSpeedProfileAdaptations;
 		private double _fieldSizeX;
 		private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.TapeFeederSpacerType _fieldSupportedSpacerType;
 		private double _fieldSizeY;
@@ -537,7 +537,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Documentation("Base ResourceID, System resource identifier for an original nozzletype (e.g., 412 PP)  or an original feeder type on which a user-defined nozzle or a user-defined feeder is based.")]
 		[Model(true)]
 		[PropertyStereoType(PropertyType.Primitive)]
-		public Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs BaseTypeID
+		public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
 		{
 			get
 			{
@@ -601,7 +601,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		[Model(true), CollectionType("ResourceIDs", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Enum), CollectionType("int", CollectionTypeAttribute.PartType.Key, 2, ObjectStereotype.Int), CollectionType("int", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Int)]
 		[PropertyStereoType(PropertyType.Collection)]
-		public DictionaryProxy<KeyValuePair<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs, int>, int> FeederSpeedProfileAdaptations
+		public DictionaryProxy<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, int>, int> FeederSpeedProfileAdaptations
 		{
 			get
 			{

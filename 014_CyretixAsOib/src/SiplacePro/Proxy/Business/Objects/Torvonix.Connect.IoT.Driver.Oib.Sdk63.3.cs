@@ -90,7 +90,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             this.AddToServerObjectSubObjectCache(parent);
         }
         
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is ignored without an error, and the object keeps its current
             // values.
@@ -226,12 +226,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// lookup goes through a single path.
         /// </summary>
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override IObject FindObject(int nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(int nOid)
         {
             return this.FindObject((long)nOid);
         }
         
-        public override IObject FindObject(long nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(long nOid)
         {
             // The result is declared before the try so the finally block can log whether anything
             // was found, even after an exception is rethrown. Only the "Starting" message depends
@@ -267,12 +267,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
         
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override IObject FindObjectDeep(int nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(int nOid)
         {
             return this.FindObjectDeep((long)nOid);
         }
         
-        public override IObject FindObjectDeep(long nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(long nOid)
         {
             IObject searchedObject = default(IObject);
             if (Logger.IsDebugEnabled)
@@ -333,7 +333,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
         
-        public override void GetChildSubObjects(List<IObject> childObjects)
+        public override void GetChildSubObjects(List<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject> childObjects)
         {
             if ((childObjects == null))
             {
@@ -351,12 +351,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
         
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override IObject FindServerObject(int nServerObjectId)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(int nServerObjectId)
         {
             return this.FindServerObject((long)nServerObjectId);
         }
         
-        public override IObject FindServerObject(long nServerObjectId)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(long nServerObjectId)
         {
             IObject result = default(IObject);
             if (Logger.IsDebugEnabled)
@@ -428,12 +428,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
         
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override IObject InternalFindObject(int nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObject(int nOid)
         {
             return this.InternalFindObject((long)nOid);
         }
         
-        public override IObject InternalFindObject(long nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObject(long nOid)
         {
             try
             {
@@ -453,12 +453,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
         
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override IObject InternalFindObjectDeep(int nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObjectDeep(int nOid)
         {
             return this.InternalFindObjectDeep((long)nOid);
         }
         
-        public override IObject InternalFindObjectDeep(long nOid)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObjectDeep(long nOid)
         {
             try
             {
@@ -476,12 +476,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
         
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        public override IObject InternalFindServerObject(int nServerObjectId)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindServerObject(int nServerObjectId)
         {
             return this.InternalFindServerObject((long)nServerObjectId);
         }
         
-        public override IObject InternalFindServerObject(long nServerObjectId)
+        public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindServerObject(long nServerObjectId)
         {
             try
             {
@@ -503,7 +503,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
         }
         
-        public override void InternalGetChildSubObjects(List<IObject> childObjects)
+        public override void InternalGetChildSubObjects(List<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject> childObjects)
         {
         }
         

@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     ///   TrayFeederAssignment class, public interface to TrayFeederAssignment objects that are running inside SiplaceSeverSM.  TrayFeederAssignment is managed as a sub model object, contained within a TrayFeeder association.
     /// </summary>
     [Serializable]
-    public sealed class TrayFeederAssignment : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class TrayFeederAssignment : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Fields
         private double _fieldOffsetX;
@@ -416,7 +416,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Data of any other type is ignored without an error.
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             var tmpData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.TrayFeederAssignment;
             if (tmpData != null)
@@ -996,7 +996,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="dictServerObjects">
         ///   Dictionary of ServerObjects to add to.
         /// </param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // Checked before logging because the finally block reads dictServerObjects.Count.
             if (dictServerObjects == null)
@@ -1263,7 +1263,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="dictServerObjects">
         ///   Dictionary of ServerObjects that are members of the hierarchy, not including self.
         /// </param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

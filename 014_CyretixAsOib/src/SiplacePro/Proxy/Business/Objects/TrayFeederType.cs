@@ -391,7 +391,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Documentation("BaseTypeID")]
 		[Model(true)]
 		[PropertyStereoType(PropertyType.Primitive)]
-		public ResourceIDs BaseTypeID
+		public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
 		{
 			get	{ return _fieldBaseTypeID; }
 		}
@@ -598,7 +598,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Get Method for the readonly property BaseResourceObjectId.
 		/// </summary>
 		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Model(false)]
-		public global::Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs BaseResourceObjectId
+		public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseResourceObjectId
 		{
 			get
 			{
@@ -1026,7 +1026,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		private Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<CarrierType> _fieldCarrierTypes;
 		private double _fieldCarrierOffsetZ;
 		private bool _fieldHasTrackStep;
-		private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs _fieldBaseTypeID;
+		private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
 		private System.Drawing.Color _fieldColor;
 		private bool _fieldSupports0201;
 		private int _fieldFeederGroup;

@@ -210,11 +210,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         ///<summary>
         ///BaseTypeID
         ///</summary>
-        [DefaultValue(ResourceIDs.Undefined)]
+        [DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
         [Documentation("BaseTypeID")]
         [Model(true)]
         [PropertyStereoType(PropertyType.Primitive)]  
-        public ResourceIDs BaseTypeID
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
         {
             get
             {
@@ -622,7 +622,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         ///BaseResourceObjectId
         ///</summary>
         [Model(false)]
-        public ResourceIDs BaseResourceObjectId
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseResourceObjectId
         {
             get
             {

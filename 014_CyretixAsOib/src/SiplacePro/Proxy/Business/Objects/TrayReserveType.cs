@@ -49,7 +49,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 		private Int32 _fieldDefaultFeederSpeedProfile;
 		private System.Boolean _fieldAsymmetricMargins;
 		private ProxyCollections.DictionaryProxy<Int32, System.String> _fieldComments;
-		private ProxyBiz.Types.ResourceIDs _fieldBaseTypeID;
+		private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
 		private ProxyBiz.Interfaces.IFeederType _fieldDefaultFeederType;
 		private ProxyCollections.DictionaryProxy<ProxyBiz.Interfaces.IFeederType, ProxyBiz.Objects.TrayFeederAssignment  > _fieldAssignedTrayFeederTypes;
 		private System.Boolean _fieldIncompleteTrayDescription;

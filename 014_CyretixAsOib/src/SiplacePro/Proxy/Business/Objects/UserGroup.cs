@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	[Serializable()]
     public sealed class UserGroup :
-        NonServerObjectBase,
+        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase,
         IDeserializationCallback,
         IProxy,
         IUndo
@@ -379,7 +379,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 //END ConstructorParentNAId //CODE_BLOCK:ID_DBKEY_230598-495
 
 //BEGIN ConstructorDataLoadAll //CODE_BLOCK:ID_DBKEY_6-0-78-659
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is ignored silently.
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UserGroup tmpData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UserGroup;
@@ -900,7 +900,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// <param name="nOid">The OID_Long of the Object to be found</param>
 		/// <returns>The IObject instance if found, otherwise null</returns>
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
-		public override IObject FindObject(int nOid)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(int nOid)
 		{
 			// Widening int to long is lossless, so the int overloads behave exactly like the long
 			// ones.
@@ -912,7 +912,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// </summary>
 		/// <param name="nOid">The OID_Long of the Object to be found</param>
 		/// <returns>The IObject instance if found, otherwise null</returns>
-		public override IObject FindObject(long nOid)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(long nOid)
 		{
             IObject result = null;
             if (Logger.IsDebugEnabled)
@@ -949,7 +949,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// <param name="nOid">The OID_Long of the Object to be found</param>
 		/// <returns>The IObject instance if found, otherwise null</returns>
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
-		public override IObject FindObjectDeep(int nOid)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(int nOid)
 		{
 			return FindObjectDeep((long)nOid);
 		}
@@ -959,7 +959,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// </summary>
 		/// <param name="nOid">The OID_Long of the Object to be found</param>
 		/// <returns>The IObject instance if found, otherwise null</returns>
-		public override IObject FindObjectDeep(long nOid)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(long nOid)
 		{
             IObject result = null;
             if (Logger.IsDebugEnabled)
@@ -995,7 +995,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// <param name="nHierarchyLevel">The hierachy level that shall be added to the object</param>
 		/// <param name="dictServerObjects">The dictionary that will be populated with the child objects</param>
 
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
             // The null check runs before the try block, so the finally block that reads
             // dictServerObjects.Count never sees null.
@@ -1028,7 +1028,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// Collects in a list all Objects referenced by this server object
 		/// </summary>
 		/// <param name="childObjects">List to be populated with child Objects</param>
-		public override void GetChildSubObjects(List<IObject> childObjects)
+		public override void GetChildSubObjects(List<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject> childObjects)
         {
             if (childObjects == null)
             {
@@ -1054,7 +1054,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// <param name="nServerObjectId">The server Object Id of the Object to be found</param>
 		/// <returns>The IObject instance if found, otherwise null</returns>
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
-		public override IObject FindServerObject(int nServerObjectId)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(int nServerObjectId)
 		{
 			return FindServerObject((long)nServerObjectId);
 		}
@@ -1065,7 +1065,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// </summary>
 		/// <param name="nServerObjectId">The server Object Id of the Object to be found</param>
 		/// <returns>The IObject instance if found, otherwise null</returns>
-		public override IObject FindServerObject(long nServerObjectId)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(long nServerObjectId)
 		{
 			IObject result = null;
             if (Logger.IsDebugEnabled)
@@ -1171,11 +1171,11 @@ void IDeserializationCallback.OnDeserialization(object sender)
 #endregion
 #region "Internal Methods"
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
-		public override IObject InternalFindObject(int nOid)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObject(int nOid)
 		{
 			return InternalFindObject((long)nOid);
 		}
-		public override IObject InternalFindObject(long nOid)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObject(long nOid)
 		{
 			try
 			{
@@ -1215,11 +1215,11 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// <param name="nOid">The Object Id of the Object to be found</param>
 		/// <returns>The IObject instance if found, otherwise null</returns>
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
-		public override IObject InternalFindObjectDeep(int nOid)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObjectDeep(int nOid)
 		{
 			return InternalFindObjectDeep((long)nOid);
 		}
-		public override IObject InternalFindObjectDeep(long nOid)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObjectDeep(long nOid)
 		{
 			try
 			{
@@ -1259,11 +1259,11 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// <param name="nServerObjectId">The server Object Id of the Object to be found</param>
 		/// <returns>The IObject instance if found, otherwise null</returns>
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
-		public override IObject InternalFindServerObject(int nServerObjectId)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindServerObject(int nServerObjectId)
 		{
 			return InternalFindServerObject((long)nServerObjectId);
 		}
-		public override IObject InternalFindServerObject(long nServerObjectId)
+		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindServerObject(long nServerObjectId)
 		{
 			try
 			{
@@ -1295,7 +1295,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// <param name="bOnlyIncludeLoaded">True - Only objects that are loaded will be added, otherwise all objects will be added</param>
 		/// <param name="nHierarchyLevel">The hierarchy level that this object is on in the tree</param>
 		/// <param name="dictServerObjects">The dictionary to be populated with the child objects</param>
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{
@@ -1321,7 +1321,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// Collects all Objects referenced by this server object
 		/// </summary>
 		/// <param name="childObjects">List to be populated with child Objects</param>
-		public override void InternalGetChildSubObjects(List<IObject> childObjects)
+		public override void InternalGetChildSubObjects(List<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject> childObjects)
         {
             try
             {

@@ -56,7 +56,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             AddToServerObjectSubObjectCache(parent);
         }
 
-        internal VelocityProfile(Architecture.Interfaces.IObject parent, Types.AssociationId aid, Architecture.Objects.Session session)
+        internal VelocityProfile(Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Architecture.Objects.Session session)
             : base(session)
         {
             SetParent(parent, false /* dirty */, true /* rollback flag */);
@@ -67,7 +67,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             AddToServerObjectSubObjectCache(parent);
         }
 
-        internal VelocityProfile(Contracts.Data.Business.Objects.VelocityProfile data, Architecture.Interfaces.IObject parent, Types.AssociationId aid, Architecture.Objects.Session session)
+        internal VelocityProfile(Contracts.Data.Business.Objects.VelocityProfile data, Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Architecture.Objects.Session session)
             : base(session)
         {
             SetParent(parent, false /* dirty */, true /* rollback flag */);

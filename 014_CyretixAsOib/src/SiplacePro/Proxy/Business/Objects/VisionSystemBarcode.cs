@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	///</para>
 	///</remarks>
 	[Serializable]
-	public sealed class VisionSystemBarcode : NonServerObjectBase,
+	public sealed class VisionSystemBarcode : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase,
 		IDeserializationCallback, IProxy, IUndo
 	{
 		/// <summary>
@@ -285,7 +285,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		///Constructor Available: client only.
 		///Creates a new object on the server and loads its data.
 		///</summary>
-		public VisionSystemBarcode(Session session) : base(session)
+		public VisionSystemBarcode(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session)
 		{
 			if (Logger.IsDebugEnabled)
 			{
@@ -340,7 +340,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		internal VisionSystemBarcode(
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VisionSystemBarcode data,
 			IObject parent,
-			Session session)
+			Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 			: base(session)
 		{
 			// Objects built from data register with the parent's sub-object cache only after
@@ -359,8 +359,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		internal VisionSystemBarcode(
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VisionSystemBarcode data,
 			IObject parent,
-			Types.AssociationId aid,
-			Session session)
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid,
+			Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 			: base(session)
 		{
 			SetParent(parent, false,true);
@@ -378,7 +378,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		///</summary>
 		internal VisionSystemBarcode(IObject parent,
 			NotificationCreateSubObject notificationCreate,
-			Session session)
+			Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 			: base(session,notificationCreate)
 		{
 			// A created-by-notification proxy takes its field values from the optional update that
@@ -415,8 +415,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		///</summary>
 		internal VisionSystemBarcode(
 			IObject parent,
-			Types.AssociationId aid,
-			Session session): base(session)
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid,
+			Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session): base(session)
 		{
 			SetParent(parent, false,true);
 
@@ -1724,7 +1724,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		public override void GetChildServerObjects(
 			bool bOnlyIncludeLoaded,
 			int nHierarchyLevel,
-			Dictionary<ServerObjectBase,int> dictServerObjects)
+			Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase,int> dictServerObjects)
 		{
 			// Rejecting null up front also keeps the finally block from dereferencing it when it
 			// logs the count.
@@ -2142,7 +2142,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		public override void InternalGetChildServerObjects(
 			bool bOnlyIncludeLoaded,
 			int nHierarchyLevel,
-			Dictionary<ServerObjectBase,int> dictServerObjects)
+			Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase,int> dictServerObjects)
 		{
 			try
 			{	

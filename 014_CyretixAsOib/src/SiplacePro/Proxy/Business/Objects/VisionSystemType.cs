@@ -35,14 +35,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     [Serializable()]
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This class is auto generated")]
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.NamingConventions", "CA1709:IdentifiersShouldBeCasedCorrectly", MessageId = "Nok", Justification = "Nok is correct (not NOK)")]
-    public sealed class VisionSystemType : StaticObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
+    public sealed class VisionSystemType : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.StaticObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
     {
 
     #region Fields
     
         private VisionSystemType_Type _fieldVisionSysType;
         private Int32 _fieldVisionCapabilities;
-        private ListProxy<ResourceIDs> _fieldSupportedCameraTypes;
+        private ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs> _fieldSupportedCameraTypes;
     #endregion Fields
     #region Constructors
 
@@ -113,7 +113,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         /// <param name="data">Instance containing the data of the loaded object</param>
         /// <param name="session">The session</param>
-        internal VisionSystemType(NamedObjectBase data, Session session) : base(session)
+        internal VisionSystemType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase data, Session session) : base(session)
         {
             // A direct cast, so data of any other NamedObjectBase type throws InvalidCastException
             // here.
@@ -125,7 +125,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         /// <param name="idsOfObjects">List of referenced Ids</param>
         /// <param name="session">The session instance</param>
-        internal static Dictionary<long, NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
+        internal static Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
         {
             // This is sized for the worst case, where every requested id is already cached.
             Dictionary<long, NamedObjectBase> dictionaryOfObjects = new Dictionary<long, NamedObjectBase>(idsOfObjects.Count);
@@ -312,7 +312,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// This method loads the object's attributes from the provided object instance.
         /// </summary>
         /// <param name="data">Object to be extract the information from</param>		
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other contract type is ignored, and nothing is thrown.
             Contracts.Data.Business.Objects.VisionSystemType baseData = data as Contracts.Data.Business.Objects.VisionSystemType;
@@ -461,7 +461,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Proxy.Architecture.Attributes.CollectionType("ResourceIDs", CollectionTypeAttribute.PartType.Key, (int)1, Proxy.Types.ObjectStereotype.Enum)] 
         [Model(true)]
         [PropertyStereoType(Proxy.Architecture.Types.PropertyType.Collection)]
-        public ListProxy<ResourceIDs> SupportedCameraTypes { get { return _fieldSupportedCameraTypes; } }
+        public ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs> SupportedCameraTypes { get { return _fieldSupportedCameraTypes; } }
         #endregion Properties
 
         #region Methods
@@ -604,7 +604,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Are added to this dictionary when they are found (key = oid, value = hierarchy level).
         /// This is used for recursion termination.
         /// </param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
         {
             // The null check is done before the try block, because the finally block reads
             // dictServerObjects.Count.
@@ -948,7 +948,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="dictServerObjects">
         /// Are added to this dictionary when they are found (key = oid, value = hierarchy level).
         /// </param>
-        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
         {
         }
 

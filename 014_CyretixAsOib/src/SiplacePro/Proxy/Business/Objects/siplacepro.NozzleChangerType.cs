@@ -24,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
     
     [Serializable()]
-    public sealed class NozzleChangerType : StaticObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class NozzleChangerType : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.StaticObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.NozzleChangerType _fieldID;
         private int _fieldSysTypeTime;
@@ -373,7 +373,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Loads many nozzle changer types in one server round trip, serving from the session cache
         /// whatever it already holds. Returns a dictionary keyed by OID.
         /// </summary>
-        internal static Dictionary<long, NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
+        internal static Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
         {
             Dictionary<long, NamedObjectBase> objects = new Dictionary<long, NamedObjectBase>(idsOfObjects.Count);
             Dictionary<long, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.NozzleChangerType> serverObjects = null;            
@@ -1053,7 +1053,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
         
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
         {
             if (dictServerObjects == null)
                 throw new ArgumentNullException("dictServerObjects");
@@ -1334,7 +1334,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// No child server objects are added, so GetChildServerObjects leaves the dictionary as
         /// given.
         /// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
         {
         }
         

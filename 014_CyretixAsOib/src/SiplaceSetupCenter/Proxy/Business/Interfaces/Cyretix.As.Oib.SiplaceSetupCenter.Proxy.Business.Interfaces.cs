@@ -105,7 +105,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Interfaces
         
         Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.Configuration GetConfiguration();
         
-        void FireInstantFeederPlacedEvents(VerificationType verificationType);
+        void FireInstantFeederPlacedEvents(Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Types.VerificationType verificationType);
         
         ComponentLocationResult[] GetPackagingUnitLocation(PackagingUnit[] packagingUnits);
         

@@ -293,11 +293,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
          * Uses the in-memory ISA95 model
          * Returns null if no enterprise is found, but an empty OIB namespace should always have an enterprise object.
          */
-        public Enterprise Enterprise => LoadFactoryLayout();
+        public Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Enterprise Enterprise => LoadFactoryLayout();
 
         /* Provides access to the ExternalReferenceManager object's functions.
          */
-        public ExternalReferencesManager ExternalReferencesManager => GetExternalReferencesManager();
+        public Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ExternalReferencesManager ExternalReferencesManager => GetExternalReferencesManager();
 
         /* Stores the synchonization context that is expected to be used for firing marshaled events */
         public SynchronizationContext SynchronizationContext { get; set; }
@@ -556,7 +556,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// <summary>
         /// Retrieves the current Enterprise (root element) from the factory
         /// </summary>
-        public Enterprise LoadFactoryLayout()
+        public Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Enterprise LoadFactoryLayout()
         {
             using (new Log4NetRuntimeContextScope("LoadFactoryLayout"))
             {
@@ -575,7 +575,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             }
         }
 
-        public ExternalReferencesManager GetExternalReferencesManager()
+        public Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ExternalReferencesManager GetExternalReferencesManager()
         {
             using (new Log4NetRuntimeContextScope("GetExternalReferencesManager"))
             {
@@ -595,7 +595,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// <summary>
         /// Gets a Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base object by OID in the local cache (or falls back to getting the object directly)
         /// </summary>
-        public Isa95Base GetObject(int nOID, bool checkUpdates = false)
+        public Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base GetObject(int nOID, bool checkUpdates = false)
         {
             using (new Log4NetRuntimeContextScope("GetObject"))
             {
@@ -606,7 +606,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// <summary>
         /// Gets a list of Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objects from the local cache
         /// </summary>
-        public List<Isa95Base> GetAllObjects()
+        public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllObjects()
         {
             return ObjectCache.GetAllIsa95Base();
         }
@@ -615,7 +615,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// Gets a list of Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objects of the specified type from the local cache
         /// </summary>
         /// <typeparam name="T">Type of ISA95 object</typeparam>
-        public List<T> GetAllObjects<T>() where T : Isa95Base
+        public List<T> GetAllObjects<T>() where T : Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base
         {
             return ObjectCache.GetAllIsa95BaseTyped<T>();
         }
@@ -623,7 +623,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// <summary>
         /// Gets a list of Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objects from the local cache that have a particular custom attribute key
         /// </summary>
-        public List<Isa95Base> GetAllObjects(string strCustomAttributeKey)
+        public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllObjects(string strCustomAttributeKey)
         {
             return GetAllObjects(strCustomAttributeKey, null, ObjectType.None);
         }
@@ -631,7 +631,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// <summary>
         /// Gets a list of Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objects from the local cache that have a particular custom attribute key
         /// </summary>
-        public List<Isa95Base> GetAllObjects(List<string> strCustomAttributeKeys)
+        public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllObjects(List<string> strCustomAttributeKeys)
         {
             List<Isa95Base> retList = new List<Isa95Base>();
             List<Isa95Base> isaList = ObjectCache.GetAllIsa95Base();
@@ -656,7 +656,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// <summary>
         /// Gets a list of Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objects from the local cache that have a particular custom attribute key and value
         /// </summary>
-        public List<Isa95Base> GetAllObjects(string strCustomAttributeKey, string strCustomAttributeValue)
+        public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllObjects(string strCustomAttributeKey, string strCustomAttributeValue)
         {
             return GetAllObjects(strCustomAttributeKey, strCustomAttributeValue, ObjectType.None);
         }
@@ -664,7 +664,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// <summary>
         /// Gets a list of Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objects from the local cache that are a specified type and have a particular custom attribute key and value
         /// </summary>
-        public List<Isa95Base> GetAllObjects(string strCustomAttributeKey, string strCustomAttributeValue, ObjectType type)
+        public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllObjects(string strCustomAttributeKey, string strCustomAttributeValue, ObjectType type)
         {
             // ObjectType.None matches any type. A null value matches any value for the key;
             // otherwise the comparison is ordinal and case-sensitive.
@@ -681,7 +681,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
 		/// Gets a list of Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objects from the local cache that have all of the dictionary (string)key-(string)value custom attributes specified
 		/// If the Dictionary has a null value for a particular key, then the query returns any value for that key in custom attributes
 		/// </summary>
-		public List<Isa95Base> GetAllObjects(Dictionary<string, string> values)
+		public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllObjects(Dictionary<string, string> values)
         {
             List<Isa95Base> retList = new List<Isa95Base>();
             List<Isa95Base> isaList = ObjectCache.GetAllIsa95Base();
@@ -710,7 +710,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// Gets a list of Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objects from the local cache that have all of the dictionary (string)key-(string)value custom attributes specified
         /// If the Dictionary has a null value for a particular key, then the query returns any value for that key in custom attributes
         /// </summary>
-        public List<Isa95Base> GetAllObjects(Dictionary<string, string> values, bool compareValueCaseInvariant)
+        public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllObjects(Dictionary<string, string> values, bool compareValueCaseInvariant)
         {
             List<Isa95Base> retList = new List<Isa95Base>();
             List<Isa95Base> isaList = ObjectCache.GetAllIsa95Base();
@@ -743,7 +743,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             return retList;
         }
 
-        public List<Isa95Base> GetAllParentObjects(Isa95Base isa)
+        public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllParentObjects(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isa)
         {
             var retList = new List<Isa95Base>();
             // Parents are returned nearest first and the root last. The walk stops at the first
@@ -756,7 +756,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         }
 
         // Gets a Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.PersistBase object directly from the service
-        public PersistBase GetBaseObject(int nOID)
+        public Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.PersistBase GetBaseObject(int nOID)
         {
             using (new Log4NetRuntimeContextScope("GetBaseObject"))
             {
@@ -769,7 +769,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// (e.g. MyFactory/Site/Area1, where MyFactory is the factory root and 'Enterprise', Site and Area are level names and 'Site' and 'Area1' are isa95 names
         /// The path does not include the factory's name
         /// </summary>
-        public PersistBase GetObject(string strPath)
+        public Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.PersistBase GetObject(string strPath)
         {
             // The path is resolved against the local cache only.
             return ObjectCache.GetIsaPath(strPath);
@@ -778,7 +778,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// <summary>
         /// Gets a set of Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.PersistBase objects from the service that match a name and type
         /// </summary>
-        public List<PersistBase> GetObjects(string strName, ObjectType type)
+        public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.PersistBase> GetObjects(string strName, ObjectType type)
         {
             return ObjectCache.GetIsa95BaseObjectsWithNameAndType(strName, type);
         }
@@ -786,13 +786,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// <summary>
         /// Gets all objects directly from the Persist Cache
         /// </summary>
-        public List<PersistBase> GetAllBaseObjects()
+        public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.PersistBase> GetAllBaseObjects()
         {
             return ObjectCache.GetAllPersistBase();
         }
 
         // Gets the complete hierarchical subtree based on any given object acting as the root
-        public List<Isa95Base> GetAllChildObjects(Isa95Base isa)
+        public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllChildObjects(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isa)
         {
             List<Isa95Base> isaList = new List<Isa95Base>();
             // The result is in pre-order, starting with the given object. A type not listed in
@@ -1589,7 +1589,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             return EndpointCache.DoReliableCallFactory<Contracts.Data.ConfigurationManager, Contracts.Service.IConfigurationManager>("ConfigurationManagerProxy", channel.LoadNi, _factory);
         }
 
-        private static void GetTree(Isa95Base isa, List<Isa95Base> list)
+        private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isa, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             Enterprise enterprise = isa as Enterprise;
             Site site = isa as Site;
@@ -1610,13 +1610,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             else if (storageUnit != null) GetTree(storageUnit, list);
         }
 
-        private static void GetTree(Enterprise enterprise, List<Isa95Base> list)
+        private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Enterprise enterprise, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(enterprise);
             foreach (Site site in enterprise.Sites) GetTree(site, list);
         }
 
-        private static void GetTree(Site site, List<Isa95Base> list)
+        private static void GetTree(Site site, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(site);
             // A site lists its areas, then its production lines, then its work cells, and the
@@ -1626,19 +1626,19 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             foreach (WorkCell workCell in site.WorkCells) GetTree(workCell, list);
         }
 
-        private static void GetTree(WorkCell workCell, List<Isa95Base> list)
+        private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.WorkCell workCell, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(workCell);
             foreach (WorkCell subWorkCell in workCell.SubWorkCells) GetTree(subWorkCell, list);
         }
 
-        private static void GetTree(ProductionLine line, List<Isa95Base> list)
+        private static void GetTree(ProductionLine line, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(line);
             foreach (WorkCell workCell in line.WorkCells) GetTree(workCell, list);
         }
 
-        private static void GetTree(Area area, List<Isa95Base> list)
+        private static void GetTree(Area area, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(area);
             foreach (ProductionLine line in area.ProductionLines) GetTree(line, list);
@@ -1646,13 +1646,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             foreach (StorageZone storageZone in area.StorageZones) GetTree(storageZone, list);
         }
 
-        private static void GetTree(StorageZone storageZone, List<Isa95Base> list)
+        private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.StorageZone storageZone, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(storageZone);
             foreach (StorageUnit zone in storageZone.StorageUnits) GetTree(zone, list);
         }
 
-        private static void GetTree(StorageUnit storageUnit, List<Isa95Base> list)
+        private static void GetTree(StorageUnit storageUnit, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(storageUnit);
         }

@@ -213,7 +213,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="objectType"> ObjectType of the object to create.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(ObjectServerType objectType, ResourceIDs resourceId)
+    public NamedObjectBase CreateObject(ObjectServerType objectType, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       Folder folder = GetTempFolder(objectType);
       return ObjectInstanceHelper.CreateNewServerObjectFromResourceId(this, objectType, resourceId, folder);
@@ -226,7 +226,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="folder">Folder that will hold the newly created object.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(Folder folder, ResourceIDs resourceId)
+    public NamedObjectBase CreateObject(Folder folder, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       return ObjectInstanceHelper.CreateNewServerObjectFromResourceId(this, Globals.ToObjectServerType(folder.TypeOfFolder), resourceId, folder);
     }
@@ -239,7 +239,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="strName">The name to use for the named object and UserText property.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(ObjectServerType objectType, string strName, ResourceIDs resourceId)
+    public NamedObjectBase CreateObject(ObjectServerType objectType, string strName, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       Folder folder = GetTempFolder(objectType);
       return ObjectInstanceHelper.CreateNewServerObjectFromTypeFolderNameUserText(this, resourceId, objectType, folder, strName, string.Empty);
@@ -255,7 +255,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// a virtual folder.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(ObjectServerType objectType, string strName, string strUserText, ResourceIDs resourceId)
+    public NamedObjectBase CreateObject(ObjectServerType objectType, string strName, string strUserText, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       Folder folder = GetTempFolder(objectType);
       return ObjectInstanceHelper.CreateNewServerObjectFromTypeFolderNameUserText(this, resourceId, objectType, folder, strName, strUserText);
@@ -269,7 +269,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="strName">The name to use for the named object.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(Folder folder, string strName, ResourceIDs resourceId)
+    public NamedObjectBase CreateObject(Folder folder, string strName, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       return ObjectInstanceHelper.CreateNewServerObjectFromTypeFolderNameUserText(this, resourceId, Globals.ToObjectServerType(folder.TypeOfFolder), folder, strName, string.Empty);
     }
@@ -284,7 +284,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// a virtual folder.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(Folder folder, string strName, string strUserText, ResourceIDs resourceId)
+    public NamedObjectBase CreateObject(Folder folder, string strName, string strUserText, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       return ObjectInstanceHelper.CreateNewServerObjectFromTypeFolderNameUserText(this, resourceId, Globals.ToObjectServerType(folder.TypeOfFolder), folder, strName, strUserText);
     }
@@ -1001,7 +1001,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// Returns all valid Resource Ids and the type of object they belong to.
     /// </summary>
     /// <returns>A dictionary with registered resource ids and the type of the server object they belong to.</returns>
-    public Dictionary<ResourceIDs, ObjectServerType> GetAllValidResourceIds()
+    public Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, ObjectServerType> GetAllValidResourceIds()
     {
       using (new Log4NetRuntimeContextScope("GetAllValidResourceIds"))
       {

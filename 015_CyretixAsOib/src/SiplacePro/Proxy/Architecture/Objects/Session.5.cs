@@ -188,7 +188,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     }
     #endregion
 
-    public NamedObjectBase GetResourceObject( ObjectServerType objectType, ResourceIDs resourceId )
+    public NamedObjectBase GetResourceObject( ObjectServerType objectType, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId )
     {
       try
       {

@@ -27,7 +27,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// Defines a single barcode verfication association.
     /// </summary>
     [Serializable]
-    public sealed class BarcodeVerification : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class BarcodeVerification : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Private Attributes
         /// <summary>
@@ -303,7 +303,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Loads the data from object base.
         /// </summary>
         /// <param name="data">The data.</param>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             var dataSubObject = data as Contracts.Data.Business.Objects.BarcodeVerification;
             if (dataSubObject != null)
@@ -1351,7 +1351,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Gets the server objects that are a direct descendant of this Object.
         /// </summary>
         /// <param name="dictServerObjects">Server objects that are a direct descendant of this Object.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
             {
@@ -1715,7 +1715,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Gets the server objects that are a direct descendant of this Object.
         /// </summary>
         /// <param name="dictServerObjects">Server objects that are a direct descendant of this Object.</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

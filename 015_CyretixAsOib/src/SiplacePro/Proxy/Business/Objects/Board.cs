@@ -37,7 +37,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
     [Serializable]
     [SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
-    public sealed class Board : ServerObjectBase, IReferableNamedObject, Interfaces.IObject, IDeserializationCallback, IProxy, IUndo
+    public sealed class Board : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, IReferableNamedObject, Interfaces.IObject, IDeserializationCallback, IProxy, IUndo
     {
         #region Member Variables
         /// <summary>
@@ -1227,7 +1227,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Obsolete("This property not supported in all SIPLACE Pro Versions. It is only supported in version V10.0 and V11.0. For version 11.1 and above it has been removed.")]
         [Model(true)]
         [DefaultValue(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public bool AllowReducedFiducialMeasurementSteps
         {
             get
@@ -1315,7 +1315,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Documentation("Top Panel. This object property enables you to link to an existing BoardSide object, which links to placement, panel, and fiducial information for the topside of a board.")]
         [TypeConverter(typeof(ExpandableObjectConverter))]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Composite)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Composite)]
         public BoardSide TopSide
         {
             get
@@ -1327,7 +1327,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Documentation("Bottom Panel, enabling you to return an existing BoardSide object, which links to placement, panel, and fiducial information for the BottomSide of a board.")]
         [TypeConverter(typeof(ExpandableObjectConverter))]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Composite)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Composite)]
         public BoardSide BottomSide
         {
             get
@@ -1344,7 +1344,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(50)]
         [Documentation("Board Length (X) in mm")]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public double Length
         {
             get
@@ -1410,7 +1410,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(50)]
         [Documentation("Board Width (Y) in mm")]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public double Width
         {
             get
@@ -1472,7 +1472,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(1.5)]
         [Documentation("Board Height (Z) in mm")]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public double Height
         {
             get
@@ -1533,7 +1533,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(false)]
         [Documentation("If this flag is set, the board description will hold")]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public bool IsWorkHoldingDevice
         {
             get
@@ -1596,7 +1596,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Model(true)]
         [CollectionType("int", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Int, PropertyId.CommentCollection_Token1)]
         [CollectionType("string", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.String, PropertyId.CommentCollection_Token2)]
-        [PropertyStereoType(PropertyType.Collection)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Collection)]
         public Collections.DictionaryProxy<int, string> Comments
         {
             get
@@ -1608,7 +1608,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(true)]
         [Documentation("If true, Board Editor will show Inkspot coordinates related to the panel origin.")]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public bool UsePanelOffsetForInkspots
         {
             get
@@ -1669,7 +1669,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(false)]
         [Documentation("Attribute that signals if a board requires the generation of trace data for the components when the board is produced on the station")]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public bool RequiresTraceInformation
         {
             get
@@ -1730,7 +1730,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(false)]
         [Documentation("If the flag is set, the individual PCB barcode is to be read and written to the traceability data at the station. In case the PCB barcode couldn't be read the manual PCB barcode dialog is shown at the station")]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public bool RequiresPCBBarcodeForTraceability
         {
             get
@@ -1791,7 +1791,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(Types.EnforcedFiducialCount.Undefined)]
         [Documentation("Determines the minimum number of fiducials, which have to measured for position correction. Default is undefined, which means three are measured if available but two are also allowed.Normally the optimizer measures 3 fiducials for each panel if these are defined.In case it is not possible to measure one of these (e.g. travel range restrictions), the optimizer will automatically measure only the two reachable ones.This behavior can lead to inaccurate component placements.This attribute allows the user to switch off this behavior. What means at least 3 or 4 fiducials have to be measured (if defined).")]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public Types.EnforcedFiducialCount EnforcedFiducialCount
         {
             get
@@ -1853,7 +1853,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [TypeConverter(typeof(ExpandableObjectConverter))]
         [Model(true)]
         [CollectionType("ExternalLink", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Object, PropertyId.ExternalLinkCollection_Token1)]
-        [PropertyStereoType(PropertyType.Collection)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Collection)]
         public Collections.ListProxy<ExternalLink> ExternalLinks
         {
             get
@@ -1865,7 +1865,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(false)]
         [Documentation("True in the special case when placements should be used as fiducials. Default is false. In case placements are used as fiducials the position correction mode rigid body will be used automatically at the station.")]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public bool UsePlacementsAsFiducials
         {
             get
@@ -1926,7 +1926,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(false)]
         [Documentation("When switched on the product type id is explicitly defined in ExplicitProductTypeId otherwise the name of board is used.")]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public bool UseExplicitProductTypeId
         {
             get
@@ -1988,7 +1988,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue("")]
         [Documentation("Contains the explicit product type id.")]
         [Model(true)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public string ExplicitProductTypeId
         {
             get
@@ -2312,7 +2312,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
 
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
             {
@@ -2717,7 +2717,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
         
         /// <exclude />
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

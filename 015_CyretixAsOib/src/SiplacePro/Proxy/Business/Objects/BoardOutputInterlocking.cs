@@ -30,7 +30,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// and should not be modified.
     /// </remarks>
     [Serializable]
-    public sealed class BoardOutputInterlocking : NonServerObjectBase,  IDeserializationCallback, IProxy, IUndo
+    public sealed class BoardOutputInterlocking : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase,  IDeserializationCallback, IProxy, IUndo
     {
         #region Data members
 
@@ -279,7 +279,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Loads the object with the specified data
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other contract type is ignored without an error, and the object stays as
             // it was.
@@ -715,7 +715,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// only include loaded objects.</param>
         /// <param name="nHierarchyLevel">The hierarchy level.</param>
         /// <param name="dictServerObjects">The dictionary of server objects</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
             {
@@ -1026,7 +1026,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// only include loaded objects.</param>
         /// <param name="nHierarchyLevel">The hierarchy level.</param>
         /// <param name="dictServerObjects">Dictionary of server objects.</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

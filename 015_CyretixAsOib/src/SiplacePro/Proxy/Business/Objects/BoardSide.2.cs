@@ -15,7 +15,7 @@ using Type = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
-    public sealed partial class BoardSide : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed partial class BoardSide : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Constructors
 
@@ -727,7 +727,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Loads only the members handled in this file. The other members are expected to be filled
         /// by the rest of the partial class.
         /// </summary>
-        protected override void OnLoadData(ObjectBase dataObjectBase)
+        protected override void OnLoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase dataObjectBase)
 		{				
 			var data = dataObjectBase as Contracts.Data.Business.Objects.BoardSide;
 			if (data != null)

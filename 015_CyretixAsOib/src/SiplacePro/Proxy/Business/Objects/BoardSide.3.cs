@@ -116,7 +116,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="parent">Determines the parent of the proxy.</param>
         /// <param name="aid">Determines what association is relevant for the parent.</param>
         /// <param name="session">The session to which this belongs.</param>
-        internal BoardSide(Contracts.Data.Business.Objects.BoardSide data, IObject parent, Types.AssociationId aid, Session session)
+        internal BoardSide(Contracts.Data.Business.Objects.BoardSide data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
             : base(session)
         {
             SetParent(parent, false, true);
@@ -198,7 +198,7 @@ AddToServerObjectSubObjectCache(parent);
         /// <param name="parent">The parent of this new object.</param>
         /// <param name="aid">Determines what association is relevant for the parent.</param>
         /// <param name="session">Session object.</param>
-        internal BoardSide(IObject parent, Types.AssociationId aid, Session session)
+        internal BoardSide(IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
             : base(session)
         {
             SetParent(parent, false, true);

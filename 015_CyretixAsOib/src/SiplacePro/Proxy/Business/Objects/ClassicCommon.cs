@@ -31,7 +31,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// Proxy for the ClassicCommon object
     /// </summary>
     [Serializable]
-    public sealed class ClassicCommon : NonServerObjectBase, IProxy, IUndo, IDeserializationCallback
+    public sealed class ClassicCommon : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IProxy, IUndo, IDeserializationCallback
     {
         #region IDeserializationCallback Members
 
@@ -235,7 +235,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region Methods
         #region internal
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is ignored without an error.
             var dataOfThisType = data as DataObjects.ClassicCommon;
@@ -746,7 +746,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
 
-        public override void GetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+        public override void GetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
         {
             using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
             {
@@ -961,7 +961,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
 
         public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel,
-                                                           Dictionary<ServerObjectBase, Int32> dictServerObjects)
+                                                           Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
         {
             try
             {

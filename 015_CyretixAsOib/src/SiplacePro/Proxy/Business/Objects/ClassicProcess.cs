@@ -142,7 +142,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// Asks the server to create a new process and loads the returned data. If the retries run out,
     /// the object keeps its field defaults and IsLoaded is never set by LoadData.
     /// </summary>
-    public ClassicProcess(ProxyArch.Session session) : 
+    public ClassicProcess(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : 
       base(session)
     {
       using (new Log4NetRuntimeContextScope("ClassicProcess(ProxyArch.Session session)"))

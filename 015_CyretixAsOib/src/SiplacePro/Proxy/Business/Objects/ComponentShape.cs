@@ -81,7 +81,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// True indicates if a nozzle has a vertical (Y) orientation relative to a component's physical dimensions (for component pickup purposes).  Default: False.
         /// </summary>
-        [System.ComponentModel.DefaultValue(false), Documentation("True indicates if a nozzle has a vertical (Y) orientation relative to a component's physical dimensions (for component pickup purposes).  Default: False."), Model(true), PropertyStereoType(PropertyType.Primitive), Obsolete("ComponentShape.VerticalNozzle property was removed in OIB 3.2 (SIPLACE Pro 11.1.0.20)")]
+        [System.ComponentModel.DefaultValue(false), Documentation("True indicates if a nozzle has a vertical (Y) orientation relative to a component's physical dimensions (for component pickup purposes).  Default: False."), Model(true), PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive), Obsolete("ComponentShape.VerticalNozzle property was removed in OIB 3.2 (SIPLACE Pro 11.1.0.20)")]
 
         public bool VerticalNozzle
         {
@@ -229,7 +229,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Z axis movement profile for picking up a specific component.Note:  While this feature was specifically introduced for 0201 components, all component shapes have configurable travel profiles in order introduce special handling capability.  In general, the faster you pickup/place a component with travel profiles, the faster the your cycle time, unless the profile results in dropped components.  'Crawl' refers to moving at a slower rate than normal.
         /// </summary>
-        [RangeValue(0, 99), Documentation("Z axis movement profile for picking up a specific component.Note:  While this feature was specifically introduced for 0201 components, all component shapes have configurable travel profiles in order introduce special handling capability.  In general, the faster you pickup/place a component with travel profiles, the faster the your cycle time, unless the profile results in dropped components.  'Crawl' refers to moving at a slower rate than normal."), Model(true), PropertyStereoType(PropertyType.Primitive), Obsolete("ComponentShape.TravelProfilePickupLower property was removed in OIB 3.2 (SIPLACE Pro 11.1.0.20). Please use TravelProfileTypePickupLower instead"), DefaultValue(1)]
+        [RangeValue(0, 99), Documentation("Z axis movement profile for picking up a specific component.Note:  While this feature was specifically introduced for 0201 components, all component shapes have configurable travel profiles in order introduce special handling capability.  In general, the faster you pickup/place a component with travel profiles, the faster the your cycle time, unless the profile results in dropped components.  'Crawl' refers to moving at a slower rate than normal."), Model(true), PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive), Obsolete("ComponentShape.TravelProfilePickupLower property was removed in OIB 3.2 (SIPLACE Pro 11.1.0.20). Please use TravelProfileTypePickupLower instead"), DefaultValue(1)]
         
         public int TravelProfilePickupLower
         {
@@ -349,7 +349,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Z axis movement profile for picking up a specific component.Note:  While this feature was specifically introduced for 0201 components, all component shapes have configurable travel profiles in order introduce special handling capability.  In general, the faster you pickup/place a component with travel profiles, the faster the your cycle time, unless the profile results in dropped components.  'Crawl' refers to moving at a slower rate than normal.
         /// </summary>
-        [RangeValue(0, 99), Documentation("Z axis movement profile for picking up a specific component.Note:  While this feature was specifically introduced for 0201 components, all component shapes have configurable travel profiles in order introduce special handling capability.  In general, the faster you pickup/place a component with travel profiles, the faster the your cycle time, unless the profile results in dropped components.  'Crawl' refers to moving at a slower rate than normal."), Model(true), PropertyStereoType(PropertyType.Primitive), Obsolete("ComponentShape.TravelProfilePickupRaise property was removed in OIB 3.2 (SIPLACE Pro 11.1.0.20). Please use TravelProfileTypePickupRaise instead"), DefaultValue(2)]
+        [RangeValue(0, 99), Documentation("Z axis movement profile for picking up a specific component.Note:  While this feature was specifically introduced for 0201 components, all component shapes have configurable travel profiles in order introduce special handling capability.  In general, the faster you pickup/place a component with travel profiles, the faster the your cycle time, unless the profile results in dropped components.  'Crawl' refers to moving at a slower rate than normal."), Model(true), PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive), Obsolete("ComponentShape.TravelProfilePickupRaise property was removed in OIB 3.2 (SIPLACE Pro 11.1.0.20). Please use TravelProfileTypePickupRaise instead"), DefaultValue(2)]
 
         public int TravelProfilePickupRaise
         {
@@ -467,7 +467,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Z axis movement profile for placing a specific component.Note:  While this feature was specifically introduced for 0201 components, all component shapes have configurable travel profiles in order introduce special handling capability. In general, the faster you pickup/place a component with travel profiles, the faster the your cycle time, unless the profile results in dropped components.  'Crawl' refers to moving at a slower rate than normal.
         /// </summary>
-        [RangeValue(0, 99), Documentation("Z axis movement profile for placing a specific component.Note:  While this feature was specifically introduced for 0201 components, all component shapes have configurable travel profiles in order introduce special handling capability. In general, the faster you pickup/place a component with travel profiles, the faster the your cycle time, unless the profile results in dropped components.  'Crawl' refers to moving at a slower rate than normal."), Model(true), PropertyStereoType(PropertyType.Primitive), Obsolete("ComponentShape.TravelProfilePlaceLower property was removed in OIB 3.2 (SIPLACE Pro 11.1.0.20). Please use TravelProfileTypePlaceLower instead"), DefaultValue(5)]
+        [RangeValue(0, 99), Documentation("Z axis movement profile for placing a specific component.Note:  While this feature was specifically introduced for 0201 components, all component shapes have configurable travel profiles in order introduce special handling capability. In general, the faster you pickup/place a component with travel profiles, the faster the your cycle time, unless the profile results in dropped components.  'Crawl' refers to moving at a slower rate than normal."), Model(true), PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive), Obsolete("ComponentShape.TravelProfilePlaceLower property was removed in OIB 3.2 (SIPLACE Pro 11.1.0.20). Please use TravelProfileTypePlaceLower instead"), DefaultValue(5)]
 
         public int TravelProfilePlaceLower
         {
@@ -589,7 +589,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(true)]
         [Documentation("Legacy attribute to determine the Use Standard Force")]
         [Model(false)]
-        [PropertyStereoType(PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public bool UseStandardForcePlace
         {
             get

@@ -198,7 +198,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Constructor
     /// </summary>
-   internal ElectricalEntityDiode(Contracts.Data.Business.Objects.ElectricalEntityDiode data, IObject parent, AssociationId aid, Session session)
+   internal ElectricalEntityDiode(Contracts.Data.Business.Objects.ElectricalEntityDiode data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
       : base(session)
     {
       // Same as above but also records which association of the parent holds this object. _aid is
@@ -230,7 +230,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Constructor
     /// </summary>
-    internal ElectricalEntityDiode(IObject parent, AssociationId aid, Session session)
+    internal ElectricalEntityDiode(IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
       : base(session)
     {
       SetParent(parent, false, true);

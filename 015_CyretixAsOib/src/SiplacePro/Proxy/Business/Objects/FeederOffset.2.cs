@@ -554,7 +554,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         #endregion
 
         #region << internal constuctors >>
-        internal FeederOffset(Contracts.FeederOffset data, IObject parent, Session session) : base(session)
+        internal FeederOffset(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FeederOffset data, IObject parent, Session session) : base(session)
         {
             // The parent is set before LoadData, so data loading and cache registration can use
             // it.
@@ -564,7 +564,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             AddToServerObjectSubObjectCache(parent);
         }
 
-        internal FeederOffset(Contracts.FeederOffset data, IObject parent, AssociationId aid, Session session) : base(session)
+        internal FeederOffset(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FeederOffset data, IObject parent, AssociationId aid, Session session) : base(session)
         {
             SetParent(parent, false, true);
 
@@ -670,7 +670,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         #endregion constructors
         #region load data
 
-        internal void LoadData(Contracts.FeederOffset data)
+        internal void LoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FeederOffset data)
         {
             lock (LockObject)
             {

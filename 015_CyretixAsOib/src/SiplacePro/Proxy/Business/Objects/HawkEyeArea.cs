@@ -226,7 +226,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// This object starts with the field defaults and is marked loaded at once, without any
         /// data from the server.
         /// </summary>
-        internal HawkEyeArea(IObject parent, Types.AssociationId aid, Session session)
+        internal HawkEyeArea(IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
             : base(session)
         {
             this.SetParent(parent, /* setAsAssociated */false, /* notifyObject*/ true);

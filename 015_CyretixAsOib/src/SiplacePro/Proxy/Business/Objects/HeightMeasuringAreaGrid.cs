@@ -29,7 +29,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
   /// <para>PathUri: <b>/aom/HeightMeasuringAreaGrid</b></para>
   /// </summary>
   [Serializable]
-  public sealed class HeightMeasuringAreaGrid : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+  public sealed class HeightMeasuringAreaGrid : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
   {
     #region Fields
     /// <summary>
@@ -255,7 +255,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
     #endregion // InternalConstructor
 
     #region LoadData
-    internal override void LoadDataFromBase(ObjectBase data)
+    internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
     {
       // Data of any other contract type is ignored without an error.
       var derivedData = data as global::Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.HeightMeasuringAreaGrid;
@@ -771,7 +771,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
     /// <param name="dictServerObjects">
     /// Dictionary which contains the result: key= <see cref="ServerObjectBase"/>, value= hierarchy level.
     /// </param>
-    public override void GetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+    public override void GetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
     {
       // Create Log4NetRuntimeContextScope object
       using (var log4NetRuntimeContextScope = new Log4NetRuntimeContextScope("GetChildServerObjects"))
@@ -1065,7 +1065,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
     /// <param name="bOnlyIncludeLoaded">Sets whether or not only loaded sub objects are included.</param>
     /// <param name="nHierarchyLevel">Numeric start value for hierarchy level.</param>
     /// <param name="dictServerObjects">Result as dictionary: [hierarchy level, server object]</param>
-    public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+    public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
     {
       try
       {

@@ -170,7 +170,7 @@ return retVal;
         /// Access the base resource object of a customized resource object
         /// </summary>
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.ModelAttribute(false)]
-        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs BaseResourceObjectId {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseResourceObjectId {
             get {
 using (new Utilities.Log4NetRuntimeContextScope("get_ProxyBizTypes.ResourceIDs BaseResourceObjectId"))
 {

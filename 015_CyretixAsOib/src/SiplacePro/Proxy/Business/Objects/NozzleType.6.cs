@@ -344,7 +344,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="identity">Outputs the identity of the copy.</param>
         /// <param name="session">On which session instance the operation should be done.</param>
         /// <returns>The copy of the source nozzle type.</returns>
-        public static NozzleType CreateCustomNozzleType(Folder folder, NozzleType sourceNozzleType, out Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Identity identity, Session session)
+        public static NozzleType CreateCustomNozzleType(Folder folder, NozzleType sourceNozzleType, out Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Identity identity, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
         {
             using (new Log4NetRuntimeContextScope("CreateCustomNozzleType"))
             {

@@ -154,7 +154,7 @@ private double _fieldClampPressure = 3;
             }
         }
 		
-		internal Ots(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Ots data, IObject parent, Session session)
+		internal Ots(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Ots data, IObject parent, Session session)
             : base(session)
         {
             // The parent is set before LoadData, so the load sees the hierarchy. The sub-object
@@ -165,7 +165,7 @@ private double _fieldClampPressure = 3;
             AddToServerObjectSubObjectCache(parent);
         }
 		
-		internal Ots(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Ots data, IObject parent, AssociationId aid, Session session)
+		internal Ots(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Ots data, IObject parent, AssociationId aid, Session session)
             : base(session)
         {
             SetParent(parent, false, true);
@@ -226,7 +226,7 @@ private double _fieldClampPressure = 3;
             }
         }
 
-        internal void LoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Ots data)
+        internal void LoadData(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Ots data)
         {           
             lock (LockObject)
             {

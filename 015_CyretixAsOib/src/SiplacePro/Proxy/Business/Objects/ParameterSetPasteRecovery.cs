@@ -23,7 +23,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     // ReSharper disable ExplicitCallerInfoArgument
     /// <summary><para>Class that represents 'ParameterSetPasteRecovery' in the object model.</para></summary>
     [Serializable()]
-    public sealed class ParameterSetPasteRecovery : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class ParameterSetPasteRecovery : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Fields
 
@@ -230,7 +230,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region Method Overrides
 
-        internal override void LoadDataFromBase (ObjectBase data)
+        internal override void LoadDataFromBase (Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of another contract type is ignored without error.
             SiplacePro.Contracts.Data.Business.Objects.ParameterSetPasteRecovery actualData = data as SiplacePro.Contracts.Data.Business.Objects.ParameterSetPasteRecovery;
@@ -894,7 +894,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">IF true then only return loaded objects, if false then load all objects</param>
         /// <param name="nHierarchyLevel">Hierarchical level that the found server object is from this object.</param>
         /// <param name="dictServerObjects">Dictionary of all the found server objects and the level they are.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
             {
@@ -1205,7 +1205,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">IF true then only return loaded objects, if false then load all objects</param>
         /// <param name="nHierarchyLevel">Hierarchical level that the found server object is from this object.</param>
         /// <param name="dictServerObjects">Dictionary of all the found server objects and the level they are.</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

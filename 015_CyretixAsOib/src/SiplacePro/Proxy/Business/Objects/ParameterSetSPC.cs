@@ -287,7 +287,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Loads data into this object.
         /// </summary>
         /// <param name="dataBase">Data object to get data from</param>
-        internal override void LoadDataFromBase( ObjectBase dataBase )
+        internal override void LoadDataFromBase( Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase dataBase )
         {
             ContractBizObjects.ParameterSetSPC data = dataBase as ContractBizObjects.ParameterSetSPC;
 
@@ -1041,7 +1041,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">For internal indication whether unloaded objects are present in the dictionary.</param>
         /// <param name="nHierarchyLevel">Hierarchy level for logging indentation.</param>
         /// <param name="dictServerObjects">List of child server objects.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             using (Log4NetRuntimeContextScope scope = new Log4NetRuntimeContextScope("GetChildServerObjects"))
             {
@@ -1365,7 +1365,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">For internal indication whether unloaded objects are present in the dictionary.</param>
         /// <param name="nHierarchyLevel">Hierarchy level for logging indentation.</param>
         /// <param name="dictServerObjects">List of child server objects.</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -21,7 +21,7 @@ using ParameterSetTraceabilityData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Bu
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	[Serializable]
-	public sealed class ParameterSetTraceability : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class ParameterSetTraceability : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		private bool _fieldProcessDataOutput;
 		private bool _fieldSPCDataOutput;
@@ -212,7 +212,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			AddToServerObjectSubObjectCache(parent);
 		}
 		
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			var dataDerived = data as ParameterSetTraceabilityData;
 			if (dataDerived != null)
@@ -880,7 +880,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
 			{
@@ -1174,7 +1174,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			try
 			{

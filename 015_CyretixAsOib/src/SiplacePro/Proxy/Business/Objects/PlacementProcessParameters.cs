@@ -182,7 +182,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
  		/// <param name="data">The data.</param>
  		/// <param name="parent">The parent.</param>
 		/// <param name="session">The session.</param>
-		internal PlacementProcessParameters(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters data, IObject parent, ProxyArch.Session session)
+		internal PlacementProcessParameters(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters data, IObject parent, ProxyArch.Session session)
 			: base(session)
 		{
 
@@ -204,7 +204,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
  		/// <param name="parent">The parent.</param>
  		/// <param name="aid">The aid is the aggregation type</param>
 		/// <param name="session">The session.</param>
-		internal PlacementProcessParameters(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters data, IObject parent, AssociationId aid, ProxyArch.Session session)
+		internal PlacementProcessParameters(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters data, IObject parent, AssociationId aid, ProxyArch.Session session)
 			: base(session)
 		{
 
@@ -292,7 +292,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Load Data Override
 		/// </summary>
 		/// <param name="data">The instance of Contracts.Data.Business.Objects.PlacementProcessParameters containing the data to be loaded.</param>
-		internal void LoadData(Contracts.Data.Business.Objects.PlacementProcessParameters data)
+		internal void LoadData(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters data)
 		{
 			lock (LockObject)
 			{

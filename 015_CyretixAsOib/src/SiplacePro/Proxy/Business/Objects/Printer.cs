@@ -125,7 +125,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         /// <param name="resourceId">Id for the desired resource object.</param>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use Printer(ProxyBizTypes.ResourceIDs resourceId, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public Printer(Business.Types.ResourceIDs resourceId)
+        public Printer(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
         {
             // Set Log4Net NDC
             using (new Common.Utilities.Log4NetRuntimeContextScope("Printer(ProxyBizTypes.ResourceIDs resourceId)"))
@@ -207,7 +207,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="resourceId">Id for the desired resource object.</param>
         /// <param name="folder">Folder to put the Printer under</param>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use PrinterProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public Printer(Business.Types.ResourceIDs resourceId,Folder  folder)
+        public Printer(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,Folder  folder)
         {
             // Set Log4Net NDC
             using (new Common.Utilities.Log4NetRuntimeContextScope("Printer(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder)"))
@@ -277,7 +277,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="strUserText">User defined String argument.</param>
         /// 
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use Printer(ProxyBizTypes.ResourceIDs resourceId,string strName,string strUserText, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public Printer(Business.Types.ResourceIDs resourceId,string  strName,string  strUserText)
+        public Printer(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,string  strName,string  strUserText)
         {
             // Set Log4Net NDC
             using (new Common.Utilities.Log4NetRuntimeContextScope("Printer(ProxyBizTypes.ResourceIDs resourceId,string strName,string strUserText)"))
@@ -348,7 +348,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="strName">Will be used as the name of the object.</param>
         /// <param name="strUserText">User defined String argument.</param>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use Printer(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public Printer(Business.Types.ResourceIDs resourceId,Folder  folder,string  strName,string  strUserText)
+        public Printer(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,Folder  folder,string  strName,string  strUserText)
         {
             // Set Log4Net NDC
             using (new Common.Utilities.Log4NetRuntimeContextScope("Printer(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName,string strUserText)"))
@@ -416,7 +416,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="folder">Folder to put the Printer under</param>
         /// <param name="strName">Will be used as the name of the object.</param>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use Printer(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public Printer(Business.Types.ResourceIDs resourceId,Folder  folder,string  strName)
+        public Printer(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,Folder  folder,string  strName)
         {
             // Set Log4Net NDC
             using (new Common.Utilities.Log4NetRuntimeContextScope("Printer(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName)"))
@@ -477,7 +477,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// This constructor should only be called by this class, new Printer(ProxyBizTypes.ResourceIDs.Something).
         /// </summary>
-        public Printer(Business.Types.ResourceIDs resourceId,Objects.Session session) : base(session)
+        public Printer(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,Objects.Session session) : base(session)
         {
             // Set Log4Net NDC
             using (new Common.Utilities.Log4NetRuntimeContextScope("Printer(ProxyBizTypes.ResourceIDs resourceId, ProxyArch.Session session)"))
@@ -542,7 +542,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// This constructor should only be called by this class, new Printer(ProxyBizTypes.ResourceIDs.Something, ProxyBiz.Folder folder).
         /// </summary>
-        public Printer(Business.Types.ResourceIDs resourceId,Folder  folder,Objects.Session session) : base(session)
+        public Printer(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,Folder  folder,Objects.Session session) : base(session)
         {
             // Set Log4Net NDC
             using (new Common.Utilities.Log4NetRuntimeContextScope("Printer(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder, ProxyArch.Session session)"))
@@ -604,7 +604,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// This constructor should only be called by this class, new Printer(ProxyBizTypes.ResourceIDs.Something, strName).
         /// </summary>
-        public Printer(Business.Types.ResourceIDs resourceId, string strName, string strUserText, Objects.Session session) : base(session)
+        public Printer(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, string strName, string strUserText, Objects.Session session) : base(session)
         {
             // Set Log4Net NDC
             using (new Common.Utilities.Log4NetRuntimeContextScope("Printer(ProxyBizTypes.ResourceIDs resourceId,string strName,string strUserText, ProxyArch.Session session)"))
@@ -667,7 +667,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// This constructor should only be called by this class, new Printer(ProxyBizTypes.ResourceIDs.Something, ProxyBiz.Folder folder, strName).
         /// </summary>
-        public Printer(Business.Types.ResourceIDs resourceId,Folder  folder, string strName, string strUserText, Objects.Session session) : base(session)
+        public Printer(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId,Folder  folder, string strName, string strUserText, Objects.Session session) : base(session)
         {
             // Set Log4Net NDC
             using (new Common.Utilities.Log4NetRuntimeContextScope("Printer(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session)"))
@@ -728,7 +728,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// This constructor should only be called by this class, new Printer(ProxyBizTypes.ResourceIDs.Something, ProxyBiz.Folder folder, strName).
         /// </summary>
-        public Printer(Business.Types.ResourceIDs resourceId, Folder folder, string strName, Objects.Session session) : base(session)
+        public Printer(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, string strName, Objects.Session session) : base(session)
         {
             // Set Log4Net NDC
             using (new Common.Utilities.Log4NetRuntimeContextScope("Printer(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName, ProxyArch.Session session)"))

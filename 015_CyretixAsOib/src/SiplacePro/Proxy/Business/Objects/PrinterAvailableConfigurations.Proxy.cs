@@ -20,7 +20,7 @@ using Cyretix.As.Oib.Common.Utilities;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
 	[Serializable]
-	public sealed partial class PrinterAvailableConfigurations : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed partial class PrinterAvailableConfigurations : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		#region Member Fields
 
@@ -246,7 +246,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Data of any other type is silently ignored.
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			// is data an object of type PrinterAvailableConfigurations ?
 			Contracts.Data.Business.Objects.PrinterAvailableConfigurations data2 = data as Contracts.Data.Business.Objects.PrinterAvailableConfigurations;
@@ -884,7 +884,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// The dictionary is required and is filled in place. The count logged at the end covers
         /// entries added by earlier callers too.
         /// </summary>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
         {
             using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
             {
@@ -1248,7 +1248,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
 
-        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
         {
             try
             {

@@ -179,7 +179,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Variant for an object reached through an association. The association id is kept so
         /// OnUpdatedAssociation can report changes under it.
         /// </summary>
-        internal PrinterBarcodePlacement(DataObjectsBiz.PrinterBarcodePlacement data, Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Session session)
+        internal PrinterBarcodePlacement(DataObjectsBiz.PrinterBarcodePlacement data, Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Session session)
             : base(session)
         {
             SetParent(parent, false, true);
@@ -211,7 +211,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Creates an empty, already-loaded placement under an association. No data is fetched, so
 		/// every field keeps its default value.
 		/// </summary>
-		internal PrinterBarcodePlacement(Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Session session)
+		internal PrinterBarcodePlacement(Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Session session)
 			: base(session)
 		{
 			SetParent(parent, false, true);

@@ -134,7 +134,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Obsolete("This constructor only works when connecting to one SPI adapter. " +
                         "Please use PrinterBoardProxyBiz.Folder folder, " +
                         "ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public PrinterBoard(ProxyBiz.Folder folder) {
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder) {
             int nTotalRetry = 0;
             using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder)")) {
                 using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(SessionInstance)) {
@@ -248,7 +248,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Obsolete("This constructor only works when connecting to one SPI adapter. " +
                         "Please use PrinterBoard(ProxyBiz.Folder folder,string strName,string strUserText, " +
                         "ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public PrinterBoard(ProxyBiz.Folder folder, string strName, string strUserText) {
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName, string strUserText) {
             int nTotalRetry = 0;
             using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder,string strName,string strUserText)")) {
                 using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(SessionInstance)) {
@@ -303,7 +303,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Obsolete("This constructor only works when connecting to one SPI adapter. " +
                         "Please use PrinterBoard(ProxyBiz.Folder folder,string strName, " +
                         "ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public PrinterBoard(ProxyBiz.Folder folder, string strName) {
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName) {
             int nTotalRetry = 0;
             using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder,string strName)")) {
                 using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(SessionInstance)) {
@@ -410,7 +410,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// </summary>
         /// <param name="folder"></param>
         /// <param name="session"></param>
-        public PrinterBoard(ProxyBiz.Folder folder, ProxyArch.Objects.Session session)
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, ProxyArch.Objects.Session session)
             : base(session) {
                 int nTotalRetry = 0;
                 using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder, ProxyArch.Session session)")) {
@@ -520,7 +520,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <param name="strName"></param>
         /// <param name="strUserText"></param>
         /// <param name="session"></param>
-        public PrinterBoard(ProxyBiz.Folder folder, string strName, string strUserText, ProxyArch.Objects.Session session)
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName, string strUserText, ProxyArch.Objects.Session session)
             : base(session) {
                 int nTotalRetry = 0;
                 using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session)")) {
@@ -573,7 +573,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <param name="folder"></param>
         /// <param name="strName"></param>
         /// <param name="session"></param>
-        public PrinterBoard(ProxyBiz.Folder folder, string strName, ProxyArch.Objects.Session session)
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName, ProxyArch.Objects.Session session)
             : base(session) {
                 int nTotalRetry = 0;
                 using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder,string strName, ProxyArch.Session session)")) {

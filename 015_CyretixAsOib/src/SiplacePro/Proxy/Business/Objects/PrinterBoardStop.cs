@@ -22,7 +22,7 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
     [Serializable]
-    public sealed class PrinterBoardStop : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class PrinterBoardStop : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>
         /// Careful: Do not use this constructor unless you are only connecting to one SPI adapter.
@@ -713,7 +713,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 return objectFound;
             }
         }
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
             {
@@ -974,7 +974,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 throw;
             }
         }
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -23,7 +23,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Represents a PrinterCleanSweepCyclone.
 	/// </summary>
 	[Serializable]
-	public sealed partial class PrinterCleanSweepCyclone : NonServerObjectBase,
+	public sealed partial class PrinterCleanSweepCyclone : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase,
 		IDeserializationCallback, IProxy, IUndo
 	{
 		private bool _fieldOsscilate;
@@ -340,7 +340,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		}
 
 		// type specific methods
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			// Data of any other type is ignored without a message, so a mismatched object leaves
 			// this instance unchanged.
@@ -1074,7 +1074,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		#endregion
 
 		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
-			Dictionary<ServerObjectBase,int> dictServerObjects)
+			Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase,int> dictServerObjects)
 		{
 			using( new Log4NetRuntimeContextScope("GetChildServerObjects") )
 			{
@@ -1358,7 +1358,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		#region InternalGetChildServerObjects
 		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
-			Dictionary<ServerObjectBase,int> dictServerObjects)
+			Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase,int> dictServerObjects)
 		{
 			try
 			{

@@ -23,7 +23,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 
     [Serializable]
-    public sealed partial class PrinterProgramData : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed partial class PrinterProgramData : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         // Fields
         private PrinterDeposition _fieldDeposition;
@@ -288,7 +288,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             this.SetParentsAfterDeserialization();
         }
 
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Any input that is not the printer program data contract, including null, is ignored
             // without raising an error, and the current state stays unchanged.

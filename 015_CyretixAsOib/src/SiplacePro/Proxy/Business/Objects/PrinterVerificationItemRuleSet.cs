@@ -39,7 +39,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// </summary>
 	[Serializable]
 	[SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor","Siemens.SiplacePro.Framework")]
-	public sealed partial class PrinterVerificationItemRuleSet : ServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed partial class PrinterVerificationItemRuleSet : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		private VerificationRules _fieldVerificationRules;
 		private DictionaryProxy<Int32,String> _fieldComments;
@@ -568,7 +568,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			LoadData(data);
 		}
 
-		internal PrinterVerificationItemRuleSet(NamedObjectBase data, Session session)
+		internal PrinterVerificationItemRuleSet(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase data, Session session)
 		    : base(session)
 		{
 			// The cast throws if the data is a different NamedObjectBase type. Callers must pass
@@ -581,7 +581,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// they are, and only the rest are requested from the server. The caller's idsOfObjects
 		/// list is modified: cached ids are removed from it.
 		/// </summary>
-		internal static Dictionary<long, NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
+		internal static Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
 		{
 			var proxyObjects = new Dictionary<long, NamedObjectBase>(idsOfObjects.Count);
             Dictionary<long, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterVerificationItemRuleSet> dataObjects = null;
@@ -735,7 +735,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Data of any other type is ignored without error.
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
             var specific = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterVerificationItemRuleSet;
             if (specific != null)
@@ -1504,7 +1504,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Loads the children (deep) of this IIdentifiableObject.
 		/// </summary>
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
             using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
 			{
@@ -1832,7 +1832,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Loads the children (deep) of this IIdentifiableObject.
 		/// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

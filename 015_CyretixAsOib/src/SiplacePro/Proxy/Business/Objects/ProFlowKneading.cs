@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Class ProFlowKneading.
 	/// </summary>
 	[Serializable()]
-	public sealed class ProFlowKneading : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class ProFlowKneading : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 
 		#region -------------------- member variables --------------------
@@ -250,7 +250,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			AddToServerObjectSubObjectCache(parent);
 		}
 
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			// Data of any other type is ignored without an error.
 			ProFlowKneadingData iData = data as ProFlowKneadingData;
@@ -1104,7 +1104,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		///
 		/// The search considers the server objects of the proxy objects.
 		/// </example>
-		public override void GetChildServerObjects (bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects (bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
 			{
@@ -1504,7 +1504,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		///
 		/// The search considers the server objects of the proxy objects.
 		/// </example>
-		public override void InternalGetChildServerObjects (bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects (bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

@@ -30,7 +30,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// notifications and IUndo change the fields directly, without a backend call.
     /// </summary>
     [Serializable()]
-    public sealed class ProFlowMaterialClassic : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class ProFlowMaterialClassic : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>
         /// Handles IDeserializationCallback notification for binary deserialization.
@@ -1052,7 +1052,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">if true, only loaded child objects will be included</param>
         /// <param name="nHierarchyLevel">the hierarchy level to start with</param>
         /// <param name="dictServerObjects">a dictionary the method will put the server objects into (key = ServerObject, value = hierarchy level)</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
             {
@@ -1434,7 +1434,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">if true, only loaded child objects will be included</param>
         /// <param name="nHierarchyLevel">the hierarchy level to start with</param>
         /// <param name="dictServerObjects">a dictionary the method will put the server objects into (key = ServerObject, value = hierarchy level)</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

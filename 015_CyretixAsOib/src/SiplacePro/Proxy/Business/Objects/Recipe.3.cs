@@ -29,7 +29,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         ///     Load from the object cache, or create a new object if it is not there.
         /// </summary>
-        internal static Dictionary<long, NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
+        internal static Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
         {
             // Ids must be unique. A repeated id that is found in the cache makes Add throw on its
             // second occurrence.

@@ -12,7 +12,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// Null when the loaded data carries no kneading sub-object. LoadData reuses this instance
         /// when the incoming OID and object type both match. Otherwise it replaces the instance.
         /// </summary>
-        private SqueegeeKneading _fieldKneading;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading _fieldKneading;
 
         /// <summary>
         /// The fields in this group have no initializer. They start as 0, false or null, which
@@ -505,7 +505,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Documentation("")]
 		[System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
 		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Model(true)]
-		public SqueegeeKneading Kneading {
+		public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading Kneading {
 			// Read-only. The kneading sub-object is replaced only by LoadData, by create and
 			// delete notifications, and by update notifications.
 			get {

@@ -33,7 +33,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="resourceId">The resource ID of the station
 		/// from the proxy.</param>
 		[Obsolete("This constructor only works when connecting to one SPI adapter. Please use Station(ProxyBizTypes.ResourceIDs resourceId, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-		public Station(ResourceIDs resourceId)
+		public Station(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
 		{
 			// The obsolete constructors take no session, so SessionInstance comes from the base
 			// default; the Obsolete text says this only works with one adapter.
@@ -109,7 +109,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="folder">The folder the new object
 		/// is to be created in.</param>
 		[Obsolete("This constructor only works when connecting to one SPI adapter. Please use StationProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-		public Station(ResourceIDs resourceId, Folder folder)
+		public Station(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder)
 		{
 			using (new Log4NetRuntimeContextScope("Station(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder)"))
 			{
@@ -167,7 +167,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="strName">The internal name of this object</param>
         /// <param name="strUserText">The Caption (UserText) of this object</param>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use Station(ProxyBizTypes.ResourceIDs resourceId,string strName,string strUserText, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public Station(ResourceIDs resourceId, string strName, string strUserText)
+        public Station(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, string strName, string strUserText)
 		{
 			using (new Log4NetRuntimeContextScope("Station(ProxyBizTypes.ResourceIDs resourceId,string strName,string strUserText)"))
 			{
@@ -226,7 +226,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="strName">The internal name of this object</param>
         /// <param name="strUserText">The Caption (UserText) of this object</param>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use Station(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public Station(ResourceIDs resourceId, Folder folder, string strName, string strUserText)
+        public Station(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, string strName, string strUserText)
 		{
 			using (new Log4NetRuntimeContextScope("Station(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName,string strUserText)"))
 			{
@@ -283,7 +283,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// name of this object.</param>
         /// <param name="strName">The internal name of this object</param>
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use Station(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName, ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public Station(ResourceIDs resourceId, Folder folder, string strName)
+        public Station(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, string strName)
 		{
 			using (new Log4NetRuntimeContextScope("Station(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName)"))
 			{
@@ -338,7 +338,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="session"></param>
         /// <param name="resourceId">The resource ID of the station
         /// from the proxy.</param>
-        public Station(ResourceIDs resourceId, Session session) : base(session)
+        public Station(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Session session) : base(session)
 		{
 			// From here on the session is passed to the base, so SessionInstance is the caller's
 			// session rather than a default one.
@@ -399,7 +399,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="folder">The folder the new object
         /// is to be created in.</param>
         /// <param name="session"></param>
-        public Station(ResourceIDs resourceId, Folder folder, Session session) : base(session)
+        public Station(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, Session session) : base(session)
 		{
 			using (new Log4NetRuntimeContextScope("Station(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder, ProxyArch.Session session)"))
 			{
@@ -454,7 +454,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// name of this object.</param>
         /// <param name="strName">The internal name of this object</param>
         /// <param name="strUserText">The Caption (UserText) of this object</param>
-        public Station(ResourceIDs resourceId, string strName, string strUserText, Session session) : base(session)
+        public Station(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, string strName, string strUserText, Session session) : base(session)
 		{
 			using (new Log4NetRuntimeContextScope("Station(ProxyBizTypes.ResourceIDs resourceId,string strName,string strUserText, ProxyArch.Session session)"))
 			{
@@ -511,7 +511,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// name of this object.</param>
         /// <param name="strName">The internal name of this object</param>
         /// <param name="strUserText">The Caption (UserText) of this object</param>
-        public Station(ResourceIDs resourceId, Folder folder, string strName, string strUserText, Session session) : base(session)
+        public Station(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, string strName, string strUserText, Session session) : base(session)
 		{
 			using (new Log4NetRuntimeContextScope("Station(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session)"))
 			{
@@ -566,7 +566,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="resourceId">The resource ID, which is the
         /// name of this object.</param>
         /// <param name="strName">The internal name of this object</param>
-        public Station(ResourceIDs resourceId, Folder folder, string strName, Session session) : base(session)
+        public Station(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId, Folder folder, string strName, Session session) : base(session)
 		{
 			using (new Log4NetRuntimeContextScope("Station(ProxyBizTypes.ResourceIDs resourceId,ProxyBiz.Folder folder,string strName, ProxyArch.Session session)"))
 			{

@@ -20,7 +20,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using ProxyData = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using ProxyType = Cyretix.As.Oib.SiplacePro.Proxy.Types;
     
-    public sealed partial class StationInLine : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
+    public sealed partial class StationInLine : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
     {
         #region "Constructors"
 
@@ -192,7 +192,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Data of another type is ignored without an error, because the as-cast yields null.
         /// </summary>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             ProxyData.StationInLine concreteData = data as ProxyData.StationInLine;
             if (concreteData != null) LoadData(concreteData);

@@ -169,7 +169,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="data">Data transfer object from server.</param>
         /// <param name="parent">Parent object.</param>
         /// <param name="session">Session instance which to use for creating the object.</param>
-        internal UnVerifyRuleType(SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType data, ProxyArch.Interfaces.IObject parent, ProxyArch.Objects.Session session) : base(session)
+        internal UnVerifyRuleType(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType data, ProxyArch.Interfaces.IObject parent, ProxyArch.Objects.Session session) : base(session)
         {
             // The boolean arguments to SetParent differ between constructors. Only this data-only
             // overload passes true as the second argument.
@@ -185,7 +185,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="parent">Parent object.</param>
         /// <param name="aid">AssociationID.</param>
         /// <param name="session">Session instance which to use for creating the object.</param>
-        internal UnVerifyRuleType(SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType data, ProxyArch.Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Objects.Session session) : base(session)
+        internal UnVerifyRuleType(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType data, ProxyArch.Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Objects.Session session) : base(session)
         {
             SetParent(parent, false, true);
             LoadData(data);
@@ -243,7 +243,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 LoadData(t);
         }
 
-        internal void LoadData(SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType data)
+        internal void LoadData(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType data)
         {
             lock (LockObject)
             {

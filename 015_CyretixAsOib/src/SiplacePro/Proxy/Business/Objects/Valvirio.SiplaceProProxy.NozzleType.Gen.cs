@@ -17,7 +17,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Net.Sockets;
 using System.ServiceModel;
-using ResourceIDs = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs;
+using ResourceIDs = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </summary>
     [Serializable]
     [SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
-    public sealed partial class NozzleType : ServerObjectBase, ICustomizableResourceObject, System.Runtime.Serialization.IDeserializationCallback
+    public sealed partial class NozzleType : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, ICustomizableResourceObject, System.Runtime.Serialization.IDeserializationCallback
     {
         private int _fieldMaxVacOpen = 10000;
         private NozzleMeasureMode _fieldNozzleMeasureModeHeight = NozzleMeasureMode.Check;
@@ -822,7 +822,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         /// <param name="data">NozzleType data.</param>
         /// <param name="session"></param>
-        internal NozzleType(NamedObjectBase data, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
+        internal NozzleType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase data, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
             : base(session)
         {
             LoadData((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.NozzleType)data);

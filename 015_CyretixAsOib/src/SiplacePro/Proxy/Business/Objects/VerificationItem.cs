@@ -34,7 +34,7 @@ using System.Runtime.Serialization;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
     [Serializable]
-    public sealed partial class VerificationItem : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo {
+    public sealed partial class VerificationItem : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo {
         void IDeserializationCallback.OnDeserialization(Object sender) {
             // The session is fixed before any cache work because the cache is reached through it.
             // If no initializing session is available, _session is null and the cache registration
@@ -93,7 +93,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             } // using( ...
         }
 
-        public VerificationItem(ProxyArch.Session session) : base(session) {
+        public VerificationItem(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session) {
             using (Log4NetRuntimeContextScope scope = new Log4NetRuntimeContextScope("VerificationItem(ProxyArch.Session session)")) {
                 if(Logger.IsDebugEnabled){
                     Logger.DoLog("Starting VerificationItem()");
@@ -129,7 +129,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
 
 
-        internal VerificationItem(DataBiz.Objects.VerificationItem data, NodesNotifications.Interfaces.IObject parent, ProxyArch.Session session) : base(session) {
+        internal VerificationItem(DataBiz.Objects.VerificationItem data, NodesNotifications.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session) {
             // This overload passes true to SetParent. The association-id overload below passes
             // false.
             SetParent(parent, true);
@@ -141,7 +141,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             AddToServerObjectSubObjectCache(parent);
         }
 
-        internal VerificationItem(DataBiz.Objects.VerificationItem data, NodesNotifications.Interfaces.IObject parent, AssociationId aid, ProxyArch.Session session) : base(session) {
+        internal VerificationItem(DataBiz.Objects.VerificationItem data, NodesNotifications.Interfaces.IObject parent, AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session) {
             SetParent(parent, false);
             
             LoadData(data);
@@ -155,7 +155,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Builds the object from a server create notification rather than from a data object. Any
 		/// update packets attached to the creation are applied straight away.
 		/// </summary>
-		internal VerificationItem(NodesNotifications.Interfaces.IObject parent, NotificationCreateSubObject notificationCreate, ProxyArch.Session session) : base(session, notificationCreate) {
+		internal VerificationItem(NodesNotifications.Interfaces.IObject parent, NotificationCreateSubObject notificationCreate, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session, notificationCreate) {
             SetParent(parent);
 
             UpdateObjectType(ObjectType.VerificationItem);
@@ -176,7 +176,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Creates an empty placeholder tied to an association id. It counts as loaded without
         /// fetching any data.
         /// </summary>
-        internal VerificationItem(NodesNotifications.Interfaces.IObject parent, AssociationId aid, ProxyArch.Session session) : base(session) {
+        internal VerificationItem(NodesNotifications.Interfaces.IObject parent, AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session) {
             SetParent(parent);
             
             UpdateObjectType(ObjectType.VerificationItem);
@@ -187,7 +187,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
         
         
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is silently ignored.
             DataBiz.Objects.VerificationItem o = data as DataBiz.Objects.VerificationItem;
@@ -740,7 +740,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="nHierarchyLevel">Number of hierarchies to traverse to retrieve children of children</param>
         /// <param name="dictServerObjects">Pass in by reference a generic Dictionary of server objects</param>
         /// <returns>void</returns>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             using (Log4NetRuntimeContextScope scope = new Log4NetRuntimeContextScope("GetChildServerObjects")) {
                 if (dictServerObjects == null) {
@@ -1068,7 +1068,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="nHierarchyLevel">Number of hierarchies to traverse to retrieve children of children</param>
         /// <param name="dictServerObjects">Pass in by reference a generic Dictionary of server objects</param>
         /// <returns>void</returns>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try {
                 // Children are recorded one level deeper than the level passed in. For example, a

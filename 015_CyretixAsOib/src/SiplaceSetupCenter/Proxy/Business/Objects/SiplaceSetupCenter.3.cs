@@ -27,7 +27,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// Fires the instant feeder placed events.
         /// </summary>
         /// <param name="verificationType">Type of the verification</param>
-        public void FireInstantFeederPlacedEvents(VerificationType verificationType)
+        public void FireInstantFeederPlacedEvents(Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Types.VerificationType verificationType)
         {
             // The scope names the operation for every log line written inside it, including the
             // error entry in the catch block, so it wraps the whole call rather than only the try.

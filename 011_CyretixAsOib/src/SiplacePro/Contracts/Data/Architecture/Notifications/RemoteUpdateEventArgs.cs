@@ -37,7 +37,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications
         /// </summary>
         [DataMember(Order = 2)]
         [Obsolete]
-        public List<PropertyId> RemappedPropertyIds
+        public List<Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId> RemappedPropertyIds
         {
             get
             {

@@ -20,13 +20,13 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Notifications
         /// or a fault.
         /// </summary>
         [System.ServiceModel.OperationContractAttribute()]
-        bool IsValidPropertyUpdate(PropertyId id);
+        bool IsValidPropertyUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId id);
         
         [System.ServiceModel.OperationContractAttribute()]
-        void SubscribeToPropertyUpdate(PropertyId id);
+        void SubscribeToPropertyUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId id);
         
         [System.ServiceModel.OperationContractAttribute()]
-        void UnsubscribeToPropertyUpdate(PropertyId id);
+        void UnsubscribeToPropertyUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId id);
         
         [System.ServiceModel.OperationContractAttribute()]
         void SubscribeToAssociationUpdate(AssociationId id);

@@ -9,7 +9,7 @@ using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.ServiceLocator.Contracts.Data;
 using Cyretix.As.Oib.ServiceLocator.Contracts.Service;
-using Isa95Base = Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Isa95Base;
+using Isa95Base = Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base;
 
 namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
 {

@@ -60,7 +60,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications
         /// </summary>
         [DataMember]
         [Obsolete]
-        public PropertyId PropertyId { get; set; }
+        public Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId PropertyId { get; set; }
 
         [DataMember]
         public object NewValue { get; set; }

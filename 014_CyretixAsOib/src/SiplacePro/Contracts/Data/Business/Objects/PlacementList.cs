@@ -163,7 +163,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 			/// The component placement pairs.
 			/// </value>
 			[DataMember(Order = 29)]
-			public List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ComponentPlacementPair> ComponentPlacementPairs { get; set; }
+			public List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ComponentPlacementPair> ComponentPlacementPairs { get; set; }
 
 
 

@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         [DataMember]
         [Obsolete]
-        public System.Collections.Generic.Dictionary<StationTopologyConfiguration, System.Collections.Generic.Dictionary<StationRestrictionElements, System.Collections.Generic.Dictionary<StationRestrictionElements, ConfigureType>>> StationTopologyConfigurations { get; set; }
+        public System.Collections.Generic.Dictionary<StationTopologyConfiguration, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements, ConfigureType>>> StationTopologyConfigurations { get; set; }
 
         /// <summary>
         /// Int-keyed form of the same three-level table. The innermost int value stands where

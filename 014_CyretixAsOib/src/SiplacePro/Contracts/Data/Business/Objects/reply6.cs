@@ -657,7 +657,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Order=26)]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.FiducialOnComponent FiducialOnTop {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FiducialOnComponent FiducialOnTop {
             get;
             set;
         }

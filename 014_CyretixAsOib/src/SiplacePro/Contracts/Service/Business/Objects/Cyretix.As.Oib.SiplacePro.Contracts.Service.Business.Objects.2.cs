@@ -20,7 +20,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
         [System.ServiceModel.OperationContractAttribute()]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         [System.Obsolete()]
-        System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationRestrictionElements, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationRestrictionElements, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType>>> get_Restrictions(int nOid);
+        System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType>>> get_Restrictions(int nOid);
         
         /// <summary>
         /// The _Int suffix marks enums sent as plain int. Unknown values can then reach the service
@@ -101,7 +101,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
         [System.ServiceModel.OperationContractAttribute()]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         [System.Obsolete()]
-        System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationRestrictionElements, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationRestrictionElements, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType>> GetRestrictionCollection(int nOid, string strSoftwareVersion, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationTopologyConfiguration stationTopologyConfiguration);
+        System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType>> GetRestrictionCollection(int nOid, string strSoftwareVersion, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationTopologyConfiguration stationTopologyConfiguration);
         
         /// <summary>
         /// The software version is passed as a string with no format fixed by this contract.
@@ -124,7 +124,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
         [System.ServiceModel.OperationContractAttribute()]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         [System.Obsolete()]
-        System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationTopologyConfiguration, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationRestrictionElements, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationRestrictionElements, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType>>>> GetStationConfigurations(int nOid);
+        System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationTopologyConfiguration, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements, System.Collections.Generic.Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType>>>> GetStationConfigurations(int nOid);
         
         /// <summary>
         /// This int-id variant carries no Obsolete attribute, unlike the other int-id _Int

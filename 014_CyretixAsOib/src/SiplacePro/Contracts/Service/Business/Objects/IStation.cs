@@ -28,7 +28,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete]
-        Dictionary<StationRestrictionElements, Dictionary<StationRestrictionElements, ConfigureType>> GetStationRestrictions(int nOid, StationTopologyConfiguration stationTopologyConfiguration);
+        Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements, ConfigureType>> GetStationRestrictions(int nOid, StationTopologyConfiguration stationTopologyConfiguration);
 
         /// <summary>
         /// Both overloads carry the same C# name, so WCF tells them apart only by their operation
@@ -55,7 +55,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete]
-        Boolean Supports(int nOid, StationRestrictionElements sre, ConfigureType configureType);
+        Boolean Supports(int nOid, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre, ConfigureType configureType);
 
         /// <summary>
         /// The obsolete enum-typed form has no long-OID version, so Supports2_Int_Long is the
@@ -64,7 +64,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete]
-        Boolean Supports2(int nOid, StationTopologyConfiguration stc, StationRestrictionElements sre, ConfigureType configureType);
+        Boolean Supports2(int nOid, StationTopologyConfiguration stc, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre, ConfigureType configureType);
 
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
@@ -271,7 +271,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        Boolean ConfiguredFor(int nOid, StationTopologyConfiguration stc, StationRestrictionElements sre);
+        Boolean ConfiguredFor(int nOid, StationTopologyConfiguration stc, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre);
 
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
@@ -285,7 +285,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        ConfigureType GetConfiguredType(int nOid, StationTopologyConfiguration stc, StationRestrictionElements sre);
+        ConfigureType GetConfiguredType(int nOid, StationTopologyConfiguration stc, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre);
 
         /// <summary>
         /// The int return value carries a ConfigureType value.
@@ -305,7 +305,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        ConfigureType GetConfiguredType2(int nOid, StationTopologyConfiguration stc, StationRestrictionElements sre1, StationRestrictionElements sre2);
+        ConfigureType GetConfiguredType2(int nOid, StationTopologyConfiguration stc, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre1, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre2);
 
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
@@ -323,7 +323,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        Boolean DefaultTopologySupports(int nOid, StationRestrictionElements sre, ConfigureType configureType);
+        Boolean DefaultTopologySupports(int nOid, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre, ConfigureType configureType);
 
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
@@ -341,7 +341,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        Boolean DefaultTopologySupports2(int nOid, StationRestrictionElements sre1, StationRestrictionElements sre2, ConfigureType configureType);
+        Boolean DefaultTopologySupports2(int nOid, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre1, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre2, ConfigureType configureType);
 
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]

@@ -230,7 +230,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute()]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         [System.ObsoleteAttribute("Please use the new overloaded method which uses OID of type long.")]
-        bool Supports(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationRestrictionElements sre, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType configureType);
+        bool Supports(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType configureType);
         
         /// <summary>
         /// Provides information about supported values of attributes or associated objects.
@@ -253,7 +253,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute()]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         [System.ObsoleteAttribute("Please use the new overloaded method which uses OID of type long.")]
-        bool Supports2(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationRestrictionElements sre1, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationRestrictionElements sre2, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType configureType);
+        bool Supports2(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre1, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre2, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType configureType);
         
         /// <summary>
         /// Provides information about supported values of attributes or associated objects.
@@ -276,7 +276,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute()]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         [System.ObsoleteAttribute("Please use the new overloaded method which uses OID of type long.")]
-        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType GetConfiguredType(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationRestrictionElements sre1, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.StationRestrictionElements sre2);
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ConfigureType GetConfiguredType(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre1, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.StationRestrictionElements sre2);
         
         /// <summary>
         /// Provides information about configured values of attributes or associated objects.

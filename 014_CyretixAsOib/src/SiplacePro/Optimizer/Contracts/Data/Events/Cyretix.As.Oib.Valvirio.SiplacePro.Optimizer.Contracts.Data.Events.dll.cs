@@ -271,7 +271,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Data.Events
 		public double RunTime;
 
         [DataMember]
-        public Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Data.Events.OptProgressType OptProgressType;
+        public Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Data.OptProgressType OptProgressType;
 
         /// <summary>
         /// The progress type comes first in the constructor but is only one of several fields. The

@@ -59,13 +59,13 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
         /// </summary>
         public bool MarshalEventsToSessionCreatorThread = true;
 
-        private ChannelFactory<IOptimizer> _factory;
+        private ChannelFactory<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer> _factory;
 
-        private ChannelFactory<IOptimizer> _factoryCheckAlive;
+        private ChannelFactory<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer> _factoryCheckAlive;
 
-        private IOptimizer _proxy;
+        private Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer _proxy;
 
-        private IOptimizer _proxyCheckAlive;
+        private Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer _proxyCheckAlive;
 
         private string _callbackEndpoint;
 
@@ -739,7 +739,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
         /// <summary>
         /// Gets the proxy to the COPTService by force and start service if necessary
         /// </summary>
-        private IOptimizer GetProxy()
+        private Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer GetProxy()
         {
             return GetProxy(true);
         }
@@ -748,7 +748,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
         /// Passing false is used by Stop, Cancel and the End methods, so they reuse the channel the
         /// run was started on instead of getting a new one.
         /// </summary>
-        private IOptimizer GetProxy(bool bRecreateProxy)
+        private Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer GetProxy(bool bRecreateProxy)
         {
             IOptimizer proxy = EndpointHelper.GetProxyToService(_factory, ref _proxy, bRecreateProxy);
             if (proxy != null) return proxy;
@@ -757,7 +757,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
             throw new ConfigurationErrorsException("Cannot create Optimizer proxy. Please configure the proxy either by editing the application configuration file or programmatically by calling the Configure() methods!");
         }
 
-        private IOptimizer GetProxyCheckAlive()
+        private Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer GetProxyCheckAlive()
         {
             IOptimizer proxy = EndpointHelper.GetProxyToService(_factoryCheckAlive, ref _proxyCheckAlive, true);
             if (proxy != null) return proxy;

@@ -14,7 +14,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Cl
     /// </summary>
     [DataContract (Namespace = "http://www.oib-contracts.example/OIB/2008/05/SiplacePro/Contracts/Data/Architecture/Notifications/ClientUpdateService")]
     [Obsolete]
-	public class NameChangedArgs : Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.ClientUpdateService.UpdateEventArgs
+	public class NameChangedArgs : Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.UpdateEventArgs
 
     {
         [DataMemberAttribute()]

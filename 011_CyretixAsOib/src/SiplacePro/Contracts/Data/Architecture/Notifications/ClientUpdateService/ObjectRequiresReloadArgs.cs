@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Cl
 {
     [DataContract(Namespace = "http://www.oib-contracts.example/OIB/2008/05/SiplacePro/Contracts/Data/Architecture/Notifications/ClientUpdateService")]
     [Obsolete]
-	public class ObjectRequiresReloadArgs : Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.ClientUpdateService.UpdateEventArgs
+	public class ObjectRequiresReloadArgs : Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.UpdateEventArgs
 
     {
 

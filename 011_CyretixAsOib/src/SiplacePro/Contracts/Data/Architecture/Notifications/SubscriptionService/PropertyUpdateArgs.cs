@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Su
         /// The property id that was changed.
         /// </summary>
         [DataMember]
-        public PropertyId PropertyId;
+        public Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId PropertyId;
 
         /// <summary>
         /// The value of the property that was changed.
@@ -49,7 +49,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Su
         /// <param name="propertyId">The property id that was changed.</param>
         /// <param name="value">The value of the property that was changed.</param>
         /// <param name="nOid">The unique id of the modified property.</param>
-        public PropertyUpdateArgs(Identity identity, PropertyId propertyId, object value, int nOid)
+        public PropertyUpdateArgs(Identity identity, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId, object value, int nOid)
         {
             // Value is typed object. Any type other than a primitive the serializer already knows
             // must be registered as a known type, or sending the notification fails.
@@ -67,7 +67,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Su
         /// <param name="value">The value of the property that was changed.</param>
         /// <param name="nOid">The unique id of the modified property.</param>
         /// <param name="listMappedIds">This list allows the receiver to remap the object id of the object that has been modified.</param>
-        public PropertyUpdateArgs(Identity identity, PropertyId propertyId, object value, int nOid, List<PropertyId> listMappedIds)
+        public PropertyUpdateArgs(Identity identity, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId, object value, int nOid, List<Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId> listMappedIds)
         {
             // Like the first constructor, plus the inherited RemappedPropertyIds. The list is
             // assigned as passed, and null is accepted.
@@ -88,7 +88,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Su
         /// <param name="listMappedIds">This list allows the receiver to remap the object id of the object that has been modified.</param>
         /// <param name="listRemappedObjectTypes">This list allows the receiver to remap the type of object for the modified object. This is especially useful in
         /// cases where a new subobject is being inserted.</param>
-        public PropertyUpdateArgs(Identity identity, PropertyId propertyId, object value, int nOid, List<PropertyId> listMappedIds, List<ObjectType> listRemappedObjectTypes)
+        public PropertyUpdateArgs(Identity identity, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId, object value, int nOid, List<Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId> listMappedIds, List<ObjectType> listRemappedObjectTypes)
         {
             // Sets both inherited remap lists, for property ids and object types. The other fields
             // match the shorter overloads.

@@ -70,7 +70,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Sy
         /// Id of modified property.
         /// </summary>
         [DataMember]
-        public PropertyId PropertyId;
+        public Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId PropertyId;
 
         /// <summary>
         /// New value.
@@ -115,7 +115,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Sy
         /// <param name="strComputerName">The name of the computer the object was sent from.</param>
         /// <param name="strWindowsUserName">Name of user that modified data object.</param>
         [System.Obsolete(ObsoleteMessages.SuperseededByRemappedProperty)]
-        public SystemMonitorUpdateArgs(OperationType operationType, DateTime dateTimeStamp, string strUser, int nServerObjectId, string strServerObjectPathName, int nOidOrAlias, string strOidPathName, ObjectType subobject, PropertyId propertyId, string strNewValue, string strOldValue, string strComputerName, String strWindowsUserName)
+        public SystemMonitorUpdateArgs(OperationType operationType, DateTime dateTimeStamp, string strUser, int nServerObjectId, string strServerObjectPathName, int nOidOrAlias, string strOidPathName, ObjectType subobject, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId, string strNewValue, string strOldValue, string strComputerName, String strWindowsUserName)
         {
             // NewValue and OldValue are already strings here, so the sender must format them
             // before construction. Every argument is copied as given, with no validation, and
@@ -157,7 +157,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Sy
         /// <param name="remappedPropertyIds">Remapping info from CIdentity. If you are moving runtime you can use an identity with this set and values will be sent using
         /// this remapping set. List must have ConversionTable.Custom for every property number you are using in the system. Otherwise runtime cannot know how to remap data.</param>
         [System.Obsolete(ObsoleteMessages.SuperseededByRemappedProperty)]
-        public SystemMonitorUpdateArgs(OperationType operationType, DateTime dateTimeStamp, string strUser, int nServerObjectId, string strServerObjectPathName, int nOidOrAlias, string strOidPathName, ObjectType subobject, PropertyId propertyId, string strNewValue, string strOldValue, string strComputerName, String strWindowsUserName, List<PropertyId> remappedPropertyIds)
+        public SystemMonitorUpdateArgs(OperationType operationType, DateTime dateTimeStamp, string strUser, int nServerObjectId, string strServerObjectPathName, int nOidOrAlias, string strOidPathName, ObjectType subobject, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId, string strNewValue, string strOldValue, string strComputerName, String strWindowsUserName, List<Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId> remappedPropertyIds)
         {
             // This differs from the first constructor only in also setting RemappedPropertyIds,
             // which this class inherits from UpdateEventArgs because it declares no such member.
@@ -200,7 +200,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Sy
         /// <param name="remappedObjectTypes">Remapping info from CIdentity. If you are moving runtime you can use an identity with this set and values will be sent using
         /// this remapping set. List must have ConversionTable.Custom for every object type number you are using in the system. Otherwise runtime cannot know how to remap data.</param>
         [System.Obsolete(ObsoleteMessages.SuperseededByRemappedProperty)]
-        public SystemMonitorUpdateArgs(OperationType operationType, DateTime dateTimeStamp, string strUser, int nServerObjectId, string strServerObjectPathName, int nOidOrAlias, string strOidPathName, ObjectType subobject, PropertyId propertyId, string strNewValue, string strOldValue, string strComputerName, String strWindowsUserName, List<int> remappedPropertyIds, List<int> remappedObjectTypes)
+        public SystemMonitorUpdateArgs(OperationType operationType, DateTime dateTimeStamp, string strUser, int nServerObjectId, string strServerObjectPathName, int nOidOrAlias, string strOidPathName, ObjectType subobject, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId, string strNewValue, string strOldValue, string strComputerName, String strWindowsUserName, List<int> remappedPropertyIds, List<int> remappedObjectTypes)
         {
             // This overload takes its remap lists as raw integers and converts them to enum lists
             // before storing them. The conversions run before most fields are set. If one throws,

@@ -49,7 +49,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Re
         #region Properties
         [DataMember(Order = 15)]
         [Obsolete]
-        public PropertyId PropertyId { get; set; }
+        public Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId PropertyId { get; set; }
 
         [DataMember(Order = 15)]
         public object NewValue { get; set; }

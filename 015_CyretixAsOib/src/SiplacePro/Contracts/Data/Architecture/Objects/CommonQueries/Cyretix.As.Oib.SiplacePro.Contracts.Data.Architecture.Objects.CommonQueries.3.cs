@@ -14,9 +14,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForCompShapesWithReducedAccelerationResultRow {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentityField;
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity NozzleTypeIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity NozzleTypeIdentityField;
         
         private double AccelerationXField;
         
@@ -31,7 +31,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         private double AccelerationStarField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentity {
             get {
                 return this.ComponentShapeIdentityField;
             }
@@ -41,7 +41,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity NozzleTypeIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity NozzleTypeIdentity {
             get {
                 return this.NozzleTypeIdentityField;
             }
@@ -191,12 +191,12 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsWithQuantityOnBoardResultRow {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentityField;
         
         private int ComponentCountField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentity {
             get {
                 return this.ComponentIdentityField;
             }
@@ -238,7 +238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsWithQuantityOnBoardResult {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity BoardIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity BoardIdentityField;
         
         private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsWithQuantityOnBoardResultRow> RowsField;
         
@@ -252,7 +252,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity BoardIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity BoardIdentity {
             get {
                 return this.BoardIdentityField;
             }
@@ -298,9 +298,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsUsedOnSeveralBoardsResultRow {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentityField;
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentityField;
         
         private bool IsDefaultComponentField;
         
@@ -317,7 +317,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentity {
             get {
                 return this.ComponentIdentityField;
             }
@@ -327,7 +327,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentity {
             get {
                 return this.ComponentShapeIdentityField;
             }
@@ -380,7 +380,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsUsedOnSeveralBoardsResult {
         
-        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> BoardIdentitiesField;
+        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> BoardIdentitiesField;
         
         private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsUsedOnSeveralBoardsResultRow> RowsField;
         
@@ -394,7 +394,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> BoardIdentities {
+        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> BoardIdentities {
             get {
                 return this.BoardIdentitiesField;
             }
@@ -440,9 +440,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsOfSetupsWithLocationResultRow {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity SetupIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity SetupIdentityField;
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity StationIdentityField;  
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity StationIdentityField;  
         
         private int TableField;
         
@@ -455,7 +455,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         private int LevelField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity SetupIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity SetupIdentity {
             get {
                 return this.SetupIdentityField;
             }
@@ -465,7 +465,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity StationIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity StationIdentity {
             get {
                 return this.StationIdentityField;
             }
@@ -559,9 +559,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsOfSetupsWithLocationResult {
         
-        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> SetupIdentitiesField;
+        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> SetupIdentitiesField;
 
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentityField;
         
         private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsOfSetupsWithLocationResultRow> RowsField;
         
@@ -575,7 +575,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> SetupIdentities {
+        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> SetupIdentities {
             get {
                 return this.SetupIdentitiesField;
             }
@@ -585,7 +585,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentity {
             get {
                 return this.ComponentIdentityField;
             }
@@ -632,12 +632,12 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsOfSetupsWithBoardsWhereTheyAreUsedResultRow {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentityField;
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity BoardIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity BoardIdentityField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentity {
             get {
                 return this.ComponentIdentityField;
             }
@@ -647,7 +647,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity BoardIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity BoardIdentity {
             get {
                 return this.BoardIdentityField;
             }
@@ -675,7 +675,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsOfSetupsWithBoardsWhereTheyAreUsedResult {
         
-        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> SetupIdentitiesField;
+        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> SetupIdentitiesField;
         
         private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsOfSetupsWithBoardsWhereTheyAreUsedResultRow> RowsField;
         
@@ -689,7 +689,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> SetupIdentities {
+        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> SetupIdentities {
             get {
                 return this.SetupIdentitiesField;
             }
@@ -733,10 +733,10 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsOfSetupsNotUsedOnBoardsResultRow {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentityField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentity {
             get {
                 return this.ComponentIdentityField;
             }
@@ -763,7 +763,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsOfSetupsNotUsedOnBoardsResult {
         
-        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> SetupIdentitiesField;
+        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> SetupIdentitiesField;
         
         private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsOfSetupsNotUsedOnBoardsResultRow> RowsField;
         
@@ -777,7 +777,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> SetupIdentities {
+        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> SetupIdentities {
             get {
                 return this.SetupIdentitiesField;
             }
@@ -818,10 +818,10 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsOfSetupsResultRow {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentityField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentity {
             get {
                 return this.ComponentIdentityField;
             }
@@ -848,7 +848,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsOfSetupsResult {
         
-        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> SetupIdentitiesField;
+        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> SetupIdentitiesField;
         
         private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsOfSetupsResultRow> RowsField;
         
@@ -862,7 +862,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> SetupIdentities {
+        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> SetupIdentities {
             get {
                 return this.SetupIdentitiesField;
             }
@@ -903,12 +903,12 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsNotUsedOnSeveralBoardsResultRow {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentityField;
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentityField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentIdentity {
             get {
                 return this.ComponentIdentityField;
             }
@@ -918,7 +918,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentity {
             get {
                 return this.ComponentShapeIdentityField;
             }
@@ -946,7 +946,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentsNotUsedOnSeveralBoardsResult {
         
-        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> BoardIdentitiesField;
+        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> BoardIdentitiesField;
 
         private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsNotUsedOnSeveralBoardsResultRow> RowsField;
         
@@ -960,7 +960,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> BoardIdentities {
+        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> BoardIdentities {
             get {
                 return this.BoardIdentitiesField;
             }
@@ -1005,9 +1005,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentShapesWithNozzlesResultRow : System.IEquatable<QueryForComponentShapesWithNozzlesResultRow> {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentityField;
 
-        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> NozzleTypeIdentitiesField;
+        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> NozzleTypeIdentitiesField;
         
         /// <summary>
         /// The nozzle list starts empty for code-built rows. After deserialization it is null when
@@ -1018,7 +1018,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentity {
             get {
                 return this.ComponentShapeIdentityField;
             }
@@ -1028,7 +1028,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> NozzleTypeIdentities {
+        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> NozzleTypeIdentities {
             get {
                 return this.NozzleTypeIdentitiesField;
             }
@@ -1114,9 +1114,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentShapesWithCamerasResultRow : System.IEquatable<QueryForComponentShapesWithCamerasResultRow> {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentityField;
         
-        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> CameraTypeIdentitiesField;
+        private System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> CameraTypeIdentitiesField;
         
         /// <summary>
         /// The camera list starts empty for code-built rows. After deserialization it is null when
@@ -1127,7 +1127,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentity {
             get {
                 return this.ComponentShapeIdentityField;
             }
@@ -1137,7 +1137,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity> CameraTypeIdentities {
+        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> CameraTypeIdentities {
             get {
                 return this.CameraTypeIdentitiesField;
             }
@@ -1223,7 +1223,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         "e/Objects/CommonQueries/")]
     public class QueryForComponentShapesUsedOnSeveralBoardsResultRow {
         
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentityField;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentityField;
         
         private bool IsDefaultComponentField;
         
@@ -1240,7 +1240,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity ComponentShapeIdentity {
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity ComponentShapeIdentity {
             get {
                 return this.ComponentShapeIdentityField;
             }

@@ -288,7 +288,7 @@ namespace www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data {
         
         private PersistBase m_ParentObjectField;
         
-        private PropertyUpdate m_PropertyUpdateField;
+        private Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Notifications.PropertyUpdate m_PropertyUpdateField;
         
         private UpdateType m_TypeField;
         
@@ -352,7 +352,7 @@ namespace www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public PropertyUpdate m_PropertyUpdate {
+        public Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Notifications.PropertyUpdate m_PropertyUpdate {
             get {
                 return this.m_PropertyUpdateField;
             }
@@ -487,15 +487,15 @@ namespace www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data {
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(SiteCollection))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(ExternalReferences))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(ExternalReferencesManager))]
-    [System.Runtime.Serialization.KnownTypeAttribute(typeof(ObjectCreatedReport))]
-    [System.Runtime.Serialization.KnownTypeAttribute(typeof(ObjectDeletedReport))]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectCreatedReport))]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectDeletedReport))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(ConfigurationManager))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(NotificationUserPacket))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(UpdatePackage[]))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(UpdatePackage))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(AssociationUpdate))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(VarType))]
-    [System.Runtime.Serialization.KnownTypeAttribute(typeof(PropertyUpdate))]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Notifications.PropertyUpdate))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(UpdateType))]
     public class CMVariant : object, System.Runtime.Serialization.IExtensibleDataObject {
         
