@@ -166,142 +166,14 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References {
         }
     }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class GetAllProductsRequest {
 
-        public GetAllProductsRequest() {
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class GetAllProductsResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Products Products;
-        
-        public GetAllProductsResponse() {
-        }
-        
-        public GetAllProductsResponse(Products Products) {
-            this.Products = Products;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class GetProductRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public GetProductRequest GetProductRequest;
-        
-        public GetProductRequest1() {
-        }
-        
-        public GetProductRequest1(GetProductRequest GetProductRequest) {
-            this.GetProductRequest = GetProductRequest;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class GetProductResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Product Product;
-        
-        public GetProductResponse() {
-        }
-        
-        public GetProductResponse(Product Product) {
-            this.Product = Product;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class CreateProductRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public CreateProductRequest CreateProductRequest;
-        
-        public CreateProductRequest1() {
-        }
-        
-        public CreateProductRequest1(CreateProductRequest CreateProductRequest) {
-            this.CreateProductRequest = CreateProductRequest;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class CreateProductResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Product Product;
-        
-        public CreateProductResponse() {
-        }
-        
-        public CreateProductResponse(Product Product) {
-            this.Product = Product;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class UpdateProductRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Product Product;
-        
-        public UpdateProductRequest() {
-        }
-        
-        public UpdateProductRequest(Product Product) {
-            this.Product = Product;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class UpdateProductResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Product Product;
-        
-        public UpdateProductResponse() {
-        }
-        
-        public UpdateProductResponse(Product Product) {
-            this.Product = Product;
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class DeleteProductRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Product Product;
-        
-        public DeleteProductRequest() {
-        }
-        
-        public DeleteProductRequest(Product Product) {
-            this.Product = Product;
-        }
-    }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -472,142 +344,14 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References {
         }
     }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class GetAllRolesRequest {
 
-        public GetAllRolesRequest() {
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class GetAllRolesResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Roles Roles;
-        
-        public GetAllRolesResponse() {
-        }
-        
-        public GetAllRolesResponse(Roles Roles) {
-            this.Roles = Roles;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class GetRoleRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public GetRoleRequest GetRoleRequest;
-        
-        public GetRoleRequest1() {
-        }
-        
-        public GetRoleRequest1(GetRoleRequest GetRoleRequest) {
-            this.GetRoleRequest = GetRoleRequest;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class GetRoleResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Role Role;
-        
-        public GetRoleResponse() {
-        }
-        
-        public GetRoleResponse(Role Role) {
-            this.Role = Role;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class CreateRoleRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public CreateRoleRequest CreateRoleRequest;
-        
-        public CreateRoleRequest1() {
-        }
-        
-        public CreateRoleRequest1(CreateRoleRequest CreateRoleRequest) {
-            this.CreateRoleRequest = CreateRoleRequest;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class CreateRoleResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Role Role;
-        
-        public CreateRoleResponse() {
-        }
-        
-        public CreateRoleResponse(Role Role) {
-            this.Role = Role;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class UpdateRoleRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Role Role;
-        
-        public UpdateRoleRequest() {
-        }
-        
-        public UpdateRoleRequest(Role Role) {
-            this.Role = Role;
-        }
-    }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class UpdateRoleResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Role Role;
-        
-        public UpdateRoleResponse() {
-        }
-        
-        public UpdateRoleResponse(Role Role) {
-            this.Role = Role;
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    internal class DeleteRoleRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
-        public Role Role;
-        
-        public DeleteRoleRequest() {
-        }
-        
-        public DeleteRoleRequest(Role Role) {
-            this.Role = Role;
-        }
-    }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

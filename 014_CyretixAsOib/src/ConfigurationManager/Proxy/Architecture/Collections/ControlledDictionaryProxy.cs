@@ -9,12 +9,6 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
     using Contracts.Data.Notifications;
     using Objects;
 
-    /// <summary>
-    /// Event raised when dictionary changes
-    /// </summary>
-    /// <param name="sender">The dictionary which raises the event</param>
-    /// <param name="e">Event args containing the key added/removed and previous dictionary version</param>
-    public delegate void DictionaryChangeEvent(object sender, DictionaryChangeArgs e);
 
     /// <summary>
     /// Dictionary allowing registration of change events

@@ -190,48 +190,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Types
         FeederTableVm = 7,
         FeederTableVa = 8
     }
-    /// <summary>
-    /// Type of available table (fktTable)
-    /// </summary>
-    [Flags]
-    public enum TableType
-    {
-        Undefined = 0,
-        Virtual = 1,
-        Wpc120 = 2,
-        ChangeoverWpc60X = 3,
-        Changeover120 = 4,
-        Changeover120F = 8,
-        Changeover72 = 16,
-        Mtc1 = 32,
-        Changeover120_0201 = 64,
-        Changeover90 = 128,
-        Mtc2 = 256,
-        Changeover_40X = 512,
-        Changeover90D = 1024,
-        ChangeoverWpc90D = 2048,
-        Sws_12_1_3 = 4096,
-        Changeover_34X = 8192,
-        ChangeoverWpc90 = 16384,
-        Sws_12_2_4 = 32768,
-        Changeover_60X = 65536,
-        Fixed_60X = 65537,
-        FixedWpc60X = 65538,
-        Fixed_40X = 65539,
-        Fixed_34X = 65540,
-        ChangeoverDx_60X = 65541,
-        ChangeoverDxWpc60X = 65542,
-        ChangeoverDx_40X = 65543,
-        ChangeoverDx_34X = 65544,
-        ChangeoverWpc40X = 65545,
-        Changeover_60E = 65546,
-        Fixed_60E = 65547,
-        ThPlateE = 65548,
-        FixedJtfMl_40X = 65549,
-        FixedTrayUnit_40X = 65550,
-        Mws_5_1 = 65551,
-        Mws_5_2 = 65552
-    }
     /// <summary> fktBoard </summary>
     public enum TableXYZEnum
     {
@@ -394,32 +352,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Types
         PcbDetectionInkspot = 1 << 2,
         Value01005 = 1 << 3,
         PcbBarcode = 1 << 4
-    }
-    public enum VisionSystemType
-    {
-        Undefined = 0,
-        Value200 = 1,
-        Value340 = 2,
-        SiplaceVision = 3,
-        SiplaceVisionV32 = 4,
-        SiplaceVisionV33 = 5,
-        SiplaceVisionV34 = 6,
-        SiplaceVisionV35 = 7,
-        SiplaceVisionV40 = 8,
-        SiplaceVisionV37 = 9,
-        SiplaceVisionV41 = 10,
-        SiplaceVisionV42 = 11,
-        SiplaceVisionV43 = 12,
-        SiplaceVisionV50 = 13,
-        SiplaceVisionV51 = 14,
-        SiplaceVisionV52 = 15,
-        SiplaceVisionV53 = 16,
-        SiplaceVisionV54 = 17,
-        SiplaceVisionV55 = 18,
-        SiplaceVisionV56 = 19,
-        SiplaceVisionV57 = 20,
-        SiplaceVisionV60 = 21,
-        SiplaceVisionV61 = 22,
     }
     /// <summary> fktWhisperDownTheLine </summary>
     public enum WhisperDownTheLineMode

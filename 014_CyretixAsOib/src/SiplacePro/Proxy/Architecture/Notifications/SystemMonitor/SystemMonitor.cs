@@ -11,7 +11,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonitor
 {
-    public delegate void SystemMonitorUpdateEvent(object sender, SystemMonitorUpdateArgs args);
 
     /// <summary>
     /// Turns setup-model change notifications into audit events. Nothing is raised unless Start has
