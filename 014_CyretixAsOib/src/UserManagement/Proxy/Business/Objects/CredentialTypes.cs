@@ -6,13 +6,6 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 
 namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
 {
-	/// <summary>
-	/// Observable list of credential types paired with display text for selection lists.
-	/// </summary>
-	public class CredentialTypes : ObservableCollection<DisplayableCredentialType>
-	{
-
-	}
 
 	public class DisplayableCredentialType
 	{
