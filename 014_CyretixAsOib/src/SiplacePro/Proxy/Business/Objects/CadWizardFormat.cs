@@ -5,8 +5,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
-	[Serializable]
-	[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
 	public sealed partial class CadWizardFormat : ServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IUndo
 	{
 		#region Constructors

@@ -20,8 +20,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 	/// <summary>
 	/// Reserve type for trays.
 	/// </summary>
-	[ProxyAttributes.SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
-	[Serializable]
 	public sealed partial class TrayReserveType : ProxyArch.BaseClasses.ServerObjectBase, ProxyBizInterfaces.ITrayReserveType, System.Runtime.Serialization.IDeserializationCallback  {
 
 		private ProxyCollections.DictionaryProxy<Int32, Int32> _fieldFeederSpeedProfiles;

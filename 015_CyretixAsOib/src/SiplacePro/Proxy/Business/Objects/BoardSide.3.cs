@@ -19,7 +19,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// Class represents BoardSide class with base type Proxy.
     /// </summary>
 
-    [Serializable]
     public sealed partial class BoardSide : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>

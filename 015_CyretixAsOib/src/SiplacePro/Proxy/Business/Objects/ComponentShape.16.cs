@@ -21,83 +21,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Implementation of the QUATATEC.AS.Business.Objects.ComponentShape.  
     /// </summary>
-    [Serializable]
-    [SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
     public sealed partial class ComponentShape : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, IRestrictionObjectBase, IProxy
    {
 		
-	#region Fields
-
-		DIPF _fieldDIPF;
-		ProxyBiz.NozzleCameraRel _fieldNozzleCameraRel;
-		ProxyBiz.MTCAcceleration _fieldMTCAccel;
-		ProxyBiz.DipHandlingInfo _fieldDipHandlingInfo;
-		DictionaryProxy<IReserveType, FeederOffset> _fieldReserveTypes;
-		IReserveType _fieldDefaultReserveType;
-		DictionaryProxy<int, string> _fieldComments;
-		ProxyBiz.GlueHandlingInfo _fieldGlueHandlingInfo;
-		ListProxy<ExternalLink> _fieldExternalLinks;
-		FiducialOnComponent _fieldFiducialOnTop;
-		ListProxy<ProxyBiz.PlacementProcessParameters> _fieldAlternativePlacementProcessParameters;
-		IFeederType _fieldDefaultFeederType;
-
-	#endregion
-
-	#region Public properties
-
-		/// <summary>
-		/// Gets the DIPF.
-		/// </summary>
-		[Association(((int)AssociationId.ComponentShape_m_spDIPF), AssociationType.StrongAggregation, AssociationRole.Composition)]
-		public DIPF DIPF
-		{
-			get
-			{
-				// Unlike the other child properties, DIPF is resolved through ServerParentCompound
-				// rather than ServerParentNamed.
-				return ServerParentCompound.GetChildObjectForProperty<DIPF>(this, ref _fieldDIPF, "DIPF");
-			}
-		}
-
-		/// <summary>
-		/// Gets the NozzleCameraRel.
-		/// </summary>
-		[Association(((int)AssociationId.ComponentShape_m_spNozzleCameraRel), AssociationType.StrongAggregation, AssociationRole.Composition)]
-		public ProxyBiz.NozzleCameraRel NozzleCameraRel
-		{
-			get
-			{
-				return ServerParentNamed.GetChildObjectForProperty<ProxyBiz.NozzleCameraRel>(this, ref _fieldNozzleCameraRel, "NozzleCameraRel");
-			}
-		}
-
-		/// <summary>
-		/// Gets the DipHandlingInfo.
-		/// </summary>
-		[Association(((int)AssociationId.ComponentShape_m_spDipHandlingInfo), AssociationType.StrongAggregation, AssociationRole.Composition)]
-		public ProxyBiz.DipHandlingInfo DipHandlingInfo
-		{
-			get
-			{
-				return ServerParentNamed.GetChildObjectForProperty<ProxyBiz.DipHandlingInfo>(this, ref _fieldDipHandlingInfo, "DipHandlingInfo");
-			}
-		}
-
-		/// <summary>
-		/// Gets the GlueHandlingInfo.
-		/// </summary>
-		[Association(((int)AssociationId.ComponentShape_m_spGlueHandlingInfo), AssociationType.StrongAggregation, AssociationRole.Composition)]
-		public ProxyBiz.GlueHandlingInfo GlueHandlingInfo
-		{
-			get
-			{
-				return ServerParentNamed.GetChildObjectForProperty<ProxyBiz.GlueHandlingInfo>(this, ref _fieldGlueHandlingInfo, "GlueHandlingInfo");
-			}
-		}
-
-
-	#endregion
-
 	#region Static factory methods
 
 		/// <summary>

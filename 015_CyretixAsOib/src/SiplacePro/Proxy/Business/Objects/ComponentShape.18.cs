@@ -9,10 +9,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
-    [Serializable]
-    [SPIEditor(
-        "Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor",
-        "Siemens.SiplacePro.Framework")]
     public sealed partial class ComponentShape : ServerObjectBase, IRestrictionObjectBase
     {
         public override void GetChildServerObjects(

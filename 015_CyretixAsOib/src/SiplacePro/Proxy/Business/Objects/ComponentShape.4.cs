@@ -21,8 +21,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <br />
     /// Meaning: A possible shape for a component.
     /// </summary>
-    [SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
-	[Serializable]
 	public sealed partial class ComponentShape : ServerObjectBase, IRestrictionObjectBase
 	{
         #region Input method

@@ -24,8 +24,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Description of NozzleType.
     /// </summary>
-    [Serializable]
-    [SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
     public sealed partial class NozzleType : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, ICustomizableResourceObject, System.Runtime.Serialization.IDeserializationCallback
     {
         private int _fieldMaxVacOpen = 10000;

@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 /// Defines the instance of a NextManufacturedData.
 /// </summary>
 [DataContract(Namespace = "http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Data/Business/Objects/", Name = "NextManufacturedData")]
-public partial class NextManufacturedData : NonServerObjectBase
+public class NextManufacturedData : NonServerObjectBase
 {
 
 	/// <summary>
