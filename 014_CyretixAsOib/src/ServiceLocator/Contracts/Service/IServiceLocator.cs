@@ -19,23 +19,23 @@ namespace Cyretix.As.Oib.ServiceLocator.Contracts.Service
 	{
 		[OperationContract]
 		[FaultContract(typeof(ServiceLocatorFault))]
-		ServiceDescription RegisterService(ServiceDescription description);
+		Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription RegisterService(Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription description);
 
 		[OperationContract]
 		[FaultContract(typeof(ServiceLocatorFault))]
-		void UnregisterService(ServiceDescription description);
+		void UnregisterService(Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription description);
 
 		[OperationContract]
 		[FaultContract(typeof(ServiceLocatorFault))]
-		List<ServiceDescription> GetAllServices();
+		List<Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription> GetAllServices();
 
 		[OperationContract]
 		[FaultContract(typeof(ServiceLocatorFault))]
-		List<ServiceDescription> GetServices(Isa95Base configuredObject);
+		List<Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription> GetServices(Isa95Base configuredObject);
 
 		[OperationContract]
 		[FaultContract(typeof(ServiceLocatorFault))]
-		List<ServiceDescription> FindServices(ServiceMatchCriteria description);
+		List<Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription> FindServices(ServiceMatchCriteria description);
 
 		/// <summary>
 		/// Kept as an operation so older clients can still call it; new code uses
@@ -44,15 +44,15 @@ namespace Cyretix.As.Oib.ServiceLocator.Contracts.Service
 		[OperationContract]
 		[FaultContract(typeof(ServiceLocatorFault))]
 		[Obsolete("Please use new SaveServiceDescription() method instead")]
-		void Save(ServiceDescription description);
+		void Save(Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription description);
 
 		[OperationContract]
 		[FaultContract(typeof(ServiceLocatorFault))]
-		List<ServiceDescription> GetServicesWithoutParents(Isa95Base configuredObject);
+		List<Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription> GetServicesWithoutParents(Isa95Base configuredObject);
 
 		[OperationContract]
 		[FaultContract(typeof(ServiceLocatorFault))]
-		void SaveServiceDescription(ServiceDescription description);
+		void SaveServiceDescription(Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription description);
 
 		/// <summary>
 		/// The flag says whether an existing configuration may be overwritten by the saved
@@ -60,7 +60,7 @@ namespace Cyretix.As.Oib.ServiceLocator.Contracts.Service
 		/// </summary>
 		[OperationContract]
 		[FaultContract(typeof(ServiceLocatorFault))]
-		void SaveServiceDescription2(ServiceDescription description, bool allowConfigurationOverwrite);
+		void SaveServiceDescription2(Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription description, bool allowConfigurationOverwrite);
 
 		/// <summary>
 		/// This operation has no declared fault contract, so it cannot return a typed
@@ -74,11 +74,11 @@ namespace Cyretix.As.Oib.ServiceLocator.Contracts.Service
 		/// </summary>
 		[OperationContract]
 		[FaultContract(typeof(ServiceLocatorFault))]
-		ServiceDescription UnregisterServiceEnhanced(ServiceDescription description);
+		Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription UnregisterServiceEnhanced(Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription description);
 
 		[OperationContract]
 		[FaultContract(typeof(ServiceLocatorFault))]
-		ServiceDescription SaveServiceDescriptionEnhanced(ServiceDescription description, bool allowConfigurationOverwrite);
+		Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription SaveServiceDescriptionEnhanced(Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription description, bool allowConfigurationOverwrite);
 
 
 	}

@@ -37,7 +37,7 @@ namespace Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Message
         /// <summary>
         /// constructor is used to track FeederPlaced/FeederPlacedinstantly
         /// </summary>
-        public SetupCenterEventDataRequest(FeederPlacedReport feederPlacedReport, bool isInstant)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.FeederPlacedReport feederPlacedReport, bool isInstant)
             : base(SetupCenterEventDataRequestAction)
         {
             // The same report type goes to one of two body members, so the flag, not the report,
@@ -59,7 +59,7 @@ namespace Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Message
         /// <summary>
         /// constructor is used to track FeederRemoved/FeederRemovedinstantly
         /// </summary>
-        public SetupCenterEventDataRequest(FeederRemovedReport feederRemovedReport, bool isInstant)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.FeederRemovedReport feederRemovedReport, bool isInstant)
             : base(SetupCenterEventDataRequestAction)
         {
             // Same split as for placed feeders: InstantFeederRemovedReport and FeederRemovedReport
@@ -78,43 +78,43 @@ namespace Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Message
         /// Each single-report constructor fills exactly one body member and leaves all others null,
         /// which is what lets ToString print just the one report.
         /// </summary>
-        public SetupCenterEventDataRequest(LockStateChangedReport lockStateChangedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.LockStateChangedReport lockStateChangedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             LockStateChangedReport = lockStateChangedReport;
         }
 
-        public SetupCenterEventDataRequest(MaterialMovedReport movedMaterialReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.MaterialMovedReport movedMaterialReport)
             : base(SetupCenterEventDataRequestAction)
         {
             MaterialMovedReport = movedMaterialReport;
         }
 
-        public SetupCenterEventDataRequest(MaterialReorderReport reorderReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.MaterialReorderReport reorderReport)
             : base(SetupCenterEventDataRequestAction)
         {
             MaterialReorderReport = reorderReport;
         }
 
-        public SetupCenterEventDataRequest(MessagesReceivedReport messagesReceivedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.MessagesReceivedReport messagesReceivedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             MessagesReceivedReport = messagesReceivedReport;
         }
 
-        public SetupCenterEventDataRequest(NewSetupActiveReport newSetupActiveReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.NewSetupActiveReport newSetupActiveReport)
             : base(SetupCenterEventDataRequestAction)
         {
             NewSetupActiveReport = newSetupActiveReport;
         }
 
-        public SetupCenterEventDataRequest(PackagingQuantityChangedReport packagingQuantityChangedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingQuantityChangedReport packagingQuantityChangedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PackagingQuantityChangedReport = packagingQuantityChangedReport;
         }
 
-        public SetupCenterEventDataRequest(PackagingUnitConsumedReport consumedPackagingUnitsReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitConsumedReport consumedPackagingUnitsReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PackagingUnitConsumedReport = consumedPackagingUnitsReport;
@@ -124,115 +124,115 @@ namespace Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Message
         /// Takes a created report even though the parameter is named for consumed units; it goes
         /// into PackagingUnitCreatedReport.
         /// </summary>
-        public SetupCenterEventDataRequest(PackagingUnitCreatedReport consumedPackagingUnitsReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitCreatedReport consumedPackagingUnitsReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PackagingUnitCreatedReport = consumedPackagingUnitsReport;
         }
 
-        public SetupCenterEventDataRequest(PackagingUnitDeletedReport deletedPackagingUnitsReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitDeletedReport deletedPackagingUnitsReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PackagingUnitDeletedReport = deletedPackagingUnitsReport;
         }
 
-        public SetupCenterEventDataRequest(PackagingUnitUpdatedReport updatedPackagingUnitsReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitUpdatedReport updatedPackagingUnitsReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PackagingUnitUpdatedReport = updatedPackagingUnitsReport;
         }
 
-        public SetupCenterEventDataRequest(SetupChangedReport setupChangedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.SetupChangedReport setupChangedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             SetupChangedReport = setupChangedReport;
         }
 
-        public SetupCenterEventDataRequest(SpliceChainSplitReport spliceChainSplitReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.SpliceChainSplitReport spliceChainSplitReport)
             : base(SetupCenterEventDataRequestAction)
         {
             SpliceChainSplitReport = spliceChainSplitReport;
         }
 
-        public SetupCenterEventDataRequest(TablePlacedReport tablePlacedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.TablePlacedReport tablePlacedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             TablePlacedReport = tablePlacedReport;
         }
 
-        public SetupCenterEventDataRequest(TableRemovedReport tableRemovedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.TableRemovedReport tableRemovedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             TableRemovedReport = tableRemovedReport;
         }
 
-        public SetupCenterEventDataRequest(NewRecipeActiveReport newRecipeActiveReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.NewRecipeActiveReport newRecipeActiveReport)
             : base(SetupCenterEventDataRequestAction)
         {
             NewRecipeActiveReport = newRecipeActiveReport;
         }
 
-        public SetupCenterEventDataRequest(PrinterConsumablesUpdatedReport printerConsumablesUpdateReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterConsumablesUpdatedReport printerConsumablesUpdateReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PrinterConsumablesUpdatedReport = printerConsumablesUpdateReport;
         }
 
-        public SetupCenterEventDataRequest(PrinterRecipeVerifiedReport printerRecipeVerifiedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterRecipeVerifiedReport printerRecipeVerifiedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PrinterRecipeVerifiedReport = printerRecipeVerifiedReport;
         }
 
-        public SetupCenterEventDataRequest(PrinterMaterialVerifiedReport printerMaterialVerifiedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterMaterialVerifiedReport printerMaterialVerifiedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PrinterMaterialVerifiedReport = printerMaterialVerifiedReport;
         }
 
-        public SetupCenterEventDataRequest(PrinterToolVerifiedReport printerToolVerifiedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterToolVerifiedReport printerToolVerifiedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PrinterToolVerifiedReport = printerToolVerifiedReport;
         }
 
-        public SetupCenterEventDataRequest(PrinterMaterialUnverifiedReport printerMaterialUnverifiedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterMaterialUnverifiedReport printerMaterialUnverifiedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PrinterMaterialUnverifiedReport = printerMaterialUnverifiedReport;
         }
 
-        public SetupCenterEventDataRequest(PrinterToolUnverifiedReport printerToolUnverifiedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterToolUnverifiedReport printerToolUnverifiedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PrinterToolUnverifiedReport = printerToolUnverifiedReport;
         }
 
-        public SetupCenterEventDataRequest(PrinterCoverOpenedReport printerCoverOpenedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterCoverOpenedReport printerCoverOpenedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PrinterCoverOpenedReport = printerCoverOpenedReport;
         }
 
-        public SetupCenterEventDataRequest(PrinterCoverClosedReport printerCoverClosedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterCoverClosedReport printerCoverClosedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PrinterCoverClosedReport = printerCoverClosedReport;
         }
 
-        public SetupCenterEventDataRequest(PrinterCapabilitiesChangedReport printerCapabilitiesChangedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterCapabilitiesChangedReport printerCapabilitiesChangedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PrinterCapabilitiesChangedReport = printerCapabilitiesChangedReport;
         }
 
-        public SetupCenterEventDataRequest(ConfigurationChangedReport configurationChangedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.ConfigurationChangedReport configurationChangedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             ConfigurationChangedReport = configurationChangedReport;
         }
         
-        public SetupCenterEventDataRequest(NewSetupControlDataRequestedReport newSetupControlDataRequestedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.NewSetupControlDataRequestedReport newSetupControlDataRequestedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             NewSetupControlDataRequestedReport = newSetupControlDataRequestedReport;
@@ -243,7 +243,7 @@ namespace Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Message
         /// constructor instead.
         /// </summary>
         [Obsolete]
-        public SetupCenterEventDataRequest(ComponentLevelIndicatorThresholdChangedReport componentLevelIndicatorThresholdChangedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.ComponentLevelIndicatorThresholdChangedReport componentLevelIndicatorThresholdChangedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             ComponentLevelIndicatorThresholdChangedReport = componentLevelIndicatorThresholdChangedReport;
@@ -253,7 +253,7 @@ namespace Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Message
         /// Kept for older receivers; the matching property is also marked obsolete.
         /// </summary>
         [Obsolete]
-        public SetupCenterEventDataRequest(PrinterDeviceStateChangedReport printerDeviceStateChangedReport)
+        public SetupCenterEventDataRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterDeviceStateChangedReport printerDeviceStateChangedReport)
             : base(SetupCenterEventDataRequestAction)
         {
             PrinterDeviceStateChangedReport = printerDeviceStateChangedReport;
@@ -263,196 +263,196 @@ namespace Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Message
         /// TableRemovedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "TableRemovedReport")]
-        public TableRemovedReport TableRemovedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.TableRemovedReport TableRemovedReport { get; set; }
 
         /// <summary>
         /// TablePlacedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "TablePlacedReport")]
-        public TablePlacedReport TablePlacedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.TablePlacedReport TablePlacedReport { get; set; }
 
         /// <summary>
         /// SpliceChainSplitReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "SpliceChainSplitReport")]
-        public SpliceChainSplitReport SpliceChainSplitReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.SpliceChainSplitReport SpliceChainSplitReport { get; set; }
 
         /// <summary>
         /// SetupChangedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "SetupChangedReport")]
-        public SetupChangedReport SetupChangedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.SetupChangedReport SetupChangedReport { get; set; }
 
         /// <summary>
         /// PackagingUnitUpdatedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "PackagingUnitUpdatedReport")]
-        public PackagingUnitUpdatedReport PackagingUnitUpdatedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitUpdatedReport PackagingUnitUpdatedReport { get; set; }
 
         /// <summary>
         /// PackagingUnitDeletedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "PackagingUnitDeletedReport")]
-        public PackagingUnitDeletedReport PackagingUnitDeletedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitDeletedReport PackagingUnitDeletedReport { get; set; }
 
         /// <summary>
         /// PackagingUnitCreatedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "PackagingUnitCreatedReport")]
-        public PackagingUnitCreatedReport PackagingUnitCreatedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitCreatedReport PackagingUnitCreatedReport { get; set; }
 
         /// <summary>
         /// PackagingUnitConsumedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "PackagingUnitConsumedReport")]
-        public PackagingUnitConsumedReport PackagingUnitConsumedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitConsumedReport PackagingUnitConsumedReport { get; set; }
 
         /// <summary>
         /// PackagingQuantityChangedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "PackagingQuantityChangedReport")]
-        public PackagingQuantityChangedReport PackagingQuantityChangedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingQuantityChangedReport PackagingQuantityChangedReport { get; set; }
 
         /// <summary>
         /// NewSetupActiveReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "NewSetupActiveReport")]
-        public NewSetupActiveReport NewSetupActiveReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.NewSetupActiveReport NewSetupActiveReport { get; set; }
 
         /// <summary>
         /// MessagesReceivedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "MessagesReceivedReport")]
-        public MessagesReceivedReport MessagesReceivedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.MessagesReceivedReport MessagesReceivedReport { get; set; }
 
         /// <summary>
         /// MaterialReorderReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "MaterialReorderReport")]
-        public MaterialReorderReport MaterialReorderReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.MaterialReorderReport MaterialReorderReport { get; set; }
 
         /// <summary>
         /// MaterialMovedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "MaterialMovedReport")]
-        public MaterialMovedReport MaterialMovedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.MaterialMovedReport MaterialMovedReport { get; set; }
 
         /// <summary>
         /// LockStateChangedReport
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "LockStateChangedReport")]
-        public LockStateChangedReport LockStateChangedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.LockStateChangedReport LockStateChangedReport { get; set; }
 
         /// <summary>
         /// FeederRemovedReport
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "FeederRemovedReport")]
-        public FeederRemovedReport FeederRemovedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.FeederRemovedReport FeederRemovedReport { get; set; }
 
         /// <summary>
         /// FeederPlacedReport
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "FeederPlacedReport")]
-        public FeederPlacedReport FeederPlacedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.FeederPlacedReport FeederPlacedReport { get; set; }
 
         /// <summary>
         /// Same type as FeederRemovedReport but a separate element name, so both can be told apart
         /// in the SOAP body.
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "InstantFeederRemovedReport")]
-        public FeederRemovedReport InstantFeederRemovedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.FeederRemovedReport InstantFeederRemovedReport { get; set; }
 
         /// <summary>
         /// Filled only by the feeder-placed constructor when isInstant is true.
         /// </summary>
         [MessageBodyMember(Namespace = Namespace, Name = "InstantFeederPlacedReport")]
-        public FeederPlacedReport InstantFeederPlacedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.FeederPlacedReport InstantFeederPlacedReport { get; set; }
 
         /// <summary>
         /// NewRecipeActiveReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public NewRecipeActiveReport NewRecipeActiveReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.NewRecipeActiveReport NewRecipeActiveReport { get; set; }
         
         /// <summary>
         /// PrinterConsumablesUpdatedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public PrinterConsumablesUpdatedReport PrinterConsumablesUpdatedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterConsumablesUpdatedReport PrinterConsumablesUpdatedReport { get; set; }
 
         /// <summary>
         /// PrinterRecipeVerifiedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public PrinterRecipeVerifiedReport PrinterRecipeVerifiedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterRecipeVerifiedReport PrinterRecipeVerifiedReport { get; set; }
         
         /// <summary>
         /// PrinterMaterialVerifiedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public PrinterMaterialVerifiedReport PrinterMaterialVerifiedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterMaterialVerifiedReport PrinterMaterialVerifiedReport { get; set; }
 
         /// <summary>
         /// PrinterToolVerifiedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public PrinterToolVerifiedReport PrinterToolVerifiedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterToolVerifiedReport PrinterToolVerifiedReport { get; set; }
 
         /// <summary>
         /// PrinterMaterialUnverifiedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public PrinterMaterialUnverifiedReport PrinterMaterialUnverifiedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterMaterialUnverifiedReport PrinterMaterialUnverifiedReport { get; set; }
 
         /// <summary>
         /// PrinterToolUnverifiedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public PrinterToolUnverifiedReport PrinterToolUnverifiedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterToolUnverifiedReport PrinterToolUnverifiedReport { get; set; }
 
         /// <summary>
         /// PrinterCoverOpenedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public PrinterCoverOpenedReport PrinterCoverOpenedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterCoverOpenedReport PrinterCoverOpenedReport { get; set; }
 
         /// <summary>
         /// PrinterCoverClosedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public PrinterCoverClosedReport PrinterCoverClosedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterCoverClosedReport PrinterCoverClosedReport { get; set; }
 
         /// <summary>
         /// PrinterCapabilitiesChangedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public PrinterCapabilitiesChangedReport PrinterCapabilitiesChangedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterCapabilitiesChangedReport PrinterCapabilitiesChangedReport { get; set; }
 
         /// <summary>
         /// ConfigurationChangedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public ConfigurationChangedReport ConfigurationChangedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.ConfigurationChangedReport ConfigurationChangedReport { get; set; }
 
         /// <summary>
         /// NewSetupControlDataRequestedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
-        public NewSetupControlDataRequestedReport NewSetupControlDataRequestedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.NewSetupControlDataRequestedReport NewSetupControlDataRequestedReport { get; set; }
         
         /// <summary>
         /// Please use the ConfigurationChangedReport property for SetupCenter >= 8.1
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
         [Obsolete("Please use the ConfigurationChangedReport property for SetupCenter >= 8.1")]
-        public ComponentLevelIndicatorThresholdChangedReport ComponentLevelIndicatorThresholdChangedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.ComponentLevelIndicatorThresholdChangedReport ComponentLevelIndicatorThresholdChangedReport { get; set; }
 
         /// <summary>
         /// PrinterDeviceStateChangedReport payload
         /// </summary>
         [MessageBodyMember(Namespace = Namespace)]
         [Obsolete]
-        public PrinterDeviceStateChangedReport PrinterDeviceStateChangedReport { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PrinterDeviceStateChangedReport PrinterDeviceStateChangedReport { get; set; }
 
         /// <summary>
         /// Public field rather than property; MessageBodyMember serializes fields too. Null unless

@@ -33,7 +33,7 @@ namespace Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Message
         /// The report is stored as Resource but sent under the element name SpliceChainSplitReport,
         /// set on the property's attribute.
         /// </summary>
-        public SpliceChainSplitReportRequest(SpliceChainSplitReport spliceChainSplitReport)
+        public SpliceChainSplitReportRequest(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.SpliceChainSplitReport spliceChainSplitReport)
             : base(SpliceChainSplitReportRequestAction)
         {
             Resource = spliceChainSplitReport;
@@ -43,7 +43,7 @@ namespace Cyretix.As.Oib.ValvirioSetupCenter.Contracts.Message
         /// Payload
         /// </summary>
         [MessageBodyMember(Name = "SpliceChainSplitReport", Namespace = Namespace)]
-        public SpliceChainSplitReport Resource { get; set; }
+        public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.SpliceChainSplitReport Resource { get; set; }
 
         /// <summary>
         /// Gets a proper string for debugging purpose only

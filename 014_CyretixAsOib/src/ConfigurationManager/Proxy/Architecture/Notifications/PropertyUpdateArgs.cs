@@ -28,7 +28,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
         /// <summary>
         /// No object type is passed here, so ObjectType keeps the default value of its type.
         /// </summary>
-        internal PropertyUpdateArgs(CMVariant newValue, CMVariant oldValue, ServiceDescription parentObject, PropertyIds pid, int newVersion, int oldVersion, string userAccountName)
+        internal PropertyUpdateArgs(CMVariant newValue, CMVariant oldValue, Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ServiceDescription parentObject, PropertyIds pid, int newVersion, int oldVersion, string userAccountName)
             : base(parentObject, newVersion, oldVersion, ArgsType.PropertyUpdate, userAccountName)
         {
             NewValue = newValue;

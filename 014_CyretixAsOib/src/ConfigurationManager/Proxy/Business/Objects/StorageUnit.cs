@@ -21,8 +21,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
     [Serializable]
     [Guid("2395B0F0-1912-4803-84E4-B8C54CDD80AE")]
     [ClassInterface(ClassInterfaceType.None)]
-    [ComDefaultInterface(typeof(IStorageUnit))]
-    public class StorageUnit : Isa95Base, IStorageUnit
+    [ComDefaultInterface(typeof(www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.IStorageUnit))]
+    public class StorageUnit : Isa95Base, www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.IStorageUnit
     {
         #region Private Members
 

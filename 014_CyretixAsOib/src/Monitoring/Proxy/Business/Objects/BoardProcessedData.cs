@@ -239,7 +239,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 		/// <summary>
 		/// Gets or sets the ContentSummaryType.
 		/// </summary>
-		public ContentSummaryType ContentSummaryType
+		public Cyretix.As.Oib.Monitoring.Proxy.Business.Types.ContentSummaryType ContentSummaryType
 		{
 			get
 			{

@@ -57,7 +57,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         }
 
 
-        public StationStateType State
+        public Cyretix.As.Oib.Monitoring.Proxy.Business.Types.StationStateType State
         {
             get => (StationStateType)DataContract.StationStateInt;
             set => DataContract.StationStateInt = (int)value;

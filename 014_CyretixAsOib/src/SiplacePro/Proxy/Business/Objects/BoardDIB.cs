@@ -20,7 +20,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Proxy = Cyretix.As.Oib.SiplacePro.Proxy;
 
 	[Serializable]
-	public sealed class BoardDIB : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo 
+	public sealed class BoardDIB : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo 
 	{
 		private readonly Architecture.Objects.Coupler _fieldBlobId = new Architecture.Objects.Coupler();
 		private Blob _fieldBlob = null;
@@ -159,7 +159,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			
 		}
 
-		void IDeserializationCallback.OnDeserialization(object sender)
+		void System.Runtime.Serialization.IDeserializationCallback.OnDeserialization(object sender)
 		{
 			// After deserialization the object is bound to the session for deserialization,
 			// because the session itself is not serialized with it.

@@ -725,7 +725,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// This mirrors the sub-panel check. A returned fiducial already held in FiducialPlacements
         /// is replaced by the cached instance.
         /// </summary>
-        private Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Fiducials.FiducialPlacement OnAddNewFiducialBusinessRuleCheck(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Fiducials.FiducialPlacement proxyReturn, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Fiducials.FiducialType fiducialType, string strKeyRef)
+        private Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialPlacement OnAddNewFiducialBusinessRuleCheck(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialPlacement proxyReturn, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType fiducialType, string strKeyRef)
         {
             // Reload derived object data from server if necessary
             BusinessRuleReload();

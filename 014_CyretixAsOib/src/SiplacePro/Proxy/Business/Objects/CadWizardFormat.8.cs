@@ -19,7 +19,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// </summary>
 	[Serializable]
 	[SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
-	public sealed partial class CadWizardFormat : ServerObjectBase, IProxy, IUndo, IDeserializationCallback
+	public sealed partial class CadWizardFormat : ServerObjectBase, IProxy, IUndo, System.Runtime.Serialization.IDeserializationCallback
 	{
 		#region Undo
 		/// <summary>

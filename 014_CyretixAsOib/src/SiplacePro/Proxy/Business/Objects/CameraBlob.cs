@@ -27,8 +27,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// (OrigIID: COMCamBlob, OrigOID: 2165)
     /// </summary>
     [Serializable]
-    [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
-    [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+    [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+    [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
     public sealed partial class CameraBlob : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IUndo
     {
         /// <summary>
@@ -268,7 +268,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Reset all properties with data.
         /// </summary>
         /// <param name="data">Data contract containing the information that needs to be loaded.</param>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "data", Justification = "Performance improvement.")]
         internal override void LoadDataFromBase(Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
@@ -286,7 +286,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Reset all properties with Oscar data.
         /// </summary>
         /// <param name="data">Data transfer object containing the information that needs to be loaded.</param>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         internal void LoadData(Contracts.Data.Business.Objects.CameraBlob data)
         {
             // All field writes happen under the object lock so readers never see a partly loaded
@@ -907,7 +907,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Loads data from a create notification into a new local object
         /// </summary>
         /// <param name="notificationCreate">Notification with the required data</param>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         internal override void ProcessCreateNotification(Contracts.Data.Architecture.Notifications.NotificationCreateSubObject notificationCreate)
         {
             // Dispatch is by association id; anything that is not the stream association goes to
@@ -966,7 +966,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Loads data from a update notification into the local object
         /// </summary>
         /// <param name="notificationUpdate">Notification with the required data</param>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         internal override void ProcessUpdateNotification(Contracts.Data.Architecture.Notifications.NotificationUpdate notificationUpdate)
         {
             // Packets are applied in order, so if the same property appears twice the last packet
@@ -1270,7 +1270,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
 
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         [System.Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public override bool IsReferencedInHierarchy(int nOid)
         {
@@ -1282,7 +1282,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         /// <param name="nOid">The OID of the object to be found.</param>
         /// <returns>Flag to indicate whether the OID is present in the object tree below this object.</returns>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         public override bool IsReferencedInHierarchy(long nOid)
         {
             bool data = false;
@@ -1402,7 +1402,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             return this.InternalFindObject((long) nOid);
         }
 
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         /// <summary>
         /// This method loads this object from backend and finds (and returns) the object specified with the OID from the object tree locally.
         /// </summary>
@@ -1461,7 +1461,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
 
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         /// <summary>
         /// This method loads this object from backend and finds (and returns) the object specified with the OID from the object tree locally.
         /// </summary>
@@ -1490,7 +1490,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// This method does not automatically load this method or any any objects from the backend.
         /// This searches down the object hiearchy, so no objects above this object will searched
         /// </remarks>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         public override IObject InternalFindObjectDeep(long nOid)
         {
             try
@@ -1547,7 +1547,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// This method does not automatically load this method or any any objects from the backend.
         /// To start from the root (i.e. Equipment), use the root object.
         /// </remarks>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         [System.Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public override IObject InternalFindServerObject(int nServerObjectId)
         {
@@ -1565,7 +1565,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// This method does not automatically load this method or any any objects from the backend.
         /// To start from the root (i.e. Equipment), use the root object.
         /// </remarks>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         public override IObject InternalFindServerObject(long nServerObjectId)
         {
             try
@@ -1612,7 +1612,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Therefore it is essential to maintain a valid reference to the server object in this property.
         /// This method will not check for server objects in aggregations and/or associations below this object.
         /// </remarks>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
         {
             try
@@ -1644,7 +1644,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <remarks>
         /// This method will not follow any aggregations/associations to parse through the object tree.
         /// </remarks>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         public override void InternalGetChildSubObjects(List<IObject> childObjects)
         {
             try
@@ -1680,7 +1680,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Please only use this method if you are sure that you need to load this object!
         /// This method does not automatically load this method or any any objects from the backend.
         /// </remarks>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         [System.Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public override bool InternalIsReferencedInHierarchy(int nOid)
         {
@@ -1697,7 +1697,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Please only use this method if you are sure that you need to load this object!
         /// This method does not automatically load this method or any any objects from the backend.
         /// </remarks>
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Reason = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         public override bool InternalIsReferencedInHierarchy(long nOid)
         {
             try

@@ -920,7 +920,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Swaps the stored value back. Only the first entry of the operation is read, and any
 		/// later entries are ignored.
 		/// </summary>
-		void IUndo.Undo(ProxyArch.Rollback.UndoOperation operation)
+		void IUndo.Undo(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoOperation operation)
 		{
 			ProxyArch.Rollback.UndoProperty undoItem = operation[0];
 			PropertyId propertyId = undoItem.Id;

@@ -25,14 +25,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// </summary>
 	[Serializable]
 	[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
-	public sealed class FidShapeCarrier : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class FidShapeCarrier : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
 	{
 		#region private variables and public constructors/initializer
 		private FidShapeGroupCarrier _fieldCarrier = null;
 		private FidShapeGroupNotch _fieldNotch = null;
 
 		#region IDeserializationCallback Members
-		void IDeserializationCallback.OnDeserialization(object sender)
+		void System.Runtime.Serialization.IDeserializationCallback.OnDeserialization(object sender)
 		{
 			// The session must be set before the cache registration and the parent wiring below,
 			// because both depend on SessionInstance.

@@ -151,14 +151,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         [DefaultValue(FolderType.Null)]
         [Documentation("Returns a constant identifying the designated server/static object type in a folder.  Read only.(package form, component, Folder, ...)")]
-        public FolderType TypeOfFolder { get; private set; }
+        public Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType TypeOfFolder { get; private set; }
 
         /// <summary>
         /// Returns a constant identifying the designated server object type in a folder.  Read only.(package form, component, Folder, ...)
         /// </summary>
         [DefaultValue(ObjectServerType.Null)]
         [Documentation("Returns a constant identifying the designated server/static object type in a folder.  Read only.(package form, component, Folder, ...)")]
-        public ObjectServerType ObjectServerType
+        public Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType ObjectServerType
         {
             get
             {

@@ -360,7 +360,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Called by <see cref="ProcessCreateNotification"/> to construct the object (IObject=parent of this instance)
     /// </summary>
-    internal LeadWraparound ( LeadWraparoundData data, IObject parent, AssociationId aid, Session session ) : base ( session )
+    internal LeadWraparound ( LeadWraparoundData data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session ) : base ( session )
     {
       // The first flag differs from the constructor above: this one is for objects reached through
       // an association id.
@@ -395,7 +395,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Called by <see cref="ProcessCreateNotification"/> to construct the object (IObject=parent of this instance)
     /// </summary>
-    internal LeadWraparound ( IObject parent, AssociationId aid, Session session ) : base ( session )
+    internal LeadWraparound ( IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session ) : base ( session )
     {
       // No data is loaded here; the object is marked loaded with its initial field values.
       SetParent ( parent, false, true );

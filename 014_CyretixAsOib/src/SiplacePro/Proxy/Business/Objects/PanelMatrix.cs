@@ -30,7 +30,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// This class is used to allocate Panel matrices within a Panel or Panelized PCB.
     /// </summary>
 	[Serializable]
-	public sealed class PanelMatrix : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class PanelMatrix : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
 	{
 
 		#region Field Declarations
@@ -389,7 +389,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region IDeserializationCallback Members
 
-		void IDeserializationCallback.OnDeserialization(object sender)
+		void System.Runtime.Serialization.IDeserializationCallback.OnDeserialization(object sender)
 		{
             // A deserialized instance is bound to the session that is currently initializing for
             // deserialization. Only resource objects are re-added to the static cache.

@@ -15,7 +15,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 
 	[Serializable()]
-	public sealed class StaticCamera : NonServerObjectBase, IDeserializationCallback, Architecture.Interfaces.IProxy, IUndo
+	public sealed class StaticCamera : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, Architecture.Interfaces.IProxy, IUndo
 	{
 		private readonly Architecture.Objects.Coupler _fieldTypeId = new Architecture.Objects.Coupler();
 
@@ -303,7 +303,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		#region Manage IDeserializationCallback and on deserialization...
 
 		// This is called by the deserializtion process.
-		void IDeserializationCallback.OnDeserialization(object sender)
+		void System.Runtime.Serialization.IDeserializationCallback.OnDeserialization(object sender)
 		{
 			// Set back pointer.
 			this.SetSessionInstance( Session.InitializingSessionForDeserialization );

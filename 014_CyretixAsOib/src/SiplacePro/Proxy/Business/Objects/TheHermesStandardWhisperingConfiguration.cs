@@ -24,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Proxy object representing the .NET TheHermesStandardWhisperingConfiguration.
 	/// </summary>
 	[Serializable]
-	public sealed class TheHermesStandardWhisperingConfiguration : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class TheHermesStandardWhisperingConfiguration : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
 	{
 		#region Private members
 

@@ -6,7 +6,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.Runtime.Serialization;
 
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.DataHelpers;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
@@ -14,7 +13,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Serialization;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 

@@ -1616,7 +1616,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             foreach (Site site in enterprise.Sites) GetTree(site, list);
         }
 
-        private static void GetTree(Site site, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
+        private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Site site, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(site);
             // A site lists its areas, then its production lines, then its work cells, and the
@@ -1632,13 +1632,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             foreach (WorkCell subWorkCell in workCell.SubWorkCells) GetTree(subWorkCell, list);
         }
 
-        private static void GetTree(ProductionLine line, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
+        private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ProductionLine line, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(line);
             foreach (WorkCell workCell in line.WorkCells) GetTree(workCell, list);
         }
 
-        private static void GetTree(Area area, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
+        private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Area area, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(area);
             foreach (ProductionLine line in area.ProductionLines) GetTree(line, list);
@@ -1652,7 +1652,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             foreach (StorageUnit zone in storageZone.StorageUnits) GetTree(zone, list);
         }
 
-        private static void GetTree(StorageUnit storageUnit, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
+        private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.StorageUnit storageUnit, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(storageUnit);
         }

@@ -1342,7 +1342,7 @@ namespace Cyretix.As.Oib.DisplayService.Proxy.Architecture.Objects
         /// the global parameter DeliveryDetailsOff to 'true' to avoid unnecessary network traffic.
         /// </summary>
         /// <returns>list of message state objects containing also appropriate delivery details (even if DeliveryDetailsOff is true)</returns>
-        public List<MessageState> GetMessagesStates()
+        public List<Cyretix.As.Oib.DisplayService.Contracts.Data.MessageState> GetMessagesStates()
         {
             Logger.DoLog("DisplayServiceClient.GetMessagesStates() called");
 
@@ -1383,7 +1383,7 @@ namespace Cyretix.As.Oib.DisplayService.Proxy.Architecture.Objects
         /// </summary>
         /// <param name="messageGuid">Message guid</param>
         /// <returns>a message state object containing also the appropriate delivery details (even if DeliveryDetailsOff is true)</returns>
-        public MessageState GetMessageStates(string messageGuid)
+        public Cyretix.As.Oib.DisplayService.Contracts.Data.MessageState GetMessageStates(string messageGuid)
         {
             Logger.DoLog("DisplayServiceClient.GetMessageStates({0}) called", messageGuid);
 

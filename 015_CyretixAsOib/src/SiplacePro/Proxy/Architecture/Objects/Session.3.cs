@@ -34,7 +34,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// or null if folder could not be created for some reason.</returns>
     [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0"),
      SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "3")]
-    public Folder CreateFolder(string strParams)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder CreateFolder(string strParams)
     {
       using (var context = new Log4NetRuntimeContextScope("CreateFolder"))
       {
@@ -93,7 +93,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// </summary>
     /// <param name="objectType">Object type of object to instance.</param>
     /// <returns>Instanced object.</returns>
-    public NamedObjectBase CreateObject(ObjectServerType objectType)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType)
     {
 
       return CreateObject(GetTempFolder(objectType));
@@ -106,14 +106,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <returns>Instanced object.</returns>
     [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0")]
     [SuppressMessage("Microsoft.Design", "CA2201:DoNotRaiseReservedExceptionTypes")]
-    public T CreateObject<T>() where T : NamedObjectBase
+    public T CreateObject<T>() where T : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase
     {
       object newInstance = CreateObject(GetTempFolder(Globals.ToObjectServerType(typeof(T))));
       // "as" yields null when the created object is not a T, rather than throwing.
       return newInstance as T;
     }
 
-    public NamedObjectBase CreateObject(Folder folder)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder)
     {
       if (folder == null)
       {
@@ -122,7 +122,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
       return ObjectInstanceHelper.CreateNewServerObjectFromFolder(this, Globals.ToObjectServerType(folder.TypeOfFolder), folder);
     }
 
-    public NamedObjectBase CreateObject(Folder folder, out Identity identity)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, out Identity identity)
     {
       if (folder == null)
       {
@@ -146,7 +146,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="objectType"> ObjectType of the object to create.</param>
     /// <param name="strName">The name to use for the named object and UserText property.</param>
     /// <returns> The object created.</returns>
-    public NamedObjectBase CreateObject(ObjectServerType objectType, string strName)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType, string strName)
     {
 
       Folder folder = GetTempFolder(objectType);
@@ -165,7 +165,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="strUserText"> The UserText to be used for if the named object is created in
     /// a virtual folder.</param>
     /// <returns> The object created.</returns>
-    public NamedObjectBase CreateObject(ObjectServerType objectType, string strName, string strUserText)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType, string strName, string strUserText)
     {
 
       Folder folder = GetTempFolder(objectType);
@@ -182,7 +182,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="folder"> Folder that will hold the newly created object.</param>
     /// <param name="strName">The name to use for the named object.</param>
     /// <returns> The object created.</returns>
-    public NamedObjectBase CreateObject(Folder folder, string strName)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName)
     {
       // There is no null check here, so a null folder throws NullReferenceException when
       // TypeOfFolder is read, not ArgumentNullException.
@@ -201,7 +201,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="strUserText"> The UserText to be used for if the named object is created in
     /// a virtual folder.</param>
     /// <returns> The object created.</returns>
-    public NamedObjectBase CreateObject(Folder folder, string strName, string strUserText)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName, string strUserText)
     {
       return ObjectInstanceHelper.CreateNewServerObjectFromFolderNameUserText(this, Globals.ToObjectServerType(folder.TypeOfFolder), folder, strName, strUserText);
     }
@@ -213,7 +213,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="objectType"> ObjectType of the object to create.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(ObjectServerType objectType, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       Folder folder = GetTempFolder(objectType);
       return ObjectInstanceHelper.CreateNewServerObjectFromResourceId(this, objectType, resourceId, folder);
@@ -226,7 +226,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="folder">Folder that will hold the newly created object.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(Folder folder, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       return ObjectInstanceHelper.CreateNewServerObjectFromResourceId(this, Globals.ToObjectServerType(folder.TypeOfFolder), resourceId, folder);
     }
@@ -239,7 +239,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="strName">The name to use for the named object and UserText property.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(ObjectServerType objectType, string strName, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType, string strName, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       Folder folder = GetTempFolder(objectType);
       return ObjectInstanceHelper.CreateNewServerObjectFromTypeFolderNameUserText(this, resourceId, objectType, folder, strName, string.Empty);
@@ -255,7 +255,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// a virtual folder.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(ObjectServerType objectType, string strName, string strUserText, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType, string strName, string strUserText, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       Folder folder = GetTempFolder(objectType);
       return ObjectInstanceHelper.CreateNewServerObjectFromTypeFolderNameUserText(this, resourceId, objectType, folder, strName, strUserText);
@@ -269,7 +269,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="strName">The name to use for the named object.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(Folder folder, string strName, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       return ObjectInstanceHelper.CreateNewServerObjectFromTypeFolderNameUserText(this, resourceId, Globals.ToObjectServerType(folder.TypeOfFolder), folder, strName, string.Empty);
     }
@@ -284,7 +284,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// a virtual folder.</param>
     /// <param name="resourceId">Resource id that has to be defined in the data base.</param>
     /// <returns>The object created.</returns>
-    public NamedObjectBase CreateObject(Folder folder, string strName, string strUserText, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName, string strUserText, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
       return ObjectInstanceHelper.CreateNewServerObjectFromTypeFolderNameUserText(this, resourceId, Globals.ToObjectServerType(folder.TypeOfFolder), folder, strName, strUserText);
     }
@@ -297,7 +297,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="strPath">The path for the named object.</param>
     /// <returns> The object created.</returns>
     [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
-    public NamedObjectBase CreateObjectWithPath(ObjectServerType objectType, string strPath)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObjectWithPath(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType, string strPath)
     {
       try
       {
@@ -334,7 +334,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     ///<param name="strParams">Writable name to be associated to the newly created UserGroup.</param>
     ///<returns>new instance of UserGroup</returns>
     [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
-    public UserGroup CreateUserGroup(string strParams)
+    public Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UserGroup CreateUserGroup(string strParams)
     {
       try
       {
@@ -371,7 +371,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="folder">Folder to be deleted.
     /// To create a folder object in client memory call <c>CreateFolder</c></param>
     [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0")]
-    public void DeleteFolder(Folder folder)
+    public void DeleteFolder(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder)
     {
       using (new Log4NetRuntimeContextScope("DeleteFolder"))
       {
@@ -414,7 +414,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// </summary>
     /// <param name="serverObj"> Server object to delete.</param>
     [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0")]
-    public void DeleteObject(NamedObjectBase serverObj)
+    public void DeleteObject(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase serverObj)
     {
       try
       {
@@ -1001,7 +1001,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// Returns all valid Resource Ids and the type of object they belong to.
     /// </summary>
     /// <returns>A dictionary with registered resource ids and the type of the server object they belong to.</returns>
-    public Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, ObjectServerType> GetAllValidResourceIds()
+    public Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType> GetAllValidResourceIds()
     {
       using (new Log4NetRuntimeContextScope("GetAllValidResourceIds"))
       {
@@ -1035,7 +1035,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <param name="folder">Parent folder to search children for.</param>
     /// <returns>List of child folders.</returns>
     [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0")]
-    public List<Folder> GetChildFolders(Folder folder)
+    public List<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder> GetChildFolders(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder)
     {
       try
       {
@@ -1065,7 +1065,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <returns></returns>
     [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0")]
     [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
-    public List<Folder> GetChildFolders(Folder folder, bool includeSubFolders)
+    public List<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder> GetChildFolders(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, bool includeSubFolders)
     {
       try
       {
@@ -1095,7 +1095,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// In virtual folders the IdInstancePath property distinguishes the objects
     /// </returns>
     [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0")]
-    public List<Identity> GetChildIdentities(Folder folder)
+    public List<Identity> GetChildIdentities(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder)
     {
       try
       {

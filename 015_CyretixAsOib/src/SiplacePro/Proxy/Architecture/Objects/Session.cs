@@ -77,7 +77,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         [NonSerialized]
         private Contracts.Data.Architecture.Objects.Session _dataSession;
         [NonSerialized]
-        private ChannelFactory<ISession> _factory;
+        private ChannelFactory<Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects.ISession> _factory;
         [NonSerialized]
         private Dictionary<Int64, Folder> _listDeleteFoldersWaitingForUpdate =
             new Dictionary<Int64, Folder>();
@@ -894,7 +894,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 
         internal SecurityManager SecurityManagerNoLoad { get { return _securityManager; } }
 
-        internal ChannelFactory<ISession> Factory { get { return _factory; } }
+        internal ChannelFactory<Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects.ISession> Factory { get { return _factory; } }
 
         private String ResourceFileName
         {

@@ -1000,7 +1000,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
         [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Calls method explicitly so no need to call method in child type.")]
-        void Interfaces.IUndo.Undo(ProxyArch.Rollback.UndoOperation operation)
+        void Interfaces.IUndo.Undo(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoOperation operation)
         {
             // Only the first entry of the operation is read.
             ProxyArch.Rollback.UndoProperty prop = operation[0];

@@ -19,7 +19,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 
     [Serializable()]
-    public sealed class PrinterFiducialPlacement : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo {
+    public sealed class PrinterFiducialPlacement : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo {
 
         #region Members
 
@@ -31,7 +31,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         private bool _fieldDefinedOnBoard;
         private bool _fieldPanelFiducial;
         private bool _fieldComponentFiducial;
-        void IDeserializationCallback.OnDeserialization(Object sender) {
+        void System.Runtime.Serialization.IDeserializationCallback.OnDeserialization(Object sender) {
             // A deserialized instance has no live session. It takes the session used for
             // deserialization before any cache or parent work is done.
             SetSessionInstance(Session.InitializingSessionForDeserialization);

@@ -23,7 +23,7 @@ using Cyretix.As.Oib.Common.Utilities;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
-  public sealed partial class Recipe : ServerObjectBase, Interfaces.IReferableNamedObject, IDeserializationCallback
+  public sealed partial class Recipe : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Interfaces.IReferableNamedObject, IDeserializationCallback
   {
     /// <summary>
     /// Resolves a board or placement list linked from this recipe by its object id, looking in the
@@ -32,7 +32,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// again after each stage. Returns null when the object still cannot be found.
     /// </summary>
     internal T GetRecipeLinkReference<T>(long nRefOid, bool bBoard)
-      where T : NonServerObjectBase
+      where T : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase
     {
       // An id of 0 means the link is not set, so nothing is looked up, traced or logged.
       if (nRefOid == 0) return null;   //link does not exist

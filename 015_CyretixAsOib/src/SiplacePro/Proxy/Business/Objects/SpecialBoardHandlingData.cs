@@ -27,7 +27,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// This class handles the proxy part of the SpecialBoardHandlingData class.
     /// </summary> 
     [Serializable]
-    public sealed class SpecialBoardHandlingData : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class SpecialBoardHandlingData : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>
         /// Composite child slots. Each one is null when the last data package or update

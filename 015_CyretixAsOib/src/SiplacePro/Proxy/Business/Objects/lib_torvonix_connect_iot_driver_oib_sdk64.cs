@@ -699,7 +699,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Undo reads only the first entry of the operation. It swaps the current and recorded
         /// values, so the field gets back the value that was held before the change.
         /// </summary>
-        void Architecture.Interfaces.IUndo.Undo(ProxyArch.Rollback.UndoOperation operation)
+        void Architecture.Interfaces.IUndo.Undo(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoOperation operation)
         {
             // ReSharper disable once RedundantLocalVariable
             ProxyArch.Rollback.UndoProperty undoProperty=operation[0];

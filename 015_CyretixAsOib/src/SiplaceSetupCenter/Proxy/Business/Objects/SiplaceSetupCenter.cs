@@ -40,11 +40,11 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         private string _callbackName;
         private Uri _callbackUri;
         private string _callbackEndpointGateway;
-        private Subscription _subscription;
+        private Cyretix.As.Oib.WS.Eventing.Contracts.Data.Subscription _subscription;
         private System.Timers.Timer _subscriptionTimer;
         private const string SubscriptionTopic = "SIPLACE:OIB:SetupCenter:NotifyNew";
-        private ChannelFactory<ISubscriptionManager> _factorySubscriptionManager;
-        private ISubscriptionManager _proxySubscriptionManager;
+        private ChannelFactory<Cyretix.As.Oib.WS.Eventing.Contracts.Service.ISubscriptionManager> _factorySubscriptionManager;
+        private Cyretix.As.Oib.WS.Eventing.Contracts.Service.ISubscriptionManager _proxySubscriptionManager;
         private bool _disposed;
         private readonly string _instanceId;
         /// <summary>

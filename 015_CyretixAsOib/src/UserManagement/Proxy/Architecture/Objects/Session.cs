@@ -395,7 +395,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
         /// <param name="valueType">Determines the support required for user interface play and validation of the claim values associated with this ClaimType object.</param>
         /// <returns>NULL if the claim type could not be created - if one exists for the specified name and product then the existing claimtype will be returned.</returns>
         public ClaimType CreateClaimType(string name, string description, string displayName, Product product,
-            ClaimScopeType scope, ClaimValueType valueType)
+            Cyretix.As.Oib.UserManagement.Proxy.References.ClaimScopeType scope, Cyretix.As.Oib.UserManagement.Proxy.References.ClaimValueType valueType)
         {
             using (new Log4NetRuntimeContextScope("CreateClaimType"))
             {

@@ -514,8 +514,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
         /// <returns>True, if a parent object was found.</returns>
         private static bool TraverseObjectsForServiceDescription(IEnumerable<ServiceDescription> 
             matchedServices, ref List<ServiceDescription> listFoundServices, 
-            ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base> objectList, 
-            ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base> parentList)
+            ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> objectList, 
+            ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> parentList)
         {
             var parentFound = false;
             // Takes the input once so it is not enumerated again for each object.
@@ -541,7 +541,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
             return parentFound;
         }
 
-        private static void AddOnlyOnce(Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base isaBase, ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base> list)
+        private static void AddOnlyOnce(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isaBase, ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             if (isaBase == null)
             {

@@ -51,7 +51,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications {
         /// </summary>
         [DataMember]
         [Obsolete]
-        public FolderType FolderType { get; set; }
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.FolderType FolderType { get; set; }
 
         [DataMember]
         public string UserText { get; set; }

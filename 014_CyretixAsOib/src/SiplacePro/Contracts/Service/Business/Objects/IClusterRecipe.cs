@@ -520,7 +520,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name = "set_BoardSide")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        void set_BoardSide(int nOid, int nParentId, int nServerId, BoardSide value);
+        void set_BoardSide(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.BoardSide value);
 
         /// <summary>
         /// Sets the value of the attribute.
@@ -555,7 +555,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name = "set_Board2Side")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        void set_Board2Side(int nOid, int nParentId, int nServerId, BoardSide value);
+        void set_Board2Side(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.BoardSide value);
 
         /// <summary>
         /// Sets the value of the attribute.
@@ -835,7 +835,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name = "CreateInitialized")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete()]
-        ClusterRecipe CreateInitialized(int objBoardRef, int objBoard2Ref, BoardOrientation? objBoardOrientation, BoardOrientation? objBoard2Orientation, BoardSide? objBoardSide, BoardSide? objBoard2Side, int? nLotSize, string strName, ConveyorLaneType? objConveyorLane, double? dCombinedBoardLength, double? dCombinedBoardWidth);
+        ClusterRecipe CreateInitialized(int objBoardRef, int objBoard2Ref, BoardOrientation? objBoardOrientation, BoardOrientation? objBoard2Orientation, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.BoardSide? objBoardSide, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.BoardSide? objBoard2Side, int? nLotSize, string strName, ConveyorLaneType? objConveyorLane, double? dCombinedBoardLength, double? dCombinedBoardWidth);
 
         #endregion Custom code section
     }

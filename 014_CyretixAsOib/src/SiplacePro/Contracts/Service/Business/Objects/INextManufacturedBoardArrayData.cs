@@ -20,7 +20,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="CreateInitialized")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		[Obsolete]
-		NextManufacturedBoardArrayData CreateInitialized(String strBoardDisplayPath, BoardSide? objBoardSideProduced);
+		NextManufacturedBoardArrayData CreateInitialized(String strBoardDisplayPath, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.BoardSide? objBoardSideProduced);
 		
 		[OperationContract(Name="Reload")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
@@ -82,7 +82,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="set_BoardSideProduced")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.", false)]
-		void set_BoardSideProduced(int nOid, int nParentId, int nServerId, BoardSide value);
+		void set_BoardSideProduced(int nOid, int nParentId, int nServerId, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.BoardSide value);
 
 		[OperationContract(Name="get_TypeOfBoard_Int")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]

@@ -907,7 +907,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name = "get_VisionSystemType")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        VisionSystemType get_VisionSystemType(int nOid);
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.VisionSystemType get_VisionSystemType(int nOid);
 
         /// <summary>
         /// This getter is obsolete even though it takes a long OID. Clients should use
@@ -916,12 +916,12 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name = "get_VisionSystemType_Long")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete]
-        VisionSystemType get_VisionSystemType_Long(Int64 nOid);
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.VisionSystemType get_VisionSystemType_Long(Int64 nOid);
 
         [OperationContract(Name = "set_VisionSystemType")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        void set_VisionSystemType(int nOid, VisionSystemType value);
+        void set_VisionSystemType(int nOid, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.VisionSystemType value);
 
         /// <summary>
         /// This setter is obsolete even though it takes a long OID. Clients should use
@@ -930,7 +930,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name = "set_VisionSystemType_Long")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete]
-        void set_VisionSystemType_Long(Int64 nOid, VisionSystemType value);
+        void set_VisionSystemType_Long(Int64 nOid, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.VisionSystemType value);
 
 
         [OperationContract(Name = "get_VisionHardwareConfigurationListNi")]

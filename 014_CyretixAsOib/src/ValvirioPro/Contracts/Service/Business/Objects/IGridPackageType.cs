@@ -1,9 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.Drawing;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Core.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Core.Enums;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 using d = Cyretix.As.Oib.SiplacePro.Contracts.Service;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.ServiceModel;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Messages;
 using Cyretix.As.Oib.Common.Utilities;
 				
 

@@ -300,7 +300,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// </summary>
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
-		List<CameraType> GetAssignedCameras_Long(long nOid);
+		List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.CameraType> GetAssignedCameras_Long(long nOid);
 		
 		/// <summary>
 		/// Function to create and add a Chip from ChipType.
@@ -776,7 +776,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name = "set_VisionCompatibility")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
-		void set_VisionCompatibility(int nOid,VisionSystemType value);
+		void set_VisionCompatibility(int nOid,Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.VisionSystemType value);
 
 		/// <summary>Set function for property SpecialPlacementProcess_Int.</summary>
 		/// <param name="nOid">The unique id of the current BO object.</param>

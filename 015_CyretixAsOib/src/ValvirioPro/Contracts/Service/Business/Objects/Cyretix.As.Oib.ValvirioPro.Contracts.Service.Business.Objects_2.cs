@@ -2,9 +2,7 @@ using System;
 using System.ServiceModel;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Root;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Types;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Log;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
 

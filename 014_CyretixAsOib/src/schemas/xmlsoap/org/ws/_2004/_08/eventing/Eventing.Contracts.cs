@@ -38,40 +38,40 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         
         [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/SubscribeOIBW" +
             "SFaultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
-        [System.ServiceModel.FaultContractAttribute(typeof(SupportedDeliveryMode), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/SubscribeSupportedDelivery" +
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.WS.Eventing.Faults.SupportedDeliveryMode), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/SubscribeSupportedDelivery" +
             "Mode", Name="SupportedDeliveryMode")]
-        [System.ServiceModel.FaultContractAttribute(typeof(SupportedDialect), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/SubscribeSupportedDialect", Name="SupportedDialect")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.WS.Eventing.Faults.SupportedDialect), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/SubscribeSupportedDialect", Name="SupportedDialect")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/Subscribe", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/SubscribeResponse")]
-        SubscribeResponse Subscribe(SubscribeRequest request);
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.SubscribeResponse Subscribe(SubscribeRequest request);
         
         [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/GetStatusOIBWS" +
             "FaultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/GetStatus", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/GetStatusResponse")]
-        GetStatusResponse GetStatus(GetStatusRequest request);
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.GetStatusResponse GetStatus(GetStatusRequest request);
         
         [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/RenewOIBWSF" +
             "aultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/Renew", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/RenewResponse")]
-        RenewResponse Renew(RenewRequest request);
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.RenewResponse Renew(RenewRequest request);
         
         [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/Unsubscribe" +
             "OIBWSFaultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/Unsubscribe", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/UnsubscribeResponse")]
-        UnsubscribeResponse Unsubscribe(UnsubscribeRequest request);
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UnsubscribeResponse Unsubscribe(UnsubscribeRequest request);
         
         [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/PauseOIBWSF" +
             "aultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/Pause", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/PauseResponse")]
-        PauseResponse Pause(PauseRequest request);
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseResponse Pause(Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseRequest request);
         
         [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/ResumeOIBW" +
             "SFaultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/Resume", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/ResumeResponse")]
-        ResumeResponse Resume(ResumeRequest request);
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeResponse Resume(Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeRequest request);
         
         [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/GetServiceU" +
             "tcTimeOIBWSFaultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/UtcTime", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/ResumeResponse")]
-        UtcTimeResponse GetServiceUtcTime(UtcTimeRequest request);
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeResponse GetServiceUtcTime(Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeRequest request);
     }
 }

@@ -9,11 +9,11 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
-        private Delivery DeliveryField;
+        private Cyretix.As.Oib.WS.Eventing.Contracts.Data.Delivery DeliveryField;
         
         private System.ServiceModel.EndpointAddressAugust2004 EndToField;
         
-        private Expires ExpiresField;
+        private Cyretix.As.Oib.WS.Eventing.Contracts.Data.Expires ExpiresField;
         
         private System.ServiceModel.Dispatcher.XPathMessageFilter FilterField;
         
@@ -29,7 +29,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Delivery Delivery {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Delivery Delivery {
             get {
                 return this.DeliveryField;
             }
@@ -49,7 +49,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Expires Expires {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Expires Expires {
             get {
                 return this.ExpiresField;
             }

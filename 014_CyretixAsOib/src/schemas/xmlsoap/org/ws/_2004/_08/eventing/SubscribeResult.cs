@@ -11,11 +11,11 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         
         private bool AlreadyExistsField;
         
-        private Expires ExpiresField;
+        private Cyretix.As.Oib.WS.Eventing.Contracts.Data.Expires ExpiresField;
         
-        private SubscriptionManager SubscriptionManagerField;
+        private Cyretix.As.Oib.WS.Eventing.Contracts.Data.SubscriptionManager SubscriptionManagerField;
         
-        private Delivery DeliveryField;
+        private Cyretix.As.Oib.WS.Eventing.Contracts.Data.Delivery DeliveryField;
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -37,7 +37,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Expires Expires {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Expires Expires {
             get {
                 return this.ExpiresField;
             }
@@ -47,7 +47,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public SubscriptionManager SubscriptionManager {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.SubscriptionManager SubscriptionManager {
             get {
                 return this.SubscriptionManagerField;
             }
@@ -57,7 +57,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
                 
         [System.Runtime.Serialization.DataMemberAttribute(Order=3)]
-        public Delivery Delivery {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Delivery Delivery {
             get {
                 return this.DeliveryField;
             }

@@ -10,7 +10,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
-        private Delivery DeliveryField;
+        private Cyretix.As.Oib.WS.Eventing.Contracts.Data.Delivery DeliveryField;
 
         private System.ServiceModel.EndpointAddressAugust2004 EndToField;
 
@@ -20,7 +20,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         
         private bool IsReadOnlyField;
 
-        private SubscriptionManager ManagerField;
+        private Cyretix.As.Oib.WS.Eventing.Contracts.Data.SubscriptionManager ManagerField;
         
         private string TopicField;
         
@@ -38,7 +38,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Delivery Delivery {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Delivery Delivery {
             get {
                 return this.DeliveryField;
             }
@@ -88,7 +88,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public SubscriptionManager Manager {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.SubscriptionManager Manager {
             get {
                 return this.ManagerField;
             }

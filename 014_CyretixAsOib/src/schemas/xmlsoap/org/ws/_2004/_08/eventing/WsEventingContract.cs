@@ -28,7 +28,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
     
     [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public class NotificationManagerSynchronousClient : System.ServiceModel.ClientBase<schemas.xmlsoap.org.ws._2004._08.eventing.INotificationManagerSynchronous>, schemas.xmlsoap.org.ws._2004._08.eventing.INotificationManagerSynchronous {
+    public class NotificationManagerSynchronousClient : System.ServiceModel.ClientBase<Cyretix.As.Oib.WS.Eventing.Contracts.Service.INotificationManagerSynchronous>, Cyretix.As.Oib.WS.Eventing.Contracts.Service.INotificationManagerSynchronous {
         public NotificationManagerSynchronousClient() {
         }
         public NotificationManagerSynchronousClient(string endpointConfigurationName) : 
@@ -76,15 +76,15 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
     public class GetStatusRequest {
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing")]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing", Order=0)]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.GetStatus GetStatusBody;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.GetStatus GetStatusBody;
         
         public GetStatusRequest() {
         }
         
-        public GetStatusRequest(schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier, schemas.xmlsoap.org.ws._2004._08.eventing.GetStatus GetStatusBody) {
+        public GetStatusRequest(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier, Cyretix.As.Oib.WS.Eventing.Contracts.Data.GetStatus GetStatusBody) {
             this.Identifier = Identifier;
             this.GetStatusBody = GetStatusBody;
         }
@@ -97,18 +97,18 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
     public class RenewRequest {
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing")]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier;
 
         [System.ServiceModel.MessageHeaderAttribute(Namespace = "http://www.siplace.com/OIB/2008/05/WS/Eventing/Contracts/Message")]
         public string SubscriptionTopic;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing", Order=0)]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Renew Renew;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Renew Renew;
         
         public RenewRequest() {
         }
         
-        public RenewRequest(schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier, string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Renew Renew) {
+        public RenewRequest(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier, string SubscriptionTopic, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Renew Renew) {
             this.Identifier = Identifier;
             this.SubscriptionTopic = SubscriptionTopic;
             this.Renew = Renew;
@@ -125,18 +125,18 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         public System.ServiceModel.EndpointAddressAugust2004 Endpoint;
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing")]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier;
 
         [System.ServiceModel.MessageHeaderAttribute(Namespace = "http://www.siplace.com/OIB/2008/05/WS/Eventing/Contracts/Message")]
         public string SubscriptionTopic;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing", Order=0)]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Unsubscribe UnsubscribeBody;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Unsubscribe UnsubscribeBody;
 
         public UnsubscribeRequest() {
         }
         
-        public UnsubscribeRequest(System.ServiceModel.EndpointAddressAugust2004 Endpoint, schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier, string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Unsubscribe UnsubscribeBody) {
+        public UnsubscribeRequest(System.ServiceModel.EndpointAddressAugust2004 Endpoint, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier, string SubscriptionTopic, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Unsubscribe UnsubscribeBody) {
             this.Endpoint = Endpoint;
             this.Identifier = Identifier;
             this.SubscriptionTopic = SubscriptionTopic;
@@ -178,7 +178,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.Subscribe(schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeRequest request) {
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.SubscribeResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.Subscribe(schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeRequest request) {
             return base.Channel.Subscribe(request);
         }
         
@@ -191,11 +191,11 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.GetStatus(schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusRequest request) {
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.GetStatusResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.GetStatus(schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusRequest request) {
             return base.Channel.GetStatus(request);
         }
         
-        public schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusResult GetStatus(schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier, schemas.xmlsoap.org.ws._2004._08.eventing.GetStatus GetStatusBody) {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.GetStatusResult GetStatus(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier, Cyretix.As.Oib.WS.Eventing.Contracts.Data.GetStatus GetStatusBody) {
             schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusRequest();
             inValue.Identifier = Identifier;
             inValue.GetStatusBody = GetStatusBody;
@@ -204,11 +204,11 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        schemas.xmlsoap.org.ws._2004._08.eventing.RenewResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.Renew(schemas.xmlsoap.org.ws._2004._08.eventing.RenewRequest request) {
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.RenewResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.Renew(schemas.xmlsoap.org.ws._2004._08.eventing.RenewRequest request) {
             return base.Channel.Renew(request);
         }
         
-        public schemas.xmlsoap.org.ws._2004._08.eventing.RenewResult Renew(schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier, string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Renew Renew1) {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.RenewResult Renew(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier, string SubscriptionTopic, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Renew Renew1) {
             schemas.xmlsoap.org.ws._2004._08.eventing.RenewRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.RenewRequest();
             inValue.Identifier = Identifier;
             inValue.SubscriptionTopic = SubscriptionTopic;
@@ -218,11 +218,11 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        schemas.xmlsoap.org.ws._2004._08.eventing.UnsubscribeResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.Unsubscribe(schemas.xmlsoap.org.ws._2004._08.eventing.UnsubscribeRequest request) {
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UnsubscribeResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.Unsubscribe(schemas.xmlsoap.org.ws._2004._08.eventing.UnsubscribeRequest request) {
             return base.Channel.Unsubscribe(request);
         }
         
-        public void Unsubscribe(System.ServiceModel.EndpointAddressAugust2004 Endpoint, schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier, string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Unsubscribe UnsubscribeBody) {
+        public void Unsubscribe(System.ServiceModel.EndpointAddressAugust2004 Endpoint, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier, string SubscriptionTopic, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Unsubscribe UnsubscribeBody) {
             schemas.xmlsoap.org.ws._2004._08.eventing.UnsubscribeRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.UnsubscribeRequest();
             inValue.Endpoint = Endpoint;
             inValue.Identifier = Identifier;
@@ -235,11 +235,11 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         /// This is called by current subscribers to temporarily pause the delivery of events for the subscription. 
         /// </summary>
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        schemas.xmlsoap.org.ws._2004._08.eventing.PauseResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.Pause(schemas.xmlsoap.org.ws._2004._08.eventing.PauseRequest request) {
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.Pause(Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseRequest request) {
             return base.Channel.Pause(request);
         }
         
-        public schemas.xmlsoap.org.ws._2004._08.eventing.PauseResult Pause(schemas.xmlsoap.org.ws._2004._08.eventing.Pause Pause1) {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.PauseResult Pause(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Pause Pause1) {
             schemas.xmlsoap.org.ws._2004._08.eventing.PauseRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.PauseRequest();
             inValue.Pause = Pause1;
             schemas.xmlsoap.org.ws._2004._08.eventing.PauseResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Pause(inValue);
@@ -250,11 +250,11 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         /// This is called by current subscribers to resume the delivery of events to their endpoint.
         /// </summary>
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        schemas.xmlsoap.org.ws._2004._08.eventing.ResumeResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.Resume(schemas.xmlsoap.org.ws._2004._08.eventing.ResumeRequest request) {
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.Resume(Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeRequest request) {
             return base.Channel.Resume(request);
         }
         
-        public schemas.xmlsoap.org.ws._2004._08.eventing.ResumeResult Resume(schemas.xmlsoap.org.ws._2004._08.eventing.Resume Resume1) {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.ResumeResult Resume(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Resume Resume1) {
             schemas.xmlsoap.org.ws._2004._08.eventing.ResumeRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.ResumeRequest();
             inValue.Resume = Resume1;
             schemas.xmlsoap.org.ws._2004._08.eventing.ResumeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Resume(inValue);
@@ -265,7 +265,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         /// Get current UTC time on the service 
         /// </summary>
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        schemas.xmlsoap.org.ws._2004._08.eventing.UtcTimeResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.GetServiceUtcTime(schemas.xmlsoap.org.ws._2004._08.eventing.UtcTimeRequest request) {
+        Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeResponse schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager.GetServiceUtcTime(Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeRequest request) {
             return base.Channel.GetServiceUtcTime(request);
         }
         

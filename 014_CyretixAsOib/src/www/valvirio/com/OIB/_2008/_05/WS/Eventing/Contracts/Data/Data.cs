@@ -369,7 +369,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Data {
         
         private string MessageTextField;
         
-        private schemas.xmlsoap.org.ws._2004._08.eventing.Identifier SubscriptionIdField;
+        private Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier SubscriptionIdField;
         
         private System.DateTime TimeStampField;
         
@@ -427,7 +427,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Data {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Identifier SubscriptionId {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier SubscriptionId {
             get {
                 return this.SubscriptionIdField;
             }

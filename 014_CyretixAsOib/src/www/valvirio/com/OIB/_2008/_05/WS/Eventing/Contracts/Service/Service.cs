@@ -101,7 +101,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class EventingAdministrationClient : System.ServiceModel.ClientBase<IEventingAdministration>, IEventingAdministration {
+    public class EventingAdministrationClient : System.ServiceModel.ClientBase<Cyretix.As.Oib.WS.Eventing.Contracts.Service.IEventingAdministration>, Cyretix.As.Oib.WS.Eventing.Contracts.Service.IEventingAdministration {
         
         public EventingAdministrationClient() {
         }
@@ -157,7 +157,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class RequestResponseClient : System.ServiceModel.ClientBase<IRequestResponse>, IRequestResponse {
+    public class RequestResponseClient : System.ServiceModel.ClientBase<Cyretix.As.Oib.WS.Eventing.Contracts.Service.IRequestResponse>, Cyretix.As.Oib.WS.Eventing.Contracts.Service.IRequestResponse {
         
         public RequestResponseClient() {
         }
@@ -217,15 +217,15 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
         public string SubscriptionTopic;
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://www.valvirio.com/OIB/2008/05/WS/Eventing/Contracts/Service")]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing", Order=0)]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Renew Renew;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Renew Renew;
         
         public RenewOneWayRequest() {
         }
         
-        public RenewOneWayRequest(string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier, schemas.xmlsoap.org.ws._2004._08.eventing.Renew Renew) {
+        public RenewOneWayRequest(string SubscriptionTopic, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Renew Renew) {
             this.SubscriptionTopic = SubscriptionTopic;
             this.Identifier = Identifier;
             this.Renew = Renew;
@@ -245,15 +245,15 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
         public string SubscriptionTopic;
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://www.valvirio.com/OIB/2008/05/WS/Eventing/Contracts/Service")]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing", Order=0)]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Unsubscribe UnsubscribeBody;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Unsubscribe UnsubscribeBody;
         
         public UnsubscribeOneWayRequest() {
         }
         
-        public UnsubscribeOneWayRequest(System.ServiceModel.EndpointAddressAugust2004 Endpoint, string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier, schemas.xmlsoap.org.ws._2004._08.eventing.Unsubscribe UnsubscribeBody) {
+        public UnsubscribeOneWayRequest(System.ServiceModel.EndpointAddressAugust2004 Endpoint, string SubscriptionTopic, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Unsubscribe UnsubscribeBody) {
             this.Endpoint = Endpoint;
             this.SubscriptionTopic = SubscriptionTopic;
             this.Identifier = Identifier;
@@ -268,12 +268,12 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
     public class PauseOneWayRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing", Order=0)]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Pause Pause;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Pause Pause;
         
         public PauseOneWayRequest() {
         }
         
-        public PauseOneWayRequest(schemas.xmlsoap.org.ws._2004._08.eventing.Pause Pause) {
+        public PauseOneWayRequest(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Pause Pause) {
             this.Pause = Pause;
         }
     }
@@ -285,12 +285,12 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
     public class ResumeOneWayRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/eventing", Order=0)]
-        public schemas.xmlsoap.org.ws._2004._08.eventing.Resume Resume;
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.Resume Resume;
         
         public ResumeOneWayRequest() {
         }
         
-        public ResumeOneWayRequest(schemas.xmlsoap.org.ws._2004._08.eventing.Resume Resume) {
+        public ResumeOneWayRequest(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Resume Resume) {
             this.Resume = Resume;
         }
     }

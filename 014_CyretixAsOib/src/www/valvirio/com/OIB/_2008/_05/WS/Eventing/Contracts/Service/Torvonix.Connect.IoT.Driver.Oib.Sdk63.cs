@@ -5,7 +5,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public class SubscriptionManagerOneWayClient : System.ServiceModel.ClientBase<ISubscriptionManagerOneWay>, ISubscriptionManagerOneWay {
+    public class SubscriptionManagerOneWayClient : System.ServiceModel.ClientBase<Cyretix.As.Oib.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay>, Cyretix.As.Oib.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay {
         
         public SubscriptionManagerOneWayClient() {
         }
@@ -47,7 +47,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
             base.Channel.Renew(request);
         }
 
-        public void Renew(string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier, schemas.xmlsoap.org.ws._2004._08.eventing.Renew Renew1) {
+        public void Renew(string SubscriptionTopic, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Renew Renew1) {
             www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.RenewOneWayRequest inValue = new www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.RenewOneWayRequest();
             inValue.SubscriptionTopic = SubscriptionTopic;
             inValue.Identifier = Identifier;
@@ -60,7 +60,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
             base.Channel.Unsubscribe(request);
         }
 
-        public void Unsubscribe(System.ServiceModel.EndpointAddressAugust2004 Endpoint, string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Identifier Identifier, schemas.xmlsoap.org.ws._2004._08.eventing.Unsubscribe UnsubscribeBody) {
+        public void Unsubscribe(System.ServiceModel.EndpointAddressAugust2004 Endpoint, string SubscriptionTopic, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Identifier Identifier, Cyretix.As.Oib.WS.Eventing.Contracts.Data.Unsubscribe UnsubscribeBody) {
             www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.UnsubscribeOneWayRequest inValue = new www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.UnsubscribeOneWayRequest();
             inValue.Endpoint = Endpoint;
             inValue.SubscriptionTopic = SubscriptionTopic;
@@ -74,7 +74,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
             base.Channel.Pause(request);
         }
 
-        public void Pause(schemas.xmlsoap.org.ws._2004._08.eventing.Pause Pause1) {
+        public void Pause(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Pause Pause1) {
             www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.PauseOneWayRequest inValue = new www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.PauseOneWayRequest();
             inValue.Pause = Pause1;
             ((www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay)(this)).Pause(inValue);
@@ -85,7 +85,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
             base.Channel.Resume(request);
         }
 
-        public void Resume(schemas.xmlsoap.org.ws._2004._08.eventing.Resume Resume1) {
+        public void Resume(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Resume Resume1) {
             www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.ResumeOneWayRequest inValue = new www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.ResumeOneWayRequest();
             inValue.Resume = Resume1;
             ((www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay)(this)).Resume(inValue);
