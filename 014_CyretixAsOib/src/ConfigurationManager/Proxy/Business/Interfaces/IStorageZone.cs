@@ -19,7 +19,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces
         /// Creates a new StorageUnit object and adds it to the StorageUnits
         /// vector.
         /// </summary>
-        www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.IStorageUnit CreateNewStorageUnitAndAddToCollection();
+        IStorageUnit CreateNewStorageUnitAndAddToCollection();
 
     }
    #endregion

@@ -21,12 +21,12 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
     [Serializable]
     [Guid("2395B0F0-1912-4803-84E4-B8C54CDD80AE")]
     [ClassInterface(ClassInterfaceType.None)]
-    [ComDefaultInterface(typeof(www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.IStorageUnit))]
-    public class StorageUnit : Isa95Base, www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.IStorageUnit
+    [ComDefaultInterface(typeof(IStorageUnit))]
+    public class StorageUnit : Isa95Base, IStorageUnit
     {
         #region Private Members
 
-        private ChannelFactory<www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.IStorageUnit> _factory;
+        private ChannelFactory<IStorageUnit> _factory;
 
         #endregion
 
@@ -109,7 +109,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
         #region Private
 
-        private www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.IStorageUnit GetChannel()
+        private IStorageUnit GetChannel()
         {
             // The factory is handed back in and reassigned, so the helper can keep or replace it
             // on each call and EndpointAddress reflects the latest one.

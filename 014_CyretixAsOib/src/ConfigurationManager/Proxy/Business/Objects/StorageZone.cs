@@ -77,7 +77,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 			return result;
 		}
 
-		www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.IStorageUnit IStorageZone.CreateNewStorageUnitAndAddToCollection()
+		IStorageUnit IStorageZone.CreateNewStorageUnitAndAddToCollection()
 		{
 			return CreateNewStorageUnitAndAddToCollection();
 		}
