@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Data
 {
 	#region class Answer
 
-	[ DataContract( Name = "Answer", Namespace = DisplayServiceNameSpace.DisplayService_Data ) ]
+	[ DataContract( Name = "Answer", Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriData ) ]
 	public class Answer
 	{
 		[ DataMember ]

@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Data
 	/// <summary>
 	/// Information for one client registration that should receive new incoming messages or estimated information.
 	/// </summary>
-	[ DataContract( Name = "ClientRegistration", Namespace = DisplayServiceNameSpace.DisplayService_Data ) ]
+	[ DataContract( Name = "ClientRegistration", Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriData ) ]
 	public class ClientRegistration
 	{
         /// <summary>

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Data
 	/// <summary>
 	/// Some administration settings for the OIB display service. Normally this class is used between Viewer and Display Service
 	/// </summary>
-	[ DataContract( Name = "DisplayServiceAdminSettings", Namespace = DisplayServiceNameSpace.DisplayService_Data ) ]
+	[ DataContract( Name = "DisplayServiceAdminSettings", Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriData ) ]
     public class DisplayServiceAdminSettings
     {
         /// <summary>

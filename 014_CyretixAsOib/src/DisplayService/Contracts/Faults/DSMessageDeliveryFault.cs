@@ -11,7 +11,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Faults
     /// Extended DisplayService fault to signal that message delivery failed
     /// for certain viewers.
     /// </summary>
-    [DataContract(Namespace = WCFNamespaces.Data)]
+    [DataContract(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriData)]
     [Serializable]
     public class DSMessageDeliveryFault : DisplayServiceFault
     {

@@ -16,7 +16,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
         /// The contents of this structure are serialized and sent to the viewer registry.
         /// Keep it as it is.
         /// </summary>
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ClientRegistration ClientRegistration;  
 
         public ClientRegistrationResponse()

@@ -13,23 +13,23 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
     public class ConfirmationReceivedRequest
     {
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public Answer Answer;
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public Message OriginalMessage = new Message();
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public Boolean MessageDeleted;
 
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ViewerRegistration Viewer;
 
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public Boolean ThisViewerDeleted;
 
         /// <summary>
         /// Order = 1 puts SubAnswer after the unordered body members, so it stays last in the body.
         /// </summary>
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService, Order = 1)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage, Order = 1)]
         public SubAnswer SubAnswer;
         public ConfirmationReceivedRequest() { }
 

@@ -22,7 +22,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
             catch (Exception) { }
             return objResultString.ToString();
         }
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public String ViewerGUID 
         { 
             get; 

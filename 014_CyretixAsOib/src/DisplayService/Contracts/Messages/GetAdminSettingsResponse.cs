@@ -22,7 +22,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
             this.AdminSettings = settings;
         }
 
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public DisplayServiceAdminSettings AdminSettings { get; set; }
 
         public override string ToString()

@@ -11,12 +11,12 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
     public class GetAllMessagesRequest
     {
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string ViewerGuid;
         /// <summary>
         /// Order = 1 places CalledByViewer after ViewerGuid in the body.
         /// </summary>
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService, Order = 1)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage, Order = 1)]
         public Boolean CalledByViewer;
         
         public GetAllMessagesRequest() { }

@@ -13,7 +13,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
     public class GetAllMessagesResponse
     {
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public List<Message> Messages;
 
         public GetAllMessagesResponse()

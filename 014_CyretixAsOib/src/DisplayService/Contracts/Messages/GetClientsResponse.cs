@@ -17,7 +17,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     {
         public GetClientsResponse() { }
 
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ClientRegistration[] ClientsArray;
 
         public GetClientsResponse(List<ClientRegistration> clients)

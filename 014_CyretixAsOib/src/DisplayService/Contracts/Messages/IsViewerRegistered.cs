@@ -12,7 +12,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
     public class IsViewerRegisteredResponse
     {
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ViewerRegistration ViewerRegistration;
         public IsViewerRegisteredResponse() { }
         public IsViewerRegisteredResponse(ViewerRegistration viewer)
@@ -39,7 +39,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
     public class IsViewerRegisteredRequest
     {
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ViewerRegistration Viewer = new ViewerRegistration();
         public IsViewerRegisteredRequest() { }
 

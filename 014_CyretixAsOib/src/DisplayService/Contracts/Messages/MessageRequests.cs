@@ -14,40 +14,40 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// Filter for looking up viewer stations. Unset string members and unset numbers are treated as
     /// "no criterion" by ToString.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class GetViewersRequest
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string ComputerName;
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string IPAddress;
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string EndpointAddress;
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string DispatcherEndpointAddress;
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string ViewerGUID;
 
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string SIPLACEProStationPath;
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string SIPLACEProLinePath;
 
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         [Obsolete("Please use the new SIPLACEProStationOID_Long property instead.")]
         public int SIPLACEProStationOID;
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         [Obsolete("Please use the new SIPLACEProLineOID_Long property instead.")]
         public int SIPLACEProLineOID;
 
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string SIPLACEProDatabaseId;
 
         /// <summary>
         /// Null means no station type was given, which is why ToString reads .Value only after the
         /// null check.
         /// </summary>
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public int? StationType { get; set; }
 
 
@@ -55,7 +55,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
         /// The initializer sets -1 on instances built in code. DefaultValue only records -1 as the
         /// default and does not set it.
         /// </summary>
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         [DefaultValue(-1)]
         public int SIPLACEProStationIndexInLine = -1;
 
@@ -64,9 +64,9 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
         /// Order 26 places both long OID members after the unordered body members, so older peers
         /// that only know the int OIDs still read the members they expect.
         /// </summary>
-        [MessageBodyMember(Namespace = Namespaces.Message, Order = 26)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage, Order = 26)]
         public long? SIPLACEProStationOID_Long { get; set; }
-        [MessageBodyMember(Namespace = Namespaces.Message, Order = 26)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage, Order = 26)]
         public long? SIPLACEProLineOID_Long { get; set; }
 
 
@@ -237,10 +237,10 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// Viewers starts as an empty list so Log() in ToString has a list to work on when the
     /// parameterless constructor is used.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class GetViewersResponse
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public List<ViewerRegistration> Viewers = new List<ViewerRegistration>();
 
 
@@ -273,14 +273,14 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// <summary>
     /// Carries the sending client, the target viewers and the message to dispatch.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class SendDispatcherMessageRequest
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ClientRegistration ClientRegistration;
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public List<ViewerRegistration> Viewers = new List<ViewerRegistration>();
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public Message Message;
 
         public override string ToString()
@@ -302,7 +302,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// DeliveryDetails starts empty so a response built from only a message still serialises a
     /// list.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class SendDispatcherMessageResponse
     {
         public SendDispatcherMessageResponse()
@@ -312,9 +312,9 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
         {
             Message = message;
         }
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public Message Message;
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public List<MessageDeliveryDetails> DeliveryDetails = new List<MessageDeliveryDetails>();
 
         public override string ToString()
@@ -334,10 +334,10 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// <summary>
     /// Carries the stations the caller controls, from which viewer registrations are updated.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class UpdateViewerRegistrationsFromControlledStationsRequest
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public List<ViewerRegistration> ControlledStations = new List<ViewerRegistration>();
 
         public override string ToString()
@@ -353,10 +353,10 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
         }
     }
 
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class UpdateViewerRegistrationsFromControlledStationsResponse
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public List<ViewerRegistration> UpdatedViewerRegistrations = new List<ViewerRegistration>();
 
         public override string ToString()
@@ -376,7 +376,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// <summary>
     /// Deleted reports whether the viewer registration named by ViewerGUID was removed.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ViewerUnregistrationResponse
     {
         public ViewerUnregistrationResponse()
@@ -391,9 +391,9 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
             Deleted = deleted;
         }
 
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string ViewerGUID;
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public bool Deleted { get; set; }
 
         public override string ToString()
@@ -410,7 +410,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
         }
     }
 
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ViewerUnregistrationRequest
     {
         public ViewerUnregistrationRequest()
@@ -421,7 +421,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
             ViewerGUID = viewerGUID;
         }
 
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string ViewerGUID;
 
         /// <summary>
@@ -456,10 +456,10 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
         }
     }
 
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ViewerRegistrationResponse
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ViewerRegistration ViewerRegistration;
 
         public ViewerRegistrationResponse()
@@ -487,10 +487,10 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// Viewer starts as a new registration so ToString and callers filling in members never meet
     /// null.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ViewerRegistrationRequest
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ViewerRegistration Viewer = new ViewerRegistration();
 
         public override string ToString()
@@ -510,14 +510,14 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// Both identifiers travel as strings. Guid and GuidViewer parse them and give Guid.Empty when
     /// a value is missing or malformed.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class GetMessageStatesRequest
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ClientRegistration ClientRegistration;
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string MessageGuid;
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string ViewerGuid;
         public Guid Guid
         {
@@ -564,10 +564,10 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
         }
     }
 
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class GetMessageStatesResponse
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public List<MessageState> MessageStates = new List<MessageState>();
 
         public override string ToString()
@@ -588,16 +588,16 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// Name, GUID and Address are all optional depending on which constructor is used. Unused
     /// members stay null.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class PingRequest
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string Name;
 
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string GUID;
 
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string Address;
 
 
@@ -663,13 +663,13 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// <summary>
     /// ClientNoMoreRegistered tells the pinging client whether it is no longer registered.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class PingResponse
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public int ProcessId;
 
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public bool ClientNoMoreRegistered;
 
         public override string ToString()
@@ -689,13 +689,13 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// <summary>
     /// Revoked reports whether the message named by MessageGuid was revoked.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class RevokeMessageResponse
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string MessageGuid;
 
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public bool Revoked { get; set; }
 
         public override string ToString()
@@ -712,10 +712,10 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
         }
     }
 
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class RevokeMessageRequest
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string MessageGUID;
 
         /// <summary>
@@ -750,7 +750,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
         }
     }
 
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class UpdateMessageRequest
     {
         /// <summary>
@@ -804,14 +804,14 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
             }
         }
 
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public Message Message = new Message();
 
         /// <summary>
         /// When true, the receiver should ignore Message.ExtendedDescriptionDefault. Only the
         /// nullable-flag constructor sets it to true.
         /// </summary>
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public bool DoNotUpdateExtendedDescriptionDefault;
 
         public override string ToString()
@@ -832,13 +832,13 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// MessageGuid identifies the updated message, and DeliveryDetails lists per-viewer delivery
     /// results, starting empty.
     /// </summary>
-    [MessageContract(WrapperNamespace = Namespaces.Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class UpdateMessageResponse
     {
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public List<MessageDeliveryDetails> DeliveryDetails = new List<MessageDeliveryDetails>();
 
-        [MessageBodyMember(Namespace = Namespaces.Message)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public string MessageGuid;
 
         public override string ToString()

@@ -8,7 +8,7 @@ using Cyretix.As.Oib.Common.Utilities;
 
 namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
 {
-	[ MessageContract( WrapperNamespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+	[ MessageContract( WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 	public class SendMessageRequest
 	{
 		/// <summary>
@@ -89,32 +89,32 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
 			StationType = stationType;
 		}
 
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public ClientRegistration ClientRegistration;
 
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public ViewerIdentification ViewerIdentification;
 
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public List< ViewerRegistration > Viewers = new List<ViewerRegistration>();
 
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public Message Message = new Message();
 
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public string Path;
 
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public string DatabaseId;
 
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public bool SendToLineControlViewerAsWell;
 
 		/// <summary>
 		/// Nullable so that a request deserialized without this member can be told apart from
 		/// station type 0. The constructors always set a value.
 		/// </summary>
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public int? StationType { get; set; }
 
 		/// <summary>

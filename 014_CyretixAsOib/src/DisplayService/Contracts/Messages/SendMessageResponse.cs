@@ -10,17 +10,17 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// Reply to SendMessageRequest, carrying the message and one MessageDeliveryDetails entry per
     /// delivery.
     /// </summary>
-    [MessageContract(WrapperNamespace = DisplayServiceNameSpace.DisplayService_Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class SendMessageResponse
     {
-	    [MessageBodyMember(Namespace = DisplayServiceNameSpace.DisplayService_Message)]
+	    [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
 		public Message Message;
 
 	    /// <summary>
 	    /// Starts as an empty list, so a response built in code has a non-null list to add delivery
 	    /// results to.
 	    /// </summary>
-	    [MessageBodyMember(Namespace = DisplayServiceNameSpace.DisplayService_Message)]
+	    [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
 		public List<MessageDeliveryDetails> DeliveryDetails = new List<MessageDeliveryDetails>();
 
 

@@ -5,7 +5,7 @@ using Cyretix.As.Oib.DisplayService.Contracts.Data;
 namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
 {
 	/// <summary> Class to hold data for a station that is used in a line path. </summary>
-	[ DataContract( Name = "StationInLine", Namespace = DisplayServiceNameSpace.DisplayService_Data ) ]
+	[ DataContract( Name = "StationInLine", Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriData ) ]
 	public class StationInLine
 	{
 		/// <summary> Station OID as defined in the siplace device database. </summary>

@@ -12,7 +12,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
     public class UpdateAdminSettingsRequest
     {
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public DisplayServiceAdminSettings Settings = new DisplayServiceAdminSettings();
         public UpdateAdminSettingsRequest() { }
 

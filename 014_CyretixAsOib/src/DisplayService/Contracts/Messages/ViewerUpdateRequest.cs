@@ -8,7 +8,7 @@ using Cyretix.As.Oib.Common.Utilities;
 
 namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
 {
-	[ MessageContract( WrapperNamespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+	[ MessageContract( WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 	public class ViewerUpdateRequest
 	{
 		/// <summary>
@@ -129,44 +129,44 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
 
 
 		/// <summary> Is the update an object name change. </summary>
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public bool IsObjectNameChange;
 
 		/// <summary> Is the object a station or a line. </summary>
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public bool IsStation;
 
 		/// <summary> Object OID as integer. </summary>
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		[ Obsolete( "Please use the new ObjectOID_Long property instead." ) ]
 		public int ObjectOID;
 
 		/// <summary> Database ID that the station is attached to. </summary>
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public string DatabaseId;
 
 		/// <summary> Path to the station. </summary>
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public string ObjectPath;
 
 		/// <summary> The type of the station. STATION or LINE as in Oib core. </summary>
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public int StationType { get; set; }
 
 		/// <summary> Object OID as long. </summary>
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message, Order = 26 ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage, Order = 26 ) ]
 		public long ObjectOID_Long { get; set; }
 
 		/// <summary> If defined by OIB Core the computer name of the core machine that we received this message from. </summary>
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message, Order = 27 ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage, Order = 27 ) ]
 		public string HostName { get; set; }
 
 		/// <summary> List of stations inside the line. </summary>
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public List< StationInLine > StationInLines;
 
 		/// <summary> Data that has been changed inside the viewer registration </summary>
-		[ MessageBodyMember( Namespace = DisplayServiceNameSpace.DisplayService_Message ) ]
+		[ MessageBodyMember( Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage ) ]
 		public ViewerRegistration ViewerRegistration;
 
 

@@ -8,7 +8,7 @@ using Cyretix.As.Oib.Common.Utilities;
 
 namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
 {
-    [MessageContract(WrapperNamespace = DisplayServiceNameSpace.DisplayService_Message)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ViewerUpdateResponse
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// <summary>
   /// Class <c>ComponentLocation</c> represents the machine location of a small component inside a feeder
   /// </summary>
-  [DataContract(Name="ComponentLocation", Namespace=Constants.Namespace)]
+  [DataContract(Name="ComponentLocation", Namespace=Constants.NamespaceUriData)]
   public class ComponentLocation : FeederLocation
   {
     /// <summary>

@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// <summary>
   /// Class <c>ComponentLocationResult</c> represents the result of locating a small component inside a feeder
   /// </summary>
-  [DataContract(Name = "ComponentLocationResult", Namespace = Constants.Namespace)]
+  [DataContract(Name = "ComponentLocationResult", Namespace = Constants.NamespaceUriData)]
   public class ComponentLocationResult
   {
     /// <summary>

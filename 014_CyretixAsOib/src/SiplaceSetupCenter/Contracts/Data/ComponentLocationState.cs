@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// <summary>
   /// Class <c>ComponentLocationState</c> represents the machine location and live state of a small component inside a feeder
   /// </summary>
-  [DataContract(Name = "ComponentLocationState", Namespace = Constants.Namespace)]
+  [DataContract(Name = "ComponentLocationState", Namespace = Constants.NamespaceUriData)]
   public class ComponentLocationState : PackagingUnitLocation
   {
     /// <summary>

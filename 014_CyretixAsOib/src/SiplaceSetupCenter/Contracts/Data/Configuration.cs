@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// <summary>
   /// Data struct for the machine configuration, with the hostname and a list of lineConfigurations
   /// </summary>
-  [DataContract(Name = "Configuration", Namespace = Constants.Namespace)]
+  [DataContract(Name = "Configuration", Namespace = Constants.NamespaceUriData)]
   public class Configuration
   {
     /// <summary>

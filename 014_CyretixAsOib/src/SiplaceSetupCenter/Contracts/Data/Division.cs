@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// <summary>
   /// Counts cycles per division number.
   /// </summary>
-  [DataContract(Name = "Division", Namespace = Constants.Namespace)]
+  [DataContract(Name = "Division", Namespace = Constants.NamespaceUriData)]
   public class Division
   {
     [DataMember]

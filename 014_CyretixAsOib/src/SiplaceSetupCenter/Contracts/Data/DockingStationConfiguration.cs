@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
     /// <summary>
     /// Holds the docking stations. The list is not initialised and may be null.
     /// </summary>
-    [DataContract(Name = "DockingStationConfiguration", Namespace = SsCNamespaceConstants.Data)]
+    [DataContract(Name = "DockingStationConfiguration", Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class DockingStationConfiguration {
         [DataMember(Name = "DockingStations", IsRequired = false)]
         public List<DockingStation> DockingStations {

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
     /// Result of an external control call: a required state, plus an optional packaging unit and
     /// messages.
     /// </summary>
-    [DataContract(Name = "ExternalControlResult", Namespace = SsCNamespaceConstants.Data)]
+    [DataContract(Name = "ExternalControlResult", Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class ExternalControlResult {
         [DataMember(Name = "ResultState", IsRequired = true)]
         public int ResultState {

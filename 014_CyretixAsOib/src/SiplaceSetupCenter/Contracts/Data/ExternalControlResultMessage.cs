@@ -6,7 +6,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
     /// <summary>
     /// One human-readable message in an external control result.
     /// </summary>
-    [DataContract(Name = "ExternalControlResultMessage", Namespace = SsCNamespaceConstants.Data)]
+    [DataContract(Name = "ExternalControlResultMessage", Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class ExternalControlResultMessage {
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// <summary>
     /// Reply mapping each key to its active setup and recipe result.
     /// </summary>
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetActiveSetupAndRecipeResponse
     {
         /// <summary>

@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// Reply mapping each component identifier to its level indicator threshold result; the type is
     /// marked Obsolete, so using it raises compiler warnings.
     /// </summary>
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     [Obsolete]
     public class GetComponentLevelIndicatorThresholdsResponse
     {

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// <summary>
     /// Request listing the feeder locations whose maintenance status is wanted.
     /// </summary>
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetFeederMaintenanceStatusRequest
     {
         [DataMember]

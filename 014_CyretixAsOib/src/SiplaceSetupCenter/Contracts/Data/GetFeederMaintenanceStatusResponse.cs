@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// Reply carrying the maintenance status for a set of feeders, serialized as a WCF data
     /// contract in the shared service namespace.
     /// </summary>
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetFeederMaintenanceStatusResponse
     {
         [DataMember]

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 	/// <summary>
 	/// Request naming the nozzles whose maintenance status is wanted.
 	/// </summary>
-	[DataContract(Namespace = SiplaceServices.Namespace)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetNozzleMaintenanceStatusRequest
     {
 		[DataMember]

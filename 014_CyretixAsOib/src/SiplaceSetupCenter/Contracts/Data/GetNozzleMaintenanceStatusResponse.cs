@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 	/// <summary>
 	/// Reply carrying one state entry per nozzle, for the nozzle maintenance status request.
 	/// </summary>
-	[DataContract(Namespace = SiplaceServices.Namespace)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetNozzleMaintenanceStatusResponse
     {
 		[DataMember]

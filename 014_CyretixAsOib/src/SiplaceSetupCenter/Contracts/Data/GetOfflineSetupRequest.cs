@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// <summary>
     /// Request for an offline setup, identified by its path.
     /// </summary>
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetOfflineSetupRequest
     {        
         [DataMember]

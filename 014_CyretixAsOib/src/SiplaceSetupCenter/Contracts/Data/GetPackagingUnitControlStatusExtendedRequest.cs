@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 	/// Request for the extended control status of packaging units at the given locations, with an
 	/// integer reason code.
 	/// </summary>
-	[DataContract(Namespace = SiplaceServices.Namespace)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetPackagingUnitControlStatusExtendedRequest
     {
 		[DataMember]

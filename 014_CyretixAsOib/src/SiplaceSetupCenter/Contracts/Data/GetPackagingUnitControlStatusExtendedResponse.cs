@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 	/// <summary>
 	/// Reply carrying the external control results for the packaging unit control status request.
 	/// </summary>
-	[DataContract(Namespace = SiplaceServices.Namespace)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetPackagingUnitControlStatusExtendedResponse
     {
 		[DataMember]

@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// <summary>
     /// Request listing the cartridges whose packaging unit locations are wanted.
     /// </summary>
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetPackagingUnitLocationsInCartridgesRequest
     {
         /// <summary>

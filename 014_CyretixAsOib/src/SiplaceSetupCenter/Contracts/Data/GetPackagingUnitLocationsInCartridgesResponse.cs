@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// Reply mapping each cartridge id to its packaging unit location, with at most one location
     /// per cartridge.
     /// </summary>
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetPackagingUnitLocationsInCartridgesResponse
     {
         [DataMember]

@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// Reply mapping each cassette id to all packaging unit locations in it, since a cassette can
     /// hold several.
     /// </summary>
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetPackagingUnitLocationsInCassettesResponse
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 	/// <summary>
 	/// Asks for the capabilities of the printers named by MachineIds.
 	/// </summary>
-	[DataContract(Namespace = SsCNamespaceConstants.Data)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
 	public class GetPrinterCapabilitiesRequest {
 		/// <summary>
 		/// Log summary. Exceptions are swallowed so logging never breaks the request.

@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
 	/// <summary>
 	/// Capabilities keyed by printer id, one entry per requested machine.
 	/// </summary>
-	[DataContract(Namespace = SsCNamespaceConstants.Data)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
 	public class GetPrinterCapabilitiesResponse {
 		/// <summary>
 		/// Log summary of all per-printer results. Any exception during formatting is swallowed.

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// <summary>
     /// Consumable data for printers, keyed by printer id.
     /// </summary>
-    [DataContract(Namespace = SsCNamespaceConstants.Data)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetPrinterConsumablesResponse
     {
         [DataMember]

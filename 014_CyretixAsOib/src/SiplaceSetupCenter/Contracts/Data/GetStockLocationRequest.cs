@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 	/// <summary>
 	/// Request for the stock locations of the given components on one line.
 	/// </summary>
-	[DataContract(Namespace = SiplaceServices.Namespace)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetStockLocationRequest
     {
 		[DataMember]

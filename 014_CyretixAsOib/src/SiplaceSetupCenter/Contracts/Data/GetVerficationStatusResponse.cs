@@ -5,7 +5,7 @@ using Cyretix.As.Oib.Common.Utilities;
 
 namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 {
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class GetVerficationStatusResponse
     {
         /// <summary>

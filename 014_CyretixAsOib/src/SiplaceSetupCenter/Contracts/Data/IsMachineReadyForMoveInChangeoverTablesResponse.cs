@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// Reply for the move-in readiness check, with an integer result state, messages and table
     /// locations.
     /// </summary>
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class IsMachineReadyForMoveInChangeoverTablesResponse
     {
         [DataMember]

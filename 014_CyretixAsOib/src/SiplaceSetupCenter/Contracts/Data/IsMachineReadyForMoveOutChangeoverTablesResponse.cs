@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// Reply for the move-out readiness check, matching the move-in reply but holding move-out
     /// table locations.
     /// </summary>
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class IsMachineReadyForMoveOutChangeoverTablesResponse
     {
         [DataMember]

@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
     /// Settings of one line. Data member Order groups new members after the older unordered ones,
     /// so existing payloads keep their element order.
     /// </summary>
-    [DataContract(Name = "LineConfiguration", Namespace = SsCNamespaceConstants.Data)]
+    [DataContract(Name = "LineConfiguration", Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class LineConfiguration {
         /// <summary>
         /// The lists start empty so callers can add to them without null checks. Deserialization

@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// Feeder location that also carries the reason its use is locked, and is serialized with the
     /// inherited FeederLocation members.
     /// </summary>
-    [DataContract(Namespace = SiplaceServices.Namespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class LockFeederLocationInfo : FeederLocation
     {
         /// <summary>

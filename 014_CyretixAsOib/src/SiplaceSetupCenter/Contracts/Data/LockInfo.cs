@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
     /// <summary>
     /// Lock details. Every member is required on the wire.
     /// </summary>
-    [DataContract(Name = "LockInfo", Namespace = SsCNamespaceConstants.Data)]
+    [DataContract(Name = "LockInfo", Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class LockInfo {
         [DataMember(Name = "Source", IsRequired = true)]
         public int Source { get; set; }

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 	/// <summary>
 	/// Result of lock online feeders verification
 	/// </summary>
-	[DataContract(Namespace = SsCNamespaceConstants.Data)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
 	public class LockOnlineFeedersResult
 	{
 		/// <summary>

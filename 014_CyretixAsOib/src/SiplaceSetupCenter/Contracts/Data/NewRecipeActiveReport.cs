@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
     /// <summary>
     /// Reports the setup and recipe that became active.
     /// </summary>
-    [DataContract(Namespace = SsCNamespaceConstants.Data)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class NewRecipeActiveReport {
 
         [DataMember]

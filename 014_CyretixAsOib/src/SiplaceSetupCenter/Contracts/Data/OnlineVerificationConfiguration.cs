@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
     /// The wire name is "OnlineVerification", not the class name; renaming the class leaves the
     /// contract unchanged.
     /// </summary>
-    [DataContract(Name = "OnlineVerification", Namespace = SsCNamespaceConstants.Data)]
+    [DataContract(Name = "OnlineVerification", Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class OnlineVerificationConfiguration {
         /// <summary>
         /// -1 is the default when no value is sent, since IsRequired is false. It stays apart from

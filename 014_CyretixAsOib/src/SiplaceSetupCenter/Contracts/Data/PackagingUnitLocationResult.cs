@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
 	/// <summary>
 	/// Outcome of a location query. Every member is optional on the wire.
 	/// </summary>
-	[DataContract(Namespace = SsCNamespaceConstants.Data)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
 	public class PackagingUnitLocationResult {
 		/// <summary>
 		/// State of the result. <example>0 for success, 1 for error or warning (further details can be provided in the messages due to non-disclosure)</example>

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
 	/// Outcome for one packaging unit. ResultState is required, while PackagingUnit and Messages
 	/// may be null.
 	/// </summary>
-	[DataContract(Name = "PackagingUnitResult", Namespace = SsCNamespaceConstants.Data)]
+	[DataContract(Name = "PackagingUnitResult", Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
 	public class PackagingUnitResult {
 		/// <summary>
 		/// State of the result. <example>0 for success, 1 for error or warning (further details can be provided in the messages due to non-disclosure)</example>

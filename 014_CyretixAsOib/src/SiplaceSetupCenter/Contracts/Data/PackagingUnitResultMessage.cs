@@ -6,7 +6,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
 	/// <summary>
 	/// Messages for the Packaging Service.
 	/// </summary>
-	[DataContract(Name = "PackagingUnitResultMessage", Namespace = SsCNamespaceConstants.Data)]
+	[DataContract(Name = "PackagingUnitResultMessage", Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
 	public class PackagingUnitResultMessage {
 		/// <summary>
 		/// Constructor

@@ -6,7 +6,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
     /// <summary>
     /// Carries no data. It only checks that the service is reachable.
     /// </summary>
-    [DataContract(Namespace = SsCNamespaceConstants.Data)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class PingRequest {
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
     /// <summary>
     /// Empty reply to PingRequest.
     /// </summary>
-    [DataContract(Namespace = SsCNamespaceConstants.Data)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class PingResponse {
 
         /// <summary>

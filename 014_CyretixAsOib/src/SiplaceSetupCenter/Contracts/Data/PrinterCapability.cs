@@ -6,7 +6,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
 	/// <summary>
 	/// Capability of one printer, as reported back to the caller.
 	/// </summary>
-	[DataContract(Namespace = SsCNamespaceConstants.Data)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
 	public class PrinterCapability {
 		[DataMember] public string Name { get; set; }
 

@@ -6,7 +6,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
 	/// <summary>
 	/// Identifies one printer in a line by machine id, path and type.
 	/// </summary>
-	[DataContract(Namespace = SsCNamespaceConstants.Data)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
 	public class PrinterConfiguration {
 		[DataMember] public string MachineId { get; set; }
 		[DataMember] public string PrinterPath { get; set; }

@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
 	/// <summary>
 	/// One printer consumable with its fill level and validation state.
 	/// </summary>
-	[DataContract(Namespace = SsCNamespaceConstants.Data)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
 	public class PrinterConsumable {
 		[DataMember] public string ConsumableName { get; set; }
 		[DataMember] public int ConsumableId { get; set; }

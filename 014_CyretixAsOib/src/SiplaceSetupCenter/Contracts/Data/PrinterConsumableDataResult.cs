@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
 	/// <summary>
 	/// Adds a result state and messages to the inherited consumable data.
 	/// </summary>
-	[DataContract(Namespace = SsCNamespaceConstants.Data)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
 	public class PrinterConsumableDataResult : PrinterConsumableData {
 		[DataMember] public int ResultState { get; set; }
 		[DataMember] public List<string> Messages { get; set; }

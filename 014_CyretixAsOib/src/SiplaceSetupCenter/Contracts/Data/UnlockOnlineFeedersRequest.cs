@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
     /// <summary>
     /// Configuration of Unlock Online Feeders request.
     /// </summary>
-    [DataContract(Namespace = SsCNamespaceConstants.Data)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class UnlockOnlineFeedersRequest {
         /// <summary>
         /// Builds a one-line summary for logging. Any exception while formatting is swallowed, so

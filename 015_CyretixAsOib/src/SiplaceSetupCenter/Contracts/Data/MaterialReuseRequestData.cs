@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// The explicit contract and member names fix the wire names, so renaming the class or property
     /// does not change the message.
     /// </summary>
-    [DataContract(Name = "MaterialReuseRequestData", Namespace = Namespaces.SETUP_CENTER_DATA)]
+    [DataContract(Name = "MaterialReuseRequestData", Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class MaterialReuseRequestData
     {
         /// <summary>

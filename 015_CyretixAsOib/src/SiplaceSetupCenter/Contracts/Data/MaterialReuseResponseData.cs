@@ -6,7 +6,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     /// <summary>
     /// The explicit names keep the wire contract stable across C# renames.
     /// </summary>
-    [DataContract(Name = "MaterialReuseResponseData", Namespace = Namespaces.SETUP_CENTER_DATA)]
+    [DataContract(Name = "MaterialReuseResponseData", Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
     public class MaterialReuseResponseData
     {
         [DataMember(Name = "PackagingUnitLocation", IsRequired = true)]

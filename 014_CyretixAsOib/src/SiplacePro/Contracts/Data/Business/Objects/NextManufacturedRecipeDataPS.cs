@@ -11,7 +11,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// </summary>
     [DataContract(
         Name = "NextManufacturedRecipeDataPS",
-        Namespace = Constants.ContractDataPublicDataNamespace)]
+        Namespace = Constants.NamespaceUriData)]
     public class NextManufacturedRecipeDataPS : NonServerObjectBase {
 
 

@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// </summary>
     [DataContract(
 		Name = "Nozzle",
-		Namespace = Constants.ContractDataPublicDataNamespace)]
+		Namespace = Constants.NamespaceUriData)]
 	public class Nozzle : NonServerObjectBase {
         /// <summary>
         /// <para>* Obsolete * Please use the new Type_Long property instead.</para>

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// </summary>
     [DataContract(
 		Name = "NozzleAcceleration",
-		Namespace = Constants.ContractDataPublicDataNamespace)]
+		Namespace = Constants.NamespaceUriData)]
 	public class NozzleAcceleration : NonServerObjectBase {
 
 

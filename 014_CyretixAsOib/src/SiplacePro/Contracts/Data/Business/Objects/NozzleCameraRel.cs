@@ -13,7 +13,7 @@
         /// </summary>
         [DataContract(
 		    Name = "NozzleCameraRel",
-		    Namespace = Constants.ContractDataPublicDataNamespace)]
+		    Namespace = Constants.NamespaceUriData)]
         public class NozzleCameraRel : NonServerObjectBase
         {
 

@@ -12,7 +12,7 @@
         /// </summary>
         [DataContract(
             Name = "NozzleChangerType",
-            Namespace = Constants.ContractDataPublicDataNamespace)]
+            Namespace = Constants.NamespaceUriData)]
         public class NozzleChangerType : StaticObjectBase
         {
 

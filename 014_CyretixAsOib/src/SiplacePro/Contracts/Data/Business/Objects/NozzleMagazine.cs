@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// </summary>
     [DataContract(
 		Name = "NozzleMagazine",
-		Namespace = Constants.ContractDataPublicDataNamespace)]
+		Namespace = Constants.NamespaceUriData)]
 	public class NozzleMagazine : NonServerObjectBase {
         /// <summary>
         /// <para>* Obsolete * Please use the new Type_Long property instead. The id of the magazine type. The magazine type details can be obtained by calling Oi.Instance.MachineModel.NozzleMagazineTypes[NozzleMagazine.Type]</para>

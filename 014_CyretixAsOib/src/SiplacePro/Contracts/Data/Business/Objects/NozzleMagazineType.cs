@@ -12,7 +12,7 @@
         /// </summary>
         [DataContract(
             Name = "NozzleMagazineType",
-            Namespace = Constants.ContractDataPublicDataNamespace)]
+            Namespace = Constants.NamespaceUriData)]
         public class NozzleMagazineType : StaticObjectBase
         {
 

@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
     using Architecture.BaseClasses;
 
     /// <summary>Valvirio Printer</summary> 
-    [DataContract(Namespace = ContractConstants.DataNamespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplacePro.Contracts.Constants.NamespaceUriData)]
     public class Printer : NamedObjectBase
     {       
         // NOTE: if the contract needs to be changed, use a new DataMember index

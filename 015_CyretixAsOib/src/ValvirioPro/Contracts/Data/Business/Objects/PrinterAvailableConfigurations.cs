@@ -6,7 +6,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
     using Architecture.BaseClasses;
 
     /// <summary>Valvirio Printer AvailableConfigurations</summary> 
-    [DataContract(Namespace = ContractConstants.DataNamespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplacePro.Contracts.Constants.NamespaceUriData)]
     public class PrinterAvailableConfigurations : NonServerObjectBase
     {
         // NOTE: if the contract needs to be changed, use a new DataMember index

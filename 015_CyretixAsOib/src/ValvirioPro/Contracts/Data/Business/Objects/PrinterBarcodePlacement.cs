@@ -6,7 +6,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
     using Architecture.BaseClasses;
 
     /// <summary>Represents the barcode placement on a printer</summary>
-    [DataContract(Namespace = ContractConstants.DataNamespace)]  
+    [DataContract(Namespace = Cyretix.As.Oib.SiplacePro.Contracts.Constants.NamespaceUriData)]  
     public class PrinterBarcodePlacement : NonServerObjectBase
     {
         // NOTE: if the contract needs to be changed, use a new DataMember index

@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
     using Architecture.BaseClasses;
 
     /// <summary>This class defines a barcode rule based on which a barcode on a board gets validated</summary>
-    [DataContract(Namespace = ContractConstants.DataNamespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplacePro.Contracts.Constants.NamespaceUriData)]
     public class PrinterBarcodeRule : NamedObjectBase
     {                   
         // NOTE: if the contract needs to be changed, use a new DataMember index

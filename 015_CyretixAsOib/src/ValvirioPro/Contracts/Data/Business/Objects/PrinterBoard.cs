@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
     using Architecture.BaseClasses;
 
     /// <summary>Valvirio Printer Board</summary> 
-    [DataContract(Namespace = ContractConstants.DataNamespace)]
+    [DataContract(Namespace = Cyretix.As.Oib.SiplacePro.Contracts.Constants.NamespaceUriData)]
     public class PrinterBoard : NamedObjectBase
     {
         // NOTE: if the contract needs to be changed, use a new DataMember index

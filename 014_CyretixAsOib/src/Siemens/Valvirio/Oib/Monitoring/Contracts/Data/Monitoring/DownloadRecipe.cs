@@ -16,7 +16,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring {
     /// DownloadTime: The timestamp of the download
     /// Recipe: A detailed overview of the recipe. For more details about recipe refer to the contained class.
     /// </summary>
-    [DataContract(Namespace = Namespaces.DataNamespace, Name = "DownloadRecipe")]
+    [DataContract(Namespace = Cyretix.As.Oib.Monitoring.Contracts.Constants.NamespaceUriData, Name = "DownloadRecipe")]
     [Serializable]
     public class DownloadRecipe : MonitoringData 
     {

@@ -19,7 +19,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring {
     /// GantryStates: A list of gantry states.
     /// PlocStates: A list of PLOC states.
     /// </summary>
-    [DataContract(Namespace = Namespaces.DataNamespace, Name = "EventComposite")]
+    [DataContract(Namespace = Cyretix.As.Oib.Monitoring.Contracts.Constants.NamespaceUriData, Name = "EventComposite")]
     [Serializable]
     public class EventComposite : MonitoringData {
         #region Members

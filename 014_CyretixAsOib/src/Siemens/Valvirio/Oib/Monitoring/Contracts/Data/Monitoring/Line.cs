@@ -13,7 +13,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring {
     /// Line:
     /// This class gathers stations of a specific line
     /// </summary>
-    [DataContract(Namespace = Namespaces.DataNamespace, Name = "Line")]
+    [DataContract(Namespace = Cyretix.As.Oib.Monitoring.Contracts.Constants.NamespaceUriData, Name = "Line")]
     [Serializable]
     public class Line : MonitoringData, IEquatable<Line> {
         #region Properties

@@ -11,7 +11,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring {
     /// LineCollection:
     /// This class gathers a list of lines
     /// </summary>
-    [DataContract(Namespace=Namespaces.DataNamespace, Name="LineCollection")]
+    [DataContract(Namespace=Cyretix.As.Oib.Monitoring.Contracts.Constants.NamespaceUriData, Name="LineCollection")]
     [Serializable]
     public class LineCollection : MonitoringData, IEquatable<LineCollection> {
         #region Properties

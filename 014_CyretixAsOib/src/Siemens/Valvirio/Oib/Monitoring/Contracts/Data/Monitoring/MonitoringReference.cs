@@ -9,7 +9,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring {
     /// MonitoringReference:
     /// Simple class representing a reference ID.
     /// </summary>
-    [DataContract(Namespace = Namespaces.DataNamespace, Name = "MonitoringReference")]
+    [DataContract(Namespace = Cyretix.As.Oib.Monitoring.Contracts.Constants.NamespaceUriData, Name = "MonitoringReference")]
     [System.SerializableAttribute()]
     public class MonitoringReference {
 

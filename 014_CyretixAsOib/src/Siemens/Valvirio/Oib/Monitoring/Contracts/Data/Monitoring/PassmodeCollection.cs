@@ -10,7 +10,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring {
     /// PassmodeCollection :
     /// This class gathers data concerning the passmode of the station
     /// </summary>
-    [DataContract(Namespace = Namespaces.DataNamespace, Name = "PassmodeCollection")]
+    [DataContract(Namespace = Cyretix.As.Oib.Monitoring.Contracts.Constants.NamespaceUriData, Name = "PassmodeCollection")]
     [Serializable]
     public class PassmodeCollection : MonitoringData {
 

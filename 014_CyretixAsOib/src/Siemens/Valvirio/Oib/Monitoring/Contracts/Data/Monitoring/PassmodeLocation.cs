@@ -9,7 +9,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring {
     /// PassmodeLocation :
     /// This class gathers data concerning the passmode of the station
     /// </summary>
-    [DataContract(Namespace = Namespaces.DataNamespace, Name = "PassmodeLocation")]
+    [DataContract(Namespace = Cyretix.As.Oib.Monitoring.Contracts.Constants.NamespaceUriData, Name = "PassmodeLocation")]
     [System.SerializableAttribute()]
     public class PassmodeLocation : ProcessingLocationAddress {
 

@@ -16,7 +16,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring {
     /// 2. All missing feeders
     /// For more details about used detail and pickup error type please refer to the specific class.
     /// </summary>
-    [DataContract(Namespace = Namespaces.DataNamespace, Name = "PickupComposite")]
+    [DataContract(Namespace = Cyretix.As.Oib.Monitoring.Contracts.Constants.NamespaceUriData, Name = "PickupComposite")]
     [System.SerializableAttribute()]
     public class PickupComposite : MonitoringData 
     {

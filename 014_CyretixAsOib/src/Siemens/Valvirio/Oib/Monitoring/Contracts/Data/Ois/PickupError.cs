@@ -10,7 +10,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Ois {
     /// PickupError:
     /// A pickup error of a gantry within a station.
     /// </summary>
-    [DataContract(Namespace = Namespaces.DataNamespace, Name = "PickupError")]
+    [DataContract(Namespace = Cyretix.As.Oib.Monitoring.Contracts.Constants.NamespaceUriData, Name = "PickupError")]
     [System.SerializableAttribute()]
     public sealed class PickupError {
         #region Properties

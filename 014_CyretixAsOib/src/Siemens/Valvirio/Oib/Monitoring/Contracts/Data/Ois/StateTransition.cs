@@ -11,7 +11,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Ois {
     /// <summary>
     /// State transition of the Station
     /// </summary>
-    [DataContract(Namespace = Namespaces.DataNamespace, Name = "StateTransition")]
+    [DataContract(Namespace = Cyretix.As.Oib.Monitoring.Contracts.Constants.NamespaceUriData, Name = "StateTransition")]
     [Serializable]
     public sealed class StateTransition {
 

@@ -12,7 +12,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Ois {
     /// Resembles assembly machine with its properties to identify the source later at any other service
     /// It contains the different information to reference the Station in a \ID and Text Configuration
     /// </summary>
-    [DataContract(Namespace = Namespaces.DataNamespace, Name = "Station")]
+    [DataContract(Namespace = Cyretix.As.Oib.Monitoring.Contracts.Constants.NamespaceUriData, Name = "Station")]
     [Serializable]
     public sealed class Station {
 
