@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// Request to register a client; Client is always created up front so the constructors can fill
     /// its fields directly.
     /// </summary>
-    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ClientRegistrationRequest
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// <summary>
     /// Reply to a registration; ClientRegistration stays null when the default constructor is used.
     /// </summary>
-    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ClientRegistrationResponse
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// <summary>
     /// Request to unregister a client, identified only by its Guid string.
     /// </summary>
-    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ClientUnregistrationRequest
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// <summary>
     /// Reply to unregistration; Unregistered defaults to false when not set.
     /// </summary>
-    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ClientUnregistrationResponse
     {
         /// <summary>

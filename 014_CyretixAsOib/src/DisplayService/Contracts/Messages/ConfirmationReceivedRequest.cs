@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// Confirmation sent when a viewer answers a message; OriginalMessage is always created, the
     /// other parts may be null.
     /// </summary>
-    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ConfirmationReceivedRequest
     {
         [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]

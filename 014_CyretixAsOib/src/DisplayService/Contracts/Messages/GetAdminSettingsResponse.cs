@@ -11,7 +11,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// Reply carrying the service's admin settings; they are null if the default constructor was
     /// used.
     /// </summary>
-    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class GetAdminSettingsResponse
     {
         public GetAdminSettingsResponse() { }

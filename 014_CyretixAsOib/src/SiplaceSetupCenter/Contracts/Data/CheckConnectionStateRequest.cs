@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// Request sent to the setup management service to ask which connection states the adapter should
   /// report.
   /// </summary>
-  [DataContract(Namespace = SiplaceSetupCenter.Contracts.Data.Constants.Namespace)]
+  [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
   public class CheckConnectionStateRequest
   {
 		/// <summary>

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// <summary>
   /// Reply carrying the adapter's connection states and when each last changed.
   /// </summary>
-  [DataContract(Namespace = SiplaceSetupCenter.Contracts.Data.Constants.Namespace)]
+  [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
   public class CheckConnectionStateResponse
   {
 		/// <summary>

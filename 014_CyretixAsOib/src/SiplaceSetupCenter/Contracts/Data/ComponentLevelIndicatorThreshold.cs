@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// <summary>
   /// Data struct for the new component level indicator threshold wizard settings
   /// </summary>
-  [DataContract(Namespace = SiplaceSetupCenter.Contracts.Data.Constants.Namespace)]
+  [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
   public class ComponentLevelIndicatorThreshold
   {
     /// <summary>

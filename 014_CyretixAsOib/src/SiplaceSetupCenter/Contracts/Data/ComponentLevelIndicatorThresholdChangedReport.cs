@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// <summary>
   /// Data struct for the ComponentLevelIndicatorThresholdChangedReport (SiplaceSetupCenter >= 8.1)
   /// </summary>
-  [DataContract(Namespace = SiplaceSetupCenter.Contracts.Data.Constants.Namespace)]
+  [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
   [Obsolete("Please use the ConfigurationChangedReport for SetupCenter >= 8.1")]
   public class ComponentLevelIndicatorThresholdChangedReport
   {

@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// Data struct for the new component level indicator threshold wizard settings
   /// which also contains the result
   /// </summary>
-  [DataContract(Namespace = SiplaceSetupCenter.Contracts.Data.Constants.Namespace)]
+  [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
   [Obsolete]
   public class ComponentLevelIndicatorThresholdDataResult : ComponentLevelIndicatorThresholdData
   {

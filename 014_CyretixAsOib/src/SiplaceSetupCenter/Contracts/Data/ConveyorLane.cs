@@ -6,7 +6,7 @@ using System.Text;
 
 namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 {
-  [DataContract(Namespace = SiplaceSetupCenter.Contracts.Data.Constants.Namespace)]
+  [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
   public class ConveyorLane
   {
     [DataMember]

@@ -10,7 +10,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// <summary>
   /// Data struct containing all information about GetChangeOverTablesOfActiveSetup Host Request
   /// </summary>
-  [DataContract(Namespace = SiplaceSetupCenter.Contracts.Data.Constants.Namespace)]
+  [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
   public class GetChangeOverTablesOfActiveSetupRequest
   {
     /// <summary>
@@ -39,7 +39,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
   /// <summary>
   /// Data struct containing all information about GetChangeOverTablesOfActiveSetup Host Response
   /// </summary>
-  [DataContract(Namespace = SiplaceSetupCenter.Contracts.Data.Constants.Namespace)]
+  [DataContract(Namespace = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Constants.NamespaceUriData)]
   public class GetChangeOverTablesOfActiveSetupResponse
   {
     /// <summary>

@@ -435,7 +435,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(0)]
         [Documentation("The time when the component shape was taught on a station (in ms ?)")]
         [Model(true)]
-        [PropertyStereoType(ProxyTypes.PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public double MeasureTimeOnStation
         {
             get
@@ -516,7 +516,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(null)]
         [Documentation("The time/date when this CameraBlob was created")]
         [Model(true)]
-        [PropertyStereoType(ProxyTypes.PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public DateTime Created
         {
             get
@@ -586,7 +586,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         [Documentation("Pointer to the actual vision data")]
         [Model(true)]
-        [PropertyStereoType(ProxyTypes.PropertyType.Aggregate)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Aggregate)]
         [System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
         public StreamWrapper Stream
         {
@@ -691,7 +691,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(Business.Types.BlobType.Blob)]
         [Documentation("Blob type. Returns constants associated with five different Blob (binary file) image types.")]
         [Model(true)]
-        [PropertyStereoType(ProxyTypes.PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BlobType Type
         {
             get
@@ -761,7 +761,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [DefaultValue(0)]
         [Documentation("The time/date")]
         [Model(true)]
-        [PropertyStereoType(ProxyTypes.PropertyType.Primitive)]
+        [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
         public double TimeStamp
         {
             // Read-only on the client; the value changes only through LoadData or an update

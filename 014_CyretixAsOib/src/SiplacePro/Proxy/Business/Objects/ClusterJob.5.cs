@@ -161,8 +161,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Documentation("ClusterRecipes")]
 		[TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
 		[Model(true)]
-		[CollectionType("string", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.String, Types.PropertyId.ClusterRecipeCollection_Token1)]
-		[CollectionType("ClusterRecipe", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Object, Types.PropertyId.ClusterRecipeCollection_Token2)]
+		[CollectionType("string", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.String, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ClusterRecipeCollection_Token1)]
+		[CollectionType("ClusterRecipe", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Object, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ClusterRecipeCollection_Token2)]
 		[PropertyStereoType(PropertyType.Collection)]
 		public DictionaryProxy<string, ClusterRecipe> ClusterRecipes
 		{
@@ -179,7 +179,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Documentation("The Recipes in RecipesInAllClusters must be in all Jobs the ClusterOptimizer creates.")]
 		[TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
 		[Model(true)]
-		[CollectionType("ClusterRecipe", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.ReferenceNonServerObject, Types.PropertyId.ClusterRecipeRefCollection_Token1)]
+		[CollectionType("ClusterRecipe", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.ReferenceNonServerObject, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ClusterRecipeRefCollection_Token1)]
 		[PropertyStereoType(PropertyType.Collection)]
 		public ListProxy<ClusterRecipe> RecipesInAllClusters
 		{
@@ -196,8 +196,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Documentation("With the help of RecipesInclusive, it can be controlled, which Recipes must be kept together in the same Jobs, the ClusterOptimier creates.")]
 		[TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
 		[Model(true)]
-		[CollectionType("string", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.String, Types.PropertyId.ClusterCollection_Token1)]
-		[CollectionType("ClusterRecipeList", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Object, Types.PropertyId.ClusterCollection_Token2)]
+		[CollectionType("string", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.String, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ClusterCollection_Token1)]
+		[CollectionType("ClusterRecipeList", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Object, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ClusterCollection_Token2)]
 		[PropertyStereoType(PropertyType.Collection)]
 		public DictionaryProxy<string, ClusterRecipeList> RecipesInclusive
 		{
@@ -214,8 +214,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Documentation("With the help of RecipesExclusive, it can be controlled, which Recipes are not allowed to be together in the same Jobs, the ClusterOptimier creates.")]
 		[TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
 		[Model(true)]
-		[CollectionType("string", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.String, Types.PropertyId.ClusterCollection_Token1)]
-		[CollectionType("ClusterRecipeList", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Object, Types.PropertyId.ClusterCollection_Token2)]
+		[CollectionType("string", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.String, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ClusterCollection_Token1)]
+		[CollectionType("ClusterRecipeList", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Object, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ClusterCollection_Token2)]
 		[PropertyStereoType(PropertyType.Collection)]
 		public DictionaryProxy<string, ClusterRecipeList> RecipesExclusive
 		{

@@ -582,7 +582,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
         /// <summary> Property LinearReserveType.BaseTypeID.</summary>
-        [System.ComponentModel.DefaultValue(Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs.Undefined)]
+        [System.ComponentModel.DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Model(true)]
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Documentation(@"Base ResourceID, System resource identifier for an original nozzletype (e.g., 412 PP)  or an original feeder type on which a user-defined nozzle or a user-defined feeder is based.")]
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.PropertyStereoType(Architecture.Types.PropertyType.Primitive)]

@@ -89,7 +89,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Documentation("A list of read-only offset information from the origin of a station type to the origin of a table type in a specified Location.")]
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		[Model(true)]
-		[CollectionType("StaticTable", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.StaticObject)]
+		[CollectionType("StaticTable", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.StaticObject)]
 		[PropertyStereoType(Architecture.Types.PropertyType.Collection)]
 		public Architecture.Collections.ListProxy<StaticTable> StaticTables
 		{
@@ -101,7 +101,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Documentation("Read only.  Link to a list of StaticCamera objects, which contain information about the position of a camera.")]
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		[Model(true)]
-		[CollectionType("StaticCamera", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.StaticObject)]
+		[CollectionType("StaticCamera", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.StaticObject)]
 		[PropertyStereoType(Architecture.Types.PropertyType.Collection)]
 		public Architecture.Collections.ListProxy<StaticCamera> StaticCameras
 		{
@@ -112,7 +112,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Documentation("Link to a list of StaticNozzleChangers per Location.Note: Based on station type, a Location contains a table, a head, a nozzlechanger, and may contain cameras.  A station may have up to four locations (e.g., HS-50).")]
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		[Model(true)]
-		[CollectionType("StaticNozzleChanger", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.StaticObject)]
+		[CollectionType("StaticNozzleChanger", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.StaticObject)]
 		[PropertyStereoType(Architecture.Types.PropertyType.Collection)]
 		public Architecture.Collections.ListProxy<StaticNozzleChanger> StaticNozzleChangers
 		{
@@ -123,7 +123,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Documentation("Read only.  Link to a list of associated StaticAttachableHeads, containing the operating range of a particular head types per Location.  Note: Based on station type, a Location contains a table, a head, a nozzlechanger, and may contain cameras.  A station may have up to four locations (e.g., HS-50).")]
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		[Model(true)]
-		[CollectionType("StaticAttachableHead", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.StaticObject)]
+		[CollectionType("StaticAttachableHead", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.StaticObject)]
 		[PropertyStereoType(Architecture.Types.PropertyType.Collection)]
 		public Architecture.Collections.ListProxy<StaticAttachableHead> StaticAttachableHeads
 		{

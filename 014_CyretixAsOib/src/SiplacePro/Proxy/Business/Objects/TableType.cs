@@ -603,7 +603,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <summary>BaseTypeID</summary>
         [Documentation("BaseTypeID")]
         [Model(true)]
-        [DefaultValue(Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs.Undefined)]
+        [DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
         [PropertyStereoTypeAttribute(ProxyArch.Types.PropertyType.Primitive)]
         public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID {
             get {

@@ -573,7 +573,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get { return _fieldOffsetTrayTeachingToolY; }
 		}
-		[System.ComponentModel.DefaultValue(Types.ResourceIDs.Undefined)]
+		[System.ComponentModel.DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
 		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Documentation("Base ResourceID, System resource identifier for an original nozzletype (e.g., 412 PP)  or an original feeder type on which a user-defined nozzle or a user-defined feeder is based.")]
       [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
       [Model(true)]

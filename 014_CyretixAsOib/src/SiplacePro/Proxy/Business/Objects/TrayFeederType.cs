@@ -387,7 +387,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		///Type ID of the first implicit base type of this object (e.g., DL-01-01 -> IP232+ (Part ID=10007)).
 		/// </summary>
-		[DefaultValue(Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs.Undefined)]
+		[DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
 		[Documentation("BaseTypeID")]
 		[Model(true)]
 		[PropertyStereoType(PropertyType.Primitive)]

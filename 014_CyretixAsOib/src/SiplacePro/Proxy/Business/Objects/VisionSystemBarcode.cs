@@ -1215,7 +1215,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		///<summary>Pointer to the interface of the FiducialBarcodeFilter collection</summary>
 		[Documentation("Pointer to the interface of the FiducialBarcodeFilter collection")][TypeConverterAttribute(typeof(ExpandableObjectConverter))]
 		[Model(true)]
-		[CollectionType("FiducialBarcodeFilter", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.Object, Types.PropertyId.FiducialBarcodeFilterCollection_Token1)]
+		[CollectionType("FiducialBarcodeFilter", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.Object, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.FiducialBarcodeFilterCollection_Token1)]
 		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Collection)]
 		public ListProxy<FiducialBarcodeFilter>  BarcodeFilters
 		{

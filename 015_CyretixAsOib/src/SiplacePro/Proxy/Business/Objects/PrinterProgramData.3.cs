@@ -687,7 +687,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Architecture.Attributes.Documentation("")]
         [System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
         [Architecture.Attributes.Model(true)]
-        [Architecture.Attributes.CollectionType("Squeegee", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.ServerObject, Types.PropertyId.SqueegeesCollection_Token1)]
+        [Architecture.Attributes.CollectionType("Squeegee", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.ServerObject, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SqueegeesCollection_Token1)]
         [Architecture.Attributes.PropertyStereoType(Architecture.Types.PropertyType.Collection)]
         public Architecture.Collections.ListProxy<Squeegee> Squeegees
         {

@@ -1438,8 +1438,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [PropertyStereoType(PropertyType.Collection)]
         [TypeConverterAttribute(typeof(ExpandableObjectConverter))]
         [Documentation("Comments")]
-        [CollectionType("int", CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.Int, Types.PropertyId.CommentCollection_Token1)]
-        [CollectionType("string", CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.String, Types.PropertyId.CommentCollection_Token2)]
+        [CollectionType("int", CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.Int, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.CommentCollection_Token1)]
+        [CollectionType("string", CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.String, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.CommentCollection_Token2)]
         public Architecture.Collections.DictionaryProxy<Int32, string> Comments
         {
             get { return _fieldComments; }
