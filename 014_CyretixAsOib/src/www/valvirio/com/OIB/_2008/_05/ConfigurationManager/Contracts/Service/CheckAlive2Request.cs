@@ -1,0 +1,11 @@
+namespace www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CheckAlive2", WrapperNamespace="http://www.valvirio.com/OIB/2008/05/Common/Contracts/Service", IsWrapped=true)]
+    public class CheckAlive2Request {
+        
+        public CheckAlive2Request() {
+        }
+    }
+}
