@@ -10,7 +10,7 @@ using System.ServiceModel.Channels;
 namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 {
     [ObsoleteAttribute("This class is not working and must not be used.")]
-    public class Publisher : ProxyObjectBase<ISiplaceMonitoringPublisher>
+    public class Publisher : ProxyObjectBase<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoringPublisher>
     {
         #region Constructor/Destructor
 

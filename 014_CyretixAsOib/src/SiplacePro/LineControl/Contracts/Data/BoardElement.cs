@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Data
 	/// A side and a path that name the board that was produced. BoardSideProduced is a plain int
 	/// code.
 	/// </summary>
-	[DataContract(Namespace = Namespace.LCData)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Constants.NamespaceUriData)]
 	public class BoardElement
 	{
 		[DataMember]

@@ -6,7 +6,7 @@ using Cyretix.As.Oib.Common.Utilities;
 
 namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Data
 {
-	[DataContract(Namespace = Namespace.LCData)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Constants.NamespaceUriData)]
 	public class ExternalPressStartButtonResult
 	{
 		/// <summary>

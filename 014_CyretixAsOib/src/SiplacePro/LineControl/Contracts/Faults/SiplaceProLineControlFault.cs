@@ -14,7 +14,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Faults
 	/// A fault payload carried inside a FaultException. ErrorCode and ErrorEnum are two views of
 	/// one stored value.
 	/// </summary>
-	[DataContract(Namespace = Namespace.LCData)]
+	[DataContract(Namespace = Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Constants.NamespaceUriData)]
 	public class SiplaceProLineControlFault : IOIBFault
 	{
 		public SiplaceProLineControlFault() {}

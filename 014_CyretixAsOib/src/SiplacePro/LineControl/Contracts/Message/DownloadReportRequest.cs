@@ -7,7 +7,7 @@ using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Data;
 
 namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Message
 {
-    [MessageContract(WrapperNamespace = Namespace.LCMessage)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Constants.NamespaceUriMessage)]
     public class DownloadReportRequest : EventContractBase
     {
         /// <summary>
@@ -29,7 +29,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Message
             DownloadReport = downloadReport;
         }
 
-        [MessageBodyMember(Namespace = Namespace.LCMessage)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Constants.NamespaceUriMessage)]
         public DownloadReport DownloadReport { get; set; }
     }
 }

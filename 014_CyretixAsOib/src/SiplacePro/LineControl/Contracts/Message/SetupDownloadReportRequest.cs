@@ -7,7 +7,7 @@ using Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Data;
 
 namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Message
 {
-	[MessageContract(WrapperNamespace = Namespace.LCMessage)]
+	[MessageContract(WrapperNamespace = Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Constants.NamespaceUriMessage)]
 	public class SetupDownloadReportRequest : EventContractBase
 	{
 		public SetupDownloadReportRequest()
@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Message
 			SetupDownloadReport = setupDownloadReport;
 		}
 
-		[MessageBodyMember(Namespace = Namespace.LCMessage)]
+		[MessageBodyMember(Namespace = Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Constants.NamespaceUriMessage)]
 		public SetupDownloadReport SetupDownloadReport { get; set; }
 	}
 }

@@ -16,7 +16,7 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 using DataService = Cyretix.As.Oib.SiplacePro.Contracts.Data;
 using Service = Cyretix.As.Oib.SiplacePro.Contracts.Service;
 using ReliableChannel = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper;
-using SPIAttribute = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.SPIEditor;
+using SPIAttribute = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.SPIEditorAttribute;
 using NetSockSocketException = System.Net.Sockets.SocketException;
 using SrvModelException = System.ServiceModel.CommunicationException;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects

@@ -32,7 +32,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
     /// while dynamic information is retrieved upon request.
     /// All received information is in UTC.
     /// </summary>
-    public class Monitoring : ProxyObjectBase<ISiplaceMonitoring>
+    public class Monitoring : ProxyObjectBase<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring>
     {
         #region Fields
 

@@ -416,7 +416,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Model(true)][DefaultValue(null)]
 		[Documentation("To be used in case the grid board needs another stencil than the default stencil, which is defined in the printer board. In case this not set, the StencilImage of the PrinterBoard is used.")]
 		[PropertyStereoType(PropertyType.Coupler)]
-		[SPIEditorAttribute(EditorTypeName = "Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", EditorAssemblyName = "Siemens.SiplacePro.Framework")][System.ComponentModel.TypeConverterAttribute( typeof(ExpandableObjectConverter))]
+		[SPIEditorAttribute("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")][System.ComponentModel.TypeConverterAttribute( typeof(ExpandableObjectConverter))]
 		public StencilImage VariantSpecificStencilImage
 		{
             get
@@ -535,7 +535,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Model(true)][DefaultValue(null)]
 		[Documentation("A conveyor support tool which can be used to produce this GridBoard.")]
 		[PropertyStereoType(PropertyType.Coupler)]
-		[SPIEditorAttribute(EditorTypeName = "Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", EditorAssemblyName = "Siemens.SiplacePro.Framework")][System.ComponentModel.TypeConverterAttribute( typeof(ExpandableObjectConverter))]
+		[SPIEditorAttribute("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")][System.ComponentModel.TypeConverterAttribute( typeof(ExpandableObjectConverter))]
 		public ConveyorSupportToolType ConveyorSupportTool
 		{
             get

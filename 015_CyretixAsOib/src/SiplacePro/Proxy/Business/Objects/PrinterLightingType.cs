@@ -282,11 +282,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		// Attribute Vertical //
 		//////////////////////
 		#region Vertical
-		[ProxyArch.Attributes.Model(true)]
-		[ProxyArch.Attributes.Documentation("")]
+		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Model(true)]
+		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Documentation("")]
 		[DefaultValue(8)]
-		[ProxyArch.Attributes.RangeValue(0, 15)]
-		[ProxyArch.Attributes.PropertyStereoType(ProxyArchTypes.PropertyType.Primitive)]
+		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.RangeValue(0, 15)]
+		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.PropertyStereoType(ProxyArchTypes.PropertyType.Primitive)]
 		public int Vertical
 		{
 			get { return _fieldVertical; }
@@ -344,11 +344,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		// Attribute Oblique //
 		//////////////////////
 		#region Oblique
-		[ProxyArch.Attributes.Model(true)]
-		[ProxyArch.Attributes.Documentation("")]
+		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Model(true)]
+		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Documentation("")]
 		[DefaultValue(8)]
-		[ProxyArch.Attributes.RangeValue(0, 15)]
-		[ProxyArch.Attributes.PropertyStereoType(ProxyArchTypes.PropertyType.Primitive)]
+		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.RangeValue(0, 15)]
+		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.PropertyStereoType(ProxyArchTypes.PropertyType.Primitive)]
 		public int Oblique
 		{
 			get { return _fieldOblique; }

@@ -1,6 +1,6 @@
 using System.Text;
 using Cyretix.As.Oib.Common.Utilities;
-using DcImportJsonResult = Cyretix.As.Oib.UserManagement.Proxy.Business.Objects.ImportJsonResult;
+using DcImportJsonResult = Cyretix.As.Oib.UserManagement.Proxy.References.ImportJsonResult;
 
 namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
 {

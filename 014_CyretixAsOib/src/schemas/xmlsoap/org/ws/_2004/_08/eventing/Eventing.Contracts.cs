@@ -36,7 +36,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
             "onsResponse")]
         Subscription[] GetSubscriptions(SubscriptionDescriptor searchCriteria);
         
-        [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/SubscribeOIBW" +
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.WS.Common.Faults.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/SubscribeOIBW" +
             "SFaultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.WS.Eventing.Faults.SupportedDeliveryMode), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/SubscribeSupportedDelivery" +
             "Mode", Name="SupportedDeliveryMode")]
@@ -44,32 +44,32 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/Subscribe", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/SubscribeResponse")]
         Cyretix.As.Oib.WS.Eventing.Contracts.Messages.SubscribeResponse Subscribe(SubscribeRequest request);
         
-        [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/GetStatusOIBWS" +
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.WS.Common.Faults.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/GetStatusOIBWS" +
             "FaultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/GetStatus", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/GetStatusResponse")]
         Cyretix.As.Oib.WS.Eventing.Contracts.Messages.GetStatusResponse GetStatus(GetStatusRequest request);
         
-        [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/RenewOIBWSF" +
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.WS.Common.Faults.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/RenewOIBWSF" +
             "aultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/Renew", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/RenewResponse")]
         Cyretix.As.Oib.WS.Eventing.Contracts.Messages.RenewResponse Renew(RenewRequest request);
         
-        [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/Unsubscribe" +
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.WS.Common.Faults.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/Unsubscribe" +
             "OIBWSFaultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/Unsubscribe", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/UnsubscribeResponse")]
         Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UnsubscribeResponse Unsubscribe(UnsubscribeRequest request);
         
-        [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/PauseOIBWSF" +
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.WS.Common.Faults.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/PauseOIBWSF" +
             "aultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/Pause", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/PauseResponse")]
         Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseResponse Pause(Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseRequest request);
         
-        [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/ResumeOIBW" +
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.WS.Common.Faults.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/ResumeOIBW" +
             "SFaultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/Resume", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/ResumeResponse")]
         Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeResponse Resume(Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeRequest request);
         
-        [System.ServiceModel.FaultContractAttribute(typeof(www.valvirio.com.OIB._2008._05.WS.Common.Contracts.Data.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/GetServiceU" +
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.WS.Common.Faults.OIBWSFault), Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/GetServiceU" +
             "tcTimeOIBWSFaultFault", Name="OIBWSFault", Namespace="http://www.valvirio.com/OIB/2008/05/WS/Common/Contracts/Data")]
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/UtcTime", ReplyAction="http://schemas.xmlsoap.org/ws/2004/08/eventing/ResumeResponse")]
         Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeResponse GetServiceUtcTime(Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeRequest request);

@@ -469,7 +469,7 @@ namespace www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data {
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(System.Collections.Generic.Dictionary<string, string>))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(System.Collections.Generic.Dictionary<int, int>))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(ObjectType))]
-    [System.Runtime.Serialization.KnownTypeAttribute(typeof(ConfigurationManagerFault))]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(Cyretix.As.Oib.ConfigurationManager.Contracts.Faults.ConfigurationManagerFault))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(ProductionLine))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Isa95Base))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(PersistBase))]

@@ -26,7 +26,7 @@ namespace www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service 
             return base.Channel.ObjectCreatedReport(request);
         }
         
-        public void ObjectCreatedReport(string SubscriptionTopic, www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data.ObjectCreatedReport ObjectCreatedReport1) {
+        public void ObjectCreatedReport(string SubscriptionTopic, Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectCreatedReport ObjectCreatedReport1) {
             www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.ObjectCreatedReportRequest inValue = new www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.ObjectCreatedReportRequest();
             inValue.SubscriptionTopic = SubscriptionTopic;
             inValue.ObjectCreatedReport = ObjectCreatedReport1;

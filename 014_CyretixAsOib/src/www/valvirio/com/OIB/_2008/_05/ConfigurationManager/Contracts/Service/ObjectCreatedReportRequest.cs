@@ -9,12 +9,12 @@ namespace www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service 
         public string SubscriptionTopic;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.siplace.com/OIB/2008/05/ConfigurationManager/Contracts/Message", Order=0)]
-        public www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data.ObjectCreatedReport ObjectCreatedReport;
+        public Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectCreatedReport ObjectCreatedReport;
         
         public ObjectCreatedReportRequest() {
         }
         
-        public ObjectCreatedReportRequest(string SubscriptionTopic, www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data.ObjectCreatedReport ObjectCreatedReport) {
+        public ObjectCreatedReportRequest(string SubscriptionTopic, Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectCreatedReport ObjectCreatedReport) {
             this.SubscriptionTopic = SubscriptionTopic;
             this.ObjectCreatedReport = ObjectCreatedReport;
         }

@@ -26,7 +26,7 @@ namespace www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service 
             return base.Channel.ObjectDeletedReport(request);
         }
         
-        public void ObjectDeletedReport(string SubscriptionTopic, www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data.ObjectDeletedReport ObjectDeletedReport1) {
+        public void ObjectDeletedReport(string SubscriptionTopic, Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectDeletedReport ObjectDeletedReport1) {
             www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.ObjectDeletedReportRequest inValue = new www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service.ObjectDeletedReportRequest();
             inValue.SubscriptionTopic = SubscriptionTopic;
             inValue.ObjectDeletedReport = ObjectDeletedReport1;

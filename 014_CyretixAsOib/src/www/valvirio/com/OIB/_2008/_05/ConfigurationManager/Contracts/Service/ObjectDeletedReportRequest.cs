@@ -9,12 +9,12 @@ namespace www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Service 
         public string SubscriptionTopic;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.siplace.com/OIB/2008/05/ConfigurationManager/Contracts/Message", Order=0)]
-        public www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data.ObjectDeletedReport ObjectDeletedReport;
+        public Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectDeletedReport ObjectDeletedReport;
         
         public ObjectDeletedReportRequest() {
         }
         
-        public ObjectDeletedReportRequest(string SubscriptionTopic, www.valvirio.com.OIB._2008._05.ConfigurationManager.Contracts.Data.ObjectDeletedReport ObjectDeletedReport) {
+        public ObjectDeletedReportRequest(string SubscriptionTopic, Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectDeletedReport ObjectDeletedReport) {
             this.SubscriptionTopic = SubscriptionTopic;
             this.ObjectDeletedReport = ObjectDeletedReport;
         }

@@ -1,0 +1,10 @@
+namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces
+{
+    /// <summary>
+    /// A reserve type of linear feeder material.
+    /// </summary>
+    public interface ILinearReserveType
+        : IReserveType
+    {
+    }
+}
