@@ -43,6 +43,10 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         public NotificationManagerSynchronousClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }
+        
+        public void FireSubscription(System.ServiceModel.Channels.Message message) {
+            base.Channel.FireSubscription(message);
+        }
     }
     
     [System.Diagnostics.DebuggerStepThrough()]

@@ -101,7 +101,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class EventingAdministrationClient : System.ServiceModel.ClientBase<Cyretix.As.Oib.WS.Eventing.Contracts.Service.IEventingAdministration>, Cyretix.As.Oib.WS.Eventing.Contracts.Service.IEventingAdministration {
+    public class EventingAdministrationClient : System.ServiceModel.ClientBase<IEventingAdministration>, IEventingAdministration {
         
         public EventingAdministrationClient() {
         }
@@ -157,7 +157,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class RequestResponseClient : System.ServiceModel.ClientBase<Cyretix.As.Oib.WS.Eventing.Contracts.Service.IRequestResponse>, Cyretix.As.Oib.WS.Eventing.Contracts.Service.IRequestResponse {
+    public class RequestResponseClient : System.ServiceModel.ClientBase<IRequestResponse>, IRequestResponse {
         
         public RequestResponseClient() {
         }

@@ -5,7 +5,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public class SubscriptionManagerOneWayClient : System.ServiceModel.ClientBase<Cyretix.As.Oib.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay>, Cyretix.As.Oib.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay {
+    public class SubscriptionManagerOneWayClient : System.ServiceModel.ClientBase<ISubscriptionManagerOneWay>, ISubscriptionManagerOneWay {
         
         public SubscriptionManagerOneWayClient() {
         }
@@ -31,7 +31,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        void Cyretix.As.Oib.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay.Subscribe(www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.SubscribeOneWayRequest request) {
+        void www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay.Subscribe(www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.SubscribeOneWayRequest request) {
             base.Channel.Subscribe(request);
         }
 
@@ -43,7 +43,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        void Cyretix.As.Oib.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay.Renew(www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.RenewOneWayRequest request) {
+        void www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay.Renew(www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.RenewOneWayRequest request) {
             base.Channel.Renew(request);
         }
 
@@ -56,7 +56,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        void Cyretix.As.Oib.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay.Unsubscribe(www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.UnsubscribeOneWayRequest request) {
+        void www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay.Unsubscribe(www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.UnsubscribeOneWayRequest request) {
             base.Channel.Unsubscribe(request);
         }
 
@@ -70,7 +70,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        void Cyretix.As.Oib.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay.Pause(www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.PauseOneWayRequest request) {
+        void www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay.Pause(www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.PauseOneWayRequest request) {
             base.Channel.Pause(request);
         }
 
@@ -81,7 +81,7 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        void Cyretix.As.Oib.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay.Resume(www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.ResumeOneWayRequest request) {
+        void www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.ISubscriptionManagerOneWay.Resume(www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service.ResumeOneWayRequest request) {
             base.Channel.Resume(request);
         }
 
