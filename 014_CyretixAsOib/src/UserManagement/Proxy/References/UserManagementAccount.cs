@@ -5,7 +5,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", ConfigurationName="Cyretix.As.Oib.UserManagement.Proxy.References.UserManagementAccount")]
-    public interface UserManagementAccount {
+    internal interface UserManagementAccount {
         
         // CODEGEN: Generating message contract since the wrapper name (GetAllAccountsResponse) of message GetAllAccountsResponse does not match the default value (GetAllAccounts)
         [System.ServiceModel.OperationContractAttribute(Action="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service/UserManagementSer" +

@@ -5,7 +5,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service", ConfigurationName="Cyretix.As.Oib.UserManagement.Proxy.References.UserManagementClaimType")]
-    public interface UserManagementClaimType {
+    internal interface UserManagementClaimType {
         
         // CODEGEN: Generating message contract since the wrapper name (GetAllClaimTypesResponse) of message GetAllClaimTypesResponse does not match the default value (GetAllClaimTypes)
         [System.ServiceModel.OperationContractAttribute(Action="http://www.valvirio.com/OIB/2009/12/UserManager/Contracts/Service/UserManagementCla" +

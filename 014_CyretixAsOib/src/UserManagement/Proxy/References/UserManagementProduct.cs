@@ -11,7 +11,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References {
     [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class GetAllProductsResponse {
+    internal class GetAllProductsResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.siplace.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
         public Cyretix.As.Oib.UserManagement.Proxy.References.Products Products;
@@ -27,7 +27,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References {
     [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class GetProductRequest1 {
+    internal class GetProductRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.siplace.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
         public Cyretix.As.Oib.UserManagement.Proxy.References.GetProductRequest GetProductRequest;
@@ -59,7 +59,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References {
     [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class CreateProductRequest1 {
+    internal class CreateProductRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.siplace.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
         public Cyretix.As.Oib.UserManagement.Proxy.References.CreateProductRequest CreateProductRequest;

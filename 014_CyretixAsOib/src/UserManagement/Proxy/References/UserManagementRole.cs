@@ -27,7 +27,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References {
     [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class GetRoleRequest1 {
+    internal class GetRoleRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.siplace.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
         public Cyretix.As.Oib.UserManagement.Proxy.References.GetRoleRequest GetRoleRequest;
@@ -59,7 +59,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References {
     [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class CreateRoleRequest1 {
+    internal class CreateRoleRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.siplace.com/OIB/2009/12/UserManager/Contracts/Service", Order=0)]
         public Cyretix.As.Oib.UserManagement.Proxy.References.CreateRoleRequest CreateRoleRequest;
