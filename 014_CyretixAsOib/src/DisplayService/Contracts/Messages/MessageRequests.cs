@@ -6,7 +6,6 @@ using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.DisplayService.Contracts.Data;
 using Cyretix.As.Oib.DisplayService.Contracts.Data.Types;
 using System.ComponentModel;
-using Cyretix.As.Oib.DisplayService.Contracts.Helpers;
 
 namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
 {

@@ -649,7 +649,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             OnCustomProcessCreateNotification(notificationCreate);
         }
 
-        internal override bool ProcessDeleteSubObjectNotification(int nDeleteSubObjectOid)
+        internal override bool ProcessDeleteSubObjectNotification(long nDeleteSubObjectOid)
         {
             return OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
         }
@@ -929,6 +929,40 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
         #endregion Undo Implementations
+
+        #region Long OID forms
+        // This class keeps int OIDs: an OID beyond the int range is none of its objects.
+        public override ProxyArch.Interfaces.IObject FindObject(long nOid)
+        {
+            return nOid >= int.MinValue && nOid <= int.MaxValue ? FindObject((int)nOid) : null;
+        }
+
+        public override ProxyArch.Interfaces.IObject FindObjectDeep(long nOid)
+        {
+            return nOid >= int.MinValue && nOid <= int.MaxValue ? FindObjectDeep((int)nOid) : null;
+        }
+
+        public override ProxyArch.Interfaces.IObject FindServerObject(long nServerObjectId)
+        {
+            return nServerObjectId >= int.MinValue && nServerObjectId <= int.MaxValue ? FindServerObject((int)nServerObjectId) : null;
+        }
+
+        public override ProxyArch.Interfaces.IObject InternalFindObject(long nOid)
+        {
+            return nOid >= int.MinValue && nOid <= int.MaxValue ? InternalFindObject((int)nOid) : null;
+        }
+
+        public override ProxyArch.Interfaces.IObject InternalFindObjectDeep(long nOid)
+        {
+            return nOid >= int.MinValue && nOid <= int.MaxValue ? InternalFindObjectDeep((int)nOid) : null;
+        }
+
+        public override ProxyArch.Interfaces.IObject InternalFindServerObject(long nServerObjectId)
+        {
+            return nServerObjectId >= int.MinValue && nServerObjectId <= int.MaxValue ? InternalFindServerObject((int)nServerObjectId) : null;
+        }
+
+        #endregion Long OID forms
 
         #region InternaleFind methods
         /// <summary>

@@ -28,7 +28,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
     {
         private ChannelFactory<Contracts.Service.ISite> _factory;
 
-        internal Site(ConfigurationManager.Contracts.Data.Site copy)
+        internal Site(Contracts.Data.Site copy)
         {
             // The factory is set before LoadData, because loading registers this site in the
             // object cache.
@@ -220,7 +220,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         /// lists and their handlers are only built when base.LoadData returns true. Otherwise the
         /// existing lists are kept and synced in place.
         /// </summary>
-        internal void LoadData(ConfigurationManager.Contracts.Data.Site copy)
+        internal void LoadData(Contracts.Data.Site copy)
         {
             if (base.LoadData(copy))
             {

@@ -6,7 +6,7 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
 
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;
-using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Session;
+using static Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Session;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces;

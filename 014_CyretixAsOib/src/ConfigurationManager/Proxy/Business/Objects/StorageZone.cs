@@ -9,7 +9,7 @@ using Cyretix.As.Oib.Common.Utilities;
 
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Notifications;
-using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Session;
+using static Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Session;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications;

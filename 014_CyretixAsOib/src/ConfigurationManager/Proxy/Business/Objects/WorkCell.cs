@@ -218,7 +218,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         /// Gets the channel.
         /// </summary>
         /// <returns></returns>
-        internal override Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IIsa95Base GetBaseChannel()
+        internal override Contracts.Service.IIsa95Base GetBaseChannel()
         {
             return this.GetChannel();
         }

@@ -17,7 +17,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Helper
         /// <typeparam name="TU">Type to convert from.</typeparam>
         /// <param name="listFrom">List of <typeparamref name="TU"/></param>
         /// <returns>List of <typeparamref name="T"/></returns>
-        internal static List<T> ToList<T, TU>(List<TU> listFrom, Monitoring owningInstance) where T : MonitoringBase, new() where TU : class
+        internal static List<T> ToList<T, TU>(List<TU> listFrom, Architecture.Objects.Monitoring owningInstance) where T : MonitoringBase, new() where TU : class
         {
             // A new list is always returned, empty when the source list is null, so callers never
             // receive null.

@@ -32,7 +32,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// Internal constructor that sets the DataContract object.
         /// </summary>
         /// <param name="data"> DataContract object.</param>
-        internal TrackEntry(Migs.TrackEntry data, Monitoring owningIstance)
+        internal TrackEntry(Migs.TrackEntry data, Architecture.Objects.Monitoring owningIstance)
             : base(owningIstance)
         {
             // A null contract is replaced by an empty one, so a wrapper built from missing service

@@ -29,7 +29,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// Internal constructor that sets the DataContract object.
         /// </summary>
         /// <param name="data"> DataContract object.</param>
-        internal UsedDetail(Migs.UsedDetail data, Monitoring owningInstance) 
+        internal UsedDetail(Migs.UsedDetail data, Architecture.Objects.Monitoring owningInstance) 
             : base(owningInstance)
         {
             // A null contract is replaced by an empty one so property access never hits a null

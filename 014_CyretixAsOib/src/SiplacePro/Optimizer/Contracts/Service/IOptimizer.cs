@@ -11,7 +11,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Service
     /// the service host opens or the channel is created, not later per call.
     /// </summary>
     [ServiceContract(SessionMode=SessionMode.Required, Name="IOptimizer", Namespace="http://www.smt-vendor.example/OIB/2008/05/SiplacePro/Optimizer/Contracts/Service")]
-    public interface IOptimizer : IConfiguration, Common.Contracts.Service.ICheckAlive, IServiceState
+    public interface IOptimizer : IConfiguration, Cyretix.As.Oib.Common.Contracts.Service.ICheckAlive, IServiceState
     {
         /// <summary>
         /// Faults reach the client typed as SiplaceProOptimizerFault; any other exception arrives

@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
 
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Helper;
+    using static Cyretix.As.Oib.SiplacePro.Proxy.Helper;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
     #endregion

@@ -531,7 +531,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
         [Model(false)]
         [Obsolete("This property is a SIPLACE Pro Desk only property and only works correctly when setting MatrixColumn and MatrixRow properties before accessing this property. Please use the GetInkspotFiducialPlacement()/GetInkspotReferenceDesignator()/SetInkspotReferenceDesignator() methods instead.")]
-        public Fiducials.FiducialPlacement InkSpot
+        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialPlacement InkSpot
         {
             get
             {
@@ -824,7 +824,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
 
         /// <returns>FiducialPlacement object if available, null otherwise</returns>
-        public Fiducials.FiducialPlacement GetInkspotFiducialPlacement(int nRow, int nColumn)
+        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialPlacement GetInkspotFiducialPlacement(int nRow, int nColumn)
         {
             PanelMatrix panelParent = Parent as PanelMatrix;
             BoardSide boardParent = BoardSideOwner;

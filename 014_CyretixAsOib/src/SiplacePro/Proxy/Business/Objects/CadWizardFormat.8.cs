@@ -4,7 +4,7 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-using Cyretix.As.Oib.SiplacePro.Proxy.Helper;
+using static Cyretix.As.Oib.SiplacePro.Proxy.Helper;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;

@@ -1165,7 +1165,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		}
 
 		// Function that returns the communication channel to the server.
-		private DataContracts.Service.Business.Objects.ICarrier GetChannel()
+		private Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.ICarrier GetChannel()
 		{
 			// Each call fetches the ICarrier channel from the session manager for this object's
 			// session.

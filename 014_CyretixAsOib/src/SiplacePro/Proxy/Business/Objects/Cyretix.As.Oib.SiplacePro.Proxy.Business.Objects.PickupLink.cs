@@ -81,7 +81,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// The station location (FrontLeft, FrontRight, BackLeft, BackRight) where pickup operations will be performed.
         /// </summary>
         [Documentation("The station location (FrontLeft, FrontRight, BackLeft, BackRight) where pickup operations will be performed."),
-        DefaultValue(Location.FrontLeft),
+        DefaultValue(Types.Location.FrontLeft),
         Model(true)]
         public Location Location
         {

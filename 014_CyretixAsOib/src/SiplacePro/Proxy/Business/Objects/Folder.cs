@@ -149,14 +149,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Returns a constant identifying the designated server/static object type in a folder.  Read only.(package form, component, Folder, ...)
         /// </summary>
-        [DefaultValue(FolderType.Null)]
+        [DefaultValue(Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.Null)]
         [Documentation("Returns a constant identifying the designated server/static object type in a folder.  Read only.(package form, component, Folder, ...)")]
         public Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType TypeOfFolder { get; private set; }
 
         /// <summary>
         /// Returns a constant identifying the designated server object type in a folder.  Read only.(package form, component, Folder, ...)
         /// </summary>
-        [DefaultValue(ObjectServerType.Null)]
+        [DefaultValue(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType.Null)]
         [Documentation("Returns a constant identifying the designated server/static object type in a folder.  Read only.(package form, component, Folder, ...)")]
         public Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType ObjectServerType
         {

@@ -12,7 +12,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using SystemMessages = Cyretix.As.Oib.SiplacePro.Contracts.Constants.Messages;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

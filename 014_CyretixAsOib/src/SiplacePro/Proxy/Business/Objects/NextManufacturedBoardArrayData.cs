@@ -555,7 +555,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       #region NextManufacturedBoardArrayData:BoardSideProduced.
       [Documentation("Boardside of the board in the board array on the first conveyor to be produced next.")]
       [PropertyStereoType(PropertyType.Primitive)]
-      [global::System.ComponentModel.DefaultValue(BoardSide.Top)]
+      [global::System.ComponentModel.DefaultValue(Types.BoardSide.Top)]
       [Model(true)]
       public BoardSide BoardSideProduced
       {

@@ -255,7 +255,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region LoadData
 
-        protected override void OnLoadData(ObjectBase dataObjectBase)
+        protected override void OnLoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase dataObjectBase)
         {
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix dataObject = dataObjectBase as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix;
             if (dataObject != null)
@@ -619,7 +619,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Load the data from the given data object.
 		/// </summary>
         /// <param name="data">A data object containing field values used to populate this proxy.</param>
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix tempData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix;
             if (tempData != null)

@@ -30,7 +30,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     [Serializable()]
     #line 2 ".\Data\Business\Content\SpiPlacementList.tt"
     [Attr::SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor","Siemens.SiplacePro.Framework")]
-    public sealed class PlacementList : ServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class PlacementList : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         
         #region Fields

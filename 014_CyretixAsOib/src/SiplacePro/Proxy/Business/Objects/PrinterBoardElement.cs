@@ -426,7 +426,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[Documentation("Boardside of the PrinterBoard which should be produced.")]
 		[PropertyStereoType(
 			PropertyType.Primitive)]
-		[DefaultValue(BoardSide.Top)]
+		[DefaultValue(Types.BoardSide.Top)]
 		public BoardSide BoardSide
 		{
 			get

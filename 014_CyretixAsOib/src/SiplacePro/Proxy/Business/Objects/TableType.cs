@@ -316,7 +316,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <summary>
         /// Records of any other contract type are ignored without an error.
         /// </summary>
-        internal override void LoadDataFromBase(CdsBus.Architecture.BaseClasses.ObjectBase data) {
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data) {
             CdsBus.Objects.TableType localData = data as CdsBus.Objects.TableType;
             if (localData != null) {
                 LoadData(localData);

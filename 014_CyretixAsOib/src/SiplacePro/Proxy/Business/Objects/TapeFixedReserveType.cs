@@ -64,7 +64,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Runs from the base load path. It rebuilds FeederSpeedProfiles from the contract data
 		/// each time, so a reference taken before a reload keeps the old instance.
 		/// </summary>
-		protected override void OnLoadData(ObjectBase dataObjectBase)
+		protected override void OnLoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase dataObjectBase)
 		{
 			// A direct cast, so any other contract type throws InvalidCastException here.
 			var data = (Contracts.Data.Business.Objects.TapeFixedReserveType) dataObjectBase;

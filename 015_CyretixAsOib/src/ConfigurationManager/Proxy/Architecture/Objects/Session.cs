@@ -274,7 +274,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             }
         }
 
-        public ServiceLocator ServiceLocator { get; private set; }
+        public Business.Objects.ServiceLocator ServiceLocator { get; private set; }
 
         public string DatabaseInstance { get; }
         public string DatabaseName { get; }

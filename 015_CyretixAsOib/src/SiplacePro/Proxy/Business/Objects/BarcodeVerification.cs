@@ -637,7 +637,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         [Documentation("")]
         [Model(true)]
-        [DefaultValue(BoardSide.Top)]
+        [DefaultValue(Types.BoardSide.Top)]
         [PropertyStereoType(PropertyType.Primitive)]
         public BoardSide Side
         {

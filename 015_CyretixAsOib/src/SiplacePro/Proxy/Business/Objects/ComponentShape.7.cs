@@ -525,7 +525,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// VisionSystemType, which is compatible with this ComponentShape
         /// </summary>
-        [Documentation("VisionSystemType, which is compatible with this ComponentShape"), Model(true), PropertyStereoType(PropertyType.Primitive), DefaultValue(VisionSystemType.SiplaceVision)]
+        [Documentation("VisionSystemType, which is compatible with this ComponentShape"), Model(true), PropertyStereoType(PropertyType.Primitive), DefaultValue(Types.VisionSystemType.SiplaceVision)]
         public VisionSystemType VisionCompatibility
         {
             get

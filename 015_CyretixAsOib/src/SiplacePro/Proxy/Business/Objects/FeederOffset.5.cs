@@ -18,7 +18,7 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using AID = Cyretix.As.Oib.SiplacePro.Proxy.Types.AID;
+using AID = Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
@@ -654,7 +654,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             switch (notificationCreate.AID_Int)
             {
-                case (int)AID.AIDFeederOffsetFilter:
+                case (int)AID.FeederOffset_m_spBarcodeInterpolation:
                     // A new instance is made only when none exists or the existing one has no
                     // server OID yet (0). Repeated notices for the same filter keep the current
                     // object.

@@ -66,7 +66,7 @@ public PrinterBoard PrinterBoard { get { return PrinterBoardElement == null ? de
 /// <summary>
 /// Gets or sets the PrinterBoardSide.
 /// </summary>
-[System.ComponentModel.DefaultValue(BoardSide.Top)]
+[System.ComponentModel.DefaultValue(Types.BoardSide.Top)]
 [Documentation(@"Boardside of the PrinterBoard which should be produced.")]
 [Model(true)]
 [PropertyStereoType(PropertyType.Primitive)]
@@ -86,7 +86,7 @@ public PrinterBoard PrinterBoard2 { get { return PrinterBoard2Element == null ? 
 /// <summary>
 /// Gets or sets the PrinterBoardSide2.
 /// </summary>
-[System.ComponentModel.DefaultValue(BoardSide.Top)]
+[System.ComponentModel.DefaultValue(Types.BoardSide.Top)]
 [Documentation(@"Defines the Board side of the PrinterBoard2 which is produced on the second conveyor lane..e.g. in case of synchronous dual conveyor mode.")]
 [Model(true)]
 [PropertyStereoType(PropertyType.Primitive)]

@@ -29,10 +29,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   using DebuggerNonUserCodeAttribute = global::System.Diagnostics.DebuggerNonUserCodeAttribute;
 
   using IObject = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject;
-  using PrinterStencilFrameType = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PrinterStencilFrameType;
-  using StencilImageDefinition = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.StencilImageDefinition;
-  using PrinterBarcodePlacement = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PrinterBarcodePlacement;
-  using ExternalLink = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ExternalLink;
 
 
   /// <summary>

@@ -44,7 +44,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications {
         /// </summary>
         [DataMember]
         [Obsolete]
-        public ObjectType ObjectType { get; set; }
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType ObjectType { get; set; }
 
         /// <summary>
         /// Please don't use this property, we will delete it in next release!
