@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel.Description;
 using System.Xml;
 
-namespace Cyretix.As.Oib.SiplacePro.Common.Architecture.Behavior
+namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
 {
     /// <summary>
     /// Data contract serializer behavior of one operation whose serializers preserve object

@@ -1,7 +1,7 @@
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
-using Cyretix.As.Oib.SiplacePro.Common.Architecture.Behavior;
+using Cyretix.As.Oib.Common.ServiceModel.Behaviors;
 
 namespace Cyretix.As.Oib.Common.ServiceModel.Attributes
 {
