@@ -3,6 +3,8 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
     using System;
     using System.ServiceModel;
     using System.Security.Cryptography.X509Certificates;
+    using Common.Utilities;
+    using Common.ServiceModel.Behaviors;
     using UserManagement.Proxy.Utilities;
 
     /// <summary>

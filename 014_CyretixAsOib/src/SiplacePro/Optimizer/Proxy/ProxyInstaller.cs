@@ -2,6 +2,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
 {
     using System.Configuration.Install;
     using System.ComponentModel;
+    using Common.Utilities;
 
     /// <summary>
     /// Picked up by installutil. BeforeInstall applies the required TCP settings before any install

@@ -7,6 +7,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Architecture.Interfaces;
     using Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
+    using Common.Proxy.Logging;
     using Contracts.Service.Business.Objects;
     using System;
     using System.ComponentModel;

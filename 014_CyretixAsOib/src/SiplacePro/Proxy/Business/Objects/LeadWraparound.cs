@@ -11,6 +11,7 @@ using System.Runtime.Serialization;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
   using Contracts.Data.Architecture.Notifications;
+  using Common.Proxy.Logging;
   using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
   using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
   using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;

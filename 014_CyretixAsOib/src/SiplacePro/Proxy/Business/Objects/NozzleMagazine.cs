@@ -9,6 +9,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Architecture.Objects;
     using Architecture.Rollback;
     using Architecture.Types;
+    using Common.Proxy.Logging;
     using Contracts.Data.Architecture.BaseClasses;
     using Contracts.Data.Business.Objects;
     using Contracts.Service.Business.Objects;

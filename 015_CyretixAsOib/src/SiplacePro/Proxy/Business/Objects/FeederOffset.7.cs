@@ -1,5 +1,6 @@
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
+    using Common.Proxy.Logging;
     using Architecture.Attributes;
     using Architecture.BaseClasses;
     using Architecture.Interfaces;

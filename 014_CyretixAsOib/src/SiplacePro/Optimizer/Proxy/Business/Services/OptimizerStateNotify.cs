@@ -1,5 +1,6 @@
 namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Services
 {
+    using Common.Proxy.Logging;
     using Contracts.Service;
     using Business.Objects;
     using Contracts.Message;
