@@ -10,14 +10,14 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// Request to register a client; Client is always created up front so the constructors can fill
     /// its fields directly.
     /// </summary>
-    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ClientRegistrationRequest
     {
         /// <summary>
         /// The contents of this structure are serialized and sent to the viewer registry.
         /// Keep it as it is.
         /// </summary>
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ClientRegistration Client = new ClientRegistration();
 
         public ClientRegistrationRequest() 

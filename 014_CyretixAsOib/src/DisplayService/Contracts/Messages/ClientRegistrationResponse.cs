@@ -9,14 +9,14 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// <summary>
     /// Reply to a registration; ClientRegistration stays null when the default constructor is used.
     /// </summary>
-    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ClientRegistrationResponse
     {
         /// <summary>
         /// The contents of this structure are serialized and sent to the viewer registry.
         /// Keep it as it is.
         /// </summary>
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ClientRegistration ClientRegistration;  
 
         public ClientRegistrationResponse()

@@ -8,14 +8,14 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// <summary>
     /// Reply to unregistration; Unregistered defaults to false when not set.
     /// </summary>
-    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class ClientUnregistrationResponse
     {
         /// <summary>
         /// The contents of this structure are serialized and sent to the viewer registry.
         /// Keep it as it is.
         /// </summary>
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public bool Unregistered;
 
         /// <summary>

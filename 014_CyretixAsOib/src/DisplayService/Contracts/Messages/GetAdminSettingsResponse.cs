@@ -11,7 +11,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// Reply carrying the service's admin settings; they are null if the default constructor was
     /// used.
     /// </summary>
-    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class GetAdminSettingsResponse
     {
         public GetAdminSettingsResponse() { }
@@ -22,7 +22,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
             this.AdminSettings = settings;
         }
 
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public DisplayServiceAdminSettings AdminSettings { get; set; }
 
         public override string ToString()

@@ -10,14 +10,14 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
     /// <summary>
     /// Client query; empty fields act as no filter, so a default request matches all clients.
     /// </summary>
-    [MessageContract(WrapperNamespace = Cyretix.As.Oib.Common.Constants.WCFNamespaces.MessageDisplayService)]
+    [MessageContract(WrapperNamespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
     public class GetClientsRequest
     {
         /// <summary>
         /// The contents of this structure are serialized and sent to the viewer registry.
         /// Keep it as it is.
         /// </summary>
-        [MessageBodyMember(Namespace = WCFNamespaces.MessageDisplayService)]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public ClientRegistration Client = new ClientRegistration();
 
         public GetClientsRequest() { }

@@ -4,7 +4,6 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
     using System.ServiceModel;
     using System.Security.Cryptography.X509Certificates;
     using Common.Utilities;
-    using Common.ServiceHosting;
     using Common.ServiceModel.Behaviors;
     using UserManagement.Proxy.Utilities;
 
@@ -13,7 +12,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
     /// certificates and timeouts from app settings under the AppSettingsPrepender prefix. All
     /// cached values are static and shared by every caller in the process.
     /// </summary>
-    internal class ProxyEndpointHelper : EndpointHelper
+    internal class ProxyEndpointHelper : Cyretix.As.Oib.Common.Utilities.EndpointHelper
     {
         #region Security
 
@@ -29,7 +28,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
         private static X509FindType? s_clientCertificateX509FindType;
         private static StoreName? s_clientCertificateStoreName;
 
-        internal static ServiceSecurityParameters CallbackSecurityParameters
+        internal static Cyretix.As.Oib.Common.Utilities.ServiceSecurityParameters CallbackSecurityParameters
         {
             get
             {
@@ -114,7 +113,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
             set { s_callbackCertificateStoreName = value; }
         }
 
-        internal static ServiceSecurityParameters ClientSecurityParameters
+        internal static Cyretix.As.Oib.Common.Utilities.ServiceSecurityParameters ClientSecurityParameters
         {
             get
             {
@@ -280,7 +279,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
         public static ChannelFactory<T> GetChannelFactory<T>(
             string strName,
             string strAppender,
-            ClientIdMessageInspector inspector)
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector)
         {
             // A null endpoint selects the GlobalServiceEndpoint based branches of
             // GetChannelFactoryInt.
@@ -290,7 +289,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
         public static ChannelFactory<T> GetChannelFactory<T>(
             System.ServiceModel.EndpointAddress endpointAddress,
             System.ServiceModel.Channels.Binding binding,
-            ClientIdMessageInspector inspector)
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector)
         {
             // Timeouts come from the given binding when there is one, otherwise from the
             // configured defaults. Only the address is taken from endpointAddress, so a null
@@ -317,7 +316,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
             string strName,
             string strEndpoint,
             string strAppender,
-            ClientIdMessageInspector inspector)
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector)
         {
             return GetChannelFactoryInt<T>(
                 strName,
@@ -333,7 +332,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
         public static ChannelFactory<T> GetChannelFactoryCheckAlive<T>(
             string strName,
             string strAppender,
-            ClientIdMessageInspector inspector)
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector)
         {
             return GetChannelFactoryCheckAlive<T>(strName, null, strAppender, inspector);
         }
@@ -342,7 +341,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
             string strName,
             string strEndpoint,
             string strAppender,
-            ClientIdMessageInspector inspector)
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector)
         {
             // Fixed timeouts instead of configured ones: 10 minutes each for open, close and send,
             // and an unlimited receive timeout.
@@ -438,7 +437,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy
             string strName,
             string strEndpoint,
             string strAppender,
-            ClientIdMessageInspector inspector,
+            Cyretix.As.Oib.Common.ServiceModel.Behaviors.ClientIdMessageInspector inspector,
             TimeSpan openTimeout,
             TimeSpan closeTimeout,
             TimeSpan sendTimeout,

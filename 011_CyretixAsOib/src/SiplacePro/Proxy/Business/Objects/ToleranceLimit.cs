@@ -4,26 +4,19 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Criteria;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Intercepts;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Criteria;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
-using ProxyDataUtils = Cyretix.As.Oib.SiplacePro.Proxy.DataUtils;
 using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using ProxyCommonTypes = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 
 using DataBase = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using DataCommon = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.CommonTypes;
 using DataNotify = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using DataBusObj = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 
@@ -173,7 +166,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Also carries an association id. It is set after LoadData, and it is what
         /// OnUpdatedAssociation sends to the server.
         /// </summary>
-        internal ToleranceLimit(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ToleranceLimit data, Architecture.Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Objects.Session session)
+        internal ToleranceLimit(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ToleranceLimit data, Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Objects.Session session)
             : base(session)
         {
             SetParent(parent, false, true);
@@ -204,7 +197,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Created with default values and marked loaded without fetching anything. Reads return
         /// the defaults until an update notification or a load changes them.
         /// </summary>
-        internal ToleranceLimit(Architecture.Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Objects.Session session)
+        internal ToleranceLimit(Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Objects.Session session)
             : base(session)
         {
             SetParent(parent, false, true);
@@ -656,7 +649,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             OnCustomProcessCreateNotification(notificationCreate);
         }
 
-        internal override bool ProcessDeleteSubObjectNotification(int nDeleteSubObjectOid)
+        internal override bool ProcessDeleteSubObjectNotification(long nDeleteSubObjectOid)
         {
             return OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
         }
@@ -936,6 +929,40 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
         #endregion Undo Implementations
+
+        #region Long OID forms
+        // This class keeps int OIDs: an OID beyond the int range is none of its objects.
+        public override ProxyArch.Interfaces.IObject FindObject(long nOid)
+        {
+            return nOid >= int.MinValue && nOid <= int.MaxValue ? FindObject((int)nOid) : null;
+        }
+
+        public override ProxyArch.Interfaces.IObject FindObjectDeep(long nOid)
+        {
+            return nOid >= int.MinValue && nOid <= int.MaxValue ? FindObjectDeep((int)nOid) : null;
+        }
+
+        public override ProxyArch.Interfaces.IObject FindServerObject(long nServerObjectId)
+        {
+            return nServerObjectId >= int.MinValue && nServerObjectId <= int.MaxValue ? FindServerObject((int)nServerObjectId) : null;
+        }
+
+        public override ProxyArch.Interfaces.IObject InternalFindObject(long nOid)
+        {
+            return nOid >= int.MinValue && nOid <= int.MaxValue ? InternalFindObject((int)nOid) : null;
+        }
+
+        public override ProxyArch.Interfaces.IObject InternalFindObjectDeep(long nOid)
+        {
+            return nOid >= int.MinValue && nOid <= int.MaxValue ? InternalFindObjectDeep((int)nOid) : null;
+        }
+
+        public override ProxyArch.Interfaces.IObject InternalFindServerObject(long nServerObjectId)
+        {
+            return nServerObjectId >= int.MinValue && nServerObjectId <= int.MaxValue ? InternalFindServerObject((int)nServerObjectId) : null;
+        }
+
+        #endregion Long OID forms
 
         #region InternaleFind methods
         /// <summary>

@@ -16,7 +16,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
         /// <summary>
         /// This overload records the object type in which the PID is located.
         /// </summary>
-        internal PropertyUpdateArgs(CMVariant newValue, CMVariant oldValue, Isa95Base parentObject, ObjectType objectType, PropertyIds pid, int newVersion, int oldVersion, string userAccountName)
+        internal PropertyUpdateArgs(CMVariant newValue, CMVariant oldValue, Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base parentObject, ObjectType objectType, PropertyIds pid, int newVersion, int oldVersion, string userAccountName)
             : base(parentObject, newVersion, oldVersion, ArgsType.PropertyUpdate, userAccountName)
         {
             NewValue = newValue;
@@ -28,7 +28,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
         /// <summary>
         /// No object type is passed here, so ObjectType keeps the default value of its type.
         /// </summary>
-        internal PropertyUpdateArgs(CMVariant newValue, CMVariant oldValue, ServiceDescription parentObject, PropertyIds pid, int newVersion, int oldVersion, string userAccountName)
+        internal PropertyUpdateArgs(CMVariant newValue, CMVariant oldValue, Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ServiceDescription parentObject, PropertyIds pid, int newVersion, int oldVersion, string userAccountName)
             : base(parentObject, newVersion, oldVersion, ArgsType.PropertyUpdate, userAccountName)
         {
             NewValue = newValue;

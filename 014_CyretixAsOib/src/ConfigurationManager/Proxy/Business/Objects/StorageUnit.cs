@@ -6,11 +6,10 @@ using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
 
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;
-using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Session;
+using static Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Session;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces;
-using Agent = Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Agent;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections;
 
 namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
@@ -27,7 +26,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
     {
         #region Private Members
 
-        private ChannelFactory<Contracts.Service.IStorageUnit> _factory;
+        private ChannelFactory<IStorageUnit> _factory;
 
         #endregion
 
@@ -110,7 +109,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
         #region Private
 
-        private Contracts.Service.IStorageUnit GetChannel()
+        private IStorageUnit GetChannel()
         {
             // The factory is handed back in and reassigned, so the helper can keep or replace it
             // on each call and EndpointAddress reflects the latest one.

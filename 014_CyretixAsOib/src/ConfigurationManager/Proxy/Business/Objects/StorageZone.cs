@@ -9,13 +9,12 @@ using Cyretix.As.Oib.Common.Utilities;
 
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Notifications;
-using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Session;
+using static Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Session;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces;
-using Agent = Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Agent;
 
 namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 {

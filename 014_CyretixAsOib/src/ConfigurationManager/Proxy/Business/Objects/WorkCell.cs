@@ -18,7 +18,6 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications;
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects;
-    using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Proxies;
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper;
     using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces;
     /// <summary>
@@ -26,9 +25,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
     /// </summary>
     [Guid("32FCED35-0F95-4874-B9CF-C94B2ACC5292")]
     [ClassInterface(ClassInterfaceType.None)]
-    [ComDefaultInterface(typeof(IWorkCell))]
+    [ComDefaultInterface(typeof(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IWorkCell))]
     [Serializable]
-    public class WorkCell : Isa95Base, IWorkCell
+    public class WorkCell : Isa95Base, Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IWorkCell
     {
         #region Static Fields
 
@@ -126,7 +125,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         /// <value>
         /// The sub work cells.
         /// </value>
-        IVector IWorkCell.SubWorkCells
+        IVector Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IWorkCell.SubWorkCells
         {
             get
             {
@@ -181,7 +180,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         /// Creates the new work cell and add to work cell list.
         /// </summary>
         /// <returns></returns>
-        IWorkCell IWorkCell.CreateNewWorkCellAndAddToCollection()
+        Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IWorkCell Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces.IWorkCell.CreateNewWorkCellAndAddToCollection()
         {
             return this.CreateNewWorkCellAndAddToCollection();
         }
@@ -219,7 +218,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         /// Gets the channel.
         /// </summary>
         /// <returns></returns>
-        internal override IIsa95Base GetBaseChannel()
+        internal override Contracts.Service.IIsa95Base GetBaseChannel()
         {
             return this.GetChannel();
         }

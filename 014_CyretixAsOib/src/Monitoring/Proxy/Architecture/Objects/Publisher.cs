@@ -1,5 +1,4 @@
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Monitoring.Contracts.DataContracts;
 using Cyretix.As.Oib.Monitoring.Contracts.Service;
 using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Base;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses;
@@ -11,7 +10,7 @@ using System.ServiceModel.Channels;
 namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 {
     [ObsoleteAttribute("This class is not working and must not be used.")]
-    public class Publisher : ProxyObjectBase<ISiplaceMonitoringPublisher>
+    public class Publisher : ProxyObjectBase<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoringPublisher>
     {
         #region Constructor/Destructor
 

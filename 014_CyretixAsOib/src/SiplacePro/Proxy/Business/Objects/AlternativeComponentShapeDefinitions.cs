@@ -13,23 +13,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-	using Cyretix.As.Oib.Common.Proxy.Configuration;
 	using Cyretix.As.Oib.Common.Proxy.Logging;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Common.Objects;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Exceptions;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.ObjectData;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Transactions;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Callbacks;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Settings;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Integration.Objects;
 	using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 	using ExceptionAsProxy = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
-	using ExceptionAs = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Exceptions;
 	using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 	using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 	using BizTypes = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
@@ -39,7 +30,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Holds the information about alternative component shapes of one component shape.
 	/// </summary>
 	[Serializable]
-	public sealed class AlternativeComponentShapeDefinitions : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class AlternativeComponentShapeDefinitions : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		private ProxyArch.Collections.DictionaryProxy<ComponentShape, AlternativeComponentShapeDescription> _fieldAlternativeComponentShapes;
 		private ProxyBizTypes.AlternativeComponentShapeSelector _fieldAlternativeSelectionMode = ProxyBizTypes.AlternativeComponentShapeSelector.VisionSystem;
@@ -247,7 +238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		/// Data of any other contract type is ignored without an error.
 		/// </summary>
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.AlternativeComponentShapeDefinitions descendant = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.AlternativeComponentShapeDefinitions;
 			if (descendant != null)
@@ -1168,7 +1159,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			// The argument is checked before logging, because the finally block below reads its
 			// Count.
@@ -1436,7 +1427,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			try
 			{

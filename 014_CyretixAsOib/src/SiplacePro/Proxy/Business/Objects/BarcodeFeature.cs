@@ -4,21 +4,12 @@ using System.ComponentModel;
 using System.ServiceModel;
 using System.Diagnostics;
 using System.Net.Sockets;
-using Cyretix.As.Oib.Common.Proxy.Reliable;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Proxy.PropertyGridExtension;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
-using ProxyBlOb = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BinaryLargeObjects;
-using ProxyMdl = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.MetaDataModel;
 using ProxyObj = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using ProxyTs = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Transaction;
 using ProxyRbk = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-using ProxyDAL = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DataAccessLayer;
-using ProxyCC = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.ClientConfiguration;
 using ProxyDslAttr = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-using ProxyLoB = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DomainSpecificLanguage.ListOfBulkOperations;
 using Proxy = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using Proxies = Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
 using Contracts = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using ProxyBase = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using ProxyEnums = Cyretix.As.Oib.SiplacePro.Proxy.Types;
@@ -156,7 +147,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="data">The one and only parameter - data.</param>
         /// <param name="parent">The parent object of this instance.</param>
         /// <param name="session">An instance of a Session with an active RMI connection.</param>
-        internal BarcodeFeature(Contracts.BarcodeFeature data, ProxyArch.Interfaces.IObject parent, ProxyArch.Objects.Session session)
+        internal BarcodeFeature(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BarcodeFeature data, ProxyArch.Interfaces.IObject parent, ProxyArch.Objects.Session session)
             : base(session)
         {
             // The parent is set before LoadData, because the load registers this object and may
@@ -175,7 +166,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="parent">The parent object of this instance.</param>
         /// <param name="aid">The AssociationId of the association in which this object will be placed under its parent.</param>
         /// <param name="session">An instance of a Session with an active RMI connection.</param>
-        internal BarcodeFeature(Contracts.BarcodeFeature data, ProxyArch.Interfaces.IObject parent, ProxyEnums.AssociationId aid, ProxyArch.Objects.Session session)
+        internal BarcodeFeature(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BarcodeFeature data, ProxyArch.Interfaces.IObject parent, ProxyEnums.AssociationId aid, ProxyArch.Objects.Session session)
             : base(session)
         {
             this.SetParent(parent, false, true);
@@ -252,7 +243,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Loads the data of this Object.
 	/// </summary>
 	/// <param name="data">The Data to load.</param>
-	internal void LoadData(Contracts.BarcodeFeature data)
+	internal void LoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BarcodeFeature data)
 	{
 	    // Every load runs under the object lock, so a reload and a notification-driven load cannot
 	    // interleave on the same instance.

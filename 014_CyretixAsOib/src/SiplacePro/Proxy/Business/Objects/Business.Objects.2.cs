@@ -19,7 +19,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Service.SpiAdapter;
 
     using Cyretix.As.Oib.Common.Proxy.Logging;
 
@@ -532,7 +531,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
         [Model(false)]
         [Obsolete("This property is a SIPLACE Pro Desk only property and only works correctly when setting MatrixColumn and MatrixRow properties before accessing this property. Please use the GetInkspotFiducialPlacement()/GetInkspotReferenceDesignator()/SetInkspotReferenceDesignator() methods instead.")]
-        public Fiducials.FiducialPlacement InkSpot
+        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialPlacement InkSpot
         {
             get
             {
@@ -726,7 +725,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// This mirrors the sub-panel check. A returned fiducial already held in FiducialPlacements
         /// is replaced by the cached instance.
         /// </summary>
-        private Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Fiducials.FiducialPlacement OnAddNewFiducialBusinessRuleCheck(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Fiducials.FiducialPlacement proxyReturn, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Fiducials.FiducialType fiducialType, string strKeyRef)
+        private Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialPlacement OnAddNewFiducialBusinessRuleCheck(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialPlacement proxyReturn, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType fiducialType, string strKeyRef)
         {
             // Reload derived object data from server if necessary
             BusinessRuleReload();
@@ -825,7 +824,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
 
         /// <returns>FiducialPlacement object if available, null otherwise</returns>
-        public Fiducials.FiducialPlacement GetInkspotFiducialPlacement(int nRow, int nColumn)
+        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialPlacement GetInkspotFiducialPlacement(int nRow, int nColumn)
         {
             PanelMatrix panelParent = Parent as PanelMatrix;
             BoardSide boardParent = BoardSideOwner;

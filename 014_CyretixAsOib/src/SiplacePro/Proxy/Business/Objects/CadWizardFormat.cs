@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
-	[Serializable]
-	[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
 	public sealed partial class CadWizardFormat : ServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IUndo
 	{
 		#region Constructors

@@ -5,24 +5,16 @@ using System.ServiceModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Constants;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Constants;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Converters.Factories;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.External;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Json;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.External;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Businesstypes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Validation;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Proxy;
@@ -185,7 +177,7 @@ public sealed partial class CameraBlobContainer : Cyretix.As.Oib.SiplacePro.Prox
 	/// so the load sees it. The object is then cached as a sub-object of the parent's server
 	/// object.
 	/// </summary>
-	internal CameraBlobContainer(global::Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlobContainer data, IObject parent, Session session)
+	internal CameraBlobContainer(global::Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlobContainer data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 	:base(session)
 	{        
 		SetParent(parent);
@@ -198,7 +190,7 @@ public sealed partial class CameraBlobContainer : Cyretix.As.Oib.SiplacePro.Prox
 	/// As above, but this overload also records the association id. OnUpdatedAssociation later
 	/// sends that id to the server.
 	/// </summary>
-	internal CameraBlobContainer(global::Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlobContainer data, IObject parent, AssociationId aid, Session session)
+	internal CameraBlobContainer(global::Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlobContainer data, IObject parent, AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 	:base(session)
 	{        
 		SetParent(parent);
@@ -212,7 +204,7 @@ public sealed partial class CameraBlobContainer : Cyretix.As.Oib.SiplacePro.Prox
 	/// This builds the container from a create notification, with no data round trip. All three
 	/// collections start empty, and the object is marked loaded immediately.
 	/// </summary>
-	internal CameraBlobContainer(IObject parent, NotificationCreateSubObject notificationCreate, Session session)
+	internal CameraBlobContainer(IObject parent, NotificationCreateSubObject notificationCreate, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 	:base(session, notificationCreate)
 	{        
 		SetParent(parent);
@@ -292,7 +284,7 @@ public sealed partial class CameraBlobContainer : Cyretix.As.Oib.SiplacePro.Prox
     /// This builds an empty container under parent for the given association. It has no server data
     /// and no notification, but its handlers are wired as for a non-resource object.
     /// </summary>
-    internal CameraBlobContainer(IObject parent, AssociationId aid, Session session)
+    internal CameraBlobContainer(IObject parent, AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
     :base(session)
 	{        
 		SetParent(parent);

@@ -8,18 +8,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.ServiceModel;
     using System.ServiceModel.Channels;
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using Cyretix.As.Oib.Common.Proxy.Exceptions;
     using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Enums;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-    using JobService = Cyretix.As.Oib.Common.Proxy.Services.Job;
 
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Assemblies;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Assemblies;
 
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
@@ -925,7 +920,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Swaps the stored value back. Only the first entry of the operation is read, and any
 		/// later entries are ignored.
 		/// </summary>
-		void IUndo.Undo(ProxyArch.Rollback.UndoOperation operation)
+		void IUndo.Undo(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoOperation operation)
 		{
 			ProxyArch.Rollback.UndoProperty undoItem = operation[0];
 			PropertyId propertyId = undoItem.Id;

@@ -15,11 +15,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utility;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.BrowserMetaData;
-using Cyretix.As.Oib.SiplacePro.Proxy.Read;
-using Cyretix.As.Oib.SiplacePro.Proxy.Search;
-using Cyretix.As.Oib.SiplacePro.Proxy.Sort;
-using Cyretix.As.Oib.SiplacePro.Proxy.Analysis;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
@@ -94,7 +89,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// For internal use only!
         /// Do not call.
         /// </summary>
-        internal ConveyorExtension(IObject parent, Types.AssociationId aid, Session session)
+        internal ConveyorExtension(IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
             : base(session)
         {
             // With no data this object keeps default field values: SubID 0 and ExtensionLength
@@ -112,7 +107,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// For internal use only!
         /// Do not call.
         /// </summary>
-        internal ConveyorExtension(Contracts.Data.Business.Objects.ConveyorExtension data, IObject parent, Types.AssociationId aid, Session session)
+        internal ConveyorExtension(Contracts.Data.Business.Objects.ConveyorExtension data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
             : base(session)
         {
             this.SetParent(parent, false, true);

@@ -12,7 +12,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using System.ServiceModel.Channels;
     using System.ServiceModel.Configuration;
 
-    using Cyretix.As.Oib.SiplacePro.Proxy.Data;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
@@ -24,11 +23,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Base;
 
-    using Cyretix.As.Oib.Common.Proxy.Tools;
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using AD = Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationDirection;
     using SPT = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
     /// <summary>
@@ -36,7 +32,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </summary>
     [Serializable]
     [SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
-    public sealed partial class ConveyorSupportToolType: ServerObjectBase, IDeserializationCallback, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IUndo
+    public sealed partial class ConveyorSupportToolType: Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, IDeserializationCallback, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IProxy, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IUndo
     {
 
         #region private fields
@@ -2216,7 +2212,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// <see cref="Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject.GetChildServerObjects(bool, int, Dictionary&lt;ServerObjectBase, int>)">See base class.</see>
         /// </summary>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // Checked before the try block so the finally block can read dictServerObjects.Count
             // without a null reference.
@@ -2591,7 +2587,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// <see cref="Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.InternalIObject.InternalGetChildServerObjects(bool, int, Dictionary&lt;ServerObjectBase, int>)">see base class</see>
         /// </summary>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ComponentModel;
-using Cyretix.As.Oib.Common.Data.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DataTypes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Reliable.GenericChannel;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Data = Cyretix.As.Oib.SiplacePro.Contracts.Data;
 using Proxy = Cyretix.As.Oib.SiplacePro.Proxy;
@@ -18,9 +15,6 @@ using ProxyBiz = Cyretix.As.Oib.SiplacePro.Proxy.Business;
 using ProxyBizObjects = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using ProxyTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using ProxyArchTypes = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using ProxyArchDataTypes = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.DataTypes;
-using ProxyArchFuncTypes = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.FunctionalTypes;
-using ProxyArchEvents = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
 using ProxyArchObjects = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using ProxyArchInterfaces = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.Common.Proxy.Logging;
@@ -143,7 +137,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             /// <summary>
             /// Constructor <c>TableInsert</c> will instantiate new TableInsert based on a new Created TableInsert Object.
             /// </summary>
-            public TableInsert(ProxyArch.Session session) : base (session) {
+            public TableInsert(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base (session) {
                 if (Logger.IsDebugEnabled) {
                     Logger.DoLog("Starting TableInsert(ProxyArch.Session session)");
                 }
@@ -178,7 +172,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
              /// <summary>
              /// Constructor <c>TableInsert</c> will instantiate new TableInsert based on the TableInsert Data Class.
              /// </summary>
-             internal TableInsert(Data.Business.Objects.TableInsert data, ProxyArchInterfaces.IObject parent, ProxyArch.Session session) : base(session)
+             internal TableInsert(Data.Business.Objects.TableInsert data, ProxyArchInterfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session)
              {
                  // Setup the Parent property of this Object 
                  SetParent(parent, false, true);
@@ -192,7 +186,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
              /// <summary>
              /// Constructor <c>TableInsert</c> will instantiate new TableInsert based on the TableInsert Data Class.
              /// </summary>
-             internal TableInsert(Data.Business.Objects.TableInsert data, ProxyArchInterfaces.IObject parent, ProxyTypes.AssociationId aid, ProxyArch.Session session) : base(session)
+             internal TableInsert(Data.Business.Objects.TableInsert data, ProxyArchInterfaces.IObject parent, ProxyTypes.AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session)
              {
                  // Setup the Parent property and Association ID of this Object 
                  SetParent(parent, false, true);
@@ -208,7 +202,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
              /// <summary>
              /// Constructor <c>TableInsert</c> will instantiate new TableInsert based on the TableInsert Notification.
              /// </summary>
-             internal TableInsert(ProxyArchInterfaces.IObject parent, Data.Architecture.Notifications.NotificationCreateSubObject notificationCreate, ProxyArch.Session session) : base(session, notificationCreate)
+             internal TableInsert(ProxyArchInterfaces.IObject parent, Data.Architecture.Notifications.NotificationCreateSubObject notificationCreate, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session, notificationCreate)
              {
                  // Setup the Parent property of this Object 
                  SetParent(parent, false, true);
@@ -227,7 +221,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
              /// <summary>
              /// Constructor <c>TableInsert</c> will instantiate new TableInsert for Undo/Redo purpose only. DO NOT USE ANYWHERE ELSE.
              /// </summary>
-             internal TableInsert(ProxyArchInterfaces.IObject parent, ProxyTypes.AssociationId aid, ProxyArch.Session session) : base(session)
+             internal TableInsert(ProxyArchInterfaces.IObject parent, ProxyTypes.AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session)
              {
                  // Setup the Parent property and Association ID of this Object 
                  SetParent(parent, false, true);

@@ -2,21 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Enums;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Awareness;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-using Cyretix.As.Oib.Common.Proxy.Exceptions;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Diagnostics;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Businesses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Services;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
 using System.Security.Permissions;
 using System.Runtime.Serialization;
@@ -29,7 +23,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// Class representing object VacuumToolSetup (table ATTACH_SETUP, OBJECT_TYPE '4063').
     /// </summary>
 	[Serializable]
-	public sealed class VacuumToolSetup : NonServerObjectBase, IProxy, IUndo, IDeserializationCallback
+	public sealed class VacuumToolSetup : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IProxy, IUndo, IDeserializationCallback
 	{
 		#region IDeserializationCallback Members
 		#region "Protected Methods"
@@ -244,7 +238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			AddToServerObjectSubObjectCache(parent);
 		}
 
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other contract type is silently ignored.
             Contracts.Data.Business.Objects.VacuumToolSetup dt = data as Contracts.Data.Business.Objects.VacuumToolSetup;
@@ -658,7 +652,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="bOnlyIncludeLoaded">if true, retrieve only Objects that are loaded or in cache</param>
 		/// <param name="nHierarchyLevel">the level relative to the start node</param>
 		/// <param name="dictServerObjects">the dictionary that accumulates the server objects</param>
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			// Checked before logging, because the finally block reads dictServerObjects.Count.
 			if (dictServerObjects == null)
@@ -974,7 +968,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 		
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try
 			{

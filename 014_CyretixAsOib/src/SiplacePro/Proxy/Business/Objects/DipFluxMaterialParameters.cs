@@ -8,28 +8,24 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using System.Security.Principal;
 	using System.ServiceModel;
 	using Cyretix.As.Oib.Common.Proxy.Logging;
-	using Cyretix.As.Oib.Common.Proxy.Types;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-	using Cyretix.As.Oib.SiplacePro.Proxy.Utils;
 	
 	// -------------------------------------------------------------------
 	/// <summary>
 	/// Contains flux parameters and is associated to a dip device.
 	/// </summary>
 	[Serializable]
-	public sealed class DipFluxMaterialParameters : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class DipFluxMaterialParameters : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 
 		//---------------------------------------------------------------
@@ -275,7 +271,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		//---------------------------------------------------------------
 		#region LoadDataFromBase(...)
 		//---------------------------------------------------------------
-		internal override void LoadDataFromBase(ObjectBase data) {
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data) {
 			// Data of any other contract type is ignored without an error.
 			Contracts.Data.Business.Objects.DipFluxMaterialParameters localData = data as Contracts.Data.Business.Objects.DipFluxMaterialParameters;
 			if (localData != null) {
@@ -1433,7 +1429,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		//---------------------------------------------------------------
 		#region GetChildServerObjects
 		//---------------------------------------------------------------
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects) {
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects) {
 			// The argument is checked before the try block, so the finally block can read Count
 			// without a null check.
 			if (dictServerObjects == null)
@@ -1679,7 +1675,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		//---------------------------------------------------------------
 		#region InternalGetChildServerObjects
 		//---------------------------------------------------------------
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			try {
 				// The level is raised only in this call's copy of the parameter, so the caller's

@@ -11,27 +11,13 @@ using System.Net.Sockets;
 using System.Diagnostics;
 
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Attributes;
-using Cyretix.As.Oib.SiplacePro.Proxy.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Rollback;
-using Cyretix.As.Oib.SiplacePro.Proxy.ObjectInstanceDelegates;
 
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Participant.Business;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Participant.Notification;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Participant.Undo;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Decorator;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Register;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Type;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Test;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.TypeDescription;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.Common.Proxy.Communication;
-using Cyretix.As.Oib.Common.Proxy.Exceptions;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
@@ -39,22 +25,7 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Methods;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Queries;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Test.Persistence;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Persistence;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Base.Hosting;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Persistence;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Test.Queries;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Queries;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Subscription;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Base.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Parameters;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Commands;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Test.Methods;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Administration.Methods;
 
 #endregion
     
@@ -65,7 +36,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </summary>
     [Serializable]
     public sealed class ElectricalMeasuringCapability: 
-        NonServerObjectBase,
+        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase,
         IDeserializationCallback,
         IProxy,
         IUndo
@@ -336,7 +307,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         #region Load, Reload, LoadData
 
         /// <inheritdoc />
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is ignored without error, so a wrong data object leaves this
             // proxy unchanged.
@@ -837,7 +808,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">Only include the objects that are already loaded.</param>
         /// <param name="nHierarchyLevel">Current hierarchy level.</param>
         /// <param name="dictServerObjects">The result dictionary with the IObj's as key and number as value.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             // Checked before the try because the finally block reads dictServerObjects.Count.
             if (dictServerObjects == null) { throw new ArgumentNullException("dictServerObjects"); }
@@ -1163,7 +1134,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
 
         /// <inheritdoc />
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -7,19 +7,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     using System.Xml.Serialization;
     using System.Runtime.Serialization;
     using Cyretix.As.Oib.Common.Proxy.Logging;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Converter;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Enumerator;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.ExceptionData;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Manager;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Manager;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
@@ -44,7 +39,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
     public sealed class FiducialType : ServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         #region Fields
-        private ResourceIDs _fieldBaseTypeID;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
         private FiducialDIPF _fieldFiducialDIPF;
         private DictionaryProxy<int, string> _fieldComments;
         private bool _fieldSuppressLimitCheck;
@@ -64,11 +59,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         }
 
         /// <summary>Returns or sets the base type id.</summary>
-        [DefaultValue(ResourceIDs.Undefined)]
+        [DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
         [Documentation("BaseTypeID")]
         [Model(true)]
         [PropertyStereoType(PropertyType.Primitive)]
-        public ResourceIDs BaseTypeID
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
         {
             get { return _fieldBaseTypeID; }
             set
@@ -371,7 +366,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
         /// <summary>Returns the id of the base resource object.</summary>
         [Model(false)]
-        public ResourceIDs BaseResourceObjectId
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseResourceObjectId
         {
             get
             {

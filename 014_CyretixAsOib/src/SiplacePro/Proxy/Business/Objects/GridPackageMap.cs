@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Design;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.SiplacePro.Contracts.Contracts;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
@@ -13,7 +12,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using SystemMessages = Cyretix.As.Oib.SiplacePro.Contracts.Constants.Messages;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
@@ -29,7 +27,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// THIS is neccessary for BACKWARD compatibility!!!
 	/// </summary>
 	[Serializable]
-	public sealed class GridPackageMap : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class GridPackageMap : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
 	{
 		#region Constants
 
@@ -287,7 +285,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Any input that is not a GridPackageMap contract object, null included, is ignored
 		/// without an error.
 		/// </summary>
-		internal override void LoadDataFromBase( ObjectBase data )
+		internal override void LoadDataFromBase( Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data )
 		{
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.GridPackageMap _data = data as Contracts.Data.Business.Objects.GridPackageMap;
 			if ( _data != null )
@@ -1279,7 +1277,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			return obj;
 		}
 
-		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
 		{
 			if (dictServerObjects == null)
 			{
@@ -1550,7 +1548,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		#region Get child server object
 
-		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects)
+		public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects)
 		{
 			try
 			{

@@ -35,7 +35,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   /// Lead wraparound is a type of SMT lead, lead-type component which has leads bent partially around the component body.
   /// </summary>
   [Serializable]
-  public sealed class LeadWraparound : NonServerObjectBase, IDeserializationCallback, ProxyArch.Interfaces.IProxy, ProxyArch.Interfaces.IUndo
+  public sealed class LeadWraparound : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, ProxyArch.Interfaces.IProxy, ProxyArch.Interfaces.IUndo
   {
     #region Members
 
@@ -361,7 +361,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Called by <see cref="ProcessCreateNotification"/> to construct the object (IObject=parent of this instance)
     /// </summary>
-    internal LeadWraparound ( LeadWraparoundData data, IObject parent, AssociationId aid, Session session ) : base ( session )
+    internal LeadWraparound ( LeadWraparoundData data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session ) : base ( session )
     {
       // The first flag differs from the constructor above: this one is for objects reached through
       // an association id.
@@ -396,7 +396,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Called by <see cref="ProcessCreateNotification"/> to construct the object (IObject=parent of this instance)
     /// </summary>
-    internal LeadWraparound ( IObject parent, AssociationId aid, Session session ) : base ( session )
+    internal LeadWraparound ( IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session ) : base ( session )
     {
       // No data is loaded here; the object is marked loaded with its initial field values.
       SetParent ( parent, false, true );
@@ -1316,7 +1316,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Returns the child server objects of the current tree having the proper state property
     /// </summary>
-    public override void GetChildServerObjects ( bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects )
+    public override void GetChildServerObjects ( bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects )
     {
       // Checked before logging because the finally block below reads dictServerObjects.Count.
       if ( dictServerObjects == null )
@@ -1632,7 +1632,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Returns the child server objects of the current tree having the proper state property
     /// </summary>
-    public override void InternalGetChildServerObjects ( bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, Int32> dictServerObjects )
+    public override void InternalGetChildServerObjects ( bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, Int32> dictServerObjects )
     {
       try
       {

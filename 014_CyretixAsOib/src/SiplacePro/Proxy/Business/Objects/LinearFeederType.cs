@@ -10,17 +10,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Factories;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Serialization;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Comparers;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
   using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
   using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Exceptions;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Services;
   using Cyretix.As.Oib.SiplacePro.Proxy.Types;
   using Cyretix.As.Oib.Common.Proxy.Logging;
   using CData=Cyretix.As.Oib.SiplacePro.Contracts.Data;
@@ -61,7 +56,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
     private ListProxy<LinearFixedReserve> _fieldLinearFixedReserves;
 
-    private ResourceIDs _fieldBaseTypeID;
+    private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
 
     private double _fieldOffsetHole1Hole2X;
 
@@ -600,11 +595,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     }
 
 
-    [DefaultValue(ResourceIDs.Undefined)]
+    [DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
     [Documentation(@"Base ResourceID, System resource identifier for an original nozzletype (e.g., 412 PP)  or an original feeder type on which a user-defined nozzle or a user-defined feeder is based.")]
     [Model(true)]
     [PropertyStereoType(PropertyType.Primitive)]
-    public ResourceIDs BaseTypeID
+    public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
     {
       get { return _fieldBaseTypeID; }
     }

@@ -3,19 +3,15 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Notification;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Mappers;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Instrumentation;
-using Cyretix.As.Oib.SiplacePro.Proxy.Notification;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
@@ -559,7 +555,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       #region NextManufacturedBoardArrayData:BoardSideProduced.
       [Documentation("Boardside of the board in the board array on the first conveyor to be produced next.")]
       [PropertyStereoType(PropertyType.Primitive)]
-      [global::System.ComponentModel.DefaultValue(BoardSide.Top)]
+      [global::System.ComponentModel.DefaultValue(Types.BoardSide.Top)]
       [Model(true)]
       public BoardSide BoardSideProduced
       {

@@ -3,20 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Types.Logging;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.QueryResults;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Transactions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Streaming;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Aid;
-using Cyretix.As.Oib.SiplacePro.Proxy.Archive;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
@@ -30,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// from the stream.
     /// </summary>
     [Serializable]
-    public sealed class NextManufacturedJobData : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
+    public sealed class NextManufacturedJobData : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
     {
         private ListProxy<NextManufacturedRecipeDataJob> _fieldNextManufacturedJobDataCol;
         /// <summary>
@@ -449,7 +443,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Pass data on to sub-objects for processing.
         /// </summary>
         /// <param name="data">Data Contract retrieved from Processor/Service.</param>
-        internal override void LoadDataFromBase(ObjectBase data)
+        internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data contracts of any other type are ignored without a message.
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.NextManufacturedJobData dataDowncasted = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.NextManufacturedJobData;
@@ -825,7 +819,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <inheritdoc />
         public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
                                                       System.Collections.Generic.Dictionary
-                                                          <ServerObjectBase, int> dictServerObjects)
+                                                          <Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             if (dictServerObjects == null)
                 throw new ArgumentNullException("dictServerObjects");
@@ -1059,7 +1053,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <inheritdoc />
         public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel,
                                                               System.Collections.Generic.Dictionary
-                                                                  <ServerObjectBase, int> dictServerObjects)
+                                                                  <Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -10,7 +10,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Info;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
@@ -18,9 +17,7 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Types.Business.Objects;
 
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
@@ -33,7 +30,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// This class is used to allocate Panel matrices within a Panel or Panelized PCB.
     /// </summary>
 	[Serializable]
-	public sealed class PanelMatrix : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class PanelMatrix : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
 	{
 
 		#region Field Declarations
@@ -258,7 +255,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region LoadData
 
-        protected override void OnLoadData(ObjectBase dataObjectBase)
+        protected override void OnLoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase dataObjectBase)
         {
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix dataObject = dataObjectBase as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix;
             if (dataObject != null)
@@ -392,7 +389,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region IDeserializationCallback Members
 
-		void IDeserializationCallback.OnDeserialization(object sender)
+		void System.Runtime.Serialization.IDeserializationCallback.OnDeserialization(object sender)
 		{
             // A deserialized instance is bound to the session that is currently initializing for
             // deserialization. Only resource objects are re-added to the static cache.
@@ -622,7 +619,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Load the data from the given data object.
 		/// </summary>
         /// <param name="data">A data object containing field values used to populate this proxy.</param>
-		internal override void LoadDataFromBase(ObjectBase data)
+		internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
 		{
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix tempData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix;
             if (tempData != null)

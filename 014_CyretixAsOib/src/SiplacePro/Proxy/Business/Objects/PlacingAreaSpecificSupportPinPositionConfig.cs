@@ -8,19 +8,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Base;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Helpers;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Base;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Business.Exceptions;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
     /// <summary>
@@ -29,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// through the Adding, Removing and Clearing handlers.
     /// </summary>
     [Serializable]
-    public sealed class PlacingAreaSpecificSupportPinPositionConfig : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
+    public sealed class PlacingAreaSpecificSupportPinPositionConfig : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
     {
         private DictionaryProxy<string, SpecificSupportPinPositionConfig> _fieldSpecificSupportPinPositionConfigurations;
 
@@ -701,7 +697,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// The null check comes before the try, because the finally block reads
         /// dictServerObjects.Count for its log line.
         /// </summary>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             if (dictServerObjects == null)
             {
@@ -968,7 +964,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         #endregion
 
         #region InternalGetChildServerObjects
-        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(Boolean bOnlyIncludeLoaded, Int32 nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

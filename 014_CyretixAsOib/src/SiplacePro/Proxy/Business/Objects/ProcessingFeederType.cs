@@ -9,9 +9,7 @@ using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using Cyretix.As.Oib.Common.Proxy.Diagnostics;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Proxy.Security;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
@@ -19,16 +17,11 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Plugins;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.BusinessObjects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Utilities;
-using Cyretix.As.Oib.SiplacePro.Proxy.Utilities.GetTypeInformation;
 
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
@@ -58,7 +51,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         private double _fieldOffsetHole1Hole2X;
         private double _fieldOffsetHole1Hole2Y;
         private double _fieldSizeY;
-        private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs _fieldBaseTypeID;
+        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
         private double _fieldSizeZ;
         private double _fieldSizeX;
         private double _fieldOffsetZeroPointX;
@@ -577,10 +570,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
         [Documentation("Base ResourceID, System resource identifier for an original nozzletype (e.g., 412 PP)  or an original feeder type on which a user-defined nozzle or a user-defined feeder is based.")]
-        [DefaultValue(Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs.Undefined)]
+        [DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
         [Model(true)]
         [PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Primitive)]
-        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs BaseTypeID
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
         {
             get
             {
@@ -819,7 +812,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
         [Model(false)]
-        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs BaseResourceObjectId
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseResourceObjectId
         {
             get
             {

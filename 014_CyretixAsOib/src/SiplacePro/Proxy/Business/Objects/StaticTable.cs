@@ -17,7 +17,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using BaseContract = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using BusinessContract = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using BusinessService = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Types.Equipment;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
@@ -37,7 +36,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         private int _fieldNozzleChangerPositionIndex;
         private int _fieldTablePositionId;
         private StaticTableTravelRangeSelector _fieldHeadTravelRangeSelector = StaticTableTravelRangeSelector.Default;
-        private DictionaryProxy<ResourceIDs, FeederSetupRuleList> _fieldFeederSetupRuleOverrides;
+        private DictionaryProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, FeederSetupRuleList> _fieldFeederSetupRuleOverrides;
         private int _fieldCameraPositionIndex;
         #endregion
 
@@ -333,7 +332,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [CollectionType("ResourceIDs", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.Enum)]
         [CollectionType("FeederSetupRuleList", CollectionTypeAttribute.PartType.Key, 1, ObjectStereotype.StaticObject)]
         [PropertyStereoType(PropertyType.Collection)]
-        public DictionaryProxy<ResourceIDs, FeederSetupRuleList> FeederSetupRuleOverrides
+        public DictionaryProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, FeederSetupRuleList> FeederSetupRuleOverrides
         {
             get
             {

@@ -11,16 +11,12 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Protocol.Requests;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Protocol.Responses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Proxy.Exceptions;
-using AppSettings = Cyretix.As.Oib.Common.Proxy.Settings.AppSettings;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
@@ -29,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   /// and that type object is created lazily and cached in _fieldType.
   /// </summary>
   [Serializable()]
-  public sealed class StaticVisionSystem : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+  public sealed class StaticVisionSystem : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
   {
     internal StaticVisionSystem()
     {
@@ -92,7 +88,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       SetParentsAfterDeserialization();
     }
     
-    internal override void LoadDataFromBase(ObjectBase data)
+    internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
     {
       // Data of any other contract type is ignored without error and leaves the current state
       // untouched.
@@ -308,7 +304,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     ///   objects.
     /// </summary>
     /// <param name="nHierarchyLevel">What is the level in the hierarchy (the client should use 0).</param>
-    public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+    public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
     {
       // The argument is checked outside the try, so a null dictionary is thrown without an error
       // log entry.
@@ -601,7 +597,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     ///   Retrieve all resource objects that are part of this object model.
     /// </summary>
     /// <param name="nHierarchyLevel">What is the level in the hierarchy (the client should use 0).</param>
-    public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+    public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
     {
     }
     

@@ -6,24 +6,20 @@ using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Results;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Exceptions;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.UndoActions;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 #pragma warning disable 1591
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
-  public sealed partial class StationSetup : NonServerObjectBase, IDeserializationCallback
+  public sealed partial class StationSetup : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback
   {
     #region Attributes
 
@@ -622,7 +618,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     }
     #endregion Constructors for server object
 
-    internal override void LoadDataFromBase(ObjectBase data)
+    internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
     {
       Contracts.Data.Business.Objects.StationSetup dataSpecific = data as Contracts.Data.Business.Objects.StationSetup;
       // Data of any other contract type is silently ignored.

@@ -5,13 +5,11 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Delegates;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Callbacks;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
@@ -26,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	/// Proxy object representing the .NET TheHermesStandardWhisperingConfiguration.
 	/// </summary>
 	[Serializable]
-	public sealed class TheHermesStandardWhisperingConfiguration : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+	public sealed class TheHermesStandardWhisperingConfiguration : NonServerObjectBase, System.Runtime.Serialization.IDeserializationCallback, IProxy, IUndo
 	{
 		#region Private members
 

@@ -19,10 +19,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-	using Cyretix.As.Oib.SiplacePro.SupportingClasses.Sessions;
 	
-	using Constants = Cyretix.As.Oib.Common.Proxy.Constants;
-	using IPackage = Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces.IPackage;
 
 	/// <summary>
 	///Proxy for a tray feeder type.
@@ -390,11 +387,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <summary>
 		///Type ID of the first implicit base type of this object (e.g., DL-01-01 -> IP232+ (Part ID=10007)).
 		/// </summary>
-		[DefaultValue(Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs.Undefined)]
+		[DefaultValue(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined)]
 		[Documentation("BaseTypeID")]
 		[Model(true)]
 		[PropertyStereoType(PropertyType.Primitive)]
-		public ResourceIDs BaseTypeID
+		public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseTypeID
 		{
 			get	{ return _fieldBaseTypeID; }
 		}
@@ -601,7 +598,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Get Method for the readonly property BaseResourceObjectId.
 		/// </summary>
 		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Model(false)]
-		public global::Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs BaseResourceObjectId
+		public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseResourceObjectId
 		{
 			get
 			{
@@ -1029,7 +1026,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		private Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<CarrierType> _fieldCarrierTypes;
 		private double _fieldCarrierOffsetZ;
 		private bool _fieldHasTrackStep;
-		private Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs _fieldBaseTypeID;
+		private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID;
 		private System.Drawing.Color _fieldColor;
 		private bool _fieldSupports0201;
 		private int _fieldFeederGroup;

@@ -8,7 +8,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-	using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.SubSystems;
 	using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 	using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
@@ -27,7 +26,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	///</para>
 	///</remarks>
 	[Serializable]
-	public sealed class VisionSystemBarcode : NonServerObjectBase,
+	public sealed class VisionSystemBarcode : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase,
 		IDeserializationCallback, IProxy, IUndo
 	{
 		/// <summary>
@@ -286,7 +285,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		///Constructor Available: client only.
 		///Creates a new object on the server and loads its data.
 		///</summary>
-		public VisionSystemBarcode(Session session) : base(session)
+		public VisionSystemBarcode(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session)
 		{
 			if (Logger.IsDebugEnabled)
 			{
@@ -341,7 +340,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		internal VisionSystemBarcode(
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VisionSystemBarcode data,
 			IObject parent,
-			Session session)
+			Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 			: base(session)
 		{
 			// Objects built from data register with the parent's sub-object cache only after
@@ -360,8 +359,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		internal VisionSystemBarcode(
 			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VisionSystemBarcode data,
 			IObject parent,
-			Types.AssociationId aid,
-			Session session)
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid,
+			Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 			: base(session)
 		{
 			SetParent(parent, false,true);
@@ -379,7 +378,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		///</summary>
 		internal VisionSystemBarcode(IObject parent,
 			NotificationCreateSubObject notificationCreate,
-			Session session)
+			Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
 			: base(session,notificationCreate)
 		{
 			// A created-by-notification proxy takes its field values from the optional update that
@@ -416,8 +415,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		///</summary>
 		internal VisionSystemBarcode(
 			IObject parent,
-			Types.AssociationId aid,
-			Session session): base(session)
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid,
+			Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session): base(session)
 		{
 			SetParent(parent, false,true);
 
@@ -1216,7 +1215,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		///<summary>Pointer to the interface of the FiducialBarcodeFilter collection</summary>
 		[Documentation("Pointer to the interface of the FiducialBarcodeFilter collection")][TypeConverterAttribute(typeof(ExpandableObjectConverter))]
 		[Model(true)]
-		[CollectionType("FiducialBarcodeFilter", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.Object, Types.PropertyId.FiducialBarcodeFilterCollection_Token1)]
+		[CollectionType("FiducialBarcodeFilter", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.Object, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.FiducialBarcodeFilterCollection_Token1)]
 		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.PropertyStereoType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.PropertyType.Collection)]
 		public ListProxy<FiducialBarcodeFilter>  BarcodeFilters
 		{
@@ -1725,7 +1724,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		public override void GetChildServerObjects(
 			bool bOnlyIncludeLoaded,
 			int nHierarchyLevel,
-			Dictionary<ServerObjectBase,int> dictServerObjects)
+			Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase,int> dictServerObjects)
 		{
 			// Rejecting null up front also keeps the finally block from dereferencing it when it
 			// logs the count.
@@ -2143,7 +2142,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		public override void InternalGetChildServerObjects(
 			bool bOnlyIncludeLoaded,
 			int nHierarchyLevel,
-			Dictionary<ServerObjectBase,int> dictServerObjects)
+			Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase,int> dictServerObjects)
 		{
 			try
 			{	

@@ -4,7 +4,6 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Interfaces
     using System.Threading;
     using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
     using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Faults;
-    using Cyretix.As.OIB.SiplaceSetupCenter.Proxy.Business.Types;
     
     
     /// <summary>
@@ -106,7 +105,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Interfaces
         
         Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.Configuration GetConfiguration();
         
-        void FireInstantFeederPlacedEvents(VerificationType verificationType);
+        void FireInstantFeederPlacedEvents(Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Types.VerificationType verificationType);
         
         ComponentLocationResult[] GetPackagingUnitLocation(PackagingUnit[] packagingUnits);
         

@@ -10,8 +10,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Detail;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Services;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
@@ -190,7 +188,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     }
     #endregion
 
-    public NamedObjectBase GetResourceObject( ObjectServerType objectType, ResourceIDs resourceId )
+    public NamedObjectBase GetResourceObject( ObjectServerType objectType, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId )
     {
       try
       {

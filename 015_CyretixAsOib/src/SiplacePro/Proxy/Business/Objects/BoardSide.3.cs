@@ -6,7 +6,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Management;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 
@@ -20,7 +19,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// Class represents BoardSide class with base type Proxy.
     /// </summary>
 
-    [Serializable]
     public sealed partial class BoardSide : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>
@@ -117,7 +115,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="parent">Determines the parent of the proxy.</param>
         /// <param name="aid">Determines what association is relevant for the parent.</param>
         /// <param name="session">The session to which this belongs.</param>
-        internal BoardSide(Contracts.Data.Business.Objects.BoardSide data, IObject parent, Types.AssociationId aid, Session session)
+        internal BoardSide(Contracts.Data.Business.Objects.BoardSide data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
             : base(session)
         {
             SetParent(parent, false, true);
@@ -199,7 +197,7 @@ AddToServerObjectSubObjectCache(parent);
         /// <param name="parent">The parent of this new object.</param>
         /// <param name="aid">Determines what association is relevant for the parent.</param>
         /// <param name="session">Session object.</param>
-        internal BoardSide(IObject parent, Types.AssociationId aid, Session session)
+        internal BoardSide(IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
             : base(session)
         {
             SetParent(parent, false, true);

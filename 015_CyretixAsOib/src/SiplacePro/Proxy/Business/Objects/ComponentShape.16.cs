@@ -3,21 +3,15 @@
 using System;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Enums;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClassMetadata;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClassMetadata.Base;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Math;
-using Cyretix.As.Oib.SiplacePro.Proxy.Math.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
-using Cyretix.As.Oib.Common.Translation;
 using Cyretix.As.Oib.Common.Utilities;
 using ProxyBiz = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
 using ComponentShapeContract = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ComponentShape;
@@ -27,83 +21,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Implementation of the QUATATEC.AS.Business.Objects.ComponentShape.  
     /// </summary>
-    [Serializable]
-    [SPIEditor("Siemens.SiplacePro.Windows.UI.Controls.TreeControl.IdentityEditor", "Siemens.SiplacePro.Framework")]
-    public sealed class ComponentShape : ServerObjectBase, IRestrictionObjectBase, IProxy
+    public sealed partial class ComponentShape : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, IRestrictionObjectBase, IProxy
    {
 		
-	#region Fields
-
-		DIPF _fieldDIPF;
-		ProxyBiz.NozzleCameraRel _fieldNozzleCameraRel;
-		ProxyBiz.MTCAcceleration _fieldMTCAccel;
-		ProxyBiz.DipHandlingInfo _fieldDipHandlingInfo;
-		DictionaryProxy<IReserveType, FeederOffset> _fieldReserveTypes;
-		IReserveType _fieldDefaultReserveType;
-		DictionaryProxy<int, string> _fieldComments;
-		ProxyBiz.GlueHandlingInfo _fieldGlueHandlingInfo;
-		ListProxy<ExternalLink> _fieldExternalLinks;
-		FiducialOnComponent _fieldFiducialOnTop;
-		ListProxy<ProxyBiz.PlacementProcessParameters> _fieldAlternativePlacementProcessParameters;
-		IFeederType _fieldDefaultFeederType;
-
-	#endregion
-
-	#region Public properties
-
-		/// <summary>
-		/// Gets the DIPF.
-		/// </summary>
-		[Association(((int)AssociationId.ComponentShape_m_spDIPF), AssociationType.StrongAggregation, AssociationRole.Composition)]
-		public DIPF DIPF
-		{
-			get
-			{
-				// Unlike the other child properties, DIPF is resolved through ServerParentCompound
-				// rather than ServerParentNamed.
-				return ServerParentCompound.GetChildObjectForProperty<DIPF>(this, ref _fieldDIPF, "DIPF");
-			}
-		}
-
-		/// <summary>
-		/// Gets the NozzleCameraRel.
-		/// </summary>
-		[Association(((int)AssociationId.ComponentShape_m_spNozzleCameraRel), AssociationType.StrongAggregation, AssociationRole.Composition)]
-		public ProxyBiz.NozzleCameraRel NozzleCameraRel
-		{
-			get
-			{
-				return ServerParentNamed.GetChildObjectForProperty<ProxyBiz.NozzleCameraRel>(this, ref _fieldNozzleCameraRel, "NozzleCameraRel");
-			}
-		}
-
-		/// <summary>
-		/// Gets the DipHandlingInfo.
-		/// </summary>
-		[Association(((int)AssociationId.ComponentShape_m_spDipHandlingInfo), AssociationType.StrongAggregation, AssociationRole.Composition)]
-		public ProxyBiz.DipHandlingInfo DipHandlingInfo
-		{
-			get
-			{
-				return ServerParentNamed.GetChildObjectForProperty<ProxyBiz.DipHandlingInfo>(this, ref _fieldDipHandlingInfo, "DipHandlingInfo");
-			}
-		}
-
-		/// <summary>
-		/// Gets the GlueHandlingInfo.
-		/// </summary>
-		[Association(((int)AssociationId.ComponentShape_m_spGlueHandlingInfo), AssociationType.StrongAggregation, AssociationRole.Composition)]
-		public ProxyBiz.GlueHandlingInfo GlueHandlingInfo
-		{
-			get
-			{
-				return ServerParentNamed.GetChildObjectForProperty<ProxyBiz.GlueHandlingInfo>(this, ref _fieldGlueHandlingInfo, "GlueHandlingInfo");
-			}
-		}
-
-
-	#endregion
-
 	#region Static factory methods
 
 		/// <summary>

@@ -16,7 +16,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-  using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
   using Cyretix.As.Oib.SiplacePro.Proxy.Types;
   using System;
   using System.Collections.Generic;
@@ -199,7 +198,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Constructor
     /// </summary>
-   internal ElectricalEntityDiode(Contracts.Data.Business.Objects.ElectricalEntityDiode data, IObject parent, AssociationId aid, Session session)
+   internal ElectricalEntityDiode(Contracts.Data.Business.Objects.ElectricalEntityDiode data, IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
       : base(session)
     {
       // Same as above but also records which association of the parent holds this object. _aid is
@@ -231,7 +230,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Constructor
     /// </summary>
-    internal ElectricalEntityDiode(IObject parent, AssociationId aid, Session session)
+    internal ElectricalEntityDiode(IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Session session)
       : base(session)
     {
       SetParent(parent, false, true);

@@ -1,6 +1,5 @@
 using System;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Extensions;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using System.ServiceModel;
@@ -9,61 +8,24 @@ using System.Diagnostics.CodeAnalysis;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.DataConsistencyHandling;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Contracts.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using System.Runtime.Serialization;
 using System.Net.Sockets;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.PDE;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.LongDataType;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.CustomerDefinedTypes;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Layout;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Modelling;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.ProductPlacement;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Parameters;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Security;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects.Container;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects.Database;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects.MachinePlugin;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.Factory;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.Nozzle;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.VisionJob;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Server;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.ProductPlacement;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.Feeder;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Server;
-using AID = Cyretix.As.Oib.SiplacePro.Proxy.Types.AID;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Tools;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Parameters;
+using AID = Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.LongDataType;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.CustomerDefinedTypes;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Layout;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Modelling;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.ProductPlacement;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Parameters;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Security;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects.Container;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects.Database;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects.MachinePlugin;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.Factory;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.Nozzle;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.VisionJob;
-using Cyretix.As.Oib.SiplacePro.Contracts.Service.Server;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.ProductPlacement;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
@@ -692,7 +654,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             switch (notificationCreate.AID_Int)
             {
-                case (int)AID.AIDFeederOffsetFilter:
+                case (int)AID.FeederOffset_m_spBarcodeInterpolation:
                     // A new instance is made only when none exists or the existing one has no
                     // server OID yet (0). Repeated notices for the same filter keep the current
                     // object.

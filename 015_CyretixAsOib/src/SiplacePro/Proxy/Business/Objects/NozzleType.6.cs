@@ -9,7 +9,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.BaseClasses;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
@@ -21,8 +20,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
     using Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Exceptions;
-    using Cyretix.As.Oib.SiplacePro.Proxy.Properties;
     using Cyretix.As.Oib.SiplacePro.Proxy.Types;
     using System;
     using System.ComponentModel;
@@ -347,7 +344,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="identity">Outputs the identity of the copy.</param>
         /// <param name="session">On which session instance the operation should be done.</param>
         /// <returns>The copy of the source nozzle type.</returns>
-        public static NozzleType CreateCustomNozzleType(Folder folder, NozzleType sourceNozzleType, out Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Identity identity, Session session)
+        public static NozzleType CreateCustomNozzleType(Folder folder, NozzleType sourceNozzleType, out Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Identity identity, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
         {
             using (new Log4NetRuntimeContextScope("CreateCustomNozzleType"))
             {

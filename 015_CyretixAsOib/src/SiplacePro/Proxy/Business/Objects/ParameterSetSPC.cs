@@ -8,56 +8,17 @@ using Cyretix.As.Oib.Common.Utilities;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using ProxyBizTypes = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types;
 using ProxyBizObjects = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
-using ProxyCompTypes = Cyretix.As.Oib.SiplacePro.Proxy.Components.Types;
-using ProxyCompObjects = Cyretix.As.Oib.SiplacePro.Proxy.Components.Objects;
-using ProxyConTypes = Cyretix.As.Oib.SiplacePro.Proxy.Consumable.Types;
-using ProxyConObjects = Cyretix.As.Oib.SiplacePro.Proxy.Consumable.Objects;
-using ProxyEqTypes = Cyretix.As.Oib.SiplacePro.Proxy.Equipment.Types;
-using ProxyEqObjects = Cyretix.As.Oib.SiplacePro.Proxy.Equipment.Objects;
-using ProxyInspTypes = Cyretix.As.Oib.SiplacePro.Proxy.Inspection.Types;
-using ProxyInspObjects = Cyretix.As.Oib.SiplacePro.Proxy.Inspection.Objects;
-using ProxyMachTypes = Cyretix.As.Oib.SiplacePro.Proxy.Machining.Types;
-using ProxyMachObjects = Cyretix.As.Oib.SiplacePro.Proxy.Machining.Objects;
-using ProxyMatTypes = Cyretix.As.Oib.SiplacePro.Proxy.MatManager.Types;
-using ProxyMatObjects = Cyretix.As.Oib.SiplacePro.Proxy.MatManager.Objects;
-using ProxyMachOperTypes = Cyretix.As.Oib.SiplacePro.Proxy.MachiningOperations.Types;
-using ProxyMachOperObjects = Cyretix.As.Oib.SiplacePro.Proxy.MachiningOperations.Objects;
-using ProxyOffTypes = Cyretix.As.Oib.SiplacePro.Proxy.Offline.Types;
-using ProxyOffObjects = Cyretix.As.Oib.SiplacePro.Proxy.Offline.Objects;
-using ProxyPckTypes = Cyretix.As.Oib.SiplacePro.Proxy.Packaging.Types;
-using ProxyPckObjects = Cyretix.As.Oib.SiplacePro.Proxy.Packaging.Objects;
-using ProxyPmTypes = Cyretix.As.Oib.SiplacePro.Proxy.ProductionManagement.Types;
-using ProxyPmObjects = Cyretix.As.Oib.SiplacePro.Proxy.ProductionManagement.Objects;
-using ProxyRptTypes = Cyretix.As.Oib.SiplacePro.Proxy.Reporting.Types;
-using ProxyRptObjects = Cyretix.As.Oib.SiplacePro.Proxy.Reporting.Objects;
-using ProxySchdTypes = Cyretix.As.Oib.SiplacePro.Proxy.Scheduling.Types;
-using ProxySchdObjects = Cyretix.As.Oib.SiplacePro.Proxy.Scheduling.Objects;
-using ProxyProxResTypes = Cyretix.As.Oib.SiplacePro.Proxy.ProximityResults.Types;
-using ProxyProxResObjects = Cyretix.As.Oib.SiplacePro.Proxy.ProximityResults.Objects;
-using ProxyWzdTypes = Cyretix.As.Oib.SiplacePro.Proxy.Wizards.Types;
-using ProxyWzdObjects = Cyretix.As.Oib.SiplacePro.Proxy.Wizards.Objects;
-using ProxyWzdResTypes = Cyretix.As.Oib.SiplacePro.Proxy.WizardResources.Types;
-using ProxyWzdResObjects = Cyretix.As.Oib.SiplacePro.Proxy.WizardResources.Objects;
-using ProxyVsnTypes = Cyretix.As.Oib.SiplacePro.Proxy.Vision.Types;
-using ProxyVsnObjects = Cyretix.As.Oib.SiplacePro.Proxy.Vision.Objects;
-using ProxyFdrTypes = Cyretix.As.Oib.SiplacePro.Proxy.Feeder.Types;
-using ProxyFdrObjects = Cyretix.As.Oib.SiplacePro.Proxy.Feeder.Objects;
-using ProxyLicTypes = Cyretix.As.Oib.SiplacePro.Proxy.Licensing.Types;
-using ProxyLicObjects = Cyretix.As.Oib.SiplacePro.Proxy.Licensing.Objects;
 using ContractBizObjects = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Structs;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.ProxyGenerator.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
-using Cyretix.As.Oib.SiplacePro.Proxy.Infrastructure;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 
 // ********************************************************************
@@ -326,7 +287,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Loads data into this object.
         /// </summary>
         /// <param name="dataBase">Data object to get data from</param>
-        internal override void LoadDataFromBase( ObjectBase dataBase )
+        internal override void LoadDataFromBase( Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase dataBase )
         {
             ContractBizObjects.ParameterSetSPC data = dataBase as ContractBizObjects.ParameterSetSPC;
 
@@ -1080,7 +1041,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">For internal indication whether unloaded objects are present in the dictionary.</param>
         /// <param name="nHierarchyLevel">Hierarchy level for logging indentation.</param>
         /// <param name="dictServerObjects">List of child server objects.</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             using (Log4NetRuntimeContextScope scope = new Log4NetRuntimeContextScope("GetChildServerObjects"))
             {
@@ -1404,7 +1365,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">For internal indication whether unloaded objects are present in the dictionary.</param>
         /// <param name="nHierarchyLevel">Hierarchy level for logging indentation.</param>
         /// <param name="dictServerObjects">List of child server objects.</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

@@ -15,7 +15,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
     using Interfaces = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
     using DataObjectsBiz = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-    using DataObjectsStRpt = Cyretix.As.Oib.SiplacePro.Contracts.Data.StandardReports.Objects;
     using DataObjectsArch = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture;
     using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
     using ProxyBiz = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects;
@@ -180,7 +179,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// Variant for an object reached through an association. The association id is kept so
         /// OnUpdatedAssociation can report changes under it.
         /// </summary>
-        internal PrinterBarcodePlacement(DataObjectsBiz.PrinterBarcodePlacement data, Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Session session)
+        internal PrinterBarcodePlacement(DataObjectsBiz.PrinterBarcodePlacement data, Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Session session)
             : base(session)
         {
             SetParent(parent, false, true);
@@ -212,7 +211,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Creates an empty, already-loaded placement under an association. No data is fetched, so
 		/// every field keeps its default value.
 		/// </summary>
-		internal PrinterBarcodePlacement(Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Session session)
+		internal PrinterBarcodePlacement(Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, ProxyArch.Session session)
 			: base(session)
 		{
 			SetParent(parent, false, true);
@@ -1001,7 +1000,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
         }
         [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification = "Calls method explicitly so no need to call method in child type.")]
-        void Interfaces.IUndo.Undo(ProxyArch.Rollback.UndoOperation operation)
+        void Interfaces.IUndo.Undo(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoOperation operation)
         {
             // Only the first entry of the operation is read.
             ProxyArch.Rollback.UndoProperty prop = operation[0];

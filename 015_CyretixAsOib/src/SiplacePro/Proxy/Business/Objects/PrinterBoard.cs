@@ -134,7 +134,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Obsolete("This constructor only works when connecting to one SPI adapter. " +
                         "Please use PrinterBoardProxyBiz.Folder folder, " +
                         "ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public PrinterBoard(ProxyBiz.Folder folder) {
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder) {
             int nTotalRetry = 0;
             using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder)")) {
                 using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(SessionInstance)) {
@@ -248,7 +248,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Obsolete("This constructor only works when connecting to one SPI adapter. " +
                         "Please use PrinterBoard(ProxyBiz.Folder folder,string strName,string strUserText, " +
                         "ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public PrinterBoard(ProxyBiz.Folder folder, string strName, string strUserText) {
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName, string strUserText) {
             int nTotalRetry = 0;
             using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder,string strName,string strUserText)")) {
                 using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(SessionInstance)) {
@@ -303,7 +303,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Obsolete("This constructor only works when connecting to one SPI adapter. " +
                         "Please use PrinterBoard(ProxyBiz.Folder folder,string strName, " +
                         "ProxyArch.Session session) if you are connecting to more than one adapter.")]
-        public PrinterBoard(ProxyBiz.Folder folder, string strName) {
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName) {
             int nTotalRetry = 0;
             using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder,string strName)")) {
                 using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(SessionInstance)) {
@@ -410,7 +410,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// </summary>
         /// <param name="folder"></param>
         /// <param name="session"></param>
-        public PrinterBoard(ProxyBiz.Folder folder, ProxyArch.Objects.Session session)
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, ProxyArch.Objects.Session session)
             : base(session) {
                 int nTotalRetry = 0;
                 using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder, ProxyArch.Session session)")) {
@@ -520,7 +520,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <param name="strName"></param>
         /// <param name="strUserText"></param>
         /// <param name="session"></param>
-        public PrinterBoard(ProxyBiz.Folder folder, string strName, string strUserText, ProxyArch.Objects.Session session)
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName, string strUserText, ProxyArch.Objects.Session session)
             : base(session) {
                 int nTotalRetry = 0;
                 using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session)")) {
@@ -573,7 +573,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <param name="folder"></param>
         /// <param name="strName"></param>
         /// <param name="session"></param>
-        public PrinterBoard(ProxyBiz.Folder folder, string strName, ProxyArch.Objects.Session session)
+        public PrinterBoard(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder, string strName, ProxyArch.Objects.Session session)
             : base(session) {
                 int nTotalRetry = 0;
                 using (new Common.Utilities.Log4NetRuntimeContextScope("PrinterBoard(ProxyBiz.Folder folder,string strName, ProxyArch.Session session)")) {
@@ -1601,8 +1601,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Documentation("Comments")]
         [TypeConverter(typeof(ExpandableObjectConverter))]
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Model(true)]
-        [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.CollectionType("int", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.Int, Types.PropertyId.CommentCollection_Token1)]
-        [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.CollectionType("string", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.String, Types.PropertyId.CommentCollection_Token2)]
+        [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.CollectionType("int", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.Int, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.CommentCollection_Token1)]
+        [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.CollectionType("string", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.String, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.CommentCollection_Token2)]
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.PropertyStereoType(Architecture.Types.PropertyType.Collection)]
         public Architecture.Collections.DictionaryProxy<int,string> Comments
         {
@@ -1618,7 +1618,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Documentation("Collection which contains references to external documents.")]
         [TypeConverter(typeof(ExpandableObjectConverter))]
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Model(true)]
-        [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.CollectionType("ExternalLink", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Types.ObjectStereotype.Object, Types.PropertyId.ExternalLinkCollection_Token1)]
+        [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.CollectionType("ExternalLink", Architecture.Attributes.CollectionTypeAttribute.PartType.Key, 1, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectStereotype.Object, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ExternalLinkCollection_Token1)]
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.PropertyStereoType(Architecture.Types.PropertyType.Collection)]
         public Architecture.Collections.ListProxy<ExternalLink> ExternalLinks
         {

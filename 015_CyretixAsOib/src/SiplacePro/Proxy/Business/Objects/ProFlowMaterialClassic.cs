@@ -1,21 +1,16 @@
 using Cyretix.As.Oib.Common.Proxy;
 using Cyretix.As.Oib.Common.Proxy.Logging;
-using Cyretix.As.Oib.Common.Proxy.Remoting.Client;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Commands;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Controllers;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.Common.Utilities;
-using Cpp = Cyretix.As.Oib.SiplacePro.Proxy.Security.Cpp.CppProxyControl;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Datatypes.UnitUtilities;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using System;
 using System.Collections.Generic;
@@ -35,7 +30,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// notifications and IUndo change the fields directly, without a backend call.
     /// </summary>
     [Serializable()]
-    public sealed class ProFlowMaterialClassic : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class ProFlowMaterialClassic : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>
         /// Handles IDeserializationCallback notification for binary deserialization.
@@ -1057,7 +1052,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">if true, only loaded child objects will be included</param>
         /// <param name="nHierarchyLevel">the hierarchy level to start with</param>
         /// <param name="dictServerObjects">a dictionary the method will put the server objects into (key = ServerObject, value = hierarchy level)</param>
-        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             using (new Log4NetRuntimeContextScope("GetChildServerObjects"))
             {
@@ -1439,7 +1434,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="bOnlyIncludeLoaded">if true, only loaded child objects will be included</param>
         /// <param name="nHierarchyLevel">the hierarchy level to start with</param>
         /// <param name="dictServerObjects">a dictionary the method will put the server objects into (key = ServerObject, value = hierarchy level)</param>
-        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ServerObjectBase, int> dictServerObjects)
+        public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
             try
             {

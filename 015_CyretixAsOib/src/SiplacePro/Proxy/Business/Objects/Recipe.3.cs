@@ -8,20 +8,13 @@ using System.Net.Sockets;
 using System.Windows;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.GlueingInformation;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Enumerations;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Factories;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Utils;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Business.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Collections;
-using Cyretix.As.Oib.SiplacePro.Proxy.Business.Utils;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.OptiYield;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture;
 using Siplace_Contracts_Data_Business = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business;
 
@@ -36,7 +29,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         ///     Load from the object cache, or create a new object if it is not there.
         /// </summary>
-        internal static Dictionary<long, NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
+        internal static Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
         {
             // Ids must be unique. A repeated id that is found in the cache makes Add throw on its
             // second occurrence.

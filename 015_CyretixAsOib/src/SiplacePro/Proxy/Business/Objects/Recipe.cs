@@ -18,7 +18,6 @@ using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects;
 using DataContractSerializer = System.Runtime.Serialization.DataContractSerializer;
-using OpenRuntimeException = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions.OpenRuntimeException;
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 //
 // *********************************************************************
@@ -67,7 +66,7 @@ public PrinterBoard PrinterBoard { get { return PrinterBoardElement == null ? de
 /// <summary>
 /// Gets or sets the PrinterBoardSide.
 /// </summary>
-[System.ComponentModel.DefaultValue(BoardSide.Top)]
+[System.ComponentModel.DefaultValue(Types.BoardSide.Top)]
 [Documentation(@"Boardside of the PrinterBoard which should be produced.")]
 [Model(true)]
 [PropertyStereoType(PropertyType.Primitive)]
@@ -87,7 +86,7 @@ public PrinterBoard PrinterBoard2 { get { return PrinterBoard2Element == null ? 
 /// <summary>
 /// Gets or sets the PrinterBoardSide2.
 /// </summary>
-[System.ComponentModel.DefaultValue(BoardSide.Top)]
+[System.ComponentModel.DefaultValue(Types.BoardSide.Top)]
 [Documentation(@"Defines the Board side of the PrinterBoard2 which is produced on the second conveyor lane..e.g. in case of synchronous dual conveyor mode.")]
 [Model(true)]
 [PropertyStereoType(PropertyType.Primitive)]

@@ -14,7 +14,6 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
-using Cyretix.As.Oib.SiplacePro.Proxy.Services;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
 #region Used Contracts
@@ -28,7 +27,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// This class handles the proxy part of the SpecialBoardHandlingData class.
     /// </summary> 
     [Serializable]
-    public sealed class SpecialBoardHandlingData : NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
+    public sealed class SpecialBoardHandlingData : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NonServerObjectBase, IDeserializationCallback, IProxy, IUndo
     {
         /// <summary>
         /// Composite child slots. Each one is null when the last data package or update

@@ -15,7 +15,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   using Cyretix.As.Oib.Common.Proxy.Logging;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;
-  using CYRETIX.AS.OIB.UserManagement;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback;
   using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
   using Cyretix.As.Oib.SiplacePro.Proxy.Types;
@@ -30,10 +29,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
   using DebuggerNonUserCodeAttribute = global::System.Diagnostics.DebuggerNonUserCodeAttribute;
 
   using IObject = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject;
-  using PrinterStencilFrameType = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PrinterStencilFrameType;
-  using StencilImageDefinition = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.StencilImageDefinition;
-  using PrinterBarcodePlacement = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PrinterBarcodePlacement;
-  using ExternalLink = Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ExternalLink;
 
 
   /// <summary>

@@ -9,10 +9,8 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
 
     using Cyretix.As.Oib.Common.Proxy.Logging;
     using Cyretix.As.Oib.Common.Utilities;
-    using Cyretix.As.Oib.Setup.Instance;
     using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
     using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service;
-    using Cyretix.As.OIB.SiplaceSetupCenter.Proxy.Business.Types;
 
     using ISiplaceSetupCenter =
         Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Interfaces.ISiplaceSetupCenter;
@@ -29,7 +27,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// Fires the instant feeder placed events.
         /// </summary>
         /// <param name="verificationType">Type of the verification</param>
-        public void FireInstantFeederPlacedEvents(VerificationType verificationType)
+        public void FireInstantFeederPlacedEvents(Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Types.VerificationType verificationType)
         {
             // The scope names the operation for every log line written inside it, including the
             // error entry in the catch block, so it wraps the whole call rather than only the try.

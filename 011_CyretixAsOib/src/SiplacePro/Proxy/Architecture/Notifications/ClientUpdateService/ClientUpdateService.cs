@@ -3,7 +3,6 @@ using System.Threading;
 
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Events;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 
@@ -1207,71 +1206,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.ClientUpdat
         #endregion
     }
 
-    /// <summary>
-    /// Arguments for AliasDeleted. The fields are readonly and set once by the internal
-    /// constructor, so only this assembly creates instances.
-    /// </summary>
-    public class AliasDeletedArgs : UpdateEventArgs
-    {
-        public readonly int AliasID;
-        public readonly FolderType FolderType;
-        public readonly Identity Identity;
 
-        /// <summary>
-        /// The session id and transaction number pass to the base unchanged. The fixed true is the
-        /// same in all three alias argument types.
-        /// </summary>
-        internal AliasDeletedArgs(string sessionId, int aliasId, FolderType folderType, Identity identity, int transactionNumber)
-            : base(sessionId, true, transactionNumber)
-        {
-            AliasID = aliasId;
-            FolderType = folderType;
-            Identity = identity;
-        }
-    }
 
-    /// <summary>
-    /// Arguments for AliasMoved. They have the same shape as AliasRenamedArgs but are a distinct
-    /// type, so handlers cannot mix them up.
-    /// </summary>
-    public class AliasMovedArgs : UpdateEventArgs
-    {
-        public readonly Alias Alias;
-        public readonly FolderType FolderType;
-        public readonly Identity Identity;
-
-        /// <summary>
-        /// The session id and transaction number pass to the base unchanged, alongside the same
-        /// fixed true used by the other alias arguments.
-        /// </summary>
-        internal AliasMovedArgs(string sessionId, Alias alias, FolderType folderType, Identity identity, int transactionNumber)
-            : base(sessionId, true, transactionNumber)
-        {
-            Alias = alias;
-            FolderType = folderType;
-            Identity = identity;
-        }
-    }
-
-    /// <summary>
-    /// Arguments for AliasRenamed. The fields are readonly and assigned only in the constructor.
-    /// </summary>
-    public class AliasRenamedArgs : UpdateEventArgs
-    {
-        public readonly Alias Alias;
-        public readonly FolderType FolderType;
-        public readonly Identity Identity;
-
-        /// <summary>
-        /// The base receives the session id, the fixed true and the transaction number in that
-        /// order.
-        /// </summary>
-        internal AliasRenamedArgs(string sessionId, Alias alias, FolderType folderType, Identity identity, int transactionNumber)
-            : base(sessionId, true, transactionNumber)
-        {
-            Alias = alias;
-            FolderType = folderType;
-            Identity = identity;
-        }
-    }
 }

@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.ServiceModel;
-using Cyretix.As.Oib.Common.Proxy.Business.Proxy;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.ConfigurationManager.Contracts.Data;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.ServiceLocator.Contracts.Data;
 using Cyretix.As.Oib.ServiceLocator.Contracts.Service;
-using Isa95Base = Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Isa95Base;
+using Isa95Base = Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base;
 
 namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
 {
@@ -515,8 +514,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
         /// <returns>True, if a parent object was found.</returns>
         private static bool TraverseObjectsForServiceDescription(IEnumerable<ServiceDescription> 
             matchedServices, ref List<ServiceDescription> listFoundServices, 
-            ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base> objectList, 
-            ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base> parentList)
+            ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> objectList, 
+            ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> parentList)
         {
             var parentFound = false;
             // Takes the input once so it is not enumerated again for each object.
@@ -542,7 +541,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
             return parentFound;
         }
 
-        private static void AddOnlyOnce(Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base isaBase, ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base> list)
+        private static void AddOnlyOnce(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isaBase, ref List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             if (isaBase == null)
             {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Exceptions;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// <summary>
@@ -12,7 +11,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// </summary>
     [DataContract(
         Name = "NextManufacturedRecipeDataPS",
-        Namespace = Constants.ContractDataPublicDataNamespace)]
+        Namespace = Constants.NamespaceUriData)]
     public class NextManufacturedRecipeDataPS : NonServerObjectBase {
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Exceptions;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
@@ -11,7 +10,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// </summary>
     [DataContract(
 		Name = "Nozzle",
-		Namespace = Constants.ContractDataPublicDataNamespace)]
+		Namespace = Constants.NamespaceUriData)]
 	public class Nozzle : NonServerObjectBase {
         /// <summary>
         /// <para>* Obsolete * Please use the new Type_Long property instead.</para>

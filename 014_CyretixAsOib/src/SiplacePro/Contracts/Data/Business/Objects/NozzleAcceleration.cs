@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Exceptions;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// <summary>
@@ -9,7 +8,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// </summary>
     [DataContract(
 		Name = "NozzleAcceleration",
-		Namespace = Constants.ContractDataPublicDataNamespace)]
+		Namespace = Constants.NamespaceUriData)]
 	public class NozzleAcceleration : NonServerObjectBase {
 
 

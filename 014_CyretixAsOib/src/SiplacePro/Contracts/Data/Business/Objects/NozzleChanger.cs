@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses;
-using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Exceptions;
 
 namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// <summary>
@@ -11,7 +10,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
     /// </summary>
     [DataContract(
 		Name = "NozzleChanger",
-		Namespace = Constants.ContractDataPublicDataNamespace)]
+		Namespace = Constants.NamespaceUriData)]
 	public class NozzleChanger : NonServerObjectBase {
 
 
