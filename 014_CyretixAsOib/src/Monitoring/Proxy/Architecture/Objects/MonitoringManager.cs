@@ -141,14 +141,14 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         /// </summary>
         public static Monitoring GetOrCreateInstance()
         {
-            ISiplaceMonitoring service = null;
+            Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring service = null;
             try
             {
-                ChannelFactory<ISiplaceMonitoring> factory = ProxyEndpointHelper.GetChannelFactory<ISiplaceMonitoring>("Monitoring", "*");
+                ChannelFactory<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring> factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring>("Monitoring", "*");
                 service = EndpointHelper.GetProxyToService(factory, ref service, true, true);
                 // Asks the service for its host name and uses that as the dictionary key, so
                 // instances are shared per reported host, not per address.
-                return GetOrCreateInstance(EndpointCache.DoReliableCallFactory<string, ISiplaceMonitoring>("Monitoring", service.GetHostName, factory), factory.Endpoint.Address.ToString(), false);
+                return GetOrCreateInstance(EndpointCache.DoReliableCallFactory<string, Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring>("Monitoring", service.GetHostName, factory), factory.Endpoint.Address.ToString(), false);
             }
             catch (Exception ex)
             {
@@ -171,12 +171,12 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         /// <exception cref="System.ArgumentNullException"><paramref name="endpointConfigurationName"/> is NULL.</exception>
         public static Monitoring GetOrCreateInstance(string endpointConfigurationName)
         {
-            ISiplaceMonitoring service = null;
+            Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring service = null;
             try
             {
-                ChannelFactory<ISiplaceMonitoring> factory = ProxyEndpointHelper.GetChannelFactory<ISiplaceMonitoring>("Monitoring", endpointConfigurationName);
+                ChannelFactory<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring> factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring>("Monitoring", endpointConfigurationName);
                 service = EndpointHelper.GetProxyToService(factory, ref service, true, true);
-                return GetOrCreateInstance(EndpointCache.DoReliableCallFactory<string, ISiplaceMonitoring>("Monitoring", service.GetHostName, factory), factory.Endpoint.Address.ToString(), false);
+                return GetOrCreateInstance(EndpointCache.DoReliableCallFactory<string, Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring>("Monitoring", service.GetHostName, factory), factory.Endpoint.Address.ToString(), false);
             }
             catch (Exception ex)
             {
@@ -209,7 +209,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         /// <returns>The one and unique instance of this <see cref="Monitoring"/> class.</returns>
         public static Monitoring GetOrCreateInstance(EndpointAddress endpointAddress, Binding binding, bool alwaysCheckCoreConnection)
         {
-            ISiplaceMonitoring service = null;
+            Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring service = null;
             try
             {
                 // Defaults come from ProxyEndpointHelper; when a binding is passed, only its four
@@ -223,13 +223,13 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                     bindingParameters.ReceiveTimeout = binding.ReceiveTimeout;
                 }
 
-                ChannelFactory<ISiplaceMonitoring> factory = EndpointHelper.GetChannelFactoryInternal<ISiplaceMonitoring>(bindingParameters);
+                ChannelFactory<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring> factory = EndpointHelper.GetChannelFactoryInternal<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring>(bindingParameters);
                 // The user-management behavior must be on the factory before the channel is
                 // opened, otherwise it does not apply to GetHostName.
                 CredentialManager.AddUMEndpointBehaviorToFactory(factory);
                 EndpointHelper.AddWellKnownApplicationBehavior(factory.Endpoint);
                 service = EndpointHelper.GetProxyToService(factory, ref service, true, true);
-                return GetOrCreateInstance(EndpointCache.DoReliableCallFactory<string, ISiplaceMonitoring>("Monitoring", service.GetHostName, factory), factory.Endpoint.Address.ToString(), alwaysCheckCoreConnection);
+                return GetOrCreateInstance(EndpointCache.DoReliableCallFactory<string, Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring>("Monitoring", service.GetHostName, factory), factory.Endpoint.Address.ToString(), alwaysCheckCoreConnection);
             }
             catch (Exception ex)
             {

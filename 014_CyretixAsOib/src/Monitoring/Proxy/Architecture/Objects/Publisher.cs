@@ -19,13 +19,13 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
             Logger.DoLog("Starting SiplaceMonitoringPublisher() constructor");
             // "*" is passed as the endpoint name. In WCF configuration this selects the only
             // endpoint declared for the contract, so the configuration must hold exactly one.
-            this.Factory = ProxyEndpointHelper.GetChannelFactory<ISiplaceMonitoringPublisher>("Publisher", "*");
+            this.Factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoringPublisher>("Publisher", "*");
         }
 
         public Publisher(string endpointConfigurationName)
         {
             Logger.DoLog("Starting SiplaceMonitoringPublisher(" + endpointConfigurationName + ") constructor");
-            this.Factory = ProxyEndpointHelper.GetChannelFactory<ISiplaceMonitoringPublisher>("Publisher", endpointConfigurationName);
+            this.Factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoringPublisher>("Publisher", endpointConfigurationName);
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         /// </summary>
         public Publisher(EndpointAddress endpointAddress, Binding binding)
         {
-            this.Factory = new ChannelFactory<ISiplaceMonitoringPublisher>(binding, endpointAddress);
+            this.Factory = new ChannelFactory<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoringPublisher>(binding, endpointAddress);
         }
 
         /// <summary>

@@ -245,7 +245,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 			{
 				// Casts without range checking, so an integer from the contract that has no
 				// matching member is returned as an undefined enum value.
-				return (ContentSummaryType)_data.ContentSummaryInt;
+				return (Cyretix.As.Oib.Monitoring.Proxy.Business.Types.ContentSummaryType)_data.ContentSummaryInt;
 			}
 
 			set

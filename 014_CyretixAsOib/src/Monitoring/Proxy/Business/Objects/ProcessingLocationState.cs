@@ -59,7 +59,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public Cyretix.As.Oib.Monitoring.Proxy.Business.Types.StationStateType State
         {
-            get => (StationStateType)DataContract.StationStateInt;
+            get => (Cyretix.As.Oib.Monitoring.Proxy.Business.Types.StationStateType)DataContract.StationStateInt;
             set => DataContract.StationStateInt = (int)value;
 
         }

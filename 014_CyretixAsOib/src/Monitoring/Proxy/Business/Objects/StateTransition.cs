@@ -48,7 +48,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <summary>
         /// OIB station state.
         /// </summary>
-        public Cyretix.As.Oib.Monitoring.Proxy.Business.Types.StationStateType StationState { get => (StationStateType)DataContract.StationStateInt;
+        public Cyretix.As.Oib.Monitoring.Proxy.Business.Types.StationStateType StationState { get => (Cyretix.As.Oib.Monitoring.Proxy.Business.Types.StationStateType)DataContract.StationStateInt;
             // The int is cast to the enum without any range check, so values outside
             // StationStateType pass through unchanged as undefined enum values.
             set => DataContract.StationStateInt = (int)value; }

@@ -564,7 +564,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
                 // reconnect cannot repopulate the cache while a lazy load is already in progress.
                 lock (LockObject)
                 {
-                    Enterprise ent = ObjectCache.Enterprise;
+                    Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Enterprise ent = ObjectCache.Enterprise;
                     // A cached enterprise is returned without contacting the service; only an
                     // empty cache triggers a full reload.
                     if (ent != null) return ent;
@@ -581,7 +581,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             {
                 lock (LockObject)
                 {
-                    ExternalReferencesManager obj = ObjectCache.ExternalRefsMan;
+                    Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ExternalReferencesManager obj = ObjectCache.ExternalRefsMan;
                     if (obj != null) return obj;
                     // A missing manager triggers a full layout reload, which also refreshes the
                     // enterprise and all other cached objects.
@@ -633,9 +633,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// </summary>
         public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllObjects(List<string> strCustomAttributeKeys)
         {
-            List<Isa95Base> retList = new List<Isa95Base>();
-            List<Isa95Base> isaList = ObjectCache.GetAllIsa95Base();
-            foreach (Isa95Base isa in isaList)
+            List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> retList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base>();
+            List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> isaList = ObjectCache.GetAllIsa95Base();
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isa in isaList)
             {
                 bool bAdd = true;
                 // An object is kept only if it has every listed key; an empty key list keeps all
@@ -683,10 +683,10 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
 		/// </summary>
 		public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllObjects(Dictionary<string, string> values)
         {
-            List<Isa95Base> retList = new List<Isa95Base>();
-            List<Isa95Base> isaList = ObjectCache.GetAllIsa95Base();
+            List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> retList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base>();
+            List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> isaList = ObjectCache.GetAllIsa95Base();
 
-            foreach (Isa95Base isa in isaList)
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isa in isaList)
             {
                 bool bAdd = true;
                 foreach (KeyValuePair<string, string> val in values)
@@ -712,9 +712,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         /// </summary>
         public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllObjects(Dictionary<string, string> values, bool compareValueCaseInvariant)
         {
-            List<Isa95Base> retList = new List<Isa95Base>();
-            List<Isa95Base> isaList = ObjectCache.GetAllIsa95Base();
-            foreach (Isa95Base isa in isaList)
+            List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> retList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base>();
+            List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> isaList = ObjectCache.GetAllIsa95Base();
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isa in isaList)
             {
                 bool bAdd = true;
                 foreach (KeyValuePair<string, string> val in values)
@@ -745,10 +745,10 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
 
         public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllParentObjects(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isa)
         {
-            var retList = new List<Isa95Base>();
+            var retList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base>();
             // Parents are returned nearest first and the root last. The walk stops at the first
             // parent that is not an Isa95Base.
-            for (var parent = isa.Parent as Isa95Base; parent != null; parent = parent.Parent as Isa95Base)
+            for (var parent = isa.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base; parent != null; parent = parent.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base)
             {
                 retList.Add(parent);
             }
@@ -794,7 +794,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         // Gets the complete hierarchical subtree based on any given object acting as the root
         public List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> GetAllChildObjects(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isa)
         {
-            List<Isa95Base> isaList = new List<Isa95Base>();
+            List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> isaList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base>();
             // The result is in pre-order, starting with the given object. A type not listed in
             // GetTree yields an empty list.
             GetTree(isa, isaList);
@@ -1591,13 +1591,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
 
         private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isa, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
-            Enterprise enterprise = isa as Enterprise;
-            Site site = isa as Site;
-            Area area = isa as Area;
-            ProductionLine line = isa as ProductionLine;
-            WorkCell workCell = isa as WorkCell;
-            StorageZone storageZone = isa as StorageZone;
-            StorageUnit storageUnit = isa as StorageUnit;
+            Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Enterprise enterprise = isa as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Enterprise;
+            Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Site site = isa as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Site;
+            Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Area area = isa as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Area;
+            Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ProductionLine line = isa as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ProductionLine;
+            Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.WorkCell workCell = isa as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.WorkCell;
+            Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.StorageZone storageZone = isa as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.StorageZone;
+            Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.StorageUnit storageUnit = isa as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.StorageUnit;
 
             // The dispatch goes to the most specific overload. Each overload adds its node first
             // and then descends into its children.
@@ -1613,7 +1613,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Enterprise enterprise, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(enterprise);
-            foreach (Site site in enterprise.Sites) GetTree(site, list);
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Site site in enterprise.Sites) GetTree(site, list);
         }
 
         private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Site site, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
@@ -1621,35 +1621,35 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             list.Add(site);
             // A site lists its areas, then its production lines, then its work cells, and the
             // child lists are walked in that order.
-            foreach (Area area in site.Areas) GetTree(area, list);
-            foreach (ProductionLine line in site.ProductionLines) GetTree(line, list);
-            foreach (WorkCell workCell in site.WorkCells) GetTree(workCell, list);
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Area area in site.Areas) GetTree(area, list);
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ProductionLine line in site.ProductionLines) GetTree(line, list);
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.WorkCell workCell in site.WorkCells) GetTree(workCell, list);
         }
 
         private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.WorkCell workCell, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(workCell);
-            foreach (WorkCell subWorkCell in workCell.SubWorkCells) GetTree(subWorkCell, list);
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.WorkCell subWorkCell in workCell.SubWorkCells) GetTree(subWorkCell, list);
         }
 
         private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ProductionLine line, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(line);
-            foreach (WorkCell workCell in line.WorkCells) GetTree(workCell, list);
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.WorkCell workCell in line.WorkCells) GetTree(workCell, list);
         }
 
         private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Area area, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(area);
-            foreach (ProductionLine line in area.ProductionLines) GetTree(line, list);
-            foreach (WorkCell workCell in area.WorkCells) GetTree(workCell, list);
-            foreach (StorageZone storageZone in area.StorageZones) GetTree(storageZone, list);
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ProductionLine line in area.ProductionLines) GetTree(line, list);
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.WorkCell workCell in area.WorkCells) GetTree(workCell, list);
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.StorageZone storageZone in area.StorageZones) GetTree(storageZone, list);
         }
 
         private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.StorageZone storageZone, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)
         {
             list.Add(storageZone);
-            foreach (StorageUnit zone in storageZone.StorageUnits) GetTree(zone, list);
+            foreach (Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.StorageUnit zone in storageZone.StorageUnits) GetTree(zone, list);
         }
 
         private static void GetTree(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.StorageUnit storageUnit, List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base> list)

@@ -1346,7 +1346,7 @@ namespace Cyretix.As.Oib.DisplayService.Proxy.Architecture.Objects
         {
             Logger.DoLog("DisplayServiceClient.GetMessagesStates() called");
 
-            List<MessageState> messageStates = null;
+            List<Cyretix.As.Oib.DisplayService.Contracts.Data.MessageState> messageStates = null;
             try
             {
                 // Without a MessageGuid, the server is asked for the states of all messages of
@@ -1387,7 +1387,7 @@ namespace Cyretix.As.Oib.DisplayService.Proxy.Architecture.Objects
         {
             Logger.DoLog("DisplayServiceClient.GetMessageStates({0}) called", messageGuid);
 
-            MessageState messageState = null;
+            Cyretix.As.Oib.DisplayService.Contracts.Data.MessageState messageState = null;
             try
             {
                 var request = new GetMessageStatesRequest

@@ -136,11 +136,11 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                 try
                 {
                     // "*" picks the endpoint configuration matching the contract from app.config.
-                    Factory = ProxyEndpointHelper.GetChannelFactory<ISiplaceMonitoring>(_instanceId, "*");
+                    Factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring>(_instanceId, "*");
 
                     // see if we can find by name
                     _machineName = Factory.Endpoint.Address.Uri.Host;
-                    ISiplaceMonitoring p = null;
+                    Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring p = null;
                     try
                     {
                         p = GetProxy();
@@ -199,12 +199,12 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                 Logger.DoLog("Starting Monitoring(endpointConfigurationName={0}): {1}", endpointConfigurationName, _instanceId);
                 try
                 {
-                    Factory = ProxyEndpointHelper.GetChannelFactory<ISiplaceMonitoring>(_instanceId, endpointConfigurationName);
+                    Factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring>(_instanceId, endpointConfigurationName);
 
                     // see if we can find by name
                     _machineName = Factory.Endpoint.Address.Uri.Host;
 
-                    ISiplaceMonitoring p = null;
+                    Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring p = null;
                     try
                     {
                         p = GetProxy();
@@ -291,12 +291,12 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                             ClientCertificateParameters = ProxyEndpointHelper.ClientSecurityParameters
                         };
 
-                    Factory = EndpointHelper.GetChannelFactoryInternal<ISiplaceMonitoring>(bindingParameters);
+                    Factory = EndpointHelper.GetChannelFactoryInternal<Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring>(bindingParameters);
 
                     // add UM extension to behavior only needed when testing locally (UM_NAME and UM_PW set)
                     CredentialManager.AddUMEndpointBehaviorToFactory(Factory);
 
-                    ISiplaceMonitoring p = null;
+                    Cyretix.As.Oib.Monitoring.Contracts.Service.IValvirioMonitoring p = null;
                     // Unlike the other constructors, the host name call is inside this try, so a
                     // failure keeps the endpoint host as the machine name.
                     try

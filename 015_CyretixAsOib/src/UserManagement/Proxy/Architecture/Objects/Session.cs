@@ -1015,13 +1015,13 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
                         // because the claim types cannot be deleted while still referenced.
                         switch (claimType.ClaimScopeType)
                         {
-                            case ClaimScopeType.Account:
+                            case Cyretix.As.Oib.UserManagement.Proxy.References.ClaimScopeType.Account:
                                 accountClaimTypes.Add(claimType);
                                 break;
-                            case ClaimScopeType.Role:
+                            case Cyretix.As.Oib.UserManagement.Proxy.References.ClaimScopeType.Role:
                                 roleClaimTypes.Add(claimType);
                                 break;
-                            case ClaimScopeType.Credential:
+                            case Cyretix.As.Oib.UserManagement.Proxy.References.ClaimScopeType.Credential:
                                 credentialClaimTypes.Add(claimType);
                                 break;
                             default:

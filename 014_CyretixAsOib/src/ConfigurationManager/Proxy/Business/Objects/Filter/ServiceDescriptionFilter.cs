@@ -167,7 +167,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
                     var ids = new List<int>();
                     if (configuredObject != null)
                     {
-                        Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base objIsa95Base = session.GetObject((int)configuredObject, bUseCache: true);
+                        Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objIsa95Base = session.GetObject((int)configuredObject, bUseCache: true);
                         if (objIsa95Base != null)
                         {
                             ids.Add(objIsa95Base.OID);
@@ -175,14 +175,14 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
                             if (bIncludeParents)
                             {
                                 //Get the assigned Objects
-                                Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base isaBase = 
-                                    objIsa95Base.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base;
+                                Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isaBase = 
+                                    objIsa95Base.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base;
                                 // Ids are collected from the object upward, so the nearest level
                                 // comes first in the output order.
                                 while(isaBase != null)
                                 {
                                     ids.Add(isaBase.OID);
-                                    isaBase = isaBase.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base;
+                                    isaBase = isaBase.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base;
                                 }
                             }
                         }
@@ -286,7 +286,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
                     var cmObjects = session.GetAllObjects(values);
                     if (cmObjects != null && cmObjects.Count > 0)
                     {
-                        var nextObjectList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base>();
+                        var nextObjectList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base>();
                         // Walks one hierarchy level per pass: the first level whose objects have
                         // assigned services wins. The loop ends when a level has no parents, and
                         // that top level's matches are then discarded unchecked.
@@ -302,7 +302,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
                             // The parents gathered in this pass become the objects checked in the
                             // next one.
                             cmObjects = nextObjectList;
-                            nextObjectList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base>();
+                            nextObjectList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base>();
                         }
                     }
                     else
@@ -523,7 +523,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
             foreach (var isaBase in objectList)
             {
                 // take care of the parent services first
-                var parent = isaBase.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base;
+                var parent = isaBase.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base;
                 if (parent != null)
                 {
                     // Reports whether any object on this level has a parent, which tells the

@@ -190,7 +190,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
             schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeRequest();
             inValue.SubscriptionTopic = SubscriptionTopic;
             inValue.Subscribe = Subscribe1;
-            schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Subscribe(inValue);
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.SubscribeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Subscribe(inValue);
             return retVal.SubscribeResponse1;
         }
         
@@ -203,7 +203,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
             schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusRequest();
             inValue.Identifier = Identifier;
             inValue.GetStatusBody = GetStatusBody;
-            schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).GetStatus(inValue);
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.GetStatusResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).GetStatus(inValue);
             return retVal.GetStatusResponse1;
         }
         
@@ -217,7 +217,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
             inValue.Identifier = Identifier;
             inValue.SubscriptionTopic = SubscriptionTopic;
             inValue.Renew = Renew1;
-            schemas.xmlsoap.org.ws._2004._08.eventing.RenewResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Renew(inValue);
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.RenewResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Renew(inValue);
             return retVal.RenewResponse1;
         }
         
@@ -244,9 +244,9 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         public Cyretix.As.Oib.WS.Eventing.Contracts.Data.PauseResult Pause(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Pause Pause1) {
-            schemas.xmlsoap.org.ws._2004._08.eventing.PauseRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.PauseRequest();
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseRequest inValue = new Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseRequest();
             inValue.Pause = Pause1;
-            schemas.xmlsoap.org.ws._2004._08.eventing.PauseResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Pause(inValue);
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Pause(inValue);
             return retVal.PauseResponse1;
         }
 
@@ -259,9 +259,9 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         public Cyretix.As.Oib.WS.Eventing.Contracts.Data.ResumeResult Resume(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Resume Resume1) {
-            schemas.xmlsoap.org.ws._2004._08.eventing.ResumeRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.ResumeRequest();
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeRequest inValue = new Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeRequest();
             inValue.Resume = Resume1;
-            schemas.xmlsoap.org.ws._2004._08.eventing.ResumeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Resume(inValue);
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Resume(inValue);
             return retVal.ResumeResponse1;
         }
 
@@ -274,8 +274,8 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         public System.DateTime GetServiceUtcTime() {
-            schemas.xmlsoap.org.ws._2004._08.eventing.UtcTimeRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.UtcTimeRequest();
-            schemas.xmlsoap.org.ws._2004._08.eventing.UtcTimeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).GetServiceUtcTime(inValue);
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeRequest inValue = new Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeRequest();
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).GetServiceUtcTime(inValue);
             return retVal.UtcTimeResult;
         }
     }
