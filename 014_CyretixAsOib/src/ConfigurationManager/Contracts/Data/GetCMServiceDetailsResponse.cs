@@ -21,6 +21,12 @@ namespace Cyretix.As.Oib.ConfigurationManager.Contracts.Data
         public string DatabaseName = null;
 
         /// <summary>
+        /// The OIB version of the CM service, as a version string (empty when the service reports none)
+        /// </summary>
+        [DataMember]
+        public string OIBVersion = null;
+
+        /// <summary>
         /// To String
         /// </summary>
         /// <returns></returns>

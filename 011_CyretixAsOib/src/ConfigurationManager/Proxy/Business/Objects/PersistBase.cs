@@ -112,6 +112,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         public int ParentOID
         {
             get { return _parentOID; }
+            internal set { _parentOID = value; }
         }
 
         #endregion

@@ -62,7 +62,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
         /// <summary>
         /// Standard constructor.
         /// </summary>
-        internal ListProxy(Isa95Base parent, bool bAllowAdd)
+        internal ListProxy(Isa95Base parent, bool bAllowAdd = false)
         {
             // Reads parent.OID straight away, so a null parent throws here.
             this.m_nParentOID = parent.OID;

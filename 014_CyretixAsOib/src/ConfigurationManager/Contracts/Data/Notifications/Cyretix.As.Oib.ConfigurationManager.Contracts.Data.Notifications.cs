@@ -599,7 +599,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Notifications
 				sb.AppendFormatSafe("NewVersion: '{0}', ", m_NewVersion);
 				// Property updates print the property and object; every other UpdateType prints
 				// association, object and parent.
-				if (m_Type == UpdateType.PropertyUpdate)
+				if (m_Type == UpdateType.UpdateObject)
 				{
 					sb.AppendFormatSafeLine("PropertyUpdate: {0}, ", m_PropertyUpdate);
 					sb.AppendFormatSafe("Object: '{0}', ", m_Object);

@@ -175,7 +175,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
         /// is recorded against, then drops its entry. When bProcessingUpdates is true, only the
         /// entry is dropped and the linked objects are not touched.
         /// </summary>
-        internal void CleanupSuccessorsPredecessors(Isa95Base removedObject, Boolean bProcessingUpdates)
+        internal void CleanupSuccessorsPredecessors(Isa95Base removedObject, Boolean bProcessingUpdates = false)
         {
             Dictionary<Int32, List<KeyValuePair<Int32, AssociationIds>>> predecessorsSuccessors;
             lock (_session.LockObject)
@@ -643,7 +643,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
         /// Areas, production lines and work cells directly under the site are each added with their
         /// own subtrees.
         /// </summary>
-        internal void AddSiteToObjectCache(Site site, Boolean bAddSubItems)
+        internal void AddSiteToObjectCache(Site site, Boolean bAddSubItems = false)
         {
             if (site == null)
                 return;
@@ -670,7 +670,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
             AddSiteToObjectCache(site, true);
         }
 
-        internal void AddAreaToObjectCache(Area area, Boolean bAddSubItems)
+        internal void AddAreaToObjectCache(Area area, Boolean bAddSubItems = false)
         {
             if (area == null)
                 return;
@@ -697,7 +697,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
             AddAreaToObjectCache(area, true);
         }
         
-        internal void AddProductionLineToObjectCache(ProductionLine line, Boolean bAddSubItems)
+        internal void AddProductionLineToObjectCache(ProductionLine line, Boolean bAddSubItems = false)
         {
             if (line == null)
                 return;
@@ -716,7 +716,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
             AddProductionLineToObjectCache(line, true);
         }
 
-        internal void AddWorkCellToObjectCache(WorkCell workCell, Boolean bAddSubItems)
+        internal void AddWorkCellToObjectCache(WorkCell workCell, Boolean bAddSubItems = false)
         {
             if (workCell == null)
                 return;
@@ -738,7 +738,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
         /// <summary>
         /// Storage units have no children, so each one is added directly.
         /// </summary>
-        internal void AddStorageZoneToObjectCache(StorageZone storageZone, Boolean bAddSubItems)
+        internal void AddStorageZoneToObjectCache(StorageZone storageZone, Boolean bAddSubItems = false)
         {
             if (storageZone == null)
                 return;

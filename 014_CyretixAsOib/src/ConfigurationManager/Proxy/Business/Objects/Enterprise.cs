@@ -41,7 +41,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
                 // nOIDParentVersion through ref; the old value goes into the undo record.
                 int num2 = nOIDParentVersion;
                 Contracts.Service.IEnterprise channel = this.GetChannel();
-                Site item = new Site(EndpointCache.DoReliableCallRefFactory<Contracts.Data.Site, Contracts.Service.IEnterprise, int, int>(base.CmIdent, new EndpointCache.RMDelRef<Contracts.Data.Site, int, int>(channel.SitesAdd), base.OID, ref nOIDParentVersion, this._factory));
+                Site item = new Site(EndpointCache.DoReliableCallRefFactory<Contracts.Data.Site, Contracts.Service.IEnterprise, int, int>(CmIdent, new EndpointCache.RMDelRef<Contracts.Data.Site, int, int>(channel.SitesAdd), base.OID, ref nOIDParentVersion, this._factory));
                 Logger.DoLog("CreateNewSiteAndAddToCollection(): New Site " + item.Name, new object[0]);
                 base.SetVersion(nOIDParentVersion);
                 // AddInternal is used rather than a plain add, so the site is placed without
@@ -154,7 +154,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         private Contracts.Service.IEnterprise GetChannel()
         {
             this._factory = Helper.ProxyEndpointHelper.GetChannelFactory<Contracts.Service.IEnterprise>("IEnterprise", this._factory);
-            return EndpointCache.GetChannel<Contracts.Service.IEnterprise>(base.CmIdent, this._factory, Logger.LogLevel.Warn);
+            return EndpointCache.GetChannel<Contracts.Service.IEnterprise>(CmIdent, this._factory, Logger.LogLevel.Warn);
         }
 
         internal override void UndoListAdded(ListAddedArgs addedArgs)
@@ -220,7 +220,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         {
             int nOIDParentVersion = base.Version;
             Contracts.Service.IEnterprise channel = this.GetChannel();
-            EndpointCache.DoReliableCallVoidRefFactory<Contracts.Service.IEnterprise, int, int>(base.CmIdent, new EndpointCache.RMDelVoidRef<int, int>(channel.SitesClear), base.OID, ref nOIDParentVersion, this._factory);
+            EndpointCache.DoReliableCallVoidRefFactory<Contracts.Service.IEnterprise, int, int>(CmIdent, new EndpointCache.RMDelVoidRef<int, int>(channel.SitesClear), base.OID, ref nOIDParentVersion, this._factory);
             base.SetVersion(nOIDParentVersion);
             // Sites.GetOIDs is read here, during the clearing event, while the list still holds
             // the sites, so the removed cache entries and the variant list for undo can both be
@@ -233,7 +233,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         {
             int nOIDParentVersion = base.Version;
             Contracts.Service.IEnterprise channel = this.GetChannel();
-            EndpointCache.DoReliableCallVoidRefFactory<Contracts.Service.IEnterprise, int, int, int, int>(base.CmIdent, new EndpointCache.RMDelVoidRef<int, int, int, int>(channel.SitesMove), base.OID, args.Value1, args.Value2, ref nOIDParentVersion, this._factory);
+            EndpointCache.DoReliableCallVoidRefFactory<Contracts.Service.IEnterprise, int, int, int, int>(CmIdent, new EndpointCache.RMDelVoidRef<int, int, int, int>(channel.SitesMove), base.OID, args.Value1, args.Value2, ref nOIDParentVersion, this._factory);
             base.SetVersion(nOIDParentVersion);
             TransactionCache.AddListUpdate(new ListMovedArgs(this, Contracts.Data.Notifications.AssociationIds.Enterise_Sites, args.Value1, args.Value2, base.Version, args.OldVersion, Helper.ProxyEndpointHelper.CurrentAccountName));
         }
@@ -248,7 +248,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             // SitesRemove and stored for undo.
             int num2 = this.Sites.IndexOf((Site)args.Item.ReferenceTypeValue);
             Contracts.Service.IEnterprise channel = this.GetChannel();
-            EndpointCache.DoReliableCallVoidRefFactory<Contracts.Service.IEnterprise, int, int, int>(base.CmIdent, new EndpointCache.RMDelVoidRef<int, int, int>(channel.SitesRemove), base.OID, num2, ref nOIDParentVersion, this._factory);
+            EndpointCache.DoReliableCallVoidRefFactory<Contracts.Service.IEnterprise, int, int, int>(CmIdent, new EndpointCache.RMDelVoidRef<int, int, int>(channel.SitesRemove), base.OID, num2, ref nOIDParentVersion, this._factory);
             base.SetVersion(nOIDParentVersion);
             // The returned map of removed cache entries is kept in the undo record.
             Dictionary<PersistBase, string> removedObjects = Session.CurrentSession.ObjectCache.RemoveIsa95BaseFromObjectCache((Site)args.Item.ReferenceTypeValue);
@@ -261,7 +261,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             Contracts.Service.IEnterprise channel = this.GetChannel();
             // The swap is done on the service first; then the local version takes the value
             // returned through ref.
-            EndpointCache.DoReliableCallVoidRefFactory<Contracts.Service.IEnterprise, int, int, int, int>(base.CmIdent, new EndpointCache.RMDelVoidRef<int, int, int, int>(channel.SitesSwap), base.OID, args.Value1, args.Value2, ref nOIDParentVersion, this._factory);
+            EndpointCache.DoReliableCallVoidRefFactory<Contracts.Service.IEnterprise, int, int, int, int>(CmIdent, new EndpointCache.RMDelVoidRef<int, int, int, int>(channel.SitesSwap), base.OID, args.Value1, args.Value2, ref nOIDParentVersion, this._factory);
             base.SetVersion(nOIDParentVersion);
             TransactionCache.AddListUpdate(new ListSwappedArgs(this, Contracts.Data.Notifications.AssociationIds.Enterise_Sites, args.Value1, args.Value2, base.Version, args.OldVersion, Helper.ProxyEndpointHelper.CurrentAccountName));
         }

@@ -184,7 +184,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             _factory = ProxyEndpointHelper.GetChannelFactory<IExternalReferencesManager>("IExternalReferencesManager", _factory);
             // Applied to the factory on every channel request, before the channel is taken from
             // the endpoint cache.
-            _factory.Endpoint.AddWellKnownApplicationBehavior();
+            EndpointHelper.AddWellKnownApplicationBehavior(_factory.Endpoint);
             return EndpointCache.GetChannel(CmIdent, _factory, Logger.LogLevel.Warn);
         }
 

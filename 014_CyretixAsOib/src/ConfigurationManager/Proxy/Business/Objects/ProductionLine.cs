@@ -10,6 +10,7 @@ using Cyretix.As.Oib.ConfigurationManager.Contracts.Service;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications;
+using Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Interfaces;
 
@@ -155,7 +156,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
 			// Cells already known are reloaded in place and others are created, then the list is
 			// synced to the server's order.
-			var newWorkCells = WorkCells.GetNewIndexesAndObjects(copy.WorkCells);
+			var newWorkCells = CollectionHelper.GetNewIndexesAndObjects(WorkCells, copy.WorkCells);
 			var orderedWorkCells = new List<WorkCell>(copy.WorkCells.Count);
 			for (int i = 0; i < copy.WorkCells.Count; ++i)
 			{

@@ -268,7 +268,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             // The result maps a position in copy.WorkCells to a local WorkCell that already exists
             // for it. Those objects are reused and reloaded, which keeps references held elsewhere
             // valid. Entries with no match get a new proxy.
-            var workCellsNewIndexes = CollectionHelper.GetNewIndexesAndObjects<ConfigurationManager.Contracts.Data.WorkCell, WorkCell>(WorkCells, copy.WorkCells);
+            var workCellsNewIndexes = CollectionHelper.GetNewIndexesAndObjects<Contracts.Data.WorkCell, WorkCell>(WorkCells, copy.WorkCells);
             var newWorkCells = new List<WorkCell>(copy.WorkCells.Count);
 
             var index = 0;
@@ -298,7 +298,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             #region ProductionLines
 
             // Existing line proxies are reused by position, the same way as for work cells.
-            var productionLinesNewIndexes = CollectionHelper.GetNewIndexesAndObjects<ConfigurationManager.Contracts.Data.ProductionLine, ProductionLine>(ProductionLines, copy.ProductionLines);
+            var productionLinesNewIndexes = CollectionHelper.GetNewIndexesAndObjects<Contracts.Data.ProductionLine, ProductionLine>(ProductionLines, copy.ProductionLines);
             var newProductionLines = new List<ProductionLine>(copy.ProductionLines.Count);
 
             index = 0;
@@ -326,7 +326,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             #region Areas
 
             // Existing area proxies are reused by position, the same way as for work cells.
-            var areasNewIndexes = CollectionHelper.GetNewIndexesAndObjects<ConfigurationManager.Contracts.Data.Area, Area>(Areas, copy.Areas);
+            var areasNewIndexes = CollectionHelper.GetNewIndexesAndObjects<Contracts.Data.Area, Area>(Areas, copy.Areas);
             var newAreas = new List<Area>(copy.Areas.Count);
 
             index = 0;

@@ -109,7 +109,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
         #region Private
 
-        private IStorageUnit GetChannel()
+        private Contracts.Service.IStorageUnit GetChannel()
         {
             // The factory is handed back in and reassigned, so the helper can keep or replace it
             // on each call and EndpointAddress reflects the latest one.

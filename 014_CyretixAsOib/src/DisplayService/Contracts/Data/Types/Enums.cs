@@ -85,7 +85,12 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Data.Types
         /// Reserved 10
         /// </summary>
         [EnumMember]
-        Reserved10 = 14
+        Reserved10 = 14,
+        /// <summary>
+        /// severity level for success
+        /// </summary>
+        [EnumMember]
+        Success = 15
     };
 
     /// <summary>
@@ -162,7 +167,12 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Data.Types
         /// Reserved 10
         /// </summary>
         [EnumMember]
-        Reserved10 = 12
+        Reserved10 = 12,
+        /// <summary>
+        /// no acknowledgement task defined
+        /// </summary>
+        [EnumMember]
+        Undefined = 13
     };
 
     /// <summary>

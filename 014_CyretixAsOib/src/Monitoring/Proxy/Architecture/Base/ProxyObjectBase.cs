@@ -37,7 +37,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Base
 				}
 				catch (Exception x)
 				{
-					Logger.DoLog(Logger.LogLevel.Warning, "ProxyObjectBase.Endpoint getter: " + x);
+					Logger.DoLog(Logger.LogLevel.Warn, "ProxyObjectBase.Endpoint getter: " + x);
 				}
 				return String.Empty;
 			}

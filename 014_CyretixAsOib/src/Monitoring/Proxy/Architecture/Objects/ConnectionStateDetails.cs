@@ -77,17 +77,17 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         {
             get
             {
-                // True as soon as any of the three links reports a change other than None; the
+                // True as soon as any of the three links reports a change other than NoChange; the
                 // cached connected flags are not considered.
-                if(StateChangeServiceToApplication !=  ConnectionStateChange.None)
+                if(StateChangeServiceToApplication !=  ConnectionStateChange.NoChange)
                 {
                     return true;
                 }
-                if (StateChangeServiceToCore != ConnectionStateChange.None)
+                if (StateChangeServiceToCore != ConnectionStateChange.NoChange)
                 {
                     return true;
                 }
-                if (StateChangeProxyToService != ConnectionStateChange.None)
+                if (StateChangeProxyToService != ConnectionStateChange.NoChange)
                 {
                     return true;
                 }
@@ -110,15 +110,15 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
             {
                 // Links without a change are left out; the three current states are always
                 // appended, and null prints as empty quotes.
-                if (StateChangeServiceToApplication != ConnectionStateChange.None)
+                if (StateChangeServiceToApplication != ConnectionStateChange.NoChange)
                 {
                     sb.AppendFormatSafe("StateChange ServiceToApplication: '{0}', detected at UTC: {1}, ", StateChangeServiceToApplication, StateChangeServiceToApplicationDetectedUTC);
                 }
-                if (StateChangeServiceToCore != ConnectionStateChange.None)
+                if (StateChangeServiceToCore != ConnectionStateChange.NoChange)
                 {
                     sb.AppendFormatSafe("StateChange ServiceToCore: '{0}', detected at UTC: {1}, ", StateChangeServiceToCore, StateChangeServiceToCoreDetectedUTC);
                 }
-                if (StateChangeProxyToService != ConnectionStateChange.None)
+                if (StateChangeProxyToService != ConnectionStateChange.NoChange)
                 {
                     sb.AppendFormatSafe("StateChange ProxyToService: '{0}', detected at UTC: {1}, ", StateChangeProxyToService, StateChangeProxyToServiceDetectedUTC);
                 }

@@ -16,9 +16,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         /// <summary>
         /// Starts listening using the defaults of StartListenerInternal.
         /// </summary>
-        public Receiver()
+        public Receiver(bool reliableMessaging = false)
         {
-            StartListenerInternal();
+            StartListenerInternal(reliableMessaging);
         }
         public Receiver(EndpointAddress endpointAddress, Binding binding)
         {
@@ -32,12 +32,12 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                 throw new ArgumentException("A valid endpointAddress must be set", "endpointAddress");
             }
 
-            StartListenerInternal(endpointAddress: endpointAddress, binding: binding);
+            StartListenerInternal(receiverAddress: endpointAddress, binding: binding);
         }
 
         public Receiver(string strEndpoint)
         {
-            StartListenerInternal(endpointAddress: new EndpointAddress(strEndpoint));
+            StartListenerInternal(receiverAddress: new EndpointAddress(strEndpoint));
         }
 
         public Receiver(string strEndpoint, ServiceSecurityParameters securityParameters, bool? allowDifferentPort)
@@ -50,7 +50,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                 EndpointHelper.GetSecureEndpointAddress(strEndpoint, securityParameters.CertificateCommonName):
                 new EndpointAddress(strEndpoint);
 
-            StartListenerInternal(securityParameters: securityParameters, endpointAddress: endpointAddress, allowDifferentPort: allowDifferentPort);
+            StartListenerInternal(securityParameters: securityParameters, receiverAddress: endpointAddress, allowDifferentPort: allowDifferentPort);
         }
 
         #region private constructors

@@ -202,8 +202,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                 allowDifferentPort);
         }
 
-        internal void StartListenerInternal(bool bReliable, ServiceSecurityParameters securityParameters,
-            EndpointAddress receiverAddress, Binding binding, bool bBatchMode, bool? allowDifferentPort)
+        internal void StartListenerInternal(bool bReliable = false, ServiceSecurityParameters securityParameters = null,
+            EndpointAddress receiverAddress = null, Binding binding = null, bool bBatchMode = false, bool? allowDifferentPort = null)
         {
             // In batch mode nothing is opened and Reliable is left unchanged.
             // CallbackEndpointAddress stays null.
@@ -547,7 +547,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
             {
                 if (RecipeDownloadEventReceived != null)
                 {
-                    var args = new DownloadRecipeEventArgs(new DownloadRecipe(request.DownloadRecipe, messageOID));
+                    var args = new DownloadRecipeEventArgs(new Business.Objects.DownloadRecipe(request.DownloadRecipe, messageOID));
                     if (_sync != null && MarshalEventsToSessionCreatorThread)
                     {
                         void Send(object a)
@@ -892,11 +892,11 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         /// <summary>
         /// Starts the listener with the configured callback address and security parameters.
         /// </summary>
-        public ReliableReceiver()
+        public ReliableReceiver(bool reliableMessaging = true)
         {
             // No address is passed, so the configured reliable callback address is used, together
             // with the configured callback security parameters.
-            StartListenerInternal(true, ProxyEndpointHelper.CallbackSecurityParameters, null, null, false, null);
+            StartListenerInternal(reliableMessaging, ProxyEndpointHelper.CallbackSecurityParameters, null, null, false, null);
         }
 
         public ReliableReceiver(bool? allowDifferentPort)

@@ -90,7 +90,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
             var b = _expires.IsDuration();
             // A duration is accepted without further checks. Anything else must pass IsValid, or
             // the request is rejected with InvalidExpirationType.
-            if (!b && !_expires.IsValid(out errorComment))
+            if (!b && !DateTimeHelper.IsValid(_expires, out errorComment))
             {
                 if (throwex) 
                 {

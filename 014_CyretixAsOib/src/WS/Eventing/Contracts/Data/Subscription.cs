@@ -55,9 +55,9 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
             Manager = manager;
             EndTo = subscribe.EndTo;
             Delivery = subscribe.Delivery;
-            // The explicit cast throws if subscribe.Expires has no value, so a subscribe request
-            // must carry an expiry.
-            Expires = (DateTime) subscribe.Expires;
+            // Reading Value throws if subscribe.Expires is null, so a subscribe request must carry
+            // an expiry.
+            Expires = subscribe.Expires.Value;
             Filter = subscribe.Filter;
             Topic = sd.Topic;
             ClientAppName = subscribe.ClientAppName;

@@ -440,7 +440,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
                     
                     // Initializes the transaction notification service
                     _transactionNotificationService = new TransactionNotificationService(this);
-                    ServiceLocator = new ServiceLocator(this);
+                    ServiceLocator = new Business.Objects.ServiceLocator(this);
 
                     try
                     {

@@ -837,7 +837,7 @@ namespace Cyretix.As.Oib.DisplayService.Proxy.Architecture.Objects
                 {
                     // No viewer list is given. The station path selects the receivers instead.
                     var request = new SendMessageRequest(ViewerIdentification.StationPath, null, stationPath, messageText, extendedDescription,
-                        acknowledgementType, callbackRequest, priority, severityLevel, answers, siplaceProDbId, defaultAnswerIndex, extendedDescriptionDefault)
+                        acknowledgementType, callbackRequest, priority, severityLevel, answers, siplaceProDbId, defaultAnswerIndex, extendedDescriptionDefault, false)
                     {
                         ClientRegistration = _clientRegistration
                     };

@@ -642,7 +642,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 // once. The ids read "SetupCenterProxy1", "SetupCenterProxy2" and so on, counted
                 // across all constructors for the life of the process.
                 _instanceId = SCIdent + Interlocked.Increment(ref s_currentInstanceId);
-                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, "SiplaceSetupCenter() constructor called. {0}", _instanceId);
+                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, "SiplaceSetupCenter() constructor called. {0}", _instanceId);
                 try
                 {
                     // "*" is passed as the endpoint configuration name. Only this constructor
@@ -663,7 +663,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                     // The finally block also runs on failure, so a "finished" entry does not mean
                     // construction succeeded. Health-check instances log at Trace instead of
                     // Debug.
-                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter() constructor finished: {0}", this));
+                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter() constructor finished: {0}", this));
                 }
             }
         }
@@ -677,7 +677,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
             using (new Cyretix.As.Oib.Common.Utilities.Log4NetRuntimeContextScope("SiplaceSetupCenter(string endpointConfigurationName) constructor"))
             {
                 _instanceId = SCIdent + Interlocked.Increment(ref s_currentInstanceId);
-                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}) constructor called. {1}", endpointConfigurationName, _instanceId);
+                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}) constructor called. {1}", endpointConfigurationName, _instanceId);
                 try
                 {
                     _factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service.ISiplaceSetupCenter>(endpointConfigurationName);
@@ -692,7 +692,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 }
                 finally
                 {
-                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter({0}) constructor finished: {1}", endpointConfigurationName, this));
+                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter({0}) constructor finished: {1}", endpointConfigurationName, this));
                 }
             }
         }
@@ -709,7 +709,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 _instanceId = SCIdent + Interlocked.Increment(ref s_currentInstanceId);
                 // endpointAddress.Uri is read here, before the try block. A null endpointAddress
                 // therefore throws at this line without the error log or the Dispose call below.
-                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}) constructor called. {2}", endpointAddress.Uri, binding, _instanceId);
+                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}) constructor called. {2}", endpointAddress.Uri, binding, _instanceId);
                 try
                 {
                     _factory = GetChannelFactory(endpointAddress, binding);
@@ -724,7 +724,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 }
                 finally
                 {
-                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter({0}, {1}) constructor finished: {2}", endpointAddress, EndpointHelper.GetBindingInfo(binding), this));
+                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter({0}, {1}) constructor finished: {2}", endpointAddress, EndpointHelper.GetBindingInfo(binding), this));
                 }
             }
         }
@@ -739,7 +739,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
             using (new Cyretix.As.Oib.Common.Utilities.Log4NetRuntimeContextScope("SiplaceSetupCenter(string coreComputerName, int corePortNumber, bool useCoreTcpPort) constructor"))
             {
                 _instanceId = SCIdent + Interlocked.Increment(ref s_currentInstanceId);
-                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}) constructor called. {3}", coreComputerName, corePortNumber, useCoreTcpPort, _instanceId);
+                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}) constructor called. {3}", coreComputerName, corePortNumber, useCoreTcpPort, _instanceId);
                 try
                 {
                     _factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service.ISiplaceSetupCenter>("*");
@@ -759,7 +759,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 }
                 finally
                 {
-                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter(coreComputerName={0}, corePortNumber={1}, useCoreTcpPort={2}) constructor finished: {3}", coreComputerName, corePortNumber, useCoreTcpPort, this));
+                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter(coreComputerName={0}, corePortNumber={1}, useCoreTcpPort={2}) constructor finished: {3}", coreComputerName, corePortNumber, useCoreTcpPort, this));
                 }
             }
         }
@@ -778,7 +778,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
             using (new Cyretix.As.Oib.Common.Utilities.Log4NetRuntimeContextScope("SiplaceSetupCenter(string endpointConfigurationName, string coreComputerName, int corePortNumber, bool useCoreTcpPort) constructor"))
             {
                 _instanceId = SCIdent + Interlocked.Increment(ref s_currentInstanceId);
-                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}, {3}) constructor called. {4}", endpointConfigurationName, coreComputerName, corePortNumber, useCoreTcpPort, _instanceId);
+                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}, {3}) constructor called. {4}", endpointConfigurationName, coreComputerName, corePortNumber, useCoreTcpPort, _instanceId);
                 try
                 {
                     _factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service.ISiplaceSetupCenter>(endpointConfigurationName);
@@ -798,7 +798,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 }
                 finally
                 {
-                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter(coreComputerName={0}, corePortNumber={1}, useCoreTcpPort={2}) constructor finished: {3}", coreComputerName, corePortNumber, useCoreTcpPort, this));
+                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter(coreComputerName={0}, corePortNumber={1}, useCoreTcpPort={2}) constructor finished: {3}", coreComputerName, corePortNumber, useCoreTcpPort, this));
                 }
             }
         }
@@ -833,7 +833,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
             using (new Cyretix.As.Oib.Common.Utilities.Log4NetRuntimeContextScope("SiplaceSetupCenter(EndpointAddress endpointAddress, Binding binding, string coreComputerName, int corePortNumber, bool useCoreTcpPort, bool alwaysCheckCoreConnection) constructor"))
             {
                 _instanceId = SCIdent + Interlocked.Increment(ref s_currentInstanceId);
-                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}, {3}, {4}, {5}) constructor called. {6}", endpointAddress, binding, coreComputerName, corePortNumber, useCoreTcpPort, alwaysCheckCoreConnection, _instanceId);
+                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}, {3}, {4}, {5}) constructor called. {6}", endpointAddress, binding, coreComputerName, corePortNumber, useCoreTcpPort, alwaysCheckCoreConnection, _instanceId);
                 try
                 {
                     // The field is readonly, so only a constructor can set it. Every constructor
@@ -854,7 +854,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 }
                 finally
                 {
-                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter(endpointAddress={0}, binding={1}, coreComputerName={2},corePortNumber={3}, useCoreTcpPort={4}, alwaysCheckCoreConnection={5}) constructor finished: {6}", endpointAddress, EndpointHelper.GetBindingInfo(binding), coreComputerName, corePortNumber, useCoreTcpPort, alwaysCheckCoreConnection, this));
+                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter(endpointAddress={0}, binding={1}, coreComputerName={2},corePortNumber={3}, useCoreTcpPort={4}, alwaysCheckCoreConnection={5}) constructor finished: {6}", endpointAddress, EndpointHelper.GetBindingInfo(binding), coreComputerName, corePortNumber, useCoreTcpPort, alwaysCheckCoreConnection, this));
                 }
             }
         }
@@ -876,7 +876,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
             using (new Cyretix.As.Oib.Common.Utilities.Log4NetRuntimeContextScope("SiplaceSetupCenter(EndpointAddress endpointAddress, Binding binding, string coreComputerName, int corePortNumber, bool useCoreTcpPort, bool alwaysCheckCoreConnection, bool useSecureCoreEndpoints) constructor"))
             {
                 _instanceId = SCIdent + Interlocked.Increment(ref s_currentInstanceId);
-                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}, {3}, {4}, {5}) constructor called. {6}", endpointAddress, binding, coreComputerName, corePortNumber, useCoreTcpPort, alwaysCheckCoreConnection, _instanceId);
+                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}, {3}, {4}, {5}) constructor called. {6}", endpointAddress, binding, coreComputerName, corePortNumber, useCoreTcpPort, alwaysCheckCoreConnection, _instanceId);
                 try
                 {
                     _alwaysCheckCoreConnection = alwaysCheckCoreConnection;
@@ -898,7 +898,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 }
                 finally
                 {
-                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter(endpointAddress={0}, binding={1}, coreComputerName={2},corePortNumber={3}, useCoreTcpPort={4}) constructor finished: {5}", endpointAddress, EndpointHelper.GetBindingInfo(binding), coreComputerName, corePortNumber, useCoreTcpPort, this));
+                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter(endpointAddress={0}, binding={1}, coreComputerName={2},corePortNumber={3}, useCoreTcpPort={4}) constructor finished: {5}", endpointAddress, EndpointHelper.GetBindingInfo(binding), coreComputerName, corePortNumber, useCoreTcpPort, this));
                 }
             }
         }
@@ -919,7 +919,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
             using (new Cyretix.As.Oib.Common.Utilities.Log4NetRuntimeContextScope("SiplaceSetupCenter(EndpointAddress endpointAddress, Binding binding, string coreComputerName, bool useCoreTcpPort) constructor"))
             {
                 _instanceId = SCIdent + Interlocked.Increment(ref s_currentInstanceId);
-                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}, {3}) constructor called. {4}", endpointAddress, binding, coreComputerName, useCoreTcpPort, _instanceId);
+                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}, {3}) constructor called. {4}", endpointAddress, binding, coreComputerName, useCoreTcpPort, _instanceId);
                 try
                 {
                     _factory = GetChannelFactory(endpointAddress, binding);
@@ -940,7 +940,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 }
                 finally
                 {
-                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, string.Format("Obsolete SiplaceSetupCenter(coreComputerName={0}, binding={1}, coreComputerName={2}, useCoreTcpPort={3}) constructor finished: {4}", coreComputerName, EndpointHelper.GetBindingInfo(binding), coreComputerName, useCoreTcpPort, this));
+                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, string.Format("Obsolete SiplaceSetupCenter(coreComputerName={0}, binding={1}, coreComputerName={2}, useCoreTcpPort={3}) constructor finished: {4}", coreComputerName, EndpointHelper.GetBindingInfo(binding), coreComputerName, useCoreTcpPort, this));
                 }
             }
         }
@@ -959,7 +959,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
             using (new Cyretix.As.Oib.Common.Utilities.Log4NetRuntimeContextScope("SiplaceSetupCenter(EndpointAddress endpointAddress, Binding binding, string coreComputerName) constructor"))
             {
                 _instanceId = SCIdent + Interlocked.Increment(ref s_currentInstanceId);
-                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}) constructor called. {3}", endpointAddress, binding, coreComputerName, _instanceId);
+                Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, "SiplaceSetupCenter({0}, {1}, {2}) constructor called. {3}", endpointAddress, binding, coreComputerName, _instanceId);
                 try
                 {
                     _factory = GetChannelFactory(endpointAddress, binding);
@@ -979,7 +979,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 }
                 finally
                 {
-                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter(endpointAddress={0}, binding={1}, coreComputerName={2}) constructor finished: {3}", endpointAddress, EndpointHelper.GetBindingInfo(binding), coreComputerName, this));
+                    Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Debug, string.Format("SiplaceSetupCenter(endpointAddress={0}, binding={1}, coreComputerName={2}) constructor finished: {3}", endpointAddress, EndpointHelper.GetBindingInfo(binding), coreComputerName, this));
                 }
             }
         }

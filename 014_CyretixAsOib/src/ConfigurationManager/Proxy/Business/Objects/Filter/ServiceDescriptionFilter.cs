@@ -13,6 +13,9 @@ using Isa95Base = Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa
 
 namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
 {
+    using ServiceDescription = Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription;
+    using ServiceMatchCriteria = Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceMatchCriteria;
+
     /// <summary>
     /// Helper class to perform filtering and ordering operations for Service queries provided in the form of:
     /// <see cref="Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceMatchCriteria"/>.
@@ -167,7 +170,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
                     var ids = new List<int>();
                     if (configuredObject != null)
                     {
-                        Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objIsa95Base = session.GetObject((int)configuredObject, bUseCache: true);
+                        Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objIsa95Base = session.GetObject((int)configuredObject, checkUpdates: false);
                         if (objIsa95Base != null)
                         {
                             ids.Add(objIsa95Base.OID);
@@ -345,7 +348,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
             {
                 // Bypasses the cache so a newly created object can be found; throws if there is no
                 // current session.
-                if (Session.CurrentSession.GetObject(criteria.ConfigurationToStartWithSearching, bUseCache: false) != null)
+                if (Session.CurrentSession.GetObject(criteria.ConfigurationToStartWithSearching, checkUpdates: true) != null)
                 {
                     var filteredByRequestedServices = GetServiceDescriptionByIsa95Base(criteria.ConfigurationToStartWithSearching, true, sourceServiceDescriptions);
                     serviceDescriptions.AddRange(FindServicesBasedOnCriteria(criteria, filteredByRequestedServices, false));

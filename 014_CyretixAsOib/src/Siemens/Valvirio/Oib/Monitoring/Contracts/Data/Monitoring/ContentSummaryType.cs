@@ -13,6 +13,12 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring
     public enum ContentSummaryType 
     {
         /// <summary>
+        /// No flag set: the station processes nothing.
+        /// </summary>
+        [EnumMember]
+        NoProcessing = 0,
+
+        /// <summary>
         /// Initial is bit 0x0001, not zero, so it is a flag that can be combined with the others.
         /// </summary>
         [EnumMember]

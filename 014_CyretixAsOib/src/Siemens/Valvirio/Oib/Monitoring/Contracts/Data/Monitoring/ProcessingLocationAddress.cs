@@ -33,12 +33,12 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring
     /// </summary>
     public void FillNewPropertiesForOldMonService()
     {
-      // An enum at FirstSubConveyor is skipped, so an int left at 0 stays 0 in that case.
-      if ((SubConveyorInt == 0) && (SubConveyor != SubConveyorType.FirstSubConveyor))
+      // An enum at Undefined is skipped, so an int left at 0 stays 0 in that case.
+      if ((SubConveyorInt == 0) && (SubConveyor != SubConveyorType.Undefined))
       {
         SubConveyorInt = (int)SubConveyor;
       }
-      if ((ConveyorInt == 0) && (Conveyor != ConveyorType.FirstConveyor))
+      if ((ConveyorInt == 0) && (Conveyor != ConveyorType.Undefined))
       {
         ConveyorInt = (int)Conveyor;
       }

@@ -191,7 +191,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
             inValue.SubscriptionTopic = SubscriptionTopic;
             inValue.Subscribe = Subscribe1;
             Cyretix.As.Oib.WS.Eventing.Contracts.Messages.SubscribeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Subscribe(inValue);
-            return retVal.SubscribeResponse1;
+            return retVal.Body;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -204,7 +204,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
             inValue.Identifier = Identifier;
             inValue.GetStatusBody = GetStatusBody;
             Cyretix.As.Oib.WS.Eventing.Contracts.Messages.GetStatusResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).GetStatus(inValue);
-            return retVal.GetStatusResponse1;
+            return retVal.Body;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -218,7 +218,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
             inValue.SubscriptionTopic = SubscriptionTopic;
             inValue.Renew = Renew1;
             Cyretix.As.Oib.WS.Eventing.Contracts.Messages.RenewResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Renew(inValue);
-            return retVal.RenewResponse1;
+            return retVal.Body;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -245,9 +245,9 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         
         public Cyretix.As.Oib.WS.Eventing.Contracts.Data.PauseResult Pause(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Pause Pause1) {
             Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseRequest inValue = new Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseRequest();
-            inValue.Pause = Pause1;
+            inValue.Body = Pause1;
             Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Pause(inValue);
-            return retVal.PauseResponse1;
+            return retVal.Body;
         }
 
         /// <summary>
@@ -260,9 +260,9 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         
         public Cyretix.As.Oib.WS.Eventing.Contracts.Data.ResumeResult Resume(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Resume Resume1) {
             Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeRequest inValue = new Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeRequest();
-            inValue.Resume = Resume1;
+            inValue.Body = Resume1;
             Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Resume(inValue);
-            return retVal.ResumeResponse1;
+            return retVal.Body;
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         public System.DateTime GetServiceUtcTime() {
             Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeRequest inValue = new Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeRequest();
             Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).GetServiceUtcTime(inValue);
-            return retVal.UtcTimeResult;
+            return retVal.UtcTime;
         }
     }
 }

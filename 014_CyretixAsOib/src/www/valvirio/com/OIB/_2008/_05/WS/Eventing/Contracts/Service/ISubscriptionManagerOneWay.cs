@@ -19,5 +19,8 @@ namespace www.valvirio.com.OIB._2008._05.WS.Eventing.Contracts.Service {
         
         [System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/Resume")]
         void Resume(ResumeOneWayRequest request);
+        
+        [System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://schemas.xmlsoap.org/ws/2004/08/eventing/ISubscriptionManager/CreateSubscriptionTopic")]
+        void CreateSubscriptionTopic(string strTopic);
     }
 }
