@@ -16,9 +16,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         /// <summary>
         /// Starts listening using the defaults of StartListenerInternal.
         /// </summary>
-        public Receiver(bool reliableMessaging = false)
+        public Receiver()
         {
-            StartListenerInternal(reliableMessaging);
+            StartListenerInternal();
         }
         public Receiver(EndpointAddress endpointAddress, Binding binding)
         {

@@ -892,11 +892,11 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         /// <summary>
         /// Starts the listener with the configured callback address and security parameters.
         /// </summary>
-        public ReliableReceiver(bool reliableMessaging = true)
+        public ReliableReceiver()
         {
             // No address is passed, so the configured reliable callback address is used, together
             // with the configured callback security parameters.
-            StartListenerInternal(reliableMessaging, ProxyEndpointHelper.CallbackSecurityParameters, null, null, false, null);
+            StartListenerInternal(true, ProxyEndpointHelper.CallbackSecurityParameters, null, null, false, null);
         }
 
         public ReliableReceiver(bool? allowDifferentPort)

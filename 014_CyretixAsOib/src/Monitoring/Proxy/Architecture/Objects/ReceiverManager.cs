@@ -138,7 +138,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                     break;
 
                 case DeliveryModeType.PushReliable:
-                    receiver = new Receiver(reliableMessaging: true);
+                    receiver = new Receiver(reliableCallback: true);
                     reliableMessaging = true;
                     break;
 
@@ -148,7 +148,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                     break;
 
                 case DeliveryModeType.PushWithAckUnreliable:
-                    receiver = new ReliableReceiver(reliableMessaging: false);
+                    receiver = new ReliableReceiver(reliableCallback: false);
                     reliableMessaging = false;
                     break;
 

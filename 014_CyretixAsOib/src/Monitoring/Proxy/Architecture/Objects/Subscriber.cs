@@ -8,7 +8,6 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
     using global::Cyretix.As.Oib.Common.Proxy.Logging;
     using global::Cyretix.As.Oib.Common.Utilities;
     using global::Cyretix.As.Oib.Monitoring.Proxy.Architecture.Base;
-    using global::Cyretix.As.Oib.Monitoring.Proxy.Utilities;
     using global::Cyretix.As.Oib.UserManagement.Proxy.Utilities;
     using global::Cyretix.As.Oib.WS.Eventing.Contracts.Data;
     using global::Cyretix.As.Oib.WS.Eventing.Contracts.Messages;
