@@ -26,7 +26,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
     {
         #region Private Members
 
-        private ChannelFactory<IStorageUnit> _factory;
+        private ChannelFactory<Contracts.Service.IStorageUnit> _factory;
 
         #endregion
 

@@ -3,6 +3,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
     #region Using Directives
     using System;
     using System.ServiceModel;
+    using Cyretix.As.Oib.Common.Utilities;
 
     using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
     using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Message;
@@ -64,7 +65,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new FeederPlacedReportRequest(request.FeederPlacedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -82,7 +83,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new FeederRemovedReportRequest(request.FeederRemovedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -97,7 +98,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new MessagesReceivedReportRequest(request.MessagesReceivedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -112,7 +113,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new NewSetupActiveReportRequest(request.NewSetupActiveReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -127,7 +128,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new PackagingQuantityChangedReportRequest(request.PackagingQuantityChangedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -142,7 +143,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new SetupChangedReportRequest(request.SetupChangedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -160,7 +161,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new MaterialReorderReportRequest(request.MaterialReorderReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -175,7 +176,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new PackagingUnitConsumedReportRequest(request.PackagingUnitConsumedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -190,7 +191,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new MaterialMovedReportRequest(request.MaterialMovedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -205,7 +206,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new TablePlacedReportRequest(request.TablePlacedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -220,7 +221,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new TableRemovedReportRequest(request.TableRemovedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -235,7 +236,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new PackagingUnitCreatedReportRequest(request.PackagingUnitCreatedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -250,7 +251,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new PackagingUnitUpdatedReportRequest(request.PackagingUnitUpdatedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -265,7 +266,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new PackagingUnitDeletedReportRequest(request.PackagingUnitDeletedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -280,7 +281,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new LockStateChangedReportRequest(request.LockStateChangedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -295,7 +296,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new SpliceChainSplitReportRequest(request.SpliceChainSplitReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -313,7 +314,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new FeederPlacedReportRequest(request.InstantFeederPlacedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -330,7 +331,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             new FeederRemovedReportRequest(request.InstantFeederRemovedReport)
                             {
                                 SubscriptionTopic = "SIPLACE_OIB_SetupCenter_NotifyNew"
-                            });
+                            }, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -343,7 +344,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FireNewRecipeActiveEvent(request.NewRecipeActiveReport);
+                        _instance.FireNewRecipeActiveEvent(request.NewRecipeActiveReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -354,7 +355,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FireComponentLevelIndicatorThresholdChangedEvent(request.ComponentLevelIndicatorThresholdChangedReport);
+                        _instance.FireComponentLevelIndicatorThresholdChangedEvent(request.ComponentLevelIndicatorThresholdChangedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -365,7 +366,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FirePrinterConsumablesUpdatedEvent(request.PrinterConsumablesUpdatedReport);
+                        _instance.FirePrinterConsumablesUpdatedEvent(request.PrinterConsumablesUpdatedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -376,7 +377,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FirePrinterDeviceStateChangedEvent(request.PrinterDeviceStateChangedReport);
+                        _instance.FirePrinterDeviceStateChangedEvent(request.PrinterDeviceStateChangedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -387,7 +388,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FirePrinterRecipeVerifiedEvent(request.PrinterRecipeVerifiedReport);
+                        _instance.FirePrinterRecipeVerifiedEvent(request.PrinterRecipeVerifiedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -398,7 +399,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FirePrinterMaterialVerifiedEvent(request.PrinterMaterialVerifiedReport);
+                        _instance.FirePrinterMaterialVerifiedEvent(request.PrinterMaterialVerifiedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -409,7 +410,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FirePrinterToolVerifiedEvent(request.PrinterToolVerifiedReport);
+                        _instance.FirePrinterToolVerifiedEvent(request.PrinterToolVerifiedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -420,7 +421,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FirePrinterMaterialUnverifiedEvent(request.PrinterMaterialUnverifiedReport);
+                        _instance.FirePrinterMaterialUnverifiedEvent(request.PrinterMaterialUnverifiedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -431,7 +432,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FirePrinterToolUnverifiedEvent(request.PrinterToolUnverifiedReport);
+                        _instance.FirePrinterToolUnverifiedEvent(request.PrinterToolUnverifiedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -442,7 +443,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FirePrinterCoverOpenedEvent(request.PrinterCoverOpenedReport);
+                        _instance.FirePrinterCoverOpenedEvent(request.PrinterCoverOpenedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -453,7 +454,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FirePrinterCoverClosedEvent(request.PrinterCoverClosedReport);
+                        _instance.FirePrinterCoverClosedEvent(request.PrinterCoverClosedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -464,7 +465,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FirePrinterCapabilitiesChangedEvent(request.PrinterCapabilitiesChangedReport);
+                        _instance.FirePrinterCapabilitiesChangedEvent(request.PrinterCapabilitiesChangedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -475,7 +476,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FireConfigurationChangedEvent(request.ConfigurationChangedReport);
+                        _instance.FireConfigurationChangedEvent(request.ConfigurationChangedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {
@@ -486,7 +487,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     try
                     {
-                        _instance.FireNewSetupControlDataRequestedEvent(request.NewSetupControlDataRequestedReport);
+                        _instance.FireNewSetupControlDataRequestedEvent(request.NewSetupControlDataRequestedReport, Log4NetRuntimeContextScope.CurrentParameters);
                     }
                     catch (System.Exception ex)
                     {

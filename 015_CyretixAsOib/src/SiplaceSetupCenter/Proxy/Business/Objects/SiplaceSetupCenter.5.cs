@@ -663,7 +663,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         internal XPathMessageFilter CreateXPathMessageFilter()
         {
             XPathMessageFilter xPathMessageFilter = null;
-            if (FilterDataType != FilterDataType.NotSet && FilterStrings != null && FilterStrings.Count > 0)
+            if (FilterDataType != FilterDataType.None && FilterStrings != null && FilterStrings.Count > 0)
             {
                 xPathMessageFilter = CreateXPathMessageFilterDataInput(FilterDataType,
                                                                         FilterStrings,

@@ -247,7 +247,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             updateSubscriptionRequest.EndpointAddress = EndpointAddressAugust2004.FromEndpointAddress(endpointAddress);
                         }
                     }
-                    if (FilterDataType != FilterDataType.NoFilter)
+                    if (FilterDataType != FilterDataType.None)
                     {
                         XPathMessageFilter filter = CreateXPathMessageFilter();
                         if (!ReferenceEquals(filter, _subscription.Filter))
@@ -256,7 +256,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                             bUpdateSubscription = true;
                         }
                     }
-                    else if (FilterDataType == FilterDataType.NoFilter && _subscription.Filter != null)
+                    else if (FilterDataType == FilterDataType.None && _subscription.Filter != null)
                     {
                         updateSubscriptionRequest.ClearFilter = true;
                         bUpdateSubscription = true;
@@ -280,7 +280,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 }
                 else
                 {
-                    if (FilterDataType != FilterDataType.NoFilter)
+                    if (FilterDataType != FilterDataType.None)
                     {
                         XPathMessageFilter filter = CreateXPathMessageFilter();
                         // A new subscription gets a filter only when one could be created.

@@ -231,7 +231,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     return new Identifier
                     {
-                        Value = _subscription.Manager.Identifier.GuidString
+                        GuidString = _subscription.Manager.Identifier.GuidString
                     };
                 }
 

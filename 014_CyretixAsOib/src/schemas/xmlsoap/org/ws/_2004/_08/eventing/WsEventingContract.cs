@@ -186,7 +186,7 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
             return base.Channel.Subscribe(request);
         }
         
-        public schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeResult Subscribe(string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Subscribe Subscribe1) {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.SubscribeResult Subscribe(string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Subscribe Subscribe1) {
             schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeRequest();
             inValue.SubscriptionTopic = SubscriptionTopic;
             inValue.Subscribe = Subscribe1;
