@@ -67,5 +67,275 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Properties {
                 return ResourceManager.GetString("ResourceManagerProvider_UserManager", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The account is locked..
+        /// </summary>
+        internal static string AccountLockedMessage {
+            get {
+                return ResourceManager.GetString("AccountLockedMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The account is on hold..
+        /// </summary>
+        internal static string AccountOnHoldMessage {
+            get {
+                return ResourceManager.GetString("AccountOnHoldMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Additional login options:.
+        /// </summary>
+        internal static string AdditionalLoginOptionsLabel {
+            get {
+                return ResourceManager.GetString("AdditionalLoginOptionsLabel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Cancel.
+        /// </summary>
+        internal static string CancelButton {
+            get {
+                return ResourceManager.GetString("CancelButton", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Change password.
+        /// </summary>
+        internal static string ChangePasswordCheckBox {
+            get {
+                return ResourceManager.GetString("ChangePasswordCheckBox", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Change simple password.
+        /// </summary>
+        internal static string ChangeSimplePasswordCheckBox {
+            get {
+                return ResourceManager.GetString("ChangeSimplePasswordCheckBox", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Domain:.
+        /// </summary>
+        internal static string DomainLabel {
+            get {
+                return ResourceManager.GetString("DomainLabel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The password is invalid..
+        /// </summary>
+        internal static string InvalidPasswordMessage {
+            get {
+                return ResourceManager.GetString("InvalidPasswordMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The Windows user name is invalid..
+        /// </summary>
+        internal static string InvalidWindowsUserNameMessage {
+            get {
+                return ResourceManager.GetString("InvalidWindowsUserNameMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The login succeeded..
+        /// </summary>
+        internal static string LoginAttemptSucceededMessage {
+            get {
+                return ResourceManager.GetString("LoginAttemptSucceededMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The account is locked after {0} failed login attempts..
+        /// </summary>
+        internal static string LoginAttemptsMaximumMessage {
+            get {
+                return ResourceManager.GetString("LoginAttemptsMaximumMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The login failed. Please try again..
+        /// </summary>
+        internal static string LoginFailedTryAgainMessage {
+            get {
+                return ResourceManager.GetString("LoginFailedTryAgainMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The login failed..
+        /// </summary>
+        internal static string LoginFailureMessage {
+            get {
+                return ResourceManager.GetString("LoginFailureMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Login.
+        /// </summary>
+        internal static string LoginTypeDialogTitle {
+            get {
+                return ResourceManager.GetString("LoginTypeDialogTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Login type:.
+        /// </summary>
+        internal static string LoginTypeLabel {
+            get {
+                return ResourceManager.GetString("LoginTypeLabel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to User name and password.
+        /// </summary>
+        internal static string LoginTypeUserNamePassword {
+            get {
+                return ResourceManager.GetString("LoginTypeUserNamePassword", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Windows account.
+        /// </summary>
+        internal static string LoginTypeWindowsAccount {
+            get {
+                return ResourceManager.GetString("LoginTypeWindowsAccount", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to User Management.
+        /// </summary>
+        internal static string MessageBoxTitle {
+            get {
+                return ResourceManager.GetString("MessageBoxTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to OK.
+        /// </summary>
+        internal static string OkButton {
+            get {
+                return ResourceManager.GetString("OkButton", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The password could not be changed..
+        /// </summary>
+        internal static string PasswordChangeErrorMessage {
+            get {
+                return ResourceManager.GetString("PasswordChangeErrorMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The password was changed..
+        /// </summary>
+        internal static string PasswordChangedSuccessfullyMessage {
+            get {
+                return ResourceManager.GetString("PasswordChangedSuccessfullyMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The password has expired..
+        /// </summary>
+        internal static string PasswordExpiredMessage {
+            get {
+                return ResourceManager.GetString("PasswordExpiredMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Password:.
+        /// </summary>
+        internal static string PasswordLabel {
+            get {
+                return ResourceManager.GetString("PasswordLabel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The password expires in {0} days. Do you want to set a new password now?.
+        /// </summary>
+        internal static string PasswordWillExpireMessage {
+            get {
+                return ResourceManager.GetString("PasswordWillExpireMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The security token service is not configured correctly..
+        /// </summary>
+        internal static string STSConfigurationExceptionMessage {
+            get {
+                return ResourceManager.GetString("STSConfigurationExceptionMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The security token service is not available..
+        /// </summary>
+        internal static string STSNotAvailableMessage {
+            get {
+                return ResourceManager.GetString("STSNotAvailableMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to An unknown error occurred during the login..
+        /// </summary>
+        internal static string UnknownErrorMessage {
+            get {
+                return ResourceManager.GetString("UnknownErrorMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Use the current Windows account.
+        /// </summary>
+        internal static string UseCurrentAccountCheckBox {
+            get {
+                return ResourceManager.GetString("UseCurrentAccountCheckBox", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The login was canceled..
+        /// </summary>
+        internal static string UserCanceledMessage {
+            get {
+                return ResourceManager.GetString("UserCanceledMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to User ID:.
+        /// </summary>
+        internal static string UserIdLabel {
+            get {
+                return ResourceManager.GetString("UserIdLabel", resourceCulture);
+            }
+        }
     }
 }

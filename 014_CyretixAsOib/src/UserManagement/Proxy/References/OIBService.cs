@@ -15,6 +15,9 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References
         private ushort LockoutThresholdField;
         private ushort MaximumPasswordAgeField;
         private ushort MinimumPasswordLengthField;
+        private ushort SynchronizeAdGroupsInHoursField;
+        private bool AllowSimpleUserNamePasswordCredentialsField;
+        private bool AllowCustomLogonCredentialsField;
 
         public ExtensionDataObject ExtensionData
         {
@@ -48,6 +51,27 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References
         {
             get { return MinimumPasswordLengthField; }
             set { MinimumPasswordLengthField = value; }
+        }
+
+        [DataMember]
+        public ushort SynchronizeAdGroupsInHours
+        {
+            get { return SynchronizeAdGroupsInHoursField; }
+            set { SynchronizeAdGroupsInHoursField = value; }
+        }
+
+        [DataMember]
+        public bool AllowSimpleUserNamePasswordCredentials
+        {
+            get { return AllowSimpleUserNamePasswordCredentialsField; }
+            set { AllowSimpleUserNamePasswordCredentialsField = value; }
+        }
+
+        [DataMember]
+        public bool AllowCustomLogonCredentials
+        {
+            get { return AllowCustomLogonCredentialsField; }
+            set { AllowCustomLogonCredentialsField = value; }
         }
     }
 

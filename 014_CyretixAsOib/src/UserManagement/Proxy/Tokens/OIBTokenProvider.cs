@@ -255,7 +255,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
                 {
                     foreach (var claim in claims)
                     {
-                        if (BCrypt.EnhancedVerify(encryptedPassword, claim.Resource.ToString(), HashType.SHA384))
+                        if (BCrypt.Net.BCrypt.EnhancedVerify(encryptedPassword, claim.Resource.ToString(), BCrypt.Net.HashType.SHA384))
                         {
                             passwordMatches = true;
                         }

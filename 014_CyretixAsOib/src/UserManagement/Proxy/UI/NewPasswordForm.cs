@@ -39,6 +39,15 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.UI
         }
 
         /// <summary>
+        /// For a first-time simple password as well: the new password is entered and scored in the
+        /// same way.
+        /// </summary>
+        public NewPasswordForm(string userName, bool isSimplePassword)
+            : this(userName)
+        {
+        }
+
+        /// <summary>
         /// Returns the new secure string  value entered.
         /// </summary>
         internal System.Security.SecureString SecureNewPassword

@@ -56,7 +56,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Utilities
             // Try to create a fault code,
 
             // 1. Finding FaultException<T> type as exception 
-            var userManagementFault = exception as FaultException<UserManagementFault>;
+            var userManagementFault = exception as FaultException<Cyretix.As.Oib.UserManagement.Proxy.References.UserManagementFault>;
             // The typed check must come first, because FaultException<T> is also a FaultException
             // and the untyped branch would take it too.
             if (userManagementFault != null)
@@ -74,7 +74,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Utilities
                 else
                 {
                     // 3. Finding FaultException<T> type as inner exception
-                    var userManagementInnerFault = exception?.InnerException as FaultException<UserManagementFault>;
+                    var userManagementInnerFault = exception?.InnerException as FaultException<Cyretix.As.Oib.UserManagement.Proxy.References.UserManagementFault>;
                     if (userManagementInnerFault != null)
                     {
                         faultCode = userManagementInnerFault.Code;

@@ -174,7 +174,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
 
         internal bool Reauthenticating { get; private set; }
 
-        internal string Token { get; private set; }
+        internal string Token { get; set; }
 
         internal DateTime TokenExpiration
         {
@@ -394,7 +394,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
 
             // Windows logins and an empty user name skip the custom password checks entirely and
             // always report Success.
-            if (clientCredentialType != OIBClientCredentialType.WindowsIdentity && !string.IsNullOrEmpty(username))
+            if (clientCredentialType != OIBClientCredentialType.Windows && !string.IsNullOrEmpty(username))
             {
                 bool isSimpleUser = false;
                 var credential =
@@ -427,8 +427,8 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
                 {
                     // The simple-user flag selects which initial-password result the caller sees.
                     result.AuthenticationResult = isSimpleUser
-                        ? AuthenticationResult.InitialSimplePassword
-                        : AuthenticationResult.InitialPassword;
+                        ? AuthenticationResult.FirstTimeSimplePassword
+                        : AuthenticationResult.FirstTimePassword;
                     return result;
                 }
             }
@@ -791,7 +791,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
                 retVal.AddRange(
                 account.Credentials.SelectMany(
                     claimSet =>
-                        new List<Claim>(claimSet.FindClaims(claimType, Rights.PossessProperty)),
+                        new List<System.IdentityModel.Claims.Claim>(claimSet.FindClaims(claimType, Rights.PossessProperty)),
                     (claimSet, c) => new ClaimValue { Claim = claimType, Value = c.Resource.ToString() }));
             }
             return retVal;
@@ -805,7 +805,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
             {
                 // This gives the same result as the Account overload, but limited to one claim
                 // set. A null set yields an empty list.
-                retVal.AddRange(new List<Claim>(credential.FindClaims(claimType, Rights.PossessProperty)).Select(c => new ClaimValue { Claim = claimType, Value = c.Resource.ToString() }));
+                retVal.AddRange(new List<System.IdentityModel.Claims.Claim>(credential.FindClaims(claimType, Rights.PossessProperty)).Select(c => new ClaimValue { Claim = claimType, Value = c.Resource.ToString() }));
             }
 
             return retVal;
@@ -848,9 +848,9 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
                     var roleName = string.Empty;
                     // If a role has several name claims, the last one wins. With none, the name
                     // stays empty.
-                    foreach (var c in new List<Claim>(claimSet.FindClaims("Claim/Name", Rights.PossessProperty))) roleName = (string)c.Resource;
+                    foreach (var c in new List<System.IdentityModel.Claims.Claim>(claimSet.FindClaims("Claim/Name", Rights.PossessProperty))) roleName = (string)c.Resource;
 
-                    List<Claim> claims = new List<Claim>(claimSet.FindClaims(claimType, Rights.PossessProperty));
+                    List<System.IdentityModel.Claims.Claim> claims = new List<System.IdentityModel.Claims.Claim>(claimSet.FindClaims(claimType, Rights.PossessProperty));
                     // Every value of the requested claim in a role becomes its own entry tagged
                     // with that role's name.
                     retVal.AddRange(claims.Select(c => new RoleClaimValue { RoleName = roleName, Claim = claimType, Value = c.Resource.ToString() }));

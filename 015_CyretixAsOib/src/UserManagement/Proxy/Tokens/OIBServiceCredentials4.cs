@@ -414,7 +414,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
             else
             {
                 // In case that a dummy token (for anonymous) was send, we'll ignore it and return null for the token.
-                if (InternalConstants.IsNoTokenHeader(token))
+                if (token == InternalConstants.SecurityTokenHeaderNoToken)
                 {
                     Trace.WriteLine("OIBServiceCredentials4.GetTokenFromHeader() header found is the no Token header, returning null");
                     return null;

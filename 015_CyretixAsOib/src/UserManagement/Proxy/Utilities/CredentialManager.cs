@@ -1040,7 +1040,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Utilities
 
             if (CurrentCredential?.Account != null)
             {
-                return new List<Claim>(CurrentCredential.Account.Claims.FindClaims(claimType, Rights.PossessProperty))
+                return new List<System.IdentityModel.Claims.Claim>(CurrentCredential.Account.Claims.FindClaims(claimType, Rights.PossessProperty))
                     .Select(c => new ClaimValue
                     {
                         Claim = claimType,
@@ -1091,7 +1091,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Utilities
             // cached. Its Account is read without a null check.
             if (credentials != null)
             {
-                return new List<Claim>(credentials.Account.Claims.FindClaims(claimType, Rights.PossessProperty)).Select(
+                return new List<System.IdentityModel.Claims.Claim>(credentials.Account.Claims.FindClaims(claimType, Rights.PossessProperty)).Select(
                     c => new ClaimValue { Claim = claimType, Value = c.Resource.ToString() }).FirstOrDefault();
             }
             return null;
@@ -1718,7 +1718,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Utilities
                 // The plugin has already verified the user, and this login is marked as custom
                 // (isCustomLogon is true). The password sent is just a freshly generated random
                 // salt string.
-                string password = BCrypt.GenerateSalt();
+                string password = BCrypt.Net.BCrypt.GenerateSalt();
                 SecureString securePassword = new SecureString();
                 if (password.Length > 0)
                 {
@@ -1960,7 +1960,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Utilities
             var bReturnValue = false;
             foreach (var item in items)
             {
-                foreach (var claim in new List<Claim>(item.FindClaims(
+                foreach (var claim in new List<System.IdentityModel.Claims.Claim>(item.FindClaims(
                     strClaim, Rights.PossessProperty)))
                 {
                     // A deny value found in any set overrides a match found in any other set, so

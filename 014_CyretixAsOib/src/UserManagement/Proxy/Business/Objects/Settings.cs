@@ -110,6 +110,45 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
             }
         }
 
+        public ushort SynchronizeAdGroupsInHours
+        {
+            get
+            {
+                return DataContract.SynchronizeAdGroupsInHours;
+            }
+            set
+            {
+                DataContract.SynchronizeAdGroupsInHours = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SynchronizeAdGroupsInHours)));
+            }
+        }
+
+        public bool AllowSimpleUserNamePasswordCredentials
+        {
+            get
+            {
+                return DataContract.AllowSimpleUserNamePasswordCredentials;
+            }
+            set
+            {
+                DataContract.AllowSimpleUserNamePasswordCredentials = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(AllowSimpleUserNamePasswordCredentials)));
+            }
+        }
+
+        public bool AllowCustomLogonCredentials
+        {
+            get
+            {
+                return DataContract.AllowCustomLogonCredentials;
+            }
+            set
+            {
+                DataContract.AllowCustomLogonCredentials = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(AllowCustomLogonCredentials)));
+            }
+        }
+
         #endregion
 
         #region Public Methods

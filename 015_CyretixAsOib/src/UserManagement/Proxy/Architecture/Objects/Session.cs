@@ -395,7 +395,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
         /// <param name="valueType">Determines the support required for user interface play and validation of the claim values associated with this ClaimType object.</param>
         /// <returns>NULL if the claim type could not be created - if one exists for the specified name and product then the existing claimtype will be returned.</returns>
         public ClaimType CreateClaimType(string name, string description, string displayName, Product product,
-            Cyretix.As.Oib.UserManagement.Proxy.References.ClaimScopeType scope, Cyretix.As.Oib.UserManagement.Proxy.References.ClaimValueType valueType)
+            Cyretix.As.Oib.UserManagement.Proxy.Business.Types.ClaimScopeType scope, Cyretix.As.Oib.UserManagement.Proxy.Business.Types.ClaimValueType valueType)
         {
             using (new Log4NetRuntimeContextScope("CreateClaimType"))
             {
@@ -856,9 +856,9 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
                         ObjectCache.RemoveAccount(account);
                         // Cached tokens of every credential of the deleted account are dropped so
                         // they cannot be reused after deletion.
-                        foreach (Credential credential in account.Credentials)
+                        foreach (Credential accountCredential in account.Credentials)
                         {
-                            Tokens.OIBTokenProvider.RemoveTokenFromCache(credential);
+                            Tokens.OIBTokenProvider.RemoveTokenFromCache(accountCredential);
                         }
 
                         Logger.DoLog(Logger.LogLevel.Info, "Session.DeleteAccount({0}) finished, service returned {1}.", objectToDelete, response.Deleted);
@@ -1015,13 +1015,13 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
                         // because the claim types cannot be deleted while still referenced.
                         switch (claimType.ClaimScopeType)
                         {
-                            case Cyretix.As.Oib.UserManagement.Proxy.References.ClaimScopeType.Account:
+                            case Cyretix.As.Oib.UserManagement.Proxy.Business.Types.ClaimScopeType.Account:
                                 accountClaimTypes.Add(claimType);
                                 break;
-                            case Cyretix.As.Oib.UserManagement.Proxy.References.ClaimScopeType.Role:
+                            case Cyretix.As.Oib.UserManagement.Proxy.Business.Types.ClaimScopeType.Role:
                                 roleClaimTypes.Add(claimType);
                                 break;
-                            case Cyretix.As.Oib.UserManagement.Proxy.References.ClaimScopeType.Credential:
+                            case Cyretix.As.Oib.UserManagement.Proxy.Business.Types.ClaimScopeType.Credential:
                                 credentialClaimTypes.Add(claimType);
                                 break;
                             default:
@@ -1825,7 +1825,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
                     // added or changed any object.
                     ClearObjectCache();
                 }
-                catch (FaultException<UserManagementFault> faultException)
+                catch (FaultException<Cyretix.As.Oib.UserManagement.Proxy.References.UserManagementFault> faultException)
                 {
                     Logger.DoLog("Session.ImportData got UserManagementFault!", Logger.LogLevel.Error, faultException);
                     throw;
@@ -1897,7 +1897,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
                     ClearObjectCache();
                     response = new ImportJsonResponse(responseRef);
                 }
-                catch (FaultException<UserManagementFault> faultException)
+                catch (FaultException<Cyretix.As.Oib.UserManagement.Proxy.References.UserManagementFault> faultException)
                 {
                     Logger.DoLog("Session.ImportJson got UserManagementFault!", Logger.LogLevel.Error, faultException);
                     throw;
@@ -1967,7 +1967,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
                     ClearObjectCache();
                     response = new ImportJsonResponse(responseRef);
                 }
-                catch (FaultException<UserManagementFault> faultException)
+                catch (FaultException<Cyretix.As.Oib.UserManagement.Proxy.References.UserManagementFault> faultException)
                 {
                     Logger.DoLog("Session.ImportJsonFromFile got UserManagementFault!", Logger.LogLevel.Error, faultException);
                     throw;
