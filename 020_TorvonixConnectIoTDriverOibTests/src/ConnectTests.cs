@@ -2,7 +2,6 @@ using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer;
 using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.BoardGateKeeper;
 using Torvonix.Connect.IoT.Driver.Oib.DriverMock;
 using Torvonix.Connect.IoT.Driver.Oib.DriverMock.TestScenario;
-using CommunicationContracts.SiPlace.OIB._2011._10.Control;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using System;
 using System.Collections.Generic;
@@ -10,8 +9,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using www.valvirio.com.OIB._2011._07.BoardGateKeeper.Contracts.Service;
 using Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper.Objects;
-using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.FactoryLayoutServerMocks;
-using www.valvirio.com.OIB._2011._10.Equipment.Contracts.Service;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Tests.BoardGateKeeper
 {

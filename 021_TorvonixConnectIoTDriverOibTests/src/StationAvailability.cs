@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects;
-using Cyretix.As.Oib.Monitoring.Proxy.Business.Enumerations;
 using Cyretix.As.Oib.Monitoring.Proxy.Business.Objects;
 using Torvonix.Connect.IoT.Driver.Oib.DriverMock;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions;

@@ -74,7 +74,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing
                 this.m_Receiver.HeartBeatEventReceived += new HeartBeatEvent(this.OnHeartBeatEventReceived);
                 this.m_Receiver.BoardProcessedEventReceived += new BoardProcessedEvent(this.OnBoardProcessedEventReceived);
                 this.m_Receiver.RecipeDownloadEventReceived += new RecipeDownloadEvent(this.OnRecipeDownloadEventReceived);
-                this.m_Receiver.StationEventReceived += new StationEvent(this.OnStationEventReceived);
+                this.m_Receiver.StationEventReceived += new Cyretix.As.Oib.Monitoring.Proxy.Business.EventArgs.StationEvent(this.OnStationEventReceived);
                 this.m_Receiver.BoardTrackingEventReceived += new BoardTrackingEvent(this.OnBoardTrackingEventReceived);
                 this.m_Receiver.StationAvailablilityEventReceived += new StationAvailablilityEvent(this.OnStationAvailabilityEventReceived);
             }

@@ -10,8 +10,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing
     /// <summary>
     ///     Connector extension for eventing
     /// </summary>
-    [SupportedEnableModes(EnableMode.BeforeExistingProcessing, EnableMode.AfterExistingProcessing)]
-    [SupportedConnectModes(ConnectMode.Local, ConnectMode.Remote)]
+    [SupportedEnableModes(EnableMode.OnePerEnterprise, EnableMode.OnePerSite)]
+    [SupportedConnectModes(ConnectMode.Standard, ConnectMode.PerLine)]
     public class ExtensionMain : Extension<EventingHandler, ExtensionSettings>
     {
         /// <summary>

@@ -145,7 +145,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// <param name="key">key used to retrieve value</param>
         /// <param name="defaultValue">default value in case the key is missing</param>
         /// <returns>value set for the specified key on the dictionary if it exist, else default</returns>
-        public static V GetValue<K, V>(this IDictionary<K, V> dictionary, K key, V defaultValue)
+        public static V GetValue<K, V>(this IDictionary<K, V> dictionary, K key, V defaultValue = default(V))
         {
             // A missing key yields default(V), not the passed default, because TryGetValue
             // overwrites the out argument.

@@ -60,6 +60,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver.Utilities
 
         public static void Intercept(MethodInfo methodToReplace, MethodInfo methodToInject)
         {
+            // Mono lays its method handles out otherwise: the slot copied below holds the method's
+            // class there, and overwriting it breaks the method, so under Mono both methods stay.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                return;
+            }
+
             // If either method is null, nothing happens and no error is raised.
             if (methodToReplace != null && methodToInject != null)
             {

@@ -15,7 +15,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing.Common
         private ICommunicationSettings m_CommunicationSettings = null;
         private int m_CallbackPortRange = DEFAULT_CALLBACK_PORT_RANGE;
 
-        public EnableMode EnableMode { get; set; } = EnableMode.Disable;
+        public EnableMode EnableMode { get; set; } = EnableMode.None;
         /// <summary>
         /// Values of zero or less are never stored; they become the default of 200.
         /// </summary>
@@ -25,7 +25,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing.Common
         public string SubscriptionNameSuffixResolved { get; set; } = "";
         public int SubscriptionExpiration { get; set; } = 4;
         public int EventsExpiration { get; set; } = 60;
-        public SubscriptionMode SubscriptionMode { get; set; } = SubscriptionMode.LatestEvents;
+        public SubscriptionMode SubscriptionMode { get; set; } = SubscriptionMode.Permanent;
         public bool IncludeRawEventData { get; set; } = false;
 
         public ExtensionSettings(ICommunicationSettings settings)
@@ -78,7 +78,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing.Common
             sb.AppendLine();
             sb.AppendLine($"enableMode: '{EnableMode}'");
             // When eventing is disabled the dump shows only the enable mode.
-            if (EnableMode != EnableMode.Disable)
+            if (EnableMode != EnableMode.None)
             {
                 sb.AppendLine($"   callbackPortRange: '{CallbackPortRange}'");
                 sb.AppendLine($"   callbackPort: '{CallbackPort}'");

@@ -87,13 +87,14 @@ namespace Cyretix.As.Oib.Common.Utilities
 					MaxNameTableCharCount = 1230000000,
 					MaxStringContentLength = 100000099
 				},
-				ReliableSession =
-				{
-					Enabled = parameters.Reliable,
-					Ordered = true
-				},
 				MaxConnections = 1000
 			};
+			// Mono's NetTcpBinding has no reliable session: the property is null there.
+			if (nbinding.ReliableSession != null)
+			{
+				nbinding.ReliableSession.Enabled = parameters.Reliable;
+				nbinding.ReliableSession.Ordered = true;
+			}
 
             // Security is on only when BindingParameters.SecurityEnabled is set, which its
             // constructor derives from an endpoint address ending in "secure".
@@ -116,7 +117,8 @@ namespace Cyretix.As.Oib.Common.Utilities
 			// This is set after the initializer, so it overrides any inactivity timeout from the
 			// parameters: a server binding gets Int32.MaxValue milliseconds (about 24.8 days) and
 			// a client binding gets 20 minutes.
-			nbinding.ReliableSession.InactivityTimeout = !parameters.IsBindingForClient ? TimeSpan.FromMilliseconds(Int32.MaxValue) : TimeSpan.FromMinutes(20.0);
+			if (nbinding.ReliableSession != null)
+				nbinding.ReliableSession.InactivityTimeout = !parameters.IsBindingForClient ? TimeSpan.FromMilliseconds(Int32.MaxValue) : TimeSpan.FromMinutes(20.0);
 
 			return nbinding;
 		}

@@ -232,7 +232,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper
 
                     var smb = this.m_ServiceHost.Description.Behaviors.Find<ServiceMetadataBehavior>() ?? new ServiceMetadataBehavior();
                     smb.HttpGetEnabled = true;
-                    smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                    // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
+                    try { new Action(() => smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
 
                     this.m_ServiceHost.Description.Behaviors.Add(smb);
 
@@ -245,7 +246,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper
 
                     this.m_Log.Info(@"Registering BoardGateKeeperService host into OIB Core (in Factory Layout Element '" + serviceIsa95Path + "')");
 
-                    if (this.m_ExtensionSettings.RegisterMode == RegisterMode.CleanUp)
+                    if (this.m_ExtensionSettings.RegisterMode == RegisterMode.UnregisterFirst)
                     {
                         this.m_SharedServices.OibConfigurationManager.UnregisterOibService(this.c_ClientServiceName, serviceIsa95Path);
                     }

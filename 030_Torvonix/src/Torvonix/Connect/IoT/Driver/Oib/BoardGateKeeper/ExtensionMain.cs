@@ -9,10 +9,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper
 {
     
     /// <summary>
-    /// The extension declares master, slave and combined enable modes but only a local connection.
+    /// The extension runs once per enterprise, site or line, with the standard connection only.
     /// </summary>
-    [SupportedEnableModes(EnableMode.BOTH, EnableMode.MASTER, EnableMode.SLAVE)]
-    [SupportedConnectModes(ConnectMode.Local)]
+    [SupportedEnableModes(EnableMode.OnePerEnterprise, EnableMode.OnePerSite, EnableMode.OnePerLine)]
+    [SupportedConnectModes(ConnectMode.Standard)]
     public class ExtensionMain : Extension<BoardGateKeeperHandler, ExtensionSettings>
     {
         #region Constructor

@@ -77,6 +77,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 
         public void StopListener()
         {
+            StopServer();
         }
 
         /// <summary>
@@ -108,6 +109,20 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                                                               {
                                                                   DownloadRecipe = JsonConvert.DeserializeObject<DownloadRecipe>(req.Arguments[0].ToString())
                                                               });
+                    break;
+
+                case "OnHeartBeat":
+                    HeartBeatEventReceived?.Invoke(this, new HeartBeatEventArgs
+                                                         {
+                                                             HeartBeatEventData = JsonConvert.DeserializeObject<HeartBeatEventData>(req.Arguments[0].ToString())
+                                                         });
+                    break;
+
+                case "OnStationEvent":
+                    StationEventReceived?.Invoke(this, new StationEventArgs
+                                                       {
+                                                           StationEventComposite = JsonConvert.DeserializeObject<StationEventComposite>(req.Arguments[0].ToString())
+                                                       });
                     break;
 
                 case "OnStationAvailability":

@@ -40,18 +40,25 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         public List<Subscription> GetSubscriptions(SubscriptionDescriptor searchCriteria)
         {
             var simpleClient = new TcpSimpleClient(m_Address, 2000);
-            // A null reply becomes an empty list, so callers never get null.
-            return simpleClient.RequestJson<List<Subscription>>("GetSubscriptions", JsonConvert.SerializeObject(searchCriteria, jsonSettings)) ?? new List<Subscription>();
+            // A null reply becomes an empty list, so callers never get null. The endpoint goes as
+            // its address, which the August 2004 form has no JSON shape for.
+            return simpleClient.RequestJson<List<Subscription>>("GetSubscriptions", JsonConvert.SerializeObject(searchCriteria, jsonSettings), searchCriteria.Endpoint?.ToEndpointAddress().Uri.ToString()) ?? new List<Subscription>();
         }
 
         public UnsubscribeResponse Unsubscribe(UnsubscribeRequest request)
         {
-            throw new NotImplementedException("Subscriber/Unsubscribe");
+            new TcpSimpleClient(m_Address, 2000).RequestSimple<string>("Subscriber/Unsubscribe", request.Identifier.GuidString);
+            return new UnsubscribeResponse();
         }
 
+        /// <summary>
+        /// Points the subscription at another endpoint, with another delivery mode.
+        /// </summary>
         public UpdateSubscriptionResponse UpdateSubscription(UpdateSubscriptionRequest request)
         {
-            throw new NotImplementedException("Subscriber/UpdateSubscription");
+            var simpleClient = new TcpSimpleClient(m_Address, 2000);
+            var subscription = simpleClient.RequestJson<Subscription>("Subscriber/UpdateSubscription", request.GuidString, request.EndpointAddress.ToEndpointAddress().Uri.ToString(), request.DeliveryModeType);
+            return new UpdateSubscriptionResponse { UpdatedSubscription = subscription };
         }
 
         public SubscribeResponse Subscribe(SubscribeRequest request)
@@ -115,17 +122,20 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 
         public RenewResponse Renew(RenewRequest request)
         {
-            throw new NotImplementedException("Subscriber/Renew");
+            new TcpSimpleClient(m_Address, 2000).RequestSimple<string>("Subscriber/Renew", request.Identifier.GuidString, request.Body.Expires.Value);
+            return new RenewResponse();
         }
 
         public ResumeResponse Resume(ResumeRequest request)
         {
-            throw new NotImplementedException("Subscriber/Resume");
+            new TcpSimpleClient(m_Address, 2000).RequestSimple<string>("Subscriber/Resume", request.Body.Identifier.GuidString);
+            return new ResumeResponse();
         }
 
         public PauseResponse Pause(PauseRequest request)
         {
-            throw new NotImplementedException("Subscriber/Pause");
+            new TcpSimpleClient(m_Address, 2000).RequestSimple<string>("Subscriber/Pause", request.Body.Identifier.GuidString);
+            return new PauseResponse();
         }
     }
 }

@@ -247,17 +247,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects {
     
     public class DownloadRecipe : Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses.MonitoringData {
         
-        public Cyretix.As.Oib.Monitoring.Proxy.Business.Objects.Recipe Recipe {
-            get {
-                return default(Cyretix.As.Oib.Monitoring.Proxy.Business.Objects.Recipe);
-            }
-        }
+        public Cyretix.As.Oib.Monitoring.Proxy.Business.Objects.Recipe Recipe { get; set; }
         
-        public System.DateTime DownloadTime {
-            get {
-                return default(System.DateTime);
-            }
-        }
+        public System.DateTime DownloadTime { get; set; }
     }
     
     
@@ -879,11 +871,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.EventArgs {
     
     public class HeartBeatEventArgs {
         
-        public Cyretix.As.Oib.Monitoring.Proxy.Business.Objects.HeartBeatEventData HeartBeatEventData {
-            get {
-                return default(Cyretix.As.Oib.Monitoring.Proxy.Business.Objects.HeartBeatEventData);
-            }
-        }
+        public Cyretix.As.Oib.Monitoring.Proxy.Business.Objects.HeartBeatEventData HeartBeatEventData { get; set; }
     }
     
     
@@ -895,7 +883,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.EventArgs {
     
     public class StationEventArgs {
         
-        public Cyretix.As.Oib.Monitoring.Proxy.Business.Objects.StationEventComposite StationEventComposite { get; }
+        public Cyretix.As.Oib.Monitoring.Proxy.Business.Objects.StationEventComposite StationEventComposite { get; set; }
     }
 }
 namespace Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses {

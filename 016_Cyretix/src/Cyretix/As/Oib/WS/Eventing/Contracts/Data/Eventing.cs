@@ -19,10 +19,22 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         /// Gets or sets the target address.
         /// </summary>
         [DataMember(Name = "NotifyTo", IsRequired = true)]
+        [Newtonsoft.Json.JsonIgnore]
         public EndpointAddressAugust2004 EndpointSerialiazable
         {
             get;
             set;
+        }
+
+        /// <summary>
+        /// The target address as the mock SDK's JSON transport carries it (the August 2004 form
+        /// has no JSON shape).
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("NotifyTo")]
+        private string NotifyToJson
+        {
+            get { return this.NotifyTo?.Uri.ToString(); }
+            set { this.NotifyTo = value != null ? new EndpointAddress(value) : null; }
         }
 
         /// <summary>
@@ -198,6 +210,14 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
             // not serialized.
             this.GuidString = id;
             this.Value = id;
+        }
+
+        /// <summary>
+        /// The id itself, as the subscription's callers read it.
+        /// </summary>
+        public override string ToString()
+        {
+            return this.GuidString;
         }
     }
 

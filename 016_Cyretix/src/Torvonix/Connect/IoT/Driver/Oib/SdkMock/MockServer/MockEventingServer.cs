@@ -20,6 +20,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
         /// </summary>
         Dictionary<string, List<Subscription>> m_SubscribedTopics = new Dictionary<string, List<Subscription>>(StringComparer.InvariantCultureIgnoreCase);
 
+        /// <summary>
+        /// Ids of the paused subscriptions, which get no messages until they are resumed.
+        /// </summary>
+        HashSet<string> m_Paused = new HashSet<string>();
+
         #region constructors
         public MockEventingServer(string address, int port) : base(address, port) { }
 
@@ -37,7 +42,33 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                     // A null Topic throws ArgumentNullException, unlike the WCF service, which
                     // falls back to Id.
                     List<Subscription> result = m_SubscribedTopics.ContainsKey(search.Topic) ? m_SubscribedTopics[search.Topic] : new List<Subscription>();
-                    return JsonConvert.SerializeObject(result);
+                    // With an endpoint, only the subscriptions that notify it.
+                    string notifyTo = req.Arguments.ElementAtOrDefault(1)?.ToString();
+                    return JsonConvert.SerializeObject(notifyTo == null ? result : result.Where(s => s.Delivery?.NotifyTo?.Uri.ToString() == notifyTo).ToList());
+                case "Subscriber/UpdateSubscription":
+                    {
+                        Subscription subscription = FindSubscription(req.Arguments[0].ToString());
+                        subscription.Delivery.NotifyTo = new EndpointAddress(req.Arguments[1].ToString());
+                        subscription.Delivery.DeliveryMode = req.Arguments[2].ToString();
+                        return JsonConvert.SerializeObject(subscription);
+                    }
+                case "Subscriber/Renew":
+                    // The new expiry is accepted but never stored, as at creation.
+                    FindSubscription(req.Arguments[0].ToString());
+                    return "true";
+                case "Subscriber/Pause":
+                    m_Paused.Add(FindSubscription(req.Arguments[0].ToString()).Manager.Identifier.Value);
+                    return "true";
+                case "Subscriber/Resume":
+                    m_Paused.Remove(FindSubscription(req.Arguments[0].ToString()).Manager.Identifier.Value);
+                    return "true";
+                case "Subscriber/Unsubscribe":
+                    {
+                        Subscription subscription = FindSubscription(req.Arguments[0].ToString());
+                        m_SubscribedTopics.Values.ToList().ForEach(subscriptions => subscriptions.Remove(subscription));
+                        m_Paused.Remove(subscription.Manager.Identifier.Value);
+                        return "true";
+                    }
                 case "Subscriber/Subscribe":
                 case "Subscriber/Subscribe2":
                     // Both overloads send topic, endpoint, expiry and delivery mode; expiry is
@@ -53,6 +84,15 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
         }
         #endregion
         #region utils
+        /// <summary>
+        /// The subscription with that id, whatever its topic; an unknown id throws.
+        /// </summary>
+        private Subscription FindSubscription(string id)
+        {
+            return m_SubscribedTopics.Values.SelectMany(subscriptions => subscriptions).FirstOrDefault(s => s.Manager.Identifier.Value == id)
+                ?? throw new Exception($"Unknown subscription '{id}'");
+        }
+
         /// <summary>
         /// Each subscription gets its own Guid id, which is returned to the caller as the response
         /// text.
@@ -118,6 +158,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
             {
                 foreach (var subscription in m_SubscribedTopics[topic])
                 {
+                    if (m_Paused.Contains(subscription.Manager.Identifier.Value))
+                    {
+                        continue;
+                    }
                     if (subscription.Filter == null)
                     {
                         results.Add(subscription.Delivery.NotifyTo.ToString());

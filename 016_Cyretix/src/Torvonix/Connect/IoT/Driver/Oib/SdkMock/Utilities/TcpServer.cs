@@ -49,7 +49,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities
                         return;
                     }
                     onConnection(connection);
-                    Task.Run(() => connection.Receive());
+                    // Its own thread rather than the pool's: under Mono each WCF HTTP host keeps pool
+                    // threads busy, and a queued read would wait past the client's timeout.
+                    new Thread(connection.Receive) { IsBackground = true }.Start();
                 }
             });
             acceptThread.IsBackground = true;

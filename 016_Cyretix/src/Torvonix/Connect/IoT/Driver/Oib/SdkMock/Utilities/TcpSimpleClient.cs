@@ -76,12 +76,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities
             byte[] request = Encoding.UTF8.GetBytes(SerializeObject(new TcpPacketRequest { Method = method, Arguments = args }));
             using (var client = new TcpClient())
             {
-                IAsyncResult connecting = client.BeginConnect(m_Host, m_Port, null, null);
-                if (!connecting.AsyncWaitHandle.WaitOne(m_TimeoutMs))
-                {
-                    throw new TimeoutException($"Connecting to {m_Host}:{m_Port} took longer than {m_TimeoutMs} ms");
-                }
-                client.EndConnect(connecting);
+                // A plain connect: Mono completes BeginConnect on a pool thread, and its WCF HTTP
+                // hosts keep the pool busy, so waiting for it could outlast any timeout.
+                client.Connect(m_Host, m_Port);
                 client.SendTimeout = m_TimeoutMs;
                 client.ReceiveTimeout = m_TimeoutMs;
                 NetworkStream stream = client.GetStream();

@@ -31,7 +31,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper.Common
 
         #region Properties
         
-        public EnableMode EnableMode { get; set; } = EnableMode.NONE;
+        public EnableMode EnableMode { get; set; } = EnableMode.None;
         public int CallbackPortRange
         {
             get => m_CallbackPortRange;
@@ -46,7 +46,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper.Common
         /// Milliseconds; one minute gives 60000.
         /// </summary>
         public int ReplyTimeout { get; set; } = (int)TimeSpan.FromMinutes(1).TotalMilliseconds;
-        public RegisterMode RegisterMode { get; set; } = RegisterMode.Push;
+        public RegisterMode RegisterMode { get; set; } = RegisterMode.JustRegister;
         public string SubscriptionNameSuffix { get; set; } = "";
         public string SubscriptionNameSuffixResolved { get; set; } = "";
 
@@ -107,9 +107,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper.Common
             StringBuilder builder = new StringBuilder();
             builder.AppendLine();
             builder.AppendLine($"enableMode: '{EnableMode}'");
-            // With enable mode NONE only the mode is shown, since the other settings are not in
+            // With enable mode None only the mode is shown, since the other settings are not in
             // effect.
-            if (EnableMode != EnableMode.NONE)
+            if (EnableMode != EnableMode.None)
             {
                 builder.AppendLine($"   callbackPortRange: '{CallbackPortRange}'");
                 builder.AppendLine($"   callbackPort: '{CallbackPort}'");

@@ -1,4 +1,5 @@
 using System;
+using www.valvirio.com.OIB._2011._07.BoardGateKeeper.Contracts.Service;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper.Enums
 {
@@ -32,6 +33,14 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper.Enums
         public static OperationMode ToOperationMode(this int value)
         {
             return (OperationMode)value;
+        }
+        /// <summary>
+        /// The gate keeper's line mode, by its number: Online gives Notification, PartiallyOnline
+        /// gives Interlocking.
+        /// </summary>
+        public static OperationMode ToOperationMode(this EnumOperationMode value)
+        {
+            return ((int)value).ToOperationMode();
         }
         public static OperationMode ToOperationMode(this string value)
         {
