@@ -157,16 +157,16 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock
       }
     }
 
-    public T ExecuteCommand<T>(ExecuteCommand command, bool serializeJson = false)
+    public T ExecuteCommand<T>(ExecuteCommand command, bool validateOIBResult = false)
     {
       var values = command.Convert();
       Task<object> execResult = m_Handler.ExecuteCommand(values);
 
       Task.WaitAll(execResult);
 
-      if (serializeJson)
+      if (validateOIBResult)
       {
-        // With serializeJson the result's ToString must yield JSON for T.
+        // With validateOIBResult the result's ToString must yield JSON for T.
         string serializedResult = execResult.Result.ToString();
         T deserializedResult = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(serializedResult);
         return deserializedResult;

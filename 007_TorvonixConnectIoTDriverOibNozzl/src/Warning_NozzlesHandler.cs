@@ -96,7 +96,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.NozzleInterlocking
                 ServiceMetadataBehavior smb = this.m_ServiceHost.Description.Behaviors
                    .Find<ServiceMetadataBehavior>() ?? new ServiceMetadataBehavior();
                 smb.HttpGetEnabled = true;
-                smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
+                try { new Action(() => smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
                 m_ServiceHost.Description.Behaviors.Add(smb);
                 m_ServiceHost.AddServiceEndpoint("IMetadataExchange",
                         MetadataExchangeBindings.CreateMexHttpBinding(),

@@ -11,8 +11,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.NozzleInterlocking
     /// This class defines the main logic for this extension.
     /// </summary>
     /// <inheritdoc />
-    [SupportedEnableModes(EnableMode.Enable, EnableMode.Disable, EnableMode.AutoDisable)]
-    [SupportedConnectModes(ConnectMode.Subscribe)]
+    [SupportedEnableModes(EnableMode.OnePerEnterprise, EnableMode.OnePerSite, EnableMode.OnePerLine)]
+    [SupportedConnectModes(ConnectMode.Standard)]
     public class ExtensionMain : Extension<NozzlesHandler, ExtensionSettings>
     {
         /// <summary>

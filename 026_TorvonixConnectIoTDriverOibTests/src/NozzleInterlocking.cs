@@ -1,6 +1,3 @@
-using Cyretix.As.Oib.SiplaceSetupCenter.Server;
-using Cyretix.As.Oib.SiplaceSetupCenter.Server.CommunicationBehavior;
-using Cyretix.As.Oib.SiplaceSetupCenter.Server.CommunicationBehavior.Interceptors;
 using Torvonix.Connect.IoT.Driver.Oib.DriverMock;
 using Torvonix.Connect.IoT.Driver.Oib.DriverMock.Utilities;
 using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer;
@@ -12,13 +9,6 @@ using System.Net.Sockets;
 using System.Threading.Tasks;
 using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service;
 using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
-using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.Common;
-using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.FeederExchangeTracking;
-using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.Support;
-using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.Common.Substitution;
-using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.Common.Mou;
-using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.Common.Bom;
-using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service.OvenBasketTracking;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Tests.NozzleInterlocking
 {

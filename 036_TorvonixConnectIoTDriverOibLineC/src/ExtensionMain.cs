@@ -11,10 +11,10 @@ using Microsoft.Extensions.DependencyInjection;
 namespace Torvonix.Connect.IoT.Driver.Oib.LineControl
 {
     /// <summary>
-    /// Offered only in Lifecycle enable mode and the OIB connect mode.
+    /// Offered only in the OnePerLine enable mode and the Standard connect mode.
     /// </summary>
-    [SupportedEnableModes(EnableMode.Lifecycle)]
-    [SupportedConnectModes(ConnectMode.Oib)]
+    [SupportedEnableModes(EnableMode.OnePerLine)]
+    [SupportedConnectModes(ConnectMode.Standard)]
     public class ExtensionMain : Extension<LineControlHandler, ExtensionSettings>
     {
         /// <summary>

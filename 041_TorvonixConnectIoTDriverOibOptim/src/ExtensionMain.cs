@@ -8,8 +8,8 @@ using System;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Optimizer
 {
-    [SupportedEnableModes( EnableMode.MachineMultiple, EnableMode.UserSingle, EnableMode.UserMultiple)]
-    [SupportedConnectModes( Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Enums.ConnectMode.ConnectOnDemand)]
+    [SupportedEnableModes( EnableMode.OnePerEnterprise, EnableMode.OnePerSite, EnableMode.OnePerLine)]
+    [SupportedConnectModes( Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Enums.ConnectMode.Standard)]
     public class ExtensionMain : Extension<OptimizerHandler, ExtensionSettings>
     {
         public ExtensionMain(IServiceProvider provider) : base(provider, "Optimizer")

@@ -261,7 +261,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock.TestScenario
     /// <param name="description">Service description to IsA95 mock server</param>
     /// <param name="settings">Any additional settings to the extension/integration</param>
     /// <returns>TestScenario</returns>
-    public TestScenario AddExtension(string name, string enableMode, string isa95Path, ServiceDescription description = null, Dictionary<string, object> settings = null)
+    public TestScenario AddExtension(string name, string enableMode, string isa95Path = null, ServiceDescription description = null, Dictionary<string, object> settings = null)
     {
       Dictionary<string, object> fullSettings = new Dictionary<string, object>()
       {

@@ -10,7 +10,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.NozzleInterlocking.Common
 {
     public class ExtensionSettings : IExtensionSettings
     {
-        public EnableMode EnableMode { get; set; } = EnableMode.local;
+        public EnableMode EnableMode { get; set; } = EnableMode.None;
 
         public int CallbackPort { get; set; } = 0;
         public int StatusReplyTimeout { get; set; } = 60000;
@@ -75,7 +75,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.NozzleInterlocking.Common
             p_config.AppendLine();
             p_config.AppendLine($"enableMode: '{EnableMode}'");
 
-            if (EnableMode != EnableMode.local)
+            if (EnableMode != EnableMode.None)
             {
                 p_config.AppendLine($"   callbackPortRange: '{CallbackPortRange}'");
                 p_config.AppendLine($"   callbackPort: '{CallbackPort}'");

@@ -10,10 +10,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.FeederInterlocking
     /// <summary>
     /// Main Driver Class. Will call <see cref="FeedersHandler"/> to process specific logic
     /// </summary>
-    [SupportedEnableModes(EnableMode.DirectOpcUaWithOrWithoutDataHub,
-        EnableMode.MessageOverAmqp,
-        EnableMode.MessageOverHttp)]
-    [SupportedConnectModes(ConnectMode.AutomaticUsingPath)]
+    [SupportedEnableModes(EnableMode.OnePerEnterprise,
+        EnableMode.OnePerSite,
+        EnableMode.OnePerLine)]
+    [SupportedConnectModes(ConnectMode.Standard)]
     public class ExtensionMain : Extension<FeedersHandler, ExtensionSettings>
     {
         #region Constructors

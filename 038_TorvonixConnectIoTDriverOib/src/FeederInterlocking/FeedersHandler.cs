@@ -95,7 +95,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.FeederInterlocking
                 serviceBehaviourAttribute.InstanceContextMode = InstanceContextMode.Single;
                 var serviceMetadata = m_ServiceHost.Description.Behaviors.Find<System.ServiceModel.Description.ServiceMetadataBehavior>() ?? new System.ServiceModel.Description.ServiceMetadataBehavior();
                 serviceMetadata.HttpGetEnabled = true;
-                serviceMetadata.MetadataExporter.PolicyVersion = System.ServiceModel.Description.PolicyVersion.Policy15;
+                // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
+                try { new Action(() => serviceMetadata.MetadataExporter.PolicyVersion = System.ServiceModel.Description.PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
                 m_ServiceHost.Description.Behaviors.Add(serviceMetadata);
                 m_ServiceHost.AddServiceEndpoint(System.ServiceModel.Description.ServiceMetadataBehavior.MexContractName, System.ServiceModel.Description.MetadataExchangeBindings.CreateMexHttpBinding(), "mex");
                 m_SharedServices.OibCore.ValidateService(m_ServiceHost.Description);

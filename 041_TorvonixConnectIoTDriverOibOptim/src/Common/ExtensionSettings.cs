@@ -16,7 +16,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Optimizer.Common
         /// <summary>
         /// Defaults apply when Load finds no "enableMode" entry.
         /// </summary>
-        public EnableMode EnableMode { get; set; } = EnableMode.MachineSingle;
+        public EnableMode EnableMode { get; set; } = EnableMode.None;
 
         /// <summary>
         /// Default used for calls that pass no override; a call override replaces it for later
@@ -67,7 +67,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Optimizer.Common
             sb.AppendLine($"enableMode: '{EnableMode}'");
 
             //don't want to show this for Machine Profiles as they will be shahred
-            if (EnableMode != EnableMode.MachineSingle)
+            if (EnableMode != EnableMode.None)
             {
                 sb.AppendLine($"   includeRawEventData: '{IncludeRawEventData}'");
             }

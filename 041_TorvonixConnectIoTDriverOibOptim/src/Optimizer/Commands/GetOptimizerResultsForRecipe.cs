@@ -67,14 +67,14 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Optimizer.Optimizer.Commands
             var lineFullPath = commandData.Parameters.Get<string>("LineFullPath", "") ?? "";
 
             //no line full path :()
-            if (String.IsNullOrEmpty(lineFullPath) && m_ExtensionSettings.EnableMode != EnableMode.MachineMultiple)
+            if (String.IsNullOrEmpty(lineFullPath) && m_ExtensionSettings.EnableMode != EnableMode.OnePerEnterprise)
             {
-                //get the only one available (could be enterprise or machine if launched as EnableMode.UserSingle)
+                //get the only one available (could be enterprise or machine if launched as EnableMode.OnePerSite)
                 lineFullPath = m_LineData.GetAllKeys().FirstOrDefault();
             }
 
             //if wer are mulitple mode launched, we need to filter by line, otherwise the first in the list would be used
-            if (!String.IsNullOrEmpty(lineFullPath) && m_ExtensionSettings.EnableMode == EnableMode.MachineMultiple)
+            if (!String.IsNullOrEmpty(lineFullPath) && m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise)
             {
                 lineFullPath = m_LineData.GetAllKeys().FirstOrDefault();
             }

@@ -47,5 +47,17 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts {
         [EnumMember]
         Reserved5 = 9,
 
+        /// <summary>
+        /// Whether a station or conveyor takes station-wise downloads at all.
+        /// </summary>
+        [EnumMember]
+        Enabled = 10,
+
+        [EnumMember]
+        Disabled = 11,
+
+        [EnumMember]
+        Banned = 12,
+
     }
 }

@@ -131,7 +131,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         /// <param name="description">Service configuration information to be removed.</param>
         public void UnregisterService(ServiceDescription description)
         {
-            throw new NotImplementedException("ServiceLocator/UnregisterService");
+            new Utilities.TcpSimpleClient(Session.CurrentSessionEndpoint, 2000).RequestJson<bool>
+                ("ServiceLocator.UnregisterService", Newtonsoft.Json.JsonConvert.SerializeObject(description, jsonSettings));
         }
     }
 

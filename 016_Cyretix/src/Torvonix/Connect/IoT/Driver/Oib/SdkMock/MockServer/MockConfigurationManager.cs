@@ -182,6 +182,16 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                         return JsonConvert.SerializeObject(desc);
                     }
 
+                case "ServiceLocator.UnregisterService":
+                    {
+                        // The caller may rebuild the description, so the service is matched by its
+                        // name and endpoints rather than by the object it registered.
+                        ServiceDescription desc = JsonConvert.DeserializeObject<ServiceDescription>(req.Arguments[0] as string);
+                        string endpoints = string.Join(" ", desc.MetadataEndpoints ?? new List<Uri>());
+                        int removed = this.RegisteredServices.RemoveAll(s => s.ServiceName == desc.ServiceName && string.Join(" ", s.MetadataEndpoints ?? new List<Uri>()) == endpoints);
+                        return JsonConvert.SerializeObject(removed > 0);
+                    }
+
                 case "ServiceLocator.FindServices":
                     {
                         return JsonConvert.SerializeObject(this.ServiceLocator_FindServices(JsonConvert.DeserializeObject<ServiceMatchCriteria>(req.Arguments[0] as string)));
