@@ -44,10 +44,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// <returns>value associated with the specified key if it exists, else default</returns>
         public static V GetValue<K, V>(this ConcurrentDictionary<K, V> dictionary, K key, V defaultValue = default(V))
         {
-            // TryGetValue overwrites the out argument with default(V) when the key is missing, so
-            // a missing key returns default(V), not the passed default.
-            dictionary.TryGetValue(key, out defaultValue);
-            return defaultValue;
+            V value;
+            return dictionary.TryGetValue(key, out value) ? value : defaultValue;
         }
 
         /// <summary>

@@ -147,10 +147,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// <returns>value set for the specified key on the dictionary if it exist, else default</returns>
         public static V GetValue<K, V>(this IDictionary<K, V> dictionary, K key, V defaultValue = default(V))
         {
-            // A missing key yields default(V), not the passed default, because TryGetValue
-            // overwrites the out argument.
-            dictionary.TryGetValue(key, out defaultValue);
-            return defaultValue;
+            V value;
+            return dictionary.TryGetValue(key, out value) ? value : defaultValue;
         }
     }
 }
