@@ -202,8 +202,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                 allowDifferentPort);
         }
 
-        internal void StartListenerInternal(bool bReliable, ServiceSecurityParameters securityParameters,
-            EndpointAddress receiverAddress, Binding binding, bool bBatchMode, bool? allowDifferentPort)
+        internal void StartListenerInternal(bool bReliable = false, ServiceSecurityParameters securityParameters = null,
+            EndpointAddress receiverAddress = null, Binding binding = null, bool bBatchMode = false, bool? allowDifferentPort = null)
         {
             // In batch mode nothing is opened and Reliable is left unchanged.
             // CallbackEndpointAddress stays null.
@@ -547,7 +547,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
             {
                 if (RecipeDownloadEventReceived != null)
                 {
-                    var args = new DownloadRecipeEventArgs(new DownloadRecipe(request.DownloadRecipe, messageOID));
+                    var args = new DownloadRecipeEventArgs(new Business.Objects.DownloadRecipe(request.DownloadRecipe, messageOID));
                     if (_sync != null && MarshalEventsToSessionCreatorThread)
                     {
                         void Send(object a)

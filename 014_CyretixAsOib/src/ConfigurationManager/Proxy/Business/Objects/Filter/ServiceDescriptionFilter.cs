@@ -13,6 +13,9 @@ using Isa95Base = Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa
 
 namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
 {
+    using ServiceDescription = Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription;
+    using ServiceMatchCriteria = Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceMatchCriteria;
+
     /// <summary>
     /// Helper class to perform filtering and ordering operations for Service queries provided in the form of:
     /// <see cref="Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceMatchCriteria"/>.
@@ -167,7 +170,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
                     var ids = new List<int>();
                     if (configuredObject != null)
                     {
-                        Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base objIsa95Base = session.GetObject((int)configuredObject, bUseCache: true);
+                        Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base objIsa95Base = session.GetObject((int)configuredObject, checkUpdates: false);
                         if (objIsa95Base != null)
                         {
                             ids.Add(objIsa95Base.OID);
@@ -175,14 +178,14 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
                             if (bIncludeParents)
                             {
                                 //Get the assigned Objects
-                                Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base isaBase = 
-                                    objIsa95Base.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base;
+                                Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base isaBase = 
+                                    objIsa95Base.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base;
                                 // Ids are collected from the object upward, so the nearest level
                                 // comes first in the output order.
                                 while(isaBase != null)
                                 {
                                     ids.Add(isaBase.OID);
-                                    isaBase = isaBase.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base;
+                                    isaBase = isaBase.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base;
                                 }
                             }
                         }
@@ -286,7 +289,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
                     var cmObjects = session.GetAllObjects(values);
                     if (cmObjects != null && cmObjects.Count > 0)
                     {
-                        var nextObjectList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base>();
+                        var nextObjectList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base>();
                         // Walks one hierarchy level per pass: the first level whose objects have
                         // assigned services wins. The loop ends when a level has no parents, and
                         // that top level's matches are then discarded unchecked.
@@ -302,7 +305,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
                             // The parents gathered in this pass become the objects checked in the
                             // next one.
                             cmObjects = nextObjectList;
-                            nextObjectList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base>();
+                            nextObjectList = new List<Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base>();
                         }
                     }
                     else
@@ -345,7 +348,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
             {
                 // Bypasses the cache so a newly created object can be found; throws if there is no
                 // current session.
-                if (Session.CurrentSession.GetObject(criteria.ConfigurationToStartWithSearching, bUseCache: false) != null)
+                if (Session.CurrentSession.GetObject(criteria.ConfigurationToStartWithSearching, checkUpdates: true) != null)
                 {
                     var filteredByRequestedServices = GetServiceDescriptionByIsa95Base(criteria.ConfigurationToStartWithSearching, true, sourceServiceDescriptions);
                     serviceDescriptions.AddRange(FindServicesBasedOnCriteria(criteria, filteredByRequestedServices, false));
@@ -523,7 +526,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
             foreach (var isaBase in objectList)
             {
                 // take care of the parent services first
-                var parent = isaBase.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Objects.Isa95Base;
+                var parent = isaBase.Parent as Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Isa95Base;
                 if (parent != null)
                 {
                     // Reports whether any object on this level has a parent, which tells the

@@ -186,12 +186,12 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
             return base.Channel.Subscribe(request);
         }
         
-        public schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeResult Subscribe(string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Subscribe Subscribe1) {
+        public Cyretix.As.Oib.WS.Eventing.Contracts.Data.SubscribeResult Subscribe(string SubscriptionTopic, schemas.xmlsoap.org.ws._2004._08.eventing.Subscribe Subscribe1) {
             schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeRequest();
             inValue.SubscriptionTopic = SubscriptionTopic;
             inValue.Subscribe = Subscribe1;
-            schemas.xmlsoap.org.ws._2004._08.eventing.SubscribeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Subscribe(inValue);
-            return retVal.SubscribeResponse1;
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.SubscribeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Subscribe(inValue);
+            return retVal.Body;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -203,8 +203,8 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
             schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusRequest();
             inValue.Identifier = Identifier;
             inValue.GetStatusBody = GetStatusBody;
-            schemas.xmlsoap.org.ws._2004._08.eventing.GetStatusResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).GetStatus(inValue);
-            return retVal.GetStatusResponse1;
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.GetStatusResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).GetStatus(inValue);
+            return retVal.Body;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -217,8 +217,8 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
             inValue.Identifier = Identifier;
             inValue.SubscriptionTopic = SubscriptionTopic;
             inValue.Renew = Renew1;
-            schemas.xmlsoap.org.ws._2004._08.eventing.RenewResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Renew(inValue);
-            return retVal.RenewResponse1;
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.RenewResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Renew(inValue);
+            return retVal.Body;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -244,10 +244,10 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         public Cyretix.As.Oib.WS.Eventing.Contracts.Data.PauseResult Pause(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Pause Pause1) {
-            schemas.xmlsoap.org.ws._2004._08.eventing.PauseRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.PauseRequest();
-            inValue.Pause = Pause1;
-            schemas.xmlsoap.org.ws._2004._08.eventing.PauseResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Pause(inValue);
-            return retVal.PauseResponse1;
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseRequest inValue = new Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseRequest();
+            inValue.Body = Pause1;
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.PauseResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Pause(inValue);
+            return retVal.Body;
         }
 
         /// <summary>
@@ -259,10 +259,10 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         public Cyretix.As.Oib.WS.Eventing.Contracts.Data.ResumeResult Resume(Cyretix.As.Oib.WS.Eventing.Contracts.Data.Resume Resume1) {
-            schemas.xmlsoap.org.ws._2004._08.eventing.ResumeRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.ResumeRequest();
-            inValue.Resume = Resume1;
-            schemas.xmlsoap.org.ws._2004._08.eventing.ResumeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Resume(inValue);
-            return retVal.ResumeResponse1;
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeRequest inValue = new Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeRequest();
+            inValue.Body = Resume1;
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.ResumeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).Resume(inValue);
+            return retVal.Body;
         }
 
         /// <summary>
@@ -274,9 +274,9 @@ namespace schemas.xmlsoap.org.ws._2004._08.eventing {
         }
         
         public System.DateTime GetServiceUtcTime() {
-            schemas.xmlsoap.org.ws._2004._08.eventing.UtcTimeRequest inValue = new schemas.xmlsoap.org.ws._2004._08.eventing.UtcTimeRequest();
-            schemas.xmlsoap.org.ws._2004._08.eventing.UtcTimeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).GetServiceUtcTime(inValue);
-            return retVal.UtcTimeResult;
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeRequest inValue = new Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeRequest();
+            Cyretix.As.Oib.WS.Eventing.Contracts.Messages.UtcTimeResponse retVal = ((schemas.xmlsoap.org.ws._2004._08.eventing.ISubscriptionManager)(this)).GetServiceUtcTime(inValue);
+            return retVal.UtcTime;
         }
     }
 }
