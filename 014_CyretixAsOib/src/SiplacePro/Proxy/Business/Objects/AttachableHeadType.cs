@@ -408,30 +408,30 @@ internal static Dictionary<Int64, NamedObjectBase> LoadObjects(List<Int64> idsOf
                 // Each collection is recreated on every load, never merged, so entries from an
                 // earlier load do not survive a reload. A null list from the service leaves an
                 // empty collection rather than a null one.
-                _fieldAllowedNozzleTypes = new Proxy.Architecture.Collections.ListProxy<ResourceIDs>(this.SessionInstance, this, false, true);
+                _fieldAllowedNozzleTypes = new Proxy.Architecture.Collections.ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs>(this.SessionInstance, this, false, true);
                 if (data.AllowedNozzleTypes_Int != null)
                 {
                     foreach (var dataCollectionItem in data.AllowedNozzleTypes_Int)
                     {
-                        _fieldAllowedNozzleTypes.AddInternal((ResourceIDs)dataCollectionItem, -1L);
+                        _fieldAllowedNozzleTypes.AddInternal((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)dataCollectionItem, -1L);
                     }
                 }
 
-                _fieldAllowedCameraTypes = new Proxy.Architecture.Collections.ListProxy<ResourceIDs>(this.SessionInstance, this, false, true);
+                _fieldAllowedCameraTypes = new Proxy.Architecture.Collections.ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs>(this.SessionInstance, this, false, true);
                 if (data.AllowedCameraTypes_Int != null)
                 {
                     foreach (var dataCollectionItem in data.AllowedCameraTypes_Int)
                     {
-                        _fieldAllowedCameraTypes.AddInternal((ResourceIDs)dataCollectionItem, -1L);
+                        _fieldAllowedCameraTypes.AddInternal((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)dataCollectionItem, -1L);
                     }
                 }
 
-                _fieldAllowedNozzleChangerTypes = new Proxy.Architecture.Collections.ListProxy<ResourceIDs>(this.SessionInstance, this, false, true);
+                _fieldAllowedNozzleChangerTypes = new Proxy.Architecture.Collections.ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs>(this.SessionInstance, this, false, true);
                 if (data.AllowedNozzleChangerTypes_Int != null)
                 {
                     foreach (var dataCollectionItem in data.AllowedNozzleChangerTypes_Int)
                     {
-                        _fieldAllowedNozzleChangerTypes.AddInternal((ResourceIDs)dataCollectionItem, -1L);
+                        _fieldAllowedNozzleChangerTypes.AddInternal((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)dataCollectionItem, -1L);
                     }
                 }
 

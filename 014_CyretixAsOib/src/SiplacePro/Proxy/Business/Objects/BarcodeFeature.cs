@@ -232,7 +232,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other contract type is ignored without an error.
-            Contracts.BarcodeFeature realData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BarcodeFeature;
+            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BarcodeFeature realData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BarcodeFeature;
             if (realData != null)
             {
                 LoadData(realData);
@@ -352,7 +352,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         // Fetching and loading happen in the same attempt, so a communication
                         // failure during the fetch is retried as a whole.
-                        Contracts.BarcodeFeature data = this.GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
+                        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BarcodeFeature data = this.GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
                         LoadData(data);
                         SessionInstance.IsServiceAlive = true;
                         break;

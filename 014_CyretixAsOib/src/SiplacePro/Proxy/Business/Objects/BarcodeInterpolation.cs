@@ -73,7 +73,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // overwritten, because IUndo.Undo restores whatever was stored
                                     // here; swapping these two lines would make undo restore the
                                     // new value.
-                                    RollbackManager.Set(_fieldUseBarcodeInterpolation,  Types.PropertyId.BarcodeInterpolation_UseBarcodeInterpolation, this);
+                                    RollbackManager.Set(_fieldUseBarcodeInterpolation,  Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_UseBarcodeInterpolation, this);
 
                                     _fieldUseBarcodeInterpolation = value;
                                     // A successful call proves the channel works, so the alive
@@ -153,7 +153,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // Records the previous count for undo before the field
                                     // changes; for example, changing 20 to 50 stores 20 so Undo
                                     // can restore it.
-                                    RollbackManager.Set(_fieldPickupCountBetweenBarcodeReading,  Types.PropertyId.BarcodeInterpolation_PickupCountBetweenBarcodeReading, this);
+                                    RollbackManager.Set(_fieldPickupCountBetweenBarcodeReading,  Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_PickupCountBetweenBarcodeReading, this);
 
                                     _fieldPickupCountBetweenBarcodeReading = value;
                                     SessionInstance.IsServiceAlive = true;
@@ -220,7 +220,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                                     // The old tolerance is captured first so that Undo can put it
                                     // back; for example, changing 5 to 10 records 5.
-                                    RollbackManager.Set(_fieldAllowedCountOfBarcodeReadingMisses,  Types.PropertyId.BarcodeInterpolation_AllowedCountOfBarcodeReadingMisses, this);
+                                    RollbackManager.Set(_fieldAllowedCountOfBarcodeReadingMisses,  Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_AllowedCountOfBarcodeReadingMisses, this);
 
                                     _fieldAllowedCountOfBarcodeReadingMisses = value;
                                     SessionInstance.IsServiceAlive = true;
@@ -695,27 +695,27 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 int version = nup.Version;
                 // The packet carries the property id as an int; unknown ids go to the custom
                 // handler so partial-class extensions can process them.
-                switch((Types.PropertyId)nup.PropertyId_Int)
+                switch((Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)nup.PropertyId_Int)
                 {
-                    case Types.PropertyId.BarcodeInterpolation_UseBarcodeInterpolation:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_UseBarcodeInterpolation:
                         // NewValue is cast directly, so a packet whose value does not match the
                         // property type throws InvalidCastException and stops processing of the
                         // remaining packets.
-                        SetVersionAndUpdate(Types.PropertyId.BarcodeInterpolation_UseBarcodeInterpolation, version, ref _fieldUseBarcodeInterpolation, (bool)nup.NewValue); //deserialize as bool
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_UseBarcodeInterpolation, version, ref _fieldUseBarcodeInterpolation, (bool)nup.NewValue); //deserialize as bool
                         break;
                         
-                    case Types.PropertyId.BarcodeInterpolation_PickupCountBetweenBarcodeReading:
-                        SetVersionAndUpdate(Types.PropertyId.BarcodeInterpolation_PickupCountBetweenBarcodeReading, version, ref _fieldPickupCountBetweenBarcodeReading, (int)nup.NewValue); //deserialize as int
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_PickupCountBetweenBarcodeReading:
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_PickupCountBetweenBarcodeReading, version, ref _fieldPickupCountBetweenBarcodeReading, (int)nup.NewValue); //deserialize as int
                         break;
                         
-                    case Types.PropertyId.BarcodeInterpolation_AllowedCountOfBarcodeReadingMisses:
-                        SetVersionAndUpdate(Types.PropertyId.BarcodeInterpolation_AllowedCountOfBarcodeReadingMisses, version, ref _fieldAllowedCountOfBarcodeReadingMisses, (int)nup.NewValue); //deserialize as int
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_AllowedCountOfBarcodeReadingMisses:
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_AllowedCountOfBarcodeReadingMisses, version, ref _fieldAllowedCountOfBarcodeReadingMisses, (int)nup.NewValue); //deserialize as int
                         break;
                         
-                    case Types.PropertyId.BarcodeInterpolation_Barcode:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_Barcode:
                         // The Barcode reference is replaced with the deserialized object instead
                         // of being reloaded into the existing instance.
-                        SetVersionAndUpdate(Types.PropertyId.BarcodeInterpolation_Barcode, version, ref _fieldBarcode, (Barcode)nup.NewValue); //deserialize as Barcode
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_Barcode, version, ref _fieldBarcode, (Barcode)nup.NewValue); //deserialize as Barcode
                         break;
                         
                     default:
@@ -936,12 +936,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             // Only the first recorded property of the operation is applied.
             Architecture.Rollback.UndoProperty rop = operation[0];
-            Types.PropertyId id = rop.Id;
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId id = rop.Id;
             object value = rop.Value;
         
             switch(id)
             {
-                case Types.PropertyId.BarcodeInterpolation_UseBarcodeInterpolation:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_UseBarcodeInterpolation:
                     // The log shows the current value first and the value being restored second.
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" +
                                     id.ToString() + "] Value ] [" + _fieldUseBarcodeInterpolation.ToString() +
@@ -954,7 +954,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     value = oldUseBarcodeInterpolation;
                     break;
 
-                case Types.PropertyId.BarcodeInterpolation_PickupCountBetweenBarcodeReading:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_PickupCountBetweenBarcodeReading:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" +
                                     id.ToString() + "] Value ] [" + _fieldPickupCountBetweenBarcodeReading.ToString() +
                                     "] Orig Value = [" + (value != null? value.ToString():null) + "].", "Undo");
@@ -964,7 +964,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     value = oldPickupCountBetweenBarcodeReading;
                     break;
 
-                case Types.PropertyId.BarcodeInterpolation_AllowedCountOfBarcodeReadingMisses:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BarcodeInterpolation_AllowedCountOfBarcodeReadingMisses:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" +
                                     id.ToString() + "] Value ] [" + _fieldAllowedCountOfBarcodeReadingMisses.ToString() +
                                     "] Orig Value = [" + (value != null? value.ToString():null) + "].", "Undo");

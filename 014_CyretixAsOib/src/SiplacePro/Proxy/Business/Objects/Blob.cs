@@ -812,7 +812,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             // received.
             SessionInstance.ObjectCache.AddNamedObject(this.OID_Long, this);
 
-            _fieldBaseTypeID = (ResourceIDs) data.BaseTypeID_Int;
+            _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs) data.BaseTypeID_Int;
             _fieldType = (BlobType) data.Type_Int;
             _fieldCustomFormat = data.CustomFormat;
             _fieldCustomVersion = data.CustomVersion;
@@ -1595,7 +1595,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
       {
          get
          {
-            ResourceIDs val = ResourceIDs.Undefined;
+            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs val = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined;
             int nRetryCounter = 0;
             if (this.SessionInstance != null)
             {
@@ -1612,7 +1612,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         else
                         {
                            val =
-                               (ResourceIDs)this.GetChannel().get_BaseResourceObjectId_Int_Long(OID_Long);
+                               (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)this.GetChannel().get_BaseResourceObjectId_Int_Long(OID_Long);
                            SessionInstance.IsServiceAlive = true;
                            break;
                         }
@@ -1838,7 +1838,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             {
                case PropertyId.Blob_BaseTypeID:
                   SetVersionAndUpdate(PropertyId.Blob_BaseTypeID, version, ref _fieldBaseTypeID,
-                                      (ResourceIDs) packet.NewValue);
+                                      (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs) packet.NewValue);
                   break;
                case PropertyId.Blob_Type:
                   SetVersionAndUpdate(PropertyId.Blob_Type, version, ref _fieldType, (BlobType) packet.NewValue);
@@ -2081,7 +2081,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             case PropertyId.Blob_BaseTypeID:
                Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldBaseTypeID + "] Orig Value = [" + ((oldValue != null) ? oldValue.ToString() : null) + "].", "Undo");
                object tmp =_fieldBaseTypeID;
-               _fieldBaseTypeID = (ResourceIDs) oldValue;
+               _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs) oldValue;
                oldValue = tmp;
                break;
             case PropertyId.Blob_Type:

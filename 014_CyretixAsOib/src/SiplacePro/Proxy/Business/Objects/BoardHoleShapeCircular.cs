@@ -380,7 +380,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         #region "ProcessNotification"
         internal override void ProcessCreateNotification(NotificationCreateSubObject notificationCreate)
         {
-          Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.ObjectType aidObjectType = (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.ObjectType)notificationCreate.AID_Int;
+          Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType aidObjectType = (Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType)notificationCreate.AID_Int;
           OnCustomProcessCreateNotification(notificationCreate);
         }
 

@@ -535,7 +535,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             get
             {
-                Fiducials.FiducialPlacement proxyReturn = null;
+                Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialPlacement proxyReturn = null;
                 int retryAttemptCount = 0;
 
                 lock (LockObject)
@@ -563,7 +563,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // The existing proxy reference for this server object is reused
                                 // where one exists. Callers may therefore get the same instance on
                                 // repeated reads, which the setter's Equals check depends on.
-                                proxyReturn = ProxyArch.ObjectInstanceHelper.GetOrCreateNonserverReference<Contracts.Data.Business.Objects.FiducialPlacement, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Fiducials.FiducialPlacement>(SessionInstance, result, this, ServerParentNamed);
+                                proxyReturn = ProxyArch.ObjectInstanceHelper.GetOrCreateNonserverReference<Contracts.Data.Business.Objects.FiducialPlacement, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialPlacement>(SessionInstance, result, this, ServerParentNamed);
                             }
 
                             SessionInstance.IsServiceAlive = true;
@@ -592,7 +592,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // Reading InkSpot performs a full server round trip before any write, so every
                 // assignment costs at least one extra call. Assigning the value already stored
                 // returns early and never opens a transaction.
-                Fiducials.FiducialPlacement currentInkSpot = InkSpot;
+                Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialPlacement currentInkSpot = InkSpot;
                 if (currentInkSpot != null && currentInkSpot.Equals(value))
                     return;
                 // Clearing an ink spot that is already null is a no-op, so no null write reaches

@@ -1169,7 +1169,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// Each call fetches the ICarrier channel from the session manager for this object's
 			// session.
-			return ProxyArch.Objects.SessionManager.GetChannel<DataContracts.Service.Business.Objects.ICarrier>("ICarrier", SessionInstance);
+			return ProxyArch.Objects.SessionManager.GetChannel<Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.ICarrier>("ICarrier", SessionInstance);
 		}
 
 		// IProxy member

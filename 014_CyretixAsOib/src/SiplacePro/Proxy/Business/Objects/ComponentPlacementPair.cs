@@ -922,7 +922,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// </summary>
 		void IUndo.Undo(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoOperation operation)
 		{
-			ProxyArch.Rollback.UndoProperty undoItem = operation[0];
+			Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoProperty undoItem = operation[0];
 			PropertyId propertyId = undoItem.Id;
 			object _value = undoItem.Value;	
 			switch (propertyId)

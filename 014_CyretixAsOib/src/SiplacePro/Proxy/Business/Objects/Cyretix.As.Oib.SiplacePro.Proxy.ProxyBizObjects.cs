@@ -573,7 +573,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 // data is in place. Lookups by that OID during the rest of this load therefore
                 // find this instance.
                 this.SessionInstance.ObjectCache.AddNamedObject(this.OID_Long, this);
-                this._fieldBaseTypeID = ((ResourceIDs)(data.BaseTypeID_Int));
+                this._fieldBaseTypeID = ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)(data.BaseTypeID_Int));
                 this._fieldColor = data.Color;
                 this._fieldDefaultRadiusTolerance = data.DefaultRadiusTolerance;
                 this._fieldMinimumRadiusAccuracy = data.MinimumRadiusAccuracy;
@@ -1187,7 +1187,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Model(false)]
         public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs BaseResourceObjectId {
             get {
-                ResourceIDs val = ResourceIDs.Undefined;
+                Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs val = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined;
                 int nCountServiceRetries = 0;
                 if (this.SessionInstance != null) {
                     lock (this.LockObject) {
@@ -1198,7 +1198,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 } else {
                                     // The server returns an int, which is cast to ResourceIDs
                                     // without checking that it is a defined value.
-                                    val = ((ResourceIDs)(this.GetChannel().get_BaseResourceObjectId_Int_Long(this.OID_Long)));
+                                    val = ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)(this.GetChannel().get_BaseResourceObjectId_Int_Long(this.OID_Long)));
                                     this.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1400,7 +1400,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 int version = packet.Version;
                 switch (((PropertyId)(packet.PropertyId_Int))) {
                     case PropertyId.SupportPinType_BaseTypeID:
-                        this.SetVersionAndUpdate(PropertyId.SupportPinType_BaseTypeID, version, ref this._fieldBaseTypeID, ((ResourceIDs)(packet.NewValue)));
+                        this.SetVersionAndUpdate(PropertyId.SupportPinType_BaseTypeID, version, ref this._fieldBaseTypeID, ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)(packet.NewValue)));
                         continue;
                     case PropertyId.SupportPinType_Color:
                         // Color is taken from the packet's dedicated ColorValue, not from
@@ -1596,7 +1596,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     // The current value is boxed before it is overwritten. It becomes the value
                     // stored back at the end of the method.
                     object origValBaseTypeID = this._fieldBaseTypeID;
-                    this._fieldBaseTypeID = ((ResourceIDs)(origVal));
+                    this._fieldBaseTypeID = ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)(origVal));
                     origVal = origValBaseTypeID;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SupportPinType_Color:

@@ -66,7 +66,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 continue;
                             }
     
-                            Contracts.DIPFPlacementOffset data = new Contracts.DIPFPlacementOffset();
+                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.DIPFPlacementOffset data = new Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.DIPFPlacementOffset();
     
                             // A null argument leaves that contract field at its default, so the
                             // server receives the type default (0) for that offset.
@@ -132,7 +132,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 continue;
                             }
     
-                            Contracts.DIPFPlacementOffset data = new Contracts.DIPFPlacementOffset();
+                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.DIPFPlacementOffset data = new Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.DIPFPlacementOffset();
     
                             if (dOffsetX != null)
                                 data.OffsetX = (double)dOffsetX;
@@ -335,7 +335,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal override void LoadDataFromBase(ArchContracts.BaseClasses.ObjectBase data)
         {
             // Data of any other contract type is ignored without an error.
-            var objectData = data as Contracts.DIPFPlacementOffset;
+            var objectData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.DIPFPlacementOffset;
             if (objectData != null)
                 LoadData(objectData);
         }

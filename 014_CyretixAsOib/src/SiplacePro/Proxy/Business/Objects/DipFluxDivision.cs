@@ -1298,7 +1298,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // An object already collected keeps its first recorded level, but its own
                     // children are still walked again.
                     if (!dictServerObjects.ContainsKey(_fieldFluxMaterial))
-                        dictServerObjects.Add((ServerObjectBase) _fieldFluxMaterial, nHierarchyLevel);
+                        dictServerObjects.Add((Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase) _fieldFluxMaterial, nHierarchyLevel);
                     ((InternalIObject)_fieldFluxMaterial).InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
                 }
                 if (!bOnlyIncludeLoaded && _fieldDipPlateType == null && _fieldDipPlateTypeId.IsLoaded)
@@ -1308,7 +1308,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 if (_fieldDipPlateType != null && _fieldDipPlateType.IsServerObject)
                 {
                     if (!dictServerObjects.ContainsKey(_fieldDipPlateType))
-                        dictServerObjects.Add((ServerObjectBase) _fieldDipPlateType, nHierarchyLevel);
+                        dictServerObjects.Add((Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase) _fieldDipPlateType, nHierarchyLevel);
                     ((InternalIObject)_fieldDipPlateType).InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
                 }
 

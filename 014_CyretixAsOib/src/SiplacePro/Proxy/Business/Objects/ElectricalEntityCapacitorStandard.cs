@@ -250,7 +250,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						<DataObjects.ScaledValueWithTolerances, ScaledValueWithTolerances>(SessionInstance, 
 						data.Capacity, 
 						this, 
-						Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCapacity);
+						Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCapacity);
 					}
 				}
 				else
@@ -275,7 +275,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						<DataObjects.ScaledValue, ScaledValue>(SessionInstance, 
 						data.CustomMeasuringFrequency, 
 						this, 
-						Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCustomMeasuringFrequency);
+						Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCustomMeasuringFrequency);
 					}
 				}
 				else
@@ -300,7 +300,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						<DataObjects.ScaledValue, ScaledValue>(SessionInstance, 
 						data.CustomMeasuringVoltage, 
 						this, 
-						Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCustomMeasuringVoltage);
+						Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCustomMeasuringVoltage);
 					}
 				}
 				else
@@ -423,7 +423,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								GetChannel().set_UseCustomMeasuringFrequency_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 								// The old value is recorded before the assignment, because the
 								// rollback entry must hold the value to restore.
-								RollbackManager.Set(_fieldUseCustomMeasuringFrequency, Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringFrequency, this);
+								RollbackManager.Set(_fieldUseCustomMeasuringFrequency, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringFrequency, this);
 								_fieldUseCustomMeasuringFrequency = value;
 								SessionInstance.IsServiceAlive = true;
 								break;
@@ -502,7 +502,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								// Same order as the frequency flag: server first, then rollback
 								// entry, then the local field.
 								GetChannel().set_UseCustomMeasuringVoltage_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-								RollbackManager.Set(_fieldUseCustomMeasuringVoltage, Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringVoltage, this);
+								RollbackManager.Set(_fieldUseCustomMeasuringVoltage, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringVoltage, this);
 								_fieldUseCustomMeasuringVoltage = value;
 								SessionInstance.IsServiceAlive = true;
 								break;
@@ -596,10 +596,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	
 		internal override void ProcessCreateNotification(NotificationCreateSubObject notificationCreate)
 		{
-			Types.AssociationId aid = (Types.AssociationId)notificationCreate.AID_Int;
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid = (Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId)notificationCreate.AID_Int;
 			switch(aid)
 			{
-				case Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCapacity:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCapacity:
 					// A sub-object is created only when the field is empty or still has OID 0; an
 					// existing sub-object with a real OID is kept, so a repeated create
 					// notification causes no duplicate.
@@ -609,14 +609,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					break;
 	
-				case Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCustomMeasuringFrequency:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCustomMeasuringFrequency:
 					if (_fieldCustomMeasuringFrequency == null || _fieldCustomMeasuringFrequency.OID_Long == 0)
 					{
 						_fieldCustomMeasuringFrequency = ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<ScaledValue>(SessionInstance, notificationCreate, this);
 					}
 					break;
 	
-				case Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCustomMeasuringVoltage:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityCapacitorStandard_m_spCustomMeasuringVoltage:
 					if (_fieldCustomMeasuringVoltage == null || _fieldCustomMeasuringVoltage.OID_Long == 0)
 					{
 						_fieldCustomMeasuringVoltage = ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<ScaledValue>(SessionInstance, notificationCreate, this);
@@ -674,30 +674,30 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			foreach (NotificationUpdatePacket packet in notificationUpdate.Packets)
 			{
 				Int32 version = packet.Version;
-				Types.PropertyId propId = (Types.PropertyId)(packet.PropertyId_Int);
+				Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propId = (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)(packet.PropertyId_Int);
 				switch(propId)
 				{
-					case Types.PropertyId.ElectricalEntityCapacitorStandard_Capacity:
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_Capacity:
 						// The cast throws InvalidCastException if the packet value has a different
 						// type; a null value passes the cast for reference types but throws for
 						// the Boolean flags.
-						SetVersionAndUpdate(Types.PropertyId.ElectricalEntityCapacitorStandard_Capacity, version, ref _fieldCapacity, (ScaledValueWithTolerances)packet.NewValue);	//NEWVALTYPE: ScaledValueWithTolerances
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_Capacity, version, ref _fieldCapacity, (ScaledValueWithTolerances)packet.NewValue);	//NEWVALTYPE: ScaledValueWithTolerances
 						break;
 						
-					case Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringFrequency:
-						SetVersionAndUpdate(Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringFrequency, version, ref _fieldUseCustomMeasuringFrequency, (Boolean)packet.NewValue);	//NEWVALTYPE: Boolean
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringFrequency:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringFrequency, version, ref _fieldUseCustomMeasuringFrequency, (Boolean)packet.NewValue);	//NEWVALTYPE: Boolean
 						break;
 						
-					case Types.PropertyId.ElectricalEntityCapacitorStandard_CustomMeasuringFrequency:
-						SetVersionAndUpdate(Types.PropertyId.ElectricalEntityCapacitorStandard_CustomMeasuringFrequency, version, ref _fieldCustomMeasuringFrequency, (ScaledValue)packet.NewValue);	//NEWVALTYPE: ScaledValue
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_CustomMeasuringFrequency:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_CustomMeasuringFrequency, version, ref _fieldCustomMeasuringFrequency, (ScaledValue)packet.NewValue);	//NEWVALTYPE: ScaledValue
 						break;
 						
-					case Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringVoltage:
-						SetVersionAndUpdate(Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringVoltage, version, ref _fieldUseCustomMeasuringVoltage, (Boolean)packet.NewValue);	//NEWVALTYPE: Boolean
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringVoltage:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringVoltage, version, ref _fieldUseCustomMeasuringVoltage, (Boolean)packet.NewValue);	//NEWVALTYPE: Boolean
 						break;
 						
-					case Types.PropertyId.ElectricalEntityCapacitorStandard_CustomMeasuringVoltage:
-						SetVersionAndUpdate(Types.PropertyId.ElectricalEntityCapacitorStandard_CustomMeasuringVoltage, version, ref _fieldCustomMeasuringVoltage, (ScaledValue)packet.NewValue);	//NEWVALTYPE: ScaledValue
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_CustomMeasuringVoltage:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_CustomMeasuringVoltage, version, ref _fieldCustomMeasuringVoltage, (ScaledValue)packet.NewValue);	//NEWVALTYPE: ScaledValue
 						break;
 						
 					default:
@@ -902,11 +902,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// Only the first property of the operation is applied.
 			UndoProperty oUndoProp = operation[0];
-			Types.PropertyId propId = oUndoProp.Id;
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propId = oUndoProp.Id;
 			Object origVal = oUndoProp.Value;
 			switch(propId)
 			{
-			case Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringFrequency:
+			case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringFrequency:
 				Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propId.ToString() + "] Value ] [" + _fieldUseCustomMeasuringFrequency.ToString() + "] Orig Value = [" + (origVal != null ? origVal.ToString() : null) + "].", "Undo");
 				// The current value is saved before being overwritten and put into origVal, the
 				// value that would be needed to redo the step.
@@ -916,7 +916,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				origVal = previousFrequencyFlag;
 				break;	//NEWVALTYPE: Boolean
 					
-			case Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringVoltage:
+			case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ElectricalEntityCapacitorStandard_UseCustomMeasuringVoltage:
 				Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propId.ToString() + "] Value ] [" + _fieldUseCustomMeasuringVoltage.ToString() + "] Orig Value = [" + (origVal != null ? origVal.ToString() : null) + "].", "Undo");
 				Object previousVoltageFlag = (Boolean)_fieldUseCustomMeasuringVoltage;
 				_fieldUseCustomMeasuringVoltage = (Boolean)origVal;

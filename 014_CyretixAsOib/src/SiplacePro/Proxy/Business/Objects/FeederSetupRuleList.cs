@@ -340,7 +340,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// </summary>
         void Architecture.Interfaces.IUndo.Undo(Architecture.Rollback.UndoOperation operation) {
             Architecture.Rollback.UndoProperty undoProperty = operation[0];
-            Types.PropertyId id = undoProperty.Id;
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId id = undoProperty.Id;
             object value = undoProperty.Value;
             value = OnCustomUndo(id, value);
             undoProperty.Value = value;

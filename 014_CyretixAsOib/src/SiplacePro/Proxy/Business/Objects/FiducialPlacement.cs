@@ -2427,7 +2427,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // The getter resolves lazily: only the OID is kept after load or a
                         // notification, and the object is created or fetched on first access, then
                         // cached.
-                        _fieldFiducialType = ObjectInstanceHelper.GetOrCreateServerFromCoupler<ProxyBiz.FiducialType>(SessionInstance, _fieldFiducialTypeId);
+                        _fieldFiducialType = ObjectInstanceHelper.GetOrCreateServerFromCoupler<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FiducialType>(SessionInstance, _fieldFiducialTypeId);
                     }
                     return _fieldFiducialType;
                 }

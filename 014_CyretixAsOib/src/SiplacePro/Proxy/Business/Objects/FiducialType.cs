@@ -372,7 +372,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             {
                 // Without a session, or if the retries run out, the result stays
                 // ResourceIDs.Undefined.
-                ResourceIDs retValue = ResourceIDs.Undefined;
+                Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs retValue = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined;
                 int nRetryCounter = 0;
                 if (SessionInstance != null)
                 {
@@ -391,7 +391,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 // The server returns an int, which is cast to ResourceIDs
                                 // unchecked, so an unknown number passes through as an undeclared
                                 // enum value.
-                                retValue = (ResourceIDs) GetChannel().get_BaseResourceObjectId_Int_Long(OID_Long);
+                                retValue = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs) GetChannel().get_BaseResourceObjectId_Int_Long(OID_Long);
                                 SessionInstance.IsServiceAlive = true;
                                 break; //Breaks the retry loop (while loop)
                             }
@@ -1448,7 +1448,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 SessionInstance.ObjectCache.AddNamedObject(OID_Long, this);
 
                 // Enum fields are cast from the wire ints without validation.
-                _fieldBaseTypeID = (ResourceIDs) data.BaseTypeID_Int;
+                _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs) data.BaseTypeID_Int;
 
                 _fieldSuppressLimitCheck = data.SuppressLimitCheck;
 
@@ -1939,7 +1939,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 switch(id)
                 {
                     case PropertyId.FiducialType_BaseTypeID:
-                        SetVersionAndUpdate(id, version, ref _fieldBaseTypeID, (ResourceIDs)notificationUpdatePacket.NewValue);
+                        SetVersionAndUpdate(id, version, ref _fieldBaseTypeID, (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)notificationUpdatePacket.NewValue);
                         break;
 
                     case PropertyId.FiducialType_FiducialDIPF:
@@ -2199,10 +2199,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             {
                 case PropertyId.FiducialType_BaseTypeID:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + AttributeId.ToString() + "] Value ] [" + _fieldBaseTypeID + "] Orig Value = [" + UndoValue + "].", "Undo");
-                    ResourceIDs _origBaseTypeIDFiducialType = _fieldBaseTypeID;
+                    Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _origBaseTypeIDFiducialType = _fieldBaseTypeID;
                     // The stored value is cast without a check. It must be the type that the
                     // matching setter passed to RollbackManager.Set.
-                    _fieldBaseTypeID = (ResourceIDs) UndoValue;
+                    _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs) UndoValue;
                     UndoValue = _origBaseTypeIDFiducialType;
                     break;
 

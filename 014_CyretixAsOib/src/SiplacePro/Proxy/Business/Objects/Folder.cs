@@ -98,9 +98,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
             // The numeric type from the notification is cast without checking. A value the client
             // does not know is kept, but the folder is flagged through IsDefined.
-            TypeOfFolder = (FolderType)createObjNotification.FolderType_Int;
+            TypeOfFolder = (Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType)createObjNotification.FolderType_Int;
 
-            if (!Enum.IsDefined(typeof(FolderType), TypeOfFolder))
+            if (!Enum.IsDefined(typeof(Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType), TypeOfFolder))
             {
                 IsDefined = false;
             }
@@ -127,7 +127,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         GetChannel().LoadNi_Long, nOid);
                 // TypeOfFolder is assigned before LoadData, so the IsDefined check inside LoadData
                 // sees the loaded type.
-                TypeOfFolder = (FolderType)data.TypeOfFolder_Int;
+                TypeOfFolder = (Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType)data.TypeOfFolder_Int;
                 this.LoadData(data, true);
             }
         }
@@ -139,7 +139,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // In this constructor, LoadData runs before TypeOfFolder is assigned, so its IsDefined
             // check tests the default type, not the loaded one.
             LoadData(data, loadSecurity);
-            TypeOfFolder = (FolderType)data.TypeOfFolder_Int;
+            TypeOfFolder = (Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType)data.TypeOfFolder_Int;
         }
 
         #endregion
@@ -166,7 +166,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // subtracting 1000 maps one onto the other. For example, a folder type of 1005
                 // gives server object type 5. If the type has no matching server type, the cast
                 // still succeeds and yields an undefined enum value.
-                return (ObjectServerType)((int)TypeOfFolder - 1000);
+                return (Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType)((int)TypeOfFolder - 1000);
             }
         }
 
@@ -236,7 +236,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // rollback, and only then is the local field changed, so a failed
                                 // call leaves the local state unchanged.
                                 GetChannel().set_Name_Long(OID_Long, value);
-                                RollbackManager.Set(_fieldName, PropertyId.Folder_DisplayName, this);
+                                RollbackManager.Set(_fieldName, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_DisplayName, this);
                                 _fieldName = value;
 
                                 // A successful call proves the connection works again, so the
@@ -507,7 +507,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // parent object, then the local update. If the server call throws,
                                 // the local parent stays as it was.
                                 GetChannel().set_ParentFolderRef_Long(OID_Long, value.OID_Long);
-                                RollbackManager.Set(_fieldParentFolder, PropertyId.Folder_ParentFolderRef, this);
+                                RollbackManager.Set(_fieldParentFolder, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_ParentFolderRef, this);
 
                                 // The parent ID and the cached parent object are set together so
                                 // that ParentId_Long and ParentFolder stay in step.
@@ -1300,19 +1300,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
             switch (pid)
             {
-                case PropertyId.Folder_DisplayName:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_DisplayName:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + pid + "] Value ] [" + _fieldName + "] Orig Value = [" + val + "].", "Undo");
                     var p1 = _fieldName;
                     _fieldName = (String)val;
                     val = p1;
                     break;
-                case PropertyId.Folder_TypeOfFolder:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_TypeOfFolder:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + pid + "] Value ] [" + TypeOfFolder + "] Orig Value = [" + val + "].", "Undo");
                     var p2 = TypeOfFolder;
-                    TypeOfFolder = (FolderType)val;
+                    TypeOfFolder = (Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType)val;
                     val = p2;
                     break;
-                case PropertyId.Folder_ParentFolderRef:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_ParentFolderRef:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + pid + "] Value ] [" + _fieldParentId + "] Orig Value = [" + val + "].", "Undo");
                     var p3 = _fieldParentFolder;
                     _fieldParentFolder = (Folder)val;
@@ -1417,7 +1417,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal override void ProcessCreateNotification(NotificationCreateSubObject notificationCreate)
         {
             // Handle when a sub object is created.
-            switch ((AssociationId)notificationCreate.AID_Int)
+            switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId)notificationCreate.AID_Int)
             {
                 case AssociationId.Folder_m_spSecurityInfo:
                     // Reading the SecurityInfo property loads the dictionary from the server if
@@ -1447,24 +1447,24 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             foreach (var pack in notificationUpdate.Packets)
             {
-                switch ((PropertyId)pack.PropertyId_Int)
+                switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)pack.PropertyId_Int)
                 {
-                    case PropertyId.Folder_DisplayName:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_DisplayName:
                         _fieldName = (String)(pack.NewValue);
                         // The new name and the new parent ID are passed on to the attached
                         // identity, if there is one.
                         Identity?.UpdateAliasName((long)0, _fieldName);
                         break;
-                    case PropertyId.Folder_TypeOfFolder:
-                        TypeOfFolder = (FolderType)(pack.NewValue);
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_TypeOfFolder:
+                        TypeOfFolder = (Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType)(pack.NewValue);
                         // Once a folder is marked as undefined, it stays undefined. Neither this
                         // path nor any other shown path sets IsDefined back to true.
-                        if (!Enum.IsDefined(typeof(FolderType), TypeOfFolder))
+                        if (!Enum.IsDefined(typeof(Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType), TypeOfFolder))
                         {
                             IsDefined = false;
                         }
                         break;
-                    case PropertyId.Folder_ParentFolderRef:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_ParentFolderRef:
                         // Only the ID is updated here. The cached parent object is cleared so that
                         // the ParentFolder getter resolves it again from the new ID.
                         _fieldParentId.SetOID((long)(pack.NewValue), SessionInstance);
@@ -1482,7 +1482,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         private void LoadData(Folder_CR_Long data, bool loadSecurity)
         {
             // We do not know this TypeOfFolder
-            if (!Enum.IsDefined(typeof(FolderType), TypeOfFolder))
+            if (!Enum.IsDefined(typeof(Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType), TypeOfFolder))
             {
                 IsDefined = false;
             }

@@ -1430,7 +1430,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             // Only the first property of the undo operation is used.
             Architecture.Rollback.UndoProperty undoProperty = operation[0];
-            Types.PropertyId propId = undoProperty.Id;
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propId = undoProperty.Id;
             System.Object origValue = undoProperty.Value;
             switch(propId)
             {

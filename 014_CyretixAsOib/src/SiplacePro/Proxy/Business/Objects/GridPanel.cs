@@ -1384,7 +1384,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     internal override void ProcessCreateNotification(NotificationCreateSubObject notificationCreate)
     {
       int nAid = notificationCreate.AID_Int;
-      switch ((Types.AssociationId)nAid)
+      switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId)nAid)
       {
         default:
           OnCustomProcessCreateNotification(notificationCreate);
@@ -1675,11 +1675,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
       // The operation must contain at least one property; an empty operation throws on this index.
       UndoProperty property = operation[0];
-      Types.PropertyId nPropertyId = property.Id;
+      Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId nPropertyId = property.Id;
       object oValue = property.Value;
       switch (nPropertyId)
       {
-        case Types.PropertyId.GridPanel_Angle :
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.GridPanel_Angle :
           Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldAngle + "] Orig Value = [" + oValue + "].", "Undo");
           // The current value is kept so the swap leaves the replaced value in oValue after the
           // field is restored.
@@ -1687,25 +1687,25 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           _fieldAngle = (Double)oValue;
           oValue = dAngle;
           break;
-        case Types.PropertyId.GridPanel_OffsetX :
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.GridPanel_OffsetX :
           Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldOffsetX + "] Orig Value = [" + oValue + "].", "Undo");
           Double dOffsetX = _fieldOffsetX;
           _fieldOffsetX = (Double)oValue;
           oValue = dOffsetX;
           break;
-        case Types.PropertyId.GridPanel_OffsetY :
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.GridPanel_OffsetY :
           Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldOffsetY + "] Orig Value = [" + oValue + "].", "Undo");
           Double dOffsetY = _fieldOffsetY;
           _fieldOffsetY = (Double)oValue;
           oValue = dOffsetY;
           break;
-        case Types.PropertyId.GridPanel_Omit :
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.GridPanel_Omit :
           Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldOmit + "] Orig Value = [" + oValue + "].", "Undo");
           bool bOmit = _fieldOmit;
           _fieldOmit = (Boolean)oValue;
           oValue = bOmit;
           break;
-        case Types.PropertyId.GridPanel_PanelType :
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.GridPanel_PanelType :
           Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + (_fieldPanelType == null ? null : _fieldPanelType.ToString()) + "] Orig Value = [" + oValue + "].", "Undo");
           // The outgoing panel type is detached from this parent and the sub-object cache only
           // when it differs from the one being restored. This way restoring the same instance does
@@ -1727,13 +1727,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           }
           oValue = objPanelType;
           break;
-        case Types.PropertyId.GridPanel_CountAsAssembledPCB :
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.GridPanel_CountAsAssembledPCB :
           Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldCountAsAssembledPCB + "] Orig Value = [" + oValue + "].", "Undo");
           bool bCountAsAssembledPCB = _fieldCountAsAssembledPCB;
           _fieldCountAsAssembledPCB = (Boolean)oValue;
           oValue = bCountAsAssembledPCB;
           break;
-        case Types.PropertyId.GridPanel_Inkspot :
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.GridPanel_Inkspot :
           Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + (_fieldInkspot == null ? null : _fieldInkspot.ToString()) + "] Orig Value = [" + oValue + "].", "Undo");
           // Same detach and reattach handling as PanelType, applied to the inkspot.
           if((_fieldInkspot != null) && (_fieldInkspot != (FiducialPlacement)oValue))
@@ -1749,7 +1749,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           }
           oValue = objInkspot;
           break;
-        case Types.PropertyId.GridPanel_OffsetZ :
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.GridPanel_OffsetZ :
           Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldOffsetZ + "] Orig Value = [" + oValue + "].", "Undo");
           Double dOffsetZ = _fieldOffsetZ;
           _fieldOffsetZ = (Double)oValue;

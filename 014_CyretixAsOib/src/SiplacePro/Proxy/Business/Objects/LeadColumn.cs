@@ -473,7 +473,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // remote call has returned, so a failed or retried call leaves
                                     // no undo entry and the local field unchanged; the field is
                                     // updated last so it never runs ahead of the service.
-                                    RollbackManager.Set(_fieldFeatureIsBright, Types.PropertyId.LeadColumn_FeatureIsBright, this);
+                                    RollbackManager.Set(_fieldFeatureIsBright, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_FeatureIsBright, this);
                                     _fieldFeatureIsBright = value;
                                     SessionInstance.IsServiceAlive = true;
                                     break;
@@ -540,7 +540,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     GetChannel().set_Diameter_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     // Same order as FeatureIsBright: remote write, then undo
                                     // record of the old value, then the local field.
-                                    RollbackManager.Set(_fieldDiameter, Types.PropertyId.LeadColumn_Diameter, this);
+                                    RollbackManager.Set(_fieldDiameter, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_Diameter, this);
                                     _fieldDiameter = value;
                                     SessionInstance.IsServiceAlive = true;
                                     break;
@@ -605,7 +605,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     GetChannel().set_DiameterTol_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     // Same order as FeatureIsBright: remote write, then undo
                                     // record of the old value, then the local field.
-                                    RollbackManager.Set(_fieldDiameterTol, Types.PropertyId.LeadColumn_DiameterTol, this);
+                                    RollbackManager.Set(_fieldDiameterTol, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_DiameterTol, this);
                                     _fieldDiameterTol = value;
                                     SessionInstance.IsServiceAlive = true;
                                     break;
@@ -668,7 +668,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     GetChannel().set_Color_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     // Same order as FeatureIsBright: remote write, then undo
                                     // record of the old value, then the local field.
-                                    RollbackManager.Set(_fieldColor, Types.PropertyId.LeadColumn_Color, this);
+                                    RollbackManager.Set(_fieldColor, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_Color, this);
                                     _fieldColor = value;
                                     SessionInstance.IsServiceAlive = true;
                                     break;
@@ -779,18 +779,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 int version = packet.Version;
                 switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)packet.PropertyId_Int)
                 {
-                    case Types.PropertyId.LeadColumn_FeatureIsBright:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_FeatureIsBright:
                         // SetVersionAndUpdate receives the packet version together with the new
                         // value, so whether and how the field is overwritten is decided there.
-                        SetVersionAndUpdate(Types.PropertyId.LeadColumn_FeatureIsBright, version, ref _fieldFeatureIsBright, (bool)packet.NewValue);
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_FeatureIsBright, version, ref _fieldFeatureIsBright, (bool)packet.NewValue);
                         break;
-                    case Types.PropertyId.LeadColumn_Diameter:
-                        SetVersionAndUpdate(Types.PropertyId.LeadColumn_Diameter, version, ref _fieldDiameter, (double)packet.NewValue);
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_Diameter:
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_Diameter, version, ref _fieldDiameter, (double)packet.NewValue);
                         break;
-                    case Types.PropertyId.LeadColumn_DiameterTol:
-                        SetVersionAndUpdate(Types.PropertyId.LeadColumn_DiameterTol, version, ref _fieldDiameterTol, (double)packet.NewValue);
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_DiameterTol:
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_DiameterTol, version, ref _fieldDiameterTol, (double)packet.NewValue);
                         break;
-                    case Types.PropertyId.LeadColumn_Color:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_Color:
                         // Colour arrives in its own packet field rather than in NewValue and is
                         // assigned directly.
                         _fieldColor = packet.ColorValue;
@@ -1007,7 +1007,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             object value = undoProp.Value;
             switch (propId)
             {
-                case Types.PropertyId.LeadColumn_FeatureIsBright:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_FeatureIsBright:
                     // The log shows the current value, then the recorded value being restored.
                     Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propId.ToString() + "] Value ] [" + _fieldFeatureIsBright.ToString() + "] Orig Value = [" + ((null != value) ? value.ToString() : null) + "].", "Undo");
                     object tmpFeatureIsBright = _fieldFeatureIsBright;
@@ -1016,19 +1016,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     _fieldFeatureIsBright = (bool)value;
                     value = tmpFeatureIsBright;
                     break;
-                case Types.PropertyId.LeadColumn_Diameter:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_Diameter:
                     Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propId.ToString() + "] Value ] [" + _fieldDiameter.ToString() + "] Orig Value = [" + ((null != value) ? value.ToString() : null) + "].", "Undo");
                     object tmpDiameter = _fieldDiameter;
                     _fieldDiameter = (double)value;
                     value = tmpDiameter;
                     break;
-                case Types.PropertyId.LeadColumn_DiameterTol:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_DiameterTol:
                     Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propId.ToString() + "] Value ] [" + _fieldDiameterTol.ToString() + "] Orig Value = [" + ((null != value) ? value.ToString() : null) + "].", "Undo");
                     object tmpDiameterTol = _fieldDiameterTol;
                     _fieldDiameterTol = (double)value;
                     value = tmpDiameterTol;
                     break;
-                case Types.PropertyId.LeadColumn_Color:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadColumn_Color:
                     Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propId.ToString() + "] Value ] [" + _fieldColor.ToString() + "] Orig Value = [" + ((null != value) ? value.ToString() : null) + "].", "Undo");
                     object tmpColor = _fieldColor;
                     _fieldColor = (global::System.Drawing.Color)value;

@@ -581,7 +581,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                   GetChannel().set_Color_Long ( OID_Long, ParentId_Long, ServerObjectId, value );
                   // The old value is recorded for rollback before the field is overwritten;
                   // swapping these two lines would record the new value instead.
-                  RollbackManager.Set ( _fieldColor, PropertyId.LeadWraparound_Color, this );
+                  RollbackManager.Set ( _fieldColor, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Color, this );
                   _fieldColor = value;
                   SessionInstance.IsServiceAlive = true;
                   // break, not return, so scope.Commit below still runs.
@@ -650,7 +650,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                   // The service call comes before the rollback entry and the field update, as in
                   // Color.
                   GetChannel().set_Reflectivity_Long ( OID_Long, ParentId_Long, ServerObjectId, value );
-                  RollbackManager.Set ( _fieldReflectivity, PropertyId.LeadWraparound_Reflectivity, this );
+                  RollbackManager.Set ( _fieldReflectivity, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Reflectivity, this );
                   _fieldReflectivity = value;
                   SessionInstance.IsServiceAlive = true;
                   break;
@@ -718,7 +718,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                   // The service call comes before the rollback entry and the field update.
                   GetChannel().set_SizeTolX_Long ( OID_Long, ParentId_Long, ServerObjectId, value );
-                  RollbackManager.Set ( _fieldSizeTolX, PropertyId.LeadWraparound_SizeTolX, this );
+                  RollbackManager.Set ( _fieldSizeTolX, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_SizeTolX, this );
                   _fieldSizeTolX = value;
                   SessionInstance.IsServiceAlive = true;
                   break;
@@ -784,7 +784,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                   // The service call comes before the rollback entry and the field update.
                   GetChannel().set_SizeTolY_Long ( OID_Long, ParentId_Long, ServerObjectId, value );
-                  RollbackManager.Set ( _fieldSizeTolY, PropertyId.LeadWraparound_SizeTolY, this );
+                  RollbackManager.Set ( _fieldSizeTolY, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_SizeTolY, this );
                   _fieldSizeTolY = value;
                   SessionInstance.IsServiceAlive = true;
                   break;
@@ -848,7 +848,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                   // The service call comes before the rollback entry and the field update.
                   GetChannel().set_Width_Long ( OID_Long, ParentId_Long, ServerObjectId, value );
-                  RollbackManager.Set ( _fieldWidth, PropertyId.LeadWraparound_Width, this );
+                  RollbackManager.Set ( _fieldWidth, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Width, this );
                   _fieldWidth = value;
                   SessionInstance.IsServiceAlive = true;
                   break;
@@ -912,7 +912,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                   // The service call comes before the rollback entry and the field update.
                   GetChannel().set_Length_Long ( OID_Long, ParentId_Long, ServerObjectId, value );
-                  RollbackManager.Set ( _fieldLength, PropertyId.LeadWraparound_Length, this );
+                  RollbackManager.Set ( _fieldLength, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Length, this );
                   _fieldLength = value;
                   SessionInstance.IsServiceAlive = true;
                   break;
@@ -977,7 +977,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                   // The service call comes before the rollback entry and the field update.
                   GetChannel().set_NotchWidth_Long ( OID_Long, ParentId_Long, ServerObjectId, value );
-                  RollbackManager.Set ( _fieldNotchWidth, PropertyId.LeadWraparound_NotchWidth, this );
+                  RollbackManager.Set ( _fieldNotchWidth, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_NotchWidth, this );
                   _fieldNotchWidth = value;
                   SessionInstance.IsServiceAlive = true;
                   break;
@@ -1040,7 +1040,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                   // The service call comes before the rollback entry and the field update.
                   GetChannel().set_FeatureIsBright_Long ( OID_Long, ParentId_Long, ServerObjectId, value );
-                  RollbackManager.Set ( _fieldFeatureIsBright, PropertyId.LeadWraparound_FeatureIsBright, this );
+                  RollbackManager.Set ( _fieldFeatureIsBright, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_FeatureIsBright, this );
                   _fieldFeatureIsBright = value;
                   SessionInstance.IsServiceAlive = true;
                   break;
@@ -1159,52 +1159,52 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       foreach ( NotificationUpdatePacket packet in notificationUpdate.Packets )
       {
         int nVersion = packet.Version;
-        switch ( ( PropertyId ) packet.PropertyId_Int )
+        switch ( ( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId ) packet.PropertyId_Int )
         {
-          case PropertyId.LeadWraparound_Color:
+          case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Color:
           {
             // Colour is written straight from its own packet field, not through
             // SetVersionAndUpdate, so its version is not passed on.
             _fieldColor = packet.ColorValue;
           }
           break;
-          case PropertyId.LeadWraparound_Reflectivity:
+          case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Reflectivity:
           {
             // NewValue is unboxed with an exact cast, so the packet must carry an int here; any
             // other boxed type throws InvalidCastException.
-            SetVersionAndUpdate ( PropertyId.LeadWraparound_Reflectivity, nVersion, ref _fieldReflectivity, ( int ) packet.NewValue );
+            SetVersionAndUpdate ( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Reflectivity, nVersion, ref _fieldReflectivity, ( int ) packet.NewValue );
           }
           break;
-          case PropertyId.LeadWraparound_SizeTolX:
+          case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_SizeTolX:
           {
             // The boxed value must be a double; a boxed int or float here throws
             // InvalidCastException.
-            SetVersionAndUpdate ( PropertyId.LeadWraparound_SizeTolX, nVersion, ref _fieldSizeTolX, ( double ) packet.NewValue );
+            SetVersionAndUpdate ( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_SizeTolX, nVersion, ref _fieldSizeTolX, ( double ) packet.NewValue );
           }
           break;
-          case PropertyId.LeadWraparound_SizeTolY:
+          case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_SizeTolY:
           {
-            SetVersionAndUpdate ( PropertyId.LeadWraparound_SizeTolY, nVersion, ref _fieldSizeTolY, ( double ) packet.NewValue );
+            SetVersionAndUpdate ( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_SizeTolY, nVersion, ref _fieldSizeTolY, ( double ) packet.NewValue );
           }
           break;
-          case PropertyId.LeadWraparound_Width:
+          case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Width:
           {
-            SetVersionAndUpdate ( PropertyId.LeadWraparound_Width, nVersion, ref _fieldWidth, ( double ) packet.NewValue );
+            SetVersionAndUpdate ( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Width, nVersion, ref _fieldWidth, ( double ) packet.NewValue );
           }
           break;
-          case PropertyId.LeadWraparound_Length:
+          case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Length:
           {
-            SetVersionAndUpdate ( PropertyId.LeadWraparound_Length, nVersion, ref _fieldLength, ( double ) packet.NewValue );
+            SetVersionAndUpdate ( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Length, nVersion, ref _fieldLength, ( double ) packet.NewValue );
           }
           break;
-          case PropertyId.LeadWraparound_NotchWidth:
+          case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_NotchWidth:
           {
-            SetVersionAndUpdate ( PropertyId.LeadWraparound_NotchWidth, nVersion, ref _fieldNotchWidth, ( double ) packet.NewValue );
+            SetVersionAndUpdate ( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_NotchWidth, nVersion, ref _fieldNotchWidth, ( double ) packet.NewValue );
           }
           break;
-          case PropertyId.LeadWraparound_FeatureIsBright:
+          case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_FeatureIsBright:
           {
-            SetVersionAndUpdate ( PropertyId.LeadWraparound_FeatureIsBright, nVersion, ref _fieldFeatureIsBright, ( Boolean ) packet.NewValue );
+            SetVersionAndUpdate ( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_FeatureIsBright, nVersion, ref _fieldFeatureIsBright, ( Boolean ) packet.NewValue );
           }
           break;
           // Property ids this class does not know are passed to the custom hook instead of being
@@ -1470,62 +1470,62 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       var originalValue =  property.Value;
 
 
-      switch ( (PropertyId)nPropertyId )
+      switch ( (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)nPropertyId )
       {
-        case PropertyId.LeadWraparound_Color:
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Color:
         {
           // The field is set back to the recorded value; the cast has to match the recorded type
           // exactly, so a wrongly typed value throws InvalidCastException.
-          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (PropertyId)nPropertyId + "] Value ] [" + _fieldColor + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldColor;
+          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)nPropertyId + "] Value ] [" + _fieldColor + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldColor;
           _fieldColor = ( Color ) originalValue;
           originalValue = temp;  
         }
         break;
-        case PropertyId.LeadWraparound_Reflectivity:
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Reflectivity:
         {
-          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (PropertyId)nPropertyId + "] Value ] [" + _fieldReflectivity + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldReflectivity;
+          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)nPropertyId + "] Value ] [" + _fieldReflectivity + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldReflectivity;
           _fieldReflectivity = ( int ) originalValue;
           originalValue = temp;  
         }
         break;
-        case PropertyId.LeadWraparound_SizeTolX:
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_SizeTolX:
         {
-          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (PropertyId)nPropertyId + "] Value ] [" + _fieldSizeTolX + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldSizeTolX;
+          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)nPropertyId + "] Value ] [" + _fieldSizeTolX + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldSizeTolX;
           _fieldSizeTolX = ( double ) originalValue;
           originalValue = temp;  
         }
         break;
-        case PropertyId.LeadWraparound_SizeTolY:
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_SizeTolY:
         {
-          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (PropertyId)nPropertyId + "] Value ] [" + _fieldSizeTolY + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldSizeTolY;
+          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)nPropertyId + "] Value ] [" + _fieldSizeTolY + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldSizeTolY;
           _fieldSizeTolY = ( double ) originalValue;
           originalValue = temp;  
         }
         break;
-        case PropertyId.LeadWraparound_Width:
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Width:
         {
-          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (PropertyId)nPropertyId + "] Value ] [" + _fieldWidth + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldWidth;
+          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)nPropertyId + "] Value ] [" + _fieldWidth + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldWidth;
           _fieldWidth = ( double ) originalValue;
           originalValue = temp;  
         }
         break;
-        case PropertyId.LeadWraparound_Length:
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_Length:
         {
-          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (PropertyId)nPropertyId + "] Value ] [" + _fieldLength + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldLength;
+          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)nPropertyId + "] Value ] [" + _fieldLength + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldLength;
           _fieldLength = ( double ) originalValue;
           originalValue = temp;  
         }
         break;
-        case PropertyId.LeadWraparound_NotchWidth:
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_NotchWidth:
         {
-          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (PropertyId)nPropertyId + "] Value ] [" + _fieldNotchWidth + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldNotchWidth;
+          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)nPropertyId + "] Value ] [" + _fieldNotchWidth + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldNotchWidth;
           _fieldNotchWidth = ( double ) originalValue;
           originalValue = temp;  
         }
         break;
-        case PropertyId.LeadWraparound_FeatureIsBright:
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LeadWraparound_FeatureIsBright:
         {
-          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (PropertyId)nPropertyId + "] Value ] [" + _fieldFeatureIsBright + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldFeatureIsBright;
+          Logger.DoLog ( "Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)nPropertyId + "] Value ] [" + _fieldFeatureIsBright + "] Orig Value = [" + originalValue + "].", "Undo" ); object temp = _fieldFeatureIsBright;
           _fieldFeatureIsBright = ( Boolean ) originalValue;
           originalValue = temp;  
         }
@@ -1533,7 +1533,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         default:
         {
           // Unknown property ids are passed to the custom undo hook.
-          originalValue = OnCustomUndo ( (PropertyId)nPropertyId, originalValue );
+          originalValue = OnCustomUndo ( (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)nPropertyId, originalValue );
         }
         break;
       }

@@ -208,19 +208,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// between the three dictionaries.
 			List<bool> smartProxyStackStack  = new List<bool>();
 			smartProxyStackStack.Add(false);
-			_fieldDownloadData = new DictionaryProxy<Identity, DownloadData>(this.SessionInstance, this, Types.AssociationId.LineControlData_m_spDownloadData, false, smartProxyStackStack);
+			_fieldDownloadData = new DictionaryProxy<Identity, DownloadData>(this.SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spDownloadData, false, smartProxyStackStack);
 			_fieldDownloadData.DictionaryAdding += new DictionaryChangeEvent(this.OnDownloadDataAdding);
 			_fieldDownloadData.DictionaryRemoving += new DictionaryChangeEvent(this.OnDownloadDataRemoving);
 			_fieldDownloadData.DictionaryClearing += new DictionaryChangeEvent(this.OnDownloadDataClearing);
 			List<bool> smartProxyStackStack1  = new List<bool>();
 			smartProxyStackStack1.Add(false);
-			_fieldNextManufacturedData = new DictionaryProxy<Identity, NextManufacturedData>(this.SessionInstance, this, Types.AssociationId.LineControlData_m_spNextManufacturedData, false, smartProxyStackStack1);
+			_fieldNextManufacturedData = new DictionaryProxy<Identity, NextManufacturedData>(this.SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spNextManufacturedData, false, smartProxyStackStack1);
 			_fieldNextManufacturedData.DictionaryAdding += new DictionaryChangeEvent(this.OnNextManufacturedDataAdding);
 			_fieldNextManufacturedData.DictionaryRemoving += new DictionaryChangeEvent(this.OnNextManufacturedDataRemoving);
 			_fieldNextManufacturedData.DictionaryClearing += new DictionaryChangeEvent(this.OnNextManufacturedDataClearing);
 			List<bool> smartProxyStackStack2  = new List<bool>();
 			smartProxyStackStack2.Add(false);
-			_fieldConnectionInformation = new DictionaryProxy<Identity, DeviceConnectionInfo>(this.SessionInstance, this, Types.AssociationId.LineControlData_m_spConnectionInformation, false, smartProxyStackStack2);
+			_fieldConnectionInformation = new DictionaryProxy<Identity, DeviceConnectionInfo>(this.SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spConnectionInformation, false, smartProxyStackStack2);
 			_fieldConnectionInformation.DictionaryAdding += new DictionaryChangeEvent(this.OnConnectionInformationAdding);
 			_fieldConnectionInformation.DictionaryRemoving += new DictionaryChangeEvent(this.OnConnectionInformationRemoving);
 			_fieldConnectionInformation.DictionaryClearing += new DictionaryChangeEvent(this.OnConnectionInformationClearing);
@@ -246,19 +246,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// processed.
 			List<bool> smartProxyStackStack  = new List<bool>();
 			smartProxyStackStack.Add(false);
-			_fieldDownloadData = new DictionaryProxy<Identity, DownloadData>(this.SessionInstance, this, Types.AssociationId.LineControlData_m_spDownloadData, false, smartProxyStackStack);
+			_fieldDownloadData = new DictionaryProxy<Identity, DownloadData>(this.SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spDownloadData, false, smartProxyStackStack);
 			_fieldDownloadData.DictionaryAdding += new DictionaryChangeEvent(this.OnDownloadDataAdding);
 			_fieldDownloadData.DictionaryRemoving += new DictionaryChangeEvent(this.OnDownloadDataRemoving);
 			_fieldDownloadData.DictionaryClearing += new DictionaryChangeEvent(this.OnDownloadDataClearing);
 			List<bool> smartProxyStackStack1  = new List<bool>();
 			smartProxyStackStack1.Add(false);
-			_fieldNextManufacturedData = new DictionaryProxy<Identity, NextManufacturedData>(this.SessionInstance, this, Types.AssociationId.LineControlData_m_spNextManufacturedData, false, smartProxyStackStack1);
+			_fieldNextManufacturedData = new DictionaryProxy<Identity, NextManufacturedData>(this.SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spNextManufacturedData, false, smartProxyStackStack1);
 			_fieldNextManufacturedData.DictionaryAdding += new DictionaryChangeEvent(this.OnNextManufacturedDataAdding);
 			_fieldNextManufacturedData.DictionaryRemoving += new DictionaryChangeEvent(this.OnNextManufacturedDataRemoving);
 			_fieldNextManufacturedData.DictionaryClearing += new DictionaryChangeEvent(this.OnNextManufacturedDataClearing);
 			List<bool> smartProxyStackStack2  = new List<bool>();
 			smartProxyStackStack2.Add(false);
-			_fieldConnectionInformation = new DictionaryProxy<Identity, DeviceConnectionInfo>(this.SessionInstance, this, Types.AssociationId.LineControlData_m_spConnectionInformation, false, smartProxyStackStack2);
+			_fieldConnectionInformation = new DictionaryProxy<Identity, DeviceConnectionInfo>(this.SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spConnectionInformation, false, smartProxyStackStack2);
 			_fieldConnectionInformation.DictionaryAdding += new DictionaryChangeEvent(this.OnConnectionInformationAdding);
 			_fieldConnectionInformation.DictionaryRemoving += new DictionaryChangeEvent(this.OnConnectionInformationRemoving);
 			_fieldConnectionInformation.DictionaryClearing += new DictionaryChangeEvent(this.OnConnectionInformationClearing);
@@ -327,7 +327,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					else
 					{
-						_fieldDownloadData = new DictionaryProxy<Identity, DownloadData>(SessionInstance, this, Types.AssociationId.LineControlData_m_spDownloadData, false, smartProxyStackStack);
+						_fieldDownloadData = new DictionaryProxy<Identity, DownloadData>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spDownloadData, false, smartProxyStackStack);
 						_fieldDownloadData.DictionaryAdding += new DictionaryChangeEvent(this.OnDownloadDataAdding);
 						_fieldDownloadData.DictionaryRemoving += new DictionaryChangeEvent(this.OnDownloadDataRemoving);
 						_fieldDownloadData.DictionaryClearing += new DictionaryChangeEvent(this.OnDownloadDataClearing);
@@ -341,7 +341,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							Identity collectionKey = SessionInstance.IdentityCache.GetOrCreateIdentityFromDataContract(dataKey);
 							
 							Contracts.Data.Business.Objects.DownloadData dataValue = itemLoopVariable0.Value;
-							DownloadData collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.DownloadData, DownloadData>(SessionInstance, dataValue, _fieldDownloadData, Types.AssociationId.LineControlData_m_spDownloadData, false);
+							DownloadData collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.DownloadData, DownloadData>(SessionInstance, dataValue, _fieldDownloadData, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spDownloadData, false);
 							
 							// An entry whose key cannot be resolved to an Identity is skipped. Its
 							// value proxy has still been obtained or created above.
@@ -369,7 +369,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							Identity collectionKey = SessionInstance.IdentityCache.GetOrCreateIdentityFromDataContract(dataKey);
 							
 							Contracts.Data.Business.Objects.DownloadData dataValue = itemLoopVariable0.Value;
-							DownloadData collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.DownloadData, DownloadData>(SessionInstance, dataValue, _fieldDownloadData, Types.AssociationId.LineControlData_m_spDownloadData, false);
+							DownloadData collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.DownloadData, DownloadData>(SessionInstance, dataValue, _fieldDownloadData, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spDownloadData, false);
 							
 							if(collectionKey != null)
 							{
@@ -416,7 +416,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					else
 					{
-						_fieldNextManufacturedData = new DictionaryProxy<Identity, NextManufacturedData>(SessionInstance, this, Types.AssociationId.LineControlData_m_spNextManufacturedData, false, smartProxyStackStack);
+						_fieldNextManufacturedData = new DictionaryProxy<Identity, NextManufacturedData>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spNextManufacturedData, false, smartProxyStackStack);
 						_fieldNextManufacturedData.DictionaryAdding += new DictionaryChangeEvent(this.OnNextManufacturedDataAdding);
 						_fieldNextManufacturedData.DictionaryRemoving += new DictionaryChangeEvent(this.OnNextManufacturedDataRemoving);
 						_fieldNextManufacturedData.DictionaryClearing += new DictionaryChangeEvent(this.OnNextManufacturedDataClearing);
@@ -430,7 +430,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							Identity collectionKey = SessionInstance.IdentityCache.GetOrCreateIdentityFromDataContract(dataKey);
 							
 							Contracts.Data.Business.Objects.NextManufacturedData dataValue = itemLoopVariable0.Value;
-							NextManufacturedData collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.NextManufacturedData, NextManufacturedData>(SessionInstance, dataValue, _fieldNextManufacturedData, Types.AssociationId.LineControlData_m_spNextManufacturedData, false);
+							NextManufacturedData collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.NextManufacturedData, NextManufacturedData>(SessionInstance, dataValue, _fieldNextManufacturedData, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spNextManufacturedData, false);
 							
 							if(collectionKey != null)
 							{
@@ -453,7 +453,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							Identity collectionKey = SessionInstance.IdentityCache.GetOrCreateIdentityFromDataContract(dataKey);
 							
 							Contracts.Data.Business.Objects.NextManufacturedData dataValue = itemLoopVariable0.Value;
-							NextManufacturedData collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.NextManufacturedData, NextManufacturedData>(SessionInstance, dataValue, _fieldNextManufacturedData, Types.AssociationId.LineControlData_m_spNextManufacturedData, false);
+							NextManufacturedData collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.NextManufacturedData, NextManufacturedData>(SessionInstance, dataValue, _fieldNextManufacturedData, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spNextManufacturedData, false);
 							
 							if(collectionKey != null)
 							{
@@ -495,7 +495,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					else
 					{
-						_fieldConnectionInformation = new DictionaryProxy<Identity, DeviceConnectionInfo>(SessionInstance, this, Types.AssociationId.LineControlData_m_spConnectionInformation, false, smartProxyStackStack);
+						_fieldConnectionInformation = new DictionaryProxy<Identity, DeviceConnectionInfo>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spConnectionInformation, false, smartProxyStackStack);
 						_fieldConnectionInformation.DictionaryAdding += new DictionaryChangeEvent(this.OnConnectionInformationAdding);
 						_fieldConnectionInformation.DictionaryRemoving += new DictionaryChangeEvent(this.OnConnectionInformationRemoving);
 						_fieldConnectionInformation.DictionaryClearing += new DictionaryChangeEvent(this.OnConnectionInformationClearing);
@@ -509,7 +509,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							Identity collectionKey = SessionInstance.IdentityCache.GetOrCreateIdentityFromDataContract(dataKey);
 							
 							Contracts.Data.Business.Objects.DeviceConnectionInfo dataValue = itemLoopVariable0.Value;
-							DeviceConnectionInfo collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.DeviceConnectionInfo, DeviceConnectionInfo>(SessionInstance, dataValue, _fieldConnectionInformation, Types.AssociationId.LineControlData_m_spConnectionInformation, false);
+							DeviceConnectionInfo collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.DeviceConnectionInfo, DeviceConnectionInfo>(SessionInstance, dataValue, _fieldConnectionInformation, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spConnectionInformation, false);
 							
 							if(collectionKey != null)
 							{
@@ -532,7 +532,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							Identity collectionKey = SessionInstance.IdentityCache.GetOrCreateIdentityFromDataContract(dataKey);
 							
 							Contracts.Data.Business.Objects.DeviceConnectionInfo dataValue = itemLoopVariable0.Value;
-							DeviceConnectionInfo collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.DeviceConnectionInfo, DeviceConnectionInfo>(SessionInstance, dataValue, _fieldConnectionInformation, Types.AssociationId.LineControlData_m_spConnectionInformation, false);
+							DeviceConnectionInfo collectionValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.DeviceConnectionInfo, DeviceConnectionInfo>(SessionInstance, dataValue, _fieldConnectionInformation, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spConnectionInformation, false);
 							
 							if(collectionKey != null)
 							{
@@ -950,13 +950,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// Unknown ids go to the custom hook.
 			switch(notificationCreate.AID_Int)
 			{
-				case (int)Types.AssociationId.LineControlData_m_spDownloadData:
+				case (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spDownloadData:
 					_fieldDownloadData.ProcessCreateNotification(notificationCreate);
 					return;
-				case (int)Types.AssociationId.LineControlData_m_spNextManufacturedData:
+				case (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spNextManufacturedData:
 					_fieldNextManufacturedData.ProcessCreateNotification(notificationCreate);
 					return;
-				case (int)Types.AssociationId.LineControlData_m_spConnectionInformation:
+				case (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LineControlData_m_spConnectionInformation:
 					_fieldConnectionInformation.ProcessCreateNotification(notificationCreate);
 					return;
 				default:
@@ -993,7 +993,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			foreach(Contracts.Data.Architecture.Notifications.NotificationUpdatePacket packet in notificationUpdate.Packets)
 			{
 				long packetVersion = packet.Version;
-				Types.PropertyId propertyId = (Types.PropertyId) packet.PropertyId_Int;
+				Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId = (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId) packet.PropertyId_Int;
 
 					// No property of this class is handled here. Every packet goes to the custom
 					// hook.
@@ -1230,7 +1230,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// Only the first entry of the operation is undone, and it is rewritten in place with
 			// the value returned by the custom hook.
-			Types.PropertyId propertyId = operation[0].Id;
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId = operation[0].Id;
 			object propertyValue = operation[0].Value;
 			propertyValue = OnCustomUndo(propertyId, propertyValue);
 			operation[0].Value = propertyValue;

@@ -362,7 +362,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         _fieldValidReserveWidth = data.ValidReserveWidth;
         _fieldTrackStep = data.TrackStep;
         _fieldTrackCount = data.TrackCount;
-        _fieldBaseTypeID = (ResourceIDs)data.BaseTypeID_Int;
+        _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)data.BaseTypeID_Int;
         _fieldOffsetHole1Hole2X = data.OffsetHole1Hole2X;
         _fieldOffsetHole1Hole2Y = data.OffsetHole1Hole2Y;
         _fieldSizeY = data.SizeY;

@@ -386,7 +386,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 _fieldSpecies = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ReserveSpecies)(data.Species_Int);
                 _fieldPickUpPlaceY = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.PickUpPlaceY)(data.PickUpPlaceY_Int);
                 _fieldReserveWidth = (data.ReserveWidth);
-                _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)(data.BaseTypeID_Int);
+                _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)(data.BaseTypeID_Int);
                 _fieldCycleTime = (data.CycleTime);
                 _fieldHeadWaitTime = (data.HeadWaitTime);
                 _fieldSizeX = (data.SizeX);
@@ -991,7 +991,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         break;
 
                     case Types.PropertyId.LinearReserveType_BaseTypeID:
-                        this.SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LinearReserveType_BaseTypeID, version, ref _fieldBaseTypeID, (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)(packetUpdate.NewValue));
+                        this.SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LinearReserveType_BaseTypeID, version, ref _fieldBaseTypeID, (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)(packetUpdate.NewValue));
                         break;
                     case Types.PropertyId.LinearReserveType_CycleTime:
                         this.SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.LinearReserveType_CycleTime, version, ref _fieldCycleTime, (System.Int32)(packetUpdate.NewValue));

@@ -644,7 +644,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// Only the first property entry of the operation is used. Its value is replaced by
 			// whatever OnCustomUndo returns.
 			Architecture.Rollback.UndoProperty oLast = operation[0];
-			Types.PropertyId eProperty = oLast.Id;
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId eProperty = oLast.Id;
 			object oOld = oLast.Value;
 			oOld = OnCustomUndo(eProperty, oOld);
 			oLast.Value = oOld;

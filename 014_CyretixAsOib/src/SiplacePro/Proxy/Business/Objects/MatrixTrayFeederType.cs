@@ -99,7 +99,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         double _fieldVelocityZ2;
         double _fieldCarrierTravelDistanceY;
         double _fieldCarrierTravelDistanceY2;
-        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID = ResourceIDs.Undefined;
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs _fieldBaseTypeID = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined;
         double _fieldMaxComponentAndTrayHeight;
 
         /// <summary>
@@ -505,7 +505,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 this._fieldCarrierTravelDistanceY2 = data.CarrierTravelDistanceY2;
 
-                this._fieldBaseTypeID = (ResourceIDs)data.BaseTypeID_Int;
+                this._fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)data.BaseTypeID_Int;
 
                 this._fieldMaxComponentAndTrayHeight = data.MaxComponentAndTrayHeight;
 
@@ -2481,7 +2481,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 case PropertyId.MatrixTrayFeederType_BaseTypeID:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + oid + "] Value ] [" + _fieldBaseTypeID + "] Orig Value = [" + orgValue + "].", "Undo");
                     object tmpBaseTypeID = this._fieldBaseTypeID;
-                    this._fieldBaseTypeID = (ResourceIDs)orgValue;
+                    this._fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)orgValue;
                     orgValue = tmpBaseTypeID;
                     break;
 

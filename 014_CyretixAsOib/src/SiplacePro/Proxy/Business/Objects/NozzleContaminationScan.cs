@@ -566,7 +566,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// </summary>
 		internal override void ProcessCreateNotification( Contracts.Data.Architecture.Notifications.NotificationCreateSubObject notificationCreate )
 		{
-			Types.AssociationId aid = ( Types.AssociationId )notificationCreate.AID_Int;
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid = ( Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId )notificationCreate.AID_Int;
 			OnCustomProcessCreateNotification( notificationCreate );
 		}
 
@@ -583,26 +583,26 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			foreach( Contracts.Data.Architecture.Notifications.NotificationUpdatePacket p in notificationUpdate.Packets )
 			{
 				int _version = p.Version;
-				Types.PropertyId propertyId = ( Types.PropertyId )p.PropertyId_Int;
+				Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId = ( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId )p.PropertyId_Int;
 				switch( propertyId )
 				{
-					case Types.PropertyId.NozzleContaminationScan_Enabled:
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NozzleContaminationScan_Enabled:
 						// The cast assumes the packet carries a boxed bool for this id. Any other
 						// type throws InvalidCastException.
-						SetVersionAndUpdate( Types.PropertyId.NozzleContaminationScan_Enabled, _version, ref _fieldEnabled, ( bool )p.NewValue );
+						SetVersionAndUpdate( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NozzleContaminationScan_Enabled, _version, ref _fieldEnabled, ( bool )p.NewValue );
 						break;
-					case Types.PropertyId.NozzleContaminationScan_Contamination:
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NozzleContaminationScan_Contamination:
 						// Unboxing requires a boxed double exactly. A boxed float or int would
 						// throw here.
-						SetVersionAndUpdate( Types.PropertyId.NozzleContaminationScan_Contamination, _version, ref _fieldContamination, ( double )p.NewValue );
+						SetVersionAndUpdate( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NozzleContaminationScan_Contamination, _version, ref _fieldContamination, ( double )p.NewValue );
 						break;
-					case Types.PropertyId.NozzleContaminationScan_SensitivityCorrection:
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NozzleContaminationScan_SensitivityCorrection:
 						// Unboxing requires a boxed int for this id.
-						SetVersionAndUpdate( Types.PropertyId.NozzleContaminationScan_SensitivityCorrection, _version, ref _fieldSensitivityCorrection, ( int )p.NewValue );
+						SetVersionAndUpdate( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NozzleContaminationScan_SensitivityCorrection, _version, ref _fieldSensitivityCorrection, ( int )p.NewValue );
 						break;
-					case Types.PropertyId.NozzleContaminationScan_ScanningAfter:
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NozzleContaminationScan_ScanningAfter:
 						// Unboxing requires a boxed int for this id.
-						SetVersionAndUpdate( Types.PropertyId.NozzleContaminationScan_ScanningAfter, _version, ref _fieldScanningAfter, ( int )p.NewValue );
+						SetVersionAndUpdate( Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NozzleContaminationScan_ScanningAfter, _version, ref _fieldScanningAfter, ( int )p.NewValue );
 						break;
 					default:
 						OnCustomProcessUpdateNotification( p );

@@ -811,7 +811,7 @@ public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject 
 
 public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(long nOid)
 {
-	IObject ret = null;
+	Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject ret = null;
 	if (Logger.IsDebugEnabled)
 	{
 		Logger.DoLog("Starting Point3d[{1}]:FindObject({0})", nOid, this.OID_Long);
@@ -847,7 +847,7 @@ public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject 
 
 public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(long nOid)
 {
-	IObject ret = null;
+	Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject ret = null;
 	if (Logger.IsDebugEnabled)
 	{
 		Logger.DoLog("Starting Point3d[{1}]:FindObjectDeep({0})", nOid, this.OID_Long);
@@ -928,7 +928,7 @@ public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject 
 
 public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(long nServerObjectId)
 {
-	IObject ret = null;
+	Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject ret = null;
 	if (Logger.IsDebugEnabled)
 	{
 		Logger.DoLog("Starting Point3d[{1}]:FindServerObject({0})", nServerObjectId, this.OID_Long);
@@ -1085,7 +1085,7 @@ public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject 
 	{
 		// The point itself never counts as a server object match; the lookup is left entirely to
 		// the hook.
-		IObject findObj = OnInternalFindServerObject(nServerObjectId);
+		Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject findObj = OnInternalFindServerObject(nServerObjectId);
 		return findObj;
 	}
 	catch (Exception exc)

@@ -1147,7 +1147,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
        {
             // The integer from the notification is cast straight to AssociationId. Values not
             // handled below go to the custom hook.
-            Types.AssociationId aid = (Types.AssociationId) notificationCreate.AID_Int;
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid = (Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId) notificationCreate.AID_Int;
             switch (aid)
             {
                     case AssociationId.ProcessingFeederDivision_m_spDipFluxDivisionParameters:

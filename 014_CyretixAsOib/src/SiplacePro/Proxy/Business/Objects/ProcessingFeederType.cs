@@ -299,7 +299,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 _fieldOffsetHole1Hole2X = data.OffsetHole1Hole2X;
                 _fieldOffsetHole1Hole2Y = data.OffsetHole1Hole2Y;
                 _fieldSizeY = data.SizeY;
-                _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)data.BaseTypeID_Int;
+                _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)data.BaseTypeID_Int;
                 _fieldSizeZ = data.SizeZ;
                 _fieldSizeX = data.SizeX;
                 _fieldOffsetZeroPointX = data.OffsetZeroPointX;
@@ -816,7 +816,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             get
             {
-                Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs returnValue = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs.Undefined;
+                Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs returnValue = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined;
                 int iCounter = 0;
 
                 if (SessionInstance != null)
@@ -833,7 +833,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    returnValue = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)GetChannel().get_BaseResourceObjectId_Int_Long(OID_Long);
+                                    returnValue = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)GetChannel().get_BaseResourceObjectId_Int_Long(OID_Long);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1615,7 +1615,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldBaseTypeID + "] Orig Value = [" + value + "].", "Undo");
                         var oldValue = _fieldBaseTypeID;
-                        _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)value;
+                        _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)value;
                         value = oldValue;
                     }
                     break;

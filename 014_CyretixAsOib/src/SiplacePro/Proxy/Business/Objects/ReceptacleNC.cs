@@ -679,7 +679,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       // empty operation fails at this indexer.
       Architecture.Rollback.UndoProperty property = operation[0]; // Only one property allowed to Undo
 
-      Types.PropertyId prop_id = property.Id;
+      Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId prop_id = property.Id;
       Object prop_val = property.Value;
 
       // custom Undo

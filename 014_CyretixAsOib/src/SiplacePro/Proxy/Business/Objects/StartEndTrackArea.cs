@@ -448,12 +448,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// Only the first property in the operation is applied; any further entries in the
 			// operation are ignored.
 			Architecture.Rollback.UndoProperty up = operation[0];
-			Types.PropertyId propertyId = up.Id;
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId = up.Id;
 			Object value = up.Value;
 
 			switch (propertyId)
 			{
-				case Types.PropertyId.StartEndTrackArea_EndTrack:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.StartEndTrackArea_EndTrack:
 					Logger.DoLog(
                         "Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "]" +
                         " Value ] [" + this._fieldEndTrack.ToString() + "]" +
@@ -468,7 +468,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					value = undoEndTrackValue;
 
 					break;
-				case Types.PropertyId.StartEndTrackArea_StartTrack:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.StartEndTrackArea_StartTrack:
 					Logger.DoLog(
                         "Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "]" +
                         " Value ] [" + this._fieldStartTrack.ToString() + "]" +

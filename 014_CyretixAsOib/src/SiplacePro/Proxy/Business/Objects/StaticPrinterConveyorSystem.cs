@@ -129,7 +129,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           // The existing Offset child is reused and refreshed in place only when both its OID and
           // its object type match the incoming data. Otherwise a new or cached instance replaces
           // it, and the old reference is dropped.
-          if ((_fieldOffset != null) && (_fieldOffset.OID_Long == data.Offset.OID_Long) && (_fieldOffset.ObjectType == (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.ObjectType)data.Offset.ObjectType_Int))
+          if ((_fieldOffset != null) && (_fieldOffset.OID_Long == data.Offset.OID_Long) && (_fieldOffset.ObjectType == (Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType)data.Offset.ObjectType_Int))
           {
             _fieldOffset.LoadData(data.Offset);
           }
@@ -147,7 +147,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
           // Same reuse rule as for Offset: OID and object type must both match before the child is
           // refreshed in place.
-          if ((_fieldBodyDimension != null) && (_fieldBodyDimension.OID_Long == data.BodyDimension.OID_Long) && (_fieldBodyDimension.ObjectType == (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types.ObjectType)data.BodyDimension.ObjectType_Int))
+          if ((_fieldBodyDimension != null) && (_fieldBodyDimension.OID_Long == data.BodyDimension.OID_Long) && (_fieldBodyDimension.ObjectType == (Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType)data.BodyDimension.ObjectType_Int))
           {
             _fieldBodyDimension.LoadData(data.BodyDimension);
           }

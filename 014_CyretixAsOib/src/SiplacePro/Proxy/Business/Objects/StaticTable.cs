@@ -129,7 +129,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 onCallConstruct.Add(false);
                 // The overrides dictionary is rebuilt on every load, so entries from an earlier
                 // load are discarded rather than merged.
-                _fieldFeederSetupRuleOverrides = new DictionaryProxy<ResourceIDs, FeederSetupRuleList>(SessionInstance, this, false, onCallConstruct);
+                _fieldFeederSetupRuleOverrides = new DictionaryProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, FeederSetupRuleList>(SessionInstance, this, false, onCallConstruct);
 
                 // A null override map from the service leaves the dictionary empty but never null,
                 // so callers can enumerate FeederSetupRuleOverrides without a null check.
@@ -139,7 +139,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         // Keys arrive as plain ints and are cast to ResourceIDs without range
                         // checking, so an int with no named enum member is kept as is.
-                        ResourceIDs key = (ResourceIDs)kvPair.Key;
+                        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs key = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)kvPair.Key;
                         BusinessContract.FeederSetupRuleList valueData = kvPair.Value;
                         FeederSetupRuleList valueObj = ObjectInstanceHelper.GetOrCreateStaticNonserver<BusinessContract.FeederSetupRuleList, FeederSetupRuleList>(SessionInstance, valueData, _fieldFeederSetupRuleOverrides);
                         // AddInternal is used so loading server data does not go through the

@@ -503,7 +503,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // Only the first property in the operation is applied. An operation with no entries
             // fails on this indexer.
             Architecture.Rollback.UndoProperty undoProperty = operation[0];
-            Types.PropertyId propertyId = undoProperty.Id;
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId = undoProperty.Id;
             Object value = undoProperty.Value;
             // The value goes through OnCustomUndo first. The result is written back into the undo
             // entry, so a redo or replay uses the adjusted value.

@@ -244,10 +244,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     foreach (var dicResources in data.VersionDependentAllowedFeederTypes)
                     {
-                        List<Types.ResourceIDs> resources = new List<Types.ResourceIDs>();
+                        List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs> resources = new List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs>();
                         foreach (var resource in dicResources.Value)
                         {
-                            resources.Add((Types.ResourceIDs)resource);
+                            resources.Add((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)resource);
                         }
                         // Keyed by software version string. Feeder type ids are cast from their
                         // server ints without range checks.
@@ -427,7 +427,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// It represents the list of all known orderable and configurable component slot types that station supports per software version.
         ///  Key = SW version, Value = list of type IDs
         /// </summary>
-        public System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs>> VersionDependentAllowedFeederTypes { get; } = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<Types.ResourceIDs>>();
+        public System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs>> VersionDependentAllowedFeederTypes { get; } = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs>>();
 
         /// <summary>
         /// This property contains the versions dependent velocity profiles.

@@ -363,7 +363,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 this._fieldOffsetPinOneX = data.OffsetPinOneX;
                 this._fieldOffsetPinOneY = data.OffsetPinOneY;
                 this._fieldSupportedFeederGeneration = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.FeederGeneration)data.SupportedFeederGeneration_Int;
-                this._fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)data.BaseTypeID_Int;
+                this._fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)data.BaseTypeID_Int;
                 this._fieldStationDeviceId = data.StationDeviceId;
                 this._fieldSupportsSplitTableMode = data.SupportsSplitTableMode;
                 this._fieldMinimumFeederTrackStep = data.MinimumFeederTrackStep;
@@ -398,13 +398,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         this._fieldDrawPoints.AddInternal(key, value, -1);
                     }
                 }
-                this._fieldAllowedFeederTypes = new ProxyArch.Collections.DictionaryProxy<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs, StartEndTrackArea>(this.SessionInstance, this, false, new List<bool>{false});
+                this._fieldAllowedFeederTypes = new ProxyArch.Collections.DictionaryProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, StartEndTrackArea>(this.SessionInstance, this, false, new List<bool>{false});
                 if (data.AllowedFeederTypes_Int != null) {
                     // The service sends feeder type keys as plain ints, and each is cast to
                     // ResourceIDs without a range check, so an int with no matching enum member is
                     // still stored as a key.
                     foreach (KeyValuePair<int, CdsBus.Objects.StartEndTrackArea> kvp in data.AllowedFeederTypes_Int) {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs key = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)kvp.Key;
+                        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs key = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)kvp.Key;
                         CdsBus.Objects.StartEndTrackArea valueData = kvp.Value;
                         StartEndTrackArea value = ProxyArch.Objects.ObjectInstanceHelper.GetOrCreateStaticNonserver<CdsBus.Objects.StartEndTrackArea, StartEndTrackArea>(this.SessionInstance, valueData, this._fieldAllowedFeederTypes);
                         this._fieldAllowedFeederTypes.AddInternal(key, value, -1);
@@ -1351,7 +1351,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 case Types.PropertyId.TableType_BaseTypeID:
                     Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + this._fieldBaseTypeID + "] Orig Value = [" + (value != null ? value.ToString() : null) + "].", "Undo");
                     object origTableTypeBaseTypeID = this._fieldBaseTypeID;
-                    this._fieldBaseTypeID = (SpBus.Types.ResourceIDs)value;
+                    this._fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)value;
                     value = origTableTypeBaseTypeID;
                     break;
                 case Types.PropertyId.TableType_StationDeviceId:

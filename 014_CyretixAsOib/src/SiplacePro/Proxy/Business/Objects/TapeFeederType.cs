@@ -371,7 +371,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				_fieldSubclass = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.FeederSubclass)data.Subclass_Int;
 				_fieldCode = data.Code;
 				_fieldOffsetTrayTeachingToolY = data.OffsetTrayTeachingToolY;
-				_fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)data.BaseTypeID_Int;
+				_fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)data.BaseTypeID_Int;
 				_fieldTrackStep = data.TrackStep;
 				_fieldTrackCount = data.TrackCount;
 				_fieldOffsetHole1Hole2X = data.OffsetHole1Hole2X;

@@ -378,7 +378,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				// The enum casts take the integer as it stands and do not check that it is in
 				// range.
 				_fieldSpecies = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ReserveSpecies) data.Species_Int;
-				_fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs) data.BaseTypeID_Int;
+				_fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs) data.BaseTypeID_Int;
 				_fieldPickUpPlaceY = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.PickUpPlaceY) data.PickUpPlaceY_Int;
 				_fieldCycleTime = data.CycleTime;
 				_fieldHeadWaitTime = data.HeadWaitTime;
@@ -436,17 +436,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				var compatibilityList1 = new List<bool>();
 				compatibilityList1.Add(false);
 				compatibilityList1.Add(false);
-				_fieldFeederSpeedProfileAdaptations = new DictionaryProxy<KeyValuePair<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs, int>, int>(SessionInstance, this, false, compatibilityList1);
+				_fieldFeederSpeedProfileAdaptations = new DictionaryProxy<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, int>, int>(SessionInstance, this, false, compatibilityList1);
 				if (data.FeederSpeedProfileAdaptations_Int != null)
 				{
 					foreach (var keyValueWrappered in data.FeederSpeedProfileAdaptations_Int)
 					{
 						var key = keyValueWrappered.Key.Key;
-						var enm = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs) key;
+						var enm = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs) key;
 						var key2 = keyValueWrappered.Key.Value;
 						var dtKey2 = key2;
 						var val = keyValueWrappered.Value;
-						_fieldFeederSpeedProfileAdaptations.AddInternal(new KeyValuePair<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs, int>(enm, dtKey2), val);
+						_fieldFeederSpeedProfileAdaptations.AddInternal(new KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, int>(enm, dtKey2), val);
 					}
 				}
 				// Must run after the base LoadData, because the base LoadData sets the data that
@@ -1245,7 +1245,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						SetVersionAndUpdate(PropertyId.TapeFixedReserveType_ReceptacleMatrix, version, ref _fieldReceptacleMatrix, (ReceptacleMatrix) packet.NewValue);
 						break;
 					case PropertyId.TapeFixedReserveType_BaseTypeID:
-						SetVersionAndUpdate(PropertyId.TapeFixedReserveType_BaseTypeID, version, ref _fieldBaseTypeID, (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs) packet.NewValue);
+						SetVersionAndUpdate(PropertyId.TapeFixedReserveType_BaseTypeID, version, ref _fieldBaseTypeID, (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs) packet.NewValue);
 						break;
 					case PropertyId.TapeFixedReserveType_PickUpPlaceY:
 						SetVersionAndUpdate(PropertyId.TapeFixedReserveType_PickUpPlaceY, version, ref _fieldPickUpPlaceY, (PickUpPlaceY) packet.NewValue);

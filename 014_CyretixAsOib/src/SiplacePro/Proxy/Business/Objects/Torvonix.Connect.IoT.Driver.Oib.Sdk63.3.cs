@@ -236,7 +236,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // The result is declared before the try so the finally block can log whether anything
             // was found, even after an exception is rethrown. Only the "Starting" message depends
             // on debug logging; the outcome is always logged.
-            IObject searchedObject = default(IObject);
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject searchedObject = default(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject);
             if (Logger.IsDebugEnabled)
             {
                 Logger.DoLog("Starting StationConveyorClearanceSetting[{1}]:FindObject({0})", nOid, this.OID_Long);
@@ -274,7 +274,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         
         public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(long nOid)
         {
-            IObject searchedObject = default(IObject);
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject searchedObject = default(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject);
             if (Logger.IsDebugEnabled)
             {
                 Logger.DoLog("Starting StationConveyorClearanceSetting[{1}]:FindObjectDeep({0})", nOid, this.OID_Long);
@@ -358,7 +358,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         
         public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(long nServerObjectId)
         {
-            IObject result = default(IObject);
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject result = default(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject);
             if (Logger.IsDebugEnabled)
             {
                 Logger.DoLog("Starting StationConveyorClearanceSetting[{1}]:FindServerObject({0})", nServerObjectId, this.OID_Long);

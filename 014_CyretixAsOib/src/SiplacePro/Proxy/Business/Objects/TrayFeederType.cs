@@ -602,7 +602,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				global::Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs retVal =  global::Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs.Undefined;
+				Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs retVal =  Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined;
 				int nNoOfRetries = 0;
 				if(this.SessionInstance != null)
 				{
@@ -620,7 +620,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								{
 									// The service returns the id as an integer. It is cast to
 									// ResourceIDs without validation.
-									retVal =	(global::Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)GetChannel().get_BaseResourceObjectId_Int_Long(OID_Long);
+									retVal =	(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)GetChannel().get_BaseResourceObjectId_Int_Long(OID_Long);
 									SessionInstance.IsServiceAlive = true;
 									break;
 								}
@@ -1371,7 +1371,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 					this._fieldHasTrackStep = data.HasTrackStep;
 
-					this._fieldBaseTypeID =(Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)data.BaseTypeID_Int;
+					this._fieldBaseTypeID =(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)data.BaseTypeID_Int;
 
 					this._fieldColor = data.Color;
 
@@ -2025,7 +2025,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + this._fieldBaseTypeID.ToString() + "] Orig Value = [" + ((value != null) ? value.ToString() : null) + "].", "Undo");
 
 					object nValue = this._fieldBaseTypeID;
-					this._fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)value;
+					this._fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)value;
 					value = nValue;
 				}
 				break;

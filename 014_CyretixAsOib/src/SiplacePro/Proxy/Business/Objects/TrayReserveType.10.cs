@@ -158,7 +158,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {object tmpObj = this._fieldBaseTypeID;
                     // The base type ID is swapped like any other value. No parent or cache
                     // handling is done for it, unlike the default feeder type.
-                    this._fieldBaseTypeID = (ResourceIDs)val;
+                    this._fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)val;
                     val = tmpObj;}
                     break;
                 case PropertyId.TrayReserveType_DefaultFeederType:

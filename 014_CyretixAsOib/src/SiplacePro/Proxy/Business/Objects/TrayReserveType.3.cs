@@ -74,7 +74,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 		_fieldDefaultFeederSpeedProfile = data.DefaultFeederSpeedProfile;
 		_fieldAsymmetricMargins = data.AsymmetricMargins;
 		_fieldPickUpPlaceX = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.PickUpPlaceX)data.PickUpPlaceX_Int;
-		_fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)data.BaseTypeID_Int;
+		_fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)data.BaseTypeID_Int;
 		_fieldIncompleteTrayDescription = data.IncompleteTrayDescription;
 		_fieldOverallHeight = data.OverallHeight;
 		_fieldNIndexFirstReceptacle = data.NIndexFirstReceptacle;

@@ -628,7 +628,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // Undefined is returned when there is no session or every retry fails, the same as
                 // a server answer of Undefined.
-                var retVal = ResourceIDs.Undefined;
+                var retVal = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined;
                int retryAttempt = 0;
 
                 if (SessionInstance != null)
@@ -647,7 +647,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                // The server returns an int, which is cast to ResourceIDs without a
                                // check that it names a defined member.
-                               retVal = (ResourceIDs)GetChannel().get_BaseResourceObjectId_Int_Long(OID_Long);  //Communication
+                               retVal = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)GetChannel().get_BaseResourceObjectId_Int_Long(OID_Long);  //Communication
                                SessionInstance.IsServiceAlive = true;
                                break;
                             }

@@ -97,7 +97,7 @@ namespace  Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.TrayReserveType_PickUpPlaceX, nreceivedVersion, ref _fieldPickUpPlaceX, (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.PickUpPlaceX) np.NewValue);
 						break;
 					case (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.TrayReserveType_BaseTypeID: 
-						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.TrayReserveType_BaseTypeID, nreceivedVersion, ref _fieldBaseTypeID, (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs) np.NewValue);
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.TrayReserveType_BaseTypeID, nreceivedVersion, ref _fieldBaseTypeID, (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs) np.NewValue);
 						break;
 					case (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.TrayReserveType_DefaultFeederType: 
 						// The default feeder type arrives as a long identifier, not as an object,

@@ -914,7 +914,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// <returns>The IObject instance if found, otherwise null</returns>
 		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(long nOid)
 		{
-            IObject result = null;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject result = null;
             if (Logger.IsDebugEnabled)
                 Logger.DoLog("Starting UserGroup[{1}]:FindObject({0})", nOid, OID_Long);
             try
@@ -961,7 +961,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// <returns>The IObject instance if found, otherwise null</returns>
 		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(long nOid)
 		{
-            IObject result = null;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject result = null;
             if (Logger.IsDebugEnabled)
                 Logger.DoLog("Starting UserGroup[{1}]:FindObjectDeep({0})", nOid, OID_Long);
 			try
@@ -1067,7 +1067,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		/// <returns>The IObject instance if found, otherwise null</returns>
 		public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(long nServerObjectId)
 		{
-			IObject result = null;
+			Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject result = null;
             if (Logger.IsDebugEnabled)
                 Logger.DoLog("Starting UserGroup[{1}]:FindServerObject({0})", nServerObjectId, OID_Long);
             try
@@ -1185,7 +1185,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
                 {
                     return this;
                 }
-                IObject foundObject = null;
+                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
 
 				if (_fieldUsers != null)
 				{
@@ -1223,7 +1223,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		{
 			try
 			{
-                IObject foundObject = null;
+                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
 
                 // Unlike what the FindObjectDeep summary says, this object itself matches when its
                 // OID equals nOid.
@@ -1267,7 +1267,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
 		{
 			try
 			{
-				IObject result = null;
+				Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject result = null;
 
 				// This object itself is never matched here. Only the user list and the custom hook
 				// are searched.

@@ -408,7 +408,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // Only the first undo property is used, so the operation must hold at least one entry.
             // Its value is replaced by whatever OnCustomUndo returns.
             Architecture.Rollback.UndoProperty oUndoProperty = operation[0];
-            Types.PropertyId oPropertyName = oUndoProperty.Id;
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId oPropertyName = oUndoProperty.Id;
             object oPropertyValue = oUndoProperty.Value;
             oPropertyValue = OnCustomUndo(oPropertyName, oPropertyValue);
             oUndoProperty.Value = oPropertyValue;

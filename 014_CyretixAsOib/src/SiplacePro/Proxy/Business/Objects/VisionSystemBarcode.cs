@@ -203,7 +203,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// The session must be restored before the cache registration, because _session is read
 			// right after. Only resource objects are added to the static cache.
-			SetSessionInstance(Session.InitializingSessionForDeserialization);
+			SetSessionInstance(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session.InitializingSessionForDeserialization);
 
 			if (_session != null && IsResourceObject)
 			{
@@ -395,7 +395,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					notificationCreate.NotificationUpdate);
 			}
 
-			_fieldBarcodeFilters = new Architecture.Collections.ListProxy<FiducialBarcodeFilter>(SessionInstance, this, Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters, false, false);
+			_fieldBarcodeFilters = new Architecture.Collections.ListProxy<FiducialBarcodeFilter>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters, false, false);
 			_fieldBarcodeFilters.ListAdding += OnBarcodeFiltersAdding;
 			_fieldBarcodeFilters.ListRemoving += OnBarcodeFiltersRemoving;
 			_fieldBarcodeFilters.ListClearing += OnBarcodeFiltersClearing;
@@ -422,7 +422,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 			UpdateObjectType(Types.ObjectType.VisionSystemBarcode);
 
-			_fieldBarcodeFilters = new Architecture.Collections.ListProxy<FiducialBarcodeFilter>(SessionInstance, this, Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters, false, false);
+			_fieldBarcodeFilters = new Architecture.Collections.ListProxy<FiducialBarcodeFilter>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters, false, false);
 			_fieldBarcodeFilters.ListAdding += OnBarcodeFiltersAdding;
 			_fieldBarcodeFilters.ListRemoving += OnBarcodeFiltersRemoving;
 			_fieldBarcodeFilters.ListClearing += OnBarcodeFiltersClearing;
@@ -523,7 +523,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					else
 					{
-						_fieldBarcodeFilters = new Architecture.Collections.ListProxy<FiducialBarcodeFilter>(SessionInstance, this, Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters, false, false);
+						_fieldBarcodeFilters = new Architecture.Collections.ListProxy<FiducialBarcodeFilter>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters, false, false);
 						_fieldBarcodeFilters.ListAdding += OnBarcodeFiltersAdding;
 						_fieldBarcodeFilters.ListRemoving += OnBarcodeFiltersRemoving;
 						_fieldBarcodeFilters.ListClearing += OnBarcodeFiltersClearing;
@@ -538,7 +538,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							//We are about to add new elements to our backing variable
 							//doing it this way prevents the add code from being triggered
 							//because we don't want to send a remote request to add it.
-							FiducialBarcodeFilter serverObject = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FiducialBarcodeFilter,FiducialBarcodeFilter>(SessionInstance, dtoObject, _fieldBarcodeFilters, Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters, false);
+							FiducialBarcodeFilter serverObject = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FiducialBarcodeFilter,FiducialBarcodeFilter>(SessionInstance, dtoObject, _fieldBarcodeFilters, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters, false);
 							// AddInternal places the element without raising ListAdding, so
 							// loading never calls BarcodeFiltersAdd on the server. The index -1
 							// appends, which keeps the server's order.
@@ -575,7 +575,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							//We are about to add new elements to our backing variable
 							//doing it this way prevents the add code from being triggered
 							//because we don't want to send a remote request to add it.
-							serverObject = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FiducialBarcodeFilter,FiducialBarcodeFilter>(SessionInstance, dtoObject, _fieldBarcodeFilters, Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters, false);
+							serverObject = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FiducialBarcodeFilter,FiducialBarcodeFilter>(SessionInstance, dtoObject, _fieldBarcodeFilters, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters, false);
 						}
 
 						listServerObjects.Add(serverObject);
@@ -612,7 +612,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					{
 						//We are setting it to a new object, create
 						//a new object and load its data.
-						_fieldConditions = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FiducialBarcodeCondition,FiducialBarcodeCondition>(SessionInstance, data.Conditions, this, Types.AssociationId.VisionSystemBarcode_m_spConditions, false);
+						_fieldConditions = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FiducialBarcodeCondition,FiducialBarcodeCondition>(SessionInstance, data.Conditions, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.VisionSystemBarcode_m_spConditions, false);
 					}
 				}
 				else
@@ -852,7 +852,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								// the call throws, neither the field nor the rollback log is
 								// touched, and the loop may retry.
 								GetChannel().set_Width_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-								RollbackManager.Set(_fieldWidth, Types.PropertyId.VisionSystemBarcode_Width, this);
+								RollbackManager.Set(_fieldWidth, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Width, this);
 								_fieldWidth = value;
 								SessionInstance.IsServiceAlive = true;
 
@@ -919,7 +919,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 
 								GetChannel().set_Length_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-								RollbackManager.Set(_fieldLength, Types.PropertyId.VisionSystemBarcode_Length, this);
+								RollbackManager.Set(_fieldLength, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Length, this);
 								_fieldLength = value;
 								SessionInstance.IsServiceAlive = true;
 
@@ -984,7 +984,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 
 								GetChannel().set_SizeTolX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-								RollbackManager.Set(_fieldSizeTolX, Types.PropertyId.VisionSystemBarcode_SizeTolX, this);
+								RollbackManager.Set(_fieldSizeTolX, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_SizeTolX, this);
 								_fieldSizeTolX = value;
 								SessionInstance.IsServiceAlive = true;
 
@@ -1049,7 +1049,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 
 								GetChannel().set_SizeTolY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-								RollbackManager.Set(_fieldSizeTolY, Types.PropertyId.VisionSystemBarcode_SizeTolY, this);
+								RollbackManager.Set(_fieldSizeTolY, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_SizeTolY, this);
 								_fieldSizeTolY = value;
 								SessionInstance.IsServiceAlive = true;
 
@@ -1114,7 +1114,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 
 								GetChannel().set_ModuleSize_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-								RollbackManager.Set(_fieldModuleSize, Types.PropertyId.VisionSystemBarcode_ModuleSize, this);
+								RollbackManager.Set(_fieldModuleSize, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_ModuleSize, this);
 								_fieldModuleSize = value;
 								SessionInstance.IsServiceAlive = true;
 
@@ -1182,7 +1182,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 
 								GetChannel().set_Type_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-								RollbackManager.Set(_fieldType, Types.PropertyId.VisionSystemBarcode_Type, this);
+								RollbackManager.Set(_fieldType, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Type, this);
 								_fieldType = value;
 								SessionInstance.IsServiceAlive = true;
 
@@ -1261,7 +1261,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 
 								GetChannel().set_OutputFormat_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-								RollbackManager.Set(_fieldOutputFormat, Types.PropertyId.VisionSystemBarcode_OutputFormat, this);
+								RollbackManager.Set(_fieldOutputFormat, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_OutputFormat, this);
 								_fieldOutputFormat = value;
 								SessionInstance.IsServiceAlive = true;
 
@@ -1326,7 +1326,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 
 								GetChannel().set_Reserved_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-								RollbackManager.Set(_fieldReserved, Types.PropertyId.VisionSystemBarcode_Reserved, this);
+								RollbackManager.Set(_fieldReserved, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Reserved, this);
 								_fieldReserved = value;
 								SessionInstance.IsServiceAlive = true;
 
@@ -1409,7 +1409,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									GetChannel().set_Conditions_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
 									// Rollback records the previous reference, which may be null,
 									// so rolling back restores the old aggregate object itself.
-									RollbackManager.Set(_fieldConditions, Types.PropertyId.VisionSystemBarcode_Conditions, this);
+									RollbackManager.Set(_fieldConditions, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Conditions, this);
 									_fieldConditions = value;
 									// The new condition is reparented to this object and cached
 									// under it, so hierarchy searches and delete notifications can
@@ -1421,7 +1421,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								{
 									// A null OID tells the server to clear the aggregate.
 									GetChannel().set_Conditions_Long(OID_Long, ParentId_Long, ServerObjectId, null);
-									RollbackManager.Set(_fieldConditions, Types.PropertyId.VisionSystemBarcode_Conditions, this);
+									RollbackManager.Set(_fieldConditions, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Conditions, this);
 									_fieldConditions = null;
 								}
 								SessionInstance.IsServiceAlive = true;
@@ -1531,13 +1531,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// A create for the filter association is handed to the collection. A create for
 			// conditions is applied only when no condition exists or the existing one has OID 0,
 			// which means it has no server data yet. Otherwise the notification is ignored.
-			switch ((Types.AssociationId)notificationCreate.AID_Int)
+			switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId)notificationCreate.AID_Int)
 			{		 
-				 case Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters:
+				 case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters:
 					_fieldBarcodeFilters.ProcessCreateNotification(notificationCreate);
 					break;
 				
-				case Types.AssociationId.VisionSystemBarcode_m_spConditions:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.VisionSystemBarcode_m_spConditions:
 					if ((_fieldConditions == null) ||
 						(_fieldConditions.OID_Long == 0))
 					{
@@ -1596,34 +1596,34 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			foreach(NotificationUpdatePacket packet in notificationUpdate.Packets)
 			{
 				int nIncomingVersion = packet.Version;
-				switch((Types.PropertyId)packet.PropertyId_Int)
+				switch((Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)packet.PropertyId_Int)
 				{
-					case Types.PropertyId.VisionSystemBarcode_Width:
-						SetVersionAndUpdate(Types.PropertyId.VisionSystemBarcode_Width, nIncomingVersion, ref _fieldWidth, (double)packet.NewValue);
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Width:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Width, nIncomingVersion, ref _fieldWidth, (double)packet.NewValue);
 						break;
-					case Types.PropertyId.VisionSystemBarcode_Length:
-						SetVersionAndUpdate(Types.PropertyId.VisionSystemBarcode_Length, nIncomingVersion, ref _fieldLength, (double)packet.NewValue);
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Length:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Length, nIncomingVersion, ref _fieldLength, (double)packet.NewValue);
 						break;
-					case Types.PropertyId.VisionSystemBarcode_SizeTolX:
-						SetVersionAndUpdate(Types.PropertyId.VisionSystemBarcode_SizeTolX, nIncomingVersion, ref _fieldSizeTolX, (double)packet.NewValue);
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_SizeTolX:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_SizeTolX, nIncomingVersion, ref _fieldSizeTolX, (double)packet.NewValue);
 						break;
-					case Types.PropertyId.VisionSystemBarcode_SizeTolY:
-						SetVersionAndUpdate(Types.PropertyId.VisionSystemBarcode_SizeTolY, nIncomingVersion, ref _fieldSizeTolY, (double)packet.NewValue);
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_SizeTolY:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_SizeTolY, nIncomingVersion, ref _fieldSizeTolY, (double)packet.NewValue);
 						break;
-					case Types.PropertyId.VisionSystemBarcode_ModuleSize:
-						SetVersionAndUpdate(Types.PropertyId.VisionSystemBarcode_ModuleSize, nIncomingVersion, ref _fieldModuleSize, (double)packet.NewValue);
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_ModuleSize:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_ModuleSize, nIncomingVersion, ref _fieldModuleSize, (double)packet.NewValue);
 						break;
-					case Types.PropertyId.VisionSystemBarcode_Type:
-						SetVersionAndUpdate(Types.PropertyId.VisionSystemBarcode_Type, nIncomingVersion, ref _fieldType, (string)packet.NewValue);
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Type:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Type, nIncomingVersion, ref _fieldType, (string)packet.NewValue);
 						break;
-					case Types.PropertyId.VisionSystemBarcode_OutputFormat:
-						SetVersionAndUpdate(Types.PropertyId.VisionSystemBarcode_OutputFormat, nIncomingVersion, ref _fieldOutputFormat, (string)packet.NewValue);
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_OutputFormat:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_OutputFormat, nIncomingVersion, ref _fieldOutputFormat, (string)packet.NewValue);
 						break;
-					case Types.PropertyId.VisionSystemBarcode_Reserved:
-						SetVersionAndUpdate(Types.PropertyId.VisionSystemBarcode_Reserved, nIncomingVersion, ref _fieldReserved, (string)packet.NewValue);
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Reserved:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Reserved, nIncomingVersion, ref _fieldReserved, (string)packet.NewValue);
 						break;
-					case Types.PropertyId.VisionSystemBarcode_Conditions:
-						SetVersionAndUpdate(Types.PropertyId.VisionSystemBarcode_Conditions, nIncomingVersion, ref _fieldConditions, (FiducialBarcodeCondition)packet.NewValue);
+					case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Conditions:
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Conditions, nIncomingVersion, ref _fieldConditions, (FiducialBarcodeCondition)packet.NewValue);
 						break;
 					default:
 					    OnCustomProcessUpdateNotification(packet);
@@ -1860,68 +1860,68 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// original value, so originalValue ends holding what was replaced. No server call is
 			// made here.
 			UndoProperty originalProperty = operation[0];
-			Types.PropertyId propertyId = originalProperty.Id;
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId = originalProperty.Id;
 			object originalValue = originalProperty.Value;
 
 			switch (propertyId)
 			{
-				case Types.PropertyId.VisionSystemBarcode_Width:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Width:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldWidth + "] Orig Value = [" + originalValue + "].", "Undo");
 					object prevWidth = _fieldWidth;  // Default uses Object... caller needs to cast back to type
 					_fieldWidth = (double)originalValue;
 					originalValue = prevWidth;
 					break;
 
-				case Types.PropertyId.VisionSystemBarcode_Length:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Length:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldLength + "] Orig Value = [" + originalValue + "].", "Undo");
 					object prevLength = _fieldLength;  // Default uses Object... caller needs to cast back to type
 					_fieldLength = (double)originalValue;
 					originalValue = prevLength;
 					break;
 
-				case Types.PropertyId.VisionSystemBarcode_SizeTolX:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_SizeTolX:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldSizeTolX + "] Orig Value = [" + originalValue + "].", "Undo");
 					object prevSizeTolX = _fieldSizeTolX;  // Default uses Object... caller needs to cast back to type
 					_fieldSizeTolX = (double)originalValue;
 					originalValue = prevSizeTolX;
 					break;
 
-				case Types.PropertyId.VisionSystemBarcode_SizeTolY:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_SizeTolY:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldSizeTolY + "] Orig Value = [" + originalValue + "].", "Undo");
 					object prevSizeTolY = _fieldSizeTolY;  // Default uses Object... caller needs to cast back to type
 					_fieldSizeTolY = (double)originalValue;
 					originalValue = prevSizeTolY;
 					break;
 
-				case Types.PropertyId.VisionSystemBarcode_ModuleSize:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_ModuleSize:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldModuleSize + "] Orig Value = [" + originalValue + "].", "Undo");
 					object prevModuleSize = _fieldModuleSize;  // Default uses Object... caller needs to cast back to type
 					_fieldModuleSize = (double)originalValue;
 					originalValue = prevModuleSize;
 					break;
 
-				case Types.PropertyId.VisionSystemBarcode_Type:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Type:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldType + "] Orig Value = [" + originalValue + "].", "Undo");
 					string prevType = _fieldType;  // Default uses Object... caller needs to cast back to type
 					_fieldType = (string)originalValue;
 					originalValue = prevType;
 					break;
 
-				case Types.PropertyId.VisionSystemBarcode_OutputFormat:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_OutputFormat:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldOutputFormat + "] Orig Value = [" + originalValue + "].", "Undo");
 					string prevOutputFormat = _fieldOutputFormat;  // Default uses Object... caller needs to cast back to type
 					_fieldOutputFormat = (string)originalValue;
 					originalValue = prevOutputFormat;
 					break;
 
-				case Types.PropertyId.VisionSystemBarcode_Reserved:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Reserved:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldReserved + "] Orig Value = [" + originalValue + "].", "Undo");
 					string prevReserved = _fieldReserved;  // Default uses Object... caller needs to cast back to type
 					_fieldReserved = (string)originalValue;
 					originalValue = prevReserved;
 					break;
 
-				case Types.PropertyId.VisionSystemBarcode_Conditions:
+				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.VisionSystemBarcode_Conditions:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldConditions + "] Orig Value = [" + originalValue + "].", "Undo");
 					// The current condition is detached unless it is the same object being
 					// restored. The restored one is then reparented and recached, matching what

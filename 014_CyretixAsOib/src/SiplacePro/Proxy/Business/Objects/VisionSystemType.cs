@@ -128,7 +128,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal static Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
         {
             // This is sized for the worst case, where every requested id is already cached.
-            Dictionary<long, NamedObjectBase> dictionaryOfObjects = new Dictionary<long, NamedObjectBase>(idsOfObjects.Count);
+            Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> dictionaryOfObjects = new Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase>(idsOfObjects.Count);
             Dictionary<long, Contracts.Data.Business.Objects.VisionSystemType> dictionaryOfData = null;
 
             int retryAttempt = 0;
@@ -374,14 +374,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 SessionInstance.ObjectCache.AddNamedObject(OID_Long, this);
                 // A new collection is built on every load and replaces the previous one. Callers
                 // that still hold the old ListProxy reference keep the stale list.
-                _fieldSupportedCameraTypes = new ListProxy<ResourceIDs>(SessionInstance, this, false, true);
+                _fieldSupportedCameraTypes = new ListProxy<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs>(SessionInstance, this, false, true);
 
                 // A null list from the service leaves the collection empty, not null.
                 if (data.SupportedCameraTypes_Int != null)
                 {
                     foreach (int item in data.SupportedCameraTypes_Int)
                     {
-                        _fieldSupportedCameraTypes.AddInternal((global::Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)item, -1);
+                        _fieldSupportedCameraTypes.AddInternal((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)item, -1);
                     }
                 }
 				

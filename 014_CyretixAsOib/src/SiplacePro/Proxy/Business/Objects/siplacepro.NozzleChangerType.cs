@@ -375,7 +375,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         internal static Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
         {
-            Dictionary<long, NamedObjectBase> objects = new Dictionary<long, NamedObjectBase>(idsOfObjects.Count);
+            Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> objects = new Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase>(idsOfObjects.Count);
             Dictionary<long, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.NozzleChangerType> serverObjects = null;            
 
             foreach (long nOid in idsOfObjects)
@@ -389,7 +389,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
             // Cached OIDs are removed from the caller's own list, so the list passed in is
             // changed; after this it holds only the OIDs still to fetch.
-            foreach (KeyValuePair<long, NamedObjectBase> pair in objects)
+            foreach (KeyValuePair<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> pair in objects)
             {
                 idsOfObjects.Remove(pair.Key);
             }

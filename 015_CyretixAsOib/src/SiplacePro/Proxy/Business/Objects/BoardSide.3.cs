@@ -152,33 +152,33 @@ boolChildPanelsLst.Add(false);
 // The collection handlers are attached before IsLoaded is set, so every later change to these
 // collections goes through them.
 _fieldChildPanels = new DictionaryProxy<string, PanelMatrix>(
-SessionInstance, this, Types.AssociationId.BoardSide_m_spChildPanels, false, boolChildPanelsLst);
+SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.BoardSide_m_spChildPanels, false, boolChildPanelsLst);
     _fieldChildPanels.DictionaryAdding += new DictionaryChangeEvent(OnChildPanelsAdding);
     _fieldChildPanels.DictionaryRemoving += new DictionaryChangeEvent(OnChildPanelsRemoving);
     _fieldChildPanels.DictionaryClearing += new DictionaryChangeEvent(OnChildPanelsClearing);
 
-_fieldBarcodes = new ListProxy<Barcode>(SessionInstance, this, Types.AssociationId.BoardSide_m_spBarcodes, false, false);
+_fieldBarcodes = new ListProxy<Barcode>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.BoardSide_m_spBarcodes, false, false);
     _fieldBarcodes.ListAdding += new ListChangeEvent(OnBarcodesAdding);
     _fieldBarcodes.ListRemoving += new ListChangeEvent(OnBarcodesRemoving);
     _fieldBarcodes.ListClearing += new ListChangeEvent(OnBarcodesClearing);
     _fieldBarcodes.ListSwapping += new ListChangeEvent(OnBarcodesSwapping);
     _fieldBarcodes.ListMoving += new ListChangeEvent(OnBarcodesMoving);
 
-_fieldProcessAttributes = new ListProxy<ProcessAttribute>(SessionInstance, this, Types.AssociationId.BoardSide_m_spProcessAttributes, false, false);
+_fieldProcessAttributes = new ListProxy<ProcessAttribute>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.BoardSide_m_spProcessAttributes, false, false);
     _fieldProcessAttributes.ListAdding += new ListChangeEvent(OnProcessAttributesAdding);
     _fieldProcessAttributes.ListRemoving += new ListChangeEvent(OnProcessAttributesRemoving);
     _fieldProcessAttributes.ListClearing += new ListChangeEvent(OnProcessAttributesClearing);
     _fieldProcessAttributes.ListSwapping += new ListChangeEvent(OnProcessAttributesSwapping);
     _fieldProcessAttributes.ListMoving += new ListChangeEvent(OnProcessAttributesMoving);
 
-_fieldVacuumToolList = new ListProxy<VacuumToolSettings>(SessionInstance, this, Types.AssociationId.BoardSide_m_spVacuumToolList, false, false);
+_fieldVacuumToolList = new ListProxy<VacuumToolSettings>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.BoardSide_m_spVacuumToolList, false, false);
     _fieldVacuumToolList.ListAdding += new ListChangeEvent(OnVacuumToolListAdding);
     _fieldVacuumToolList.ListRemoving += new ListChangeEvent(OnVacuumToolListRemoving);
     _fieldVacuumToolList.ListClearing += new ListChangeEvent(OnVacuumToolListClearing);
     _fieldVacuumToolList.ListSwapping += new ListChangeEvent(OnVacuumToolListSwapping);
     _fieldVacuumToolList.ListMoving += new ListChangeEvent(OnVacuumToolListMoving);
 
-_fieldBoardHoles = new ListProxy<BoardHole>(SessionInstance, this, Types.AssociationId.BoardSide_m_spBoardHoles, false, false);
+_fieldBoardHoles = new ListProxy<BoardHole>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.BoardSide_m_spBoardHoles, false, false);
     _fieldBoardHoles.ListAdding += new ListChangeEvent(OnBoardHolesAdding);
     _fieldBoardHoles.ListRemoving += new ListChangeEvent(OnBoardHolesRemoving);
     _fieldBoardHoles.ListClearing += new ListChangeEvent(OnBoardHolesClearing);
@@ -205,33 +205,33 @@ AddToServerObjectSubObjectCache(parent);
             var boolChildPanelsLst = new List<bool>();
 boolChildPanelsLst.Add(false);
 _fieldChildPanels = new DictionaryProxy<string, PanelMatrix>(
-SessionInstance, this, Types.AssociationId.BoardSide_m_spChildPanels, false, boolChildPanelsLst);
+SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.BoardSide_m_spChildPanels, false, boolChildPanelsLst);
     _fieldChildPanels.DictionaryAdding += new DictionaryChangeEvent(OnChildPanelsAdding);
     _fieldChildPanels.DictionaryRemoving += new DictionaryChangeEvent(OnChildPanelsRemoving);
     _fieldChildPanels.DictionaryClearing += new DictionaryChangeEvent(OnChildPanelsClearing);
 
-_fieldBarcodes = new ListProxy<Barcode>(SessionInstance, this, Types.AssociationId.BoardSide_m_spBarcodes, false, false);
+_fieldBarcodes = new ListProxy<Barcode>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.BoardSide_m_spBarcodes, false, false);
     _fieldBarcodes.ListAdding += new ListChangeEvent(OnBarcodesAdding);
     _fieldBarcodes.ListRemoving += new ListChangeEvent(OnBarcodesRemoving);
     _fieldBarcodes.ListClearing += new ListChangeEvent(OnBarcodesClearing);
     _fieldBarcodes.ListSwapping += new ListChangeEvent(OnBarcodesSwapping);
     _fieldBarcodes.ListMoving += new ListChangeEvent(OnBarcodesMoving);
 
-_fieldProcessAttributes = new ListProxy<ProcessAttribute>(SessionInstance, this, Types.AssociationId.BoardSide_m_spProcessAttributes, false, false);
+_fieldProcessAttributes = new ListProxy<ProcessAttribute>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.BoardSide_m_spProcessAttributes, false, false);
     _fieldProcessAttributes.ListAdding += new ListChangeEvent(OnProcessAttributesAdding);
     _fieldProcessAttributes.ListRemoving += new ListChangeEvent(OnProcessAttributesRemoving);
     _fieldProcessAttributes.ListClearing += new ListChangeEvent(OnProcessAttributesClearing);
     _fieldProcessAttributes.ListSwapping += new ListChangeEvent(OnProcessAttributesSwapping);
     _fieldProcessAttributes.ListMoving += new ListChangeEvent(OnProcessAttributesMoving);
 
-_fieldVacuumToolList = new ListProxy<VacuumToolSettings>(SessionInstance, this, Types.AssociationId.BoardSide_m_spVacuumToolList, false, false);
+_fieldVacuumToolList = new ListProxy<VacuumToolSettings>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.BoardSide_m_spVacuumToolList, false, false);
     _fieldVacuumToolList.ListAdding += new ListChangeEvent(OnVacuumToolListAdding);
     _fieldVacuumToolList.ListRemoving += new ListChangeEvent(OnVacuumToolListRemoving);
     _fieldVacuumToolList.ListClearing += new ListChangeEvent(OnVacuumToolListClearing);
     _fieldVacuumToolList.ListSwapping += new ListChangeEvent(OnVacuumToolListSwapping);
     _fieldVacuumToolList.ListMoving += new ListChangeEvent(OnVacuumToolListMoving);
 
-_fieldBoardHoles = new ListProxy<BoardHole>(SessionInstance, this, Types.AssociationId.BoardSide_m_spBoardHoles, false, false);
+_fieldBoardHoles = new ListProxy<BoardHole>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.BoardSide_m_spBoardHoles, false, false);
     _fieldBoardHoles.ListAdding += new ListChangeEvent(OnBoardHolesAdding);
     _fieldBoardHoles.ListRemoving += new ListChangeEvent(OnBoardHolesRemoving);
     _fieldBoardHoles.ListClearing += new ListChangeEvent(OnBoardHolesClearing);

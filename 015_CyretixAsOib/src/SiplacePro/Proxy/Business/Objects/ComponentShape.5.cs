@@ -303,7 +303,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         // The previous value is recorded under this property's id
                                         // so an undo can restore it. This must run before the
                                         // field is overwritten, or the old value would be lost.
-                                        RollbackManager.Set((System.Int32)_fieldHandlingInfo, Types.PropertyId.ComponentShape_HandlingInfo, this);
+                                        RollbackManager.Set((System.Int32)_fieldHandlingInfo, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ComponentShape_HandlingInfo, this);
                                         _fieldHandlingInfo = (System.Int32)value;
                                         
                                         // Reliable connection check successful.
@@ -671,7 +671,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         GetChannel().set_ComponentsPerReel_Long(OID_Long, (System.Int32)value);
                                         // The old value must be recorded before the field is
                                         // overwritten so an undo can restore it.
-                                        RollbackManager.Set((System.Int32)_fieldComponentsPerReel, Types.PropertyId.ComponentShape_ComponentsPerReel, this);
+                                        RollbackManager.Set((System.Int32)_fieldComponentsPerReel, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ComponentShape_ComponentsPerReel, this);
                                         _fieldComponentsPerReel = (System.Int32)value;
                                         
                                         // Reliable connection check successful.
@@ -771,7 +771,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         GetChannel().set_PickupWaitingTime_Long(OID_Long, (System.Int32)value);
                                         // The previous value is recorded for undo before it is
                                         // overwritten.
-                                        RollbackManager.Set((System.Int32)_fieldPickupWaitingTime, Types.PropertyId.ComponentShape_PickupWaitingTime, this);
+                                        RollbackManager.Set((System.Int32)_fieldPickupWaitingTime, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ComponentShape_PickupWaitingTime, this);
                                         _fieldPickupWaitingTime = (System.Int32)value;
                                         
                                         // Reliable connection check successful.
@@ -867,7 +867,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         GetChannel().set_BlastAirPlacement_Long(OID_Long, (System.Int32)value);
                                         // The previous value is recorded for undo before it is
                                         // overwritten.
-                                        RollbackManager.Set((System.Int32)_fieldBlastAirPlacement, Types.PropertyId.ComponentShape_BlastAirPlacement, this);
+                                        RollbackManager.Set((System.Int32)_fieldBlastAirPlacement, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ComponentShape_BlastAirPlacement, this);
                                         _fieldBlastAirPlacement = (System.Int32)value;
                                         
                                         // Reliable connection check successful.

@@ -223,7 +223,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal override void LoadDataFromBase(Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is ignored without an error.
-            var objectData = data as Contracts.Data.Business.Objects.ConveyorClampingSettings;
+            var objectData = data as Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings;
             if (objectData != null)
             {
                 LoadData(objectData);

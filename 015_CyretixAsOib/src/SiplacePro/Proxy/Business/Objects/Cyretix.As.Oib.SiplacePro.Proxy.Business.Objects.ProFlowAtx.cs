@@ -517,7 +517,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // The packet's NewValue is cast directly to AtxProcess, so a value of another
                     // type throws InvalidCastException and stops the loop. Packets after it are
                     // then not applied.
-                    this.SetVersionAndUpdate<Proxy.Business.Objects.AtxProcess>(Types.PropertyId.ProFlowAtx_Process, version, ref this._fieldProcess, (Proxy.Business.Objects.AtxProcess)packet.NewValue);
+                    this.SetVersionAndUpdate<Proxy.Business.Objects.AtxProcess>(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ProFlowAtx_Process, version, ref this._fieldProcess, (Proxy.Business.Objects.AtxProcess)packet.NewValue);
                 }
                 else
                 {

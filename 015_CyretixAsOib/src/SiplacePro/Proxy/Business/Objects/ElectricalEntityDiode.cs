@@ -684,7 +684,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     #endregion
     internal override void ProcessCreateNotification(NotificationCreateSubObject notificationCreate)
     {
-      switch ((AssociationId)notificationCreate.AID_Int)
+      switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId)notificationCreate.AID_Int)
       {
         case AssociationId.ElectricalEntityDiode_m_spForwardVoltageUpperLimit:
           // A notification creates a child only when the slot is empty or holds an object whose

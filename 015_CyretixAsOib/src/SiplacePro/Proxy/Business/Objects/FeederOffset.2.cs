@@ -664,7 +664,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
-            Contracts.FeederOffset dataObject = data as Contracts.FeederOffset;
+            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FeederOffset dataObject = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FeederOffset;
             if (dataObject != null) LoadData(dataObject);
         }
         #endregion constructors

@@ -34,7 +34,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // least one entry. Any further entries are ignored here.
             UndoProperty prop = operation[0];
             // get the original value and store the current one for redo...
-            PropertyId propId = prop.Id;
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propId = prop.Id;
             object value = prop.Value;
             switch (propId)
             {

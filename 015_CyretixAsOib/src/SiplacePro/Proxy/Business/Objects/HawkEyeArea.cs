@@ -1205,7 +1205,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             // No association id has its own case; every create notification goes to the custom
             // handler.
-            Types.AssociationId aid = (Types.AssociationId)notificationCreate.AID_Int;
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid = (Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId)notificationCreate.AID_Int;
             switch (aid)
             {
 

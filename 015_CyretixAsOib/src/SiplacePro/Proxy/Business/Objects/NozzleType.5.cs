@@ -175,7 +175,7 @@ return retVal;
 using (new Utilities.Log4NetRuntimeContextScope("get_ProxyBizTypes.ResourceIDs BaseResourceObjectId"))
 {
     // Undefined is what the getter returns when there is no session.
-    Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs retVal = Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs.Undefined;
+    Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs retVal = Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs.Undefined;
 
             int retryCount = 0;
             if ((this.SessionInstance != null))
@@ -198,7 +198,7 @@ continue;
     
     // The server sends the id as an int, and it is cast straight to ResourceIDs. An int with no
     // matching member still casts without error.
-    retVal = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ResourceIDs)(this.GetChannel().get_BaseResourceObjectId_Int_Long(this.OID_Long));
+    retVal = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)(this.GetChannel().get_BaseResourceObjectId_Int_Long(this.OID_Long));
     
     //if we haven't got exception then we are through
     SessionInstance.IsServiceAlive = true;

@@ -260,7 +260,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             // The session is taken from Session.CurrentSession, so with several adapters the copy
             // may be created on the wrong one. The overload that takes a session avoids this.
-            Session session = Session.CurrentSession;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session.CurrentSession;
             using (new Log4NetRuntimeContextScope("CreateCustomNozzleType"))
             {
                 try

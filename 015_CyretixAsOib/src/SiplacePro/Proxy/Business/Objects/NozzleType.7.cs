@@ -136,7 +136,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					case PropertyId.NozzleType_BaseTypeID:
 					{
-						SetVersionAndUpdate(PropertyId.NozzleType_BaseTypeID, version, ref _fieldBaseTypeID, (ResourceIDs)packet.NewValue);
+						SetVersionAndUpdate(PropertyId.NozzleType_BaseTypeID, version, ref _fieldBaseTypeID, (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)packet.NewValue);
 						break;
 					}
 					case PropertyId.NozzleType_MaxDiameter:

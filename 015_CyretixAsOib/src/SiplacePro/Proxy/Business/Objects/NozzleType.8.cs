@@ -147,7 +147,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     origValue = _fieldBaseTypeID;
                     // The stored value must be a ResourceIDs instance. Any other type throws
                     // InvalidCastException before the field changes.
-                    _fieldBaseTypeID = (ResourceIDs)newValue;
+                    _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)newValue;
                     newValue = origValue;
                     break;
                 case PropertyId.NozzleType_MaxDiameter:

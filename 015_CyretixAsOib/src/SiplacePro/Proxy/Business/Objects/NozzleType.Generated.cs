@@ -257,7 +257,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				_fieldVacTolLeaky				= data.VacTolLeaky;
 				_fieldVacTolDirty				= data.VacTolDirty;
 				_fieldSupports0201				= data.Supports0201;
-				_fieldBaseTypeID				= (Proxy.Business.Types.ResourceIDs)data.BaseTypeID_Int;
+				_fieldBaseTypeID				= (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)data.BaseTypeID_Int;
 				_fieldMaxDiameter				= data.MaxDiameter;
 				_fieldRealHeight				= data.RealHeight;
 				_fieldCanHandleSmallForces		= data.CanHandleSmallForces;

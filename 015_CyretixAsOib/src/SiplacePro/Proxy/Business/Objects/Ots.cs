@@ -219,7 +219,7 @@ private double _fieldClampPressure = 3;
         internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other contract type is ignored silently.
-            var realData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Ots;
+            var realData = data as Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Ots;
             if (realData != null)
             {
                 LoadData(realData);

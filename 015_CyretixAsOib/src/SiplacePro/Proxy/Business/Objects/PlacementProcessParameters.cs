@@ -280,7 +280,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// The cast yields null for any other contract type, and such data is ignored silently
 			// rather than raising an error.
-			Contracts.Data.Business.Objects.PlacementProcessParameters currentData = data as Contracts.Data.Business.Objects.PlacementProcessParameters;
+			Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters currentData = data as Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters;
 
 			if (currentData != null)
 			{
@@ -385,7 +385,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								// The reload goes through the same LoadData as construction. For a
 								// resource object that is already loaded, the server data is
 								// fetched but not applied.
-								Contracts.Data.Business.Objects.PlacementProcessParameters data = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
+								Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters data = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
 								LoadData(data);
 								SessionInstance.IsServiceAlive = true;
 

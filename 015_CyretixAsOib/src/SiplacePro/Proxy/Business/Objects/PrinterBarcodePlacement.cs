@@ -285,7 +285,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					else
 					{
-						_fieldLighting = ProxyArch.ObjectInstanceHelper.GetOrCreateNonserver<DataObjectsBiz.PrinterLightingType, ProxyBiz.PrinterLightingType>(SessionInstance, data.Lighting, this, Types.AssociationId.PrinterBarcodePlacement_m_spLighting, false);
+						_fieldLighting = ProxyArch.ObjectInstanceHelper.GetOrCreateNonserver<DataObjectsBiz.PrinterLightingType, ProxyBiz.PrinterLightingType>(SessionInstance, data.Lighting, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBarcodePlacement_m_spLighting, false);
 					}
 				}
 				else
@@ -406,7 +406,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 										// unchanged.
 										GetChannel().set_CameraBarcodeReadingEnabled_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										// Records the old value so an undo can restore it.
-										RollbackManager.Set(_fieldCameraBarcodeReadingEnabled, Types.PropertyId.PrinterBarcodePlacement_CameraBarcodeReadingEnabled, this);
+										RollbackManager.Set(_fieldCameraBarcodeReadingEnabled, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_CameraBarcodeReadingEnabled, this);
                                         _fieldCameraBarcodeReadingEnabled = value;
 										SessionInstance.IsServiceAlive = true;
                                         break;
@@ -477,7 +477,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 										// Same order as the other setters: server, then the undo
 										// record, then the local field.
 										GetChannel().set_PositionX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-										RollbackManager.Set(_fieldPositionX, Types.PropertyId.PrinterBarcodePlacement_PositionX, this);
+										RollbackManager.Set(_fieldPositionX, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_PositionX, this);
                                         _fieldPositionX = value;
 										SessionInstance.IsServiceAlive = true;
                                         break;
@@ -546,7 +546,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 										// Same order as the other setters: server, then the undo
 										// record, then the local field.
 										GetChannel().set_PositionY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-										RollbackManager.Set(_fieldPositionY, Types.PropertyId.PrinterBarcodePlacement_PositionY, this);
+										RollbackManager.Set(_fieldPositionY, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_PositionY, this);
                                         _fieldPositionY = value;
 										SessionInstance.IsServiceAlive = true;
                                         break;
@@ -649,7 +649,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         {
                                             GetChannel().set_TypeRef_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
                                             _fieldTypeId.SetOID(value.OID_Long, SessionInstance);
-                                            RollbackManager.Set(_fieldType, Types.PropertyId.PrinterBarcodePlacement_TypeRef, this);
+                                            RollbackManager.Set(_fieldType, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_TypeRef, this);
                                             _fieldType = value;
                                         }
                                         else
@@ -659,7 +659,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 #pragma warning restore 612,618
 	                                        // Id 0 marks the coupler as holding no reference.
 	                                        _fieldTypeId.SetOID(0, SessionInstance);
-	                                        RollbackManager.Set(_fieldType, Types.PropertyId.PrinterBarcodePlacement_TypeRef, this);
+	                                        RollbackManager.Set(_fieldType, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_TypeRef, this);
 	                                        _fieldType = null;									
                                         }
 										SessionInstance.IsServiceAlive = true;
@@ -749,7 +749,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 										// Same order as the other setters: server, then the undo
 										// record, then the local field.
 										GetChannel().set_UsedForVerification_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-										RollbackManager.Set(_fieldUsedForVerification, Types.PropertyId.PrinterBarcodePlacement_UsedForVerification, this);
+										RollbackManager.Set(_fieldUsedForVerification, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_UsedForVerification, this);
                                         _fieldUsedForVerification = value;
 										SessionInstance.IsServiceAlive = true;
                                         break;
@@ -817,7 +817,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 										// Same order as the other setters: server, then the undo
 										// record, then the local field.
 										GetChannel().set_UsedForTraceability_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-										RollbackManager.Set(_fieldUsedForTraceability, Types.PropertyId.PrinterBarcodePlacement_UsedForTraceability, this);
+										RollbackManager.Set(_fieldUsedForTraceability, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_UsedForTraceability, this);
                                         _fieldUsedForTraceability = value;
 										SessionInstance.IsServiceAlive = true;
                                         break;
@@ -924,7 +924,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	    {
 				switch (notificationCreate.AID_Int)
 				{
-					case (int)Types.AssociationId.PrinterBarcodePlacement_m_spLighting:
+					case (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBarcodePlacement_m_spLighting:
 						// An existing lighting proxy with a real OID is kept, so a repeated
 						// notification does not replace it. An id of 0 is treated as empty.
 						if (_fieldLighting == null || _fieldLighting.OID_Long == 0)
@@ -966,30 +966,30 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             foreach (DataObjectsArch.Notifications.NotificationUpdatePacket packet in notificationUpdate.Packets)
             {
                 int nVersion = packet.Version;
-                switch ((Types.PropertyId)packet.PropertyId_Int)
+                switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)packet.PropertyId_Int)
                 {
-                    case Types.PropertyId.PrinterBarcodePlacement_CameraBarcodeReadingEnabled:
-        				 this.SetVersionAndUpdate(Types.PropertyId.PrinterBarcodePlacement_CameraBarcodeReadingEnabled, nVersion, ref _fieldCameraBarcodeReadingEnabled, (bool)packet.NewValue);
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_CameraBarcodeReadingEnabled:
+        				 this.SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_CameraBarcodeReadingEnabled, nVersion, ref _fieldCameraBarcodeReadingEnabled, (bool)packet.NewValue);
                         break;
-                    case Types.PropertyId.PrinterBarcodePlacement_PositionX:
-        				 this.SetVersionAndUpdate(Types.PropertyId.PrinterBarcodePlacement_PositionX, nVersion, ref _fieldPositionX, (double)packet.NewValue);
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_PositionX:
+        				 this.SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_PositionX, nVersion, ref _fieldPositionX, (double)packet.NewValue);
                         break;
-                    case Types.PropertyId.PrinterBarcodePlacement_PositionY:
-        				 this.SetVersionAndUpdate(Types.PropertyId.PrinterBarcodePlacement_PositionY, nVersion, ref _fieldPositionY, (double)packet.NewValue);
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_PositionY:
+        				 this.SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_PositionY, nVersion, ref _fieldPositionY, (double)packet.NewValue);
                         break;
-                    case Types.PropertyId.PrinterBarcodePlacement_TypeRef:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_TypeRef:
                         // A type change arrives as an OID. The reference helper updates both the
                         // coupler and the cached instance.
-                        this.SetVersionAndUpdateReference<FiducialType>(Types.PropertyId.PrinterBarcodePlacement_TypeRef, nVersion, ref _fieldType, _fieldTypeId, (long)packet.NewValue);
+                        this.SetVersionAndUpdateReference<FiducialType>(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_TypeRef, nVersion, ref _fieldType, _fieldTypeId, (long)packet.NewValue);
                         break;
-                    case Types.PropertyId.PrinterBarcodePlacement_Lighting:
-        				 this.SetVersionAndUpdate(Types.PropertyId.PrinterBarcodePlacement_Lighting, nVersion, ref _fieldLighting, (ProxyBiz.PrinterLightingType)packet.NewValue);
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_Lighting:
+        				 this.SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_Lighting, nVersion, ref _fieldLighting, (ProxyBiz.PrinterLightingType)packet.NewValue);
                         break;
-                    case Types.PropertyId.PrinterBarcodePlacement_UsedForVerification:
-        				 this.SetVersionAndUpdate(Types.PropertyId.PrinterBarcodePlacement_UsedForVerification, nVersion, ref _fieldUsedForVerification, (bool)packet.NewValue);
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_UsedForVerification:
+        				 this.SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_UsedForVerification, nVersion, ref _fieldUsedForVerification, (bool)packet.NewValue);
                         break;
-                    case Types.PropertyId.PrinterBarcodePlacement_UsedForTraceability:
-        				 this.SetVersionAndUpdate(Types.PropertyId.PrinterBarcodePlacement_UsedForTraceability, nVersion, ref _fieldUsedForTraceability, (bool)packet.NewValue);
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_UsedForTraceability:
+        				 this.SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_UsedForTraceability, nVersion, ref _fieldUsedForTraceability, (bool)packet.NewValue);
                         break;
                     default:
                         // Packets for unknown property ids are handed to the custom hook, not
@@ -1003,24 +1003,24 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         void Interfaces.IUndo.Undo(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoOperation operation)
         {
             // Only the first entry of the operation is read.
-            ProxyArch.Rollback.UndoProperty prop = operation[0];
-            Types.PropertyId nPropertyId = prop.Id;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoProperty prop = operation[0];
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId nPropertyId = prop.Id;
             object value = prop.Value;
             switch (nPropertyId)
             {
-            	 case Types.PropertyId.PrinterBarcodePlacement_CameraBarcodeReadingEnabled:
+            	 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_CameraBarcodeReadingEnabled:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldCameraBarcodeReadingEnabled + "] Orig Value = [" + value + "].", "Undo");
             		object oldValue = _fieldCameraBarcodeReadingEnabled;
             		_fieldCameraBarcodeReadingEnabled = (bool)value;
             		value = oldValue;
             		break;
-                case Types.PropertyId.PrinterBarcodePlacement_PositionX:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_PositionX:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldPositionX + "] Orig Value = [" + value + "].", "Undo");
             		object oldValue1 = _fieldPositionX;
             		_fieldPositionX = (double)value;
             		value = oldValue1;
             		break;
-                case Types.PropertyId.PrinterBarcodePlacement_PositionY:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_PositionY:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldPositionY + "] Orig Value = [" + value + "].", "Undo");
             		object oldValue2 = _fieldPositionY;
             		_fieldPositionY = (double)value;
@@ -1028,7 +1028,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             		break;
                 // The coupler id is reset along with the cached type, so the lazy getter cannot
                 // resolve the undone reference again. A null type maps to id 0.
-                case Types.PropertyId.PrinterBarcodePlacement_TypeRef:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_TypeRef:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldType + "] Orig Value = [" + value + "].", "Undo");
 					FiducialType oldValue3 = _fieldType;
 					_fieldType = (FiducialType) value;
@@ -1042,13 +1042,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					value = oldValue3;
                 	break;
-                case Types.PropertyId.PrinterBarcodePlacement_UsedForVerification:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_UsedForVerification:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldUsedForVerification + "] Orig Value = [" + value + "].", "Undo");
             		object oldValue4 = _fieldUsedForVerification;
             		_fieldUsedForVerification = (bool)value;
             		value = oldValue4;
             		break;
-                case Types.PropertyId.PrinterBarcodePlacement_UsedForTraceability:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_UsedForTraceability:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldUsedForTraceability + "] Orig Value = [" + value + "].", "Undo");
             		object oldValue5 = _fieldUsedForTraceability;
             		_fieldUsedForTraceability = (bool)value;

@@ -875,7 +875,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     if (_fieldTopSide != null && _fieldTopSide.OID_Long == data.TopSide.OID_Long && (int) _fieldTopSide.ObjectType == data.TopSide.ObjectType_Int)
                         _fieldTopSide.LoadData(data.TopSide);
                     else
-                        _fieldTopSide = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<ProxyData.Business.Objects.PrinterBoardSide, PrinterBoardSide>(SessionInstance, data.TopSide, this, Types.AssociationId.PrinterBoard_m_spTopSide, false);
+                        _fieldTopSide = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<ProxyData.Business.Objects.PrinterBoardSide, PrinterBoardSide>(SessionInstance, data.TopSide, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBoard_m_spTopSide, false);
                 }
                 else
                 {
@@ -886,7 +886,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     if (_fieldBottomSide != null && _fieldBottomSide.OID_Long == data.BottomSide.OID_Long && (int) _fieldBottomSide.ObjectType == data.BottomSide.ObjectType_Int)
                         _fieldBottomSide.LoadData(data.BottomSide);
                     else
-                        _fieldBottomSide = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<ProxyData.Business.Objects.PrinterBoardSide, PrinterBoardSide>(SessionInstance, data.BottomSide, this, Types.AssociationId.PrinterBoard_m_spBottomSide, false);
+                        _fieldBottomSide = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<ProxyData.Business.Objects.PrinterBoardSide, PrinterBoardSide>(SessionInstance, data.BottomSide, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBoard_m_spBottomSide, false);
                 }
                 else
                 {
@@ -908,7 +908,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     }
                     else
                     {
-                        _fieldComments = new Architecture.Collections.DictionaryProxy<int,string>(SessionInstance, this, Types.AssociationId.PrinterBoard_m_spComments, false, keyBoolReadOnlyFlags);
+                        _fieldComments = new Architecture.Collections.DictionaryProxy<int,string>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBoard_m_spComments, false, keyBoolReadOnlyFlags);
                         _fieldComments.DictionaryAdding += this.OnCommentsAdding;
                         _fieldComments.DictionaryRemoving += this.OnCommentsRemoving;
                         _fieldComments.DictionaryClearing += this.OnCommentsClearing;
@@ -977,7 +977,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     }
                     else
                     {
-                        _fieldExternalLinks = new Architecture.Collections.ListProxy<ExternalLink>(SessionInstance, this, Types.AssociationId.PrinterBoard_m_spExternalLinks, false, false);
+                        _fieldExternalLinks = new Architecture.Collections.ListProxy<ExternalLink>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBoard_m_spExternalLinks, false, false);
                         _fieldExternalLinks.ListAdding += this.OnExternalLinksAdding;
                         _fieldExternalLinks.ListRemoving += this.OnExternalLinksRemoving;
                         _fieldExternalLinks.ListClearing += this.OnExternalLinksClearing;
@@ -988,7 +988,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     {
                         foreach (ProxyData.Business.Objects.ExternalLink x in data.ExternalLinks)
                         {
-                            ExternalLink y = (ExternalLink) Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<ProxyData.Business.Objects.ExternalLink, ExternalLink>(SessionInstance, x, _fieldExternalLinks, Types.AssociationId.PrinterBoard_m_spExternalLinks, false);
+                            ExternalLink y = (ExternalLink) Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<ProxyData.Business.Objects.ExternalLink, ExternalLink>(SessionInstance, x, _fieldExternalLinks, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBoard_m_spExternalLinks, false);
                             // Index -1 appends, so links keep the order the server sent them in.
                             _fieldExternalLinks.AddInternal(y, -1);
                         }
@@ -1013,7 +1013,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         }
                         else 
                         {
-                            obj = (ExternalLink) Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<ProxyData.Business.Objects.ExternalLink, ExternalLink>(SessionInstance, x, _fieldExternalLinks, Types.AssociationId.PrinterBoard_m_spExternalLinks, false);
+                            obj = (ExternalLink) Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<ProxyData.Business.Objects.ExternalLink, ExternalLink>(SessionInstance, x, _fieldExternalLinks, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBoard_m_spExternalLinks, false);
                         }
                         lstExternalLinks.Add(obj);
                         i++;
@@ -1314,7 +1314,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         // The old value is recorded for undo only after the server
                                         // call returns, so a failed call leaves no undo entry and
                                         // the field unchanged.
-                                        RollbackManager.Set(_fieldLength, Types.PropertyId.PrinterBoard_Length, this);
+                                        RollbackManager.Set(_fieldLength, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Length, this);
                                     _fieldLength = value;
 
                                         SessionInstance.IsServiceAlive = true;
@@ -1388,7 +1388,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         GetChannel().set_Width_Long(OID_Long, (double)value);
                                         // Same order as Length: server first, then undo record,
                                         // then the local field.
-                                        RollbackManager.Set(_fieldWidth, Types.PropertyId.PrinterBoard_Width, this);
+                                        RollbackManager.Set(_fieldWidth, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Width, this);
                                     _fieldWidth = value;
 
                                         SessionInstance.IsServiceAlive = true;
@@ -1462,7 +1462,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         GetChannel().set_Height_Long(OID_Long, (double)value);
                                         // Same order as Length: server first, then undo record,
                                         // then the local field.
-                                        RollbackManager.Set(_fieldHeight, Types.PropertyId.PrinterBoard_Height, this);
+                                        RollbackManager.Set(_fieldHeight, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Height, this);
                                     _fieldHeight = value;
 
                                         SessionInstance.IsServiceAlive = true;
@@ -1535,7 +1535,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         GetChannel().set_IsFlexible_Long(OID_Long, value);
                                         // Same order as Length: server first, then undo record,
                                         // then the local field.
-                                        RollbackManager.Set(_fieldIsFlexible, Types.PropertyId.PrinterBoard_IsFlexible, this);
+                                        RollbackManager.Set(_fieldIsFlexible, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_IsFlexible, this);
                                     _fieldIsFlexible = value;
 
                                         SessionInstance.IsServiceAlive = true;
@@ -1657,23 +1657,23 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             // so an already loaded side is never replaced by a notification.
             switch ((Proxy.Types.AssociationId) notificationCreate.AID_Int) {
 				
-                case Types.AssociationId.PrinterBoard_m_spTopSide:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBoard_m_spTopSide:
                     if (_fieldTopSide == null || _fieldTopSide.OID_Long == 0)
                         _fieldTopSide = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<PrinterBoardSide>(SessionInstance, notificationCreate, this);
                     break;
                 
-                case Types.AssociationId.PrinterBoard_m_spBottomSide:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBoard_m_spBottomSide:
                     if (_fieldBottomSide == null || _fieldBottomSide.OID_Long == 0)
                         _fieldBottomSide = Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<PrinterBoardSide>(SessionInstance, notificationCreate, this);
                     break;
                 
                 // Collection notifications are forwarded so the proxy collections add the server's
                 // record themselves.
-                case Types.AssociationId.PrinterBoard_m_spComments:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBoard_m_spComments:
                     _fieldComments.ProcessCreateNotification(notificationCreate);
                     break;
                 
-                case Types.AssociationId.PrinterBoard_m_spExternalLinks:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterBoard_m_spExternalLinks:
                     _fieldExternalLinks.ProcessCreateNotification(notificationCreate);
                     break;
                 
@@ -1727,36 +1727,36 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             foreach (ProxyData.Architecture.Notifications.NotificationUpdatePacket packet in notificationUpdate.Packets) {
                 int newVersion = packet.Version;
                 switch ((Proxy.Types.PropertyId) packet.PropertyId_Int) {
-                    case Types.PropertyId.PrinterBoard_Length:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Length:
                 
                         // SetVersionAndUpdate receives the packet version together with the new
                         // value; the cast assumes the packet carries a Double for this property.
-                        SetVersionAndUpdate(Types.PropertyId.PrinterBoard_Length, newVersion, ref _fieldLength, (Double) packet.NewValue);
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Length, newVersion, ref _fieldLength, (Double) packet.NewValue);
                     
                         break;
-                    case Types.PropertyId.PrinterBoard_Width:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Width:
                 
-                        SetVersionAndUpdate(Types.PropertyId.PrinterBoard_Width, newVersion, ref _fieldWidth, (Double) packet.NewValue);
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Width, newVersion, ref _fieldWidth, (Double) packet.NewValue);
                     
                         break;
-                    case Types.PropertyId.PrinterBoard_Height:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Height:
                 
-                        SetVersionAndUpdate(Types.PropertyId.PrinterBoard_Height, newVersion, ref _fieldHeight, (Double) packet.NewValue);
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Height, newVersion, ref _fieldHeight, (Double) packet.NewValue);
                     
                         break;
-                    case Types.PropertyId.PrinterBoard_IsFlexible:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_IsFlexible:
                 
-                        SetVersionAndUpdate(Types.PropertyId.PrinterBoard_IsFlexible, newVersion, ref _fieldIsFlexible, (Boolean) packet.NewValue);
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_IsFlexible, newVersion, ref _fieldIsFlexible, (Boolean) packet.NewValue);
                     
                         break;
-                    case Types.PropertyId.PrinterBoard_TopSide:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_TopSide:
                 
-                        SetVersionAndUpdate(Types.PropertyId.PrinterBoard_TopSide, newVersion, ref _fieldTopSide, (PrinterBoardSide) packet.NewValue);
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_TopSide, newVersion, ref _fieldTopSide, (PrinterBoardSide) packet.NewValue);
                     
                         break;
-                    case Types.PropertyId.PrinterBoard_BottomSide:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_BottomSide:
                 
-                        SetVersionAndUpdate(Types.PropertyId.PrinterBoard_BottomSide, newVersion, ref _fieldBottomSide, (PrinterBoardSide) packet.NewValue);
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_BottomSide, newVersion, ref _fieldBottomSide, (PrinterBoardSide) packet.NewValue);
                     
                         break;
                     default:
@@ -1941,25 +1941,25 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             object origProp = up.Value;
             // Only the local field is restored here; no server call is made.
             switch (propertyId) {
-                case Types.PropertyId.PrinterBoard_Length:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Length:
                     Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldLength + "] Orig Value = [" + (origProp != null ? origProp.ToString() : null) + "].", "Undo");
                     object save_Length = _fieldLength;
                     _fieldLength = (Double) origProp;
                     origProp = save_Length;
                     break;
-                case Types.PropertyId.PrinterBoard_Width:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Width:
                     Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldWidth + "] Orig Value = [" + (origProp != null ? origProp.ToString() : null) + "].", "Undo");
                     object save_Width = _fieldWidth;
                     _fieldWidth = (Double) origProp;
                     origProp = save_Width;
                     break;
-                case Types.PropertyId.PrinterBoard_Height:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Height:
                     Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldHeight + "] Orig Value = [" + (origProp != null ? origProp.ToString() : null) + "].", "Undo");
                     object save_Height = _fieldHeight;
                     _fieldHeight = (Double) origProp;
                     origProp = save_Height;
                     break;
-                case Types.PropertyId.PrinterBoard_IsFlexible:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_IsFlexible:
                     Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldIsFlexible + "] Orig Value = [" + (origProp != null ? origProp.ToString() : null) + "].", "Undo");
                     object save_IsFlexible = _fieldIsFlexible;
                     _fieldIsFlexible = (Boolean) origProp;

@@ -465,7 +465,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         // Records the old value for undo before the field is
                                         // overwritten. Swapping these two lines would store the
                                         // new value as the undo value.
-                                        RollbackManager.Set(_fieldProductName, Types.PropertyId.PrinterProgramData_ProductName, this);
+                                        RollbackManager.Set(_fieldProductName, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_ProductName, this);
                                         _fieldProductName = value;
                                         SessionInstance.IsServiceAlive = true;
                                         // Leaves the retry loop on success only. On failure the
@@ -539,7 +539,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         // field update, so a failure leaves the local state
                                         // untouched.
                                         GetChannel().set_ProductId_Long(OID_Long, ParentId_Long, ServerObjectId, value);
-                                        RollbackManager.Set(_fieldProductId, Types.PropertyId.PrinterProgramData_ProductId, this);
+                                        RollbackManager.Set(_fieldProductId, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_ProductId, this);
                                         _fieldProductId = value;
                                         SessionInstance.IsServiceAlive = true;
                                         break;
@@ -642,7 +642,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                             _fieldDepositionId.SetOID(value.OID_Long, SessionInstance);
                                             // The undo entry holds the old object, not the old id,
                                             // under the DepositionRef property id.
-                                            RollbackManager.Set(_fieldDeposition, Types.PropertyId.PrinterProgramData_DepositionRef, this);
+                                            RollbackManager.Set(_fieldDeposition, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_DepositionRef, this);
                                             _fieldDeposition = value;
                                         }
                                         else
@@ -650,7 +650,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                             GetChannel().set_Deposition_Long(OID_Long, ParentId_Long, ServerObjectId, null);
                                             // 0 marks the reference as empty on the client.
                                             _fieldDepositionId.SetOID(0L, SessionInstance);
-                                            RollbackManager.Set(_fieldDeposition, Types.PropertyId.PrinterProgramData_DepositionRef, this);
+                                            RollbackManager.Set(_fieldDeposition, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_DepositionRef, this);
                                             _fieldDeposition = null;
                                         }
 
@@ -764,7 +764,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                             // below uses the plain setter with null instead.
                                             GetChannel().set_SeparationProcessRef_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
                                             _fieldSeparationProcessId.SetOID(value.OID_Long, SessionInstance);
-                                            RollbackManager.Set(_fieldSeparationProcess, Types.PropertyId.PrinterProgramData_SeparationProcessRef, this);
+                                            RollbackManager.Set(_fieldSeparationProcess, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_SeparationProcessRef, this);
                                             _fieldSeparationProcess = value;
                                         }
                                         else
@@ -773,7 +773,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                             // Resets the id to 0 so the getter no longer resolves
                                             // the old process.
                                             _fieldSeparationProcessId.SetOID(0L, SessionInstance);
-                                            RollbackManager.Set(_fieldSeparationProcess, Types.PropertyId.PrinterProgramData_SeparationProcessRef, this);
+                                            RollbackManager.Set(_fieldSeparationProcess, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_SeparationProcessRef, this);
                                             _fieldSeparationProcess = null;
                                         }
 

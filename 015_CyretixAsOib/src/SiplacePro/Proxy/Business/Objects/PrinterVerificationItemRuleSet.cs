@@ -583,7 +583,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// </summary>
 		internal static Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> LoadObjects(List<long> idsOfObjects, Session session)
 		{
-			var proxyObjects = new Dictionary<long, NamedObjectBase>(idsOfObjects.Count);
+			var proxyObjects = new Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase>(idsOfObjects.Count);
             Dictionary<long, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterVerificationItemRuleSet> dataObjects = null;
 
             // check session object cache first
@@ -598,7 +598,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
             // remove objects in proxyObjects from idsOfObjects. (The collection cannot be modified while 
             // iterating through it with foreach, so we use a separate loop).
-            foreach (KeyValuePair<long, NamedObjectBase> pair in proxyObjects)
+            foreach (KeyValuePair<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> pair in proxyObjects)
             {
                 idsOfObjects.Remove(pair.Key);
             }

@@ -676,7 +676,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		void Architecture.Interfaces.IUndo.Undo(Architecture.Rollback.UndoOperation operation)
 		{
 			Architecture.Rollback.UndoProperty undoProperty = operation[0];
-			Types.PropertyId propertyId = undoProperty.Id;
+			Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId propertyId = undoProperty.Id;
 			object val = undoProperty.Value;
 
 			val = OnCustomUndo(propertyId, val);

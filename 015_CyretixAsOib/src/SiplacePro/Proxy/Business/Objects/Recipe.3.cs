@@ -33,7 +33,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             // Ids must be unique. A repeated id that is found in the cache makes Add throw on its
             // second occurrence.
-            var result = new Dictionary<long, NamedObjectBase>(idsOfObjects.Count);
+            var result = new Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase>(idsOfObjects.Count);
 
             Dictionary<long, Siplace_Contracts_Data_Business.Objects.Recipe> resultDataNotInCache = null;
             var retryCounter = 0;

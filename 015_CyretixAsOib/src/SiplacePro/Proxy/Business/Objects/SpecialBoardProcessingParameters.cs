@@ -329,7 +329,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     // The previous value has to be captured before the assignment
                                     // below overwrites it; the IUndo.Undo method later gets this
                                     // value back from the log.
-                                    RollbackManager.Set(this._fieldActivateZAxisExclusiveHeight, Types.PropertyId.SpecialBoardProcessingParameters_ActivateZAxisExclusiveHeight, this);
+                                    RollbackManager.Set(this._fieldActivateZAxisExclusiveHeight, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SpecialBoardProcessingParameters_ActivateZAxisExclusiveHeight, this);
                                     this._fieldActivateZAxisExclusiveHeight = value;
                                     this.SessionInstance.IsServiceAlive = true;
                                     break;
@@ -394,7 +394,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     GetChannel().set_ExclusiveZAxisMovementHeight_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
                                     // As for the boolean setter, the old height is logged for undo
                                     // only after the server has accepted the new one.
-                                    RollbackManager.Set(this._fieldExclusiveZAxisMovementHeight, Types.PropertyId.SpecialBoardProcessingParameters_ExclusiveZAxisMovementHeight, this);
+                                    RollbackManager.Set(this._fieldExclusiveZAxisMovementHeight, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SpecialBoardProcessingParameters_ExclusiveZAxisMovementHeight, this);
                                     this._fieldExclusiveZAxisMovementHeight = value;
                                     this.SessionInstance.IsServiceAlive = true;
                                     break;
@@ -487,17 +487,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 // Each packet carries one property; known ids are applied through
                 // SetVersionAndUpdate with the packet version, and unknown ids go to the custom
                 // hook, so a packet list can mix both.
-                switch ((Types.PropertyId)notificationPacket.PropertyId_Int) {
-                    case Types.PropertyId.SpecialBoardProcessingParameters_ActivateZAxisExclusiveHeight:
+                switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)notificationPacket.PropertyId_Int) {
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SpecialBoardProcessingParameters_ActivateZAxisExclusiveHeight:
                         // The cast requires NewValue to be a boxed bool; a packet with another
                         // boxed type throws InvalidCastException and stops processing of the
                         // remaining packets.
-                        this.SetVersionAndUpdate<bool>(Types.PropertyId.SpecialBoardProcessingParameters_ActivateZAxisExclusiveHeight, nVersion, ref this._fieldActivateZAxisExclusiveHeight, (bool)notificationPacket.NewValue);
+                        this.SetVersionAndUpdate<bool>(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SpecialBoardProcessingParameters_ActivateZAxisExclusiveHeight, nVersion, ref this._fieldActivateZAxisExclusiveHeight, (bool)notificationPacket.NewValue);
                         break;
-                    case Types.PropertyId.SpecialBoardProcessingParameters_ExclusiveZAxisMovementHeight:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SpecialBoardProcessingParameters_ExclusiveZAxisMovementHeight:
                         // NewValue must be a boxed double exactly; a boxed int such as 5 would
                         // throw here even though it converts to 5.0.
-                        this.SetVersionAndUpdate<double>(Types.PropertyId.SpecialBoardProcessingParameters_ExclusiveZAxisMovementHeight, nVersion, ref this._fieldExclusiveZAxisMovementHeight, (double)notificationPacket.NewValue);
+                        this.SetVersionAndUpdate<double>(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SpecialBoardProcessingParameters_ExclusiveZAxisMovementHeight, nVersion, ref this._fieldExclusiveZAxisMovementHeight, (double)notificationPacket.NewValue);
                         break;
                     default:
                         // Process update notification in the Custom partial of the BaseClass
@@ -651,10 +651,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             // Only the first entry of the undo operation is applied; the current value is swapped
             // with the stored one, and objValue then holds the replaced value.
             Architecture.Rollback.UndoProperty undoProperty = operation[0];
-            Types.PropertyId nPropertyId = undoProperty.Id;
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId nPropertyId = undoProperty.Id;
             object objValue = undoProperty.Value;
             switch (nPropertyId) {
-                case Types.PropertyId.SpecialBoardProcessingParameters_ActivateZAxisExclusiveHeight:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SpecialBoardProcessingParameters_ActivateZAxisExclusiveHeight:
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + this._fieldActivateZAxisExclusiveHeight + "] Orig Value = [" + objValue + "].", "Undo");
                     object orgValueActivateZAxisExclusiveHeight = this._fieldActivateZAxisExclusiveHeight;
                     // The stored value must be a boxed bool, as recorded by RollbackManager.Set in
@@ -662,7 +662,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     this._fieldActivateZAxisExclusiveHeight = (bool)objValue;
                     objValue = orgValueActivateZAxisExclusiveHeight;
                     break;
-                case Types.PropertyId.SpecialBoardProcessingParameters_ExclusiveZAxisMovementHeight:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SpecialBoardProcessingParameters_ExclusiveZAxisMovementHeight:
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + this._fieldExclusiveZAxisMovementHeight + "] Orig Value = [" + objValue + "].", "Undo");
                     object orgValueExclusiveZAxisMovementHeight = this._fieldExclusiveZAxisMovementHeight;
                     // The undo writes only the local field; no server call is made here.

@@ -351,7 +351,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         _fieldKneading.LoadData(data.Kneading);
                     }
                     else {
-                        _fieldKneading = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading, SqueegeeKneading>(SessionInstance, data.Kneading, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.SqueegeeMaterial_m_spKneading, false);
+                        _fieldKneading = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading>(SessionInstance, data.Kneading, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.SqueegeeMaterial_m_spKneading, false);
                     }
                 }
                 else {
@@ -2139,7 +2139,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 				// that may be replaced.
 				if (((_fieldKneading == null) 
 								|| (_fieldKneading.OID_Long == 0))) {
-					_fieldKneading = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<SqueegeeKneading>(SessionInstance, notificationCreate, this);
+					_fieldKneading = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading>(SessionInstance, notificationCreate, this);
 					return;
 				}
 			}
@@ -2192,7 +2192,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SqueegeeMaterial_Kneading:
                         // The kneading value is assigned straight from the packet, without the OID
                         // and type match that LoadData applies.
-                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SqueegeeMaterial_Kneading, packetVersion, ref _fieldKneading, ((SqueegeeKneading)(updatePacket.NewValue)));
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SqueegeeMaterial_Kneading, packetVersion, ref _fieldKneading, ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading)(updatePacket.NewValue)));
                         break;
                     case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SqueegeeMaterial_PasteSource:
                         SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SqueegeeMaterial_PasteSource, packetVersion, ref _fieldPasteSource, ((Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.PasteSource)(updatePacket.NewValue)));

@@ -483,7 +483,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// </summary>
         internal override void ProcessCreateNotification(NotificationCreateSubObject notificationCreate)
         {
-            switch ((AssociationId)notificationCreate.AID_Int)
+            switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId)notificationCreate.AID_Int)
             {
                 case AssociationId.Station_m_spComments:
                     _fieldComments.ProcessCreateNotification(notificationCreate);

@@ -238,7 +238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal override void LoadDataFromBase(SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other contract type is ignored without an error.
-            SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType t = data as SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType;
+            Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType t = data as Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType;
             if (t != null)
                 LoadData(t);
         }
@@ -316,7 +316,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 // The reloaded data is passed through LoadData, so a resource
                                 // object that is already loaded keeps its old values.
-                                SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType result = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType result = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
                                 LoadData(result);
                                 SessionInstance.IsServiceAlive = true;
                                 break;

@@ -702,7 +702,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         void Architecture.Interfaces.IUndo.Undo(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoOperation operation)
         {
             // ReSharper disable once RedundantLocalVariable
-            ProxyArch.Rollback.UndoProperty undoProperty=operation[0];
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoProperty undoProperty=operation[0];
             T.PropertyId pid=undoProperty.Id;
             Object orgValue=undoProperty.Value;
             switch(pid)
