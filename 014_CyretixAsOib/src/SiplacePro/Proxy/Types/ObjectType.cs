@@ -825,6 +825,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Types
 		BoardHoleShapeCircular,
 		WaferFrame,
 		BarcodeInterpolation,
+		ConveyorClampingSettings,
+		ConveyorHandlingSettings,
+		HeightMeasuringAreaGrid,
+		HeightMeasuringAreas,
+		ParameterSetPinVerification,
+		PlacementProcessParameters,
+		PrinterLightingType,
+		SpecialBoardHandlingData,
+		SpecialBoardProcessingParameters,
 		/// <summary>
 		/// Count comes last and, because numbering runs without gaps from zero, it equals the
 		/// number of members before it. It can size an array indexed by ObjectType or bound a loop

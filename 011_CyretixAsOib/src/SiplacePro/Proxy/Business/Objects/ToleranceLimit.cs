@@ -184,7 +184,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             : base(session, notificationCreate)
         {
             SetParent(parent, false, true);
-            UpdateObjectType(Types.ObjectType.ToleranceLimit);
+            UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ToleranceLimit);
             if (notificationCreate.NotificationUpdate != null)
             {
                 ProcessUpdateNotification(notificationCreate.NotificationUpdate);
@@ -201,7 +201,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             : base(session)
         {
             SetParent(parent, false, true);
-            UpdateObjectType(Types.ObjectType.ToleranceLimit);
+            UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ToleranceLimit);
             _aid = aid;
             IsLoaded = true;
             AddToServerObjectSubObjectCache(parent);
@@ -268,7 +268,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                   SessionInstance.ObjectCache.AddStaticNonServer(OID, (Architecture.Interfaces.IObject)this);
                 }
 
-                UpdateObjectType(Types.ObjectType.ToleranceLimit);
+                UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ToleranceLimit);
                 OnLoadDataComplete(data);
                 IsLoaded = true;
             }
@@ -301,7 +301,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         // The fetched data goes through LoadData, so for a resource object that is
                         // already loaded the fetched values are discarded.
-                        DataBusObj.ToleranceLimit data = GetChannel().Reload(OID, ParentId, this.ServerObjectId);
+                        DataBusObj.ToleranceLimit data = GetChannel().Reload_Long(OID_Long, ParentId_Long, this.ServerObjectId);
                         LoadData(data);
                         SessionInstance.IsServiceAlive = true;
                         break;
@@ -360,7 +360,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // the undo record nor the local field. The old value goes to
                                 // RollbackManager before the field is overwritten, which is what
                                 // Undo later restores.
-                                GetChannel().set_IsSymetrical(OID, ParentId, this.ServerObjectId, value);
+                                GetChannel().set_IsSymetrical_Long(OID_Long, ParentId_Long, this.ServerObjectId, value);
                                 RollbackManager.Set(this._fieldIsSymetrical, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ToleranceLimit_IsSymetrical, this);
                                 _fieldIsSymetrical = value;
                                 SessionInstance.IsServiceAlive = true;
@@ -427,7 +427,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 // Same order as IsSymetrical: the server accepts the value before
                                 // the undo record and the field change.
-                                GetChannel().set_SymmetricalTolerance(OID, ParentId, this.ServerObjectId, (double)value);
+                                GetChannel().set_SymmetricalTolerance_Long(OID_Long, ParentId_Long, this.ServerObjectId, (double)value);
                                 RollbackManager.Set(this._fieldSymmetricalTolerance, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ToleranceLimit_SymmetricalTolerance, this);
                                 _fieldSymmetricalTolerance = value;
                                 SessionInstance.IsServiceAlive = true;
@@ -487,7 +487,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 // Same order as IsSymetrical: the server first, then the undo
                                 // record, then the field.
-                                GetChannel().set_UpperTolerance(OID, ParentId, this.ServerObjectId, (double)value);
+                                GetChannel().set_UpperTolerance_Long(OID_Long, ParentId_Long, this.ServerObjectId, (double)value);
                                 RollbackManager.Set(this._fieldUpperTolerance, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ToleranceLimit_UpperTolerance, this);
                                 _fieldUpperTolerance = value;
                                 SessionInstance.IsServiceAlive = true;
@@ -547,7 +547,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 // Same order as IsSymetrical: the server first, then the undo
                                 // record, then the field.
-                                GetChannel().set_LowerTolerance(OID, ParentId, this.ServerObjectId, (double)value);
+                                GetChannel().set_LowerTolerance_Long(OID_Long, ParentId_Long, this.ServerObjectId, (double)value);
                                 RollbackManager.Set(this._fieldLowerTolerance, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ToleranceLimit_LowerTolerance, this);
                                 _fieldLowerTolerance = value;
                                 SessionInstance.IsServiceAlive = true;
@@ -596,7 +596,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        GetChannel().AssociationChanged_Int(this.ServerObjectId, ParentId, this.ServerObjectId, (int)_aid);
+                        GetChannel().AssociationChanged_Int_Long(this.ServerObjectId, ParentId_Long, this.ServerObjectId, (int)_aid);
                         SessionInstance.IsServiceAlive = true;
                         break;
                     }

@@ -508,7 +508,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             }
         }
 
-        internal void AddInternal(TKey key, TValue value, long recordId)
+        internal void AddInternal(TKey key, TValue value, long recordId = -1)
         {
             lock (SessionInstance.LockObject)
             {

@@ -160,7 +160,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal ElectricalEntityInductor(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.NotificationCreateSubObject notificationCreate, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session, notificationCreate)
         {
             this.SetParent(parent, false, true);
-            this.UpdateObjectType(Types.ObjectType.ElectricalEntityInductor);
+            this.UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ElectricalEntityInductor);
             
             // The create notification can carry initial property values. Without them, the object
             // stays empty but is still marked loaded.
@@ -181,7 +181,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal ElectricalEntityInductor(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session)
         {
             this.SetParent(parent, false, true);
-            this.UpdateObjectType(Types.ObjectType.ElectricalEntityInductor);
+            this.UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ElectricalEntityInductor);
             this._aid = aid;
             // This builds an empty, loaded placeholder for the given association, with no data and
             // no Induction child.
@@ -263,7 +263,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 
                 // The object type is set after base.LoadData, so the type stays
                 // ElectricalEntityInductor whatever the base load wrote.
-                this.UpdateObjectType(Types.ObjectType.ElectricalEntityInductor);
+                this.UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ElectricalEntityInductor);
                 
                 // OnLoadDataComplete runs before IsLoaded becomes true, so a handler in it still
                 // sees the object as loading.

@@ -810,7 +810,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 // The Body is a union of four shapes. Each branch below compares the incoming
                 // ObjectType_Int with one shape.
                 if (data.Body != null) {
-                    if ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType)data.Body.ObjectType_Int == Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType.BodyRect) {
+                    if ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType)data.Body.ObjectType_Int == Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType.BodyRect) {
                         // When the same body object (same OID) comes back, it is refreshed in
                         // place so existing references to it stay valid. A different OID, or a
                         // change of shape, replaces the instance instead.
@@ -821,7 +821,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             _fieldBody = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateUnion<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BodyRect, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.BodyRect>(SessionInstance, (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BodyRect)data.Body, this);
                         }
                     }
-                    if ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType)data.Body.ObjectType_Int == Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType.BodyHCyl) {
+                    if ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType)data.Body.ObjectType_Int == Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType.BodyHCyl) {
                         if (_fieldBody != null && _fieldBody.OID_Long == data.Body.OID_Long) {
                             _fieldBody.LoadDataFromBase((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BodyHCyl)data.Body);
                         }
@@ -829,7 +829,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             _fieldBody = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateUnion<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BodyHCyl, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.BodyHCyl>(SessionInstance, (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BodyHCyl)data.Body, this);
                         }
                     }
-                    if ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType)data.Body.ObjectType_Int == Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType.BodyVCyl) {
+                    if ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType)data.Body.ObjectType_Int == Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType.BodyVCyl) {
                         if (_fieldBody != null && _fieldBody.OID_Long == data.Body.OID_Long) {
                             _fieldBody.LoadDataFromBase((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BodyVCyl)data.Body);
                         }
@@ -837,7 +837,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             _fieldBody = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateUnion<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BodyVCyl, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.BodyVCyl>(SessionInstance, (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BodyVCyl)data.Body, this);
                         }
                     }
-                    if ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType)data.Body.ObjectType_Int == Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType.BodyPolygon) {
+                    if ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType)data.Body.ObjectType_Int == Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType.BodyPolygon) {
                         if (_fieldBody != null && _fieldBody.OID_Long == data.Body.OID_Long) {
                             _fieldBody.LoadDataFromBase((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.BodyPolygon)data.Body);
                         }
@@ -2678,7 +2678,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 case (global::Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.DIPF_m_spBody): {
                     // Each of the four body classes has its own factory call. A notification for
                     // any other object type under this association changes nothing.
-                    if (notificationCreate.ObjectType_Int == (int)Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType.BodyRect) { 
+                    if (notificationCreate.ObjectType_Int == (int)Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType.BodyRect) { 
                         // A child is created only when the slot is empty or still has OID 0. A
                         // child that already has a real OID is kept, so a repeated create
                         // notification does not replace it.
@@ -2686,17 +2686,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             _fieldBody = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.BodyRect>(SessionInstance, notificationCreate, this); 
                         }
                     }
-                    if (notificationCreate.ObjectType_Int == (int)Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType.BodyHCyl) { 
+                    if (notificationCreate.ObjectType_Int == (int)Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType.BodyHCyl) { 
                         if (_fieldBody == null || _fieldBody.OID_Long == 0) {
                             _fieldBody = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.BodyHCyl>(SessionInstance, notificationCreate, this); 
                         }
                     }
-                    if (notificationCreate.ObjectType_Int == (int)Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType.BodyVCyl) { 
+                    if (notificationCreate.ObjectType_Int == (int)Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType.BodyVCyl) { 
                         if (_fieldBody == null || _fieldBody.OID_Long == 0) {
                             _fieldBody = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.BodyVCyl>(SessionInstance, notificationCreate, this); 
                         }
                     }
-                    if (notificationCreate.ObjectType_Int == (int)Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBaseType.BodyPolygon) { 
+                    if (notificationCreate.ObjectType_Int == (int)Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType.BodyPolygon) { 
                         if (_fieldBody == null || _fieldBody.OID_Long == 0) {
                             _fieldBody = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.BodyPolygon>(SessionInstance, notificationCreate, this); 
                         }

@@ -156,7 +156,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			SetParent(parent, false, true);
 			
-			UpdateObjectType(Types.ObjectType.ElectricalEntityCapacitorStandard);
+			UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ElectricalEntityCapacitorStandard);
 			
 			// A create notification may carry no update; the object is then marked loaded with
 			// default field values.
@@ -177,7 +177,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{   
 			SetParent(parent, false, true);
 			
-			UpdateObjectType(Types.ObjectType.ElectricalEntityCapacitorStandard);
+			UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ElectricalEntityCapacitorStandard);
 			_aid = aid;
 			IsLoaded = true;
 			AddToServerObjectSubObjectCache(parent);
@@ -313,7 +313,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					SessionInstance.ObjectCache.AddStaticNonServer(OID_Long, this);
 				}
 				
-				UpdateObjectType(Types.ObjectType.ElectricalEntityCapacitorStandard);
+				UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ElectricalEntityCapacitorStandard);
 				OnLoadDataComplete(data);
 				IsLoaded = true;
 			}

@@ -390,7 +390,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       // attached update, if there is one, and the object is marked loaded afterwards without any
       // server call.
       SetParent(parent, false, true);
-      UpdateObjectType(Types.ObjectType.GridPanel);
+      UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.GridPanel);
       if (notificationCreate.NotificationUpdate != null)
       {
         ProcessUpdateNotification(notificationCreate.NotificationUpdate);
@@ -410,7 +410,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       // This creates an empty loaded shell for an association. There is no server call and no
       // data, so all fields stay at their defaults until updates arrive.
       SetParent(parent, false, true);
-      UpdateObjectType(Types.ObjectType.GridPanel);
+      UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.GridPanel);
       _aid = aid;
       IsLoaded = true;
       AddToServerObjectSubObjectCache(parent);
@@ -479,7 +479,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           SessionInstance.ObjectCache.AddStaticNonServer(OID_Long, this);
         }
         
-        UpdateObjectType(Types.ObjectType.GridPanel);
+        UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.GridPanel);
         OnLoadDataComplete(data);
         // Set last so that readers who check IsLoaded never see a half-filled object.
         IsLoaded = true;

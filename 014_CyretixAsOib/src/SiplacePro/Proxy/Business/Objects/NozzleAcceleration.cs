@@ -443,7 +443,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// The type is set explicitly, and the values come only from the notification's
 			// embedded update, if there is one.
 			SetParent(parent, false, true);
-			UpdateObjectType(Types.ObjectType.NozzleAcceleration);
+			UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.NozzleAcceleration);
 
 			//Process notification update here because of informations about id, which this object
 			//gets from notification create
@@ -469,7 +469,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			: base(session)
 		{
 			SetParent(parent, false, true);
-			UpdateObjectType(Types.ObjectType.NozzleAcceleration);
+			UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.NozzleAcceleration);
 			_aid = associationId;
 			// This object is marked loaded without any server data, so its six values are the
 			// field-initializer defaults until a notification or Reload changes them.
@@ -576,7 +576,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 				// The object type is set after the base data is loaded, so the type this class
 				// stands for is not overwritten by anything base.LoadData sets.
-				UpdateObjectType(Types.ObjectType.NozzleAcceleration);
+				UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.NozzleAcceleration);
 
 				// The completion hook runs while the lock is still held and before IsLoaded
 				// becomes true. Code in the hook therefore sees the fields already filled but the

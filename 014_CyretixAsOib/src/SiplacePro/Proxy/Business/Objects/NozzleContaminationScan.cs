@@ -160,7 +160,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			SetParent(parent, false, true);
 			// The object type is set explicitly here because LoadData, which normally sets it, is
 			// not called on this path.
-			UpdateObjectType(Types.ObjectType.NozzleContaminationScan);
+			UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.NozzleContaminationScan);
 			//	Initialize object from notification.
 			if (notificationCreate.NotificationUpdate != null) ProcessUpdateNotification(notificationCreate.NotificationUpdate);
 			// Marked loaded without any server data so that later LoadData calls are not treated
@@ -176,7 +176,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		internal NozzleContaminationScan(  Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Architecture.Objects.Session session ) : base(session)
 		{
 			SetParent(parent, false, true);
-			UpdateObjectType(Types.ObjectType.NozzleContaminationScan);
+			UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.NozzleContaminationScan);
 			_aid = aid;
 			IsLoaded = true;
 			AddToServerObjectSubObjectCache(parent);
@@ -229,7 +229,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					SessionInstance.ObjectCache.AddStaticNonServer(OID_Long, this);
 			    }
 
-				UpdateObjectType(Types.ObjectType.NozzleContaminationScan);
+				UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.NozzleContaminationScan);
 				// The completion hook runs before IsLoaded turns true, so it sees the object as
 				// still loading.
 				OnLoadDataComplete(data);

@@ -12,6 +12,7 @@ using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Types;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
+using ITable = Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.ITable;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {

@@ -386,7 +386,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// attached.
 			SetParent(parent, false,true);
 
-			UpdateObjectType(Types.ObjectType.VisionSystemBarcode);
+			UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.VisionSystemBarcode);
 
 			if (notificationCreate.NotificationUpdate != null)
 			{
@@ -420,7 +420,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			SetParent(parent, false,true);
 
-			UpdateObjectType(Types.ObjectType.VisionSystemBarcode);
+			UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.VisionSystemBarcode);
 
 			_fieldBarcodeFilters = new Architecture.Collections.ListProxy<FiducialBarcodeFilter>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.VisionSystemBarcode_m_spBarcodeFilters, false, false);
 			_fieldBarcodeFilters.ListAdding += OnBarcodeFiltersAdding;
@@ -630,7 +630,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					SessionInstance.ObjectCache.AddStaticNonServer(OID_Long, this);
 				}
 				
-				UpdateObjectType(Types.ObjectType.VisionSystemBarcode);
+				UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.VisionSystemBarcode);
 				
 				// OnLoadDataComplete runs after every field and child is in place, but while
 				// IsLoaded is still false.

@@ -140,7 +140,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             SetParent(parent, false, true);
             // These constructors receive no data object, so the object type is set directly.
-            UpdateObjectType(Types.ObjectType.BoardSide);
+            UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.BoardSide);
 
             // NotificationUpdate is optional. When it is null, no update is applied.
             if (notificationCreate.NotificationUpdate != null)
@@ -201,7 +201,7 @@ AddToServerObjectSubObjectCache(parent);
             : base(session)
         {
             SetParent(parent, false, true);
-            UpdateObjectType(Types.ObjectType.BoardSide);
+            UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.BoardSide);
             var boolChildPanelsLst = new List<bool>();
 boolChildPanelsLst.Add(false);
 _fieldChildPanels = new DictionaryProxy<string, PanelMatrix>(

@@ -70,7 +70,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                           // retry attempts.
                           if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                           {
-                            ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nNbr);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nNbr);
                           }
                           else
                           {
@@ -83,11 +83,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException communicationException)
                         {
-                          ReliableChannelHelper.HandleCommunicationError(ref nNbr, communicationException, this.SessionInstance);
+                          Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nNbr, communicationException, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException socketException)
                         {
-                          ReliableChannelHelper.HandleCommunicationError(ref nNbr, socketException, this.SessionInstance);
+                          Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nNbr, socketException, this.SessionInstance);
                         }
                         catch (Exception e)
                         {
@@ -125,7 +125,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                           {
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                              ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nNbr);
+                              Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nNbr);
                             }
                             else
                             {
@@ -136,11 +136,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                           }
                           catch (System.ServiceModel.CommunicationException communicationException)
                           {
-                            ReliableChannelHelper.HandleCommunicationError(ref nNbr, communicationException, this.SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nNbr, communicationException, this.SessionInstance);
                           }
                           catch (System.Net.Sockets.SocketException socketException)
                           {
-                            ReliableChannelHelper.HandleCommunicationError(ref nNbr, socketException, this.SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nNbr, socketException, this.SessionInstance);
                           }
                           catch (Exception e)
                           {
@@ -183,7 +183,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nNbr);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nNbr);
                                 }
                                 else
                                 {
@@ -194,11 +194,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException communicationException)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nNbr, communicationException, this.SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nNbr, communicationException, this.SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketException)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nNbr, socketException, this.SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nNbr, socketException, this.SessionInstance);
                             }
                         }
                     }
@@ -241,7 +241,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                   // exception is logged and rethrown.
                   if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                   {
-                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nNbr);
+                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nNbr);
                   }
                   else
                   {
@@ -254,11 +254,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
                 catch (System.ServiceModel.CommunicationException communicationException)
                 {
-                  ReliableChannelHelper.HandleCommunicationError(ref nNbr, communicationException, this.SessionInstance);
+                  Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nNbr, communicationException, this.SessionInstance);
                 }
                 catch (System.Net.Sockets.SocketException socketException)
                 {
-                  ReliableChannelHelper.HandleCommunicationError(ref nNbr, socketException, this.SessionInstance);
+                  Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nNbr, socketException, this.SessionInstance);
                 }
                 catch (Exception e)
                 {

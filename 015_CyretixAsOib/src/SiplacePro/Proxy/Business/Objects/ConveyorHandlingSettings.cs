@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Net.Sockets;
 using ProxyArch = Cyretix.As.Oib.SiplacePro.Proxy.Architecture;
 using ProxyObjTypes = Cyretix.As.Oib.SiplacePro.Proxy.Types;
+using Logging = Cyretix.As.Oib.Common.Proxy.Logging;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 {
@@ -60,7 +61,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			using (new Common.Utilities.Log4NetRuntimeContextScope("ConveyorHandlingSettings()"))
 			{
 
-				if (Proxy.Logging.Logger.IsDebugEnabled)
+				if (Logging.Logger.IsDebugEnabled)
 				{
 					Logging.Logger.DoLog("Starting ConveyorHandlingSettings()");
 				}
@@ -133,7 +134,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			using (new Common.Utilities.Log4NetRuntimeContextScope("ConveyorHandlingSettings(ProxyArch.Session session)"))
 			{
 
-				if (Proxy.Logging.Logger.IsDebugEnabled)
+				if (Logging.Logger.IsDebugEnabled)
 				{
 					Logging.Logger.DoLog("Starting ConveyorHandlingSettings()");
 				}
@@ -388,7 +389,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			using (new Common.Utilities.Log4NetRuntimeContextScope("Reload"))
 			{
 
-				if (Proxy.Logging.Logger.IsDebugEnabled)
+				if (Logging.Logger.IsDebugEnabled)
 				{
 					Logging.Logger.DoLog("Starting ConveyorHandlingSettings.Reload()");
 				}
@@ -568,7 +569,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			using (new Common.Utilities.Log4NetRuntimeContextScope("OnUpdatedAssociation"))
 			{
 
-				if (Proxy.Logging.Logger.IsDebugEnabled)
+				if (Logging.Logger.IsDebugEnabled)
 				{
 					Logging.Logger.DoLog("Starting ConveyorHandlingSettings.OnUpdatedAssociation()");
 				}
@@ -748,7 +749,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		public override ProxyArch.Interfaces.IObject FindObject(long nOid)
 		{
 			ProxyArch.Interfaces.IObject res = null;
-			if (Proxy.Logging.Logger.IsDebugEnabled)
+			if (Logging.Logger.IsDebugEnabled)
 			{
 				Logging.Logger.DoLog("Starting ConveyorHandlingSettings[{1}]:FindObject({0})", nOid, OID_Long);
 			}
@@ -797,7 +798,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			using (new Common.Utilities.Log4NetRuntimeContextScope("FindObjectDeep"))
 			{
 				ProxyArch.Interfaces.IObject res = null;
-				if (Proxy.Logging.Logger.IsDebugEnabled)
+				if (Logging.Logger.IsDebugEnabled)
 				{
 					Logging.Logger.DoLog("Starting ConveyorHandlingSettings[{1}]:FindObjectDeep({0})", nOid, OID_Long);
 				}
@@ -849,7 +850,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					throw new ArgumentNullException("dictServerObjects");
 				}
 
-				if (Proxy.Logging.Logger.IsDebugEnabled)
+				if (Logging.Logger.IsDebugEnabled)
 				{
 					Logging.Logger.DoLog("Starting ConveyorHandlingSettings[{2}]:GetChildServerObjects({0},{1})", bOnlyIncludeLoaded, nHierarchyLevel, OID_Long);
 				}
@@ -911,7 +912,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		public override ProxyArch.Interfaces.IObject FindServerObject(long nServerObjectId)
 		{
 			ProxyArch.Interfaces.IObject res = null;
-			if (Proxy.Logging.Logger.IsDebugEnabled)
+			if (Logging.Logger.IsDebugEnabled)
 			{
 				Logging.Logger.DoLog("Starting ConveyorHandlingSettings[{1}]:FindServerObject({0})", nServerObjectId, OID_Long);
 			}
@@ -958,7 +959,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			using (new Common.Utilities.Log4NetRuntimeContextScope("IsReferencedInHierarchy"))
 			{
 				bool res = false;
-				if (Proxy.Logging.Logger.IsDebugEnabled)
+				if (Logging.Logger.IsDebugEnabled)
 				{
 					Logging.Logger.DoLog("Starting ConveyorHandlingSettings[{1}]:IsReferencedInHierarchy({0})", nOid, OID_Long);
 				}

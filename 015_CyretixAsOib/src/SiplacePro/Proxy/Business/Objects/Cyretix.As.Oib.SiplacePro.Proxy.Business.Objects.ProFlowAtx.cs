@@ -211,7 +211,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 base(session, notificationCreate)
         {
             this.SetParent(parent, false, true);
-            this.UpdateObjectType(Types.ObjectType.ProFlowAtx);
+            this.UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ProFlowAtx);
             // A create notification may arrive without update data. In that case the Process field
             // stays null until a later update or load.
             if ((null != notificationCreate.NotificationUpdate))
@@ -235,7 +235,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 base(session)
         {
             this.SetParent(parent, false, true);
-            this.UpdateObjectType(Types.ObjectType.ProFlowAtx);
+            this.UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ProFlowAtx);
             this._aid = aid;
             this.IsLoaded = true;
             AddToServerObjectSubObjectCache(parent);
@@ -316,7 +316,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     SessionInstance.ObjectCache.AddStaticNonServer(OID_Long, this);
                 }
-                this.UpdateObjectType(Types.ObjectType.ProFlowAtx);
+                this.UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ProFlowAtx);
                 // The completion hook runs while IsLoaded is still false, and before the lock is
                 // released.
                 this.OnLoadDataComplete(data);

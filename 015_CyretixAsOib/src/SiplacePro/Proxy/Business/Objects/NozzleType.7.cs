@@ -323,9 +323,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// InternalFindObject throws, the error line is followed by a "did not find" line
 			// before the exception leaves.
 			IObject Object = null;
-			if (A.As.Common.Proxy.Logging.Logger.IsDebugEnabled)
+			if (A.Common.Proxy.Logging.Logger.IsDebugEnabled)
 			{
-				A.As.Common.Proxy.Logging.Logger.DoLog("Starting {1}:FindObject({0})", nOid, ToString());
+				A.Common.Proxy.Logging.Logger.DoLog("Starting {1}:FindObject({0})", nOid, ToString());
 			}
 			try
 			{
@@ -333,7 +333,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 			catch (Exception ex)
 			{
-				A.As.Common.Proxy.Logging.Logger.DoLog("NozzleType.FindObject(): Got exception!", A.As.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
+				A.Common.Proxy.Logging.Logger.DoLog("NozzleType.FindObject(): Got exception!", A.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
 				// A bare throw rethrows with the original stack trace after the error is logged.
 				throw;
 			}
@@ -343,11 +343,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				// outcome even when the start line is suppressed.
 				if (Object != null)
 				{
-					A.As.Common.Proxy.Logging.Logger.DoLog("{2}.FindObject({0}) found object type: {1}", nOid, Object.GetType().Name, ToString());
+					A.Common.Proxy.Logging.Logger.DoLog("{2}.FindObject({0}) found object type: {1}", nOid, Object.GetType().Name, ToString());
 				}
 				else
 				{
-					A.As.Common.Proxy.Logging.Logger.DoLog("{1}.FindObject({0}) did not find Object", nOid, ToString());
+					A.Common.Proxy.Logging.Logger.DoLog("{1}.FindObject({0}) did not find Object", nOid, ToString());
 				}
 			}
 			// The return sits after finally, so the result line is already written when the caller
@@ -385,14 +385,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// The using disposes the context scope on every exit, including a rethrown exception,
 			// so the context entry does not outlive the call.
-			using (new A.As.Common.Utilities.Log4NetRuntimeContextScope("FindObjectDeep"))
+			using (new A.Common.Utilities.Log4NetRuntimeContextScope("FindObjectDeep"))
 			{
 				// A thrown search logs the error and then "did not find", because Object is still
 				// null when finally runs.
 				IObject Object = null;
-				if (A.As.Common.Proxy.Logging.Logger.IsDebugEnabled)
+				if (A.Common.Proxy.Logging.Logger.IsDebugEnabled)
 				{
-					A.As.Common.Proxy.Logging.Logger.DoLog("Starting {1}:FindObjectDeep({0})", nOid, ToString());
+					A.Common.Proxy.Logging.Logger.DoLog("Starting {1}:FindObjectDeep({0})", nOid, ToString());
 				}
 				try
 				{
@@ -400,18 +400,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				}
 				catch (Exception ex)
 				{
-					A.As.Common.Proxy.Logging.Logger.DoLog("NozzleType.FindObjectDeep(): Got exception!", A.As.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
+					A.Common.Proxy.Logging.Logger.DoLog("NozzleType.FindObjectDeep(): Got exception!", A.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
 					throw;
 				}
 				finally
 				{
 					if (Object != null)
 					{
-						A.As.Common.Proxy.Logging.Logger.DoLog("{2}.FindObjectDeep({0}) found object type: {1}", nOid, Object.GetType().Name, ToString());
+						A.Common.Proxy.Logging.Logger.DoLog("{2}.FindObjectDeep({0}) found object type: {1}", nOid, Object.GetType().Name, ToString());
 					}
 					else
 					{
-						A.As.Common.Proxy.Logging.Logger.DoLog("{1}.FindObjectDeep({0}) did not find Object", nOid, ToString());
+						A.Common.Proxy.Logging.Logger.DoLog("{1}.FindObjectDeep({0}) did not find Object", nOid, ToString());
 					}
 				}
 				return Object;
@@ -433,7 +433,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// The context scope encloses the null check too, so an ArgumentNullException is raised
 			// inside the scope and the scope is still disposed.
-			using (new A.As.Common.Utilities.Log4NetRuntimeContextScope("GetChildServerObjects"))
+			using (new A.Common.Utilities.Log4NetRuntimeContextScope("GetChildServerObjects"))
 			{
 				// The null check sits before the try because the finally block reads
 				// dictServerObjects.Count. A null argument therefore ends in ArgumentNullException
@@ -442,9 +442,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					throw new ArgumentNullException("dictServerObjects");
 				}
-				if (A.As.Common.Proxy.Logging.Logger.IsDebugEnabled)
+				if (A.Common.Proxy.Logging.Logger.IsDebugEnabled)
 				{
-					A.As.Common.Proxy.Logging.Logger.DoLog("Starting {2}:GetChildServerObjects({0},{1})", bOnlyIncludeLoaded, nHierarchyLevel, this.ToString());
+					A.Common.Proxy.Logging.Logger.DoLog("Starting {2}:GetChildServerObjects({0},{1})", bOnlyIncludeLoaded, nHierarchyLevel, this.ToString());
 				}
 				try
 				{
@@ -452,7 +452,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				}
 				catch (Exception ex)
 				{
-					A.As.Common.Proxy.Logging.Logger.DoLog("NozzleType.GetChildServerObjects(): Got exception!", A.As.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
+					A.Common.Proxy.Logging.Logger.DoLog("NozzleType.GetChildServerObjects(): Got exception!", A.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
 					throw;
 				}
 				finally
@@ -460,7 +460,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					// Count is the size of the whole dictionary, including entries it held before
 					// this call. A caller passing a dictionary that already holds 3 entries, with
 					// 2 added here, sees "returning 5 objects".
-					A.As.Common.Proxy.Logging.Logger.DoLog("{2}:GetChildServerObjects({0},{1}) returning {3} objects.", bOnlyIncludeLoaded, nHierarchyLevel, this.ToString(), dictServerObjects.Count);
+					A.Common.Proxy.Logging.Logger.DoLog("{2}:GetChildServerObjects({0},{1}) returning {3} objects.", bOnlyIncludeLoaded, nHierarchyLevel, this.ToString(), dictServerObjects.Count);
 				}
 			}
 		}
@@ -484,7 +484,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 			catch (Exception ex)
 			{
-				A.As.Common.Proxy.Logging.Logger.DoLog("NozzleType.GetChildSubObjects(): Got exception!", A.As.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
+				A.Common.Proxy.Logging.Logger.DoLog("NozzleType.GetChildSubObjects(): Got exception!", A.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
 				throw;
 			}
 		}
@@ -518,9 +518,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// Null until the search returns, so the finally block reports "did not find" both for
 			// a missing object and for a thrown exception.
 			IObject Object = null;
-			if (A.As.Common.Proxy.Logging.Logger.IsDebugEnabled)
+			if (A.Common.Proxy.Logging.Logger.IsDebugEnabled)
 			{
-				A.As.Common.Proxy.Logging.Logger.DoLog("Starting {1}:FindServerObject({0})", nServerObjectId, ToString());
+				A.Common.Proxy.Logging.Logger.DoLog("Starting {1}:FindServerObject({0})", nServerObjectId, ToString());
 			}
 			try
 			{
@@ -528,18 +528,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 			catch (Exception ex)
 			{
-				A.As.Common.Proxy.Logging.Logger.DoLog("NozzleType.FindServerObject(): Got exception!", A.As.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
+				A.Common.Proxy.Logging.Logger.DoLog("NozzleType.FindServerObject(): Got exception!", A.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
 				throw;
 			}
 			finally
 			{
 				if (Object != null)
 				{
-					A.As.Common.Proxy.Logging.Logger.DoLog("{2}.FindServerObject({0}) found object type: {1}", nServerObjectId, Object.GetType().Name, ToString());
+					A.Common.Proxy.Logging.Logger.DoLog("{2}.FindServerObject({0}) found object type: {1}", nServerObjectId, Object.GetType().Name, ToString());
 				}
 				else
 				{
-					A.As.Common.Proxy.Logging.Logger.DoLog("{1}.FindServerObject({0}) did not find Object", nServerObjectId, ToString());
+					A.Common.Proxy.Logging.Logger.DoLog("{1}.FindServerObject({0}) did not find Object", nServerObjectId, ToString());
 				}
 			}
 			return Object;
@@ -564,14 +564,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// </returns>
 		public override bool IsReferencedInHierarchy(long nOid)
 		{
-			using (new A.As.Common.Utilities.Log4NetRuntimeContextScope("IsReferencedInHierarchy"))
+			using (new A.Common.Utilities.Log4NetRuntimeContextScope("IsReferencedInHierarchy"))
 			{
 				// Starts as false, so a failed check logs "returning: False" in finally after the
 				// error line, even though the exception still propagates to the caller.
 				bool bResult = false;
-				if (A.As.Common.Proxy.Logging.Logger.IsDebugEnabled)
+				if (A.Common.Proxy.Logging.Logger.IsDebugEnabled)
 				{
-					A.As.Common.Proxy.Logging.Logger.DoLog("Starting {1}:IsReferencedInHierarchy({0})", nOid, ToString());
+					A.Common.Proxy.Logging.Logger.DoLog("Starting {1}:IsReferencedInHierarchy({0})", nOid, ToString());
 				}
 				try
 				{
@@ -579,14 +579,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				}
 				catch (Exception ex)
 				{
-					A.As.Common.Proxy.Logging.Logger.DoLog("NozzleType.IsReferencedInHierarchy(): Got exception!", A.As.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
+					A.Common.Proxy.Logging.Logger.DoLog("NozzleType.IsReferencedInHierarchy(): Got exception!", A.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
 					throw;
 				}
 				finally
 				{
 					// The result line is always written, while the start line above depends on the
 					// debug level.
-					A.As.Common.Proxy.Logging.Logger.DoLog("{2}.IsReferencedInHierarchy({0}) returning: {1}", nOid, bResult, ToString());
+					A.Common.Proxy.Logging.Logger.DoLog("{2}.IsReferencedInHierarchy({0}) returning: {1}", nOid, bResult, ToString());
 				}
 				return bResult;
 			}

@@ -213,7 +213,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal ParameterSetSmartPinPlacement(IObject parent, NotificationCreateSubObject notificationCreate, Session session) : base(session, notificationCreate)
         {
             SetParent(parent);
-            UpdateObjectType(Types.ObjectType.ParameterSetSmartPinPlacement);
+            UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ParameterSetSmartPinPlacement);
 
             if (notificationCreate.NotificationUpdate != null)
             {
@@ -249,7 +249,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal ParameterSetSmartPinPlacement(IObject parent, AssociationId aid, Session session) : base(session)
         {
             SetParent(parent);
-            UpdateObjectType(Types.ObjectType.ParameterSetSmartPinPlacement);
+            UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ParameterSetSmartPinPlacement);
             _fieldPins = new ListProxy<SupportPinPosition>(SessionInstance, this, AssociationId.ParameterSetSmartPinPlacement_m_spPins, false, false);
             _fieldPins.ListAdding += OnPinsAdding;
             _fieldPins.ListRemoving += OnPinsRemoving;
@@ -543,7 +543,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     SessionInstance.ObjectCache.AddStaticNonServer(OID_Long, this);
                 }
-                UpdateObjectType(Types.ObjectType.ParameterSetSmartPinPlacement);
+                UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ParameterSetSmartPinPlacement);
 
                 // OnLoadDataComplete runs while IsLoaded is still false, after all three lists are
                 // filled, so any extension code sees complete lists but must not rely on the

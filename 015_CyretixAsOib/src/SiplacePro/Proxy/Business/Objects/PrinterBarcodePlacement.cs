@@ -197,7 +197,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             : base(session, notificationCreate)
         {
             SetParent(parent, false, true);
-            UpdateObjectType(Types.ObjectType.PrinterBarcodePlacement);
+            UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.PrinterBarcodePlacement);
 
             if (notificationCreate.NotificationUpdate != null)
             {
@@ -215,7 +215,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			: base(session)
 		{
 			SetParent(parent, false, true);
-			UpdateObjectType(Types.ObjectType.PrinterBarcodePlacement);
+			UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.PrinterBarcodePlacement);
 			_aid = aid;
 
 			IsLoaded = true;
@@ -298,7 +298,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	            {
 		            SessionInstance.ObjectCache.AddStaticNonServer(OID_Long, this);
 	            }
-	            UpdateObjectType(Types.ObjectType.PrinterBarcodePlacement);
+	            UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.PrinterBarcodePlacement);
                 // Runs before IsLoaded is set to true, so the hook still sees the object as
                 // loading.
                 OnLoadDataComplete(data);

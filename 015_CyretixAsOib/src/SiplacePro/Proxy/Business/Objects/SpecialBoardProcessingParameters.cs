@@ -469,7 +469,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         internal override void ProcessCreateNotification(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.NotificationCreateSubObject notificationCreate) {
             // The numeric AID of the notification is read and cast, but only the custom hook below
             // acts on the notification.
-            Types.ObjectType objectType = (Types.ObjectType)notificationCreate.AID_Int;
+            Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType objectType = (Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType)notificationCreate.AID_Int;
 
             // Process create notification in the Custom partial of the BaseClass
             OnCustomProcessCreateNotification(notificationCreate);

@@ -67,7 +67,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     // This branch makes no call. The helper gets the counter by
                                     // reference, so this pass through the loop still counts
                                     // against MaxNumberOfRetryAttempts.
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
                                 }
                                 else
                                 {
@@ -82,12 +82,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             }
                             catch (System.ServiceModel.CommunicationException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                         }
@@ -128,7 +128,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
                                 }
                                 else
                                 {
@@ -140,12 +140,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             }
                             catch (System.ServiceModel.CommunicationException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                         }
@@ -187,7 +187,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
                                 }
                                 else
                                 {
@@ -199,12 +199,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             }
                             catch (System.ServiceModel.CommunicationException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                         }
@@ -243,7 +243,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
                                 }
                                 else
                                 {
@@ -255,12 +255,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             }
                             catch (System.ServiceModel.CommunicationException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                         }
@@ -299,7 +299,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
                                 }
                                 else
                                 {
@@ -311,12 +311,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             }
                             catch (System.ServiceModel.CommunicationException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                         }
@@ -358,7 +358,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
                                 }
                                 else
                                 {
@@ -370,12 +370,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             }
                             catch (System.ServiceModel.CommunicationException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException exc)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                     nNumberOfRetryAttempts, exc, SessionInstance);
                             }
                         }
@@ -422,7 +422,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
                                     }
                                     else
                                     {
@@ -434,12 +434,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                                 catch (System.ServiceModel.CommunicationException exc)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                         nNumberOfRetryAttempts, exc, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException exc)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref
                                         nNumberOfRetryAttempts, exc, SessionInstance);
                                 }
                             }
