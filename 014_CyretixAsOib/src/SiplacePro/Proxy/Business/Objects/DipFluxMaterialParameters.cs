@@ -357,7 +357,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// Reload fetches by OID, parent and server object id. For a resource
 							// object that is already loaded, the LoadData call that follows
 							// discards the result.
-							Contracts.Data.Business.Objects.DipFluxMaterialParameters result = GetChannel().Reload(OID, ParentId, ServerObjectId);
+							Contracts.Data.Business.Objects.DipFluxMaterialParameters result = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
 							LoadData(result);
 					
 							SessionInstance.IsServiceAlive = true;
@@ -427,7 +427,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_CicatrizationTime(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_CicatrizationTime_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									// Local change (to avoid reloading everything from remote server)
 				   				RollbackManager.Set(_fieldCicatrizationTime, PropertyId.DipFluxMaterialParameters_CicatrizationTime, this);
@@ -493,7 +493,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_CuringTime(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_CuringTime_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									// Local change (to avoid reloading everything from remote server)
 				   				RollbackManager.Set(_fieldCuringTime, PropertyId.DipFluxMaterialParameters_CuringTime, this);
@@ -556,7 +556,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_DipMargin(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_DipMargin_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									// Local change (to avoid reloading everything from remote server)
 				   				RollbackManager.Set(_fieldDipMargin, PropertyId.DipFluxMaterialParameters_DipMargin, this);
@@ -618,7 +618,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_FluxLevelSensorEnabled(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_FluxLevelSensorEnabled_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									// Local change (to avoid reloading everything from remote server)
 				   				RollbackManager.Set(_fieldFluxLevelSensorEnabled, PropertyId.DipFluxMaterialParameters_FluxLevelSensorEnabled, this);
@@ -681,7 +681,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_FluxLevelWarningLimit(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_FluxLevelWarningLimit_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									// Local change (to avoid reloading everything from remote server)
 				   				RollbackManager.Set(_fieldFluxLevelWarningLimit, PropertyId.DipFluxMaterialParameters_FluxLevelWarningLimit, this);
@@ -744,7 +744,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_FluxLevelEmptyLimit(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_FluxLevelEmptyLimit_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									// Local change (to avoid reloading everything from remote server)
 				   				RollbackManager.Set(_fieldFluxLevelEmptyLimit, PropertyId.DipFluxMaterialParameters_FluxLevelEmptyLimit, this);
@@ -807,7 +807,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_WarmUpCycleCountAfterRefill(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_WarmUpCycleCountAfterRefill_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									// Local change (to avoid reloading everything from remote server)
 				   				RollbackManager.Set(_fieldWarmUpCycleCountAfterRefill, PropertyId.DipFluxMaterialParameters_WarmUpCycleCountAfterRefill, this);
@@ -870,7 +870,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_RefillVolume(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_RefillVolume_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									// Local change (to avoid reloading everything from remote server)
 				   				RollbackManager.Set(_fieldRefillVolume, PropertyId.DipFluxMaterialParameters_RefillVolume, this);
@@ -929,7 +929,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									// This reads the server's seconds value of the millisecond
 									// setting. The ranges match, for example 900000 ms is 900 s
 									// and 86400000 ms is 86400 s.
-									__ret = GetChannel().get_CicatrizationTimeSeconds(OID, ParentId, ServerObjectId);
+									__ret = GetChannel().get_CicatrizationTimeSeconds_Long(OID_Long, ParentId_Long, ServerObjectId);
 									
 									SessionInstance.IsServiceAlive = true;
 
@@ -964,7 +964,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_CicatrizationTimeSeconds(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_CicatrizationTimeSeconds_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									SessionInstance.IsServiceAlive = true;
 
@@ -1014,7 +1014,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								} else {
 									// This reads the seconds view of CuringTime. For example,
 									// 120000 ms is 120 s, and the lower bound of 20000 ms is 20 s.
-									__ret = GetChannel().get_CuringTimeSeconds(OID, ParentId, ServerObjectId);
+									__ret = GetChannel().get_CuringTimeSeconds_Long(OID_Long, ParentId_Long, ServerObjectId);
 									
 									SessionInstance.IsServiceAlive = true;
 
@@ -1048,7 +1048,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_CuringTimeSeconds(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_CuringTimeSeconds_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									SessionInstance.IsServiceAlive = true;
 
@@ -1099,7 +1099,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									// Like the other values that are not model data, this one is
 									// never cached locally and is read from the server on every
 									// access.
-									__ret = GetChannel().get_WarmUpCycleCount(OID, ParentId, ServerObjectId);
+									__ret = GetChannel().get_WarmUpCycleCount_Long(OID_Long, ParentId_Long, ServerObjectId);
 									
 									SessionInstance.IsServiceAlive = true;
 
@@ -1131,7 +1131,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_WarmUpCycleCount(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_WarmUpCycleCount_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									SessionInstance.IsServiceAlive = true;
 
@@ -1181,7 +1181,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								} else {
 									// This value is read from the server on every access. A null
 									// session returns 0, which is below the range of 1 to 200.
-									__ret = GetChannel().get_SqueegeeSpeed(OID, ParentId, ServerObjectId);
+									__ret = GetChannel().get_SqueegeeSpeed_Long(OID_Long, ParentId_Long, ServerObjectId);
 									
 									SessionInstance.IsServiceAlive = true;
 
@@ -1213,7 +1213,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nRetryAttempt);
 								} else {
 									// Server side
-									GetChannel().set_SqueegeeSpeed(OID, ParentId, ServerObjectId, value);
+									GetChannel().set_SqueegeeSpeed_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				
 									SessionInstance.IsServiceAlive = true;
 
@@ -1256,7 +1256,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// The association id is sent to the server as an int. The server
 							// object id is passed both as the object id and as the server object
 							// id.
-							GetChannel().AssociationChanged(ServerObjectId, ParentId, ServerObjectId, (int)_aid);
+							GetChannel().AssociationChanged_Int_Long(ServerObjectId, ParentId_Long, ServerObjectId, (int)_aid);
 
 							SessionInstance.IsServiceAlive = true;
 
