@@ -834,6 +834,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Types
 		PrinterLightingType,
 		SpecialBoardHandlingData,
 		SpecialBoardProcessingParameters,
+		PrinterBarcodePlacement,
 		/// <summary>
 		/// Count comes last and, because numbering runs without gaps from zero, it equals the
 		/// number of members before it. It can size an array indexed by ObjectType or bound a loop

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using Cyretix.As.Oib.Common.Proxy.Logging;
+using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses;
 using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections;

@@ -376,7 +376,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             foreach (NotificationUpdatePacket updatePacket in notificationUpdate.Packets)
             {
                 int version = updatePacket.Version;
-                PropertyId propId = updatePacket.PropertyId_Int;
+                PropertyId propId = updatePacket.PropertyId;
 
             // No property is updated directly here. Every packet is passed only to the custom
             // hook.

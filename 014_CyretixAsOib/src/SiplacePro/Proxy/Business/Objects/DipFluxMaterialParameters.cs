@@ -1328,7 +1328,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			foreach (NotificationUpdatePacket packet in notificationUpdate.Packets) {
 				int nPropertyVersion = packet.Version;
 		
-				switch (packet.PropertyId) {
+				switch (packet.PropertyId_Int) {
 					case (int)PropertyId.DipFluxMaterialParameters_CicatrizationTime:
 						// packet.NewValue must be a boxed value of exactly the field's type.
 						// Unboxing to another type throws InvalidCastException, so for example a

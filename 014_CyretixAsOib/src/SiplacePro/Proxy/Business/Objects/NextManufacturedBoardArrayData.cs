@@ -39,7 +39,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       #region Private fields. Each of these fields corresponds directly to one field that exists on the server object.
 
       private string        _fieldBoardDisplayPath        = "";
-      private BoardSide _fieldBoardSideProduced       = BoardSide.Top;
+      private Types.BoardSide _fieldBoardSideProduced       = Types.BoardSide.Top;
 
       #endregion
 
@@ -49,7 +49,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       [Obsolete("This constructor only works when connecting to one SPI adapter. Please use NextManufacturedBoardArrayData(ProxyArch.Session session) if you are connecting to more than one adapter.")]
       public NextManufacturedBoardArrayData(
             string                     strBoardDisplayPath,
-            BoardSide?      objBoardSideProduced)
+            Types.BoardSide?      objBoardSideProduced)
       {
          if(Logger.IsDebugEnabled)
          {
@@ -129,7 +129,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
       public NextManufacturedBoardArrayData(
             string                     strBoardDisplayPath,
-            BoardSide?      objBoardSideProduced,
+            Types.BoardSide?      objBoardSideProduced,
             Session                  session) : base(session)
       {
          if(Logger.IsDebugEnabled)
@@ -413,7 +413,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             _fieldBoardDisplayPath              = data.BoardDisplayPath;
             // The integer from the contract is cast straight to the enum. C# does not check the
             // range, so a number with no matching BoardSide member is kept as it is.
-            _fieldBoardSideProduced             = (BoardSide)data.BoardSideProduced_Int;
+            _fieldBoardSideProduced             = (Types.BoardSide)data.BoardSideProduced_Int;
 
             if (this.IsResourceObject)
             {
@@ -833,7 +833,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NextManufacturedBoardArrayData_BoardSideProduced:
                   // NewValue is unboxed straight to BoardSide. The packet must therefore carry a
                   // boxed BoardSide, since a boxed int of another type would fail this cast.
-                  this.SetVersionAndUpdate<BoardSide>(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NextManufacturedBoardArrayData_BoardSideProduced, nVersion, ref _fieldBoardSideProduced, (BoardSide)notificationUpdatePacket.NewValue);
+                  this.SetVersionAndUpdate<Types.BoardSide>(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NextManufacturedBoardArrayData_BoardSideProduced, nVersion, ref _fieldBoardSideProduced, (Types.BoardSide)notificationUpdatePacket.NewValue);
                   break;
                
                
@@ -875,7 +875,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                object loc_eBoardSideProduced = _fieldBoardSideProduced;
                // The stored original must be a boxed BoardSide. Line 536 records the field, so it
                // is one.
-               _fieldBoardSideProduced = (BoardSide)origValue;
+               _fieldBoardSideProduced = (Types.BoardSide)origValue;
                origValue = loc_eBoardSideProduced;
                break;
             #endregion

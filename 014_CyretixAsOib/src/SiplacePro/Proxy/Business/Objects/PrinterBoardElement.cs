@@ -245,7 +245,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				SessionInstance.ObjectCache.AddNonServerNewlyCreated(OID_Long, this);
 
 
-				_fieldBoardSide = (BoardSide)data.BoardSide_Int;
+				_fieldBoardSide = (Types.BoardSide)data.BoardSide_Int;
 				_fieldSetOrientationManually = data.SetOrientationManually;
 				_fieldCustomBoardOrientation = (PrinterBoardOrientation)data.CustomBoardOrientation_Int;
 				_fieldPrinterBoardId.SetOID(data.PrinterBoard_Long, SessionInstance);
@@ -419,7 +419,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 		}
 
-		private BoardSide _fieldBoardSide = BoardSide.Top;
+		private Types.BoardSide _fieldBoardSide = Types.BoardSide.Top;
 
 		[Model(
 			bReadOnly: true)]
@@ -427,7 +427,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		[PropertyStereoType(
 			PropertyType.Primitive)]
 		[DefaultValue(Types.BoardSide.Top)]
-		public BoardSide BoardSide
+		public Types.BoardSide BoardSide
 		{
 			get
 			{
@@ -718,7 +718,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						break;
 
 					case PropertyId.PrinterBoardElement_BoardSide:
-						this.SetVersionAndUpdate(PropertyId.PrinterBoardElement_BoardSide, nPacketVersion, ref _fieldBoardSide, (BoardSide) p.NewValue);
+						this.SetVersionAndUpdate(PropertyId.PrinterBoardElement_BoardSide, nPacketVersion, ref _fieldBoardSide, (Types.BoardSide) p.NewValue);
 						break;
 
 					case PropertyId.PrinterBoardElement_SetOrientationManually:
@@ -974,7 +974,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				case PropertyId.PrinterBoardElement_BoardSide:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propId.ToString() + "] Value ] [" + _fieldBoardSide.ToString() + "] Orig Value = [" + (oldValue == null ? null : oldValue.ToString()) + "].", "Undo");
 					var tempBoardSide = _fieldBoardSide;
-					_fieldBoardSide = (BoardSide) oldValue;
+					_fieldBoardSide = (Types.BoardSide) oldValue;
 					oldValue = tempBoardSide;
 					break;
 

@@ -33,7 +33,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <summary>
         /// Represents the field of _fieldSide.
         /// </summary>
-        private BoardSide _fieldSide = BoardSide.Top;
+        private Types.BoardSide _fieldSide = Types.BoardSide.Top;
 
         /// <summary>
         /// Represents the field of _fieldMode.
@@ -348,7 +348,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 SessionInstance.ObjectCache.AddNonServerNewlyCreated(OID_Long, this);
 
-                _fieldSide = (BoardSide)data.Side_Int;
+                _fieldSide = (Types.BoardSide)data.Side_Int;
                 _fieldMode = (VerificationMode)data.Mode_Int;
                 _fieldStatus = data.Status;
                 _fieldVerifiedAction = (InputBoardInterlockFeatureAction)data.VerifiedAction_Int;
@@ -1214,7 +1214,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 switch ((PropertyId)packet.PropertyId_Int)
                 {
                     case PropertyId.BarcodeVerification_Side:
-                        SetVersionAndUpdate(PropertyId.BarcodeVerification_Side, version, ref _fieldSide, (BoardSide)packet.NewValue);
+                        SetVersionAndUpdate(PropertyId.BarcodeVerification_Side, version, ref _fieldSide, (Types.BoardSide)packet.NewValue);
                         break;
                     case PropertyId.BarcodeVerification_Mode:
                         SetVersionAndUpdate(PropertyId.BarcodeVerification_Mode, version, ref _fieldMode, (VerificationMode)packet.NewValue);
@@ -1521,7 +1521,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // kept in the same local.
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldSide.ToString() + "] Orig Value = [" + (value != null ? value.ToString() : null) + "].", "Undo");
                     object undoVariableBoardSide = _fieldSide;
-                    _fieldSide = (BoardSide)value;
+                    _fieldSide = (Types.BoardSide)value;
                     value = undoVariableBoardSide;
                     break;
                 case PropertyId.BarcodeVerification_Mode:

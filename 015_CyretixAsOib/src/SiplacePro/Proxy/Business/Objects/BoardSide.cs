@@ -223,7 +223,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // properties, so each value is carried by its number, not its
                                 // name.
                                 if (objCoordSys.HasValue)
-                                    __objInputData.CoordSys_Int = (int?) objCoordSys.Value;
+                                    __objInputData.CoordSys_Int = (int) objCoordSys.Value;
                                 if (dStandoff.HasValue)
                                     __objInputData.Standoff	= dStandoff.Value;
                                 if (dPrintFrontLimit.HasValue)
@@ -235,7 +235,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if (bTransparent.HasValue)
                                     __objInputData.Transparent	= bTransparent.Value;
                                 if (objDefaultBoardOrientation.HasValue)
-                                    __objInputData.DefaultBoardOrientation_Int = (int?) objDefaultBoardOrientation.Value;
+                                    __objInputData.DefaultBoardOrientation_Int = (int) objDefaultBoardOrientation.Value;
                                 if (strGlobalDetectionInkSpotRef!=null)
                                     __objInputData.GlobalDetectionInkSpotRef	= strGlobalDetectionInkSpotRef;
                                 if (dInterferingEdgeZ.HasValue)
@@ -259,13 +259,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if (strGroupGuid!=null)
                                     __objInputData.GroupGuid	= strGroupGuid;
                                 if (objCorrectionMethod.HasValue)
-                                    __objInputData.CorrectionMethod_Int = (int?) objCorrectionMethod.Value;
+                                    __objInputData.CorrectionMethod_Int = (int) objCorrectionMethod.Value;
                                 if (objProductionSequence.HasValue)
-                                    __objInputData.ProductionSequence_Int = (int?) objProductionSequence.Value;
+                                    __objInputData.ProductionSequence_Int = (int) objProductionSequence.Value;
                                 if (bCountAsAssembledPCB.HasValue)
                                     __objInputData.CountAsAssembledPCB	= bCountAsAssembledPCB.Value;
                                 if (objBoardWeightClass.HasValue)
-                                    __objInputData.BoardWeightClass_Int = (int?) objBoardWeightClass.Value;
+                                    __objInputData.BoardWeightClass_Int = (int) objBoardWeightClass.Value;
                                 if (nFiducialMeasurementExpirationTime.HasValue)
                                     __objInputData.FiducialMeasurementExpirationTime	= nFiducialMeasurementExpirationTime.Value;
                                 if (bBarcodeLocatedOnTheOtherSide.HasValue)
@@ -367,7 +367,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if (objColor.HasValue)
                                     __objInputData.Color= objColor.Value;
                                 if (objCoordSys.HasValue)
-                                    __objInputData.CoordSys_Int = (int?) objCoordSys.Value;
+                                    __objInputData.CoordSys_Int = (int) objCoordSys.Value;
                                 if (dStandoff.HasValue)
                                     __objInputData.Standoff	= dStandoff.Value;
                                 if (dPrintFrontLimit.HasValue)
@@ -379,7 +379,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if (bTransparent.HasValue)
                                     __objInputData.Transparent	= bTransparent.Value;
                                 if (objDefaultBoardOrientation.HasValue)
-                                    __objInputData.DefaultBoardOrientation_Int = (int?) objDefaultBoardOrientation.Value;
+                                    __objInputData.DefaultBoardOrientation_Int = (int) objDefaultBoardOrientation.Value;
                                 if (strGlobalDetectionInkSpotRef!=null)
                                     __objInputData.GlobalDetectionInkSpotRef	= strGlobalDetectionInkSpotRef;
                                 if (dInterferingEdgeZ.HasValue)
@@ -401,13 +401,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if (strGroupGuid!=null)
                                     __objInputData.GroupGuid	= strGroupGuid;
                                 if (objCorrectionMethod.HasValue)
-                                    __objInputData.CorrectionMethod_Int = (int?) objCorrectionMethod.Value;
+                                    __objInputData.CorrectionMethod_Int = (int) objCorrectionMethod.Value;
                                 if (objProductionSequence.HasValue)
-                                    __objInputData.ProductionSequence_Int = (int?) objProductionSequence.Value;
+                                    __objInputData.ProductionSequence_Int = (int) objProductionSequence.Value;
                                 if (bCountAsAssembledPCB.HasValue)
                                     __objInputData.CountAsAssembledPCB	= bCountAsAssembledPCB.Value;
                                 if (objBoardWeightClass.HasValue)
-                                    __objInputData.BoardWeightClass_Int = (int?) objBoardWeightClass.Value;
+                                    __objInputData.BoardWeightClass_Int = (int) objBoardWeightClass.Value;
                                 if (nFiducialMeasurementExpirationTime.HasValue)
                                     __objInputData.FiducialMeasurementExpirationTime	= nFiducialMeasurementExpirationTime.Value;
                                 if (bBarcodeLocatedOnTheOtherSide.HasValue)

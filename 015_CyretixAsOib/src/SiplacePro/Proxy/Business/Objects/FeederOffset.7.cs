@@ -741,7 +741,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     // This side effect stays after the search even if the OID is not found in this
                     // branch.
-                    this._fieldFiducialType = this.SessionInstance.GetOrCreateServerFromCoupler<FiducialType>(this._fieldFiducialTypeId);
+                    this._fieldFiducialType = ObjectInstanceHelper.GetOrCreateServerFromCoupler<FiducialType>(this.SessionInstance, this._fieldFiducialTypeId);
                 }
                 if ((null != this._fieldFiducialType))
                 {
@@ -760,7 +760,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 if (((null == this._fieldBarcodeFiducialType)
                             && this._fieldBarcodeFiducialTypeId.IsLoaded))
                 {
-                    this._fieldBarcodeFiducialType = this.SessionInstance.GetOrCreateServerFromCoupler<FiducialType>(this._fieldBarcodeFiducialTypeId);
+                    this._fieldBarcodeFiducialType = ObjectInstanceHelper.GetOrCreateServerFromCoupler<FiducialType>(this.SessionInstance, this._fieldBarcodeFiducialTypeId);
                 }
                 if ((null != this._fieldBarcodeFiducialType))
                 {
@@ -823,7 +823,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // calls.
                     if ((null == this._fieldFiducialType))
                     {
-                        this._fieldFiducialType = this.SessionInstance.GetOrCreateServerFromCoupler<FiducialType>(this._fieldFiducialTypeId);
+                        this._fieldFiducialType = ObjectInstanceHelper.GetOrCreateServerFromCoupler<FiducialType>(this.SessionInstance, this._fieldFiducialTypeId);
                     }
                     // The log reads ObjectType from the reference. This relies on the session
                     // returning a non-null object for a loaded coupler.
@@ -837,7 +837,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     if ((null == this._fieldBarcodeFiducialType))
                     {
-                        this._fieldBarcodeFiducialType = this.SessionInstance.GetOrCreateServerFromCoupler<FiducialType>(this._fieldBarcodeFiducialTypeId);
+                        this._fieldBarcodeFiducialType = ObjectInstanceHelper.GetOrCreateServerFromCoupler<FiducialType>(this.SessionInstance, this._fieldBarcodeFiducialTypeId);
                     }
                     Logger.DoLog("FindServerObject({0}) found {1}.", new Object[] {
                                 nServerObjectId,
@@ -884,7 +884,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             && (null == this._fieldFiducialType))
                             && this._fieldFiducialTypeId.IsLoaded))
                 {
-                    this._fieldFiducialType = this.SessionInstance.GetOrCreateServerFromCoupler<FiducialType>(this._fieldFiducialTypeId);
+                    this._fieldFiducialType = ObjectInstanceHelper.GetOrCreateServerFromCoupler<FiducialType>(this.SessionInstance, this._fieldFiducialTypeId);
                 }
                 // Non-server objects are not added to the dictionary. Only server objects
                 // referenced through the fiducial type fields are collected here.
@@ -907,7 +907,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             && (null == this._fieldBarcodeFiducialType))
                             && this._fieldBarcodeFiducialTypeId.IsLoaded))
                 {
-                    this._fieldBarcodeFiducialType = this.SessionInstance.GetOrCreateServerFromCoupler<FiducialType>(this._fieldBarcodeFiducialTypeId);
+                    this._fieldBarcodeFiducialType = ObjectInstanceHelper.GetOrCreateServerFromCoupler<FiducialType>(this.SessionInstance, this._fieldBarcodeFiducialTypeId);
                 }
                 if (((null != this._fieldBarcodeFiducialType)
                             && this._fieldBarcodeFiducialType.IsServerObject))

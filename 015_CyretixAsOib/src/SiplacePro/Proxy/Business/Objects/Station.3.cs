@@ -250,7 +250,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         foreach (Contracts.Data.Business.Objects.ExternalLink dataObject in data.ExternalLinks)
                         {
-                            ExternalLink serverGrassObject = SessionInstance.GetOrCreateNonserver<Contracts.Data.Business.Objects.ExternalLink, ExternalLink>(dataObject, _fieldExternalLinks, Proxy.Types.AssociationId.Station_m_spExternalLinks, false);
+                            ExternalLink serverGrassObject = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.ExternalLink, ExternalLink>(SessionInstance, dataObject, _fieldExternalLinks, Proxy.Types.AssociationId.Station_m_spExternalLinks, false);
                             // An index of -1 is passed for each item, in the order the server sent
                             // them.
                             _fieldExternalLinks.AddInternal(serverGrassObject , -1);
@@ -277,7 +277,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         else
                         {
-                            serverGrassObject = SessionInstance.GetOrCreateNonserver<Contracts.Data.Business.Objects.ExternalLink, ExternalLink>(dataObject, _fieldExternalLinks, Proxy.Types.AssociationId.Station_m_spExternalLinks, false);
+                            serverGrassObject = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.ExternalLink, ExternalLink>(SessionInstance, dataObject, _fieldExternalLinks, Proxy.Types.AssociationId.Station_m_spExternalLinks, false);
                         }
                         newList.Add(serverGrassObject);
                         currentIndex++;
