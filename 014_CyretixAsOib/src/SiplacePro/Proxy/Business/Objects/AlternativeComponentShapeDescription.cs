@@ -247,7 +247,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 ProcessUpdateNotification(notificationCreate.NotificationUpdate);
 
 			// create child associations and collections
-			_fieldSelectionRules = new ProxyArch.Collections.ListProxy<AlternativeComponentShapeSelectionRule>(SessionInstance, this, PlantModelTypes.AssociationId.AlternativeComponentShapeDescription_m_spSelectionRules);
+			_fieldSelectionRules = new ProxyArch.Collections.ListProxy<AlternativeComponentShapeSelectionRule>(SessionInstance, this, PlantModelTypes.AssociationId.AlternativeComponentShapeDescription_m_spSelectionRules, false, false);
 				// Creation notifications may carry an update packet. It is applied before this
 				// list exists, which works only because ProcessUpdateNotification touches custom
 				// hooks alone and never the list.
@@ -281,7 +281,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             UpdateObjectType(PlantModelTypes.ObjectType.AlternativeComponentShapeDescription);
 
             // create child associations and collections
-			_fieldSelectionRules = new ProxyArch.Collections.ListProxy<AlternativeComponentShapeSelectionRule>(SessionInstance, this, PlantModelTypes.AssociationId.AlternativeComponentShapeDescription_m_spSelectionRules);
+			_fieldSelectionRules = new ProxyArch.Collections.ListProxy<AlternativeComponentShapeSelectionRule>(SessionInstance, this, PlantModelTypes.AssociationId.AlternativeComponentShapeDescription_m_spSelectionRules, false, false);
 				// A new object is never a resource object here, so the list always gets the
 				// handlers that forward changes to the service.
 				_fieldSelectionRules.ListAdding += new ListChangeEvent(OnSelectionRulesAdding);
@@ -370,14 +370,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					if (IsResourceObject)
 					{
 						// no events for resource objects
-						_fieldSelectionRules = new ProxyArch.Collections.ListProxy<AlternativeComponentShapeSelectionRule>(SessionInstance, this);
+						_fieldSelectionRules = new ProxyArch.Collections.ListProxy<AlternativeComponentShapeSelectionRule>(SessionInstance, this, false, false);
 					}
 					else
 					{
 						// Any other object gets a list bound to the selection rules association,
 						// with the five handlers below. They push each add, remove, clear, swap or
 						// move to the service as it happens.
-						_fieldSelectionRules = new ProxyArch.Collections.ListProxy<AlternativeComponentShapeSelectionRule>(SessionInstance, this, PlantModelTypes.AssociationId.AlternativeComponentShapeDescription_m_spSelectionRules);
+						_fieldSelectionRules = new ProxyArch.Collections.ListProxy<AlternativeComponentShapeSelectionRule>(SessionInstance, this, PlantModelTypes.AssociationId.AlternativeComponentShapeDescription_m_spSelectionRules, false, false);
 							_fieldSelectionRules.ListAdding += new ListChangeEvent(OnSelectionRulesAdding);
 							_fieldSelectionRules.ListRemoving += new ListChangeEvent(OnSelectionRulesRemoving);
 							_fieldSelectionRules.ListClearing += new ListChangeEvent(OnSelectionRulesClearing);

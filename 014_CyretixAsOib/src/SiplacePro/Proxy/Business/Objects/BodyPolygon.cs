@@ -361,7 +361,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             // This list is bound to the points association and has all five change handlers wired,
             // so later edits go to the server.
-            _fieldPolygonPoints = new ListProxy<PolygonPoint>(SessionInstance, this, AssociationId.BodyPolygon_m_spPolygonPoints);
+            _fieldPolygonPoints = new ListProxy<PolygonPoint>(SessionInstance, this, AssociationId.BodyPolygon_m_spPolygonPoints, false, false);
             _fieldPolygonPoints.ListAdding += OnPolygonPointsAdding;
             _fieldPolygonPoints.ListRemoving += OnPolygonPointsRemoving;
             _fieldPolygonPoints.ListClearing += OnPolygonPointsClearing;
@@ -379,7 +379,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             UpdateObjectType(ObjectType.BodyPolygon);
             // Same set-up as the notification constructor, but without applying any update. The
             // object starts with the field defaults.
-            _fieldPolygonPoints = new ListProxy<PolygonPoint>(SessionInstance, this, AssociationId.BodyPolygon_m_spPolygonPoints);
+            _fieldPolygonPoints = new ListProxy<PolygonPoint>(SessionInstance, this, AssociationId.BodyPolygon_m_spPolygonPoints, false, false);
             _fieldPolygonPoints.ListAdding += OnPolygonPointsAdding;
             _fieldPolygonPoints.ListRemoving += OnPolygonPointsRemoving;
             _fieldPolygonPoints.ListClearing += OnPolygonPointsClearing;
@@ -446,7 +446,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldPolygonPoints = new ListProxy<PolygonPoint>(SessionInstance, this, AssociationId.BodyPolygon_m_spPolygonPoints);
+                        _fieldPolygonPoints = new ListProxy<PolygonPoint>(SessionInstance, this, AssociationId.BodyPolygon_m_spPolygonPoints, false, false);
                         _fieldPolygonPoints.ListAdding += OnPolygonPointsAdding;
                         _fieldPolygonPoints.ListRemoving += OnPolygonPointsRemoving;
                         _fieldPolygonPoints.ListClearing += OnPolygonPointsClearing;

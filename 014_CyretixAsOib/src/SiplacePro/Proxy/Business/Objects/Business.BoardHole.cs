@@ -238,7 +238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             // Named arguments here mean the same as the positional false, true used by the other
             // constructors.
-            this.SetParent(parent, bCalculateRule: false, bLog: true);
+            this.SetParent(parent);
             this.UpdateObjectType(ObjectType.BoardHole);
             this._aid = aid;
             this.IsLoaded = true;

@@ -132,7 +132,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 // Without a folder argument, the object is created in the
                                 // session's temporary folder for this object type.
-                                long nTempFolderOid_Long = SessionInstance.GetTempFolder(ObjectServerType.ConveyorSupportToolType).OID_Long;
+                                long nTempFolderOid_Long = SessionInstance.GetTempFolder(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType.ConveyorSupportToolType).OID_Long;
                                 // LoadData fills every field and the collections from the server's
                                 // answer, so the field initializers above only last until this
                                 // point.
@@ -253,7 +253,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                                long nTempFolderOid_Long = SessionInstance.GetTempFolder(ObjectServerType.ConveyorSupportToolType).OID_Long;
+                                long nTempFolderOid_Long = SessionInstance.GetTempFolder(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType.ConveyorSupportToolType).OID_Long;
                                 // Name and user text are passed to the service as given. Any check
                                 // on them happens on the server side.
                                 LoadData(GetChannel().CreateFromFolderWithNameUserText_Long(nTempFolderOid_Long, strName, strUserText));
@@ -419,7 +419,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // The temporary folder is looked up per object type in the given
                                 // session. Objects made in different sessions therefore land in
                                 // different folders.
-                                long nTempFolderOid_Long = SessionInstance.GetTempFolder(ObjectServerType.ConveyorSupportToolType).OID_Long;
+                                long nTempFolderOid_Long = SessionInstance.GetTempFolder(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType.ConveyorSupportToolType).OID_Long;
                                 LoadData(GetChannel().CreateFromFolder_Long(nTempFolderOid_Long));
                                 SessionInstance.IsServiceAlive = true;
                                 break;                            
@@ -522,7 +522,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                                long nTempFolderOid_Long = SessionInstance.GetTempFolder(ObjectServerType.ConveyorSupportToolType).OID_Long;
+                                long nTempFolderOid_Long = SessionInstance.GetTempFolder(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType.ConveyorSupportToolType).OID_Long;
                                 LoadData(GetChannel().CreateFromFolderWithNameUserText_Long(nTempFolderOid_Long, strName, strUserText));
                                 SessionInstance.IsServiceAlive = true;
                                 break;

@@ -383,7 +383,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             // Passing true here also adds this object to the parent's association collection. The
             // overloads that take an aid pass false and store the aid themselves.
-            this.SetParent(parent, isSettingParentAssociationCollection: true, isMainCacheOwner: true);
+            this.SetParent(parent);
             LoadData(data);
             this.AddToServerObjectSubObjectCache(parent);
         }
@@ -392,7 +392,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal LeadGullwing(Contracts.Data.Business.Objects.LeadGullwing data, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
             : base(session)
         {
-            this.SetParent(parent, isSettingParentAssociationCollection: false, isMainCacheOwner: true);
+            this.SetParent(parent);
             LoadData(data);
             // The aid is assigned after LoadData, so whatever LoadData leaves behind cannot
             // replace the known association id.
@@ -404,7 +404,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal LeadGullwing(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, Contracts.Data.Architecture.Notifications.NotificationCreateSubObject notificationCreate, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
             : base(session, notificationCreate)
         {
-            this.SetParent(parent, isSettingParentAssociationCollection: false, isMainCacheOwner: true);
+            this.SetParent(parent);
 
             // Set Type
             UpdateObjectType(ObjectType.LeadGullwing);
@@ -423,7 +423,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal LeadGullwing(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId aid, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
             : base(session)
         {
-            this.SetParent(parent, isSettingParentAssociationCollection: false, isMainCacheOwner: true);
+            this.SetParent(parent);
 
             // Set Type
             UpdateObjectType(ObjectType.LeadGullwing);

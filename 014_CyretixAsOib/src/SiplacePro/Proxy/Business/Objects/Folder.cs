@@ -275,23 +275,23 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 switch (TypeOfFolder)
                 {
-                    case FolderType.VisionDataManager:
-                    case FolderType.SecurityManager:
-                    case FolderType.Blob:
-                    case FolderType.VisionSystemType:
-                    case FolderType.AttachableHeadType:
-                    case FolderType.MatrixTrayFeederType:
-                    case FolderType.TableType:
-                    case FolderType.ScannerType:
-                    case FolderType.NozzleChangerType:
-                    case FolderType.LinearReserveType:
-                    case FolderType.TrayFeederType:
-                    case FolderType.StationType:
-                    case FolderType.TapeFixedReserveType:
-                    case FolderType.TapeFeederType:
-                    case FolderType.CameraType:
-                    case FolderType.LinearFeederType:
-                    case FolderType.ConveyorSystemType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.VisionDataManager:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.SecurityManager:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.Blob:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.VisionSystemType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.AttachableHeadType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.MatrixTrayFeederType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.TableType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.ScannerType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.NozzleChangerType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.LinearReserveType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.TrayFeederType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.StationType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.TapeFixedReserveType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.TapeFeederType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.CameraType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.LinearFeederType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.ConveyorSystemType:
                         return true;
                     default:
                         return false;
@@ -308,10 +308,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 switch (TypeOfFolder)
                 {
-                    case FolderType.NozzleType:
-                    case FolderType.FiducialType:
-                    case FolderType.TrayReserveType:
-                    case FolderType.SupportPinType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.NozzleType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.FiducialType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.TrayReserveType:
+                    case Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType.SupportPinType:
                         return true;
                     default:
                         return false;
@@ -1357,7 +1357,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // A single true entry is passed as the allowed-type list for the dictionary.
                 var allowedFolderType = new List<bool> { true };
-                _fieldSecurityInfo = new DictionaryProxy<UserGroup, int>(SessionInstance, this, AssociationId.Folder_m_spSecurityInfo, false, allowedFolderType);
+                _fieldSecurityInfo = new DictionaryProxy<UserGroup, int>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.Folder_m_spSecurityInfo, false, allowedFolderType);
                 _fieldSecurityInfo.DictionaryAdding += OnSecurityInfoAdding;
                 _fieldSecurityInfo.DictionaryRemoving += OnSecurityInfoRemoving;
                 _fieldSecurityInfo.DictionaryClearing += OnSecurityInfoClearing;
@@ -1419,7 +1419,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // Handle when a sub object is created.
             switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId)notificationCreate.AID_Int)
             {
-                case AssociationId.Folder_m_spSecurityInfo:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.Folder_m_spSecurityInfo:
                     // Reading the SecurityInfo property loads the dictionary from the server if
                     // needed. Because of this, _fieldSecurityInfo is not null when the
                     // notification is passed on.

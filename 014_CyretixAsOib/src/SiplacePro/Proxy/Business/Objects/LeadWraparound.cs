@@ -379,7 +379,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       // Used when a create notification arrives; the fields keep their initial values unless the
       // notification carries an update.
       SetParent ( parent, false, true );
-      UpdateObjectType ( ObjectType.LeadWraparound );
+      UpdateObjectType ( Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.LeadWraparound );
 
       // A create notification without an update packet leaves every field at its initial value.
       if ( notificationCreate.NotificationUpdate != null )
@@ -400,7 +400,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
       // No data is loaded here; the object is marked loaded with its initial field values.
       SetParent ( parent, false, true );
-      UpdateObjectType ( ObjectType.LeadWraparound );
+      UpdateObjectType ( Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.LeadWraparound );
       _aid = aid;
       IsLoaded = true;
       AddToServerObjectSubObjectCache ( parent );
@@ -472,7 +472,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           SessionInstance.ObjectCache.AddStaticNonServer ( OID_Long, this );
         }
 
-        UpdateObjectType ( ObjectType.LeadWraparound );
+        UpdateObjectType ( Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.LeadWraparound );
         // Completion is signalled before IsLoaded becomes true.
         OnLoadDataComplete ( data );
         IsLoaded = true;

@@ -201,7 +201,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				ProcessUpdateNotification(notificationCreate.NotificationUpdate);
 			}
 
-			 _fieldLineSections = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<LineSection>(this.SessionInstance, this, AssociationId.LineTopology_m_spLineSections);
+			 _fieldLineSections = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<LineSection>(this.SessionInstance, this, AssociationId.LineTopology_m_spLineSections, false, false);
 			 _fieldLineSections.ListAdding += new ListChangeEvent(OnLineSectionsAdding);
 			 _fieldLineSections.ListRemoving += new ListChangeEvent(OnLineSectionsRemoving);
 			 _fieldLineSections.ListClearing += new ListChangeEvent(OnLineSectionsClearing);
@@ -224,7 +224,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 			 UpdateObjectType(ObjectType.LineTopology);
 
-			 _fieldLineSections = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<LineSection>(this.SessionInstance, this, AssociationId.LineTopology_m_spLineSections);
+			 _fieldLineSections = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<LineSection>(this.SessionInstance, this, AssociationId.LineTopology_m_spLineSections, false, false);
 			 _fieldLineSections.ListAdding += new ListChangeEvent(OnLineSectionsAdding);
 			 _fieldLineSections.ListRemoving += new ListChangeEvent(OnLineSectionsRemoving);
 			 _fieldLineSections.ListClearing += new ListChangeEvent(OnLineSectionsClearing);
@@ -285,11 +285,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					// editing it locally never calls the service.
 					if (IsResourceObject)
 					{
-						_fieldLineSections = new ListProxy<LineSection>(this.SessionInstance, this);
+						_fieldLineSections = new ListProxy<LineSection>(this.SessionInstance, this, false, false);
 					}
 					else
 					{
-						_fieldLineSections = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<LineSection>(this.SessionInstance, this, AssociationId.LineTopology_m_spLineSections);
+						_fieldLineSections = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<LineSection>(this.SessionInstance, this, AssociationId.LineTopology_m_spLineSections, false, false);
 						 _fieldLineSections.ListAdding += new ListChangeEvent(OnLineSectionsAdding);
 						 _fieldLineSections.ListRemoving += new ListChangeEvent(OnLineSectionsRemoving);
 						 _fieldLineSections.ListClearing += new ListChangeEvent(OnLineSectionsClearing);

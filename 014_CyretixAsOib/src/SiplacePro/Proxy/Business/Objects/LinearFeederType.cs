@@ -394,7 +394,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         // Each list is replaced with a new one on every load, so references to the old list
         // obtained earlier are no longer updated.
-        _fieldReserveLocations = new ListProxy<Point3d>(SessionInstance, this);
+        _fieldReserveLocations = new ListProxy<Point3d>(SessionInstance, this, false, false);
         // A null collection in the contract gives an empty list, never a null field.
         if(data.ReserveLocations!=null) {
           foreach(var oi in data.ReserveLocations) {
@@ -405,14 +405,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             _fieldReserveLocations.AddInternal(item);
           }
         }
-        _fieldAllowedLinearReserveTypes = new ListProxy<LinearReserveType>(SessionInstance, this);
+        _fieldAllowedLinearReserveTypes = new ListProxy<LinearReserveType>(SessionInstance, this, false, false);
         if(data.AllowedLinearReserveTypes!=null) {
           foreach(var oi in data.AllowedLinearReserveTypes) {
             var item = ObjectInstanceHelper.GetOrCreateStatic(SessionInstance, oi);
             _fieldAllowedLinearReserveTypes.AddInternal(item);
           }
         }
-        _fieldLinearFixedReserves = new ListProxy<LinearFixedReserve>(SessionInstance, this);
+        _fieldLinearFixedReserves = new ListProxy<LinearFixedReserve>(SessionInstance, this, false, false);
         if(data.LinearFixedReserves!=null) {
           foreach(var oi in data.LinearFixedReserves) {
             var item = ObjectInstanceHelper.GetOrCreateStaticNonserver(SessionInstance, oi, _fieldLinearFixedReserves);

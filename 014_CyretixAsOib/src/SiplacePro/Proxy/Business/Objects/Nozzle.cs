@@ -414,7 +414,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // The parent is set before LoadData, so that ParentId and ServerObjectId are available
             // while loading. Here the parent is a server object, so creation on the server is
             // requested.
-            SetParent(parent, bCreateOnServer: true, bCheckParentTypes: true);
+            SetParent(parent);
             LoadData(data);
             AddToServerObjectSubObjectCache(parent);
         }
@@ -431,7 +431,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             // Parent is a sub-object, so nothing is created on the server. The association id is
             // stored after the load.
-            SetParent(parent, bCreateOnServer: false, bCheckParentTypes: true);
+            SetParent(parent);
             LoadData(data);
             _aid = aid;
             AddToServerObjectSubObjectCache(parent);
@@ -446,7 +446,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal Nozzle(IObject parent, NotificationCreateSubObject notificationCreate, Session session) :
             base(session, notificationCreate)
         {
-            SetParent(parent, bCreateOnServer: false, bCheckParentTypes: true);
+            SetParent(parent);
             // Object type is set before update packets are applied. IsLoaded is raised only after
             // they are processed.
             UpdateObjectType(ObjectType.Nozzle);
@@ -473,7 +473,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             // No data is loaded here. The object is marked loaded purely so that it can be reached
             // through its parent chain.
-            SetParent(parent, bCreateOnServer: false, bCheckParentTypes: true);
+            SetParent(parent);
             UpdateObjectType(ObjectType.Nozzle);
             _aid = aid;
             IsLoaded = true;

@@ -179,7 +179,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// The parent is set before LoadData so that loading and cache registration run with
 			// the parent link already in place.
-			SetParent(parent, isAssociation: true, isSubObject: true);
+			SetParent(parent);
 			LoadData(data);
 			// Cached under the parent only after LoadData has fixed the OID.
 			AddToServerObjectSubObjectCache(parent);
@@ -188,7 +188,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			: base(session)
 		{
 			// Here isAssociation is false; the association id is stored right after loading.
-			SetParent(parent, isAssociation: false, isSubObject: true);
+			SetParent(parent);
 			LoadData(data);
 			_aid = aid;
 			AddToServerObjectSubObjectCache(parent);
@@ -200,7 +200,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		internal NozzleTipFeatureRectangle(ProxyArch.Interfaces.IObject parent, Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.NotificationCreateSubObject notificationCreate, ProxyArch.Objects.Session session)
 			: base(session, notificationCreate)
 		{
-			SetParent(parent, false, isSubObject: true);
+			SetParent(parent, false);
 			UpdateObjectType(ProxyTypes.ObjectType.NozzleTipFeatureRectangle);
 			if (notificationCreate.NotificationUpdate != null)
 			{
@@ -215,7 +215,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// No data is loaded here; the fields stay at their initialisers and the object is
 			// still flagged as loaded.
-			SetParent(parent, false, isSubObject: true);
+			SetParent(parent, false);
 			UpdateObjectType(ProxyTypes.ObjectType.NozzleTipFeatureRectangle);
 			_aid = aid;
 			IsLoaded = true;

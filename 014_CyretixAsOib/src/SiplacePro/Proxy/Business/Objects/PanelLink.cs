@@ -306,7 +306,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             ParentIndex = data.ParentIndex;
             DetectionInkSpot = data.DetectionInkSpot;
 			
-			PCBFiducials = new ListProxy<int>(this.SessionInstance, this, AssociationId.PanelLink_m_spPCBFiducials);
+			PCBFiducials = new ListProxy<int>(this.SessionInstance, this, AssociationId.PanelLink_m_spPCBFiducials, false, false);
 			if (data.PCBFiducials != null)
 			{
 				foreach (int item in data.PCBFiducials)
@@ -318,7 +318,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				}
 			}
 
-			HeightMeasurementPoints = new ListProxy<int>(this.SessionInstance, this, AssociationId.PanelLink_m_spHeightMeasurementPoints);
+			HeightMeasurementPoints = new ListProxy<int>(this.SessionInstance, this, AssociationId.PanelLink_m_spHeightMeasurementPoints, false, false);
 			if (data.HeightMeasurementPoints != null)
 			{
 				foreach (int item in data.HeightMeasurementPoints)

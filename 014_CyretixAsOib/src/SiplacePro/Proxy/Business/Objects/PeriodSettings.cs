@@ -179,7 +179,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// Only this data-object constructor takes its OID from the parent; the others keep the
 			// OID from the data or the notification.
-			SetParent(parent, setOID: true);
+			SetParent(parent);
 			LoadData(data);
 
 			AddToServerObjectSubObjectCache(parent);
@@ -246,7 +246,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		internal PeriodSettings(IObject parent, AssociationId aid, Session session)
 			: base(session)
 		{
-			SetParent(parent, setOID: false);
+			SetParent(parent);
 			this.UpdateObjectType(ObjectType.PeriodSettings);
 
             _fieldSequenceCounters = new ListProxy<Int32>(SessionInstance, this, AssociationId.PeriodSettings_m_spSequenceCounters, false, false);

@@ -798,7 +798,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         {
         get 
         {
-            string field = null;
+            string @field = null;
 
          var nRetryCounter = 0;
          // Without a session the getter returns null and makes no server call.
@@ -819,7 +819,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 { 
          
                   // The value is not cached: every read is a server round trip.
-                  field = GetChannel().get_PredecessorPlacement_Long(OID_Long, ParentId_Long, ServerObjectId);
+                  @field = GetChannel().get_PredecessorPlacement_Long(OID_Long, ParentId_Long, ServerObjectId);
          
                  SessionInstance.IsServiceAlive = true;
                  break;
@@ -839,7 +839,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
          }
          }
 
-        return field;
+        return @field;
         }
 
         set 
@@ -896,7 +896,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         {
         get 
         {
-            string field = null;
+            string @field = null;
 
          var nRetryCounter = 0;
          if(SessionInstance!=null)
@@ -915,7 +915,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 else
                 { 
          
-                  field = GetChannel().get_SuccessorPlacement_Long(OID_Long, ParentId_Long, ServerObjectId);
+                  @field = GetChannel().get_SuccessorPlacement_Long(OID_Long, ParentId_Long, ServerObjectId);
          
                  SessionInstance.IsServiceAlive = true;
                  break;
@@ -935,7 +935,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
          }
          }
 
-        return field;
+        return @field;
         }
 
         set 
@@ -990,7 +990,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         {
         get 
         {
-            string[] field = null;
+            string[] @field = null;
  
             string[] valueData = null;
 
@@ -1033,7 +1033,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
             // The server array is copied, so a caller that changes the returned array cannot
             // affect the channel's data. Null from the server, or exhausted retries, gives null.
-            if(valueData != null && field == null)
+            if(valueData != null && @field == null)
             {
 
             var list = new System.Collections.Generic.List<string>();
@@ -1041,11 +1041,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             {
                list.Add(val);
             }
-            field = list.ToArray();
+            @field = list.ToArray();
 
             }
 
-        return field;
+        return @field;
         }
         }
 
@@ -1054,7 +1054,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         {
         get 
         {
-            string field = null;
+            string @field = null;
 
          var nRetryCounter = 0;
          if(SessionInstance!=null)
@@ -1073,7 +1073,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 else
                 { 
          
-                  field = GetChannel().get_ConflictNumber_Long(OID_Long, ParentId_Long, ServerObjectId);
+                  @field = GetChannel().get_ConflictNumber_Long(OID_Long, ParentId_Long, ServerObjectId);
          
                  SessionInstance.IsServiceAlive = true;
                  break;
@@ -1093,7 +1093,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
              }
          }
 
-        return field;
+        return @field;
         }
         }
 
@@ -1103,7 +1103,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         get 
         {
             // Without a session, or when all retries fail, the getter returns 0.
-            int field = 0;
+            int @field = 0;
 
          var nRetryCounter = 0;
          if(SessionInstance!=null)
@@ -1122,7 +1122,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 else
                 { 
          
-                  field = GetChannel().get_ConflictRow_Long(OID_Long, ParentId_Long, ServerObjectId);
+                  @field = GetChannel().get_ConflictRow_Long(OID_Long, ParentId_Long, ServerObjectId);
          
                  SessionInstance.IsServiceAlive = true;
                  break;
@@ -1142,7 +1142,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
              }
          }
 
-        return field;
+        return @field;
         }
 
         set 

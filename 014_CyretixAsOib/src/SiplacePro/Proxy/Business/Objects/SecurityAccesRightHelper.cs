@@ -51,20 +51,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
       // The getter compares against the whole mask rather than testing for nonzero, so if a
       // right's enum value ever spans several bits, it counts as set only when all of them are.
-      get { return (IntValue & (int)Types.AccessRights.ar_create) == (int)Types.AccessRights.ar_create; }
+      get { return (IntValue & (int)Types.AccessRights.Create) == (int)Types.AccessRights.Create; }
       set
     {
         if (value)
         {
           // Setting a right that is already set leaves IntValue unchanged, so the setters can be
           // called repeatedly.
-          IntValue |= (int)Types.AccessRights.ar_create;
+          IntValue |= (int)Types.AccessRights.Create;
         }
         else
         {
           // Clearing uses AND with the complement, so only this right's bits drop and every other
           // bit in IntValue, named or not, is kept.
-          IntValue &= ~(int)Types.AccessRights.ar_create;
+          IntValue &= ~(int)Types.AccessRights.Create;
         } 
       }
     }
@@ -77,16 +77,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </value>
     public bool Read
     {
-      get { return (IntValue & (int)Types.AccessRights.ar_read) == (int)Types.AccessRights.ar_read;  }
+      get { return (IntValue & (int)Types.AccessRights.Read) == (int)Types.AccessRights.Read;  }
       set
     {
         if (value)
         {
-          IntValue |= (int)Types.AccessRights.ar_read;
+          IntValue |= (int)Types.AccessRights.Read;
         }
         else
         {
-          IntValue &= ~(int)Types.AccessRights.ar_read;
+          IntValue &= ~(int)Types.AccessRights.Read;
         } 
       }
     }
@@ -99,16 +99,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </value>
     public bool Modify
     {
-      get { return (IntValue & (int)Types.AccessRights.ar_modify) == (int)Types.AccessRights.ar_modify; }
+      get { return (IntValue & (int)Types.AccessRights.Modify) == (int)Types.AccessRights.Modify; }
       set
     {
         if (value)
         {
-          IntValue |= (int)Types.AccessRights.ar_modify;
+          IntValue |= (int)Types.AccessRights.Modify;
         }
         else
         {
-          IntValue &= ~(int)Types.AccessRights.ar_modify;
+          IntValue &= ~(int)Types.AccessRights.Modify;
         } 
       }
     }
@@ -121,16 +121,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </value>
     public bool Delete
     {
-      get { return (IntValue & (int)Types.AccessRights.ar_delete) == (int)Types.AccessRights.ar_delete; }
+      get { return (IntValue & (int)Types.AccessRights.Delete) == (int)Types.AccessRights.Delete; }
       set
     {
         if (value)
         {
-          IntValue |= (int)Types.AccessRights.ar_delete;
+          IntValue |= (int)Types.AccessRights.Delete;
         }
         else
         {
-          IntValue &= ~(int)Types.AccessRights.ar_delete;
+          IntValue &= ~(int)Types.AccessRights.Delete;
         } 
       }
     }
@@ -143,16 +143,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </value>
     public bool Execute
     {
-      get { return (IntValue & (int)Types.AccessRights.ar_execute) == (int)Types.AccessRights.ar_execute; }
+      get { return (IntValue & (int)Types.AccessRights.Execute) == (int)Types.AccessRights.Execute; }
       set
     {
         if (value)
         {
-          IntValue |= (int)Types.AccessRights.ar_execute;
+          IntValue |= (int)Types.AccessRights.Execute;
         }
         else
         {
-          IntValue &= ~(int)Types.AccessRights.ar_execute;
+          IntValue &= ~(int)Types.AccessRights.Execute;
         } 
       }
     }
@@ -165,16 +165,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </value>
     public bool Rename
     {
-      get { return (IntValue & (int)Types.AccessRights.ar_rename) == (int)Types.AccessRights.ar_rename; }
+      get { return (IntValue & (int)Types.AccessRights.Rename) == (int)Types.AccessRights.Rename; }
       set
       {
         if (value)
         {
-          IntValue |= (int)Types.AccessRights.ar_rename;
+          IntValue |= (int)Types.AccessRights.Rename;
         }
         else
         {
-          IntValue &= ~(int)Types.AccessRights.ar_rename;
+          IntValue &= ~(int)Types.AccessRights.Rename;
         } 
       }
     }
@@ -187,16 +187,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// </value>
     public bool Move
     {
-      get { return (IntValue & (int)Types.AccessRights.ar_move) == (int)Types.AccessRights.ar_move; }
+      get { return (IntValue & (int)Types.AccessRights.Move) == (int)Types.AccessRights.Move; }
       set
       {
         if (value)
         {
-          IntValue |= (int)Types.AccessRights.ar_move;
+          IntValue |= (int)Types.AccessRights.Move;
         }
         else
         {
-          IntValue &= ~(int)Types.AccessRights.ar_move;
+          IntValue &= ~(int)Types.AccessRights.Move;
         } 
       }
     }

@@ -238,7 +238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldVisionCompatibility.ToString() + "] Orig Value = [" + oldValue + "].", new[] { "Undo" });
           {
             object tempValue = _fieldVisionCompatibility;
-            _fieldVisionCompatibility = (VisionSystemType)oldValue;
+            _fieldVisionCompatibility = (Types.VisionSystemType)oldValue;
             oldValue = tempValue;
           }
           break;

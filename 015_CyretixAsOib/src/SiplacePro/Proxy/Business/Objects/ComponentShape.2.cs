@@ -204,7 +204,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
 				// The list starts empty, so a shape with no cameras returns an empty list rather
 				// than null.
-				var returnList = new ListProxy<CameraType>(SessionInstance, this, AssociationId.Null);
+				var returnList = new ListProxy<CameraType>(SessionInstance, this, AssociationId.Null, false, false);
 		
 				lock (LockObject)
 				{

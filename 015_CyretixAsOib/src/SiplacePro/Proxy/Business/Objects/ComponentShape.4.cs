@@ -89,7 +89,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 _fieldWeight = data.Weight;
                 _fieldVacuumLeackage = data.VacuumLeackage;
                 _fieldSuppressLimitCheck = data.SuppressLimitCheck;
-                _fieldVisionCompatibility = (VisionSystemType)data.VisionCompatibility_Int;
+                _fieldVisionCompatibility = (Types.VisionSystemType)data.VisionCompatibility_Int;
                 _fieldSpecialPlacementProcess = (SpecialPlacementProcess)data.SpecialPlacementProcess_Int;
                 _fieldCoplanarityTolerance = data.CoplanarityTolerance;
                 _fieldDoNotReject3DCoplanarity = data.DoNotReject3DCoplanarity;

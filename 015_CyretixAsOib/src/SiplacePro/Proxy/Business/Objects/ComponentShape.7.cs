@@ -526,7 +526,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// VisionSystemType, which is compatible with this ComponentShape
         /// </summary>
         [Documentation("VisionSystemType, which is compatible with this ComponentShape"), Model(true), PropertyStereoType(PropertyType.Primitive), DefaultValue(Types.VisionSystemType.SiplaceVision)]
-        public VisionSystemType VisionCompatibility
+        public Types.VisionSystemType VisionCompatibility
         {
             get
             {

@@ -216,7 +216,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       : base(session, notificationCreate)
     {
       SetParent(parent, false, true);
-      UpdateObjectType(ObjectType.ElectricalEntityDiode);
+      UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ElectricalEntityDiode);
 
       if (notificationCreate.NotificationUpdate != null)
       {
@@ -234,7 +234,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       : base(session)
     {
       SetParent(parent, false, true);
-      UpdateObjectType(ObjectType.ElectricalEntityDiode);
+      UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ElectricalEntityDiode);
       _aid = aid;
       IsLoaded = true;
       AddToServerObjectSubObjectCache(parent);
@@ -297,7 +297,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           }
           else
           {
-            _fieldForwardVoltageUpperLimit = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.ScaledValueWithTolerances, ScaledValueWithTolerances>(SessionInstance, data.ForwardVoltageUpperLimit, this, AssociationId.ElectricalEntityDiode_m_spForwardVoltageUpperLimit, false);
+            _fieldForwardVoltageUpperLimit = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.ScaledValueWithTolerances, ScaledValueWithTolerances>(SessionInstance, data.ForwardVoltageUpperLimit, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityDiode_m_spForwardVoltageUpperLimit, false);
           }
         }
         else
@@ -317,7 +317,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           }
           else
           {
-            _fieldForwardVoltageLowerLimit = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.ScaledValueWithTolerances, ScaledValueWithTolerances>(SessionInstance, data.ForwardVoltageLowerLimit, this, AssociationId.ElectricalEntityDiode_m_spForwardVoltageLowerLimit, false);
+            _fieldForwardVoltageLowerLimit = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.ScaledValueWithTolerances, ScaledValueWithTolerances>(SessionInstance, data.ForwardVoltageLowerLimit, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityDiode_m_spForwardVoltageLowerLimit, false);
           }
         }
         else
@@ -335,7 +335,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           }
           else
           {
-            _fieldForwardVoltageNominalValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.ScaledValueWithTolerances, ScaledValueWithTolerances>(SessionInstance, data.ForwardVoltageNominalValue, this, AssociationId.ElectricalEntityDiode_m_spForwardVoltageNominalValue, false);
+            _fieldForwardVoltageNominalValue = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.ScaledValueWithTolerances, ScaledValueWithTolerances>(SessionInstance, data.ForwardVoltageNominalValue, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityDiode_m_spForwardVoltageNominalValue, false);
           }
         }
         else
@@ -350,7 +350,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
           SessionInstance.ObjectCache.AddStaticNonServer(OID_Long, this);
         }
-        UpdateObjectType(ObjectType.ElectricalEntityDiode);
+        UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ElectricalEntityDiode);
 
         // The completion hook runs before IsLoaded is set, so it still sees the object as loading.
         OnLoadDataComplete(data);
@@ -686,7 +686,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
       switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId)notificationCreate.AID_Int)
       {
-        case AssociationId.ElectricalEntityDiode_m_spForwardVoltageUpperLimit:
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityDiode_m_spForwardVoltageUpperLimit:
           // A notification creates a child only when the slot is empty or holds an object whose
           // OID is still 0. A slot that already holds a persisted child is kept, so duplicate
           // create notifications do not replace it.
@@ -695,13 +695,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             _fieldForwardVoltageUpperLimit = ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<ScaledValueWithTolerances>(SessionInstance, notificationCreate, this);
           }
           break;
-        case AssociationId.ElectricalEntityDiode_m_spForwardVoltageLowerLimit:
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityDiode_m_spForwardVoltageLowerLimit:
           if (_fieldForwardVoltageLowerLimit == null || _fieldForwardVoltageLowerLimit.OID_Long == 0)
           {
             _fieldForwardVoltageLowerLimit = ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<ScaledValueWithTolerances>(SessionInstance, notificationCreate, this);
           }
           break;
-        case AssociationId.ElectricalEntityDiode_m_spForwardVoltageNominalValue:
+        case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.ElectricalEntityDiode_m_spForwardVoltageNominalValue:
           if (_fieldForwardVoltageNominalValue == null || _fieldForwardVoltageNominalValue.OID_Long == 0)
           {
             _fieldForwardVoltageNominalValue = ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<ScaledValueWithTolerances>(SessionInstance, notificationCreate, this);

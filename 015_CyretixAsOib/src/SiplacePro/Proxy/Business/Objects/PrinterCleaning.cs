@@ -272,7 +272,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
             // The cleaning-mode list is created with the association id and wired to the change
             // handlers so local list edits are sent to the server.
-            _fieldCleaningModes = new ProxyArch.Collections.ListProxy<CleaningMode>(SessionInstance, this, ProxyTypes.AssociationId.PrinterCleaning_m_spCleaningModes);
+            _fieldCleaningModes = new ProxyArch.Collections.ListProxy<CleaningMode>(SessionInstance, this, ProxyTypes.AssociationId.PrinterCleaning_m_spCleaningModes, false, false);
             _fieldCleaningModes.ListAdding += new ProxyArch.Collections.ListChangeEvent(OnCleaningModesAdding);
             _fieldCleaningModes.ListRemoving += new ProxyArch.Collections.ListChangeEvent(OnCleaningModesRemoving);
             _fieldCleaningModes.ListClearing += new ProxyArch.Collections.ListChangeEvent(OnCleaningModesClearing);
@@ -300,7 +300,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
             // Same list wiring as the notification constructor; without these handlers list edits
             // would stay local.
-            _fieldCleaningModes = new ProxyArch.Collections.ListProxy<CleaningMode>(SessionInstance, this, ProxyTypes.AssociationId.PrinterCleaning_m_spCleaningModes);
+            _fieldCleaningModes = new ProxyArch.Collections.ListProxy<CleaningMode>(SessionInstance, this, ProxyTypes.AssociationId.PrinterCleaning_m_spCleaningModes, false, false);
             _fieldCleaningModes.ListAdding += new ProxyArch.Collections.ListChangeEvent(OnCleaningModesAdding);
             _fieldCleaningModes.ListRemoving += new ProxyArch.Collections.ListChangeEvent(OnCleaningModesRemoving);
             _fieldCleaningModes.ListClearing += new ProxyArch.Collections.ListChangeEvent(OnCleaningModesClearing);
@@ -380,11 +380,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // handlers, so their list edits are not sent to the server.
                     if (IsResourceObject == true)
                     {
-                        _fieldCleaningModes = new ProxyArch.Collections.ListProxy<CleaningMode>(SessionInstance, this);
+                        _fieldCleaningModes = new ProxyArch.Collections.ListProxy<CleaningMode>(SessionInstance, this, false, false);
                     }
                     else
                     {
-                        _fieldCleaningModes = new ProxyArch.Collections.ListProxy<CleaningMode>(SessionInstance, this, ProxyTypes.AssociationId.PrinterCleaning_m_spCleaningModes);
+                        _fieldCleaningModes = new ProxyArch.Collections.ListProxy<CleaningMode>(SessionInstance, this, ProxyTypes.AssociationId.PrinterCleaning_m_spCleaningModes, false, false);
                         _fieldCleaningModes.ListAdding += new ProxyArch.Collections.ListChangeEvent(OnCleaningModesAdding);
                         _fieldCleaningModes.ListRemoving += new ProxyArch.Collections.ListChangeEvent(OnCleaningModesRemoving);
                         _fieldCleaningModes.ListClearing += new ProxyArch.Collections.ListChangeEvent(OnCleaningModesClearing);

@@ -660,7 +660,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         _fieldExternalLinks = new ListProxy<ExternalLink>(SessionInstance, this, false);
                     }
                     else {
-                        _fieldExternalLinks = new ListProxy<ExternalLink>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterMaterial_m_spExternalLinks);
+                        _fieldExternalLinks = new ListProxy<ExternalLink>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterMaterial_m_spExternalLinks, false, false);
                         _fieldExternalLinks.ListAdding += new ListChangeEvent(OnExternalLinksAdding);
                         _fieldExternalLinks.ListRemoving += new ListChangeEvent(OnExternalLinksRemoving);
                         _fieldExternalLinks.ListClearing += new ListChangeEvent(OnExternalLinksClearing);
@@ -745,7 +745,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         _fieldCompatibleApplicatorTypes = new ListProxy<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ApplicatorType>(SessionInstance, this, false);
                     }
                     else {
-                        _fieldCompatibleApplicatorTypes = new ListProxy<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ApplicatorType>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterMaterial_m_spCompatibleApplicatorTypes);
+                        _fieldCompatibleApplicatorTypes = new ListProxy<Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ApplicatorType>(SessionInstance, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterMaterial_m_spCompatibleApplicatorTypes, false, false);
                         _fieldCompatibleApplicatorTypes.ListAdding += new ListChangeEvent(OnCompatibleApplicatorTypesAdding);
                         _fieldCompatibleApplicatorTypes.ListRemoving += new ListChangeEvent(OnCompatibleApplicatorTypesRemoving);
                         _fieldCompatibleApplicatorTypes.ListClearing += new ListChangeEvent(OnCompatibleApplicatorTypesClearing);

@@ -89,7 +89,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                      // always created with the association id, whether or not this is a resource
                      // object.
                      _fieldSqueegees = new ListProxy<Squeegee>(SessionInstance, this, 
-                                                               AssociationId.PrinterProgramData_m_spSqueegees, false, false);
+                                                               Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spSqueegees, false, false);
                      _fieldSqueegees.ListAdding += OnSqueegeesAdding;
                      _fieldSqueegees.ListRemoving += OnSqueegeesRemoving;
                      _fieldSqueegees.ListClearing += OnSqueegeesClearing;
@@ -181,7 +181,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldCleaning = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterCleaning, PrinterCleaning>(SessionInstance, data.Cleaning, this, AssociationId.PrinterProgramData_m_spCleaning, false);
+                        _fieldCleaning = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterCleaning, PrinterCleaning>(SessionInstance, data.Cleaning, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spCleaning, false);
                     }
                 }
                 else
@@ -204,7 +204,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldParameterSetBoardStop = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetBoardStop, ParameterSetBoardStop>(SessionInstance, data.ParameterSetBoardStop, this, AssociationId.PrinterProgramData_m_spParameterSetBoardStop, false);
+                        _fieldParameterSetBoardStop = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetBoardStop, ParameterSetBoardStop>(SessionInstance, data.ParameterSetBoardStop, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spParameterSetBoardStop, false);
                     }
                 }
                 else
@@ -221,7 +221,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldPasteDispenser = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetPasteDispenser, ParameterSetPasteDispenser>(SessionInstance, data.PasteDispenser, this, AssociationId.PrinterProgramData_m_spPasteDispenser, false);
+                        _fieldPasteDispenser = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetPasteDispenser, ParameterSetPasteDispenser>(SessionInstance, data.PasteDispenser, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spPasteDispenser, false);
                     }
                 }
                 else
@@ -238,7 +238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldPasteRecovery = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetPasteRecovery, ParameterSetPasteRecovery>(SessionInstance, data.PasteRecovery, this, AssociationId.PrinterProgramData_m_spPasteRecovery, false);
+                        _fieldPasteRecovery = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetPasteRecovery, ParameterSetPasteRecovery>(SessionInstance, data.PasteRecovery, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spPasteRecovery, false);
                     }
                 }
                 else
@@ -255,7 +255,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldSqueegee = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetSqueegee, ParameterSetSqueegee>(SessionInstance, data.Squeegee, this, AssociationId.PrinterProgramData_m_spSqueegee, false);
+                        _fieldSqueegee = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetSqueegee, ParameterSetSqueegee>(SessionInstance, data.Squeegee, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spSqueegee, false);
                     }
                 }
                 else
@@ -272,7 +272,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldSPC = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetSPC, ParameterSetSPC>(SessionInstance, data.SPC, this, AssociationId.PrinterProgramData_m_spSPC, false);
+                        _fieldSPC = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetSPC, ParameterSetSPC>(SessionInstance, data.SPC, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spSPC, false);
                     }
                 }
                 else
@@ -289,7 +289,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldToolingParameters = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetPrinterTooling, ParameterSetPrinterTooling>(SessionInstance, data.ToolingParameters, this, AssociationId.PrinterProgramData_m_spToolingParameters, false);
+                        _fieldToolingParameters = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetPrinterTooling, ParameterSetPrinterTooling>(SessionInstance, data.ToolingParameters, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spToolingParameters, false);
                     }
                 }
                 else
@@ -306,7 +306,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldPeriodics = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetPeriodics, ParameterSetPeriodics>(SessionInstance, data.Periodics, this, AssociationId.PrinterProgramData_m_spPeriodics, false);
+                        _fieldPeriodics = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetPeriodics, ParameterSetPeriodics>(SessionInstance, data.Periodics, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spPeriodics, false);
                     }
                 }
                 else
@@ -323,7 +323,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldPrintPass = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrintPass, PrintPass>(SessionInstance, data.PrintPass, this, AssociationId.PrinterProgramData_m_spPrintPass, false);
+                        _fieldPrintPass = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrintPass, PrintPass>(SessionInstance, data.PrintPass, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spPrintPass, false);
                     }
                 }
                 else
@@ -340,7 +340,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldPrinterDataBlob = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.StreamWrapper, StreamWrapper>(SessionInstance, data.PrinterDataBlob, this, AssociationId.PrinterProgramData_m_spPrinterDataBlob, false);
+                        _fieldPrinterDataBlob = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.StreamWrapper, StreamWrapper>(SessionInstance, data.PrinterDataBlob, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spPrinterDataBlob, false);
                     }
                 }
                 else
@@ -365,7 +365,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                          // handlers, attached once here with the list.
                          _fieldVerificationItems = new ListProxy<VerificationItem>(SessionInstance, 
                                                                                   this, 
-                                                                                  AssociationId.PrinterProgramData_m_spVerificationItems, false, false);
+                                                                                  Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spVerificationItems, false, false);
                          _fieldVerificationItems.ListAdding += OnVerificationItemsAdding;
                          _fieldVerificationItems.ListRemoving += OnVerificationItemsRemoving;
                          _fieldVerificationItems.ListClearing += OnVerificationItemsClearing;
@@ -378,7 +378,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {			
                             // Each verification item is created with the list itself as its owner,
                             // not this object.
-                            VerificationItem currentItemInstance = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VerificationItem, VerificationItem>(SessionInstance, currentitem, _fieldVerificationItems, AssociationId.PrinterProgramData_m_spVerificationItems, false);
+                            VerificationItem currentItemInstance = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VerificationItem, VerificationItem>(SessionInstance, currentitem, _fieldVerificationItems, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spVerificationItems, false);
                             // An index of -1 appends, so the items keep the order of the incoming
                             // collection.
                             _fieldVerificationItems.AddInternal(currentItemInstance, -1);
@@ -406,7 +406,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                                currentItemInstance = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VerificationItem, VerificationItem>(SessionInstance, currentitem, _fieldVerificationItems, AssociationId.PrinterProgramData_m_spVerificationItems, false);                 
+                                currentItemInstance = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VerificationItem, VerificationItem>(SessionInstance, currentitem, _fieldVerificationItems, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spVerificationItems, false);                 
                             }
                             list.Add(currentItemInstance);
                             position++;
@@ -434,7 +434,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                                _fieldTraceability = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetTraceability, ParameterSetTraceability>(SessionInstance, data.Traceability, this, AssociationId.PrinterProgramData_m_spTraceability, false);
+                                _fieldTraceability = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetTraceability, ParameterSetTraceability>(SessionInstance, data.Traceability, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spTraceability, false);
                             }
                         }
                         else
@@ -454,7 +454,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                                _fieldSmartPinPlacement = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetSmartPinPlacement, ParameterSetSmartPinPlacement>(SessionInstance, data.SmartPinPlacement, this, AssociationId.PrinterProgramData_m_spSmartPinPlacement, false);
+                                _fieldSmartPinPlacement = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetSmartPinPlacement, ParameterSetSmartPinPlacement>(SessionInstance, data.SmartPinPlacement, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spSmartPinPlacement, false);
                             }
                         }
                         else
@@ -474,7 +474,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                                _fieldPinVerification = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetPinVerification, ParameterSetPinVerification>(SessionInstance, data.PinVerification, this, AssociationId.PrinterProgramData_m_spPinVerification, false);
+                                _fieldPinVerification = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetPinVerification, ParameterSetPinVerification>(SessionInstance, data.PinVerification, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spPinVerification, false);
                             }
                         }
                         else
@@ -494,7 +494,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                                _fieldInterlocking = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetInterlocking, ParameterSetInterlocking>(SessionInstance, data.Interlocking, this, AssociationId.PrinterProgramData_m_spInterlocking, false);
+                                _fieldInterlocking = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetInterlocking, ParameterSetInterlocking>(SessionInstance, data.Interlocking, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spInterlocking, false);
                             }
                         }
                         else
@@ -514,7 +514,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                                _fieldHawkEye = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetHawkEye, ParameterSetHawkEye>(SessionInstance, data.HawkEye, this, AssociationId.PrinterProgramData_m_spHawkEye, false);
+                                _fieldHawkEye = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ParameterSetHawkEye, ParameterSetHawkEye>(SessionInstance, data.HawkEye, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spHawkEye, false);
                             }
                         }
                         else
@@ -536,7 +536,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                          _fieldBarcodes = new ListProxy<PrinterBarcodePlacement>(SessionInstance, 
                                                                                 this, 
-                                                                                AssociationId.PrinterProgramData_m_spBarcodes, false, false);
+                                                                                Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spBarcodes, false, false);
                          _fieldBarcodes.ListAdding += OnBarcodesAdding;
                          _fieldBarcodes.ListRemoving += OnBarcodesRemoving;
                          _fieldBarcodes.ListClearing += OnBarcodesClearing;
@@ -548,7 +548,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     	                foreach( Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterBarcodePlacement currentitem in data.Barcodes)
                         {			
                             // Each barcode placement is owned by the list, not by this object.
-                            PrinterBarcodePlacement currentItemInstance = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterBarcodePlacement, PrinterBarcodePlacement>(SessionInstance, currentitem, _fieldBarcodes, AssociationId.PrinterProgramData_m_spBarcodes, false);
+                            PrinterBarcodePlacement currentItemInstance = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterBarcodePlacement, PrinterBarcodePlacement>(SessionInstance, currentitem, _fieldBarcodes, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spBarcodes, false);
                             _fieldBarcodes.AddInternal(currentItemInstance, -1);
                         }
                     }
@@ -572,7 +572,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                                currentItemInstance = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterBarcodePlacement, PrinterBarcodePlacement>(SessionInstance, currentitem, _fieldBarcodes, AssociationId.PrinterProgramData_m_spBarcodes, false);                 
+                                currentItemInstance = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterBarcodePlacement, PrinterBarcodePlacement>(SessionInstance, currentitem, _fieldBarcodes, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.PrinterProgramData_m_spBarcodes, false);                 
                             }
                             list.Add(currentItemInstance);
                             position++;

@@ -334,13 +334,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// </summary>
         [Lookup("VisionSystemTypeList")]
         [Model(false)]
-        public VisionSystemType VisionSystemType {
+        public Types.VisionSystemType VisionSystemType {
             get {
                 using (new Log4NetRuntimeContextScope("get_ProxyBizTypes.VisionSystemType VisionSystemType"))
                     {
                         // Undefined is returned whenever no call succeeds, so callers should treat
                         // it as "unknown" as well as a real setting.
-                        VisionSystemType retval = VisionSystemType.Undefined;
+                        Types.VisionSystemType retval = Types.VisionSystemType.Undefined;
                         int numberOfTries = 0;
                         lock (LockObject)
                         {
@@ -357,7 +357,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         // The server sends a plain int, which is cast to the enum
                                         // without any range check. An int with no matching member
                                         // still comes through as a VisionSystemType value.
-                                        retval = (VisionSystemType)GetChannel().get_VisionSystemType_Int_Long(OID_Long);
+                                        retval = (Types.VisionSystemType)GetChannel().get_VisionSystemType_Int_Long(OID_Long);
                                         SessionInstance.IsServiceAlive = true;
                                         break;
                                     }

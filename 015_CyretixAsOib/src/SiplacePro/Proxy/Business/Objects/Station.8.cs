@@ -485,10 +485,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         {
             switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId)notificationCreate.AID_Int)
             {
-                case AssociationId.Station_m_spComments:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.Station_m_spComments:
                     _fieldComments.ProcessCreateNotification(notificationCreate);
                     return;
-                case AssociationId.Station_m_spExternalLinks:
+                case Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.Station_m_spExternalLinks:
                     _fieldExternalLinks.ProcessCreateNotification(notificationCreate);
                     return;
                 default:

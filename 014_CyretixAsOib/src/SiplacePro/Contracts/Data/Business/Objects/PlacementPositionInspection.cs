@@ -91,7 +91,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 		/// The camera blobs.
 		/// </value>
 		[DataMemberAttribute()]
-		public Dictionary<KeyValuePair<Types.CameraType, Int32>, CameraBlob> CameraBlobs_Int { get; set; }
+		public Dictionary<KeyValuePair<CameraType, Int32>, CameraBlob> CameraBlobs_Int { get; set; }
 
 
 

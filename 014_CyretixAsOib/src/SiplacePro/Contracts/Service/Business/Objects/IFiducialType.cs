@@ -35,7 +35,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete]
-        Dictionary<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.CameraType, BlobVisionType>, CameraBlob> GetCameraTypesAndBlobs(int nOid);
+        Dictionary<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, BlobVisionType>, CameraBlob> GetCameraTypesAndBlobs(int nOid);
 
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
@@ -63,11 +63,11 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        Dictionary<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.CameraType, int>, CameraBlob> GetCameraTypesAndBlobs_Int(int nOid);
+        Dictionary<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, int>, CameraBlob> GetCameraTypesAndBlobs_Int(int nOid);
 
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
-        Dictionary<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.CameraType, int>, CameraBlob> GetCameraTypesAndBlobs_Int_Long(long nOid);
+        Dictionary<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, int>, CameraBlob> GetCameraTypesAndBlobs_Int_Long(long nOid);
 
         /// <summary>
         /// A null pCameraType is allowed by the signature. nType is the int form of the vision

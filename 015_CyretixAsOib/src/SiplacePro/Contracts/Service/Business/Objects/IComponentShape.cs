@@ -300,7 +300,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// </summary>
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
-		List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.CameraType> GetAssignedCameras_Long(long nOid);
+		List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType> GetAssignedCameras_Long(long nOid);
 		
 		/// <summary>
 		/// Function to create and add a Chip from ChipType.
