@@ -551,10 +551,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // left empty.
                     if (data.AlternativePlacementProcessParameters != null)
                     {
-                        foreach (Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters dataItem in data.AlternativePlacementProcessParameters)
+                        foreach (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters dataItem in data.AlternativePlacementProcessParameters)
                         {
                             // Each item's parent is the list proxy, not this shape.
-                            var proxyItem = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters, PlacementProcessParameters>(SessionInstance, dataItem, _fieldAlternativePlacementProcessParameters, AssociationId.ComponentShape_m_spAlternativePlacementProcessParameters, false);
+                            var proxyItem = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters, PlacementProcessParameters>(SessionInstance, dataItem, _fieldAlternativePlacementProcessParameters, AssociationId.ComponentShape_m_spAlternativePlacementProcessParameters, false);
                             _fieldAlternativePlacementProcessParameters.AddInternal(proxyItem);
                         }
                     }
@@ -563,11 +563,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     // The same index-based matching as for the external links applies here:
                     // matched proxies are reloaded in place and the rest are fetched or created.
-                    var newIndexes = CollectionHelper.GetNewIndexesAndObjects<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters, PlacementProcessParameters>(_fieldAlternativePlacementProcessParameters, data.AlternativePlacementProcessParameters);
+                    var newIndexes = CollectionHelper.GetNewIndexesAndObjects<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters, PlacementProcessParameters>(_fieldAlternativePlacementProcessParameters, data.AlternativePlacementProcessParameters);
                     List<PlacementProcessParameters> syncedItems = new List<PlacementProcessParameters>(data.AlternativePlacementProcessParameters.Count);
 
                     int dataIndex = 0;
-                    foreach (Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters dataItem in data.AlternativePlacementProcessParameters)
+                    foreach (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters dataItem in data.AlternativePlacementProcessParameters)
                     {
                         PlacementProcessParameters proxyItem = null;
 
@@ -578,7 +578,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         else
                         {
-                            proxyItem = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters, PlacementProcessParameters>(SessionInstance, dataItem, _fieldAlternativePlacementProcessParameters, AssociationId.ComponentShape_m_spAlternativePlacementProcessParameters, false);
+                            proxyItem = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters, PlacementProcessParameters>(SessionInstance, dataItem, _fieldAlternativePlacementProcessParameters, AssociationId.ComponentShape_m_spAlternativePlacementProcessParameters, false);
                         }
 
                         syncedItems.Add(proxyItem);

@@ -156,7 +156,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// This is the owning form of the parent link. The constructor below takes an association
         /// id and passes false as the second SetParent argument.
         /// </summary>
-        internal ConveyorClampingSettings(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings data, IObject parent, Architecture.Objects.Session session) : base(session)
+        internal ConveyorClampingSettings(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ConveyorClampingSettings data, IObject parent, Architecture.Objects.Session session) : base(session)
         {
             SetParent(parent, true, true);
             LoadData(data);
@@ -167,7 +167,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             AddToServerObjectSubObjectCache(parent);
         }
 
-        internal ConveyorClampingSettings(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings data, IObject parent, AssociationId aid, Architecture.Objects.Session session) : base(session)
+        internal ConveyorClampingSettings(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ConveyorClampingSettings data, IObject parent, AssociationId aid, Architecture.Objects.Session session) : base(session)
         {
             SetParent(parent, false, true);
             LoadData(data);
@@ -223,14 +223,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal override void LoadDataFromBase(Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other type is ignored without an error.
-            var objectData = data as Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings;
+            var objectData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ConveyorClampingSettings;
             if (objectData != null)
             {
                 LoadData(objectData);
             }
         }
 
-        internal void LoadData(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings data)
+        internal void LoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ConveyorClampingSettings data)
         {
             lock( LockObject )
             {

@@ -353,7 +353,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					else
 					{
-						_fieldCustomConveyorClampingSettings = ProxyArch.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings, ConveyorClampingSettings>(SessionInstance, data.CustomConveyorClampingSettings, this, ProxyObjTypes.AssociationId.ConveyorHandlingSettings_m_spCustomConveyorClampingSettings, false);
+						_fieldCustomConveyorClampingSettings = ProxyArch.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ConveyorClampingSettings, ConveyorClampingSettings>(SessionInstance, data.CustomConveyorClampingSettings, this, ProxyObjTypes.AssociationId.ConveyorHandlingSettings_m_spCustomConveyorClampingSettings, false);
 					}
 				}
 				else

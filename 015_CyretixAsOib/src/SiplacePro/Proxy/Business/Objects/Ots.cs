@@ -154,7 +154,7 @@ private double _fieldClampPressure = 3;
             }
         }
 		
-		internal Ots(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Ots data, IObject parent, Session session)
+		internal Ots(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Ots data, IObject parent, Session session)
             : base(session)
         {
             // The parent is set before LoadData, so the load sees the hierarchy. The sub-object
@@ -165,7 +165,7 @@ private double _fieldClampPressure = 3;
             AddToServerObjectSubObjectCache(parent);
         }
 		
-		internal Ots(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Ots data, IObject parent, AssociationId aid, Session session)
+		internal Ots(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Ots data, IObject parent, AssociationId aid, Session session)
             : base(session)
         {
             SetParent(parent, false, true);
@@ -219,14 +219,14 @@ private double _fieldClampPressure = 3;
         internal override void LoadDataFromBase(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other contract type is ignored silently.
-            var realData = data as Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Ots;
+            var realData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Ots;
             if (realData != null)
             {
                 LoadData(realData);
             }
         }
 
-        internal void LoadData(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Ots data)
+        internal void LoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Ots data)
         {           
             lock (LockObject)
             {

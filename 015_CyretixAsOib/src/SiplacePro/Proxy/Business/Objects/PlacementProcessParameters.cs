@@ -182,7 +182,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
  		/// <param name="data">The data.</param>
  		/// <param name="parent">The parent.</param>
 		/// <param name="session">The session.</param>
-		internal PlacementProcessParameters(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters data, IObject parent, ProxyArch.Session session)
+		internal PlacementProcessParameters(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters data, IObject parent, ProxyArch.Session session)
 			: base(session)
 		{
 
@@ -204,7 +204,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
  		/// <param name="parent">The parent.</param>
  		/// <param name="aid">The aid is the aggregation type</param>
 		/// <param name="session">The session.</param>
-		internal PlacementProcessParameters(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters data, IObject parent, AssociationId aid, ProxyArch.Session session)
+		internal PlacementProcessParameters(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters data, IObject parent, AssociationId aid, ProxyArch.Session session)
 			: base(session)
 		{
 
@@ -280,7 +280,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// The cast yields null for any other contract type, and such data is ignored silently
 			// rather than raising an error.
-			Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters currentData = data as Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters;
+			Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters currentData = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters;
 
 			if (currentData != null)
 			{
@@ -292,7 +292,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// Load Data Override
 		/// </summary>
 		/// <param name="data">The instance of Contracts.Data.Business.Objects.PlacementProcessParameters containing the data to be loaded.</param>
-		internal void LoadData(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters data)
+		internal void LoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters data)
 		{
 			lock (LockObject)
 			{
@@ -385,7 +385,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								// The reload goes through the same LoadData as construction. For a
 								// resource object that is already loaded, the server data is
 								// fetched but not applied.
-								Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters data = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
+								Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters data = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
 								LoadData(data);
 								SessionInstance.IsServiceAlive = true;
 

@@ -301,7 +301,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     else
                     {
-                        _fieldOts = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Ots, Ots>(SessionInstance, data.Ots, this, AssociationId.PrinterClamping_m_spOts, false);
+                        _fieldOts = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Ots, Ots>(SessionInstance, data.Ots, this, AssociationId.PrinterClamping_m_spOts, false);
                     }
                 }
                 else

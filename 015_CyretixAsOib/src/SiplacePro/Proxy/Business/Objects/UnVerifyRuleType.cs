@@ -169,7 +169,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// <param name="data">Data transfer object from server.</param>
         /// <param name="parent">Parent object.</param>
         /// <param name="session">Session instance which to use for creating the object.</param>
-        internal UnVerifyRuleType(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType data, ProxyArch.Interfaces.IObject parent, ProxyArch.Objects.Session session) : base(session)
+        internal UnVerifyRuleType(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType data, ProxyArch.Interfaces.IObject parent, ProxyArch.Objects.Session session) : base(session)
         {
             // The boolean arguments to SetParent differ between constructors. Only this data-only
             // overload passes true as the second argument.
@@ -185,7 +185,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// <param name="parent">Parent object.</param>
         /// <param name="aid">AssociationID.</param>
         /// <param name="session">Session instance which to use for creating the object.</param>
-        internal UnVerifyRuleType(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType data, ProxyArch.Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Objects.Session session) : base(session)
+        internal UnVerifyRuleType(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType data, ProxyArch.Interfaces.IObject parent, Types.AssociationId aid, ProxyArch.Objects.Session session) : base(session)
         {
             SetParent(parent, false, true);
             LoadData(data);
@@ -238,12 +238,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal override void LoadDataFromBase(SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase data)
         {
             // Data of any other contract type is ignored without an error.
-            Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType t = data as Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType;
+            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType t = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType;
             if (t != null)
                 LoadData(t);
         }
 
-        internal void LoadData(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType data)
+        internal void LoadData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType data)
         {
             lock (LockObject)
             {
@@ -316,7 +316,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 // The reloaded data is passed through LoadData, so a resource
                                 // object that is already loaded keeps its old values.
-                                Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType result = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType result = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
                                 LoadData(result);
                                 SessionInstance.IsServiceAlive = true;
                                 break;

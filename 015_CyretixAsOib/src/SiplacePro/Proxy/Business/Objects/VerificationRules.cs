@@ -376,9 +376,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					if (data.UnVerifyRules != null)
 					{
-						foreach (Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType currentInnerDataType in data.UnVerifyRules)
+						foreach (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType currentInnerDataType in data.UnVerifyRules)
 						{
-							UnVerifyRuleType childObj = ProxyArch.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType, UnVerifyRuleType>(
+							UnVerifyRuleType childObj = ProxyArch.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType, UnVerifyRuleType>(
                                                                 SessionInstance, 
                                                                 currentInnerDataType,
                                                                 _fieldUnVerifyRules,
@@ -391,10 +391,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				}
 				else if (data.UnVerifyRules != null)
 				{
-					Dictionary<long, UnVerifyRuleType> newIndexesAndObjects = ProxyArch.Collections.CollectionHelper.GetNewIndexesAndObjects<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType, UnVerifyRuleType>(_fieldUnVerifyRules, data.UnVerifyRules);
+					Dictionary<long, UnVerifyRuleType> newIndexesAndObjects = ProxyArch.Collections.CollectionHelper.GetNewIndexesAndObjects<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType, UnVerifyRuleType>(_fieldUnVerifyRules, data.UnVerifyRules);
 					List<UnVerifyRuleType> tmpList = new List<UnVerifyRuleType>(data.UnVerifyRules.Count);
 					int index = 0;
-					foreach (Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType currentInnerDataType in data.UnVerifyRules)
+					foreach (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType currentInnerDataType in data.UnVerifyRules)
 					{
 						UnVerifyRuleType childObj = null;
 						if (newIndexesAndObjects.ContainsKey(index))
@@ -404,7 +404,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						else
 						{
-							childObj = ProxyArch.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType, UnVerifyRuleType>(
+							childObj = ProxyArch.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType, UnVerifyRuleType>(
                                                                 SessionInstance,
                                                                 currentInnerDataType,
                                                                 _fieldUnVerifyRules,

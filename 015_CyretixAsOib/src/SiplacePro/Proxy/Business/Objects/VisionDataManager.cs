@@ -1372,7 +1372,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                     continue;
                                 }
-                                data = this.GetChannel().GetVisionData2_Int_Long(nullable, nullable2, nullable3, nullable4, num);
+                                data = this.GetChannel().GetVisionData_Int_Long(nullable, nullable2, nullable3, nullable4, num);
                                 base.SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -1431,7 +1431,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().RemoveBlob2_Int_Long(nullable, nullable2, nullable3, nullable4, num);
+                                    this.GetChannel().RemoveBlob_Int_Long(nullable, nullable2, nullable3, nullable4, num);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1698,7 +1698,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutSystemDefault2_Int_Long(nullable, nullable2, num, nullable3);
+                                    this.GetChannel().PutSystemDefault_Int_Long(nullable, nullable2, num, nullable3);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1754,7 +1754,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutLineDefault2_Int_Long(nullable, nullable2, nullable3, num, nullable4);
+                                    this.GetChannel().PutLineDefault_Int_Long(nullable, nullable2, nullable3, num, nullable4);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1811,7 +1811,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutStationDefault2_Int_Long(nullable, nullable2, nullable3, num, nullable4);
+                                    this.GetChannel().PutStationDefault_Int_Long(nullable, nullable2, nullable3, num, nullable4);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }

@@ -30,6 +30,12 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		ProductionDataManager LoadNi(
 			int nOid);
 
+		[OperationContract(Name="LoadFromIdNi_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		[ReferencePreservingDataContractFormat]
+		ProductionDataManager LoadNi_Long(
+			long nOid);
+
 		/// <summary>
 		/// Writes the last setup download for one station. GetLastDownloadSetup returns the same
 		/// fields in the same order, so a field added here must be added there too.
@@ -38,6 +44,20 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		void PutLastDownloadSetup(
 			int? pStationIdentity,
+			DateTime dateDownloadTimeStamp,
+			string bstrMachineID,
+			string bstrLineDisplayPath,
+			double dLineTimestamp,
+			string bstrSetupDisplayPath,
+			double dSetupTimestamp,
+			double dVisionBlobTimestamp,
+			string bstrLineControlServerIdent,
+			string bstrStationDataGUID);
+
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutLastDownloadSetup_Long(
+			long? pStationIdentity,
 			DateTime dateDownloadTimeStamp,
 			string bstrMachineID,
 			string bstrLineDisplayPath,
@@ -65,6 +85,20 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 			out string pbstrLineControlServerIdent,
 			out string pbstrStationDataGUID);
 
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetLastDownloadSetup_Long(
+			long? pStationIdentity,
+			out DateTime pdateDownloadTimeStamp,
+			out string pbstrMachineID,
+			out string pbstrLineDisplayPath,
+			out double pdLineTimestamp,
+			out string pbstrSetupDisplayPath,
+			out double pdSetupTimestamp,
+			out double pdVisionBlobTimestamp,
+			out string pbstrLineControlServerIdent,
+			out string pbstrStationDataGUID);
+
 		/// <summary>
 		/// Paired with GetOptimizedRecipe. Only the recipe timestamp is stored per recipe identity.
 		/// </summary>
@@ -76,8 +110,20 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutOptimizedRecipe_Long(
+			long? pRecipeIdentity, 
+			double dRecipeTimestamp);
+
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetOptimizedRecipe(
 			int? pRecipeIdentity,
+			out double pdRecipeTimestamp);
+
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetOptimizedRecipe_Long(
+			long? pRecipeIdentity,
 			out double pdRecipeTimestamp);
 
 		/// <summary>
@@ -91,9 +137,20 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		NextManufacturedData GetNextManufacturedData_Long(
+			long? pLineIdentity);
+
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		void PutNextManufacturedData(
 			int? pLineIdentity, 
 			int? pNextManufacturedData);
+
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutNextManufacturedData_Long(
+			long? pLineIdentity, 
+			long? pNextManufacturedData);
 
 		/// <summary>
 		/// The enum-typed recipe operations are obsolete and replaced by the _Int versions below,
@@ -227,8 +284,36 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutLastDownloadRecipe_Int_Long(
+			long? pStationIdentity,
+			int nConveyorLaneType,
+			DateTime dateDownloadTimeStamp,
+			string bstrRecipeDisplayPath,
+			double dRecipeTimestamp,
+			string bstrProductionScheduleDisplayName,
+			string bstrProductionScheduleElementID,
+			string bstrJobDisplayName,
+			string bstrLineDisplayName,
+			string bstrStationDataGUID);
+
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe_Int(
 			int? pStationIdentity,
+			int nConveyorLaneType,
+			out DateTime pdateDownloadTimeStamp,
+			out string pbstrRecipeDisplayPath,
+			out double pdRecipeTimestamp,
+			out string pbstrProductionScheduleDisplayName,
+			out string pbstrProductionScheduleElementID,
+			out string pbstrJobDisplayName,
+			out string pbstrLineDisplayName,
+			out string pbstrStationDataGUID);
+
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetLastDownloadRecipe_Int_Long(
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,
 			out string pbstrRecipeDisplayPath,
@@ -287,6 +372,24 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 			bool bIsDeactivated,
 			int nConveyorMode);
 
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutLastDownloadRecipe3_Int_Long(
+			long? pStationIdentity,
+			int nConveyorLaneType,
+			DateTime dateDownloadTimeStamp,
+			string bstrRecipeDisplayPath,
+			double dRecipeTimestamp,
+			string bstrProductionScheduleDisplayName,
+			string bstrProductionScheduleElementID,
+			string bstrJobDisplayName,
+			string bstrLineDisplayName,
+			string bstrStationDataGUID,
+			string bstrLineJobGUID,
+			bool bIsStopped,
+			bool bIsDeactivated,
+			int nConveyorMode);
+
 		/// <summary>
 		/// The last out parameter lacks the p prefix of its neighbours. Its name is still the reply
 		/// element name, so it must stay as it is.
@@ -295,6 +398,24 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe3_Int(
 			int? pStationIdentity,
+			int nConveyorLaneType,
+			out DateTime pdateDownloadTimeStamp,
+			out string pbstrRecipeDisplayPath,
+			out double pdRecipeTimestamp,
+			out string pbstrProductionScheduleDisplayName,
+			out string pbstrProductionScheduleElementID,
+			out string pbstrJobDisplayName,
+			out string pbstrLineDisplayName,
+			out string pbstrStationDataGUID,
+			out string pbstrLineJobGUID,
+			out bool pbIsStopped,
+			out bool pbIsDeactivated,
+			out int nConveyorMode);
+
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetLastDownloadRecipe3_Int_Long(
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,
 			out string pbstrRecipeDisplayPath,
@@ -334,8 +455,46 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutLastDownloadRecipe4_Long(
+			long? pStationIdentity,
+			int nConveyorLaneType,
+			DateTime dateDownloadTimeStamp,
+			string bstrRecipeDisplayPath,
+			double dRecipeTimestamp,
+			string bstrProductionScheduleDisplayName,
+			string bstrProductionScheduleElementID,
+			string bstrJobDisplayName,
+			string bstrLineDisplayName,
+			string bstrStationDataGUID,
+			string bstrLineJobGUID,
+			bool bIsStopped,
+			bool bIsDeactivated,
+			int nConveyorMode,
+			int recipeDownloadTeachMode);
+
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe4(
 			int? pStationIdentity,
+			int nConveyorLaneType,
+			out DateTime pdateDownloadTimeStamp,
+			out string pbstrRecipeDisplayPath,
+			out double pdRecipeTimestamp,
+			out string pbstrProductionScheduleDisplayName,
+			out string pbstrProductionScheduleElementID,
+			out string pbstrJobDisplayName,
+			out string pbstrLineDisplayName,
+			out string pbstrStationDataGUID,
+			out string pbstrLineJobGUID,
+			out bool pbIsStopped,
+			out bool pbIsDeactivated,
+			out int nConveyorMode,
+			out int recipeDownloadTeachMode);
+
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetLastDownloadRecipe4_Long(
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,
 			out string pbstrRecipeDisplayPath,
@@ -376,6 +535,26 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 			int recipeDownloadTeachMode,
 			int recipeDownloadMode);
 
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutLastDownloadRecipe5_Long(
+			long? pStationIdentity,
+			int nConveyorLaneType,
+			DateTime dateDownloadTimeStamp,
+			string bstrRecipeDisplayPath,
+			double dRecipeTimestamp,
+			string bstrProductionScheduleDisplayName,
+			string bstrProductionScheduleElementID,
+			string bstrJobDisplayName,
+			string bstrLineDisplayName,
+			string bstrStationDataGUID,
+			string bstrLineJobGUID,
+			bool bIsStopped,
+			bool bIsDeactivated,
+			int nConveyorMode,
+			int recipeDownloadTeachMode,
+			int recipeDownloadMode);
+
 		/// <summary>
 		/// Returns the same fields as PutLastDownloadRecipe5 in the same order, for the station and
 		/// lane given.
@@ -384,6 +563,26 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe5(
 			int? pStationIdentity,
+			int nConveyorLaneType,
+			out DateTime pdateDownloadTimeStamp,
+			out string pbstrRecipeDisplayPath,
+			out double pdRecipeTimestamp,
+			out string pbstrProductionScheduleDisplayName,
+			out string pbstrProductionScheduleElementID,
+			out string pbstrJobDisplayName,
+			out string pbstrLineDisplayName,
+			out string pbstrStationDataGUID,
+			out string pbstrLineJobGUID,
+			out bool pbIsStopped,
+			out bool pbIsDeactivated,
+			out int nConveyorMode,
+			out int recipeDownloadTeachMode,
+			out int recipeDownloadMode);
+
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetLastDownloadRecipe5_Long(
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,
 			out string pbstrRecipeDisplayPath,

@@ -853,5 +853,17 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         NamedObjectBase get_AsNamedObjectBase(int nOid);
 
         #endregion
+
+        [OperationContract(Name="set_UseExplicitProductTypeId_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_UseExplicitProductTypeId_Long(long nOid, bool value);
+
+        [OperationContract(Name="set_ExplicitProductTypeId_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_ExplicitProductTypeId_Long(long nOid, string value);
+
+        [OperationContract(Name="get_ProductTypeId_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        string get_ProductTypeId_Long(long nOid);
     }
 }

@@ -1630,5 +1630,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 							   int nKeyTo);
 
       #endregion
+
+      [OperationContract(Name="set_MaterialNumber_Long")]
+      [FaultContract(typeof(SiplaceProInterfaceFault))]
+      void set_MaterialNumber_Long(long nOid, string value);
    }
 }

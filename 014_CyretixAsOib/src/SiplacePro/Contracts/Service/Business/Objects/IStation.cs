@@ -1130,5 +1130,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name = "ExternalLinksMove_Long")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void ExternalLinksMove_Long(Int64 nOid, int nKeyFrom, int nKeyTo);
+
+        [OperationContract(Name="set_ProvideVisionDumps_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_ProvideVisionDumps_Long(long nOid, bool value);
     }
 }

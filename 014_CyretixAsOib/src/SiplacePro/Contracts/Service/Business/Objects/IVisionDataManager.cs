@@ -510,5 +510,21 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         
         #endregion Service Instance Methods
         #endregion Public And Protected
+
+        [System.ServiceModel.OperationContractAttribute(Name="ClearAllLineBlobs_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void ClearAllLineBlobs_Long(System.Nullable<long> pLine, System.Nullable<long> pCompShape);
+
+        [System.ServiceModel.OperationContractAttribute(Name="ClearAllStationBlobs_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void ClearAllStationBlobs_Long(System.Nullable<long> pStation, System.Nullable<long> pCompShape);
+
+        [System.ServiceModel.OperationContractAttribute(Name="ClearAllSystemBlobs_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void ClearAllSystemBlobs_Long(System.Nullable<long> pCompShape);
+
+        [System.ServiceModel.OperationContractAttribute(Name="ClearAllNonSystemBlobs_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void ClearAllNonSystemBlobs_Long(System.Nullable<long> pCompShape);
     }
 }

@@ -244,6 +244,14 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
         [System.ServiceModel.OperationContractAttribute(Name="CreateWithInitialData")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ElectricalEntityDiode CreateWithInitialData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ElectricalEntityDiode dcInitializeData);
+
+        [System.ServiceModel.OperationContractAttribute(Name="set_MeasuringCurrent_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_MeasuringCurrent_Long(long nOid, long nParentId, long nServerId, double value);
+
+        [System.ServiceModel.OperationContractAttribute(Name="set_UseCustomMeasuringCurrent_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_UseCustomMeasuringCurrent_Long(long nOid, long nParentId, long nServerId, bool value);
     }
     
     /// <summary>

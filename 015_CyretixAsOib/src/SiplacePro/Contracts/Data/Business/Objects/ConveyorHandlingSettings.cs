@@ -17,7 +17,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 
 		/// <summary>
 		/// Holds the CustomConveyorClampingSettings property of the entity Conveyor Handling Settings.		/// </summary>
-		[DataMember] public Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings CustomConveyorClampingSettings { get; set; }
+		[DataMember] public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ConveyorClampingSettings CustomConveyorClampingSettings { get; set; }
 
 		/// <summary>
 		/// The clamping settings object is written through its own ToString. When it is null, the

@@ -14,7 +14,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         [DataMember]
         public Apc Apc { get; set; }
         [DataMember]
-        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Ots Ots { get; set; } 
+        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Ots Ots { get; set; } 
         [DataMember]
         public double BoardProtrusion { get; set; }
         #endregion

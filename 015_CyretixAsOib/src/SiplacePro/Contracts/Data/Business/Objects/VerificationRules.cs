@@ -46,7 +46,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 		}
 		
 		[DataMember]
-		public List<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UnVerifyRuleType> UnVerifyRules
+		public List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.UnVerifyRuleType> UnVerifyRules
 		{
 			get;
 			set;

@@ -40,7 +40,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name = "Reload")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
-		Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters Reload(int nOid, int nParentId, int nServerId);
+		Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters Reload(int nOid, int nParentId, int nServerId);
 
 		/// <summary>
 		/// Reloads the business object and returns the current data defined by the [DataContract].
@@ -56,7 +56,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// </param>
 		[OperationContract(Name = "Reload_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
-		Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters Reload_Long(long nOid, long nParentId, long nServerId);
+		Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters Reload_Long(long nOid, long nParentId, long nServerId);
 
 		/// <summary>
 		/// Recieve an association change from another instance.
@@ -122,7 +122,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// </summary>
 		[OperationContract(Name = "Create")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
-		Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters Create();
+		Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters Create();
 
 		/// <summary>
 		/// Creates a new instance of SiplacePro.BusinessObjects.IPlacementProcessParameters with some initialization data and returns a reference to the new instance.
@@ -132,7 +132,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		/// </param>
 		[OperationContract(Name = "CreateWithInitialData")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
-		Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters CreateWithInitialData(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.PlacementProcessParameters dcInitializeData);
+		Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters CreateWithInitialData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters dcInitializeData);
 
 		/// <summary>
 		/// Sets propertie Cyretix.As.Oib.SiplacePro.Core.PlacementProcessParametersSpecialPlacementProcess.SpecialPlacementProcess of the business object.

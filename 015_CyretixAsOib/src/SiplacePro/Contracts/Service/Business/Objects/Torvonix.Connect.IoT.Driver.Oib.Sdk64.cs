@@ -13,7 +13,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
         [System.ServiceModel.OperationContractAttribute(Name="Reload")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         [System.Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings Reload(int nOid, int nParentId, int nServerId);
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ConveyorClampingSettings Reload(int nOid, int nParentId, int nServerId);
         
         /// <summary>
         /// The long-id replacement for Reload. All three ids are long, so objects whose ids exceed
@@ -21,7 +21,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
         /// </summary>
         [System.ServiceModel.OperationContractAttribute(Name="Reload_Long")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
-        Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings Reload_Long(long nOid, long nParentId, long nServerId);
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ConveyorClampingSettings Reload_Long(long nOid, long nParentId, long nServerId);
         
         /// <summary>
         /// The Obsolete attribute has no message, so callers get only a generic compiler warning.
@@ -57,7 +57,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
         /// </summary>
         [System.ServiceModel.OperationContractAttribute(Name="Create")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
-        Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings Create();
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ConveyorClampingSettings Create();
         
         /// <summary>
         /// dcInitializeData is serialized into the request. Later changes to the caller's instance
@@ -65,7 +65,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
         /// </summary>
         [System.ServiceModel.OperationContractAttribute(Name="CreateWithInitialData")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
-        Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings CreateWithInitialData(Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorClampingSettings dcInitializeData);
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ConveyorClampingSettings CreateWithInitialData(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ConveyorClampingSettings dcInitializeData);
         
         /// <summary>
         /// The velocity setters exist only in long-id form in this contract; there are no int-id
