@@ -247,7 +247,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     if(SessionInstance.MapOids.ContainsKey(data.OID))
                     {
-                        data.OID = SessionInstance.MapOids[data.OID];
+                        data.OID_Long = SessionInstance.MapOids[data.OID_Long];
                     }
                 }
                 // The OID is settled here because the cache registrations below use it.
@@ -265,7 +265,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // OnDeserialization refills.
                 if (IsResourceObject)
                 {
-                  SessionInstance.ObjectCache.AddStaticNonServer(OID, (Architecture.Interfaces.IObject)this);
+                  SessionInstance.ObjectCache.AddStaticNonServer(OID, this);
                 }
 
                 UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ToleranceLimit);

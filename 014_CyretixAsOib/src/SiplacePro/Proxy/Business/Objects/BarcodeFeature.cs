@@ -288,7 +288,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                             // This creates or fetches the child under this object, using the
                             // m_spVisionSystemBarcode association.
-                            _fieldVisionSystemBarcode = ProxyObj.ObjectInstanceHelper.GetOrCreateNonserver<Contracts.VisionSystemBarcode, VisionSystemBarcode>(
+                            _fieldVisionSystemBarcode = ProxyObj.ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.VisionSystemBarcode, VisionSystemBarcode>(
                                 SessionInstance,
                                 data.VisionSystemBarcode,
                                 this,

@@ -1775,7 +1775,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// </summary>
 		private IClusterRecipe GetChannel()
         {
-            return SessionManager.GetChannel<IClusterRecipe>( sEndpointKey: "IClusterRecipe", session: SessionInstance );
+            return SessionManager.GetChannel<IClusterRecipe>( "IClusterRecipe", SessionInstance );
         }
 
 		object IProxy.GetProxy()

@@ -41,7 +41,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
           // This path is used while the session may still be marked not alive, which is why it
           // skips the IsServiceAlive check.
-          DcType.Business.Objects.Component proxy = GetChannel().LoadNi_Long(OID_Long);
+          Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Component proxy = GetChannel().LoadNi_Long(OID_Long);
           LoadData(proxy);
           // A successful load proves the channel works, so the session is marked alive again for
           // later calls that check the flag.
@@ -84,7 +84,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             else
             {
-              DcType.Business.Objects.Component proxy = GetChannel().LoadNi_Long(OID_Long);
+              Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Component proxy = GetChannel().LoadNi_Long(OID_Long);
               // Local state is replaced only after the server returned the object, so a failed
               // call leaves the previous values in place.
               LoadData(proxy);

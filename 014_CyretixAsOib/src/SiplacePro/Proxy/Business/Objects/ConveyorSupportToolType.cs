@@ -714,7 +714,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // Add throws ArgumentException.
             foreach(var oid in idsOfObjects)
             {
-                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase cachedObject = session.ObjectCache.GetServerObject(oid);
+                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase cachedObject = session.ObjectCache.GetServerObject(oid);
                 Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorSupportToolType typedObject = cachedObject as Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ConveyorSupportToolType;
                 if(typedObject != null)
                 {

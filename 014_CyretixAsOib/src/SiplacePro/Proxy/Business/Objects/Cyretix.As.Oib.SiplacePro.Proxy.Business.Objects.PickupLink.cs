@@ -83,7 +83,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Documentation("The station location (FrontLeft, FrontRight, BackLeft, BackRight) where pickup operations will be performed."),
         DefaultValue(Types.Location.FrontLeft),
         Model(true)]
-        public Location Location
+        public Types.Location Location
         {
             get;
             private set;
@@ -302,7 +302,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             this.OffsetZ = data.OffsetZ;
             // The contract carries the location as an int; the cast performs no range check, so an
             // undefined value passes through as an unnamed enum value.
-            Location = (Location) data.Location_Int;
+            Location = (Types.Location) data.Location_Int;
             this.Track = data.Track;
             this.Level = data.Level;
             this.Reserve = data.Reserve;

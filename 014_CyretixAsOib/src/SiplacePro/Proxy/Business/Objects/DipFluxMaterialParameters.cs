@@ -304,7 +304,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// rewritten to that id before SetOid and caching, so the object is cached under the
 			// server id. A negative id with no mapping is kept as it is.
 			if(data.OID<0 && SessionInstance.MapOids.ContainsKey(data.OID))
-				data.OID = SessionInstance.MapOids[data.OID];
+				data.OID_Long = SessionInstance.MapOids[data.OID_Long];
 			
 				SetOid(data.OID);
 				
@@ -1292,7 +1292,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		//---------------------------------------------------------------
 		internal override void ProcessCreateNotification(NotificationCreateSubObject notificationCreate)
 		{
-			int nAssociationType = notificationCreate.AID;
+			int nAssociationType = notificationCreate.AID_Int;
 			switch(nAssociationType)
 			{
 				// No association types are handled here. Every create notification goes to the

@@ -620,7 +620,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// custom hook. The version and property id are read but never used.
 			foreach (SiplaceData.Architecture.Notifications.NotificationUpdatePacket packet in notificationUpdate.Packets)
 			{
-				SiplaceData.Architecture.Attributes.Version version = packet.Version;
+				int version = packet.Version;
 				SiplacePro.Types.PropertyId propertyId = (SiplacePro.Types.PropertyId)packet.PropertyId_Int;
 
 				OnCustomProcessUpdateNotification(packet);

@@ -340,13 +340,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 base.LoadData(data);
                 // Every loaded link is registered as newly created. Resource objects are also
                 // added to the static cache below, under the OID that has already been mapped.
-                SessionInstance.ObjectCache.AddNonServerNewlyCreated(OID_Long, (IObject)this);
+                SessionInstance.ObjectCache.AddNonServerNewlyCreated(OID_Long, this);
                 _fieldDescription = data.Description;
                 _fieldExternalReference = data.ExternalReference;
 
                 if (IsResourceObject)
                 {
-                    SessionInstance.ObjectCache.AddStaticNonServer(OID_Long, (IObject)this);
+                    SessionInstance.ObjectCache.AddStaticNonServer(OID_Long, this);
                 }
                 UpdateObjectType(ObjectType.ExternalLink);
 

@@ -470,7 +470,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // newly-created cache and the static cache are keyed by OID_Long.
                 SetOid(data.OID_Long);
 
-                base.LoadData((NonServerObject)data);
+                base.LoadData(data);
 
                 // Every object loaded here is registered in the newly-created cache, and resource
                 // objects are also registered in the static cache further down.

@@ -517,7 +517,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 		    // Packets are applied in array order. If one property appears more than once,
 		    // SetVersionAndUpdate decides from each packet's version whether to apply it.
-		    for (int i = 0; i < notificationUpdate.Packets.Length; i++)
+		    for (int i = 0; i < notificationUpdate.Packets.Count; i++)
 			{
 				var packet = notificationUpdate.Packets[i];
 				var version = packet.Version;

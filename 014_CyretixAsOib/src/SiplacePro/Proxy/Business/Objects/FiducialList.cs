@@ -640,7 +640,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                 }
                 SetOid( data.OID_Long);
-                LoadData( data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ServerObjectBase );
+                LoadData( data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.NonServerObjectBase );
 
                 // The object is registered as newly created before its fields are filled, so
                 // sub-objects built below can already resolve it by OID.

@@ -1453,7 +1453,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         _fieldName = (String)(pack.NewValue);
                         // The new name and the new parent ID are passed on to the attached
                         // identity, if there is one.
-                        Identity?.UpdateAliasName((long)0, _fieldName);
+                        Identity?.UpdateAliasName(0, _fieldName);
                         break;
                     case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_TypeOfFolder:
                         TypeOfFolder = (Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType)(pack.NewValue);

@@ -835,7 +835,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             // Each packet applies to one property. Packets for properties this class does not own
             // go to the custom hook instead of being dropped.
-            for (int i = 0; i < notificationUpdate.Packets.Length; i++)
+            for (int i = 0; i < notificationUpdate.Packets.Count; i++)
             {
                 int version = notificationUpdate.Packets[i].Version;
 

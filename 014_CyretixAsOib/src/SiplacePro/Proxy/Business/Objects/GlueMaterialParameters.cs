@@ -368,7 +368,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             try {
                 // The search goes through the internal variant, and this wrapper adds logging
                 // only. The log in finally runs even when the search throws.
-                objFound = ((IObject)this).InternalFindObject(nOid);   
+                objFound = ((InternalIObject)this).InternalFindObject(nOid);   
             }
             catch (System.Exception eException) {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("GlueMaterialParameters.FindObject(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, eException);
@@ -397,7 +397,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting GlueMaterialParameters[{1}]:FindObjectDeep({0})", nOid, OID_Long);
             }
             try {
-                objFound = ((IObject)this).InternalFindObjectDeep(nOid);   
+                objFound = ((InternalIObject)this).InternalFindObjectDeep(nOid);   
             }
             catch (System.Exception eException) {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("GlueMaterialParameters.FindObjectDeep(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, eException);
@@ -426,7 +426,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting GlueMaterialParameters[{2}]:GetChildServerObjects({0},{1})", bOnlyIncludeLoaded, nHierarchyLevel, OID_Long);
             }
             try {
-                ((IObject)this).InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
+                ((InternalIObject)this).InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
             }
             catch (System.Exception eException) {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("GlueMaterialParameters.GetChildServerObjects(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, eException);
@@ -443,7 +443,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 throw new ArgumentNullException("childObjects");
             }
             try {
-                ((IObject)this).InternalGetChildSubObjects(childObjects);
+                ((InternalIObject)this).InternalGetChildSubObjects(childObjects);
             }
             catch (System.Exception eException) {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("GlueMaterialParameters.GetChildSubObjects(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, eException);

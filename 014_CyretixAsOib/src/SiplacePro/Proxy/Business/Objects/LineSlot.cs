@@ -873,7 +873,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// update.
 			foreach (Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.NotificationUpdatePacket packet in notificationUpdate.Packets)
 			{
-				UInt32 nVersion = packet.Version;
+				UInt32 nVersion = (UInt32)packet.Version;
 				PropertyId propertyId = (PropertyId)packet.PropertyId_Int;
 				OnCustomProcessUpdateNotification(packet);
 			}

@@ -401,21 +401,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // Reserve locations and fixed reserves are created as non-server objects owned by
             // their list. Allowed reserve types are shared static objects looked up through the
             // session instead.
-            var item = ObjectInstanceHelper.GetOrCreateStaticNonserver(SessionInstance, oi, _fieldReserveLocations);
+            var item = ObjectInstanceHelper.GetOrCreateStaticNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Point3d, Point3d>(SessionInstance, oi, _fieldReserveLocations);
             _fieldReserveLocations.AddInternal(item);
           }
         }
         _fieldAllowedLinearReserveTypes = new ListProxy<LinearReserveType>(SessionInstance, this, false, false);
         if(data.AllowedLinearReserveTypes!=null) {
           foreach(var oi in data.AllowedLinearReserveTypes) {
-            var item = ObjectInstanceHelper.GetOrCreateStatic(SessionInstance, oi);
+            var item = ObjectInstanceHelper.GetOrCreateStatic<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearReserveType, LinearReserveType>(SessionInstance, oi);
             _fieldAllowedLinearReserveTypes.AddInternal(item);
           }
         }
         _fieldLinearFixedReserves = new ListProxy<LinearFixedReserve>(SessionInstance, this, false, false);
         if(data.LinearFixedReserves!=null) {
           foreach(var oi in data.LinearFixedReserves) {
-            var item = ObjectInstanceHelper.GetOrCreateStaticNonserver(SessionInstance, oi, _fieldLinearFixedReserves);
+            var item = ObjectInstanceHelper.GetOrCreateStaticNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearFixedReserve, LinearFixedReserve>(SessionInstance, oi, _fieldLinearFixedReserves);
             _fieldLinearFixedReserves.AddInternal(item);
           }
         }

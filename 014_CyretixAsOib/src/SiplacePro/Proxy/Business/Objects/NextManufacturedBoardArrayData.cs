@@ -557,7 +557,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       [PropertyStereoType(PropertyType.Primitive)]
       [global::System.ComponentModel.DefaultValue(Types.BoardSide.Top)]
       [Model(true)]
-      public BoardSide BoardSideProduced
+      public Types.BoardSide BoardSideProduced
       {
          get
          {

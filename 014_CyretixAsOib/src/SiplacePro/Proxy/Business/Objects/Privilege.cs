@@ -328,7 +328,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     data.OID_Long = this.SessionInstance.MapOids[data.OID_Long];
                 }
                 this.SetOid(data.OID_Long);
-                base.LoadData(((Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase)(data)));
+                base.LoadData(((Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.NonServerObjectBase)(data)));
                 // The object is registered in the cache before its fields are copied, so a lookup
                 // during the rest of the load already finds this instance.
                 this.SessionInstance.ObjectCache.AddNonServerNewlyCreated(this.OID_Long, this);

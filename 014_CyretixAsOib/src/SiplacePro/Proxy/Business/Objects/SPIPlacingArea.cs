@@ -1157,10 +1157,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         // The object has already been created locally
                         // Nothing to do!
-                        Debug.Assert(_fieldStopEdge.Session != null);
+                        Debug.Assert(_fieldStopEdge.SessionInstance != null);
                         Debug.Assert(_fieldStopEdge.OID_Long != 0);
                         Debug.Assert(_fieldStopEdge.Parent == this);
-                        Debug.Assert(_fieldStopEdge.ServerParentNamed == this);
+                        Debug.Assert(_fieldStopEdge.ServerParent == this);
                     }
                     break;
                 case AssociationId.SPIPlacingArea_m_spCustomPlacementRangeLimit:
@@ -1172,10 +1172,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         // The object has already been created locally
                         // Nothing to do!
-                        Debug.Assert(_fieldCustomPlacementRangeLimit.Session != null);
+                        Debug.Assert(_fieldCustomPlacementRangeLimit.SessionInstance != null);
                         Debug.Assert(_fieldCustomPlacementRangeLimit.OID_Long != 0);
                         Debug.Assert(_fieldCustomPlacementRangeLimit.Parent == this);
-                        Debug.Assert(_fieldCustomPlacementRangeLimit.ServerParentNamed == this);
+                        Debug.Assert(_fieldCustomPlacementRangeLimit.ServerParent == this);
                     }
 
                     break;

@@ -190,7 +190,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// simply missing from the returned dictionary.
 			if (dataGroup != null)
 				foreach (KeyValuePair<long, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.ScannerType> kvp in dataGroup)
-					if ((Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ObjectBase)kvp.Value != null)
+					if ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.ObjectBase)kvp.Value != null)
 					{
 						// This constructor runs LoadData, which also registers the new object in
 						// the session cache.

@@ -145,7 +145,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								if (objStationTopologyConfiguration != null)
 									cdoStationSetup.StationTopologyConfiguration_Int = (int)objStationTopologyConfiguration.Value;
 
-								LoadData(base.GetChannel().CreateWithInitialData(cdoStationSetup));
+								LoadData(GetChannel().CreateWithInitialData(cdoStationSetup));
 								SessionInstance.IsServiceAlive = true;
 								break;
 							}
@@ -256,7 +256,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								if (objStationTopologyConfiguration != null)
 									cdoStationSetup.StationTopologyConfiguration_Int = (int)objStationTopologyConfiguration.Value;
 
-								LoadData(base.GetChannel().CreateWithInitialData(cdoStationSetup));
+								LoadData(GetChannel().CreateWithInitialData(cdoStationSetup));
 								SessionInstance.IsServiceAlive = true;
 								break;
 							}
@@ -382,7 +382,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								if (objStationTopologyConfiguration != null)
 									cdoStationSetup.StationTopologyConfiguration = (ContractsData.Types.StationTopologyConfiguration)objStationTopologyConfiguration.Value;
 
-								LoadData(base.GetChannel().CreateWithInitialData(cdoStationSetup));
+								LoadData(GetChannel().CreateWithInitialData(cdoStationSetup));
 								break;
 							}
 						}

@@ -718,7 +718,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	    {
 	    	// The AID arrives as ushort and is cast to AssociationId. This class has no
 	    	// associations of its own, so every create goes to the custom hook.
-	    	ushort nAid = notificationCreate.AID_Int;
+	    	ushort nAid = (ushort)notificationCreate.AID_Int;
 			switch ((AssociationId)nAid)
 			{
 		  		default:

@@ -1677,8 +1677,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     return;
             }
             //Forward to users for proceeing
-            if (OnCustomProcessCreateNotification(notificationCreate))
-                return;
+            OnCustomProcessCreateNotification(notificationCreate);
         }
 
         internal override bool ProcessDeleteSubObjectNotification(long nDeleteSubObjectOid)

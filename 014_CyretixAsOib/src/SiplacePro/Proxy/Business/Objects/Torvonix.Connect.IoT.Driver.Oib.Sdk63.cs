@@ -513,7 +513,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         // sub-object list, so it is no longer found through that
                                         // parent.
                                         if ((ServerParentNamed != null)) {
-                                            ((Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.InternalIServerParent)(ServerParentNamed)).RemoveSubObject(_fieldStaticVisionSystem);
+                                            ServerParentNamed.RemoveSubObject(_fieldStaticVisionSystem);
                                         }
                                         _fieldStaticVisionSystem = default(StaticVisionSystem);
                                     }

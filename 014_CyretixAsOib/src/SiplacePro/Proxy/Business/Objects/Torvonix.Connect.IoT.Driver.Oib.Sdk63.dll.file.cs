@@ -137,7 +137,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <param name="sender"></param>
     void global::System.Runtime.Serialization.IDeserializationCallback.OnDeserialization(object sender)
     {
-      (this as global::Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject).SetSessionInstance(global::Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session.InitializingSessionForDeserialization);
+      this.SetSessionInstance(global::Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session.InitializingSessionForDeserialization);
       // Only resource objects are put back into the static non-server cache after deserialization.
       // Other objects stay out of the cache until they are loaded again.
       if (this._session != null && this.IsResourceObject)

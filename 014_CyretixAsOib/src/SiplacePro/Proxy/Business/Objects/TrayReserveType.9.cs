@@ -40,7 +40,7 @@ namespace  Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.TrayReserveType_Species, nreceivedVersion, ref _fieldSpecies, (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ReserveSpecies) np.NewValue);
 						break;
 					case (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.TrayReserveType_ReceptacleMatrix: 
-						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.TrayReserveType_ReceptacleMatrix, nreceivedVersion, ref _fieldReceptacleMatrix, (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ReceptacleMatrix) np.NewValue);
+						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.TrayReserveType_ReceptacleMatrix, nreceivedVersion, ref _fieldReceptacleMatrix, (Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.ReceptacleMatrix) np.NewValue);
 						break;
 					case (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.TrayReserveType_PickUpPlaceY: 
 						SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.TrayReserveType_PickUpPlaceY, nreceivedVersion, ref _fieldPickUpPlaceY, (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.PickUpPlaceY) np.NewValue);

@@ -113,7 +113,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         /// <param name="data">Instance containing the data of the loaded object</param>
         /// <param name="session">The session</param>
-        internal VisionSystemType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase data, Session session) : base(session)
+        internal VisionSystemType(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.NamedObjectBase data, Session session) : base(session)
         {
             // A direct cast, so data of any other NamedObjectBase type throws InvalidCastException
             // here.

@@ -639,7 +639,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Model(true)]
         [DefaultValue(Types.BoardSide.Top)]
         [PropertyStereoType(PropertyType.Primitive)]
-        public BoardSide Side
+        public Types.BoardSide Side
         {
             get
             {

@@ -294,7 +294,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // is fetched or created, and the old reference is dropped.
                     if (((null != _fieldProcess) 
                                 && ((_fieldProcess.OID_Long == data.Process.OID_Long) 
-                                && (_fieldProcess.ObjectType == ((int)(data.Process.ObjectType_Int))))))
+                                && (_fieldProcess.ObjectType == ((Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType)(data.Process.ObjectType_Int))))))
                     {
                         _fieldProcess.LoadData(data.Process);
                     }

@@ -291,7 +291,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           // matching child stay valid across reloads.
           if (_fieldForwardVoltageUpperLimit != null
             && _fieldForwardVoltageUpperLimit.OID_Long == data.ForwardVoltageUpperLimit.OID_Long
-            && _fieldForwardVoltageUpperLimit.ObjectType == (ObjectType)data.ForwardVoltageUpperLimit.ObjectType_Int)
+            && _fieldForwardVoltageUpperLimit.ObjectType == (Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType)data.ForwardVoltageUpperLimit.ObjectType_Int)
           {
             _fieldForwardVoltageUpperLimit.LoadData(data.ForwardVoltageUpperLimit);
           }
@@ -311,7 +311,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
           if (_fieldForwardVoltageLowerLimit != null
             && _fieldForwardVoltageLowerLimit.OID_Long == data.ForwardVoltageLowerLimit.OID_Long
-            && _fieldForwardVoltageLowerLimit.ObjectType == (ObjectType)data.ForwardVoltageLowerLimit.ObjectType_Int)
+            && _fieldForwardVoltageLowerLimit.ObjectType == (Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType)data.ForwardVoltageLowerLimit.ObjectType_Int)
           {
             _fieldForwardVoltageLowerLimit.LoadData(data.ForwardVoltageLowerLimit);
           }
@@ -329,7 +329,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
           if (_fieldForwardVoltageNominalValue != null
             && _fieldForwardVoltageNominalValue.OID_Long == data.ForwardVoltageNominalValue.OID_Long
-            && _fieldForwardVoltageNominalValue.ObjectType == (ObjectType)data.ForwardVoltageNominalValue.ObjectType_Int)
+            && _fieldForwardVoltageNominalValue.ObjectType == (Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType)data.ForwardVoltageNominalValue.ObjectType_Int)
           {
             _fieldForwardVoltageNominalValue.LoadData(data.ForwardVoltageNominalValue);
           }

@@ -737,7 +737,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         // The child is looked up or created in the session and attached to this
                         // object under the barcode interpolation association.
-                        _fieldBarcodeInterpolation = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.BarcodeInterpolation, BarcodeInterpolation>(SessionInstance, data.BarcodeInterpolation, this, AssociationId.FeederOffset_m_spBarcodeInterpolation, false);
+                        _fieldBarcodeInterpolation = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.BarcodeInterpolation, BarcodeInterpolation>(SessionInstance, data.BarcodeInterpolation, this, AssociationId.FeederOffset_m_spBarcodeInterpolation, false);
                     }
                 }
                 else

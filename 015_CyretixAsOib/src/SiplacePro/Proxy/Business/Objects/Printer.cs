@@ -112,6 +112,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // relies on them being set.
             System.Diagnostics.Debug.Assert(!HasUnassignedParents, "De-serialized objects will always have parent fields populated.");
         }
+
+        /// <summary>
+        /// True while a parent link that SetParentsAfterDeserialization rebuilds is still unset.
+        /// </summary>
+        private bool HasUnassignedParents
+        {
+            get { return Parent == null || ServerParentNamed == null; }
+        }
         #endregion
 
 

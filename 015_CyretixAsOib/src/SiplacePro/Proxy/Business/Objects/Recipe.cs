@@ -528,7 +528,7 @@ private void LoadBoardsAndPlacementLists(IEnumerable<BoardElement> boardElements
 		// timestamp.
 		_childBoards[board.OID_Long] = new KeyValuePair<Board, DateTime>(board, DateTime.Now);
 		//only load the placement lists which are assembled
-		if (boardElement.BoardSideProduced == BoardSide.Bottom)
+		if (boardElement.BoardSideProduced == Types.BoardSide.Bottom)
 		{
 			var pl = boardElement.Board.BottomSide.PlacementList;
 			if (pl != null) { _childPlacementLists[pl.OID_Long] = new KeyValuePair<PlacementList, DateTime>(pl, DateTime.Now); }

@@ -136,7 +136,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         void set_TypeRef(int nOid, int nParentId, int nServerId, int? nCouplerOid);
         [OperationContract(Name="set_TypeRef_Long")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
-        void set_TypeRef_Long(long nOid, long nParentId, long nServerId, int? nCouplerOid);
+        void set_TypeRef_Long(long nOid, long nParentId, long nServerId, long? nCouplerOid);
         [OperationContract(Name="set_UseMaxFieldOfView")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("This type is not supported in this SIPLACE Pro Version. It has been removed in the associated SIPLACE Pro build 11.1.0.20.")]

@@ -60,7 +60,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         void set_Text(int nOid, int nParentId, int nServerId, int? value);
         [OperationContract(Name="set_Text_Long")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
-        void set_Text_Long(long nOid, long nParentId, long nServerId, int? value);
+        void set_Text_Long(long nOid, long nParentId, long nServerId, long? value);
         #endregion
     }
 }

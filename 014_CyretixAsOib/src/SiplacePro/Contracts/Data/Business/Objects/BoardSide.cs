@@ -345,5 +345,11 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
             // The result ends with ", " even when every member was written.
             return builder.ToString();
         }
+
+        [DataMember]
+        public SpecialBoardHandlingData SpecialBoardHandlingData { get; set; }
+
+        [DataMember]
+        public long VariantSpecificStencilImage_Long { get; set; }
     }
 }

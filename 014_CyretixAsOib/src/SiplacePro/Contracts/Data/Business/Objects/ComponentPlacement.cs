@@ -252,5 +252,11 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 
 		#endregion
 
+		[DataMember]
+		public bool UseAlternativePlacementProcess { get; set; }
+
+		[DataMember]
+		public int AlternativePlacementProcessIndex { get; set; }
+
 	}
 }

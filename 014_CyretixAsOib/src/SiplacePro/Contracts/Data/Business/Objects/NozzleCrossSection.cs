@@ -84,5 +84,11 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
             // This returns the text built so far.
             return sFormattedValues.ToString();
         }
+
+        [DataMember]
+        public bool HasTipCube { get; set; }
+
+        [DataMember]
+        public double OuterHeight { get; set; }
     }
 }

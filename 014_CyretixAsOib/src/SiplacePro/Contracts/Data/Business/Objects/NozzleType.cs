@@ -245,5 +245,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
             // null.
             return sb.ToString();
         }
+
+        [DataMember]
+        public string MaterialNumber { get; set; }
     }
 }

@@ -280,5 +280,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         }
         #endregion
         #endregion
+
+        [DataMember]
+        public bool ProvideVisionDumps { get; set; }
     }
 }

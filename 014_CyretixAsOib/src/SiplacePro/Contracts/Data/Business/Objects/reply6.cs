@@ -806,6 +806,12 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
             // separator.
             return sb.ToString();
         }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.Generic.List<PlacementProcessParameters> AlternativePlacementProcessParameters { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int TravelProfileTypePlaceHeightMeasurement_Int { get; set; }
     }
     
     /// <summary>
