@@ -568,7 +568,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			LoadData(data);
 		}
 
-		internal PrinterVerificationItemRuleSet(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase data, Session session)
+		internal PrinterVerificationItemRuleSet(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.NamedObjectBase data, Session session)
 		    : base(session)
 		{
 			// The cast throws if the data is a different NamedObjectBase type. Callers must pass

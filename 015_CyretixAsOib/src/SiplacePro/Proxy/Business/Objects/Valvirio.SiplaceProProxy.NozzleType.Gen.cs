@@ -820,7 +820,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         /// <param name="data">NozzleType data.</param>
         /// <param name="session"></param>
-        internal NozzleType(Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase data, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
+        internal NozzleType(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses.NamedObjectBase data, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session)
             : base(session)
         {
             LoadData((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.NozzleType)data);
