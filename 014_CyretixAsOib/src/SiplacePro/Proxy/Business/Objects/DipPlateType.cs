@@ -25,7 +25,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         private Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.ListProxy<ExternalLink> _fieldExternalLinks;
         private MultipleFixedDepthDipPlate _fieldMultipleFixedDepthDipPlate;
         private RoundDipPlate _fieldRoundDipPlate;
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.AutomaticallyAdjustableDipDepthPlate _fieldAutomaticallyAdjustableDipDepthPlate;
+        private Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.AutomaticallyAdjustableDipDepthPlate _fieldAutomaticallyAdjustableDipDepthPlate;
         private DipPlateSpecies _fieldSpecies = DipPlateSpecies.MultipleFixedCavityDepths;
 
         /// <summary>
@@ -1308,7 +1308,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [TypeConverter(typeof(ExpandableObjectConverter))]
         [Architecture.Attributes.Model(true)]
         [Architecture.Attributes.PropertyStereoType(Architecture.Types.PropertyType.Composite)]
-        public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.AutomaticallyAdjustableDipDepthPlate AutomaticallyAdjustableDipDepthPlate
+        public Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.AutomaticallyAdjustableDipDepthPlate AutomaticallyAdjustableDipDepthPlate
         {
             get
             {

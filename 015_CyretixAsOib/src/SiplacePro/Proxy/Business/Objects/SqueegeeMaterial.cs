@@ -12,7 +12,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// Null when the loaded data carries no kneading sub-object. LoadData reuses this instance
         /// when the incoming OID and object type both match. Otherwise it replaces the instance.
         /// </summary>
-        private Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading _fieldKneading;
+        private Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.SqueegeeKneading _fieldKneading;
 
         /// <summary>
         /// The fields in this group have no initializer. They start as 0, false or null, which
@@ -351,7 +351,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         _fieldKneading.LoadData(data.Kneading);
                     }
                     else {
-                        _fieldKneading = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading>(SessionInstance, data.Kneading, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.SqueegeeMaterial_m_spKneading, false);
+                        _fieldKneading = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.SqueegeeKneading>(SessionInstance, data.Kneading, this, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.SqueegeeMaterial_m_spKneading, false);
                     }
                 }
                 else {
@@ -505,7 +505,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Documentation("")]
 		[System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
 		[Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Model(true)]
-		public Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading Kneading {
+		public Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.SqueegeeKneading Kneading {
 			// Read-only. The kneading sub-object is replaced only by LoadData, by create and
 			// delete notifications, and by update notifications.
 			get {
@@ -2139,7 +2139,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 				// that may be replaced.
 				if (((_fieldKneading == null) 
 								|| (_fieldKneading.OID_Long == 0))) {
-					_fieldKneading = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading>(SessionInstance, notificationCreate, this);
+					_fieldKneading = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserverForCreateNotification<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.SqueegeeKneading>(SessionInstance, notificationCreate, this);
 					return;
 				}
 			}
@@ -2192,7 +2192,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SqueegeeMaterial_Kneading:
                         // The kneading value is assigned straight from the packet, without the OID
                         // and type match that LoadData applies.
-                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SqueegeeMaterial_Kneading, packetVersion, ref _fieldKneading, ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.SqueegeeKneading)(updatePacket.NewValue)));
+                        SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SqueegeeMaterial_Kneading, packetVersion, ref _fieldKneading, ((Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.SqueegeeKneading)(updatePacket.NewValue)));
                         break;
                     case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SqueegeeMaterial_PasteSource:
                         SetVersionAndUpdate(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.SqueegeeMaterial_PasteSource, packetVersion, ref _fieldPasteSource, ((Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.PasteSource)(updatePacket.NewValue)));
