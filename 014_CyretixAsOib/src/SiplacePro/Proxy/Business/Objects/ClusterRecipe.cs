@@ -86,8 +86,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             Board objBoard2Ref,
             BoardOrientation? objBoardOrientation,
             BoardOrientation? objBoard2Orientation,
-            BoardSide? objBoardSide,
-            BoardSide? objBoard2Side,
+            Types.BoardSide? objBoardSide,
+            Types.BoardSide? objBoard2Side,
             int? nLotSize,
             string strName,
             ConveyorLaneType? objConveyorLane,
@@ -216,8 +216,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             Board objBoard2Ref,
             BoardOrientation? objBoardOrientation,
             BoardOrientation? objBoard2Orientation,
-            BoardSide? objBoardSide,
-            BoardSide? objBoard2Side,
+            Types.BoardSide? objBoardSide,
+            Types.BoardSide? objBoard2Side,
             int? nLotSize,
             string strName,
             ConveyorLaneType? objConveyorLane,
@@ -1775,7 +1775,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// </summary>
 		private IClusterRecipe GetChannel()
         {
-            return SessionManager.GetChannel<IClusterRecipe>( sEndpointKey: "IClusterRecipe", session: SessionInstance );
+            return SessionManager.GetChannel<IClusterRecipe>( "IClusterRecipe", SessionInstance );
         }
 
 		object IProxy.GetProxy()

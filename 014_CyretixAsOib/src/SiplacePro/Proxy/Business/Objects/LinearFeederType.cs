@@ -362,7 +362,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         _fieldValidReserveWidth = data.ValidReserveWidth;
         _fieldTrackStep = data.TrackStep;
         _fieldTrackCount = data.TrackCount;
-        _fieldBaseTypeID = (ResourceIDs)data.BaseTypeID_Int;
+        _fieldBaseTypeID = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)data.BaseTypeID_Int;
         _fieldOffsetHole1Hole2X = data.OffsetHole1Hole2X;
         _fieldOffsetHole1Hole2Y = data.OffsetHole1Hole2Y;
         _fieldSizeY = data.SizeY;
@@ -394,28 +394,28 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         // Each list is replaced with a new one on every load, so references to the old list
         // obtained earlier are no longer updated.
-        _fieldReserveLocations = new ListProxy<Point3d>(SessionInstance, this);
+        _fieldReserveLocations = new ListProxy<Point3d>(SessionInstance, this, false, false);
         // A null collection in the contract gives an empty list, never a null field.
         if(data.ReserveLocations!=null) {
           foreach(var oi in data.ReserveLocations) {
             // Reserve locations and fixed reserves are created as non-server objects owned by
             // their list. Allowed reserve types are shared static objects looked up through the
             // session instead.
-            var item = ObjectInstanceHelper.GetOrCreateStaticNonserver(SessionInstance, oi, _fieldReserveLocations);
+            var item = ObjectInstanceHelper.GetOrCreateStaticNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Point3d, Point3d>(SessionInstance, oi, _fieldReserveLocations);
             _fieldReserveLocations.AddInternal(item);
           }
         }
-        _fieldAllowedLinearReserveTypes = new ListProxy<LinearReserveType>(SessionInstance, this);
+        _fieldAllowedLinearReserveTypes = new ListProxy<LinearReserveType>(SessionInstance, this, false, false);
         if(data.AllowedLinearReserveTypes!=null) {
           foreach(var oi in data.AllowedLinearReserveTypes) {
-            var item = ObjectInstanceHelper.GetOrCreateStatic(SessionInstance, oi);
+            var item = ObjectInstanceHelper.GetOrCreateStatic<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearReserveType, LinearReserveType>(SessionInstance, oi);
             _fieldAllowedLinearReserveTypes.AddInternal(item);
           }
         }
-        _fieldLinearFixedReserves = new ListProxy<LinearFixedReserve>(SessionInstance, this);
+        _fieldLinearFixedReserves = new ListProxy<LinearFixedReserve>(SessionInstance, this, false, false);
         if(data.LinearFixedReserves!=null) {
           foreach(var oi in data.LinearFixedReserves) {
-            var item = ObjectInstanceHelper.GetOrCreateStaticNonserver(SessionInstance, oi, _fieldLinearFixedReserves);
+            var item = ObjectInstanceHelper.GetOrCreateStaticNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearFixedReserve, LinearFixedReserve>(SessionInstance, oi, _fieldLinearFixedReserves);
             _fieldLinearFixedReserves.AddInternal(item);
           }
         }

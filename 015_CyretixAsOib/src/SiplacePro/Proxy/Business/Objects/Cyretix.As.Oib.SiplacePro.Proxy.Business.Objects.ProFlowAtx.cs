@@ -211,7 +211,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 base(session, notificationCreate)
         {
             this.SetParent(parent, false, true);
-            this.UpdateObjectType(Types.ObjectType.ProFlowAtx);
+            this.UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ProFlowAtx);
             // A create notification may arrive without update data. In that case the Process field
             // stays null until a later update or load.
             if ((null != notificationCreate.NotificationUpdate))
@@ -235,7 +235,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 base(session)
         {
             this.SetParent(parent, false, true);
-            this.UpdateObjectType(Types.ObjectType.ProFlowAtx);
+            this.UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ProFlowAtx);
             this._aid = aid;
             this.IsLoaded = true;
             AddToServerObjectSubObjectCache(parent);
@@ -294,7 +294,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // is fetched or created, and the old reference is dropped.
                     if (((null != _fieldProcess) 
                                 && ((_fieldProcess.OID_Long == data.Process.OID_Long) 
-                                && (_fieldProcess.ObjectType == ((int)(data.Process.ObjectType_Int))))))
+                                && (_fieldProcess.ObjectType == ((Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType)(data.Process.ObjectType_Int))))))
                     {
                         _fieldProcess.LoadData(data.Process);
                     }
@@ -316,7 +316,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     SessionInstance.ObjectCache.AddStaticNonServer(OID_Long, this);
                 }
-                this.UpdateObjectType(Types.ObjectType.ProFlowAtx);
+                this.UpdateObjectType(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.ProFlowAtx);
                 // The completion hook runs while IsLoaded is still false, and before the lock is
                 // released.
                 this.OnLoadDataComplete(data);
@@ -517,7 +517,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // The packet's NewValue is cast directly to AtxProcess, so a value of another
                     // type throws InvalidCastException and stops the loop. Packets after it are
                     // then not applied.
-                    this.SetVersionAndUpdate<Proxy.Business.Objects.AtxProcess>(Types.PropertyId.ProFlowAtx_Process, version, ref this._fieldProcess, (Proxy.Business.Objects.AtxProcess)packet.NewValue);
+                    this.SetVersionAndUpdate<Proxy.Business.Objects.AtxProcess>(Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ProFlowAtx_Process, version, ref this._fieldProcess, (Proxy.Business.Objects.AtxProcess)packet.NewValue);
                 }
                 else
                 {
