@@ -31,7 +31,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
             {
                 // The key is OID_Long cast to ResourceIDs. No check is made here: an OID with no
                 // matching enum member still converts without error and simply has no name.
-                return (ResourceIDs)OID_Long;
+                return (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)OID_Long;
             }
         }
         #endregion

@@ -1350,7 +1350,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
                     name = "Unknown name for object type:" + pair.Value.ObjectTypeName;
                     listRemove.Add(pair.Key);
                     Logger.DoLog("SerializeResourceObjects: removing from object cache again since this is unsupported: ResourceId:" +
-                                         ((ResourceIDs)pair.Key) + " :" + name);
+                                         ((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)pair.Key) + " :" + name);
                 }
                 Logger.DoLog("SerializeResourceObjects: Static: " + pair.Key + " :" + name);
             }

@@ -1691,7 +1691,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 					if (this.OID_Long > 0 && (this.OID_Long <= this._session.ObjectCache.HighestResourceId
 						 || this.OID_Long < 952))   // When SMT retures Identity instances with ID = 950 or 1, we handle it like a resource object.
 					{
-						return this.SessionInstance.GetResourceObject(this.ObjectServerType, (Business.Types.ResourceIDs)this.OID_Long);
+						return this.SessionInstance.GetResourceObject(this.ObjectServerType, (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)this.OID_Long);
 					}
 					if (this.IsObjectFolder == true)
 					{

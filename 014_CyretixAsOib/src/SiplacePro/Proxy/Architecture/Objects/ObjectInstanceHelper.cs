@@ -56,7 +56,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
             new[] { typeof(IObject), typeof(NotificationCreateSubObject), typeof(Session) };
         private static readonly Type[] ServerCreateWithFolderConstructorTypes = new[] { typeof(Folder), typeof(Session) };
         private static readonly Type[] ServerCreateWithTypeFolderConstructorTypes =
-            new[] { typeof(ResourceIDs), typeof(Folder), typeof(Session) };
+            new[] { typeof(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs), typeof(Folder), typeof(Session) };
         private static readonly Type[] ServerCreateWithFolderNameUserTextConstructorTypes =
             new[] { typeof(Folder), typeof(string), typeof(string), typeof(Session) };
         /// <summary>
@@ -65,7 +65,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// </summary>
         private static readonly Type[] LoadMultipleTypes = new[] { typeof(List<long>), typeof(Session) };
         private static readonly Type[] ServerCreateWithTypeFolderNameUserTextConstructorTypes =
-            new[] { typeof(ResourceIDs), typeof(Folder), typeof(string), typeof(string), typeof(Session) };
+            new[] { typeof(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs), typeof(Folder), typeof(string), typeof(string), typeof(Session) };
         private static readonly Type[] ServerCreateWithOIDConstructorTypes = new[] { typeof(int), typeof(Session) };
 
 

@@ -318,7 +318,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// Runs a parameterless void call with retries. CheckDisposed comes first, so a disposed
         /// session fails before any network activity or pause.
         /// </summary>
-        internal static void ExecuteDelegateVoid(IProxy proxy, Session session,
+        internal static void ExecuteDelegateVoid(this IProxy proxy, Session session,
             ReliableMethodDelegate delegateMethod)
         {
             session.CheckDisposed();
@@ -370,7 +370,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// This works like the parameterless version. The argument is passed directly on the first
         /// try and boxed into the reflection array on retries.
         /// </summary>
-        internal static void ExecuteDelegateVoid<P>(IProxy proxy,
+        internal static void ExecuteDelegateVoid<P>(this IProxy proxy,
                                                     Session session, ReliableMethodDelegateVoid<P> delegateMethod, P param)
         {
             session.CheckDisposed();
@@ -412,7 +412,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// This is the two-argument form of the same retry cycle. Arguments are captured once and
         /// reused unchanged on every retry.
         /// </summary>
-        internal static void ExecuteDelegateVoid<P1, P2>(IProxy proxy,
+        internal static void ExecuteDelegateVoid<P1, P2>(this IProxy proxy,
                                                          Session session, ReliableMethodDelegateVoid<P1, P2> delegateMethod, P1 param1, P2 param2)
         {
             session.CheckDisposed();
@@ -452,7 +452,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// This is the four-argument form of the retry cycle. The reflection array lists the
         /// parameters in declaration order.
         /// </summary>
-        internal static void ExecuteDelegateVoid<P1, P2, P3, P4>(IProxy proxy, Session session,
+        internal static void ExecuteDelegateVoid<P1, P2, P3, P4>(this IProxy proxy, Session session,
                                                                  ReliableMethodDelegateVoid<P1, P2, P3, P4> delegateMethod, P1 param1, P2 param2, P3 param3, P4 param4)
         {
             session.CheckDisposed();
@@ -491,7 +491,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// <summary>
         /// This is the five-argument form of the retry cycle.
         /// </summary>
-        internal static void ExecuteDelegateVoid<P1, P2, P3, P4, P5>(IProxy proxy, Session session,
+        internal static void ExecuteDelegateVoid<P1, P2, P3, P4, P5>(this IProxy proxy, Session session,
                                                                      ReliableMethodDelegateVoid<P1, P2, P3, P4, P5> delegateMethod, P1 param1, P2 param2, P3 param3, P4 param4,
                                                                      P5 param5)
         {
@@ -532,7 +532,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// This is the ten-argument form of the retry cycle. The reflection array must keep all ten
         /// values in declaration order.
         /// </summary>
-        internal static void ExecuteDelegateVoid<P1, P2, P3, P4, P5, P6, P7, P8, P9, P10>(IProxy proxy,
+        internal static void ExecuteDelegateVoid<P1, P2, P3, P4, P5, P6, P7, P8, P9, P10>(this IProxy proxy,
                                                                                           Session session, ReliableMethodDelegateVoid<P1, P2, P3, P4, P5, P6, P7, P8, P9, P10> delegateMethod,
                                                                                           P1 param1, P2 param2, P3 param3, P4 param4, P5 param5, P6 param6, P7 param7, P8 param8, P9 param9,
                                                                                           P10 param10)
@@ -579,7 +579,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// This is the fourteen-argument form of the retry cycle.
         /// </summary>
         internal static void ExecuteDelegateVoid<P1, P2, P3, P4, P5, P6, P7, P8, P9, P10, P11, P12, P13, P14>(
-            IProxy proxy, Session session,
+            this IProxy proxy, Session session,
             ReliableMethodDelegateVoid<P1, P2, P3, P4, P5, P6, P7, P8, P9, P10, P11, P12, P13, P14> delegateMethod,
             P1 param1, P2 param2, P3 param3, P4 param4, P5 param5, P6 param6, P7 param7, P8 param8, P9 param9,
             P10 param10, P11 param11, P12 param12, P13 param13, P14 param14)
@@ -626,7 +626,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// This is the fifteen-argument form of the retry cycle.
         /// </summary>
         internal static void ExecuteDelegateVoid<P1, P2, P3, P4, P5, P6, P7, P8, P9, P10, P11, P12, P13, P14, P15>(
-            IProxy proxy, Session session,
+            this IProxy proxy, Session session,
             ReliableMethodDelegateVoid<P1, P2, P3, P4, P5, P6, P7, P8, P9, P10, P11, P12, P13, P14, P15> delegateMethod,
             P1 param1, P2 param2, P3 param3, P4 param4, P5 param5, P6 param6, P7 param7, P8 param8, P9 param9,
             P10 param10, P11 param11, P12 param12, P13 param13, P14 param14, P15 param15)
@@ -673,7 +673,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// This is the sixteen-argument form of the retry cycle.
         /// </summary>
         internal static void ExecuteDelegateVoid<P1, P2, P3, P4, P5, P6, P7, P8, P9, P10, P11, P12, P13, P14, P15, P16>(
-            IProxy proxy, Session session,
+            this IProxy proxy, Session session,
             ReliableMethodDelegateVoid<P1, P2, P3, P4, P5, P6, P7, P8, P9, P10, P11, P12, P13, P14, P15, P16>
                 delegateMethod, P1 param1, P2 param2, P3 param3, P4 param4, P5 param5, P6 param6, P7 param7, P8 param8,
             P9 param9, P10 param10, P11 param11, P12 param12, P13 param13, P14 param14, P15 param15, P16 param16)
@@ -720,7 +720,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// This is the retry cycle for a call with one input and one out parameter. The out value
         /// is reset to its default first, so every exit path assigns it as the language requires.
         /// </summary>
-        internal static R ExecuteDelegate<R, P1, OP2>(IProxy proxy, Session session,
+        internal static R ExecuteDelegate<R, P1, OP2>(this IProxy proxy, Session session,
                                                       ReliableMethodDelegateOut<R, P1, OP2> delegateMethod, P1 param1, out OP2 param2)
         {
             session.CheckDisposed();
@@ -767,7 +767,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// This is the single-argument retry cycle with a return value. The reflected result is
         /// cast to R, which fails if the target returns a different type.
         /// </summary>
-        internal static R ExecuteDelegate<R, P>(IProxy proxy, Session session,
+        internal static R ExecuteDelegate<R, P>(this IProxy proxy, Session session,
                                                 ReliableMethodDelegate<R, P> delegateMethod, P param)
         {
             session.CheckDisposed();
@@ -802,7 +802,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// <summary>
         /// This is the parameterless retry cycle with a return value.
         /// </summary>
-        internal static R ExecuteDelegate<R>(IProxy proxy, Session session,
+        internal static R ExecuteDelegate<R>(this IProxy proxy, Session session,
                                              ReliableMethodDelegate<R> delegateMethod)
         {
             session.CheckDisposed();
@@ -835,7 +835,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// <summary>
         /// This is the two-argument retry cycle with a return value.
         /// </summary>
-        internal static R ExecuteDelegate<R, P1, P2>(IProxy proxy, Session session,
+        internal static R ExecuteDelegate<R, P1, P2>(this IProxy proxy, Session session,
                                                      ReliableMethodDelegate<R, P1, P2> delegateMethod, P1 param1, P2 param2)
         {
             session.CheckDisposed();
@@ -868,7 +868,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// <summary>
         /// This is the three-argument retry cycle with a return value.
         /// </summary>
-        internal static R ExecuteDelegate<R, P1, P2, P3>(IProxy proxy, Session session,
+        internal static R ExecuteDelegate<R, P1, P2, P3>(this IProxy proxy, Session session,
                                                          ReliableMethodDelegate<R, P1, P2, P3> delegateMethod, P1 param1, P2 param2, P3 param3)
         {
             session.CheckDisposed();
@@ -901,7 +901,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// <summary>
         /// This is the four-argument retry cycle with a return value.
         /// </summary>
-        internal static R ExecuteDelegate<R, P1, P2, P3, P4>(IProxy proxy, Session session,
+        internal static R ExecuteDelegate<R, P1, P2, P3, P4>(this IProxy proxy, Session session,
                                                              ReliableMethodDelegate<R, P1, P2, P3, P4> delegateMethod, P1 param1, P2 param2, P3 param3, P4 param4)
         {
             session.CheckDisposed();
@@ -937,7 +937,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// methods, this does not check disposal or the session's alive flag. It opens the channel
         /// when it is still in the Created state, then makes the call.
         /// </summary>
-        internal static void ExecuteInitializingDelegateVoid(IProxy proxy, ReliableMethodDelegate delegateMethod, Session session)
+        internal static void ExecuteInitializingDelegateVoid(this IProxy proxy, ReliableMethodDelegate delegateMethod, Session session)
         {
             // Holds the last failure, so the final exception can carry it as the inner exception
             // once all passes are used up.
@@ -1019,7 +1019,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// <summary>
         /// This is the one-argument form of the open-then-call setup cycle.
         /// </summary>
-        internal static void ExecuteInitializingDelegateVoid<P>(IProxy proxy,
+        internal static void ExecuteInitializingDelegateVoid<P>(this IProxy proxy,
                                                                 ReliableMethodDelegateVoid<P> delegateMethod, P param, Session session)
         {
             Exception exceptionToRethrow = null;
@@ -1078,7 +1078,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// <summary>
         /// This is the two-argument form of the open-then-call setup cycle.
         /// </summary>
-        internal static void ExecuteInitializingDelegateVoid<P1, P2>(IProxy proxy,
+        internal static void ExecuteInitializingDelegateVoid<P1, P2>(this IProxy proxy,
                                                                      ReliableMethodDelegateVoid<P1, P2> delegateMethod, P1 param1, P2 param2, Session session)
         {
             Exception exceptionToRethrow = null;
@@ -1137,7 +1137,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// Calls the delegate once, with no retry, disposal check or error handling. The proxy
         /// argument is not used.
         /// </summary>
-        internal static R ExecuteReinitialize<R>(IProxy proxy,
+        internal static R ExecuteReinitialize<R>(this IProxy proxy,
                                                  ReliableMethodDelegate<R> delegateMethod)
         {
             return delegateMethod();
@@ -1148,7 +1148,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// This is the open-then-call setup cycle with a return value. A successful call returns
         /// from inside the try, so no return is needed after it.
         /// </summary>
-        internal static R ExecuteInitializingDelegate<R>(IProxy proxy,
+        internal static R ExecuteInitializingDelegate<R>(this IProxy proxy,
                                                          ReliableMethodDelegate<R> delegateMethod, Session session)
         {
             Exception exceptionToRethrow = null;
@@ -1202,7 +1202,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// <summary>
         /// This is the one-argument open-then-call setup cycle with a return value.
         /// </summary>
-        internal static R ExecuteInitializingDelegate<R, P>(IProxy proxy,
+        internal static R ExecuteInitializingDelegate<R, P>(this IProxy proxy,
                                                             ReliableMethodDelegate<R, P> delegateMethod, P param, Session session)
         {
             Exception exceptionToRethrow = null;
@@ -1256,7 +1256,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// This is the two-argument open-then-call setup cycle with a return value. Its log
         /// messages are labelled ExecuteDelegateVoid.
         /// </summary>
-        internal static R ExecuteInitializingDelegate<R, P1, P2>(IProxy proxy,
+        internal static R ExecuteInitializingDelegate<R, P1, P2>(this IProxy proxy,
                                                                  ReliableMethodDelegate<R, P1, P2> delegateMethod, P1 param1, P2 param2, Session session)
         {
             Exception exceptionToRethrow = null;

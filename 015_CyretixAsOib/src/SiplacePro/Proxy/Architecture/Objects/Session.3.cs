@@ -38,7 +38,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     {
       using (var context = new Log4NetRuntimeContextScope("CreateFolder"))
       {
-        Folder folder = null;
+        Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder = null;
         Logger.DoLog(@"CreateFolder({0}, {1}) called.", strParams);
         try
         {
@@ -129,7 +129,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         throw new ArgumentNullException("folder");
       }
 
-      NamedObjectBase returnObject = ObjectInstanceHelper.CreateNewServerObjectFromFolder(this, Globals.ToObjectServerType(folder.TypeOfFolder), folder);
+      Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase returnObject = ObjectInstanceHelper.CreateNewServerObjectFromFolder(this, Globals.ToObjectServerType(folder.TypeOfFolder), folder);
 
       // identity is null whenever no object was created.
       identity = (returnObject != null) ? returnObject.Identity : null;
@@ -149,7 +149,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType, string strName)
     {
 
-      Folder folder = GetTempFolder(objectType);
+      Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder = GetTempFolder(objectType);
       return ObjectInstanceHelper.CreateNewServerObjectFromFolderNameUserText(this, objectType, folder, strName, string.Empty);
     }
 
@@ -168,7 +168,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType, string strName, string strUserText)
     {
 
-      Folder folder = GetTempFolder(objectType);
+      Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder = GetTempFolder(objectType);
       return ObjectInstanceHelper.CreateNewServerObjectFromFolderNameUserText(this, objectType, folder, strName, strUserText);
     }
 
@@ -215,7 +215,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <returns>The object created.</returns>
     public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
-      Folder folder = GetTempFolder(objectType);
+      Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder = GetTempFolder(objectType);
       return ObjectInstanceHelper.CreateNewServerObjectFromResourceId(this, objectType, resourceId, folder);
     }
 
@@ -241,7 +241,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <returns>The object created.</returns>
     public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType, string strName, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
-      Folder folder = GetTempFolder(objectType);
+      Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder = GetTempFolder(objectType);
       return ObjectInstanceHelper.CreateNewServerObjectFromTypeFolderNameUserText(this, resourceId, objectType, folder, strName, string.Empty);
     }
 
@@ -257,7 +257,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
     /// <returns>The object created.</returns>
     public Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase CreateObject(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType objectType, string strName, string strUserText, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs resourceId)
     {
-      Folder folder = GetTempFolder(objectType);
+      Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder = GetTempFolder(objectType);
       return ObjectInstanceHelper.CreateNewServerObjectFromTypeFolderNameUserText(this, resourceId, objectType, folder, strName, strUserText);
     }
 
@@ -317,7 +317,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 
         // Goes through the public CreateFolder, so it takes its own lock and transaction. The
         // object is created afterwards, outside that transaction.
-        Folder folder = CreateFolder(identityPath.FolderPath);
+        Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Folder folder = CreateFolder(identityPath.FolderPath);
         return ObjectInstanceHelper.CreateNewServerObjectFromFolderNameUserText(this, objectType, folder, identityPath.ObjectName, string.Empty);
       }
       catch (Exception ex)
@@ -347,7 +347,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 
         // An existing group with the same name, compared case-sensitively by ordinal ==, is
         // returned instead of creating a second one. Repeated calls therefore give the same group.
-        foreach (UserGroup iterUserGroups in SecurityManager.UserGroups)
+        foreach (Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.UserGroup iterUserGroups in SecurityManager.UserGroups)
         {
           if (iterUserGroups.Name == strParams)
           {
@@ -1013,10 +1013,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
             var resultsInt = this.ExecuteDelegate(this, GetChannel().GetAllResourceObjectIds_Int);
             // Presized from the server's count. The int keys and values are cast without checking
             // that they are defined enum members, and a duplicate key would throw from Add.
-            var result = new Dictionary<ResourceIDs, ObjectServerType>(resultsInt.Count);
+            var result = new Dictionary<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs, Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType>(resultsInt.Count);
             foreach (var entry in resultsInt)
             {
-              result.Add((ResourceIDs)entry.Key, (ObjectServerType)entry.Value);
+              result.Add((Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs)entry.Key, (Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType)entry.Value);
             }
             return result;
           }

@@ -41,11 +41,11 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications
         {
             get
             {
-                return _remappedPropertyIds.ConvertToEnumList<PropertyId>();
+                return _remappedPropertyIds.ConvertToEnumList<Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId>();
             }
             set
             {
-                _remappedPropertyIds = value.ConvertToIntList<PropertyId>();
+                _remappedPropertyIds = value.ConvertToIntList<Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId>();
             }
         }
         [DataMember(Order = 2)]

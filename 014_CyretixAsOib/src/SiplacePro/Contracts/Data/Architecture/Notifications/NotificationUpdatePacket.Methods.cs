@@ -50,7 +50,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications
             PropertyId_Int = propertyId;
             // The obsolete enum property is filled as well as PropertyId_Int so that peers reading
             // either member see the same id.
-            PropertyId = (PropertyId)propertyId; // PropertyId is Obsolete, that's why we have to use propertyId instead to set it.
+            PropertyId = (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)propertyId; // PropertyId is Obsolete, that's why we have to use propertyId instead to set it.
             OID_Long = original.OID_Long;
             RecordId_Long = original.RecordId_Long;
         }
@@ -142,7 +142,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications
             var sb = new StringBuilder();
             try
             {
-                sb.AppendFormatSafe("PropertyId: '{0}',", (PropertyId)PropertyId_Int);
+                sb.AppendFormatSafe("PropertyId: '{0}',", (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)PropertyId_Int);
                 sb.AppendFormatSafe(" OID_Long: '{0}',", OID_Long);
                 // Package values are replaced by a placeholder in the summary, so the value
                 // content never reaches the log.

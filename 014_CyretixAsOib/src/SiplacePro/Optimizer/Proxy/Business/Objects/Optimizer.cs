@@ -196,8 +196,8 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     // throws, Dispose removes the registration again.
                     OptimizerInstanceManager.AddOptimizerInstance(this, _clientIdMessageInspector.ClientId);
 
-                    _factory = ProxyEndpointHelper.GetChannelFactory<IOptimizer>("*", null, _clientIdMessageInspector);
-                    _factoryCheckAlive = ProxyEndpointHelper.GetChannelFactoryCheckAlive<IOptimizer>("*", null, _clientIdMessageInspector);
+                    _factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer>("*", null, _clientIdMessageInspector);
+                    _factoryCheckAlive = ProxyEndpointHelper.GetChannelFactoryCheckAlive<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer>("*", null, _clientIdMessageInspector);
                     // Throws unless the main factory uses a NetTcpBinding with reliable session
                     // disabled.
                     CheckBindingParameters();
@@ -241,8 +241,8 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     _clientIdMessageInspector = ClientIdManager.CreateOptimizerMessageInspector();
                     OptimizerInstanceManager.AddOptimizerInstance(this, _clientIdMessageInspector.ClientId);
 
-                    _factory = ProxyEndpointHelper.GetChannelFactory<IOptimizer>(endpointConfigurationName, null, _clientIdMessageInspector);
-                    _factoryCheckAlive = ProxyEndpointHelper.GetChannelFactoryCheckAlive<IOptimizer>(endpointConfigurationName, null, _clientIdMessageInspector);
+                    _factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer>(endpointConfigurationName, null, _clientIdMessageInspector);
+                    _factoryCheckAlive = ProxyEndpointHelper.GetChannelFactoryCheckAlive<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer>(endpointConfigurationName, null, _clientIdMessageInspector);
                     CheckBindingParameters();
                     StartCheckAliveTimer();
                 }
@@ -275,11 +275,11 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     _clientIdMessageInspector = ClientIdManager.CreateOptimizerMessageInspector();
                     OptimizerInstanceManager.AddOptimizerInstance(this, _clientIdMessageInspector.ClientId);
 
-                    _factory = ProxyEndpointHelper.GetChannelFactory<IOptimizer>(endpointAddress, binding, _clientIdMessageInspector);
+                    _factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer>(endpointAddress, binding, _clientIdMessageInspector);
                     // In this constructor the check-alive factory comes from the same
                     // GetChannelFactory call as the main factory, not from
                     // GetChannelFactoryCheckAlive.
-                    _factoryCheckAlive = ProxyEndpointHelper.GetChannelFactory<IOptimizer>(endpointAddress, binding, _clientIdMessageInspector);
+                    _factoryCheckAlive = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer>(endpointAddress, binding, _clientIdMessageInspector);
                     CheckBindingParameters();
                     StartCheckAliveTimer();
                     Logger.DoLog("Optimizer({0}, {1}) constructor finished", endpointAddress, binding);
@@ -472,12 +472,12 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                 // The old channels are closed before the factories are replaced, so no proxy built
                 // from the previous endpoint stays in use.
                 ReleaseProxy();
-                _factory = ProxyEndpointHelper.GetChannelFactory<IOptimizer>(null, strEndpoint, _clientIdMessageInspector);
+                _factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer>(null, strEndpoint, _clientIdMessageInspector);
                 // Here the binding is checked before the check-alive factory is replaced. If the
                 // check throws, the old check-alive factory stays in place next to the new main
                 // factory.
                 CheckBindingParameters();
-                _factoryCheckAlive = ProxyEndpointHelper.GetChannelFactoryCheckAlive<IOptimizer>(null, strEndpoint, _clientIdMessageInspector);
+                _factoryCheckAlive = ProxyEndpointHelper.GetChannelFactoryCheckAlive<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer>(null, strEndpoint, _clientIdMessageInspector);
             }
             catch (Exception exp)
             {
@@ -494,8 +494,8 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
             {
                 CheckDisposed();
                 ReleaseProxy();
-                _factory = ProxyEndpointHelper.GetChannelFactory<IOptimizer>(strEndpoinConfigurationName, null, _clientIdMessageInspector);
-                _factoryCheckAlive = ProxyEndpointHelper.GetChannelFactoryCheckAlive<IOptimizer>(strEndpoinConfigurationName, null, _clientIdMessageInspector);
+                _factory = ProxyEndpointHelper.GetChannelFactory<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer>(strEndpoinConfigurationName, null, _clientIdMessageInspector);
+                _factoryCheckAlive = ProxyEndpointHelper.GetChannelFactoryCheckAlive<Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer>(strEndpoinConfigurationName, null, _clientIdMessageInspector);
                 CheckBindingParameters();
             }
             catch (Exception exp)
@@ -750,7 +750,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
         /// </summary>
         private Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer GetProxy(bool bRecreateProxy)
         {
-            IOptimizer proxy = EndpointHelper.GetProxyToService(_factory, ref _proxy, bRecreateProxy);
+            Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer proxy = EndpointHelper.GetProxyToService(_factory, ref _proxy, bRecreateProxy);
             if (proxy != null) return proxy;
             // A null proxy means no usable factory exists, which is treated as missing
             // configuration.
@@ -759,7 +759,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
 
         private Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer GetProxyCheckAlive()
         {
-            IOptimizer proxy = EndpointHelper.GetProxyToService(_factoryCheckAlive, ref _proxyCheckAlive, true);
+            Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces.IOptimizer proxy = EndpointHelper.GetProxyToService(_factoryCheckAlive, ref _proxyCheckAlive, true);
             if (proxy != null) return proxy;
             throw new ConfigurationErrorsException("Cannot create Optimizer Check Alive proxy. Please configure the proxy either by editing the application configuration file or programmatically by calling the Configure() methods!");
         }

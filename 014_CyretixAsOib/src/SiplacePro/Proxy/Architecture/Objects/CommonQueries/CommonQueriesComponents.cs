@@ -5,7 +5,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
     using System.Text;
     using Cyretix.As.Oib.Common.Utilities;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data;
-    using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects;
     using Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries;
     using Cyretix.As.Oib.SiplacePro.Proxy;
     using DataContracts = Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries;

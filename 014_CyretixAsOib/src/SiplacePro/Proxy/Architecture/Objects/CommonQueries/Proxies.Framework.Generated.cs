@@ -26,11 +26,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries {
 
         /// <summary>
         /// Returns null when the contract identity is null, so every identity property on a result
-        /// row may be null. The checkIfNotNull flag is never read, so passing false changes
+        /// row may be null. The isMandatory flag is never read, so passing false changes
         /// nothing. Non-null identities are resolved through the session by OID_Long, so the result
         /// depends on what that session holds for that number.
         /// </summary>
-        internal Identity GetIdentity(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity identity, bool checkIfNotNull = true) {
+        internal Identity GetIdentity(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity identity, bool isMandatory = true) {
             Identity result = null;
             if (identity != null)
                 result = SessionInstance.GetIdentity(identity.OID_Long);
@@ -39,10 +39,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries {
         }
 
         /// <summary>
-        /// The checkIfNotNull flag is accepted but not passed on, so every element goes through the
+        /// The isMandatory flag is accepted but not passed on, so every element goes through the
         /// default path.
         /// </summary>
-        internal List<Identity> GetIdentities(List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> identities, bool checkIfNotNull = true) {
+        internal List<Identity> GetIdentities(List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity> identities, bool isMandatory = true) {
             // GetIdentity is called with its default flag, so a null entry becomes a null Identity
             // rather than being skipped. The list keeps the input's order and length, duplicates
             // included. A null list throws ArgumentNullException from Select.

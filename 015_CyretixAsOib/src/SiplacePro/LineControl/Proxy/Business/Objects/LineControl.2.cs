@@ -610,8 +610,8 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 				_factoryInternal = ProxyEndpointHelper.GetChannelFactory<ILineControlInternal>("*", null, "Internal");
 				// The user-management endpoint behaviour is added to both factories so calls on
 				// either contract carry it.
-				_factory.AddUMEndpointBehaviorToFactory();
-				_factoryInternal.AddUMEndpointBehaviorToFactory();
+				CredentialManager.AddUMEndpointBehaviorToFactory(_factory);
+				CredentialManager.AddUMEndpointBehaviorToFactory(_factoryInternal);
 				try
 				{
 					// This probe establishes the first connection and surfaces licensing faults
@@ -635,7 +635,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 				{
 					// Runs whether the probe succeeded or not. ToString is written so it cannot
 					// throw here.
-					Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Info,
+					Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Info,
 						string.Format("LineControl() constructor finished: {0}", this));
 				}
 				// The timer starts only after the factories exist, because the first check runs
@@ -670,7 +670,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 				}
 				finally
 				{
-					Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Info,
+					Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Info,
 						string.Format("LineControl(endpointConfigurationName={0}) constructor finished: {1}", endpointConfigurationName,
 							this));
 				}
@@ -704,7 +704,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 				}
 				// The format indices are out of order on purpose. {3} is the factory info and {2}
 				// is the instance id.
-				Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Info,
+				Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Info,
 					"LineControl({0}, {1}) constructor called, using {3}. InstanceId={2}",
 					endpointAddress, binding, _instanceId, EndpointHelper.GetChannelFactoryInfo(_factory));
 				try
@@ -725,7 +725,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 				}
 				finally
 				{
-					Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Trace : Logger.LogLevel.Info,
+					Logger.DoLog(IsHealthCheck ? Logger.LogLevel.Debug : Logger.LogLevel.Info,
 						string.Format("LineControl(endpointAddress={0}, binding={1}) constructor finished: {2}", endpointAddress,
 							EndpointHelper.GetBindingInfo(binding), this));
 				}
@@ -3051,8 +3051,8 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 				Binding tmp = ProxyEndpointHelper.CreateBindingFromEndpointString(strEndpoint, strBinding, bReliableSession);
 				_factory = new ChannelFactory<ILineControl>(tmp, strEndpoint);
 				_factoryInternal = new ChannelFactory<ILineControlInternal>(tmp, strEndpoint);
-				_factory.AddUMEndpointBehaviorToFactory();
-				_factoryInternal.AddUMEndpointBehaviorToFactory();
+				CredentialManager.AddUMEndpointBehaviorToFactory(_factory);
+				CredentialManager.AddUMEndpointBehaviorToFactory(_factoryInternal);
 			}
 			catch (Exception e)
 			{

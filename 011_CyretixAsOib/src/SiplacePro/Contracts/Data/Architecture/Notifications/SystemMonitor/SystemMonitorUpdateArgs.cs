@@ -209,7 +209,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Sy
             Subobject = subobject;
             // Property numbers and object type numbers go through separate conversions, so each
             // list is typed to its own enum.
-            RemappedPropertyIds = remappedPropertyIds.ConvertToEnumList<PropertyId>();
+            RemappedPropertyIds = remappedPropertyIds.ConvertToEnumList<Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId>();
             RemappedObjectTypes = remappedObjectTypes.ConvertToEnumList<ObjectType>();
             DateTimeStamp = dateTimeStamp;
             User = strUser;

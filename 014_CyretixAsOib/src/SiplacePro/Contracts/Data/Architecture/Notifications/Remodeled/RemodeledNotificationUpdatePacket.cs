@@ -42,7 +42,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Re
 
             // Casting does not validate. Ints with no defined enum member are kept as is.
             ObjectType = (ObjectType) objectType;
-            PropertyId = (PropertyId) propertyId;
+            PropertyId = (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId) propertyId;
         }
         #endregion // Constructor
 
@@ -157,7 +157,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Re
             var builder = new System.Text.StringBuilder();
             try
             {
-                builder.AppendFormatSafe("PropertyId: '{0}',", (PropertyId)PropertyId_Int);
+                builder.AppendFormatSafe("PropertyId: '{0}',", (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)PropertyId_Int);
                 builder.AppendFormatSafe(" OID_Long: '{0}',", OID_Long);
                 builder.AppendFormatSafe(" ServerOID: '{0}',", ServerOID);
                 builder.AppendFormatSafe(" ObjectType: '{0}',", (ObjectType)ObjectType_Int);

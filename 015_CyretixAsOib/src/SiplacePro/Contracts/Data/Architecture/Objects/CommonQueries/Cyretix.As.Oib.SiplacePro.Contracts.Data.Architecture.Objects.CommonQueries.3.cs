@@ -390,7 +390,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         /// </summary>
         public QueryForComponentsUsedOnSeveralBoardsResult() {
             this.RowsField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsUsedOnSeveralBoardsResultRow>();
-            this.BoardIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity>();
+            this.BoardIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity>();
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
@@ -571,7 +571,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         /// </summary>
         public QueryForComponentsOfSetupsWithLocationResult() {
             this.RowsField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsOfSetupsWithLocationResultRow>();
-            this.SetupIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity>();
+            this.SetupIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity>();
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
@@ -685,7 +685,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         /// </summary>
         public QueryForComponentsOfSetupsWithBoardsWhereTheyAreUsedResult() {
             this.RowsField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsOfSetupsWithBoardsWhereTheyAreUsedResultRow>();
-            this.SetupIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity>();
+            this.SetupIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity>();
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
@@ -773,7 +773,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         /// </summary>
         public QueryForComponentsOfSetupsNotUsedOnBoardsResult() {
             this.RowsField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsOfSetupsNotUsedOnBoardsResultRow>();
-            this.SetupIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity>();
+            this.SetupIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity>();
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
@@ -858,7 +858,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         /// </summary>
         public QueryForComponentsOfSetupsResult() {
             this.RowsField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsOfSetupsResultRow>();
-            this.SetupIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity>();
+            this.SetupIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity>();
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
@@ -956,7 +956,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         /// </summary>
         public QueryForComponentsNotUsedOnSeveralBoardsResult() {
             this.RowsField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.QueryForComponentsNotUsedOnSeveralBoardsResultRow>();
-            this.BoardIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity>();
+            this.BoardIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity>();
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
@@ -1014,7 +1014,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         /// the element is absent.
         /// </summary>
         public QueryForComponentShapesWithNozzlesResultRow() {
-            this.NozzleTypeIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity>();
+            this.NozzleTypeIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity>();
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
@@ -1123,7 +1123,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         /// the element is absent.
         /// </summary>
         public QueryForComponentShapesWithCamerasResultRow() {
-            this.CameraTypeIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQueries.Identity>();
+            this.CameraTypeIdentitiesField = new System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Identity>();
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
