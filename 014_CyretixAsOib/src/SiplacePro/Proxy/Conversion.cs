@@ -210,7 +210,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
                 // The inner pair carries the value in Key and the object type number in Value.
                 var objectType = kvp.Value.Value;        // the Value of the inner pair holds the object type
                 IObject obj;
-                if (objectType == (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.smRecipeFormat)
+                if (objectType == (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectType.CameraBlob)
                 {
                     //SM 8.4 SR 3 or higher version is changed the Recipe Format OID to SubObject
                     //To avoid the ObjectNotAvailableException we will first look Recipe Format on SubObject then on OID

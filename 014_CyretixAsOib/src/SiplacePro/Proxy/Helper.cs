@@ -120,5 +120,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
 			// ToArray copies only the written bytes, not the unused capacity of the buffer.
 			return System.Convert.ToBase64String(bytes, System.Base64FormattingOptions.None);
 		}
+
+		/// <summary>
+		/// Constant values of the proxy
+		/// </summary>
+		public static class Constant
+		{
+			/// <summary>
+			/// OID of an object or record that has none assigned yet
+			/// </summary>
+			public const int NON_INITIALIZED_OID = -1;
+		}
 	}
 }

@@ -146,7 +146,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
                 // negative OID never does.
                 _parentTypeOfObject = (_parent.OID_Long < 881L || _parent.OID_Long <= session.ObjectCache.HighestResourceId) && _parent.OID_Long > 0
                     ? Globals.TypeOfObject.StaticServerObject
-                    : Globals.TypeOfObject.StaticNonServerObject;
+                    : Globals.TypeOfObject.StaticNonserverObject;
             }
         }
 
@@ -186,7 +186,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
                 {
                     _parentTypeOfObject = (_parent.OID_Long < 881L || _parent.OID_Long <= session.ObjectCache.HighestResourceId) && _parent.OID_Long > 0
                         ? Globals.TypeOfObject.StaticServerObject
-                        : Globals.TypeOfObject.StaticNonServerObject;
+                        : Globals.TypeOfObject.StaticNonserverObject;
                     _session.ObjectCache.AddStaticCollection(this);
                 }
                 else
@@ -508,7 +508,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             }
         }
 
-        internal void AddInternal(TKey key, TValue value, long recordId)
+        internal void AddInternal(TKey key, TValue value, long recordId = -1)
         {
             lock (SessionInstance.LockObject)
             {

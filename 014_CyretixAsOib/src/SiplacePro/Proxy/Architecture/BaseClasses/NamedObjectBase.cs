@@ -484,7 +484,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
 
             if (retval != null)
             {
-                if (retval.AssociationId == aid || retval.AssociationId == AssociationId.Unknown)
+                if (retval.AssociationId == aid || retval.AssociationId == AssociationId.Null)
                 {
                     return retval;
                 }
@@ -497,7 +497,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
 
             if (retval != null)
             {
-                if (retval.AssociationId == aid || retval.AssociationId == AssociationId.Unknown)
+                if (retval.AssociationId == aid || retval.AssociationId == AssociationId.Null)
                 {
                     return retval;
                 }

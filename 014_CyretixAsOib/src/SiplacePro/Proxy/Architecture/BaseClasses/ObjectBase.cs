@@ -812,7 +812,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
 					_parentServerObject = doNotAddServerParent ? null : namedParent;
 					// OIDs in the open range (0, Globals.StartidFolders) mark a static server
 					// object.
-					_parentTypeOfObject = namedParent.OID_Long < Globals.StartidFolders && namedParent.OID_Long > 0 ? Globals.TypeOfObject.StaticServerObject : Globals.TypeOfObject.ServerNamedObject;
+					_parentTypeOfObject = namedParent.OID_Long < Globals.StartidFolders && namedParent.OID_Long > 0 ? Globals.TypeOfObject.StaticServerObject : Globals.TypeOfObject.ServerOrNonserverObject;
 				}
 				// El parent es un objeto no serv
 				else if (parent != null)
@@ -825,7 +825,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
 						_parentServerObject = doNotAddServerParent ? null : namedParent;
 					}
 
-					_parentTypeOfObject = parent.IsResourceObject ? Globals.TypeOfObject.StaticNonServerObject : Globals.TypeOfObject.ServerNamedObject;
+					_parentTypeOfObject = parent.IsResourceObject ? Globals.TypeOfObject.StaticNonserverObject : Globals.TypeOfObject.ServerOrNonserverObject;
 				}
 				// El parent es null, no le ponemos ningún Owner
 				else

@@ -526,7 +526,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
                 }
 
                 // The root folder is never turned into an Identity; it is reported as not found.
-                if (dIdentity != null && dIdentity.ObjectServerType_Int != (Int32)ObjectServerType.RootFolder)
+                if (dIdentity != null && dIdentity.ObjectServerType_Int != (Int32)ObjectServerType.Folder)
                 {
                     // The third constructor argument asks the Identity to register itself in this
                     // cache, so a fetched identity is cached for later calls.
@@ -623,7 +623,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
                     // The server path is built as folder path, a backslash and the name, together
                     // with the folder's object server type.
                     Contracts.Data.Architecture.Objects.Identity dataIdentity = ReliableChannelHelper.ExecuteDelegate(_session, _session, _session.GetChannel().GetIdentity_Int, folder.FullPath + "\\" + strName, (Int32)folder.ObjectServerType);
-                    if (dataIdentity != null && dataIdentity.ObjectServerType_Int != (Int32)ObjectServerType.RootFolder)
+                    if (dataIdentity != null && dataIdentity.ObjectServerType_Int != (Int32)ObjectServerType.Folder)
                     {
                         return new Identity(_session, dataIdentity, true);
                     }

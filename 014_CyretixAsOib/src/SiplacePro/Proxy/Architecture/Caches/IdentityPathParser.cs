@@ -90,7 +90,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
 
             // Unknown type names are rejected after ObjectName and Type are already set, so a
             // caught exception leaves them filled.
-            if (ObjectServerType == ObjectServerType.None)
+            if (ObjectServerType == ObjectServerType.Null)
             {
                 throw new ArgumentException("Please specify a valid Object Server Type (e.g. 'Board')! The type '" + Type + "' you specified is invalid.");
             }

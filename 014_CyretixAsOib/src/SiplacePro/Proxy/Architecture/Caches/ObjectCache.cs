@@ -242,7 +242,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
 
             lock (_session.LockObject)
             {
-                if ((nOid < 0) && (nonServerObjectBase.IsResourceObject == false) && nonServerObjectBase.OID_Long != PrinterBoardElement.ArtificialOidForPrinterBoardElement1 && nonServerObjectBase.OID_Long != PrinterBoardElement.ArtificialOidForPrinterBoardElement2)
+                if ((nOid < 0) && (nonServerObjectBase.IsResourceObject == false) && nonServerObjectBase.OID_Long != Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterBoardElement.ArtificialOidForPrinterBoardElement1 && nonServerObjectBase.OID_Long != Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterBoardElement.ArtificialOidForPrinterBoardElement2)
                 {
                     var currentReference = new WeakReference(nonServerObjectBase);
 
@@ -1170,6 +1170,34 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
         }
 
         /// <summary>
+        /// The object server types in the order in which their objects can be deleted: the reverse
+        /// of the reload order, so that an object goes before the objects it refers to.
+        /// </summary>
+        internal static List<ObjectServerType> OrderedDeleteTypes
+        {
+            get { return Enumerable.Reverse(ListOrderedReloadTypes).ToList(); }
+        }
+
+        /// <summary>
+        /// Sizes the cache for the data session loaded from the server: the highest valid resource
+        /// id is the resource id count minus one.
+        /// </summary>
+        internal void Initialize(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Session dataSession)
+        {
+            HighestResourceId = dataSession.MaxOIDInfo.ResourceIdCount - 1;
+        }
+
+        /// <summary>
+        /// Rebuilds the cache after a reconnect (see <see cref="Reinitialize()"/>) and sizes it
+        /// for the data session loaded again from the server.
+        /// </summary>
+        internal void Reinitialize(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.Session dataSession)
+        {
+            Reinitialize();
+            Initialize(dataSession);
+        }
+
+        /// <summary>
         /// Rebuilds the cache after a reconnect is detected. Live server objects of the listed
         /// types are collected first. Every weak map is then cleared, and the objects are reloaded
         /// in the fixed order of ListOrderedReloadTypes. Objects of types not in that list are
@@ -1235,7 +1263,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
                                 try
                                 {
                                     Logger.DoLog(Logger.LogLevel.Info, "Reloading {0}", identity);
-                                    var setup = obj as Setup;
+                                    var setup = obj as Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Setup;
                                     if (setup != null)
                                     {
                                         // A Setup receives the tables already reloaded in this

@@ -20,7 +20,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
         /// <param name="recordId">The record id.</param>
         /// <param name="valueIsReferenceToNonserverObject">if set to <c>true</c> object is referencing to non-serverobject.</param>
         /// <param name="isRemodeled">if set to <c>true</c> [is remodeled].</param>
-        internal CollectionRecordList(TValue obj, IObject parent, long recordId, bool valueIsReferenceToNonserverObject, bool isRemodeled)
+        internal CollectionRecordList(TValue obj, IObject parent, long recordId, bool valueIsReferenceToNonserverObject, bool isRemodeled = false)
             : base(obj, parent, recordId, valueIsReferenceToNonserverObject, isRemodeled)
         {
             // Without a named server parent, nothing is registered or reparented, even for records

@@ -1067,7 +1067,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
         }
         #endregion ToString
         #region AddInternal
-        internal void AddInternal(T item, long nRecordId)
+        internal void AddInternal(T item, long nRecordId = -1)
         {
             lock (SessionInstance.LockObject)
             {

@@ -1,11 +1,7 @@
 using System.CodeDom.Compiler;
-using Cyretix.As.Oib.SiplacePro.Services.InputOutput.WorkAndSession.Data;
 using Cyretix.As.Oib.SiplacePro.Proxy.Types;
 using DC = Cyretix.As.Oib.SiplacePro.Contracts.Data;
 using Cyretix.As.Oib.Common.Utilities;
-using Cyretix.As.Oib.Common.Types;
-using Cyretix.As.Oib.Common.PropertyViews;
-using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Infrastructure;
 
 // Do not hand edit Imap
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications

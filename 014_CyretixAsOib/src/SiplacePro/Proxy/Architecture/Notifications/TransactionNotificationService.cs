@@ -74,6 +74,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications {
         }
 
         /// <summary>
+        ///     Common name of the certificate of the callback endpoint, or "" when the callback uses no certificate.
+        /// </summary>
+        internal string CertificateCommonName {
+            get { return ProxyEndpointHelper.CallbackSecurityParameters.UseCertificate ? ProxyEndpointHelper.CallbackCertificateCommonName : ""; }
+        }
+
+        /// <summary>
         ///     Active property that indicates if the transaction notification service is currently enabled
         ///     or not.
         /// </summary>
@@ -250,7 +257,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications {
                         this,
                         GetChannel().Start,
                         CallBackEndpoint,
-                        ProxyEndpointHelper.CallbackSecurityParameters.UseCertificate ? ProxyEndpointHelper.CallbackCertificateCommonName : "",
+                        CertificateCommonName,
                         _session);
                 }
 
@@ -714,7 +721,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications {
 
                             if (childFound == null) {
                                 Logger.DoLog("SendDeletedSubObjects(): Object not found!!!");
-                            } else if (objectType == ObjectType.Unknown) {
+                            } else if (objectType == ObjectType.Null) {
                                 // An Unknown type sent by the server is replaced with the type of
                                 // the found child, so subscribers and the monitor get a concrete
                                 // type.

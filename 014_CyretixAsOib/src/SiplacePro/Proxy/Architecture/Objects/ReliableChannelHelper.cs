@@ -1143,6 +1143,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
             return delegateMethod();
         }
 
+        /// <summary>
+        /// Calls the delegate once with its parameter, as ExecuteReinitialize&lt;R&gt; does.
+        /// </summary>
+        internal static R ExecuteReinitialize<R, P>(this IProxy proxy,
+                                                    ReliableMethodDelegate<R, P> delegateMethod, P param)
+        {
+            return delegateMethod(param);
+        }
+
 
         /// <summary>
         /// This is the open-then-call setup cycle with a return value. A successful call returns

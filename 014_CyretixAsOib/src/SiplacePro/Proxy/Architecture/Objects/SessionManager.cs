@@ -165,14 +165,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 		/// </summary>
 		public static uint MaxNumberOfRetryAttempts
 		{
-			get { return (uint)ReliableChannelHelper.MaxNumberOfRetryAttempts; }
-			set { ReliableChannelHelper.MaxNumberOfRetryAttempts = (int)value; }
+			get { return (uint)Cyretix.As.Oib.Common.Proxy.Utilities.ReliableChannelHelper.MaxNumberOfRetryAttempts; }
+			set { Cyretix.As.Oib.Common.Proxy.Utilities.ReliableChannelHelper.MaxNumberOfRetryAttempts = (int)value; }
 		}
 
 		public uint RetryFrequency
 		{
-			get { return (uint)ReliableChannelHelper.RetryFrequency; }
-			set { ReliableChannelHelper.RetryFrequency = (int)value; }
+			get { return (uint)Cyretix.As.Oib.Common.Proxy.Utilities.ReliableChannelHelper.RetryFrequency; }
+			set { Cyretix.As.Oib.Common.Proxy.Utilities.ReliableChannelHelper.RetryFrequency = (int)value; }
 		}
 		#endregion
 		#region Static Wrapper for EndpointHelper (Need to have same names as the static fallback properties to be usable)

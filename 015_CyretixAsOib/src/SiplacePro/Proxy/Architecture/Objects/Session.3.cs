@@ -9,6 +9,8 @@ using System.Timers;
 using Cyretix.As.Oib.Common.Proxy.Logging;
 using Cyretix.As.Oib.Common.ServiceModel.Behaviors;
 using Cyretix.As.Oib.Common.Utilities;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches;
+using Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Exceptions;
 using Newtonsoft.Json;
 
 namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
@@ -1108,7 +1110,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 
         // Answered from IdentityCache. In virtual folders, several identities can share a name and
         // differ only by IdInstancePath.
-        return IdentityCache.GetIdentities(folder);
+        return IdentityCache.GetIdentities(folder, false);
       }
       catch (Exception ex)
       {

@@ -704,7 +704,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 
           // This check comes after EnterTransactionLock, so an Unknown type throws into the catch
           // below, which releases the lock just taken.
-          if ( type == BulkTransactionType.Unknown )
+          if ( type == BulkTransactionType.None )
           {
             throw new ArgumentException( "Invalid BulkTransactionType passed in." );
           }

@@ -562,7 +562,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                         {
                             lock (LockObject)
                             {
-                                _strDatabaseId = GetChannel().DatabaseId;
+                                _strDatabaseId = GetChannel().get_DatabaseId();
                             }
                         }
                     }
@@ -813,7 +813,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                             var channel = GetChannel();
                             return
                                 ReliableChannelHelper.ExecuteDelegate((IProxy)this, this,
-                                    () => channel.SecurityEnabled);
+                                    () => channel.get_SecurityEnabled());
                         }
                     }
                     catch (Exception e)

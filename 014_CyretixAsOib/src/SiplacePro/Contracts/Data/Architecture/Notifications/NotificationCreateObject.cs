@@ -166,7 +166,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications {
                 }
 
                 // Enum values are cast from the int members; unknown numbers print as digits.
-                output.AppendFormatSafe(" ObjectType: '{0}',", (ObjectType)this.ObjectType_Int);
+                output.AppendFormatSafe(" ObjectType: '{0}',", (Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.ObjectType)this.ObjectType_Int);
                 output.AppendFormatSafe(" FolderType: '{0}',", (Cyretix.As.Oib.SiplacePro.Contracts.Data.Types.FolderType)this.FolderType_Int);
                 output.AppendFormatSafe(" UserText: '{0}',", UserText);
                 output.AppendFormatSafe(" AliasName: '{0}',", AliasName);

@@ -146,7 +146,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications
                 sb.AppendFormatSafe(" OID_Long: '{0}',", OID_Long);
                 // Package values are replaced by a placeholder in the summary, so the value
                 // content never reaches the log.
-                if (PropertyId_Int != (int)PropertyId.Package)
+                if (PropertyId_Int != (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.StreamWrapper_Stream)
                 {
                     sb.AppendFormatSafe(" NewValue: '{0}',", NewValue);
                     sb.AppendFormatSafe(" OldValue: '{0}',", OldValue);

@@ -288,13 +288,13 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
                 builder.AppendFormatSafe("BoardDIB: {0}, ", new object[] { this.BoardDIB });
                 // ChildPanels is keyed by string, so each key appears at most once in the log
                 // text.
-                builder.AppendFormatSafe("ChildPanels: {0}, ", new object[] { this.ChildPanels.Log<string, PanelMatrix>() });
+                builder.AppendFormatSafe("ChildPanels: {0}, ", new object[] { this.ChildPanels.Log() });
                 builder.AppendFormatSafe("FiducialList: {0}, ", new object[] { this.FiducialList });
                 builder.AppendFormatSafe("InkSpotList: {0}, ", new object[] { this.InkSpotList });
                 builder.AppendFormatSafe("OffsetZeroPointX: {0}, ", new object[] { this.OffsetZeroPointX });
                 builder.AppendFormatSafe("OffsetZeroPointY: {0}, ", new object[] { this.OffsetZeroPointY });
                 builder.AppendFormatSafe("Omit: {0}, ", new object[] { this.Omit });
-                builder.AppendFormatSafe("Barcodes: {0}, ", new object[] { this.Barcodes.Log<Barcode>() });
+                builder.AppendFormatSafe("Barcodes: {0}, ", new object[] { this.Barcodes.Log() });
                 builder.AppendFormatSafe("Color: {0}, ", new object[] { this.Color });
                 builder.AppendFormatSafe("CoordSys_Int: {0}, ", new object[] { this.CoordSys_Int });
                 builder.AppendFormatSafe("Standoff: {0}, ", new object[] { this.Standoff });
@@ -315,7 +315,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
                 builder.AppendFormatSafe("ProductGroupName: {0}, ", new object[] { this.ProductGroupName });
                 builder.AppendFormatSafe("GroupGuid: {0}, ", new object[] { this.GroupGuid });
                 builder.AppendFormatSafe("CorrectionMethod_Int: {0}, ", new object[] { this.CorrectionMethod_Int });
-                builder.AppendFormatSafe("ProcessAttributes: {0}, ", new object[] { this.ProcessAttributes.Log<ProcessAttribute>() });
+                builder.AppendFormatSafe("ProcessAttributes: {0}, ", new object[] { this.ProcessAttributes.Log() });
                 builder.AppendFormatSafe("ProductionSequence_Int: {0}, ", new object[] { this.ProductionSequence_Int });
                 builder.AppendFormatSafe("CountAsAssembledPCB: {0}, ", new object[] { this.CountAsAssembledPCB });
                 builder.AppendFormatSafe("BoardWeightClass_Int: {0}, ", new object[] { this.BoardWeightClass_Int });
@@ -327,9 +327,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
                 builder.AppendFormatSafe("PlacementList_Long: {0}, ", new object[] { this.PlacementList_Long });
                 // HeightMeasurementPoints is passed to Log as a sequence of Fiducial, which the
                 // other FiducialList members are not.
-                builder.AppendFormatSafe("HeightMeasurementPoints: {0}, ", new object[] { this.HeightMeasurementPoints.Log<Fiducial>() });
+                builder.AppendFormatSafe("HeightMeasurementPoints: {0}, ", new object[] { this.HeightMeasurementPoints.Log() });
                 builder.AppendFormatSafe("EnforceMeasureOfHeightMeasurementPoints: {0}, ", new object[] { this.EnforceMeasureOfHeightMeasurementPoints });
-                builder.AppendFormatSafe("VacuumToolList: {0}, ", new object[] { this.VacuumToolList.Log<VacuumToolSettings>() });
+                builder.AppendFormatSafe("VacuumToolList: {0}, ", new object[] { this.VacuumToolList.Log() });
                 builder.AppendFormatSafe("DualGantryAlignmentPositionCorrectionMode_Int: {0}, ", new object[] { this.DualGantryAlignmentPositionCorrectionMode_Int });
                 builder.AppendFormatSafe("UseCustomWarpage: {0}, ", new object[] { this.UseCustomWarpage });
                 builder.AppendFormatSafe("UseCustomVacuumToolingDelayTime: {0}, ", new object[] { this.UseCustomVacuumToolingDelayTime });
@@ -337,7 +337,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
                 builder.AppendFormatSafe("PrecedenceCalculationParameters: {0}, ", new object[] { this.PrecedenceCalculationParameters });
                 builder.AppendFormatSafe("ConveyorSupportToolMode: {0}, ", new object[] { this.ConveyorSupportToolMode });
                 builder.AppendFormatSafe("ConveyorSupportTool_Long: {0}, ", new object[] { this.ConveyorSupportTool_Long });
-                builder.AppendFormatSafe("BoardHoles: {0}, ", new object[] { this.BoardHoles.Log<BoardHole>() });
+                builder.AppendFormatSafe("BoardHoles: {0}, ", new object[] { this.BoardHoles.Log() });
             }
             catch
             {

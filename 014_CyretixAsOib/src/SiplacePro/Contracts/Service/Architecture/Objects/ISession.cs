@@ -27,6 +27,13 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Objects
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		Session LoadData();
 		/// <summary>
+		/// Loads the session data as LoadData does, and names the endpoint (and its certificate) where the
+		/// client takes the transaction notifications.
+		/// </summary>
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		Session LoadDataEnhanced(LoadDataRequest request);
+		/// <summary>
 		/// Set the client version, so that the Adapter interface can be downgrade for this client.
 		/// Calls need to be modified in Session.cs.
 		/// </summary>

@@ -1,6 +1,7 @@
 namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Services
 {
     using Architecture.Objects;
+    using Business.Objects;
     using Common.Proxy.Logging;
     using Contracts.Service;
     using Contracts.Data.Events;

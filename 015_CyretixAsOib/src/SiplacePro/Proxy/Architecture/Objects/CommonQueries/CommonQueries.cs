@@ -1010,7 +1010,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
 
             // Passing NONE skips the type check, so any non-null identity is accepted. Every call
             // shown passes a concrete type.
-            if (objectServerType != ObjectServerType.NONE)
+            if (objectServerType != ObjectServerType.Null)
             {
                 CheckIdentityForObjectType(identity, objectServerType);
             }

@@ -163,7 +163,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Re
                 builder.AppendFormatSafe(" ObjectType: '{0}',", (ObjectType)ObjectType_Int);
                 // PcbFileContent values are compressed streams. Placeholders are logged instead of
                 // the stream content, in both the new and the old value.
-                if (PropertyId_Int != (int)PropertyId.PcbFileContent)
+                if (PropertyId_Int != (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.StreamWrapper_Stream)
                 {
                     builder.AppendFormatSafe(" NewValue: '{0}',", NewValue);
                     builder.AppendFormatSafe(" OldValue: '{0}',", OldValue);
