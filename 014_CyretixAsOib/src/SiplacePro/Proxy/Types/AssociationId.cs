@@ -1330,14 +1330,29 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Types
         ElectricalEntityCapacitorPolarized_m_spCustomMeasuringVoltage = 1235,
         FeederOffset_m_spBarcodeInterpolation = 1236,
         BarcodeInterpolation_m_spBarcode = 1237,
+        PrinterProgramData_m_spPinVerification = 1238,
+        Stencil_m_spCameraBarcodeReading = 1239,
+        DedicatedBoardSupport_m_spCameraBarcodeReading = 1240,
+        PrinterBarcodePlacement_m_spLighting = 1241,
+        ParameterSetPrinterTooling_m_spFrontClampCameraBarcodeReading = 1242,
+        ParameterSetPrinterTooling_m_spRearClampCameraBarcodeReading = 1243,
+        PrinterProgramData_m_spBarcodes = 1244,
+        BoardSide_m_spSpecialBoardHandlingData = 1245,
+        ConveyorHandlingSettings_m_spCustomConveyorClampingSettings = 1246,
+        GridBoard_m_spSpecialBoardHandlingData = 1247,
+        SpecialBoardHandlingData_m_spConveyorHandlingSettings = 1248,
+        SpecialBoardHandlingData_m_spHeightMeasuringAreas = 1249,
+        HeightMeasuringAreas_m_spAreaGrid = 1250,
+        ComponentShape_m_spAlternativePlacementProcessParameters = 1251,
+        SpecialBoardHandlingData_m_spSpecialBoardProcessingParameters = 1252,
         /// <summary>
-        /// Count is one more than the highest real id, 1237. Because the values run from 0 with no
+        /// Count is one more than the highest real id, 1252. Because the values run from 0 with no
         /// gaps, an array of length Count can be indexed directly by any member, Null included. A
         /// value v is a known id only when 0 &lt; v &lt; Count. A new member goes directly above
         /// Count and takes the current Count value, and then Count must rise by one. If Count is
         /// not raised, arrays sized by it will be too short for the new id. If a value is skipped,
         /// a hole opens in the range and tables built over 0..Count-1 will have an empty slot.
         /// </summary>
-        Count = 1238,
+        Count = 1253,
     }
 }

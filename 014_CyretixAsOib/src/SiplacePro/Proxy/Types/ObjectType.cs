@@ -825,6 +825,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Types
 		BoardHoleShapeCircular,
 		WaferFrame,
 		BarcodeInterpolation,
+		DieEjectorNeedleGroupCollection,
+		ParameterSetPinVerification,
+		PrinterLightingType,
+		PrinterBarcodePlacement,
+		PrinterBarcodePlacementCollection,
+		WaferFeederDieHandlingProcessCollection,
+		ConveyorClampingSettings,
+		ConveyorHandlingSettings,
+		SpecialBoardHandlingData,
+		HeightMeasuringAreas,
+		HeightMeasuringAreaGrid,
+		PlacementProcessParameters,
+		PlacementProcessParameterCollection,
+		SpecialBoardProcessingParameters,
 		/// <summary>
 		/// Count comes last and, because numbering runs without gaps from zero, it equals the
 		/// number of members before it. It can size an array indexed by ObjectType or bound a loop

@@ -112,7 +112,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
         /// and therefore read-only. It registers as a static collection only when a parent is
         /// given.
         /// </summary>
-        internal ListProxy(Session session, IObject parent, bool containsReferencesToNonserverObjects, bool isSet = false)
+        internal ListProxy(Session session, IObject parent, bool containsReferencesToNonserverObjects = false, bool isSet = false)
         {
             IsSet = isSet;
             _session = session;
@@ -141,7 +141,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             }
         }
 
-        internal ListProxy(Session session, IObject parent, AssociationId aid, bool containsReferencesToNonserverObjects, bool isSet = false)
+        internal ListProxy(Session session, IObject parent, AssociationId aid, bool containsReferencesToNonserverObjects = false, bool isSet = false)
         {
             IsSet = isSet;
             _session = session;

@@ -277,7 +277,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// Has the same lookup as GetOrCreateBaseInterface minus the static references, and builds
         /// with the constructor that also takes the AssociationId. parentObject must not be null.
         /// </summary>
-        internal static PT GetOrCreateNonserver<DC, PT>(Session session, DC dataContract, IObject parentObject,
+        internal static PT GetOrCreateNonserver<DC, PT>(this Session session, DC dataContract, IObject parentObject,
             AssociationId associationId, bool doNotSetParent = false)
             where DC : ContractBaseClasses.NonServerObjectBase
             where PT : NonServerObjectBase
@@ -359,7 +359,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// Is the same as the overload above but with no association. New proxies are built through
         /// the (DC, IObject, Session) constructor.
         /// </summary>
-        internal static PT GetOrCreateNonserver<DC, PT>(Session session, DC dataContract, IObject parentObject,
+        internal static PT GetOrCreateNonserver<DC, PT>(this Session session, DC dataContract, IObject parentObject,
             bool doNotSetParent = false)
             where DC : ContractBaseClasses.NonServerObjectBase
             where PT : NonServerObjectBase
@@ -705,7 +705,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         /// A null coupler or session gives null. T supplies the type, so no identity lookup is
         /// needed.
         /// </summary>
-        internal static T GetOrCreateServerFromCoupler<T>(Session session, Coupler coupler) where T : NamedObjectBase
+        internal static T GetOrCreateServerFromCoupler<T>(this Session session, Coupler coupler) where T : NamedObjectBase
         {
             if (coupler == null || session == null)
             {
