@@ -42,6 +42,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="Reload")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeRectangle Reload(int nOid, int nParentId, int nServerId);
+        [System.ServiceModel.OperationContractAttribute(Name="Reload_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeRectangle Reload_Long(long nOid, long nParentId, long nServerId);
         
         /// <summary>
         /// Method to Call "AssociationChanged" in the Contract Service
@@ -57,6 +60,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute()]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void AssociationChanged_Int(int nOid, int nParentId, int nServerId, int aid);
+        [System.ServiceModel.OperationContractAttribute(Name="AssociationChanged_Int_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void AssociationChanged_Int_Long(long nOid, long nParentId, long nServerId, int aid);
         
         /// <summary>
         /// Method to Call "Create" in the Contract Service
@@ -84,6 +90,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_FeatureIsBright")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_FeatureIsBright(int nOid, int nParentId, int nServerId, bool value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_FeatureIsBright_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_FeatureIsBright_Long(long nOid, long nParentId, long nServerId, bool value);
         
         /// <summary>
         /// Method to Call "set_Width" in the Contract Service
@@ -95,6 +104,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_Width")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_Width(int nOid, int nParentId, int nServerId, double value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_Width_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_Width_Long(long nOid, long nParentId, long nServerId, double value);
         
         /// <summary>
         /// Method to Call "set_Length" in the Contract Service
@@ -106,6 +118,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_Length")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_Length(int nOid, int nParentId, int nServerId, double value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_Length_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_Length_Long(long nOid, long nParentId, long nServerId, double value);
         
         /// <summary>
         /// Method to Call "set_SizeTolX" in the Contract Service
@@ -117,6 +132,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_SizeTolX")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_SizeTolX(int nOid, int nParentId, int nServerId, double value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_SizeTolX_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_SizeTolX_Long(long nOid, long nParentId, long nServerId, double value);
         
         /// <summary>
         /// Method to Call "set_SizeTolY" in the Contract Service
@@ -128,6 +146,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_SizeTolY")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_SizeTolY(int nOid, int nParentId, int nServerId, double value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_SizeTolY_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_SizeTolY_Long(long nOid, long nParentId, long nServerId, double value);
         
         /// <summary>
         /// Method to Call "set_Open" in the Contract Service
@@ -139,6 +160,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_Open")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_Open(int nOid, int nParentId, int nServerId, bool value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_Open_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_Open_Long(long nOid, long nParentId, long nServerId, bool value);
         
         /// <summary>
         /// Method to Call "set_Thickness" in the Contract Service
@@ -150,6 +174,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_Thickness")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_Thickness(int nOid, int nParentId, int nServerId, double value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_Thickness_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_Thickness_Long(long nOid, long nParentId, long nServerId, double value);
         
         /// <summary>
         /// Method to Call "set_ThicknessTol" in the Contract Service
@@ -161,6 +188,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_ThicknessTol")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_ThicknessTol(int nOid, int nParentId, int nServerId, double value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_ThicknessTol_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_ThicknessTol_Long(long nOid, long nParentId, long nServerId, double value);
         
         /// <summary>
         /// Method to Call "set_Color" in the Contract Service
@@ -172,6 +202,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_Color")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_Color(int nOid, int nParentId, int nServerId, System.Drawing.Color value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_Color_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_Color_Long(long nOid, long nParentId, long nServerId, System.Drawing.Color value);
         
         /// <summary>
         /// Method to Call "set_OffsetX" in the Contract Service
@@ -183,6 +216,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_OffsetX")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_OffsetX(int nOid, int nParentId, int nServerId, double value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_OffsetX_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_OffsetX_Long(long nOid, long nParentId, long nServerId, double value);
         
         /// <summary>
         /// Method to Call "set_OffsetY" in the Contract Service
@@ -194,6 +230,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_OffsetY")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_OffsetY(int nOid, int nParentId, int nServerId, double value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_OffsetY_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_OffsetY_Long(long nOid, long nParentId, long nServerId, double value);
         
         /// <summary>
         /// Method to Call "set_Rounding" in the Contract Service
@@ -205,6 +244,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_Rounding")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_Rounding(int nOid, int nParentId, int nServerId, double value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_Rounding_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_Rounding_Long(long nOid, long nParentId, long nServerId, double value);
         
         /// <summary>
         /// Method to Call "set_Notch" in the Contract Service
@@ -216,5 +258,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [System.ServiceModel.OperationContractAttribute(Name="set_Notch")]
         [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
         void set_Notch(int nOid, int nParentId, int nServerId, bool value);
+        [System.ServiceModel.OperationContractAttribute(Name="set_Notch_Long")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void set_Notch_Long(long nOid, long nParentId, long nServerId, bool value);
     }
 }

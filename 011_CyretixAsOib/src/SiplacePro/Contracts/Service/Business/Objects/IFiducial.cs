@@ -30,6 +30,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void AssociationChanged_Int(int nOid, int nParentId, int nServerId, int aid);
+        [OperationContract(Name="AssociationChanged_Int_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void AssociationChanged_Int_Long(long nOid, long nParentId, long nServerId, int aid);
         [OperationContract(Name="Create")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         Fiducial Create();
@@ -63,27 +66,51 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void GetOffset(int nOid, int nParentId, int nServerId, out double pdX, out double pdY);
+        [OperationContract(Name="GetOffset_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void GetOffset_Long(long nOid, long nParentId, long nServerId, out double pdX, out double pdY);
         [OperationContract(Name="Reload")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         Fiducial Reload(int nOid, int nParentId, int nServerId);
+        [OperationContract(Name="Reload_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        Fiducial Reload_Long(long nOid, long nParentId, long nServerId);
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void SetOffset(int nOid, int nParentId, int nServerId, double dX, double dY);
+        [OperationContract(Name="SetOffset_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void SetOffset_Long(long nOid, long nParentId, long nServerId, double dX, double dY);
         [OperationContract(Name="set_Angle")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_Angle(int nOid, int nParentId, int nServerId, double value);
+        [OperationContract(Name="set_Angle_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_Angle_Long(long nOid, long nParentId, long nServerId, double value);
         [OperationContract(Name="set_Omit")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_Omit(int nOid, int nParentId, int nServerId, bool value);
+        [OperationContract(Name="set_Omit_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_Omit_Long(long nOid, long nParentId, long nServerId, bool value);
         [OperationContract(Name="set_OffsetX")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_OffsetX(int nOid, int nParentId, int nServerId, double value);
+        [OperationContract(Name="set_OffsetX_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_OffsetX_Long(long nOid, long nParentId, long nServerId, double value);
         [OperationContract(Name="set_OffsetY")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_OffsetY(int nOid, int nParentId, int nServerId, double value);
+        [OperationContract(Name="set_OffsetY_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_OffsetY_Long(long nOid, long nParentId, long nServerId, double value);
         [OperationContract(Name="set_PositionTolerance")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_PositionTolerance(int nOid, int nParentId, int nServerId, double value);
+        [OperationContract(Name="set_PositionTolerance_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_PositionTolerance_Long(long nOid, long nParentId, long nServerId, double value);
         /// <summary>
         /// This takes int? while get_Type returns FiducialType, so the set and get sides do not use
         /// the same type.
@@ -91,6 +118,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name="set_Type")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_Type(int nOid, int nParentId, int nServerId, int? value);
+        [OperationContract(Name="set_Type_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_Type_Long(long nOid, long nParentId, long nServerId, int? value);
         [OperationContract(Name="set_ToleranceMode")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete]
@@ -98,9 +128,15 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name="set_ToleranceMode_Int")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_ToleranceMode_Int(int nOid, int nParentId, int nServerId, int value);
+        [OperationContract(Name="set_ToleranceMode_Int_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_ToleranceMode_Int_Long(long nOid, long nParentId, long nServerId, int value);
         [OperationContract(Name="set_TypeRef")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_TypeRef(int nOid, int nParentId, int nServerId, int? nCouplerOid);
+        [OperationContract(Name="set_TypeRef_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_TypeRef_Long(long nOid, long nParentId, long nServerId, int? nCouplerOid);
         [OperationContract(Name="set_UseMaxFieldOfView")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         [Obsolete("This type is not supported in this SIPLACE Pro Version. It has been removed in the associated SIPLACE Pro build 11.1.0.20.")]

@@ -24,6 +24,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void AssociationChanged_Int(int nOid, int nParentId, int nServerId, int aid);
+        [OperationContract(Name="AssociationChanged_Int_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void AssociationChanged_Int_Long(long nOid, long nParentId, long nServerId, int aid);
         [OperationContract(Name="Create")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         FiducialBarcodeCondition Create();
@@ -33,12 +36,21 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name="Reload")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         FiducialBarcodeCondition Reload(int nOid, int nParentId, int nServerId);
+        [OperationContract(Name="Reload_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        FiducialBarcodeCondition Reload_Long(long nOid, long nParentId, long nServerId);
         [OperationContract(Name="set_MaxLength")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_MaxLength(int nOid, int nParentId, int nServerId, int value);
+        [OperationContract(Name="set_MaxLength_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_MaxLength_Long(long nOid, long nParentId, long nServerId, int value);
         [OperationContract(Name="set_MinLength")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_MinLength(int nOid, int nParentId, int nServerId, int value);
+        [OperationContract(Name="set_MinLength_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_MinLength_Long(long nOid, long nParentId, long nServerId, int value);
         /// <summary>
         /// This takes int? while MinLength and MaxLength take plain int, so only this setter can
         /// send null.
@@ -46,6 +58,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract(Name="set_Text")]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_Text(int nOid, int nParentId, int nServerId, int? value);
+        [OperationContract(Name="set_Text_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_Text_Long(long nOid, long nParentId, long nServerId, int? value);
         #endregion
     }
 }

@@ -29,6 +29,11 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[ReferencePreservingDataContractFormat]
 		ProductionDataManager LoadNi(
 			int nOid);
+		[OperationContract(Name="LoadNi_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		[ReferencePreservingDataContractFormat]
+		ProductionDataManager LoadNi_Long(
+			long nOid);
 
 		/// <summary>
 		/// Writes the last setup download for one station. GetLastDownloadSetup returns the same
@@ -37,6 +42,19 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		void PutLastDownloadSetup(
+			int? pStationIdentity,
+			DateTime dateDownloadTimeStamp,
+			string bstrMachineID,
+			string bstrLineDisplayPath,
+			double dLineTimestamp,
+			string bstrSetupDisplayPath,
+			double dSetupTimestamp,
+			double dVisionBlobTimestamp,
+			string bstrLineControlServerIdent,
+			string bstrStationDataGUID);
+		[OperationContract(Name="PutLastDownloadSetup_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutLastDownloadSetup_Long(
 			int? pStationIdentity,
 			DateTime dateDownloadTimeStamp,
 			string bstrMachineID,
@@ -64,6 +82,19 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 			out double pdVisionBlobTimestamp,
 			out string pbstrLineControlServerIdent,
 			out string pbstrStationDataGUID);
+		[OperationContract(Name="GetLastDownloadSetup_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetLastDownloadSetup_Long(
+			int? pStationIdentity,
+			out DateTime pdateDownloadTimeStamp,
+			out string pbstrMachineID,
+			out string pbstrLineDisplayPath,
+			out double pdLineTimestamp,
+			out string pbstrSetupDisplayPath,
+			out double pdSetupTimestamp,
+			out double pdVisionBlobTimestamp,
+			out string pbstrLineControlServerIdent,
+			out string pbstrStationDataGUID);
 
 		/// <summary>
 		/// Paired with GetOptimizedRecipe. Only the recipe timestamp is stored per recipe identity.
@@ -73,10 +104,20 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		void PutOptimizedRecipe(
 			int? pRecipeIdentity, 
 			double dRecipeTimestamp);
+		[OperationContract(Name="PutOptimizedRecipe_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutOptimizedRecipe_Long(
+			int? pRecipeIdentity, 
+			double dRecipeTimestamp);
 
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetOptimizedRecipe(
+			int? pRecipeIdentity,
+			out double pdRecipeTimestamp);
+		[OperationContract(Name="GetOptimizedRecipe_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetOptimizedRecipe_Long(
 			int? pRecipeIdentity,
 			out double pdRecipeTimestamp);
 
@@ -88,10 +129,19 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		NextManufacturedData GetNextManufacturedData(
 			int? pLineIdentity);
+		[OperationContract(Name="GetNextManufacturedData_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		NextManufacturedData GetNextManufacturedData_Long(
+			int? pLineIdentity);
 
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		void PutNextManufacturedData(
+			int? pLineIdentity, 
+			int? pNextManufacturedData);
+		[OperationContract(Name="PutNextManufacturedData_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutNextManufacturedData_Long(
 			int? pLineIdentity, 
 			int? pNextManufacturedData);
 
@@ -224,10 +274,36 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 			string bstrJobDisplayName,
 			string bstrLineDisplayName,
 			string bstrStationDataGUID);
+		[OperationContract(Name="PutLastDownloadRecipe_Int_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutLastDownloadRecipe_Int_Long(
+			int? pStationIdentity,
+			int nConveyorLaneType,
+			DateTime dateDownloadTimeStamp,
+			string bstrRecipeDisplayPath,
+			double dRecipeTimestamp,
+			string bstrProductionScheduleDisplayName,
+			string bstrProductionScheduleElementID,
+			string bstrJobDisplayName,
+			string bstrLineDisplayName,
+			string bstrStationDataGUID);
 
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe_Int(
+			int? pStationIdentity,
+			int nConveyorLaneType,
+			out DateTime pdateDownloadTimeStamp,
+			out string pbstrRecipeDisplayPath,
+			out double pdRecipeTimestamp,
+			out string pbstrProductionScheduleDisplayName,
+			out string pbstrProductionScheduleElementID,
+			out string pbstrJobDisplayName,
+			out string pbstrLineDisplayName,
+			out string pbstrStationDataGUID);
+		[OperationContract(Name="GetLastDownloadRecipe_Int_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetLastDownloadRecipe_Int_Long(
 			int? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,
@@ -286,6 +362,23 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 			bool bIsStopped,
 			bool bIsDeactivated,
 			int nConveyorMode);
+		[OperationContract(Name="PutLastDownloadRecipe3_Int_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutLastDownloadRecipe3_Int_Long(
+			int? pStationIdentity,
+			int nConveyorLaneType,
+			DateTime dateDownloadTimeStamp,
+			string bstrRecipeDisplayPath,
+			double dRecipeTimestamp,
+			string bstrProductionScheduleDisplayName,
+			string bstrProductionScheduleElementID,
+			string bstrJobDisplayName,
+			string bstrLineDisplayName,
+			string bstrStationDataGUID,
+			string bstrLineJobGUID,
+			bool bIsStopped,
+			bool bIsDeactivated,
+			int nConveyorMode);
 
 		/// <summary>
 		/// The last out parameter lacks the p prefix of its neighbours. Its name is still the reply
@@ -294,6 +387,23 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe3_Int(
+			int? pStationIdentity,
+			int nConveyorLaneType,
+			out DateTime pdateDownloadTimeStamp,
+			out string pbstrRecipeDisplayPath,
+			out double pdRecipeTimestamp,
+			out string pbstrProductionScheduleDisplayName,
+			out string pbstrProductionScheduleElementID,
+			out string pbstrJobDisplayName,
+			out string pbstrLineDisplayName,
+			out string pbstrStationDataGUID,
+			out string pbstrLineJobGUID,
+			out bool pbIsStopped,
+			out bool pbIsDeactivated,
+			out int nConveyorMode);
+		[OperationContract(Name="GetLastDownloadRecipe3_Int_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetLastDownloadRecipe3_Int_Long(
 			int? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,
@@ -331,10 +441,46 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 			bool bIsDeactivated,
 			int nConveyorMode,
 			int recipeDownloadTeachMode);
+		[OperationContract(Name="PutLastDownloadRecipe4_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutLastDownloadRecipe4_Long(
+			int? pStationIdentity,
+			int nConveyorLaneType,
+			DateTime dateDownloadTimeStamp,
+			string bstrRecipeDisplayPath,
+			double dRecipeTimestamp,
+			string bstrProductionScheduleDisplayName,
+			string bstrProductionScheduleElementID,
+			string bstrJobDisplayName,
+			string bstrLineDisplayName,
+			string bstrStationDataGUID,
+			string bstrLineJobGUID,
+			bool bIsStopped,
+			bool bIsDeactivated,
+			int nConveyorMode,
+			int recipeDownloadTeachMode);
 
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe4(
+			int? pStationIdentity,
+			int nConveyorLaneType,
+			out DateTime pdateDownloadTimeStamp,
+			out string pbstrRecipeDisplayPath,
+			out double pdRecipeTimestamp,
+			out string pbstrProductionScheduleDisplayName,
+			out string pbstrProductionScheduleElementID,
+			out string pbstrJobDisplayName,
+			out string pbstrLineDisplayName,
+			out string pbstrStationDataGUID,
+			out string pbstrLineJobGUID,
+			out bool pbIsStopped,
+			out bool pbIsDeactivated,
+			out int nConveyorMode,
+			out int recipeDownloadTeachMode);
+		[OperationContract(Name="GetLastDownloadRecipe4_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetLastDownloadRecipe4_Long(
 			int? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,
@@ -375,6 +521,25 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 			int nConveyorMode,
 			int recipeDownloadTeachMode,
 			int recipeDownloadMode);
+		[OperationContract(Name="PutLastDownloadRecipe5_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void PutLastDownloadRecipe5_Long(
+			int? pStationIdentity,
+			int nConveyorLaneType,
+			DateTime dateDownloadTimeStamp,
+			string bstrRecipeDisplayPath,
+			double dRecipeTimestamp,
+			string bstrProductionScheduleDisplayName,
+			string bstrProductionScheduleElementID,
+			string bstrJobDisplayName,
+			string bstrLineDisplayName,
+			string bstrStationDataGUID,
+			string bstrLineJobGUID,
+			bool bIsStopped,
+			bool bIsDeactivated,
+			int nConveyorMode,
+			int recipeDownloadTeachMode,
+			int recipeDownloadMode);
 
 		/// <summary>
 		/// Returns the same fields as PutLastDownloadRecipe5 in the same order, for the station and
@@ -383,6 +548,25 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe5(
+			int? pStationIdentity,
+			int nConveyorLaneType,
+			out DateTime pdateDownloadTimeStamp,
+			out string pbstrRecipeDisplayPath,
+			out double pdRecipeTimestamp,
+			out string pbstrProductionScheduleDisplayName,
+			out string pbstrProductionScheduleElementID,
+			out string pbstrJobDisplayName,
+			out string pbstrLineDisplayName,
+			out string pbstrStationDataGUID,
+			out string pbstrLineJobGUID,
+			out bool pbIsStopped,
+			out bool pbIsDeactivated,
+			out int nConveyorMode,
+			out int recipeDownloadTeachMode,
+			out int recipeDownloadMode);
+		[OperationContract(Name="GetLastDownloadRecipe5_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		bool GetLastDownloadRecipe5_Long(
 			int? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,

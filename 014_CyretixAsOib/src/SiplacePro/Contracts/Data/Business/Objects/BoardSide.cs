@@ -27,6 +27,12 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         public FiducialList FiducialList { get; set; }
 
         [DataMember]
+        public SpecialBoardHandlingData SpecialBoardHandlingData { get; set; }
+
+        [DataMember]
+        public long VariantSpecificStencilImage_Long { get; set; }
+
+        [DataMember]
         public FiducialList InkSpotList { get; set; }
 
         [DataMember]

@@ -35,6 +35,12 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 		[DataMember]
 		public double OffsetX { get; set; }
 
+		[DataMember]
+		public bool UseAlternativePlacementProcess { get; set; }
+
+		[DataMember]
+		public int AlternativePlacementProcessIndex { get; set; }
+
 		/// <summary>
 		/// What kind of Component.
 		/// </summary>

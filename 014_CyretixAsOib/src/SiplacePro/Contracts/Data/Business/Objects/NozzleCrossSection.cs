@@ -33,6 +33,12 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
         [DataMember]
         public Double InnerLength { get; set; }
 
+        [DataMember]
+        public Double OuterHeight { get; set; }
+
+        [DataMember]
+        public bool HasTipCube { get; set; }
+
         /// <summary>
         /// <para>Outter width of the cross section</para>
         /// </summary>

@@ -29,6 +29,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         public Color TypeRingColor { get; set; }
         [DataMember]
         public Color SortRingColor { get; set; }
+        [DataMember]
+        public string MaterialNumber { get; set; }
         [DataMember, Obsolete]
         public NozzleMaterial Material { get; set; }
         [DataMember]

@@ -32,6 +32,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         [DataMember]
         public bool HasPCBBarcodeReadingSystem { get; set; }
 
+        [DataMember]
+        public bool ProvideVisionDumps { get; set; }
+
         /// <summary>
         /// station offset to program when it is setup [mm]
         /// </summary>

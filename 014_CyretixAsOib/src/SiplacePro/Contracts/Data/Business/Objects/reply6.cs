@@ -515,6 +515,18 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Order=16)]
+        public int TravelProfileTypePlaceHeightMeasurement_Int {
+            get;
+            set;
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=16)]
+        public System.Collections.Generic.List<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PlacementProcessParameters> AlternativePlacementProcessParameters {
+            get;
+            set;
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=16)]
         public int RequiredPrecisionClass_Int {
             get;
             set;

@@ -389,6 +389,18 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         void set_Width_Long(long nOid, double value);
 
+        [OperationContract(Name = "set_UseExplicitProductTypeId_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_UseExplicitProductTypeId_Long(long nOid, bool value);
+
+        [OperationContract(Name = "set_ExplicitProductTypeId_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_ExplicitProductTypeId_Long(long nOid, string value);
+
+        [OperationContract(Name = "get_ProductTypeId_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        string get_ProductTypeId_Long(long nOid);
+
         /// <summary>
         /// Sets the dimension of the Board. Work Area Fragmentation is kept and new fragmentation items for new
         /// areas of the Board are created. The Fixup height of the new work fragment area is defined through the

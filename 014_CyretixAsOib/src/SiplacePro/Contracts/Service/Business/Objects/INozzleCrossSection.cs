@@ -96,5 +96,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 
 		[OperationContract(Name="set_OuterLength_Long"),FaultContract(typeof(SiplaceProInterfaceFault))]
 		void set_OuterLength_Long(long nOid, long nParentId, long nServerId, double value);
+		[OperationContract(Name="set_OuterHeight_Long"),FaultContract(typeof(SiplaceProInterfaceFault))]
+		void set_OuterHeight_Long(long nOid, long nParentId, long nServerId, double value);
+		[OperationContract(Name="set_HasTipCube_Long"),FaultContract(typeof(SiplaceProInterfaceFault))]
+		void set_HasTipCube_Long(long nOid, long nParentId, long nServerId, bool value);
 	}
 }

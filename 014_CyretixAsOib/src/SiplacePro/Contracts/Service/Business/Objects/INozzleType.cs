@@ -46,6 +46,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
       [OperationContract(Name = "set_DisplayedInReducedView_Long")]
       [FaultContract(typeof(SiplaceProInterfaceFault))]
       void set_DisplayedInReducedView_Long(long nOid, bool value);
+      [OperationContract(Name = "set_MaterialNumber_Long")]
+      [FaultContract(typeof(SiplaceProInterfaceFault))]
+      void set_MaterialNumber_Long(long nOid, string value);
 
       /// <summary>
       /// Changes the MaxSetupCount.

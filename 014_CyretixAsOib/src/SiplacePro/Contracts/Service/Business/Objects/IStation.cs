@@ -47,6 +47,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         [OperationContract]
         [FaultContract(typeof(SiplaceProInterfaceFault))]
         Dictionary<int, Dictionary<int, int>> GetStationRestrictions_Int_Long(Int64 nOid, int stationTopologyConfiguration);
+        [OperationContract(Name = "set_ProvideVisionDumps_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
+        void set_ProvideVisionDumps_Long(Int64 nOid, bool value);
 
         /// <summary>
         /// This call takes no topology argument. Supports2 and its successors take the topology

@@ -279,6 +279,69 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob GetVisionData_Int_Long(System.Nullable<long> pLine, System.Nullable<long> pStation, System.Nullable<long> pCompShape, System.Nullable<long> pCameraType, int nVisionType);
         
         /// <summary>
+        /// Gets the blob for the identities the proxy's identity-based GetVisionData is given.
+        /// </summary>
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob GetVisionData2_Int_Long(System.Nullable<long> pLine, System.Nullable<long> pStation, System.Nullable<long> pCompShape, System.Nullable<long> pCameraType, int nVisionType);
+        
+        /// <summary>
+        /// Removes the blob for the identities the proxy's identity-based RemoveBlob is given.
+        /// </summary>
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void RemoveBlob2_Int_Long(System.Nullable<long> pLine, System.Nullable<long> pStation, System.Nullable<long> pCompShape, System.Nullable<long> pCameraType, int nVisionType);
+        
+        /// <summary>
+        /// Removes every line blob of the line and component shape.
+        /// </summary>
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void ClearAllLineBlobs_Long(System.Nullable<long> pLine, System.Nullable<long> pCompShape);
+        
+        /// <summary>
+        /// Removes every station blob of the station and component shape.
+        /// </summary>
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void ClearAllStationBlobs_Long(System.Nullable<long> pStation, System.Nullable<long> pCompShape);
+        
+        /// <summary>
+        /// Removes every system blob of the component shape.
+        /// </summary>
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void ClearAllSystemBlobs_Long(System.Nullable<long> pCompShape);
+        
+        /// <summary>
+        /// Removes every line and station blob of the component shape.
+        /// </summary>
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void ClearAllNonSystemBlobs_Long(System.Nullable<long> pCompShape);
+        
+        /// <summary>
+        /// Stores the blob as the system default of the component shape, camera type and vision type.
+        /// </summary>
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void PutSystemDefault2_Int_Long(System.Nullable<long> pCompShape, System.Nullable<long> pCameraType, int nVisionType, System.Nullable<long> pCameraBlob);
+        
+        /// <summary>
+        /// Stores the blob as the line default of the line, component shape, camera type and vision type.
+        /// </summary>
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void PutLineDefault2_Int_Long(System.Nullable<long> pLine, System.Nullable<long> pCompShape, System.Nullable<long> pCameraType, int nVisionType, System.Nullable<long> pCameraBlob);
+        
+        /// <summary>
+        /// Stores the blob as the station default of the station, component shape, camera type and vision type.
+        /// </summary>
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(Cyretix.As.Oib.SiplacePro.Contracts.Faults.SiplaceProInterfaceFault))]
+        void PutStationDefault2_Int_Long(System.Nullable<long> pStation, System.Nullable<long> pCompShape, System.Nullable<long> pCameraType, int nVisionType, System.Nullable<long> pCameraBlob);
+        
+        /// <summary>
         /// This sets a station-level default. It takes a station but no line.
         /// </summary>
         [System.ServiceModel.OperationContractAttribute()]

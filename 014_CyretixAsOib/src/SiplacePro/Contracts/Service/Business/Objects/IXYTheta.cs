@@ -1,6 +1,8 @@
 #region Using Directives
 using System.ServiceModel;
 
+using Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects;
+using Cyretix.As.Oib.SiplacePro.Contracts.Faults;
 using Cyretix.As.Oib.SiplacePro.Contracts.Service.Architecture.Interfaces;
 #endregion
 
@@ -10,5 +12,23 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
 	/// </summary>
 	[System.ServiceModel.ServiceContractAttribute(SessionMode=SessionMode.Required, Namespace="http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Service/Business/Objects/IXYTheta")]
 	public interface IXYTheta : IChannelPing {
+		[OperationContract(Name="Create")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		XYTheta Create();
+		[OperationContract(Name="Reload_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		XYTheta Reload_Long(long nOid, long nParentId, long nServerId);
+		[OperationContract(Name="set_X_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void set_X_Long(long nOid, long nParentId, long nServerId, double value);
+		[OperationContract(Name="set_Y_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void set_Y_Long(long nOid, long nParentId, long nServerId, double value);
+		[OperationContract(Name="set_Theta_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void set_Theta_Long(long nOid, long nParentId, long nServerId, double value);
+		[OperationContract(Name="AssociationChanged_Int_Long")]
+		[FaultContract(typeof(SiplaceProInterfaceFault))]
+		void AssociationChanged_Int_Long(long nOid, long nParentId, long nServerId, int aid);
 	}
 }
