@@ -55,7 +55,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="PutLastDownloadSetup_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		void PutLastDownloadSetup_Long(
-			int? pStationIdentity,
+			long? pStationIdentity,
 			DateTime dateDownloadTimeStamp,
 			string bstrMachineID,
 			string bstrLineDisplayPath,
@@ -85,7 +85,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="GetLastDownloadSetup_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadSetup_Long(
-			int? pStationIdentity,
+			long? pStationIdentity,
 			out DateTime pdateDownloadTimeStamp,
 			out string pbstrMachineID,
 			out string pbstrLineDisplayPath,
@@ -107,7 +107,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="PutOptimizedRecipe_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		void PutOptimizedRecipe_Long(
-			int? pRecipeIdentity, 
+			long? pRecipeIdentity, 
 			double dRecipeTimestamp);
 
 		[OperationContract]
@@ -118,7 +118,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="GetOptimizedRecipe_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetOptimizedRecipe_Long(
-			int? pRecipeIdentity,
+			long? pRecipeIdentity,
 			out double pdRecipeTimestamp);
 
 		/// <summary>
@@ -132,7 +132,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="GetNextManufacturedData_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		NextManufacturedData GetNextManufacturedData_Long(
-			int? pLineIdentity);
+			long? pLineIdentity);
 
 		[OperationContract]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
@@ -142,8 +142,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="PutNextManufacturedData_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		void PutNextManufacturedData_Long(
-			int? pLineIdentity, 
-			int? pNextManufacturedData);
+			long? pLineIdentity, 
+			long? pNextManufacturedData);
 
 		/// <summary>
 		/// The enum-typed recipe operations are obsolete and replaced by the _Int versions below,
@@ -277,7 +277,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="PutLastDownloadRecipe_Int_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		void PutLastDownloadRecipe_Int_Long(
-			int? pStationIdentity,
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			DateTime dateDownloadTimeStamp,
 			string bstrRecipeDisplayPath,
@@ -304,7 +304,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="GetLastDownloadRecipe_Int_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe_Int_Long(
-			int? pStationIdentity,
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,
 			out string pbstrRecipeDisplayPath,
@@ -365,7 +365,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="PutLastDownloadRecipe3_Int_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		void PutLastDownloadRecipe3_Int_Long(
-			int? pStationIdentity,
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			DateTime dateDownloadTimeStamp,
 			string bstrRecipeDisplayPath,
@@ -404,7 +404,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="GetLastDownloadRecipe3_Int_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe3_Int_Long(
-			int? pStationIdentity,
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,
 			out string pbstrRecipeDisplayPath,
@@ -444,7 +444,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="PutLastDownloadRecipe4_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		void PutLastDownloadRecipe4_Long(
-			int? pStationIdentity,
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			DateTime dateDownloadTimeStamp,
 			string bstrRecipeDisplayPath,
@@ -481,7 +481,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="GetLastDownloadRecipe4_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe4_Long(
-			int? pStationIdentity,
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,
 			out string pbstrRecipeDisplayPath,
@@ -524,7 +524,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="PutLastDownloadRecipe5_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		void PutLastDownloadRecipe5_Long(
-			int? pStationIdentity,
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			DateTime dateDownloadTimeStamp,
 			string bstrRecipeDisplayPath,
@@ -567,7 +567,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
 		[OperationContract(Name="GetLastDownloadRecipe5_Long")]
 		[FaultContract(typeof(SiplaceProInterfaceFault))]
 		bool GetLastDownloadRecipe5_Long(
-			int? pStationIdentity,
+			long? pStationIdentity,
 			int nConveyorLaneType,
 			out DateTime pdateDownloadTimeStamp,
 			out string pbstrRecipeDisplayPath,
