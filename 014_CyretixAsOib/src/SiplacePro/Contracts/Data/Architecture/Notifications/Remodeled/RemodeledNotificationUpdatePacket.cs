@@ -42,7 +42,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Re
 
             // Casting does not validate. Ints with no defined enum member are kept as is.
             ObjectType = (ObjectType) objectType;
-            PropertyId = (PropertyId) propertyId;
+            PropertyId = (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId) propertyId;
         }
         #endregion // Constructor
 
@@ -157,13 +157,13 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.Re
             var builder = new System.Text.StringBuilder();
             try
             {
-                builder.AppendFormatSafe("PropertyId: '{0}',", (PropertyId)PropertyId_Int);
+                builder.AppendFormatSafe("PropertyId: '{0}',", (Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId)PropertyId_Int);
                 builder.AppendFormatSafe(" OID_Long: '{0}',", OID_Long);
                 builder.AppendFormatSafe(" ServerOID: '{0}',", ServerOID);
                 builder.AppendFormatSafe(" ObjectType: '{0}',", (ObjectType)ObjectType_Int);
                 // PcbFileContent values are compressed streams. Placeholders are logged instead of
                 // the stream content, in both the new and the old value.
-                if (PropertyId_Int != (int)PropertyId.PcbFileContent)
+                if (PropertyId_Int != (int)Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.StreamWrapper_Stream)
                 {
                     builder.AppendFormatSafe(" NewValue: '{0}',", NewValue);
                     builder.AppendFormatSafe(" OldValue: '{0}',", OldValue);
