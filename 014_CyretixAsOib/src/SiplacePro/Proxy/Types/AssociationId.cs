@@ -1330,31 +1330,29 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Types
         ElectricalEntityCapacitorPolarized_m_spCustomMeasuringVoltage = 1235,
         FeederOffset_m_spBarcodeInterpolation = 1236,
         BarcodeInterpolation_m_spBarcode = 1237,
-        BoardHole_Shape_Shape = 1238,
-        BoardSide_m_spSpecialBoardHandlingData = 1239,
-        ComponentShape_m_spAlternativePlacementProcessParameters = 1240,
-        ConveyorHandlingSettings_m_spCustomConveyorClampingSettings = 1241,
-        DedicatedBoardSupport_m_spCameraBarcodeReading = 1242,
-        FiducialDIPF_FidShape = 1243,
-        GridBoard_m_spSpecialBoardHandlingData = 1244,
-        HeightMeasuringAreas_m_spAreaGrid = 1245,
-        ParameterSetPrinterTooling_m_spFrontClampCameraBarcodeReading = 1246,
-        ParameterSetPrinterTooling_m_spRearClampCameraBarcodeReading = 1247,
-        PrinterBarcodePlacement_m_spLighting = 1248,
-        PrinterProgramData_m_spBarcodes = 1249,
-        PrinterProgramData_m_spPinVerification = 1250,
-        SpecialBoardHandlingData_m_spConveyorHandlingSettings = 1251,
-        SpecialBoardHandlingData_m_spHeightMeasuringAreas = 1252,
-        SpecialBoardHandlingData_m_spSpecialBoardProcessingParameters = 1253,
-        Stencil_m_spCameraBarcodeReading = 1254,
+        BoardSide_m_spSpecialBoardHandlingData = 1238,
+        ComponentShape_m_spAlternativePlacementProcessParameters = 1239,
+        ConveyorHandlingSettings_m_spCustomConveyorClampingSettings = 1240,
+        DedicatedBoardSupport_m_spCameraBarcodeReading = 1241,
+        GridBoard_m_spSpecialBoardHandlingData = 1242,
+        HeightMeasuringAreas_m_spAreaGrid = 1243,
+        ParameterSetPrinterTooling_m_spFrontClampCameraBarcodeReading = 1244,
+        ParameterSetPrinterTooling_m_spRearClampCameraBarcodeReading = 1245,
+        PrinterBarcodePlacement_m_spLighting = 1246,
+        PrinterProgramData_m_spBarcodes = 1247,
+        PrinterProgramData_m_spPinVerification = 1248,
+        SpecialBoardHandlingData_m_spConveyorHandlingSettings = 1249,
+        SpecialBoardHandlingData_m_spHeightMeasuringAreas = 1250,
+        SpecialBoardHandlingData_m_spSpecialBoardProcessingParameters = 1251,
+        Stencil_m_spCameraBarcodeReading = 1252,
         /// <summary>
-        /// Count is one more than the highest real id, 1254. Because the values run from 0 with no
+        /// Count is one more than the highest real id, 1252. Because the values run from 0 with no
         /// gaps, an array of length Count can be indexed directly by any member, Null included. A
         /// value v is a known id only when 0 &lt; v &lt; Count. A new member goes directly above
         /// Count and takes the current Count value, and then Count must rise by one. If Count is
         /// not raised, arrays sized by it will be too short for the new id. If a value is skipped,
         /// a hole opens in the range and tables built over 0..Count-1 will have an empty slot.
         /// </summary>
-        Count = 1255,
+        Count = 1253,
     }
 }

@@ -967,7 +967,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // association go to the custom hook.
             switch ((Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId)notificationCreate.AID_Int)
             {
-                case AssociationId.BoardHole_Shape_Shape:
+                case AssociationId.BoardHole_m_spShape:
                     if ((ObjectType)notificationCreate.ObjectType_Int == ObjectType.BoardHoleShapeCircular)
                     {
                         // A shape that already has an OID other than 0 is kept. Only a missing

@@ -1089,7 +1089,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			// Only create notifications for the FidShape association are handled here. All others
 			// go to the custom hook.
-			if (notificationCreate.AID_Int == (int) AssociationId.FiducialDIPF_FidShape)
+			if (notificationCreate.AID_Int == (int) AssociationId.FiducialDIPF_m_spFidShape)
 			{
 				if (notificationCreate.ObjectType_Int == 255)
 				{
