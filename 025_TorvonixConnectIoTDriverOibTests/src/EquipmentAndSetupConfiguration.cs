@@ -285,7 +285,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.Maintenance
             // maintenance property leaked into this event.
             Assert.AreEqual(1, tapeFeedersEvent.EventProperties.Count, "EventProperties Count should be 1");
             Assert.IsTrue(tapeFeedersEvent.EventProperties.ContainsKey("Maintenance.Property.TapeFeeders"));
-            JToken tapeFeedersProperty = tapeFeedersEvent.EventProperties["Maintenance.Property.TapeFeeders"];
+            JToken tapeFeedersProperty = (JToken)tapeFeedersEvent.EventProperties["Maintenance.Property.TapeFeeders"];
             // The property is a JSON token. It is deserialized into EquipmentEventPayload so its
             // lines and stations can be checked.
             EquipmentEventPayload eventPayload = tapeFeedersProperty.ToObject<EquipmentEventPayload>();
@@ -365,7 +365,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.Maintenance
             Assert.AreEqual(1, tapeFeedersEvent.EventProperties.Count, "EventProperties Count should be 1");
             Assert.IsTrue(tapeFeedersEvent.EventProperties.ContainsKey("Maintenance.Property.TapeFeeders"));
 
-            tapeFeedersProperty = tapeFeedersEvent.EventProperties["Maintenance.Property.TapeFeeders"];
+            tapeFeedersProperty = (JToken)tapeFeedersEvent.EventProperties["Maintenance.Property.TapeFeeders"];
             eventPayload = tapeFeedersProperty.ToObject<EquipmentEventPayload>();
 
             Assert.AreEqual(2, eventPayload.Lines.Length, "Lines Count should be 2");
@@ -643,7 +643,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.Maintenance
             Assert.AreEqual("Maintenance.Event.DPAxis", dpAxisEvent.EventId, "Unexpected EventId");
             Assert.AreEqual(1, dpAxisEvent.EventProperties.Count, "EventProperties Count should be 1");
             Assert.IsTrue(dpAxisEvent.EventProperties.ContainsKey("Maintenance.Property.DPAxis"));
-            JToken dpAxisProperty = dpAxisEvent.EventProperties["Maintenance.Property.DPAxis"];
+            JToken dpAxisProperty = (JToken)dpAxisEvent.EventProperties["Maintenance.Property.DPAxis"];
             // DpAxisEventPayload is a flat list of axis entries. It can be counted directly and
             // filtered with LINQ.
             DpAxisEventPayload eventPayload = dpAxisProperty.ToObject<DpAxisEventPayload>();
@@ -696,7 +696,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.Maintenance
             Assert.AreEqual(1, dpAxisSecondEvent.EventProperties.Count, "EventProperties Count should be 1");
             Assert.IsTrue(dpAxisSecondEvent.EventProperties.ContainsKey("Maintenance.Property.DPAxis"));
 
-            JToken dpAxisSecondProperty = dpAxisSecondEvent.EventProperties["Maintenance.Property.DPAxis"];
+            JToken dpAxisSecondProperty = (JToken)dpAxisSecondEvent.EventProperties["Maintenance.Property.DPAxis"];
             // Each trigger's payload is a separate object, so the first payload is not reused
             // here.
             DpAxisEventPayload secondEventPayload = dpAxisSecondProperty.ToObject<DpAxisEventPayload>();
@@ -952,7 +952,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.Maintenance
             Assert.AreEqual(1, dpAxisFirstEvent.EventProperties.Count, "EventProperties Count should be 1");
             // DPAxisOffset reuses the DPAxis property name as its payload key.
             Assert.IsTrue(dpAxisFirstEvent.EventProperties.ContainsKey("Maintenance.Property.DPAxis"));
-            JToken dpAxisFirstProperty = dpAxisFirstEvent.EventProperties["Maintenance.Property.DPAxis"];
+            JToken dpAxisFirstProperty = (JToken)dpAxisFirstEvent.EventProperties["Maintenance.Property.DPAxis"];
             DpAxisEventPayload firstEventPayload = dpAxisFirstProperty.ToObject<DpAxisEventPayload>();
 
             // 20 = 2 heads × 10 axes of 99000013. No other station is included, because only its
@@ -1001,7 +1001,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.Maintenance
             Assert.AreEqual("Maintenance.Event.DPAxisOffset", dpAxisSecondEvent.EventId, "Unexpected EventId");
             Assert.AreEqual(1, dpAxisSecondEvent.EventProperties.Count, "EventProperties Count should be 1");
             Assert.IsTrue(dpAxisSecondEvent.EventProperties.ContainsKey("Maintenance.Property.DPAxis"));
-            JToken dpAxisSecondProperty = dpAxisSecondEvent.EventProperties["Maintenance.Property.DPAxis"];
+            JToken dpAxisSecondProperty = (JToken)dpAxisSecondEvent.EventProperties["Maintenance.Property.DPAxis"];
             DpAxisEventPayload secondEventPayload = dpAxisSecondProperty.ToObject<DpAxisEventPayload>();
 
             // Only the changed axis is expected, not the whole station.
@@ -1122,7 +1122,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.Maintenance
             Assert.AreEqual("Maintenance.Event.NozzlesInGarage", nozzlesInGarageEvent.EventId, "Unexpected EventId");
             Assert.AreEqual(1, nozzlesInGarageEvent.EventProperties.Count, "EventProperties Count should be 1");
             Assert.IsTrue(nozzlesInGarageEvent.EventProperties.ContainsKey("Maintenance.Property.NozzlesInGarage"));
-            JToken nozzlesInGarageProperty = nozzlesInGarageEvent.EventProperties["Maintenance.Property.NozzlesInGarage"];
+            JToken nozzlesInGarageProperty = (JToken)nozzlesInGarageEvent.EventProperties["Maintenance.Property.NozzlesInGarage"];
             // The nozzle event uses the same EquipmentEventPayload shape as the tape feeder event.
             EquipmentEventPayload eventPayload = nozzlesInGarageProperty.ToObject<EquipmentEventPayload>();
 
@@ -1216,7 +1216,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.Maintenance
             Assert.AreEqual(1, nozzlesInGarageEvent.EventProperties.Count, "EventProperties Count should be 1");
             Assert.IsTrue(nozzlesInGarageEvent.EventProperties.ContainsKey("Maintenance.Property.NozzlesInGarage"));
 
-            nozzlesInGarageProperty = nozzlesInGarageEvent.EventProperties["Maintenance.Property.NozzlesInGarage"];
+            nozzlesInGarageProperty = (JToken)nozzlesInGarageEvent.EventProperties["Maintenance.Property.NozzlesInGarage"];
             eventPayload = nozzlesInGarageProperty.ToObject<EquipmentEventPayload>();
 
             Assert.AreEqual(2, eventPayload.Lines.Length, "Lines Count should be 2");

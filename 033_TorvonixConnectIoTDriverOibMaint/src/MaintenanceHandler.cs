@@ -83,7 +83,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                         new System.ServiceModel.Description.ServiceMetadataBehavior();
 
                 smb.HttpGetEnabled = true;
-                smb.MetadataExporter.PolicyVersion = System.ServiceModel.Description.PolicyVersion.Policy15;
+                // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
+                try { new Action(() => smb.MetadataExporter.PolicyVersion = System.ServiceModel.Description.PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
                 m_ServiceHost.Description.Behaviors.Add(smb);
                 m_ServiceHost.AddServiceEndpoint("IMetadataExchange",
                     System.ServiceModel.Description.MetadataExchangeBindings.CreateMexHttpBinding(), "mex");

@@ -1,5 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel;
+using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects;
+using Cyretix.As.Oib.WS.Eventing.Contracts.Data;
 using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
@@ -40,6 +44,30 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
         protected void AddCommand(string name, string usage, Action<string[]> run)
         {
             Commands[name] = new Command { Usage = usage, Run = run };
+        }
+
+        /// <summary>
+        /// Starts an eventing server and registers it, unless one is registered already: the
+        /// driver subscribes there, and the modules find there who subscribed to their topics.
+        /// </summary>
+        protected static void StartEventing(MockConfigurationManager configurationManager)
+        {
+            if (!configurationManager.RegisteredServices.Any(s => s.ServiceName == "Eventing"))
+            {
+                configurationManager.RegisterMockService("", new MockEventingServer().GetServiceDescription());
+            }
+        }
+
+        /// <summary>
+        /// The endpoints subscribed to the topic on the registered eventing servers.
+        /// </summary>
+        protected static List<string> Subscribers(MockConfigurationManager configurationManager, string topic)
+        {
+            return configurationManager.RegisteredServices
+                .Where(s => s.ServiceName == "Eventing")
+                .SelectMany(s => new Subscriber(new EndpointAddress(s.MetadataEndpoints[0]), null).GetSubscriptions(new SubscriptionDescriptor { Topic = topic }))
+                .Select(subscription => subscription.Delivery.NotifyTo.ToString())
+                .ToList();
         }
     }
 }

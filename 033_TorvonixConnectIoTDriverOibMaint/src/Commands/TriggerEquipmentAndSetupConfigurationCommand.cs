@@ -53,7 +53,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
 
             lineFullPath = commandData.Parameters.Get("LineName", "");
 
-            if (m_ExtensionSettings.EnableMode == EnableMode.SingleLinePerDriver)
+            if (m_ExtensionSettings.EnableMode == EnableMode.OnePerLine)
             {
                 // A line name is checked against the known handlers only in single-line mode. The
                 // raw comma-separated value is checked as a single name, so a list with more than
@@ -84,7 +84,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
 
                     // In single-driver mode one handler, registered under the empty key, serves
                     // every line.
-                    if (m_ExtensionSettings.EnableMode == EnableMode.SingleDriverPerSystem)
+                    if (m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise)
                     {
                         lineKey = "";
                     }
@@ -102,7 +102,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
                     if (clearExistingData)
                     {
                         maintenanceLineHandler.ClearEquipmentAndSetupConfiguration();
-                        if (m_ExtensionSettings.EnableMode == EnableMode.SingleDriverPerSystem)
+                        if (m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise)
                             clearExistingData = false;
                     }
 
@@ -118,7 +118,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
             // with complete data.
             if (queriedLines)
             {
-                if (m_ExtensionSettings.EnableMode == EnableMode.SingleLinePerDriver)
+                if (m_ExtensionSettings.EnableMode == EnableMode.OnePerLine)
                 {
                     foreach (var kv in m_SharedServices.OibCore.Lines)
                     {
@@ -131,7 +131,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
                         }
                     }
                 }
-                if (m_ExtensionSettings.EnableMode == EnableMode.SingleDriverPerSystem)
+                if (m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise)
                 {
                     // Assumes the shared handler exists; Get is called without checking Contains.
                     m_LineData.Get("").CreateTapeFeedersPlaceHeadsNozzlesEvent();

@@ -59,7 +59,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
             // Only Line mode keeps one handler per line, so only there can a named line be
             // unknown. The whole parameter is looked up as one key, so a comma-separated list
             // would fail here even if each name exists.
-            if (m_ExtensionSettings.EnableMode == EnableMode.Line && !string.IsNullOrEmpty(lineFullPath) && m_LineData.Contains(lineFullPath) == false)
+            if (m_ExtensionSettings.EnableMode == EnableMode.OnePerLine && !string.IsNullOrEmpty(lineFullPath) && m_LineData.Contains(lineFullPath) == false)
             {
                 m_SharedServices.Log.Error("Command '" + Name + "' received for an invalid Line:'" + lineFullPath + "'");
                 throw new Exception("Command '" + Name + "' received for an invalid Line:'" + lineFullPath + "'");
@@ -74,7 +74,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
                 if (ShouldQueryThisLine(commandData,line.Key))
                 {
                     // In Line mode a line with no handler of its own is skipped without error.
-                    if (m_ExtensionSettings.EnableMode == EnableMode.Line && m_LineData.Contains(line.Key))
+                    if (m_ExtensionSettings.EnableMode == EnableMode.OnePerLine && m_LineData.Contains(line.Key))
                     {
                         m_SharedServices.Log.Debug("{0}:Triggering MaintenanceData related to line: '{0}'...", line.Key);
                         m_LineData.Get(line.Key).TriggerMaintenanceDataEvent(line.Value);
@@ -82,7 +82,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
                     
                     // Global mode shares one handler stored under the empty key, so every selected
                     // line is sent to that same handler.
-                    if (m_ExtensionSettings.EnableMode == EnableMode.Global)
+                    if (m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise)
                     {
                         m_SharedServices.Log.Debug("Triggering MaintenanceData related to line: '{0}'...", line.Key);
                         m_LineData.Get("").TriggerMaintenanceDataEvent(line.Value);

@@ -32,7 +32,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Common
         public string SubscriptionNameSuffixResolved { get; set; } = "";
         public int SubscriptionExpiration { get; set; } = 4;
         public int EventsExpiration { get; set; } = 60;
-        public SubscriptionMode SubscriptionMode { get; set; } = SubscriptionMode.OneWay;
+        public SubscriptionMode SubscriptionMode { get; set; } = SubscriptionMode.Permanent;
         public int BulkEventCountSize { get; set; } = 1000;
 
 

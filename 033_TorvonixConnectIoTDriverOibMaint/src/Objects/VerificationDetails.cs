@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using www.valvirio.com.OIB._2019_11.Documents.Contracts.Data;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Objects
 {

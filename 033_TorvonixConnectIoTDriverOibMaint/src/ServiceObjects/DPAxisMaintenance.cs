@@ -6,7 +6,6 @@ using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Driver;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions;
 using www.valvirio.com.OIB._2019_11.MaintenanceData.Contracts.Data;
-using Torvonix.Connect.IoT.Driver.Oib.Maintenance.ServiceParsers.Enums;
 using Torvonix.Connect.IoT.Driver.Oib.Maintenance.Common;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Extensions;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Driver;

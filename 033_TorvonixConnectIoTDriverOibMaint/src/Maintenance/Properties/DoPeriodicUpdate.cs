@@ -41,7 +41,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Maintenance.Properties
             // With no lines registered, nothing is applied and nothing is logged.
             foreach(KeyValuePair<string,MaintenanceHandler> kv in m_LineData.GetAll())
             {
-                if (m_ExtensionSettings.EnableMode == EnableMode.Enterprise)
+                if (m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise)
                     m_SharedServices.Log.Info($"Enterprise: Setting DoPeriodicUpdate to '{valueBool}'");
                 else
                     m_SharedServices.Log.Info($"Setting DoPeriodicUpdate to '{valueBool}' on line '{kv.Key}'");

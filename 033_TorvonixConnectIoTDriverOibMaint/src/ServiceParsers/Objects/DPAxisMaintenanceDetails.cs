@@ -2,9 +2,7 @@ using System;
 
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Extensions;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Driver;
-using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Types;
 
-using www.valvirio.com.OIB._2019_11.Events.Contracts;
 using www.valvirio.com.OIB._2019_11.MaintenanceData.Contracts.Data;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.ServiceParsers.Objects

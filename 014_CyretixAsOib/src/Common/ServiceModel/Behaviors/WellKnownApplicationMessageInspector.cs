@@ -155,6 +155,14 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
             {
                 Logger.DoLog(Logger.LogLevel.Error, "WellKnownApplicationMessageInspector() got exception: " + ex, new object[] { });
             }
+
+            // A host without version information leaves these null, and Mono cannot write a
+            // header whose value is null.
+            ClientApplicationName = ClientApplicationName ?? string.Empty;
+            ClientApplicationCompany = ClientApplicationCompany ?? string.Empty;
+            ClientApplicationCopyright = ClientApplicationCopyright ?? string.Empty;
+            ClientApplicationProductName = ClientApplicationProductName ?? string.Empty;
+            ClientApplicationVersion = ClientApplicationVersion ?? string.Empty;
         }
 
 
@@ -199,9 +207,13 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
             System.ServiceModel.Channels.MessageHeader proxyAssemblyVersionHeader = System.ServiceModel.Channels.MessageHeader.CreateHeader("ProxyAssemblyVersion", "http://www.siplace.com/OIB/2009/02/Common/ProxyAssemblyVersionHeader", this._proxyVersionNumbers);
             request.Headers.Add(proxyAssemblyVersionHeader);
 
-            // as well as the version number of the OIB Contracts assembly we are running
-            System.ServiceModel.Channels.MessageHeader dataContractVersionHeader = System.ServiceModel.Channels.MessageHeader.CreateHeader("ContractsVersion", "http://www.siplace.com/OIB/2009/02/Common/ContractsVersionHeader", this._dataContractVersionNumbers);
-            request.Headers.Add(dataContractVersionHeader);
+            // as well as the version number of the OIB Contracts assembly we are running, when
+            // the inspector was given one (Mono cannot write a header whose value is null)
+            if (this._dataContractVersionNumbers != null)
+            {
+                System.ServiceModel.Channels.MessageHeader dataContractVersionHeader = System.ServiceModel.Channels.MessageHeader.CreateHeader("ContractsVersion", "http://www.siplace.com/OIB/2009/02/Common/ContractsVersionHeader", this._dataContractVersionNumbers);
+                request.Headers.Add(dataContractVersionHeader);
+            }
 
             // add process info to header
             System.ServiceModel.Channels.MessageHeader clientProcessInfoHeader2 = System.ServiceModel.Channels.MessageHeader.CreateHeader("ClientProcessInfo2", "http://www.siplace.com/OIB/2008/05/Common/ClientProcessInfoHeader", Logger.Info + " on [" + EndpointHelper.MachineName + "]");
@@ -257,9 +269,13 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
             System.ServiceModel.Channels.MessageHeader assemblyVersionHeader = System.ServiceModel.Channels.MessageHeader.CreateHeader("ProxyAssemblyVersion", "http://www.siplace.com/OIB/2009/02/Common/ProxyAssemblyVersionHeader", this._proxyVersionNumbers);
             reply.Headers.Add(assemblyVersionHeader);
 
-            // as well as the version number of the OIB Contracts assembly we are running
-            System.ServiceModel.Channels.MessageHeader dataContractVersionHeader = System.ServiceModel.Channels.MessageHeader.CreateHeader("ContractsVersion", "http://www.siplace.com/OIB/2009/02/Common/ContractsVersionHeader", this._dataContractVersionNumbers);
-            reply.Headers.Add(dataContractVersionHeader);
+            // as well as the version number of the OIB Contracts assembly we are running, when
+            // the inspector was given one (Mono cannot write a header whose value is null)
+            if (this._dataContractVersionNumbers != null)
+            {
+                System.ServiceModel.Channels.MessageHeader dataContractVersionHeader = System.ServiceModel.Channels.MessageHeader.CreateHeader("ContractsVersion", "http://www.siplace.com/OIB/2009/02/Common/ContractsVersionHeader", this._dataContractVersionNumbers);
+                reply.Headers.Add(dataContractVersionHeader);
+            }
 
             // add process info to header
             System.ServiceModel.Channels.MessageHeader clientProcessInfoHeader2 = System.ServiceModel.Channels.MessageHeader.CreateHeader("ClientProcessInfo2", "http://www.siplace.com/OIB/2008/05/Common/ClientProcessInfoHeader", Logger.Info + " on [" + EndpointHelper.MachineName + "]");

@@ -12,8 +12,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
     /// Registers the OperatorAssist handler for OIB connect mode only, in both locative and global
     /// enable modes.
     /// </summary>
-    [SupportedConnectModes(ConnectMode.OIB)]
-    [SupportedEnableModes(EnableMode.Locative, EnableMode.Global)]
+    [SupportedConnectModes(ConnectMode.Standard)]
+    [SupportedEnableModes(EnableMode.OnePerSite, EnableMode.OnePerEnterprise)]
     public class ExtensionMain : Extension<OperatorAssistHandler, ExtensionSettings>
     {
         public ExtensionMain(IServiceProvider provider) : base(provider, "OperatorAssist")

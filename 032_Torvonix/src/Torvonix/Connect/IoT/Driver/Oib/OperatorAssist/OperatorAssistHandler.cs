@@ -61,6 +61,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
             m_SharedServices = provider.GetRequiredService<Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Extensions.SharedServices>();
             m_SharedServices.CommandsHandler.Register(provider.GetRequiredService<CreateOrUpdateOperatorAssistCommand>());
             m_SharedServices.CommandsHandler.Register(provider.GetRequiredService<DeleteOperatorAssistCommand>());
+            m_Service = new OperatorAssistSource(this);
         }
 
         /// <summary>
@@ -78,7 +79,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
                 m_Log.Debug("Registering OperatorAssist host into OIB Core");
                 // In exclusive mode any earlier registration under the same client name and path
                 // is removed before registering again.
-                if (m_ExtensionSettings.RegisterMode == RegisterMode.Exclusive)
+                if (m_ExtensionSettings.RegisterMode == RegisterMode.UnregisterFirst)
                 {
                     m_SharedServices.OibConfigurationManager.UnregisterOibService(_clientServiceName, serviceIsa95Path);
                 }
@@ -186,6 +187,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
 
             m_Log.Info($"OperatorAssist - Starting the OperatorAssist host");
             m_ServiceHost = new ServiceHost(m_Service, new Uri(url));
+            m_ServiceHost.AddServiceEndpoint(typeof(IOperatorAssistSource), binding, url);
 
             var debugBehavior = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
             // Single instance mode lets the host take a fixed service object instead of creating
@@ -195,7 +197,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
             // created and added, with HTTP GET metadata and a mex endpoint.
             var behavior = m_ServiceHost.Description.Behaviors.Find<System.ServiceModel.Description.ServiceMetadataBehavior>() ?? new System.ServiceModel.Description.ServiceMetadataBehavior();
             behavior.HttpGetEnabled = true;
-            behavior.MetadataExporter.PolicyVersion = System.ServiceModel.Description.PolicyVersion.Policy15;
+            // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
+            try { new Action(() => behavior.MetadataExporter.PolicyVersion = System.ServiceModel.Description.PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
             m_ServiceHost.Description.Behaviors.Add(behavior);
             m_ServiceHost.AddServiceEndpoint("IMetadataExchange", System.ServiceModel.Description.MetadataExchangeBindings.CreateMexHttpBinding(), "mex");
 
@@ -386,10 +389,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
         #region Service implementation
 
         /// <summary>
-        /// Placeholder instance passed to ServiceHost, so the host exposes no contract of its own
-        /// besides metadata.
+        /// The operator-assist source that the host serves.
         /// </summary>
-        private object m_Service = new object();
+        private object m_Service;
 
         #endregion
     }
