@@ -24,8 +24,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl
     using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib;
     using ServiceDescription = Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ServiceDescription;
 
-    [SupportedEnableModes(EnableMode.Native, EnableMode.Connect, EnableMode.Both)]
-    [SupportedConnectModes(ConnectMode.Server)]
+    [SupportedEnableModes(EnableMode.OnePerEnterprise, EnableMode.OnePerSite, EnableMode.OnePerLine)]
+    [SupportedConnectModes(ConnectMode.Standard)]
     public class ExtensionMain : Extension<PrinterControlHandler, ExtensionSettings>
     {
         // *************************************
@@ -128,7 +128,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl
 
                 ServiceMetadataBehavior metadataBehavior = m_ServiceHost.Description.Behaviors.Find<ServiceMetadataBehavior>() ?? new ServiceMetadataBehavior();
                 metadataBehavior.HttpGetEnabled = true;
-                metadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
+                try { new Action(() => metadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
                 m_ServiceHost.Description.Behaviors.Add(metadataBehavior);
                 m_ServiceHost.AddServiceEndpoint("IMetadataExchange", MetadataExchangeBindings.CreateMexHttpBinding(), "mex");
 

@@ -15,6 +15,9 @@ using PackagingUnitLocationType = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Da
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Tests.SetupCenter
 {
+    // Inside the namespace, so that it wins over the PackagingUnit extension's namespace.
+    using PackagingUnit = Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnit;
+
     /// <summary>
     /// MaterialMovedEvent class creates the features in order to test the OIB Driver capability of hearing SiplaceSetupCenter events
     /// </summary>

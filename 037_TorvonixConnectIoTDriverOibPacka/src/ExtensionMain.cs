@@ -12,8 +12,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PackagingUnit
     /// <summary>
     /// PackagingUnit extension working like a wrapper.
     /// </summary>
-    [SupportedEnableModes(EnableMode.Local, EnableMode.Network, EnableMode.Hybrid)]
-    [SupportedConnectModes(ConnectMode.Proactive)]
+    [SupportedEnableModes(EnableMode.OnePerEnterprise, EnableMode.OnePerSite, EnableMode.OnePerLine)]
+    [SupportedConnectModes(ConnectMode.Standard)]
     public class ExtensionMain : Extension<PackagingUnitHandler, ExtensionSettings>
     {
         /// <summary>

@@ -19,6 +19,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PackagingUnit
 
     using Microsoft.Extensions.DependencyInjection;
 
+    using ServiceDescription = Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ServiceDescription;
+
     /// <summary>
     /// PackagingUnit Handler.
     /// </summary>
@@ -142,7 +144,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PackagingUnit
                 var smb = m_ServiceHost.Description.Behaviors.Find<ServiceMetadataBehavior>()
                     ?? new ServiceMetadataBehavior();
                 smb.HttpGetEnabled = true;
-                smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
+                try { new Action(() => smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
                 m_ServiceHost.Description.Behaviors.Add(smb);
                 m_ServiceHost.AddServiceEndpoint("IMetadataExchange", MetadataExchangeBindings.CreateMexHttpBinding(), "mex");
 

@@ -12,7 +12,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl.Common
         private const int DEFAULT_CALLBACK_PORT_RANGE = 800;
         private ICommunicationSettings m_CommunicationSettings;
 
-        public EnableMode EnableMode { get; set; } = EnableMode.Disabled;
+        public EnableMode EnableMode { get; set; } = EnableMode.None;
         public int CallbackPort { get; set; } = 0;
         public int CallbackPortRange
         {
@@ -58,7 +58,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl.Common
 
             sb.AppendLine();
             sb.AppendLine($"enableMode: '{this.EnableMode}'");
-            if (this.EnableMode != EnableMode.Disabled)
+            if (this.EnableMode != EnableMode.None)
             {
                 sb.AppendLine($"   callbackPortRange: '{this.CallbackPortRange}'");
                 sb.AppendLine($"   callbackPort: '{this.CallbackPort}'");

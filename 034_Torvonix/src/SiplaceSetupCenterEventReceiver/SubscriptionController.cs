@@ -143,7 +143,7 @@ public class SubscriptionController : IDisposable
         }
         finally
         {
-            subscriptionManager.CloseChannel();
+            EndpointHelper.CloseChannel(subscriptionManager);
         }
     }
 
@@ -198,7 +198,7 @@ public class SubscriptionController : IDisposable
         }
         finally
         {
-            subscriptionManager.CloseChannel();
+            EndpointHelper.CloseChannel(subscriptionManager);
         }
     }
 
@@ -244,7 +244,7 @@ public class SubscriptionController : IDisposable
         }
         finally
         {
-            subscriptionManager.CloseChannel();
+            EndpointHelper.CloseChannel(subscriptionManager);
         }
     }
 

@@ -28,7 +28,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PackagingUnit.Common
             set { this.m_CallbackPortRange = value <= 0 ? DEFAULT_CALLBACK_PORT_RANGE : value; }
         }
 
-        public EnableMode EnableMode { get; set; } = EnableMode.Disabled;
+        public EnableMode EnableMode { get; set; } = EnableMode.None;
 
         public int CallbackPort { get; set; } = 0;
 
@@ -80,7 +80,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PackagingUnit.Common
             sb.AppendLine();
             sb.AppendLine($"enableMode: '{this.EnableMode}'");
             // Port and timeout details are written only when the extension is not disabled.
-            if (this.EnableMode != EnableMode.Disabled)
+            if (this.EnableMode != EnableMode.None)
             {
                 sb.AppendLine($"   callbackPortRange: '{ this.CallbackPortRange }'");
                 sb.AppendLine($"   callbackPort: '{ this.CallbackPort }'");

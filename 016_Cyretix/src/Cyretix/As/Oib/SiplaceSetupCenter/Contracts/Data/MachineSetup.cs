@@ -1,12 +1,17 @@
+using System.Collections.Generic;
 using System.Xml.Serialization;
 
 namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 {
 	/// <summary>
-	/// Has no members and serves only as a type.
+	/// The tables set up on one machine.
 	/// </summary>
 	public class MachineSetup
 	{
+		public MachineLocator MachineLocator { get; set; }
+
+		public List<Table> Tables { get; set; }
+
 		public MachineSetup()
 		{
 		}

@@ -13,8 +13,8 @@ using MicrosoftServices = Microsoft.Extensions.DependencyInjection.ServiceCollec
 /// <summary>
 /// Class to use in ConnectIoT to add OIB SetupCenter functionality.
 /// </summary>
-[SupportedEnableModesAttribute(SILENT, AUTOMATED, MANUAL)]
-[SupportedConnectModes(INBOUND)]
+[SupportedEnableModesAttribute(OnePerEnterprise, OnePerSite, OnePerLine)]
+[SupportedConnectModes(Standard)]
 public class ExtensionMain : Extension<SetupCenterHandler, ExtensionSettings>
 {
     /// <summary>

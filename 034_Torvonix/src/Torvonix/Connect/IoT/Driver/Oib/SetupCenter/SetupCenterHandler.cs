@@ -105,18 +105,24 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
             this.m_setupCenterEventReceiver.PackagingUnitConsumed += this.OnPackagingUnitConsumed;
             this.m_setupCenterEventReceiver.SpliceChainSplit += this.OnSpliceChainSplit;
 
+            // The subscription manager is the WS-Eventing endpoint of the Eventing service that the
+            // configuration manager names; without one, the configuration manager's own address
+            // is used.
+            var subscriptionManager = this.m_SharedServices.OibConfigurationManager.FindServiceEndpoint("Eventing", "net.tcp", "Eventing.Services/SubscriptionManager", null, false);
+            if (subscriptionManager?.AbsolutePath.EndsWith("Eventing.Services/SubscriptionManager") != true) subscriptionManager = null;
+
             // The callback port is whatever OibCore.TcpPort returns for the configured
             // CallbackPort and an upper value of CallbackBasePort + CallbackPortRange, e.g. 5000 +
             // 10 gives 5010 as the second argument.
             var subscriptionDescription = new EventReceiverSubscriptionDescription
             {
-                CoreComputerName = this.m_SharedServices.CommunicationSettings.ConfigurationManagerAddress,
+                CoreComputerName = subscriptionManager?.Host ?? this.m_SharedServices.CommunicationSettings.ConfigurationManagerAddress,
                 UseCoreTcpPort = true,
-                CorePortNumber = this.m_SharedServices.CommunicationSettings.ConfigurationManagerPort,
+                CorePortNumber = subscriptionManager?.Port ?? this.m_SharedServices.CommunicationSettings.ConfigurationManagerPort,
 
                 EventReceiverCallbackServiceAddress = $"net.tcp://{this.m_SharedServices.OibCore.MachineName()}:{this.m_SharedServices.OibCore.TcpPort(this.m_ExtensionSettings.CallbackPort, this.m_SharedServices.CommunicationSettings.CallbackBasePort + this.m_ExtensionSettings.CallbackPortRange)}/{this.c_ClientServiceName}",
 
-                FilterDataType = line == null ? FilterDataType.None : FilterDataType.IsaPath,
+                FilterDataType = line == null ? FilterDataType.None : FilterDataType.LinePath,
                 FilterIsCaseInvariant = false,
                 FilterStrings = new List<string> { objectLine },
 
@@ -262,7 +268,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
 
             // The location number is looked up as a string key, e.g. location 3 uses key "3"; when
             // the station, its locations or that key is missing, device number 1 is sent.
-            var device = station?.Locations?.GetValue(location.ToString())?.DeviceNumber ?? 1;
+            var device = station?.Locations?.GetValue(location.ToString(), null)?.DeviceNumber ?? 1;
 
             this.m_SharedServices.Log.Info($"Requesting MoveChangeoverTableIntoStationLocation for station '{station?.FullPath}', SN '{station.SerialNumber}', location '{location}', device='{device}', in line '{line?.FullPath}'");
 
@@ -294,7 +300,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
             }
 
             // Same device lookup and default of 1 as for the move into a location.
-            var device = station?.Locations?.GetValue(location.ToString())?.DeviceNumber ?? 1;
+            var device = station?.Locations?.GetValue(location.ToString(), null)?.DeviceNumber ?? 1;
             this.m_SharedServices.Log.Info($"Requesting MoveChangeoverTableOutOfStationLocation for station '{station?.FullPath}', SN '{station.SerialNumber}', location '{location}', device='{device}', in line '{line?.FullPath}'");
 
             var request = new MoveChangeoverTableOutOfStationLocationRequest()
@@ -512,7 +518,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
                     }
 
                     // Every feeder carries the report time, not a time of its own.
-                    feeders[stationSerialNumber].Add(new FeederLocationData() { FeederId = feederId, FeederType = feederLocation.FeederType, Location = feederLocation.Machine.Location, Track = track, TableId = feederLocation.Machine.TableId, TimeStamp = feederDateTime.ToUnixTimestamp(true), FeederDivision = feederDivisions });
+                    feeders[stationSerialNumber].Add(new FeederLocationData() { FeederId = feederId, FeederType = feederLocation.FeederType, Location = feederLocation.Location, Track = track, TableId = feederLocation.TableId, TimeStamp = feederDateTime.ToUnixTimestamp(true), FeederDivision = feederDivisions });
                 }
             }
 

@@ -104,7 +104,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// <remarks>Service call: SiplaceSetupCenter/Create</remarks>
         public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitResult[] Create(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnit[] packagingUnits)
         {
-            throw new NotImplementedException("SiplaceSetupCenter/Create");
+            return this.Request<Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitResult[]>("SiplaceSetupCenter/Create", (object)packagingUnits);
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// <remarks>Service call: SiplaceSetupCenter/Update</remarks>
         public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitResult[] Update(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnit[] packagingUnits)
         {
-            throw new NotImplementedException("SiplaceSetupCenter/Update");
+            return this.Request<Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitResult[]>("SiplaceSetupCenter/Update", (object)packagingUnits);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// <remarks>Service call: SiplaceSetupCenter/Delete</remarks>
         public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitResult[] Delete(Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnit[] packagingUnits)
         {
-            throw new NotImplementedException("SiplaceSetupCenter/Delete");
+            return this.Request<Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitResult[]>("SiplaceSetupCenter/Delete", (object)packagingUnits);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// <remarks>Service call: SiplaceSetupCenter/LockPackagingUnits</remarks>
         public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitResponse LockPackagingUnits(System.Collections.Generic.List<Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnit> puIDs, string reason)
         {
-            throw new NotImplementedException("SiplaceSetupCenter/LockPackagingUnits");
+            return this.Request<Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitResponse>("SiplaceSetupCenter/LockPackagingUnits", puIDs, reason);
         }
         
         /// <summary>
@@ -145,7 +145,16 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// <remarks>Service call: SiplaceSetupCenter/UnlockPackagingUnits</remarks>
         public Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitResponse UnlockPackagingUnits(System.Collections.Generic.List<Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnit> puIDs)
         {
-            throw new NotImplementedException("SiplaceSetupCenter/UnlockPackagingUnits");
+            return this.Request<Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data.PackagingUnitResponse>("SiplaceSetupCenter/UnlockPackagingUnits", puIDs);
+        }
+
+        /// <summary>
+        /// Sends one service call to the setup center at CallbackEndpointAddress and reads its JSON reply.
+        /// An array argument is cast to object, so that it goes as one argument, not as the list.
+        /// </summary>
+        private T Request<T>(string method, params object[] args)
+        {
+            return new TcpSimpleClient(this.CallbackEndpointAddress, 2000).RequestJson<T>(method, args);
         }
 
         /// <summary>
@@ -176,7 +185,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// <param name="request">Request</param>
         public MoveChangeoverTableOutOfStationLocationResponse MoveChangeoverTableOutOfStationLocation(MoveChangeoverTableOutOfStationLocationRequest request)
         {
-            throw new NotImplementedException("SiplaceSetupCenter/MoveChangeoverTableOutOfStationLocation");
+            return this.Request<MoveChangeoverTableOutOfStationLocationResponse>("SiplaceSetupCenter/MoveChangeoverTableOutOfStationLocation", request);
         }
 
         /// <summary>
@@ -185,7 +194,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// <param name="request">Request</param>
         public MoveChangeoverTableIntoStationLocationResponse MoveChangeoverTableIntoStationLocation(MoveChangeoverTableIntoStationLocationRequest request)
         {
-            throw new NotImplementedException("SiplaceSetupCenter/MoveChangeoverTableIntoStationLocation");
+            return this.Request<MoveChangeoverTableIntoStationLocationResponse>("SiplaceSetupCenter/MoveChangeoverTableIntoStationLocation", request);
         }
 
         /// <summary>
@@ -194,7 +203,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// <param name="request">Request</param>
         public IsMachineReadyForMoveInChangeoverTablesResponse IsMachineReadyForMoveInChangeoverTables(IsMachineReadyForMoveInChangeoverTablesRequest request)
         {
-            throw new NotImplementedException("SiplaceSetupCenter/IsMachineReadyForMoveInChangeoverTables");
+            return this.Request<IsMachineReadyForMoveInChangeoverTablesResponse>("SiplaceSetupCenter/IsMachineReadyForMoveInChangeoverTables", request);
         }
 
         /// <summary>
@@ -238,7 +247,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// <returns>[type: MachineSetup, creation: IndexedCollection(KeyIdentifier: Id)]</returns>
         public Dictionary<string,MachineSetup> GetActualSetups(List<string> machineIds)
         {
-            throw new NotImplementedException("SiplaceSetupCenter/GetActualSetups");
+            return this.Request<Dictionary<string,MachineSetup>>("SiplaceSetupCenter/GetActualSetups", machineIds);
         }
     }
 }

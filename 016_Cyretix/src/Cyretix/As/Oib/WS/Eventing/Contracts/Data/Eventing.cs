@@ -380,7 +380,9 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         /// <summary>
         /// Gets or sets the filter.
         /// </summary>
-        [DataMember(Name = "Filter", IsRequired = false)]
+        // Mono's DataContractSerializer can't describe an XPathMessageFilter, so the filter
+        // stays off the WCF wire; the JSON transport still carries it.
+        [Newtonsoft.Json.JsonProperty("Filter")]
          public XPathMessageFilter Filter { get; set; }
 
         /// <summary>
@@ -490,7 +492,9 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         /// <summary>
         /// Gets or sets the filter.
         /// </summary>
-        [DataMember(Name = "Filter", IsRequired = false)]
+        // Mono's DataContractSerializer can't describe an XPathMessageFilter, so the filter
+        // stays off the WCF wire; the JSON transport still carries it.
+        [Newtonsoft.Json.JsonProperty("Filter")]
         public XPathMessageFilter Filter { get; set; }
 
         /// <summary>

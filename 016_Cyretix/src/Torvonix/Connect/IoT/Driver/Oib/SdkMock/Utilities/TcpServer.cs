@@ -67,18 +67,25 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities
         }
 
         /// <summary>
-        /// Returns the first port from <paramref name="start"/> on that can be bound on this
-        /// machine.
+        /// The last port handed out by GetFreePort.
+        /// </summary>
+        private static int s_LastFreePort;
+
+        /// <summary>
+        /// Returns the first port from <paramref name="start"/> on, and after the last one handed
+        /// out, that can be bound on this machine. Ports rise, so a port that a stopped server freed
+        /// is not handed out again while the ports after it are taken: callers also use the port
+        /// after the one they get (the eventing server beside the configuration manager).
         /// </summary>
         public static int GetFreePort(int start = 1024)
         {
-            for (int port = start; port <= IPEndPoint.MaxPort; port++)
+            for (int port = Math.Max(start, s_LastFreePort + 1); port <= IPEndPoint.MaxPort; port++)
             {
                 var probe = new TcpListener(IPAddress.Any, port);
                 try
                 {
                     probe.Start();
-                    return port;
+                    return s_LastFreePort = port;
                 }
                 catch (SocketException)
                 {

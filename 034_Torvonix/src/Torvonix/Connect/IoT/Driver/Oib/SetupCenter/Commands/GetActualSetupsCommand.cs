@@ -64,7 +64,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
 
             // PerLine mode only accepts lines that have their own handler registered. In Full mode
             // any non-empty line path passes this check.
-            if (m_ExtensionSettings.EnableMode == EnableMode.PerLine && !string.IsNullOrEmpty(lineFullPath) && !m_LineData.Contains(lineFullPath))
+            if (m_ExtensionSettings.EnableMode == EnableMode.OnePerLine && !string.IsNullOrEmpty(lineFullPath) && !m_LineData.Contains(lineFullPath))
             {
                 var errorMessage = $"Command '{Name}' received for an invalid Line:'{lineFullPath}'";
                 m_Log.Error(errorMessage);
@@ -114,7 +114,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
             Dictionary <string,MachineSetup> machineSetups = new Dictionary<string, MachineSetup>();
             // PerLine asks the handler registered under the line's key, while Full asks the single
             // default handler.
-            if (m_ExtensionSettings.EnableMode == EnableMode.PerLine)
+            if (m_ExtensionSettings.EnableMode == EnableMode.OnePerLine)
             {
                 foreach (var driverLine in m_SharedServices.OibCore.Lines)
                 {
@@ -139,7 +139,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
                 }
             }
 
-            if (m_ExtensionSettings.EnableMode == EnableMode.Full)
+            if (m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise)
             {
                 foreach (var driverLine in m_SharedServices.OibCore.Lines)
                 {

@@ -101,7 +101,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
 
             // In Global mode a single handler is registered under the empty key and serves every
             // line. Otherwise each line has its own handler, keyed by the line's full path.
-            string _lineFullPath = m_ExtensionSettings.EnableMode == EnableMode.Global ? "" : lineData.FullPath;
+            string _lineFullPath = m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise ? "" : lineData.FullPath;
             IsMachineReadyForMoveInChangeoverTablesResponse r =  m_LineData.Get(_lineFullPath).IsMachineReadyForMoveInChangeoverTables(targetStation, lineData);
             m_SharedServices.Log.Info($"IsMachineReadyForMoveInChangeoverTables for station '{station}', location '{location}', result: {r.ResultState}");
             // Only ResultState 1 counts as success. Any other value throws, with the handler's

@@ -99,7 +99,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
 
             // In Global mode the single handler stored under the empty key is used. Otherwise the
             // handler registered for this line's full path is used.
-            string _lineFullPath = m_ExtensionSettings.EnableMode == EnableMode.Global ? "" : lineData.FullPath;
+            string _lineFullPath = m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise ? "" : lineData.FullPath;
             IsMachineReadyForMoveOutChangeoverTablesResponse r =  m_LineData.Get(_lineFullPath).IsMachineReadyForMoveOutChangeoverTables(targetStation, lineData);
             m_SharedServices.Log.Info($"IsMachineReadyForMoveOutChangeoverTables for station '{station}' result: {r.ResultState}");
             // Only ResultState 1 is success. Any other value throws, and the handler messages are

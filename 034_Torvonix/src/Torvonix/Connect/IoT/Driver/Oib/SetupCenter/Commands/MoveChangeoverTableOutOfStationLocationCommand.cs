@@ -129,7 +129,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
 
             // In Global mode every line shares the handler stored under the empty key; in any
             // other mode the handler is looked up by the line's full path.
-            var key = m_ExtensionSettings.EnableMode == EnableMode.Global ? "" : line.FullPath;
+            var key = m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise ? "" : line.FullPath;
 
             var result = m_LineData.Get(key).MoveChangeoverTableOutOfStationLocation(stationData, locationIndex, line);
             // The result state is logged before the check so that failed moves still leave a

@@ -92,7 +92,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
                 {
                     // The first result that is not Done aborts the command. Later results go
                     // unchecked, and units the handler already created stay created.
-                    if (packagingUnitResult.ResultState!= ResultEnum.Done)
+                    if (packagingUnitResult.ResultState!= 1)
                     {
                         throw new System.Exception($"Error creating PackagingUnit. {string.Join("\r\n",packagingUnitResult.Messages)}");
                     }

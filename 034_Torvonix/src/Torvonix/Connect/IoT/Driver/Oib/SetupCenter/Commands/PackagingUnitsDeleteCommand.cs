@@ -87,7 +87,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
                 {
                     // Stops at the first result that is not Done. Units deleted before it are not
                     // restored, and later results are not checked.
-                    if (packagingUnitResult.ResultState!= ResultEnum.Done)
+                    if (packagingUnitResult.ResultState!= 1)
                     {
                         throw new System.Exception($"Error deleting PackagingUnit. {string.Join("\r\n",packagingUnitResult.Messages)}");
                     }

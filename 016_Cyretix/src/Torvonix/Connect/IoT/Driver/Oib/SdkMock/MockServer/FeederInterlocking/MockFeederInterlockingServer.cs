@@ -10,11 +10,20 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.FeederInterlocking
     {
         public ISiplaceFeederExternalControl NewClient(System.Collections.Generic.List<ServiceDescription> registeredServices)
         {
+            return NewClient<ISiplaceFeederExternalControl>(registeredServices, "SIPLACE.Feeder.ExternalControl");
+        }
+
+        /// <summary>
+        /// A client of an external control that the driver serves over WSHttp and registers
+        /// under the given service name (feeder, printer or packaging-unit control).
+        /// </summary>
+        public static T NewClient<T>(System.Collections.Generic.List<ServiceDescription> registeredServices, string serviceName)
+        {
             // Exact name match. The first registered match wins.
-            var service = registeredServices.FirstOrDefault(s => s.ServiceName == "SIPLACE.Feeder.ExternalControl");
+            var service = registeredServices.FirstOrDefault(s => s.ServiceName == serviceName);
             if (service == null)
             {
-                throw new Exception("No 'SIPLACE.Feeder.ExternalControl' service registered!");
+                throw new Exception($"No '{serviceName}' service registered!");
             }
              
             var binding = new WSHttpBinding
@@ -36,7 +45,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.FeederInterlocking
             };
             // Removes "/mex" from the metadata URL to get the service address. An empty
             // MetadataEndpoints list throws.
-            var factory = new ChannelFactory<ISiplaceFeederExternalControl>(binding,  new EndpointAddress(service.MetadataEndpoints[0].ToString().Replace("/mex", "")));
+            var factory = new ChannelFactory<T>(binding,  new EndpointAddress(service.MetadataEndpoints[0].ToString().Replace("/mex", "")));
 
             var client = factory.CreateChannel();
 

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ServiceModel;
 using Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Data;
+using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
 using Newtonsoft.Json;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
@@ -28,6 +30,17 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
 
 
         private Dictionary<string, Object> m_InternalData = new Dictionary<string, object>();
+
+        /// <summary>
+        /// The table locations of each machine, by machine id and location number. TableState 1
+        /// means the location's table is inserted, 0 that it is moved out.
+        /// </summary>
+        private Dictionary<string, Dictionary<int, TableLocation>> m_TableLocations = new Dictionary<string, Dictionary<int, TableLocation>>(StringComparer.InvariantCultureIgnoreCase);
+
+        /// <summary>
+        /// The packaging units the setup center holds, by UID.
+        /// </summary>
+        private Dictionary<string, PackagingUnit> m_PackagingUnits = new Dictionary<string, PackagingUnit>(StringComparer.InvariantCultureIgnoreCase);
 
 
         public MockSetupCenterServer(string address, int port) : base()
@@ -149,9 +162,157 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
                             });
                     }
 
+                case "SiplaceSetupCenter/IsMachineReadyForMoveInChangeoverTables":
+                    {
+                        var request = JsonConvert.DeserializeObject<IsMachineReadyForMoveInChangeoverTablesRequest>(req.Arguments[0].ToString());
+                        var response = new IsMachineReadyForMoveInChangeoverTablesResponse() { ResultState = 1 };
+                        if (!m_TableLocations.TryGetValue(request.MachineId ?? "", out var locations))
+                        {
+                            response.ResultState = 0;
+                            response.Messages.Add($"Machine '{request.MachineId}' has no table locations");
+                        }
+                        else
+                        {
+                            // A location is ready for a table to move in while its table is out.
+                            response.TableLocationsMoveIn = locations.Values.Select(l => new TableLocationMoveIn() { IsReadyToMoveIn = l.TableState == 0, ErrorCode = l.TableState == 0 ? 0 : 4, TableLocation = l }).ToList();
+                        }
+                        return JsonConvert.SerializeObject(response);
+                    }
+
+                case "SiplaceSetupCenter/MoveChangeoverTableIntoStationLocation":
+                    {
+                        var request = JsonConvert.DeserializeObject<MoveChangeoverTableIntoStationLocationRequest>(req.Arguments[0].ToString());
+                        var response = new MoveChangeoverTableIntoStationLocationResponse();
+                        int errorCode = MoveTable(request.MachineId, request.LocationNumber, request.DeviceNumber, 1, response.Messages);
+                        response.ResultState = errorCode == 0 ? 1 : 0;
+                        if (errorCode == 0)
+                        {
+                            response.TableLocationsMoveIn.Add(new TableLocationMoveIn() { IsReadyToMoveIn = false, TableLocation = m_TableLocations[request.MachineId][request.LocationNumber] });
+                        }
+                        return JsonConvert.SerializeObject(response);
+                    }
+
+                case "SiplaceSetupCenter/MoveChangeoverTableOutOfStationLocation":
+                    {
+                        var request = JsonConvert.DeserializeObject<MoveChangeoverTableOutOfStationLocationRequest>(req.Arguments[0].ToString());
+                        var response = new MoveChangeoverTableOutOfStationLocationResponse() { Messages = new List<string>() };
+                        response.ErrorCode = MoveTable(request.MachineId, request.LocationNumber, request.DeviceNumber, 0, response.Messages);
+                        response.ResultState = response.ErrorCode == 0 ? 1 : 0;
+                        return JsonConvert.SerializeObject(response);
+                    }
+
+                case "SiplaceSetupCenter/GetActualSetups":
+                    {
+                        var machineIds = JsonConvert.DeserializeObject<List<string>>(req.Arguments[0].ToString());
+                        var setups = new Dictionary<string, MachineSetup>();
+                        foreach (string machineId in machineIds.Where(m => m_TableLocations.ContainsKey(m)))
+                        {
+                            setups[machineId] = new MachineSetup()
+                            {
+                                MachineLocator = new MachineLocator() { MachineId = machineId },
+                                Tables = m_TableLocations[machineId].Values.Where(l => l.TableState == 1).Select(l => new Table() { TableID = l.TableId }).ToList()
+                            };
+                        }
+                        return JsonConvert.SerializeObject(setups);
+                    }
+
+                case "SiplaceSetupCenter/Create":
+                case "SiplaceSetupCenter/Update":
+                case "SiplaceSetupCenter/Delete":
+                case "SiplaceSetupCenter/LockPackagingUnits":
+                case "SiplaceSetupCenter/UnlockPackagingUnits":
+                    {
+                        var packagingUnits = JsonConvert.DeserializeObject<List<PackagingUnit>>(req.Arguments[0].ToString());
+                        var results = packagingUnits.Select(p => ChangePackagingUnit(req.Method.Substring("SiplaceSetupCenter/".Length), p, req.Arguments.ElementAtOrDefault(1)?.ToString())).ToList();
+                        // Lock and Unlock answer a response that wraps the results; the others the results alone.
+                        return req.Method.EndsWith("PackagingUnits") ? JsonConvert.SerializeObject(new PackagingUnitResponse() { Results = results }) : JsonConvert.SerializeObject(results);
+                    }
+
                 default:
                     throw new NotImplementedException($"MockSetupCenterServer/HandleRequest/{req.Method}");
             }
+        }
+
+        /// <summary>
+        /// Adds a table location to a machine; a table with the given id stands there, inserted
+        /// or moved out.
+        /// </summary>
+        public void AddTableLocation(string machineId, int location, int device, string tableId, bool inserted)
+        {
+            if (!m_TableLocations.ContainsKey(machineId))
+            {
+                m_TableLocations.Add(machineId, new Dictionary<int, TableLocation>());
+            }
+            m_TableLocations[machineId][location] = new TableLocation()
+            {
+                TableId = tableId,
+                Machine = new MachineLocator() { MachineId = machineId },
+                Location = location,
+                Device = device,
+                TableState = inserted ? 1 : 0
+            };
+        }
+
+        /// <summary>
+        /// Moves the table of a machine's location in (state 1) or out (state 0). Returns the
+        /// changeover error code: 0 when done, 1 for an unknown location, 3 when the table is
+        /// already out, 4 when it is already in.
+        /// </summary>
+        private int MoveTable(string machineId, int location, int device, int state, List<string> messages)
+        {
+            TableLocation tableLocation = null;
+            if (!m_TableLocations.TryGetValue(machineId ?? "", out var locations) || !locations.TryGetValue(location, out tableLocation))
+            {
+                messages.Add($"Machine '{machineId}' has no table location {location}");
+                return 1;
+            }
+            if (tableLocation.TableState == state)
+            {
+                messages.Add($"The table of machine '{machineId}' location {location} is already {(state == 1 ? "in" : "out")}");
+                return state == 1 ? 4 : 3;
+            }
+            tableLocation.TableState = state;
+            tableLocation.Device = device;
+            return 0;
+        }
+
+        /// <summary>
+        /// Applies one packaging-unit call (Create, Update, Delete, LockPackagingUnits,
+        /// UnlockPackagingUnits) to the units held. Result state 1 means done, 0 refused.
+        /// </summary>
+        private PackagingUnitResult ChangePackagingUnit(string call, PackagingUnit packagingUnit, string reason)
+        {
+            var result = new PackagingUnitResult() { ResultState = 1, PackagingUnit = packagingUnit, Messages = new List<PackagingUnitResultMessage>() };
+            if (call == "Create" && string.IsNullOrEmpty(packagingUnit.UID))
+            {
+                packagingUnit.UID = Guid.NewGuid().ToString();
+            }
+            bool known = packagingUnit.UID != null && m_PackagingUnits.ContainsKey(packagingUnit.UID);
+            if (call == "Create" ? known : !known)
+            {
+                result.ResultState = 0;
+                result.Messages.Add(new PackagingUnitResultMessage() { Message = $"Packaging unit '{packagingUnit.UID}' {(known ? "already exists" : "is unknown")}" });
+                return result;
+            }
+            switch (call)
+            {
+                case "Create":
+                case "Update":
+                    m_PackagingUnits[packagingUnit.UID] = packagingUnit;
+                    break;
+                case "Delete":
+                    m_PackagingUnits.Remove(packagingUnit.UID);
+                    break;
+                case "LockPackagingUnits":
+                    result.PackagingUnit = m_PackagingUnits[packagingUnit.UID];
+                    result.PackagingUnit.LockInfos = (result.PackagingUnit.LockInfos ?? new List<LockInfo>()).Concat(new[] { new LockInfo() { Message = reason, Date = DateTime.UtcNow } }).ToList();
+                    break;
+                case "UnlockPackagingUnits":
+                    result.PackagingUnit = m_PackagingUnits[packagingUnit.UID];
+                    result.PackagingUnit.LockInfos = new List<LockInfo>();
+                    break;
+            }
+            return result;
         }
 
         public ServiceDescription GetServiceDescription()
