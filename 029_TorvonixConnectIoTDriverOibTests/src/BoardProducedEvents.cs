@@ -5,15 +5,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Torvonix.Connect.IoT.Driver.Oib.DriverMock;
-using Torvonix.Connect.IoT.Driver.Oib.DriverMock.Contracts;
 using Torvonix.Connect.IoT.Driver.Oib.DriverMock.Utilities;
 using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer;
 using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.Traceability;
-using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.Traceability.SharedProtocol;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using www.valvirio.com.OIB._2012._03.Traceability.Contracts.Data;
 using www.valvirio.com.OIB._2016._05.Traceability.Contracts.CallbackService;
-using www.valvirio.com.OIB._2016._05.Traceability.Contracts.ExecutionService;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.Tests.Traceability
 { 

@@ -27,7 +27,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Traceability.Common
 
         ///<inheritdoc/>
 
-        public EnableMode EnableMode { get; set; } = EnableMode.Disable;
+        public EnableMode EnableMode { get; set; } = EnableMode.None;
 
         ///<inheritdoc/>
 
@@ -132,7 +132,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Traceability.Common
             output.AppendLine($"enableMode: '{EnableMode}'");
 
             // Details are only listed when the extension is enabled.
-            if (EnableMode != EnableMode.Disable)
+            if (EnableMode != EnableMode.None)
             {
                 output.AppendLine($"   callbackPortRange: '{CallbackPortRange}'");
                 output.AppendLine($"   callbackPort: '{CallbackPort}'");

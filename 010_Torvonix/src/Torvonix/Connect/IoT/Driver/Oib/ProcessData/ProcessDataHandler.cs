@@ -118,7 +118,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ProcessData
                 Identifier = this.m_SharedServices.Extension.Name,
                 Expiration = this.m_ExtensionSettings.SubscriptionExpiration,
                 ReceiverEndpoint = this.m_ReceiverEndpoint,
-                SubscribeMode = SubscriptionMode.Once,
+                SubscribeMode = SubscriptionMode.Permanent,
                 Topic = this.c_TopicProcessData,
                 FilterKey = "LinePath",
                 FilterValue = line?.FullPath,
@@ -184,7 +184,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ProcessData
 
             var serviceMetadataBehavior = this.m_ServiceHost.Description.Behaviors.Find<ServiceMetadataBehavior>() ?? new ServiceMetadataBehavior();
             serviceMetadataBehavior.HttpGetEnabled = true;
-            serviceMetadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+            // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
+            try { new Action(() => serviceMetadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
             this.m_ServiceHost.Description.Behaviors.Add(serviceMetadataBehavior);
             this.m_ServiceHost.AddServiceEndpoint("IMetadataExchange", MetadataExchangeBindings.CreateMexHttpBinding(), "mex");
 

@@ -287,7 +287,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ProcessData
                 // touched more than ContextEventExpiration hours ago. With an expiration of 4, a
                 // context last updated at 08:00 UTC is removed by the first event arriving after
                 // 12:00 UTC.
-                if (evt.Value == null || !evt.Value.ContainsKey(c_TimeKeeper) || System.DateTime.UtcNow.AddHours(-m_ExtensionSettings.ContextEventExpiration) > evt.Value[c_TimeKeeper] as System.DateTime?)
+                if (evt.Value == null || !evt.Value.ContainsKey(c_TimeKeeper) || System.DateTime.UtcNow.AddHours(-m_ExtensionSettings.ContextEventExpiration) > (evt.Value[c_TimeKeeper] as System.DateTime?))
                 {
                     // expired service contexts
                     m_ActiveEvents.Remove(evt.Key);

@@ -10,8 +10,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControlInterceptor
     /// <summary>
     /// Mock Line Control Interceptor Extension
     /// </summary>
-    [SupportedConnectModes(ConnectMode.ByLineGroup)]
-    [SupportedEnableModes(EnableMode.UserDefined, EnableMode.Yes, EnableMode.ByDefault)]
+    [SupportedConnectModes(ConnectMode.PerLine)]
+    [SupportedEnableModes(EnableMode.OnePerLine, EnableMode.OnePerSite, EnableMode.OnePerEnterprise)]
     public class ExtensionMain : Extension<LineControlInterceptorHandler, ExtensionSettings>
     {
         #region Public Constructors

@@ -135,7 +135,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControlInterceptor
                         ?? new ServiceMetadataBehavior();
 
                     serviceMetadataBehavior.HttpGetEnabled = true;
-                    serviceMetadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                    // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
+                    try { new Action(() => serviceMetadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
 
                     m_ServiceHost.Description.Behaviors.Add(serviceMetadataBehavior);
                     m_ServiceHost.AddServiceEndpoint("IMetadataExchange", MetadataExchangeBindings.CreateMexHttpBinding(),
@@ -150,7 +151,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControlInterceptor
                     m_Log.Info(
                         $"Registering LineControlInterceptorService host into OIB Core (in Factory Layout Element '{serviceIsa95Path}')");
 
-                    if (m_ExtensionSettings.RegisterMode == RegisterMode.Always)
+                    if (m_ExtensionSettings.RegisterMode == RegisterMode.UnregisterFirst)
                     {
                         m_SharedServices.OibConfigurationManager.UnregisterOibService(
                             c_ClientServiceName, serviceIsa95Path);

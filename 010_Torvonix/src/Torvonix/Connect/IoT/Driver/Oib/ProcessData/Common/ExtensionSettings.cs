@@ -2,7 +2,6 @@ using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Driver;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Extension;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Enums;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions;
-using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Interfaces;
 
 using System;
 using System.Collections.Generic;

@@ -28,7 +28,36 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.Traceability
             }
 
             // Create the channel
-            var binding = new WSHttpBinding
+            var binding = CreateBinding();
+
+            // The callback endpoint is taken to be the first metadata address with "/mex" removed.
+            // A service with no metadata endpoints makes this index throw.
+            var endpoint = new EndpointAddress(callbackService.MetadataEndpoints[0].ToString().Replace("/mex",""));
+            var factory = new ChannelFactory<ITraceabilityDataCallback>(binding, endpoint);
+
+            // Each call builds a new channel factory; the caller owns the channel and must close
+            // it.
+            return factory.CreateChannel();
+
+        }
+
+        /// <summary>
+        /// Create a new client for a subscriber of the traceability data or process data topic
+        /// (T is ITraceabilityDataDuplex or IProcessDataDuplex), at the endpoint it subscribed with
+        /// </summary>
+        /// <param name="endpoint">The subscriber's endpoint, as the eventing server holds it</param>
+        /// <returns></returns>
+        public T NewSubscriberClient<T>(string endpoint)
+        {
+            return new ChannelFactory<T>(CreateBinding(), new EndpointAddress(endpoint)).CreateChannel();
+        }
+
+        /// <summary>
+        /// The binding of the driver's traceability services (HTTP, no security)
+        /// </summary>
+        private static WSHttpBinding CreateBinding()
+        {
+            return new WSHttpBinding
             {
                 BypassProxyOnLocal = true,
                 TransactionFlow = false,
@@ -48,18 +77,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.Traceability
                     }
                 }
             };
-
-            // The callback endpoint is taken to be the first metadata address with "/mex" removed.
-            // A service with no metadata endpoints makes this index throw.
-            var endpoint = new EndpointAddress(callbackService.MetadataEndpoints[0].ToString().Replace("/mex",""));
-            var factory = new ChannelFactory<ITraceabilityDataCallback>(binding, endpoint);
-
-            // Each call builds a new channel factory; the caller owns the channel and must close
-            // it.
-            return factory.CreateChannel();
-
         }
-
-
     }
 }

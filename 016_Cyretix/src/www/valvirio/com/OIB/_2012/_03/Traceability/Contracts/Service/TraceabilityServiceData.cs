@@ -8,6 +8,8 @@ namespace www.valvirio.com.OIB._2012._03.Traceability.Contracts.Service
     [DataContract]
     public class TraceabilityFault
     {
+        [DataMember]
+        public string ExtendedMessage { get; set; }
     }
 
     // The requests of these two operations are message contracts, so their replies are too.
