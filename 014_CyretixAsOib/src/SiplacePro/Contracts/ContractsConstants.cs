@@ -5,7 +5,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts
     /// </summary>
     public static class ContractsConstants
     {
-        public const string SiplaceContractsDataNamespace = "http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Data/";
-        public const string SiplaceContractsDataArchitectureObjectsNamespace = "http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Data/Architecture/Objects/";
+        public const string SiplaceContractsDataNamespace = "http://www.placement.example/OIB/2008/05/SiplacePro/Contracts/Data/";
+        public const string SiplaceContractsDataArchitectureObjectsNamespace = "http://www.placement.example/OIB/2008/05/SiplacePro/Contracts/Data/Architecture/Objects/";
     }
 }

@@ -1,7 +1,7 @@
 namespace Cyretix.As.Oib.UserManagement.Proxy.References {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="CreateClaimTypeRequest", Namespace="http://www.siplace.com/OIB/2009/12/UserManager/Contracts/Service")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CreateClaimTypeRequest", Namespace="http://www.placement.example/OIB/2009/12/UserManager/Contracts/Service")]
     internal class CreateClaimTypeRequest : object, System.Runtime.Serialization.IExtensibleDataObject {
         
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;

@@ -8,7 +8,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects {
 	/// <summary>
 	/// Service contract interface for this object.
 	/// </summary>
-	[System.ServiceModel.ServiceContractAttribute(SessionMode=SessionMode.Required, Namespace="http://www.siplace.com/OIB/2008/05/SiplacePro/Contracts/Service/Business/Objects/IUnVerifyRuleType")]
+	[System.ServiceModel.ServiceContractAttribute(SessionMode=SessionMode.Required, Namespace="http://www.placement.example/OIB/2008/05/SiplacePro/Contracts/Service/Business/Objects/IUnVerifyRuleType")]
 	public interface IUnVerifyRuleType : IChannelPing {
 
 		[OperationContract(Name="Create")]

@@ -9,7 +9,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service
     /// <summary>
     /// Packaging unit control, served by the driver for the setup center.
     /// </summary>
-    [ServiceContractAttribute(Namespace = "http://www.siplace.com/OIB/2008/05/SetupCenter/Contracts/Service")]
+    [ServiceContractAttribute(Namespace = "http://www.placement.example/OIB/2008/05/SetupCenter/Contracts/Service")]
     public interface ISiplaceSetupCenterExternalControl
     {
         /// <summary>

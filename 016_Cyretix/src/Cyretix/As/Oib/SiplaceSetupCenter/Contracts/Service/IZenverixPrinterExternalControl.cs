@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Service
     /// <summary>
     /// Printer material and tool verification, served by the driver for the setup center.
     /// </summary>
-    [ServiceContractAttribute(Namespace = "http://www.siplace.com/OIB/2008/05/SetupCenter/Contracts/Service")]
+    [ServiceContractAttribute(Namespace = "http://www.placement.example/OIB/2008/05/SetupCenter/Contracts/Service")]
     public interface IZenverixPrinterExternalControl
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace www.valvirio.com.OIB._2017._05.OperatorAssist.Contracts.Data
     /// <summary>
     /// One assist as it is sent to the operator-assist service.
     /// </summary>
-    [DataContract(Name = "OperatorAssist", Namespace = "http://www.siplace.com/OIB/2017/05/OperatorAssist/Contracts/Data")]
+    [DataContract(Name = "OperatorAssist", Namespace = "http://www.placement.example/OIB/2017/05/OperatorAssist/Contracts/Data")]
     public class OperatorAssist
     {
         [DataMember] public Guid AssistGuid { get; set; }

@@ -9,37 +9,37 @@ namespace www.valvirio.com.OIB._2017._05.OperatorAssist.Contracts.Service
     /// <summary>
     /// Creates or updates the listed assists and deletes the listed ones.
     /// </summary>
-    [MessageContract(WrapperName = "OperatorAssistRequest", WrapperNamespace = "http://www.siplace.com/OIB/2017/05/OperatorAssist/Contracts/Message", IsWrapped = true)]
+    [MessageContract(WrapperName = "OperatorAssistRequest", WrapperNamespace = "http://www.placement.example/OIB/2017/05/OperatorAssist/Contracts/Message", IsWrapped = true)]
     public class OperatorAssistRequest
     {
-        [MessageHeader(Namespace = "http://www.siplace.com/OIB/2008/05/WS/Eventing/Contracts/Message")]
+        [MessageHeader(Namespace = "http://www.placement.example/OIB/2008/05/WS/Eventing/Contracts/Message")]
         public string MsgId;
 
-        [MessageHeader(Namespace = "http://www.siplace.com/OIB/2008/05/WS/Eventing/Contracts/Message")]
+        [MessageHeader(Namespace = "http://www.placement.example/OIB/2008/05/WS/Eventing/Contracts/Message")]
         public string SubscriptionTopic;
 
-        [MessageBodyMember(Namespace = "http://www.siplace.com/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.placement.example/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 0)]
         public string SourceId;
 
-        [MessageBodyMember(Namespace = "http://www.siplace.com/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.placement.example/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 1)]
         public string ServiceName;
 
-        [MessageBodyMember(Namespace = "http://www.siplace.com/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.placement.example/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 2)]
         public string ServiceVersion;
 
-        [MessageBodyMember(Namespace = "http://www.siplace.com/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.placement.example/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 3)]
         public string Product;
 
-        [MessageBodyMember(Namespace = "http://www.siplace.com/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 4)]
+        [MessageBodyMember(Namespace = "http://www.placement.example/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 4)]
         public string UpdateType;
 
-        [MessageBodyMember(Namespace = "http://www.siplace.com/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 5)]
+        [MessageBodyMember(Namespace = "http://www.placement.example/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 5)]
         public DateTime SendTimeStamp;
 
-        [MessageBodyMember(Namespace = "http://www.siplace.com/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 6)]
+        [MessageBodyMember(Namespace = "http://www.placement.example/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 6)]
         public Data.OperatorAssist[] CreateOrUpdateAssists;
 
-        [MessageBodyMember(Namespace = "http://www.siplace.com/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 7)]
+        [MessageBodyMember(Namespace = "http://www.placement.example/OIB/2017/05/OperatorAssist/Contracts/Message", Order = 7)]
         public Guid[] DeleteAssistsGuid;
     }
 
