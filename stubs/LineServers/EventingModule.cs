@@ -20,14 +20,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
         /// </summary>
         private const string c_Topic = "Siemens_Siplace_OIB_Monitoring_New";
 
-        private MockEventingServer m_Eventing;
-
         public override string Name => "Eventing";
 
         public override void Start(MockConfigurationManager configurationManager, string layoutElement)
         {
-            m_Eventing = new MockEventingServer();
-            configurationManager.RegisterMockService(layoutElement, m_Eventing.GetServiceDescription());
+            StartEventing(configurationManager);
 
             AddCommand("Eventing.Ping", ": sends a monitoring heartbeat", args =>
                 Push(null, "OnHeartBeat", new HeartBeatEventData { MessageSendTime = DateTime.UtcNow }));
@@ -89,7 +86,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
 
         public override void Stop()
         {
-            m_Eventing?.StopServer();
+            Eventing?.StopServer();
         }
 
         private static Station Station(string[] args)
@@ -135,7 +132,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
         /// </summary>
         private void Push(string line, string method, object message)
         {
-            List<string> subscribers = m_Eventing.GetSubscribers(c_Topic, line);
+            List<string> subscribers = Eventing.GetSubscribers(c_Topic, line);
             foreach (string subscriber in subscribers)
             {
                 var client = new TcpSimpleClient(subscriber, 2000);

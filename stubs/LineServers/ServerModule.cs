@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects;
 using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Data;
 using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer;
@@ -47,15 +48,23 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
         }
 
         /// <summary>
-        /// Starts an eventing server and registers it, unless one is registered already: the
-        /// driver subscribes there, and the modules find there who subscribed to their topics.
+        /// The one eventing server of the stand-in, once a module has started it.
         /// </summary>
-        protected static void StartEventing(MockConfigurationManager configurationManager)
+        protected static MockEventingServer Eventing { get; private set; }
+
+        /// <summary>
+        /// Starts the eventing server and registers it, unless it runs already, and returns its
+        /// registered description: the driver subscribes there, and the modules find there who
+        /// subscribed to their topics.
+        /// </summary>
+        protected static ServiceDescription StartEventing(MockConfigurationManager configurationManager)
         {
-            if (!configurationManager.RegisteredServices.Any(s => s.ServiceName == "Eventing"))
+            if (Eventing == null)
             {
-                configurationManager.RegisterMockService("", new MockEventingServer().GetServiceDescription());
+                Eventing = new MockEventingServer();
+                configurationManager.RegisterMockService("", Eventing.GetServiceDescription());
             }
+            return configurationManager.RegisteredServices.First(s => s.ServiceName == "Eventing");
         }
 
         /// <summary>

@@ -43,13 +43,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
             // at its first endpoint; the WS-Eventing subscription manager is one more endpoint of
             // that service.
             m_Eventing = new MockEventingWcfServer();
-            var eventing = configurationManager.RegisteredServices.FirstOrDefault(s => s.ServiceName == "Eventing");
-            if (eventing == null)
-            {
-                eventing = new MockEventingServer().GetServiceDescription();
-                configurationManager.RegisterMockService(layoutElement, eventing);
-            }
-            eventing.MetadataEndpoints.Add(m_Eventing.GetServiceDescription().MetadataEndpoints[0]);
+            StartEventing(configurationManager).MetadataEndpoints.Add(m_Eventing.GetServiceDescription().MetadataEndpoints[0]);
 
             AddFeederCommand("FeedersPlaced", (report, feeders) => report.FeederPlacedReport = new FeederPlacedReport { FeederLocations = feeders, FactoryLocation = m_FactoryLocation, TimeStamp = DateTime.UtcNow });
             AddFeederCommand("InstantFeedersPlaced", (report, feeders) => report.InstantFeederPlacedReport = new FeederPlacedReport { FeederLocations = feeders, FactoryLocation = m_FactoryLocation, TimeStamp = DateTime.UtcNow });
