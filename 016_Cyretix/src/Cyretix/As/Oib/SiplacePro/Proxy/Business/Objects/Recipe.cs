@@ -47,6 +47,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public bool Remodeled { get; set; }
 
+        /// <summary>
+        /// The per-station and per-module optimization results, as the line planning server holds them.
+        /// </summary>
+        public OptimizationLinks OptimizationLinks { get; set; }
+
         public OptimizationLinks GetNormalizedBoardContent()
         {
             return new OptimizationLinks
@@ -60,45 +65,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public static Recipe GetRecipeAndNormalizedBoardContent(Identity recipeIdentity, out OptimizationLinks optimizationLinks)
         {
-            optimizationLinks = new OptimizationLinks
-            {
-                OptimizationResultDataPerStations = new List<OptimizationResultDataPerStation> { new OptimizationResultDataPerStation
-                {
-                    ComponentsPerSecond = 1,
-                    CycleTimeSeconds = 1,
-                    HeadCycles = 1,
-                    Placements = 1,
-                    ReducedPlacements = 1,
-                    StationFullPath = "",
-                    OptimizationResultDataPerModule = new List<OptimizationResultDataPerModule>
-                    {
-                        new OptimizationResultDataPerModule
-                        {
-                            ModuleName = " 1 - Right / C&P 20 P2 6xxx",
-                            Location = 1,
-                            HeadType = new AttachableHeadType { ID = HeadType.Cp_20Plus2 },
-                            BuildTimeSeconds = 5.588,
-                            CycleTimeSeconds = 5.126,
-                            Placements = 16,
-                            HeadCycles = 4,
-                            ComponentsPerSecond = 9610,
-                            ReducedPlacements = 0
-                        },
-                        new OptimizationResultDataPerModule
-                        {
-                            ModuleName = " 2 - Left / C&P 20 P2 6xxx",
-                            Location = 2,
-                            HeadType = new AttachableHeadType { ID = HeadType.Cp_20Plus2 },
-                            BuildTimeSeconds = 5.588,
-                            CycleTimeSeconds = 5.994,
-                            Placements = 16,
-                            HeadCycles = 4,
-                            ComponentsPerSecond = 9610,
-                            ReducedPlacements = 0
-                        }
-                    }
-                } }
-            };
+            // The optimization results come with the recipe from the line planning server; a recipe
+            // without them has none.
+            optimizationLinks = (recipeIdentity.Object as Recipe)?.OptimizationLinks ?? new OptimizationLinks();
 
             return recipeIdentity.Object as Recipe ?? new Recipe
             {

@@ -140,7 +140,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
 
         /// <summary>
         /// One line ('Line1', as the default factory layout names it) with one station, a setup, a
-        /// job with one recipe on one board (one panel matrix, one placement), and a few feeder, nozzle and head types.
+        /// job with one recipe on one board (one panel matrix, one placement) and its optimization
+        /// result on the station, and a few feeder, nozzle and head types.
         /// </summary>
         public void AddDefaultDummyData()
         {
@@ -158,7 +159,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                             'Component': { 'Name': 'RES-0402', 'FullPath': 'Components\\RES-0402' } } } } } } } },
                     'BottomSide': { 'ChildPanels': {} } } ],
                 'Recipes': [ { 'Name': 'Recipe1', 'FullPath': 'Recipes\\Recipe1', 'OID_Long': 5001, 'ConveyorLane': 'RightLane',
-                    'Setup': { 'FullPath': 'Setups\\Setup1' }, 'BoardElements': [ { 'Board': { 'FullPath': 'Boards\\Board1' }, 'BoardSideProduced': 'Top' } ] } ],
+                    'Setup': { 'FullPath': 'Setups\\Setup1' }, 'BoardElements': [ { 'Board': { 'FullPath': 'Boards\\Board1' }, 'BoardSideProduced': 'Top' } ],
+                    'OptimizationLinks': { 'OptimizationResultDataPerStations': [ { 'StationFullPath': 'Line1\\Station1', 'CycleTimeSeconds': 1.62, 'Placements': 2,
+                        'HeadCycles': 1, 'ComponentsPerSecond': 4444, 'ReducedPlacements': 0, 'OptimizationResultDataPerModule': [ { 'ModuleName': '1 - FrontLeft / Head20',
+                        'Location': 1, 'HeadType': { 'ID': 'Cp_20Plus2' }, 'BuildTimeSeconds': 1.35, 'CycleTimeSeconds': 1.62, 'Placements': 2, 'HeadCycles': 1,
+                        'ComponentsPerSecond': 4444, 'ReducedPlacements': 0 } ] } ] } } ],
                 'Jobs': [ { 'Name': 'Job1', 'FullPath': 'Jobs\\Job1', 'OID_Long': 6001, 'Setup': { 'FullPath': 'Setups\\Setup1' },
                     'Recipes': [ { 'Recipe': { 'FullPath': 'Recipes\\Recipe1' } } ] } ],
                 'FeederTypes': [ { 'Name': 'S 8mm', 'FullPath': 'FeederTypes\\S 8mm', 'OID_Long': 7001, 'Code': 8 } ],
