@@ -16,8 +16,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
     /// <summary>
     /// The setup center that the SetupCenter extension commands (changeover tables, actual setups,
     /// packaging units) and the WS-Eventing subscription manager it subscribes at for the setup
-    /// center's events. The table locations of the stations come from setup-center.json beside the
-    /// stand-in. Each typed command publishes one setup-center report to the subscribers.
+    /// center's events. The table locations of the stations and the setup center's configuration
+    /// (lines, machines, docking stations) come from setup-center.json beside the stand-in. Each
+    /// typed command publishes one setup-center report to the subscribers and sends it to the
+    /// setup-center proxies subscribed at the setup center (the core's docking stations).
     /// </summary>
     public class SetupCenterModule : ServerModule
     {
@@ -33,7 +35,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
         {
             m_FactoryLocation = layoutElement;
             m_Server = new MockSetupCenterServer();
-            foreach (JToken table in JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "setup-center.json")))["TableLocations"])
+            JObject setupCenter = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "setup-center.json")));
+            m_Server.Configuration = setupCenter["Configuration"].ToObject<Configuration>();
+            foreach (JToken table in setupCenter["TableLocations"])
             {
                 m_Server.AddTableLocation((string)table["MachineId"], (int)table["Location"], (int)table["Device"], (string)table["TableId"], (bool)table["Inserted"]);
             }
@@ -41,13 +45,15 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
 
             // The core and the other modules reach the eventing server registered as "Eventing"
             // at its first endpoint; the WS-Eventing subscription manager is one more endpoint of
-            // that service.
+            // that service. The core's docking stations find it at the configuration manager's
+            // address and port.
             m_Eventing = new MockEventingWcfServer();
             StartEventing(configurationManager).MetadataEndpoints.Add(m_Eventing.GetServiceDescription().MetadataEndpoints[0]);
+            m_Eventing.ServeAt(configurationManager);
 
-            AddFeederCommand("FeedersPlaced", (report, feeders) => report.FeederPlacedReport = new FeederPlacedReport { FeederLocations = feeders, FactoryLocation = m_FactoryLocation, TimeStamp = DateTime.UtcNow });
-            AddFeederCommand("InstantFeedersPlaced", (report, feeders) => report.InstantFeederPlacedReport = new FeederPlacedReport { FeederLocations = feeders, FactoryLocation = m_FactoryLocation, TimeStamp = DateTime.UtcNow });
-            AddFeederCommand("FeedersRemoved", (report, feeders) => report.InstantFeederRemovedReport = new FeederRemovedReport { FeederLocations = feeders, FactoryLocation = m_FactoryLocation, TimeStamp = DateTime.UtcNow });
+            AddFeederCommand("FeedersPlaced", (report, feeders, time) => report.FeederPlacedReport = new FeederPlacedReport { FeederLocations = feeders, FactoryLocation = m_FactoryLocation, TimeStamp = time });
+            AddFeederCommand("InstantFeedersPlaced", (report, feeders, time) => report.InstantFeederPlacedReport = new FeederPlacedReport { FeederLocations = feeders, FactoryLocation = m_FactoryLocation, TimeStamp = time });
+            AddFeederCommand("FeedersRemoved", (report, feeders, time) => report.InstantFeederRemovedReport = new FeederRemovedReport { FeederLocations = feeders, FactoryLocation = m_FactoryLocation, TimeStamp = time });
 
             Action<string[]> materialsMoved = a => Publish(new SetupCenterEventDataRequest
             {
@@ -162,33 +168,37 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineServers
         }
 
         /// <summary>
-        /// A feeder command: one feeder on a station's table location.
+        /// A feeder command: one feeder on a station's table location; and its docking-station
+        /// form: one feeder on a docking station, reported the given seconds ago (0 if left out).
         /// </summary>
-        private void AddFeederCommand(string name, Action<SetupCenterEventDataRequest, List<FeederLocation>> report)
+        private void AddFeederCommand(string name, Action<SetupCenterEventDataRequest, List<FeederLocation>, DateTime> report)
         {
             AddCommand("SetupCenter." + name, "<line> <station> <machine id> <feeder id> <location> <track>", a =>
-            {
-                var request = new SetupCenterEventDataRequest();
-                report(request, new List<FeederLocation>
-                {
-                    new FeederLocation
-                    {
-                        Machine = new MachineLocator { LinePath = a[0], MachineName = a[1], MachineId = a[2] },
-                        FeederId = a[3],
-                        Location = int.Parse(a[4]),
-                        Track = int.Parse(a[5]),
-                        Divisions = new List<Division>()
-                    }
-                });
-                Publish(request);
-            });
+                PublishFeeder(report, new FeederLocation { Machine = new MachineLocator { LinePath = a[0], MachineName = a[1], MachineId = a[2] } }, a.Skip(3).ToArray(), DateTime.UtcNow));
+            AddCommand("SetupCenter.DockingStation" + name, "<docking station id> <feeder id> <location> <track> [<seconds ago>]", a =>
+                PublishFeeder(report, new FeederLocation { DockingStation = new DockingStation { DockingStationId = a[0] } }, a.Skip(1).ToArray(), DateTime.UtcNow.AddSeconds(-double.Parse(a.ElementAtOrDefault(4) ?? "0"))));
+        }
+
+        /// <summary>
+        /// Publishes the report of one feeder, given its feeder id, location and track.
+        /// </summary>
+        private void PublishFeeder(Action<SetupCenterEventDataRequest, List<FeederLocation>, DateTime> report, FeederLocation feeder, string[] a, DateTime time)
+        {
+            feeder.FeederId = a[0];
+            feeder.Location = int.Parse(a[1]);
+            feeder.Track = int.Parse(a[2]);
+            feeder.Divisions = new List<Division>();
+            var request = new SetupCenterEventDataRequest();
+            report(request, new List<FeederLocation> { feeder }, time);
+            Publish(request);
         }
 
         private void Publish(SetupCenterEventDataRequest request)
         {
             int subscribers = m_Eventing.Service.GetSubscriptions(new SubscriptionDescriptor { Topic = c_Topic }).Count;
             m_Eventing.PublishMessage<ISiplaceSetupCenterNotifyNewDuplex>(c_Topic, client => client.SetupCenterEvent(request));
-            Console.WriteLine($"setup-center event sent to {subscribers} subscriber(s)");
+            int proxies = m_Server.SendEvent(c_Topic, request);
+            Console.WriteLine($"setup-center event sent to {subscribers} subscriber(s) and {proxies} setup-center proxy(ies)");
         }
     }
 }

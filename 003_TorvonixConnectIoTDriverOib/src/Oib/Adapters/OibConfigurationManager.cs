@@ -229,11 +229,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Adapters
                     }
                     catch (Exception ex)
                     {
+                        // As in FindServiceEndpoint, and as the docking station's Connect takes
+                        // it, an endpoint that can't be resolved (under Mono no net.tcp metadata
+                        // endpoint can) is used without its "/mex".
                         m_Log.Warning($"DockingStationSupport: Endpoint '{endpoint}' could not be resolved! : {ex.Message}");
+                        endpointAddress = new EndpointAddress(endpoint.AbsoluteUri.Replace("/mex", ""));
                     }
 
-                    // A failed resolution leaves endpointAddress null, so no configuration is
-                    // requested for that endpoint.
                     if (endpointAddress != default(EndpointAddress) && !myToken.IsCancellationRequested)
                     {
 

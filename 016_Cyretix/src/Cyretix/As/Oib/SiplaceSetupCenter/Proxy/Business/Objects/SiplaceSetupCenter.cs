@@ -1,10 +1,12 @@
 using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
+using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Message;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer;
 using Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities;
 using Newtonsoft.Json;
 
@@ -162,7 +164,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// </summary>
         public void Dispose()
         {
-
+            m_CallbackReceiver?.StopServer();
         }
         /// <summary>
         /// SubscribeToCoreEventsExtended
@@ -176,7 +178,51 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// <remarks>Service call: SiplaceSetupCenter/SubscribeToCoreEventsExtended</remarks>
         public bool SubscribeToCoreEventsExtended(System.String coreComputerName, System.Int32 corePortNumber, System.Boolean useCoreTcpPort, System.String strCallbackName, System.Int32 callbackPortNumber, System.Boolean useCallbackTcpPort)
         {
-            throw new NotImplementedException("SiplaceSetupCenter/SubscribeToCoreEventsExtended");
+            // The setup center sends its events to the callback at the callback's host and path.
+            // Under Mono a port takes one listener, and the core opens its own receiver on the
+            // callback port, so this one listens on a free port.
+            var callback = new UriBuilder(_callbackUri);
+            m_CallbackReceiver = new CallbackReceiver(this, callback.Host);
+            callback.Port = m_CallbackReceiver.Port;
+            callback.Path += "/" + strCallbackName;
+            this.SubscriptionId = new Identifier(new TcpSimpleClient(this.CallbackEndpointAddress, 2000).RequestSimple<string>("Subscribe2", c_Topic, callback.Uri.ToString(), DateTime.MaxValue, DeliveryModeType.Push));
+            return true;
+        }
+
+        /// <summary>
+        /// The topic of the setup center's feeder and material events.
+        /// </summary>
+        private const string c_Topic = "SIPLACE:OIB:SetupCenter:NotifyNew";
+
+        /// <summary>
+        /// The callback address; the caller may set it before subscribing.
+        /// </summary>
+        private string _callbackUri;
+
+        private CallbackReceiver m_CallbackReceiver;
+
+        /// <summary>
+        /// Takes the setup center's events at the callback and raises them on the proxy.
+        /// </summary>
+        private class CallbackReceiver : MockOibServer
+        {
+            private readonly SiplaceSetupCenter m_Proxy;
+
+            public CallbackReceiver(SiplaceSetupCenter proxy, string address) : base(address, 0)
+            {
+                m_Proxy = proxy;
+            }
+
+            public override string HandleRequest(TcpPacketRequest req)
+            {
+                var request = JsonConvert.DeserializeObject<SetupCenterEventDataRequest>(req.Arguments[0].ToString());
+                if (request.FeederPlacedReport != null) m_Proxy.FeederPlaced?.Invoke(new FeederPlacedReportRequest(request.FeederPlacedReport));
+                if (request.InstantFeederPlacedReport != null) m_Proxy.InstantFeederPlaced?.Invoke(new FeederPlacedReportRequest(request.InstantFeederPlacedReport));
+                if (request.InstantFeederRemovedReport != null) m_Proxy.InstantFeederRemoved?.Invoke(new FeederRemovedReportRequest(request.InstantFeederRemovedReport));
+                if (request.MaterialMovedReport != null) m_Proxy.MaterialMoved?.Invoke(new MaterialMovedReportRequest(request.MaterialMovedReport));
+                if (request.MaterialReorderReport != null) m_Proxy.MaterialReordered?.Invoke(new MaterialReorderReportRequest(request.MaterialReorderReport));
+                return "true";
+            }
         }
 
         /// <summary>
@@ -237,7 +283,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// </summary>
         public Configuration GetConfiguration()
         {
-            throw new NotImplementedException("SiplaceSetupCenter/GetConfiguration");
+            return this.Request<Configuration>("SiplaceSetupCenter/GetConfiguration");
         }
 
         /// <summary>

@@ -19,11 +19,16 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
         /// <summary>
         /// Collects matches from the starting node and then from each ancestor up to the root,
         /// nearest first. If the OID is not found, node is null and the loop runs once, returning
-        /// only services registered with a null layout element, such as the Eventing ones.
+        /// only services registered with a null layout element, such as the Eventing ones. Without
+        /// a starting node (0) every service of that name is found, wherever it is registered.
         /// </summary>
         private List<ServiceDescription> ServiceLocator_FindServices(ServiceMatchCriteria criteria)
         {
             List<ServiceDescription> results = new List<ServiceDescription>();
+            if (criteria.ConfigurationToStartWithSearching == 0)
+            {
+                return this.RegisteredServices.Where(s => s.ServiceName == criteria.ServiceName).ToList();
+            }
 
             Isa95Base node = FindIsa95Node(Enterprise, criteria.ConfigurationToStartWithSearching);
 

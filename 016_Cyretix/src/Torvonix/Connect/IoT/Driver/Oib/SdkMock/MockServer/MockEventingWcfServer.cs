@@ -63,8 +63,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
             if (m_SubscribedTopics.ContainsKey(searchCriteria.Topic ?? searchCriteria.Id))
             {
                 // The live list is returned, not a copy, so later Subscribe calls show up in it
-                // and callers can change stored state.
-                return m_SubscribedTopics[searchCriteria.Topic ?? searchCriteria.Id];
+                // and callers can change stored state; an endpoint given narrows it to the
+                // subscriptions that notify that endpoint.
+                List<Subscription> subscriptions = m_SubscribedTopics[searchCriteria.Topic ?? searchCriteria.Id];
+                Uri endpoint = searchCriteria.Endpoint?.ToEndpointAddress().Uri;
+                return endpoint == null ? subscriptions : subscriptions.FindAll(s => s.Delivery?.NotifyTo?.Uri == endpoint);
             }
             
             // An unknown topic yields a fresh empty list, so publishing to it does nothing.
@@ -273,10 +276,32 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
         }
 
         /// <summary>
+        /// Second host of the same service, answering at another server's address and port.
+        /// </summary>
+        ServiceHost m_RelayedHost;
+
+        /// <summary>
+        /// Answers the subscription manager also at the mock server's address and port (where the
+        /// core looks for it, beside the configuration manager): a second host of the same service
+        /// listens on a free port, and the server relays its WCF clients there.
+        /// </summary>
+        public void ServeAt(MockOibServer server)
+        {
+            int listenPort = Utilities.TcpServer.GetFreePort(1024);
+            m_RelayedHost = new ServiceHost(m_Service);
+            m_RelayedHost.AddServiceEndpoint(typeof(ISubscriptionManager), new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue },
+                $"net.tcp://{server.Address}:{server.Port}/Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManager", new Uri($"net.tcp://{server.Address}:{listenPort}/Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManager"));
+            m_RelayedHost.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
+            m_RelayedHost.Open();
+            server.WcfRelayPort = listenPort;
+        }
+
+        /// <summary>
         /// Stops the WCF service
         /// </summary>
         public void Stop()
         {
+            m_RelayedHost?.Close();
             m_ServiceHost?.Close();
         }
 

@@ -49,6 +49,12 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
         }
 
         /// <summary>
+        /// The port of a WCF host that answers WCF net.tcp clients of this server's port (see
+        /// <see cref="TcpConnection.WcfRelayPort"/>); 0 for none.
+        /// </summary>
+        public int WcfRelayPort { get; set; }
+
+        /// <summary>
         /// Provides the syncronization object when writting to console,
         /// to avoid simulatenous 'thread' writting to console 
         /// </summary>
@@ -87,6 +93,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
 
             m_Server.Start((connection) =>
             {
+                connection.WcfRelayPort = WcfRelayPort;
                 connection.OnReceive = (TcpConnection client, byte[] data) =>
                 {
                     try

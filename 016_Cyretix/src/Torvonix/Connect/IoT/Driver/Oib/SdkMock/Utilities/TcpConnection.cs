@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities
 {
@@ -25,6 +27,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities
         /// </summary>
         public Action<TcpConnection, Exception> OnError { get; set; }
 
+        /// <summary>
+        /// When set, a WCF net.tcp client on this port (its preamble starts with the version
+        /// record, byte 0; a mock request starts with its JSON text) is relayed to this port on
+        /// the same address, where a WCF host listens.
+        /// </summary>
+        public int WcfRelayPort { get; set; }
+
         internal TcpConnection(TcpClient client)
         {
             m_Client = client;
@@ -39,9 +48,20 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities
         {
             try
             {
+                NetworkStream stream = m_Client.GetStream();
+                int first = stream.ReadByte();
+                if (first == 0 && WcfRelayPort > 0)
+                {
+                    Relay(stream);
+                    return;
+                }
                 using (var request = new MemoryStream())
                 {
-                    m_Client.GetStream().CopyTo(request);
+                    if (first >= 0)
+                    {
+                        request.WriteByte((byte)first);
+                    }
+                    stream.CopyTo(request);
                     if (request.Length == 0)
                     {
                         Close();
@@ -55,6 +75,32 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities
                 Close();
                 OnError?.Invoke(this, ex);
             }
+        }
+
+        /// <summary>
+        /// Passes the bytes both ways between the client and the WCF host until either side closes.
+        /// </summary>
+        private void Relay(NetworkStream stream)
+        {
+            var host = new TcpClient();
+            host.Connect(((IPEndPoint)m_Client.Client.LocalEndPoint).Address, WcfRelayPort);
+            NetworkStream hostStream = host.GetStream();
+            hostStream.WriteByte(0);
+            new Thread(() => Pump(hostStream, stream, m_Client)) { IsBackground = true }.Start();
+            Pump(stream, hostStream, host);
+        }
+
+        private static void Pump(Stream from, Stream to, TcpClient toClient)
+        {
+            try
+            {
+                from.CopyTo(to);
+            }
+            catch (Exception)
+            {
+                // The other side closed; the connection ends with it.
+            }
+            toClient.Close();
         }
 
         /// <summary>

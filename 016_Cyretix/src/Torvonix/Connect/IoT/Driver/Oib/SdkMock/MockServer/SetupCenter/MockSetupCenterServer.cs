@@ -6,6 +6,7 @@ using Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities;
 using Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects;
 using Cyretix.As.Oib.WS.Eventing.Contracts.Data;
 using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data;
+using Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Message;
 using Newtonsoft.Json;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
@@ -42,6 +43,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
         /// </summary>
         private Dictionary<string, PackagingUnit> m_PackagingUnits = new Dictionary<string, PackagingUnit>(StringComparer.InvariantCultureIgnoreCase);
 
+
+        /// <summary>
+        /// The lines, machines and docking stations the setup center answers GetConfiguration with.
+        /// </summary>
+        public Configuration Configuration { get; set; } = new Configuration();
 
         public MockSetupCenterServer(string address, int port) : base()
         {
@@ -201,6 +207,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
                         return JsonConvert.SerializeObject(response);
                     }
 
+                case "SiplaceSetupCenter/GetConfiguration":
+                    return JsonConvert.SerializeObject(Configuration);
+
                 case "SiplaceSetupCenter/GetActualSetups":
                     {
                         var machineIds = JsonConvert.DeserializeObject<List<string>>(req.Arguments[0].ToString());
@@ -355,6 +364,29 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
             }
 
             return subscribers;
+        }
+
+        /// <summary>
+        /// Sends a setup-center event to the proxies subscribed to the topic (see
+        /// SiplaceSetupCenter.SubscribeToCoreEventsExtended) and returns how many took it.
+        /// </summary>
+        public int SendEvent(string topic, SetupCenterEventDataRequest request)
+        {
+            int sent = 0;
+            foreach (string subscriber in GetSubscribers(topic))
+            {
+                var client = new TcpSimpleClient(subscriber, 2000);
+                try
+                {
+                    client.RequestSimple<string>("SetupCenterEvent", client.SerializeObject(request));
+                    sent++;
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine($"SetupCenterEvent to '{subscriber}' failed: {ex.Message}");
+                }
+            }
+            return sent;
         }
 
 
