@@ -175,12 +175,14 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver
 
             // add/update reply cache
             m_Replies.AddOrUpdate(reply.ReplyId, reply);
+            // The returned handle is set when SetReply is called on the reply; it is made before
+            // the requester is woken, so a SetReply right after GetReply still signals it.
+            var replyHandled = reply.StartWaitForReply();
             // The reply is cached before signaling, so a waiter woken here finds it with GetReply.
             handle.Set();
 
-            // The handle stays in m_Requests; the requester removes it with RequestTimeout. The
-            // returned handle is set when SetReply is called on the reply.
-            return reply.StartWaitForReply();
+            // The handle stays in m_Requests; the requester removes it with RequestTimeout.
+            return replyHandled;
         }
 
         /// <summary>
