@@ -150,6 +150,12 @@ namespace Cyretix.As.Oib.Common.Utilities
 			{
 				manualEvent.Close();
 			}
+
+			// a waiter woken by its own transaction completing does not hold the lock
+			if (transaction != null && this.OwningTransaction != transaction)
+			{
+				throw new TransactionException("The transaction completed before the lock was acquired.");
+			}
 		}
 
 		/// <summary>
