@@ -501,7 +501,8 @@ namespace Cyretix.As.Oib.Common.Utilities
 								// explicitly false. Exception types other than the three filtered
 								// ones also skip the retry.
 								if (threadParams.PortSharingEnabled || 
-								    (threadParams.AllowDifferentPort != null && !threadParams.AllowDifferentPort.Value))
+								    (threadParams.AllowDifferentPort != null && !threadParams.AllowDifferentPort.Value) ||
+								    actualEpDictionary.Count == 0)
 								{
 									throw;
 								}
@@ -512,9 +513,9 @@ namespace Cyretix.As.Oib.Common.Utilities
 								foreach (KeyValuePair<string, string> curEntry in actualEpDictionary)
 								{
 									string portInfo = EndpointHelper.GetApplicationDetailsForUsedPort(curEntry.Key);
-									string oldEp = currentEp;
+									string oldEp = curEntry.Key;
 									lastException = ex;
-									currentEp = EndpointHelper.IncrementPortNumber(currentEp);
+									currentEp = EndpointHelper.IncrementPortNumber(curEntry.Key);
 									currentEp = EndpointHelper.GetNextAvailablePortEndpointString(currentEp, false);
 									Logger.DoLog(Logger.LogLevel.Warn, 
 										"ThreadedCallbackHost.StartHost() got AddressAlreadyInUseException for {0}, will retry with {1}. Application Details for used port: {2}", 
