@@ -389,7 +389,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro
                                     stationLocationDetail.StaticAttachableHeadTypeID = "none";
                                 }
 
-                                stationLocationDetail.TableInsertType = kvpair.Value.TableInsert.TableInsertType.ToString();
+                                stationLocationDetail.TableInsertType = kvpair.Value.TableInsert?.TableInsertType.ToString();
                                 Table table = kvpair.Value.TableInsert?.Table;
 
                                 var stationTableDetails = new List<ITableDetail>();
