@@ -98,28 +98,35 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver
             command.ExpirationDate = DateTime.UtcNow.AddMilliseconds(timeout);
 
             bool isQueueing = true;
+            ConcurrentQueue<ICommandReceived> queue;
+            EventWaitHandle replyHandle = null;
 
             // The check and add happen under one lock so that exactly one caller per signature
             // becomes the executor. The rest enqueue behind it.
             lock (_queuedCommands)
             {
-                if (!_queuedCommands.ContainsKey(command.CommandSignature))
+                if (!_queuedCommands.TryGetValue(command.CommandSignature, out queue))
                 {
                     _queuedCommands.AddOrUpdate(command.CommandSignature, new ConcurrentQueue<ICommandReceived>());
                     isQueueing = false;
+                }
+                else
+                {
+                    // The wait handle exists before the command is queued, so a reply forwarded
+                    // at once still signals it.
+                    replyHandle = command.StartWaitForReply();
+                    queue.Enqueue(command);
                 }
             }
 
             if (isQueueing)
             {
-                var queue = _queuedCommands[command.CommandSignature];
-                queue.Enqueue(command);
                 m_Log.Debug($"[Cache] Command Validated -> Enqueueing Command '{command.CommandId}' (signature {command.CommandSignature}, queue size: '{queue.Count}' items) [{internalId}]");
 
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
                 // Released when the executing call forwards its reply through SetReply.
-                if (!command.StartWaitForReply().WaitOne(timeout > 0 ? timeout : -1))
+                if (!replyHandle.WaitOne(timeout > 0 ? timeout : -1))
                 {
                     m_Log.Debug($"[Cache] Command '{command.CommandId}' timeout after '{timeout}' ms [{internalId}]");
                     throw new Exception($"[Cache] Timeout occurred while waiting for the reply for the command '{command.CommandId}'");
@@ -175,7 +182,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver
         {
             // The entry is removed even when nobody queued, and each waiter receives the reply
             // exactly once.
-            if (_queuedCommands.TryRemove(signature, out ConcurrentQueue<ICommandReceived> queue))
+            ConcurrentQueue<ICommandReceived> queue;
+            bool removed;
+            lock (_queuedCommands)
+            {
+                removed = _queuedCommands.TryRemove(signature, out queue);
+            }
+            if (removed)
             {
                 if (queue.Count > 0)
                 {
