@@ -29,6 +29,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver
         /// switched by StartQueueingEvents and StopQueueingEvents.
         /// </summary>
         private bool _queueEvents = false;
+        private readonly object _queueLock = new object();
 
         #endregion Fields
 
@@ -95,8 +96,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver
                 // Events are also queued while earlier ones are still waiting, so a new event
                 // never overtakes queued ones. The direct call is not awaited, and its Task is
                 // discarded.
-                if (this._queueEvents || this._eventQueue.Count > 0) this._eventQueue.Enqueue(eventData);
-                else handler(eventData.ToJson());
+                bool queued;
+                lock (this._queueLock)
+                {
+                    queued = this._queueEvents || this._eventQueue.Count > 0;
+                    if (queued) this._eventQueue.Enqueue(eventData);
+                }
+                if (!queued) handler(eventData.ToJson());
             }
             else if (m_CommunicationSettings.LogUnhandledEvents)
             {
@@ -148,7 +154,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver
                 // The flag is checked again on every pass. A StartQueueingEvents call during the
                 // drain stops dequeuing and leaves the remaining events in order for the next
                 // StopQueueingEvents.
-                while (!this._queueEvents && this._eventQueue.TryDequeue(out IEventOccurrence ev))
+                while (!this._queueEvents && this.TryDequeueLocked(out IEventOccurrence ev))
                 {
                     try
                     {
@@ -183,6 +189,14 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver
                 if (this._queueEvents && this._eventQueue.Count > 0) m_Log.Warning($"Event dequeue process was aborted and a total of '{this._eventQueue.Count}' events were left in the queue");
                 else if (this._eventQueue.Count == 0) m_Log.Info("All events dequeued");
             });
+        }
+
+        private bool TryDequeueLocked(out IEventOccurrence ev)
+        {
+            lock (this._queueLock)
+            {
+                return this._eventQueue.TryDequeue(out ev);
+            }
         }
 
         #endregion Internal Methods
