@@ -57,10 +57,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver
             Disconnect(true);
 
             _cts = new CancellationTokenSource();
+            var token = _cts.Token;
 
             Task.Factory.StartNew(() =>
             {
-                while (true)
+                while (!token.IsCancellationRequested)
                 {
                     try
                     {
@@ -86,11 +87,15 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver
                     catch (Exception ex)
                     {
                         _log.Error($"Failed to connect to line specific extensions for line '{_lineFullPath}': {ex.Message}");
+                        if (token.IsCancellationRequested)
+                        {
+                            break;
+                        }
                         // The token is left alone so this retry loop keeps running. Extensions
                         // that did connect in this pass are disconnected too and reconnected on
                         // the next pass.
                         Disconnect(false);
-                        Thread.Sleep(5000);
+                        token.WaitHandle.WaitOne(5000);
                         continue;
                     }
                     // Reached only after every extension reported success.
