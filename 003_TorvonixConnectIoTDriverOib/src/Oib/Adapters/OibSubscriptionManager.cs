@@ -77,13 +77,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Adapters
         {
             string filterKey = description.FilterKey;
             string filterValue = description.FilterValue;
-            // An Isa95Path filter is rewritten to the registered node's path. A non-empty path
-            // with no registered node clears only the key, and an empty key later means no filter
-            // at all.
+            // An Isa95Path filter is rewritten to the registered node's path. A path with no
+            // registered node, an empty one too, clears only the key, and an empty key later
+            // means no filter at all.
             if (description.FilterKey?.IsEqualTo("Isa95Path") == true)
             {
                 Isa95Base isa95Node = _isa95Nodes.Get(description.FilterValue);
-                if (!string.IsNullOrEmpty(description.FilterValue) && isa95Node == null)
+                if (isa95Node == null)
                 {
                     _log.Warning($"Resolution of Isa95 path '{description.FilterValue}' didn't return any registered node! Removing filter");
                     filterKey = "";
