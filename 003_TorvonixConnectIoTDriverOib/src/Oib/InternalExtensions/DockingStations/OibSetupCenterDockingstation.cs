@@ -116,6 +116,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
             m_SiplaceSetupCenterProxy.MaterialReordered += OnMaterialReorder;
             // NewRecipeActive comes from m_setupCenterEventReceiver, not from the proxy. All
             // handlers are attached before subscribing so that early notifications are not missed.
+            m_setupCenterEventReceiver.NewRecipeActive -= OnNewRecipeActive;
             m_setupCenterEventReceiver.NewRecipeActive += OnNewRecipeActive;
 
             //** Subscribe to events
