@@ -215,8 +215,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
         public event NewSetupControlDataRequestedEvent NewSetupControlDataRequested;
         
         /// <summary>
-        /// Created on the first SubscribeToCoreEvents call and reused after that. Later calls never
-        /// rebuild it, so the endpoint stays on the address given first, even if a later
+        /// Created on the first SubscribeToCoreEvents call that opens it and reused after that. Later
+        /// calls never rebuild an opened host, so the endpoint stays on the address given first, even if a later
         /// description names another NotifyTo address.
         /// </summary>
         private ServiceHost _siplaceSetupCenterCallbackServiceHost = null;
@@ -632,11 +632,21 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
                 // The binding is derived from the callback address string, so its scheme decides
                 // the transport of the callback host.
                 var binding = EndpointHelper.CreateBindingFromEndpointString(subscriptionDescription.EventReceiverCallbackServiceAddress);
-                _siplaceSetupCenterCallbackServiceHost.AddServiceEndpoint(
-                    typeof(ISiplaceSetupCenterNotifyNewDuplex),
-                    binding,
-                    subscriptionDescription.EventReceiverCallbackServiceAddress);
-                _siplaceSetupCenterCallbackServiceHost.Open();
+                try
+                {
+                    _siplaceSetupCenterCallbackServiceHost.AddServiceEndpoint(
+                        typeof(ISiplaceSetupCenterNotifyNewDuplex),
+                        binding,
+                        subscriptionDescription.EventReceiverCallbackServiceAddress);
+                    _siplaceSetupCenterCallbackServiceHost.Open();
+                }
+                catch (Exception)
+                {
+                    var failedHost = _siplaceSetupCenterCallbackServiceHost;
+                    _siplaceSetupCenterCallbackServiceHost = null;
+                    failedHost.Abort();
+                    throw;
+                }
             }
 
             // This is the address the Core delivers to. It is also the key used to find an
