@@ -418,7 +418,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro
                                     locationDetails.StaticAttachableHeadTypeID = "none";
                                 }
 
-                                locationDetails.TableInsertType = station.Value.TableInsert.TableInsertType.ToString();
+                                locationDetails.TableInsertType = station.Value.TableInsert?.TableInsertType.ToString();
 
                                 var tableInsert = station.Value.TableInsert?.Table;
 
