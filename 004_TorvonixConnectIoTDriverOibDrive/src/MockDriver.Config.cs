@@ -93,23 +93,23 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock
     {
       Task<object> result = m_Handler.UnregisterEvents();
       // Blocks until the handler finishes, so these async wrappers complete synchronously;
-      // returning the Task makes the awaited value the inner Task, not its result.
+      // the awaited value is the inner Task's result.
       Task.WaitAll(result);
-      return result;
+      return result.Result;
     }
 
     public async Task<object> Connect(Dictionary<string, object> configurations)
     {
       Task<object> result = m_Handler.Connect(configurations);
       Task.WaitAll(result);
-      return result;
+      return result.Result;
     }
 
     public async Task<object> Disconnect()
     {
       Task<object> result = m_Handler.Disconnect(null);
       Task.WaitAll(result);
-      return result;
+      return result.Result;
     }
 
     public T SetPropertyValue<T>(SetProperty inputValues)
@@ -135,9 +135,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock
 
       foreach (KeyValuePair<string, object> result in (Dictionary<string, object>)getPropertyResult.Result)
       {
-        // Every value is serialized through JObject.FromObject, which throws for primitives and
-        // arrays, so each property value must be an object.
-        results.Add(result.Key, Newtonsoft.Json.Linq.JObject.FromObject(result.Value).ToString());
+        // Every value is serialized through JToken.FromObject, which accepts primitives, arrays
+        // and objects.
+        results.Add(result.Key, Newtonsoft.Json.Linq.JToken.FromObject(result.Value).ToString());
       }
 
       return results;

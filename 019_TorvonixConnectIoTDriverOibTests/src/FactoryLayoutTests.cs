@@ -32,7 +32,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests
             MockDriver driver = new MockDriver();
             List<object> extensions = new List<object>();
 
-            await driver.Connect(new Dictionary<string, object>
+            object connected = await driver.Connect(new Dictionary<string, object>
             {
                 {"configurationManagerAddress", configurationServer.Address},
                 {"configurationManagerPort", configurationServer.Port},
@@ -43,6 +43,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests
                 {"extensions", extensions.ToArray()}
             });
 
+            // The harness hands back the handler's own result, not the Task that carried it.
+            Assert.AreEqual(true, connected);
             Assert.IsTrue(driver.IsConnected);
 
             EventOccurrence eventOccurred = null;
