@@ -69,7 +69,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing
             // ISA-95 path with ':' replaced by '/', because ':' cannot appear in the URI path of a
             // net.tcp endpoint.
             string serviceInstanceId = $@"{c_ClientServiceName}/{(line != null ? $@"Line/{line.OID.ToString()}" : serviceIsa95Path.Replace(":", "/"))}";
-            // Only one receiver is built per handler, however often Connect is called. Later calls
+            // Only one receiver is built until Disconnect, however often Connect is called. Later calls
             // only add subscriptions pointing at the first receiver's endpoint, so the
             // serviceInstanceId from later calls is not used.
             if (m_Receiver == null)
@@ -111,8 +111,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing
         }
 
         /// <summary>
-        /// This only stops the listener. The receiver reference and its handlers are kept, so a
-        /// later Connect reuses the stopped receiver rather than building a new one.
+        /// This stops the listener and drops the receiver reference, so a later Connect builds a
+        /// new receiver rather than reusing the stopped one.
         /// </summary>
         public void Disconnect(string serviceIsa95Path, ILineData line = null)
         {
@@ -128,6 +128,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing
                 try
                 {
                     m_Receiver?.StopListener();
+                    m_Receiver = null;
                 }
                 catch (Exception e)
                 {
