@@ -447,7 +447,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro
                                     stationLocationDetail.StaticAttachableHeadTypeID = "none";
                                 }
 
-                                stationLocationDetail.TableInsertType = locationKey.Value.TableInsert.TableInsertType.ToString();
+                                stationLocationDetail.TableInsertType = locationKey.Value.TableInsert?.TableInsertType.ToString();
 
                                 Table table = locationKey.Value.TableInsert?.Table;
 
