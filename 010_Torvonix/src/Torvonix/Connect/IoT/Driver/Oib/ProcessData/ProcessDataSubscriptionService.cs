@@ -92,6 +92,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ProcessData
             // captured.
             m_SharedServices.DebugDumper.Dump(data, "ProcessData", "ProcessDataData");
 
+            Dictionary<string, dynamic> eventContext;
+            lock (m_ActiveEvents)
+            {
+
             // Remove stale contexts
             RemoveStaleContext();
 
@@ -221,8 +225,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ProcessData
 
             // A copy is sent so that the dispatched event does not share the dictionary that later
             // events keep mutating. The internal time keeper is removed from the copy only.
-            var eventContext = new Dictionary<string, dynamic>(context);
+            eventContext = new Dictionary<string, dynamic>(context);
             eventContext.Remove(c_TimeKeeper);
+            }
 
             // Trigger the internal event into the Driver and forget                    
             EventOccurrence eventOccurrence = new EventOccurrence("ProcessData.Event.ProcessData", eventContext);
