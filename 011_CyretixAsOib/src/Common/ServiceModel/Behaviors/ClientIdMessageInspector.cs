@@ -62,8 +62,8 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
         #region methods
 
         /// <summary>
-        /// Start only opens a host when it also creates a client id. So Restart and Initialize
-        /// start a new host only after CloseClientStatusCallback has emptied _clientId.
+        /// Start opens a host when it creates a client id, or when the callback is enabled and no
+        /// host is alive for the existing id.
         /// </summary>
         public void Restart(bool bEnableClientStatusCallback)
         {
@@ -90,11 +90,16 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
             Logger.DoLog("ClientIdMessageInspector.Start({0}) started", bEnableClientStatusCallback);
             _enableClientStatusCallback = bEnableClientStatusCallback;
             var bNeedToStartThread = false;
-            // An empty id means the inspector is new or closed. Only then is a new GUID made and a
-            // host started.
+            // An empty id means the inspector is new or closed. Only then is a new GUID made; a
+            // host is started then, or when the callback is enabled and no host is alive.
             if (_clientId == string.Empty)
             {
                 _clientId = Guid.NewGuid().ToString();
+                bNeedToStartThread = true;
+            }
+            else if (bEnableClientStatusCallback && !ThreadedCallbackHost.IsAlive(_threadId))
+            {
+                _stateAddressBase = EndpointHelper.GetAppSettingString("Cyretix.As.Oib.SiplacePro.Proxy.ClientStatusCallbackBase", "");
                 bNeedToStartThread = true;
             }
 
