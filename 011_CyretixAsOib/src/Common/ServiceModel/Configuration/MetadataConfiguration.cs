@@ -43,8 +43,20 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Configuration
         {
             get
             {
-                return (MetadataConfigurationElement)BaseGet(configSection);
+                return FindByServiceClass(configSection);
             }
+        }
+
+        private MetadataConfigurationElement FindByServiceClass(string name)
+        {
+            foreach (MetadataConfigurationElement element in this)
+            {
+                if (string.Equals(element.ServiceClass, name, StringComparison.Ordinal))
+                {
+                    return element;
+                }
+            }
+            return null;
         }
 
         public int IndexOf(MetadataConfigurationElement config)
@@ -84,7 +96,11 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Configuration
 
         public void Remove(string name)
         {
-            BaseRemove(name);
+            MetadataConfigurationElement config = FindByServiceClass(name);
+            if (config != null)
+            {
+                Remove(config);
+            }
         }
 
         public void Clear()
