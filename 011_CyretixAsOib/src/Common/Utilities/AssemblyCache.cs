@@ -158,7 +158,7 @@ namespace Cyretix.As.Oib.Common.Utilities
             uint len = 255;
             IntPtr buf = Marshal.AllocHGlobal((int)len);
             name.GetProperty(CYRETIX_NAME.CYRETIX_NAME_CULTURE, buf, ref len);
-            string culture = Marshal.PtrToStringAuto(buf);
+            string culture = len > 0 ? Marshal.PtrToStringAuto(buf) : null;
             Marshal.FreeHGlobal(buf);
             if (culture != null)
                 return new CultureInfo(culture);
