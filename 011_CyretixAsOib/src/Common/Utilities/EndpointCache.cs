@@ -4211,7 +4211,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                             // Removed before CreateAndAddChannel so that method finds no entry for
                             // the key and only inserts the new one.
                             channels.Remove( key );
-                            channel = CreateAndAddChannel( clientIdentifier, factory, "", key, out mEvent );
+                            channel = CreateAndAddChannel( clientIdentifier, factory, cachedObjects.Name, key, out mEvent );
                             // A forced recreation happens on every reliable-call retry and is not
                             // logged here; only replacements for state or age are.
                             if( !forceCreateNewChannel )
@@ -4559,6 +4559,8 @@ namespace Cyretix.As.Oib.Common.Utilities
                     cachedObjects.CloseChannel( TimeSpan.MinValue );
                 else
                     cachedObjects.AssignChannel( channel, mEvent );
+                // The existing entry's name is kept so GetFactory still finds its factory.
+                name = cachedObjects.Name;
             }
             // The entry is always replaced, so the one-day age restarts now.
             channels[key] = new CachedObjects( factory, channel, mEvent, name );
