@@ -1650,7 +1650,7 @@ namespace Cyretix.As.Oib.Common.Utilities
             // <add key="Cyretix.As.OIB.Discovery|Status|net.tcp://localhost:1234/Cyretix/As/Oib/Runtime/Services/EventingService/EventingService1/Eventing" value="fb4e2b2d-5985-4ea6-8b4b-0c0369ec4bc7" />
             if (cfg != null)
             {
-                lst.AddRange((from KeyValueConfigurationElement elem in cfg.AppSettings.Settings where elem.Key.StartsWith("Cyretix.As.OIB.Discovery") && elem.Key.Contains(strTopic) select new { elem, arr = elem.Key.Split("|".ToCharArray(), 3) }).Where(b => b.arr.Length == 3).Select(b => new DiscoveryDescription(b.arr[2], b.elem.Value, b.arr[1])));
+                lst.AddRange((from KeyValueConfigurationElement elem in cfg.AppSettings.Settings where elem.Key.StartsWith("Cyretix.As.OIB.Discovery") && elem.Key.Contains(strTopic) select new { elem, arr = elem.Key.Split("|".ToCharArray(), 3) }).Where(b => b.arr.Length == 3 && (strTopic.Length == 0 || b.arr[1] == strTopic)).Select(b => new DiscoveryDescription(b.arr[2], b.elem.Value, b.arr[1])));
             }
 
             return lst;
