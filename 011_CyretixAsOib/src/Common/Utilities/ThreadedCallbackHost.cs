@@ -141,9 +141,11 @@ namespace Cyretix.As.Oib.Common.Utilities
             // StopCallback(key) in the catch a no-op, because StopCallback(int) ignores ids below
             // 1.
             int key = -1;
+            bool lockTaken = false;
             try
             {
                 strEndpointAddressList = new List<string>();
+                Monitor.Enter(ListHosts, ref lockTaken);
                 // Addresses are checked one by one. The first one that matches a registered host
                 // returns that host's id, no new host is started, and strEndpointAddressList stays
                 // empty.
@@ -169,7 +171,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                             {
                                 foreach (ServiceElement service in services.Services)
                                 {
-                                    if (service.Name == serviceClass.ToString())
+                                    if (service.Name == (serviceClass ?? serviceImplementation.GetType()).ToString())
                                     {
                                         strBaseAddress = service.Endpoints[0].Address.ToString();
                                         break;
@@ -232,6 +234,10 @@ namespace Cyretix.As.Oib.Common.Utilities
                 // The event is used for this one startup only, so it is closed once it has been
                 // signalled.
                 eventCreateReady.Close();
+                // Held until the host is up, so a concurrent caller's duplicate check sees its
+                // address.
+                Monitor.Exit(ListHosts);
+                lockTaken = false;
 
                 //check for exception and send it to caller
                 if (workerHost.ExceptionOnStartHost != null)
@@ -258,6 +264,13 @@ namespace Cyretix.As.Oib.Common.Utilities
                 Logger.DoLog("StartCallback got exception: " + ex);
                 StopCallback(key);
                 throw;
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(ListHosts);
+                }
             }
         }
 
@@ -471,8 +484,10 @@ namespace Cyretix.As.Oib.Common.Utilities
             key = -1;
             // Set before the try so that a reused host returns an empty list, not null.
             strEndpointAddressList = new List<string>();
+            bool lockTaken = false;
             try
             {
+                Monitor.Enter(ListHosts, ref lockTaken);
                 foreach (string baseAddress in strBaseAddressList)
                 {
                     var strBaseAddress = baseAddress;
@@ -541,6 +556,8 @@ namespace Cyretix.As.Oib.Common.Utilities
                 //wait for completion of host
                 eventCreateReady.WaitOne();
                 eventCreateReady.Close();
+                Monitor.Exit(ListHosts);
+                lockTaken = false;
 
                 //check for exception and send it to caller
                 if (workerHost.ExceptionOnStartHost != null)
@@ -560,6 +577,13 @@ namespace Cyretix.As.Oib.Common.Utilities
                 Logger.DoLog("StartCallback got exception: " + ex);
                 StopCallback(key);
                 throw;
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(ListHosts);
+                }
             }
         }
 
