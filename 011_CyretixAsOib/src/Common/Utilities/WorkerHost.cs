@@ -443,12 +443,12 @@ namespace Cyretix.As.Oib.Common.Utilities
                                 foreach (string hostEndpoint in hostEndpoints)
                                 {
                                     string applDetails = EndpointHelper.GetApplicationDetailsForUsedPort(hostEndpoint);
-                                    string prevPortAdjustedEp = portAdjustedEp;
+                                    string prevPortAdjustedEp = hostEndpoint;
                                     // Kept so that if all 10 attempts hit a busy port, the last
                                     // such error is rethrown.
                                     addressAlreadyInUseException = ex;
 
-                                    portAdjustedEp = EndpointHelper.IncrementPortNumber(portAdjustedEp, 1);
+                                    portAdjustedEp = EndpointHelper.IncrementPortNumber(hostEndpoint, 1);
                                     portAdjustedEp = EndpointHelper.GetNextAvailablePortEndpointString(portAdjustedEp, false);
 
                                     Logger.DoLog(Logger.LogLevel.Warn, "ThreadedCallbackHost.StartHost() got AddressAlreadyInUseException for {0}, will retry with {1}. Application Details for used port: {2}",
