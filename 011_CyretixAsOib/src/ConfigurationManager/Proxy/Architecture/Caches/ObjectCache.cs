@@ -13,7 +13,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
     /// <summary>
     /// Cache keyed by OID. Each object in the factory tree is stored flat under its own OID, and
     /// predecessor and successor links are tracked separately. Access goes through the shared lock.
-    /// CleanupSuccPreds works on a snapshot outside it.
+    /// CleanupSuccPreds copies its links under the lock and unlinks the neighbours outside it.
     /// </summary>
     internal class ObjectCache : IDisposable
     {
@@ -187,7 +187,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
             {
                 if (!bProcessingUpdates)
                 {
-                    List<KeyValuePair<int, AssociationIds>> lstOtherAssoziations = new List<KeyValuePair<int, AssociationIds>>(dictCachesSuccPreds[removedObject.OID]);
+                    List<KeyValuePair<int, AssociationIds>> lstOtherAssoziations;
+                    lock (LockObject)
+                    {
+                        lstOtherAssoziations = new List<KeyValuePair<int, AssociationIds>>(dictCachesSuccPreds[removedObject.OID]);
+                    }
 
                     foreach (KeyValuePair<int, AssociationIds> pair in lstOtherAssoziations)
                     {
