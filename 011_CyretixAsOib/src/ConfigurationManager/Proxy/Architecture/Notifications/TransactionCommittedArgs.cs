@@ -12,8 +12,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
     public class TransactionCommittedArgs
     {
         /// <summary>
-        /// ContainsData reads only this sequence list, never the grouped lists. An instance built
-        /// without allArgs therefore reports no data even when, say, propertyUpdates holds entries.
+        /// ContainsData reads this sequence list and the grouped lists. An instance built
+        /// without allArgs therefore still reports data when, say, propertyUpdates holds entries.
         /// </summary>
         private readonly List<NotificationBaseArgs> _allArgs;
 
@@ -54,7 +54,21 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
         /// <summary>
         /// Whether the TransactionCommittedArgs holds any notification
         /// </summary>
-        public bool ContainsData => _allArgs?.Count > 0;
+        public bool ContainsData => _allArgs?.Count > 0
+            || _propertyUpdates?.Count > 0
+            || _dictionaryAdded?.Count > 0
+            || _dictionaryCleared?.Count > 0
+            || _dictionaryRemoved?.Count > 0
+            || _listAdded?.Count > 0
+            || _listCleared?.Count > 0
+            || _listMoved?.Count > 0
+            || _listRemoved?.Count > 0
+            || _listSwapped?.Count > 0
+            || _setAdded?.Count > 0
+            || _setCleared?.Count > 0
+            || _setRemoved?.Count > 0
+            || _createdObjects?.Count > 0
+            || _deletedObjects?.Count > 0;
 
         /// <summary>
         ///  Array Collection for property updates
@@ -225,8 +239,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
             _setAdded = setAdded;
             _setCleared = setCleared;
             _setRemoved = setRemoved;
-            // Set to null rather than an empty list. ContainsData then evaluates null > 0 as
-            // false, and AllUpdatesInSequenceOfOccurrence returns null, so callers of this
+            // Set to null rather than an empty list. ContainsData then relies on the grouped
+            // lists, and AllUpdatesInSequenceOfOccurrence returns null, so callers of this
             // overload must null-check it.
             _allArgs = null;
             UserAccountName = userAccountName;
