@@ -434,10 +434,10 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
 						"SkipUpdateOrResync(oldVersion: {1}, newVersion: {2}, proxyVersion: {3}): Proxy object has newer or equal " +
 						"state than update, skip the update: {0}.", proxyObject, oldVersion, newVersion, currentProxyVersion);
 					// Example: the proxy is at 7 and the update says 5→6, so the change is already
-					// present. Both flags are set here as in the resync case, so the calling
-					// handler returns true and ProcessPacket stops the packet. Entries flagged as
+					// present. Only Skip is set here, so the calling handler returns false and
+					// the rest of the packet continues. Entries flagged as
 					// created from a notification in this packet bypass this test.
-					return new SkipResult(true, true);
+					return new SkipResult(false, true);
 				}
 				// The new version is written before the change itself is applied by the caller.
 				proxyObject.SetVersion(newVersion);
@@ -1492,14 +1492,14 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
 						if (dataPersistObj != null)
 						{
 							ExternalReferences proxyExternalReferences = (ExternalReferences)_session?.ObjectCache.GetPersistBaseNullable(dataPersistObj.ID, false);
-							// The entry is added to ReferencesOfClient only when the
-							// ExternalReferences object was not cached yet. If it was, the
-							// dictionary is left as it is, but the event still fires.
+							// The ExternalReferences object is added to the cache only when it
+							// was not cached yet. The entry is added to ReferencesOfClient either
+							// way.
 							if (proxyExternalReferences == null)
 							{
 								proxyExternalReferences = (ExternalReferences)_session?.ObjectCache.AddToObjectCacheBase(dataPersistObj);
-								((ExternalReferencesManager)proxyPersistObj).ReferencesOfClient.AddInternal(update.m_AssociationUpdate.m_Key.StringValue, proxyExternalReferences);
 							}
+							((ExternalReferencesManager)proxyPersistObj).ReferencesOfClient.AddInternal(update.m_AssociationUpdate.m_Key.StringValue, proxyExternalReferences);
 						}
 						break;
 					default:
