@@ -425,6 +425,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
                 ServiceLocator = new ServiceLocator(this);
                 StartCheckAliveTimer();
             }
+            catch
+            {
+                s_currentSession = null;
+                throw;
+            }
             finally
             {
                 // This runs after the first check alive in StartCheckAliveTimer. If that check
@@ -1666,7 +1671,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             _transactionNotificationService.Stop();
             LoadFactoryLayoutInternal();
             _transactionNotificationService.InitializeCallbackService();
-            ClientIdManager.CurrentConfigManagerMessageInspector.Restart(true);
+            ClientIdManager.CurrentConfigManagerMessageInspector?.Restart(true);
             Logger.DoLog("Session:Reinitialize finished.");
         }
 
