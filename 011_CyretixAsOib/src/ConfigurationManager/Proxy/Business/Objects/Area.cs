@@ -384,11 +384,16 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         }
         internal override void UndoListSwapped(ListSwappedArgs swappedArgs)
         {
-            switch (swappedArgs.AssociationId)
+            int lo = Math.Min(swappedArgs.IndexFrom, swappedArgs.IndexTo);
+            int hi = Math.Max(swappedArgs.IndexFrom, swappedArgs.IndexTo);
+            if (lo != hi)
             {
-                case AssociationIds.Area_ProductionLines: this.ProductionLines.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom); break;
-                case AssociationIds.Area_WorkCells: this.WorkCells.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom); break;
-                case AssociationIds.Area_StorageZones: this.StorageZones.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom); break;
+                switch (swappedArgs.AssociationId)
+                {
+                    case AssociationIds.Area_ProductionLines: this.ProductionLines.MoveInternal(hi, lo); this.ProductionLines.MoveInternal(lo + 1, hi); break;
+                    case AssociationIds.Area_WorkCells: this.WorkCells.MoveInternal(hi, lo); this.WorkCells.MoveInternal(lo + 1, hi); break;
+                    case AssociationIds.Area_StorageZones: this.StorageZones.MoveInternal(hi, lo); this.StorageZones.MoveInternal(lo + 1, hi); break;
+                }
             }
             this.SetVersionFromUndo(swappedArgs.OldVersion);
         }
