@@ -252,7 +252,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             EndpointCache.DoReliableCallVoidRefFactory(CmIdent, GetChannel().ReferencesOfClientClear, OID, ref newVersion, _factory);
             SetVersion(newVersion);
 
-            TransactionCache.AddListUpdate(new DictionaryClearedArgs(this, AssociationIds.ExternalReferences_ReferencedObjects, _referencesOfClient.ToCMVariantDict(), this.Version, args.OldVersion, ProxyEndpointHelper.CurrentAccountName));
+            TransactionCache.AddListUpdate(new DictionaryClearedArgs(this, AssociationIds.ExternalReferencesManager_ReferencesOfClient, _referencesOfClient.ToCMVariantDict(), this.Version, args.OldVersion, ProxyEndpointHelper.CurrentAccountName));
         }
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             EndpointCache.DoReliableCallVoidRefFactory(CmIdent, GetChannel().ReferencesOfClientRemove, OID, (String)args.Key, ref newVersion, _factory);
             SetVersion(newVersion);
 
-            TransactionCache.AddListUpdate(new DictionaryAddedArgs(new CMVariant(args.Key), new CMVariant((object)args), this, AssociationIds.ExternalReferences_ReferencedObjects, this.Version, args.OldVersion, ProxyEndpointHelper.CurrentAccountName));
+            TransactionCache.AddListUpdate(new DictionaryRemovedArgs(new CMVariant(args.Key), new CMVariant((object)_referencesOfClient[(String)args.Key]), this, AssociationIds.ExternalReferencesManager_ReferencesOfClient, this.Version, args.OldVersion, ProxyEndpointHelper.CurrentAccountName));
         }
 
         /// <summary>
