@@ -282,7 +282,14 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             switch (swappedArgs.AssociationId)
             {
                 case AssociationIds.ProductionLine_WorkCells:
-                    WorkCells.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                    int low = Math.Min(swappedArgs.IndexFrom, swappedArgs.IndexTo);
+                    int high = Math.Max(swappedArgs.IndexFrom, swappedArgs.IndexTo);
+                    if (low != high)
+                    {
+                        WorkCells.MoveInternal(high, low);
+                        if (high - low > 1)
+                            WorkCells.MoveInternal(low + 1, high);
+                    }
                     break;
             }
 
