@@ -257,7 +257,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             switch (swappedArgs.AssociationId)
             {
                 case Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Notifications.AssociationIds.StorageZone_StorageUnits:
-                    _storageUnits.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                    if (swappedArgs.IndexFrom != swappedArgs.IndexTo)
+                    {
+                        _storageUnits.MoveInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
+                        _storageUnits.MoveInternal(swappedArgs.IndexFrom < swappedArgs.IndexTo ? swappedArgs.IndexTo - 1 : swappedArgs.IndexTo + 1, swappedArgs.IndexFrom);
+                    }
                     break;
             }
 
