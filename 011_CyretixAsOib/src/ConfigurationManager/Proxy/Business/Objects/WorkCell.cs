@@ -256,8 +256,14 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             switch (swappedArgs.AssociationId)
             {
                 case AssociationIds.WorkCell_SubWorkCells:
-                    // The swap is undone by a move with reversed indices.
-                    _workCells.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                    // The swap is undone by two moves that put both items back in place.
+                    var low = Math.Min(swappedArgs.IndexFrom, swappedArgs.IndexTo);
+                    var high = Math.Max(swappedArgs.IndexFrom, swappedArgs.IndexTo);
+                    if (low != high)
+                    {
+                        _workCells.MoveInternal(high, low);
+                        _workCells.MoveInternal(low + 1, high);
+                    }
                     break;
             }
             SetVersionFromUndo(swappedArgs.OldVersion);
