@@ -96,7 +96,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses
         {
             if (ReferenceEquals(obj, null)) return false;
             if (ReferenceEquals(this, obj)) return true;
-            if (obj.GetType() != typeof(MonitoringBase)) return false;
+            if (obj.GetType() != GetType()) return false;
             return Equals((MonitoringBase)obj);
         }
 
