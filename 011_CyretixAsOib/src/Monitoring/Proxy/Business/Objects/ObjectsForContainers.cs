@@ -514,7 +514,15 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public override int GetHashCode()
         {
-            return DataContract?.GetHashCode() ?? 0;
+            if (DataContract == null) return 0;
+            unchecked
+            {
+                int hash = PlacementListName != null ? PlacementListName.GetHashCode() : 0;
+                hash = (hash * 397) ^ CountOmitted;
+                hash = (hash * 397) ^ CountProduced;
+                hash = (hash * 397) ^ CountAsAssembledPcb.GetHashCode();
+                return hash;
+            }
         }
         public static bool operator ==(ProducedPanel left, ProducedPanel right)
         {
@@ -615,7 +623,16 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public override Int32 GetHashCode()
         {
-            return DataContract?.GetHashCode() ?? 0;
+            if (DataContract == null) return 0;
+            unchecked
+            {
+                int hash = TableLocation.GetHashCode();
+                hash = (hash * 397) ^ Track.GetHashCode();
+                hash = (hash * 397) ^ Division.GetHashCode();
+                hash = (hash * 397) ^ (ComponentName != null ? ComponentName.GetHashCode() : 0);
+                hash = (hash * 397) ^ SpliceTime.GetHashCode();
+                return hash;
+            }
         }
         public static Boolean operator ==(SpliceEvent left, SpliceEvent right)
         {
@@ -635,7 +652,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
             if (!TableLocation.Equals(other.TableLocation)) return false;
             if (!Track.Equals(other.Track)) return false;
             if (!Division.Equals(other.Division)) return false;
-            if (!ComponentName.Equals(other.ComponentName)) return false;
+            if (!String.Equals(ComponentName, other.ComponentName)) return false;
             if (!SpliceTime.Equals(other.SpliceTime)) return false;
             return true;
         }
