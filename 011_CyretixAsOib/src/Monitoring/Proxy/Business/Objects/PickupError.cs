@@ -216,14 +216,19 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// </returns>
         public override int GetHashCode()
         {
-            // unchecked lets the multiplication wrap on overflow instead of throwing. For example,
-            // a contract hash of 1 and an entry hash of 2 give 1 * 397 ^ 2 = 399.
+            // unchecked lets the multiplication wrap on overflow instead of throwing. The hash
+            // combines the same eight values that Equals compares.
+            if (DataContract == null) return 0;
             unchecked
             {
-                var hashCode = (DataContract != null ? DataContract.GetHashCode() : 0);
-                // Reading TrackEntry here can trigger its lazy lookup, so hashing may call the
-                // monitoring instance.
-                hashCode = (hashCode * 397) ^ (TrackEntry != null ? TrackEntry.GetHashCode() : 0);
+                var hashCode = StationTime.GetHashCode();
+                hashCode = (hashCode * 397) ^ Head.GetHashCode();
+                hashCode = (hashCode * 397) ^ Segment.GetHashCode();
+                hashCode = (hashCode * 397) ^ Nozzle.GetHashCode();
+                hashCode = (hashCode * 397) ^ ErrorType.GetHashCode();
+                hashCode = (hashCode * 397) ^ Gantry.GetHashCode();
+                hashCode = (hashCode * 397) ^ TrackEntryId.GetHashCode();
+                hashCode = (hashCode * 397) ^ (FeederId != null ? FeederId.GetHashCode() : 0);
                 return hashCode;
             }
         }
