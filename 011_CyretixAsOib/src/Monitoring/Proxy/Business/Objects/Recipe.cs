@@ -360,7 +360,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public override int GetHashCode()
         {
-            return (DataContract?.GetHashCode() ?? 0);
+            return (DataContract?.IdRecipe.GetHashCode() ?? 0);
         }
 
         public static bool operator ==(Recipe left, Recipe right)
