@@ -99,6 +99,10 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
                 if (_trackEntries == null)
                 {
                     CheckAndSetOwningInstance();
+                    if (DataContract.Tracks != null && MonitoringInstance == null)
+                    {
+                        return new List<TrackEntry>();
+                    }
 
                     // Built once; later changes to the contract's Tracks are not picked up.
                     _trackEntries = new List<TrackEntry>();
@@ -175,7 +179,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>A hash code for this instance, suitable for use in hashing algorithms and data structures like a hash table. </returns>
         public override int GetHashCode()
         {
-            return this._data != null ? this._data.GetHashCode() : 0;
+            return this._data != null ? TrackEntries.Count : 0;
         }
 
         public static bool operator ==(SetupCollection left, SetupCollection right)
