@@ -98,7 +98,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public override int GetHashCode()
         {
-            return DataContract != null ? DataContract.GetHashCode() : 0;
+            return DataContract != null ? unchecked((ProcessingArea.GetHashCode() * 397) ^ StationState.GetHashCode()) : 0;
         }
 
         public static bool operator ==(StateTransition left, StateTransition right)
