@@ -185,9 +185,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
             if (!TrackEntryId.Equals(other.TrackEntryId)) return false;
             if (!TrackEmpty.Equals(other.TrackEmpty)) return false;
             if (!string.Equals(FeederId, other.FeederId)) return false;
-            // Extended rejects are compared only when this instance has them. If this side has
-            // none, the other side's value is not looked at.
-            if ((ExtendedRejects != null) && !ExtendedRejects.Equals(other.ExtendedRejects)) return false;
+            // Extended rejects must be absent on both sides or present and equal on both sides.
+            if ((ExtendedRejects == null) ? (other.ExtendedRejects != null) : !ExtendedRejects.Equals(other.ExtendedRejects)) return false;
             return true;
         }
 
