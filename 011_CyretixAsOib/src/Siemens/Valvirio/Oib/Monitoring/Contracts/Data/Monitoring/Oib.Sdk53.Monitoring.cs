@@ -129,7 +129,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring {
         
         public override int GetHashCode() {
             unchecked {
-                int hash = Lines != null ? Lines.GetHashCode() : 0;
+                int hash = Lines != null ? Lines.Count : 0;
                 hash = (hash * 397) ^ (ProductVersion != null ? ProductVersion.GetHashCode() : 0);
                 hash = (hash * 397) ^ (ProductVersion2 != null ? ProductVersion2.GetHashCode() : 0);
                 return hash;
