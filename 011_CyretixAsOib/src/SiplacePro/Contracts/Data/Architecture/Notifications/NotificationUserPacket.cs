@@ -105,6 +105,10 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications
       this.SessionId = packet.SessionId;
       this.UserOid = packet.UserOid;
       this.IsLocalUpdate = packet.IsLocalUpdate;
+      if (packet.ListObjectsRequireReloadFromServer != null)
+      {
+        this.ListObjectsRequireReloadFromServer = new List<NotificationUpdateIdentity>(packet.ListObjectsRequireReloadFromServer);
+      }
       if (packet.ListDeleteSubObjectsWithAids_Int != null)
       {
         this.ListDeleteSubObjectsWithAids_Int = new Dictionary<int, KeyValuePair<int, int>>(packet.ListDeleteSubObjectsWithAids_Int);
