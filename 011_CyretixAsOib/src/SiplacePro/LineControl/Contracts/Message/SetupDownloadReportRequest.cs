@@ -9,14 +9,14 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Message
     {
         public SetupDownloadReportRequest()
         {
-            // This topic string differs from the one the other constructor sets. Which topic a
-            // message carries depends on the constructor used.
+            // This topic string matches the one the other constructor sets. A message carries
+            // the same topic whichever constructor is used.
             SubscriptionTopic = "OIB:LineControl:SetupDownload";
         }
 
         public SetupDownloadReportRequest(SetupDownloadReport setupDownloadReport)
         {
-            SubscriptionTopic = "OIB:LineControl:Download";
+            SubscriptionTopic = "OIB:LineControl:SetupDownload";
             SetupDownloadReport = setupDownloadReport;
         }
 
