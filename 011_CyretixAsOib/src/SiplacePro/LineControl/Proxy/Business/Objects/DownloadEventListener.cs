@@ -267,6 +267,11 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
         /// </summary>
         private static void StopListener(ref SubscribeResponse subscription, ref int callBackThreadId, ref string callbackUri, LineControl lineControl)
         {
+            StopListener(ref subscription, ref callBackThreadId, ref callbackUri, lineControl, "OIB:LineControl:Download");
+        }
+
+        private static void StopListener(ref SubscribeResponse subscription, ref int callBackThreadId, ref string callbackUri, LineControl lineControl, string topic)
+        {
             ISubscriptionManager channel = null;
 
             if (subscription != null)
@@ -294,7 +299,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
                     UnsubscribeRequest request = new UnsubscribeRequest
                     {
                         Identifier = subscription.Body.SubscriptionManager.Identifier,
-                        SubscriptionTopic = "OIB:LineControl:Download"
+                        SubscriptionTopic = topic
                     };
 
                     channel.Unsubscribe(request);
@@ -327,7 +332,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
             // If stopping the recipe subscription throws, the setup subscription is not stopped by
             // this call.
             StopListener(ref _recipeDownloadSubscription, ref _callbackThreadId, ref _strUri, _lineControl);
-            StopListener(ref _setupDownloadSubscription, ref _callbackThreadIdSetups, ref _strUriSetupEvents, _lineControl);
+            StopListener(ref _setupDownloadSubscription, ref _callbackThreadIdSetups, ref _strUriSetupEvents, _lineControl, "OIB:LineControl:SetupDownload");
         }
 
         /// <summary>
