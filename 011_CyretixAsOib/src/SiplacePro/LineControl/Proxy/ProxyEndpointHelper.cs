@@ -47,7 +47,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy
             }
             else
             {
-                strReturn = CallbackEndpointBase + "@/" + strAppender;
+                strReturn = CallbackEndpointBase + "/" + strAppender;
             }
 
             return strReturn;
