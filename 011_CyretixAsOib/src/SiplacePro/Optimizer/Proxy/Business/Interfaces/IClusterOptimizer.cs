@@ -63,7 +63,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces
         void StartClustering2WithClientId(int nOID, string strEndpointAddress, string strBinding, string strClientInstanceId);
 
         [OperationContract(AsyncPattern = true)]
-        IAsyncResult BeginStartClustering2WithClientId(int nOID, string strEndpointAddress, string strClientInstanceId, string strBinding, AsyncCallback callback, object state);
+        IAsyncResult BeginStartClustering2WithClientId(int nOID, string strEndpointAddress, string strBinding, string strClientInstanceId, AsyncCallback callback, object state);
 
         void EndStartClustering2WithClientId(IAsyncResult result);
 
