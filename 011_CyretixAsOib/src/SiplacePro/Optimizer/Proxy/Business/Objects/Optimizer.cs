@@ -1951,8 +1951,10 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
         {
             // Every liveness check takes _lockObject, whether it comes from the timer,
             // CheckIsServiceAlive or InitializeCallbackService. So _serviceAlive and
-            // _workerProcessId change one check at a time. The events fired below are raised while
-            // this lock is held.
+            // _workerProcessId change one check at a time. The events found below are queued while
+            // this lock is held and raised after it is released.
+            var pendingEvents = new List<Action>();
+            bool alive;
             lock (_lockObject)
             {
                 try
@@ -1984,7 +1986,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     if (!_serviceAlive)
                     {
                         Logger.DoLog("Optimizer InternalCallCheckAlive(): FireServiceReconnectEvent");
-                        FireServiceReconnectEvent("");
+                        pendingEvents.Add(() => FireServiceReconnectEvent(""));
                     }
                     else if ((workerProcessId != _workerProcessId) && (_workerProcessId != -1))
                     {
@@ -1993,11 +1995,11 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                         // seen yet, so the first id after construction never counts as a change. A
                         // run in progress still ends with a synthetic failed result, and
                         // FireResultEvent clears _optimizing.
-                        if (_optimizing) FireResultEvent(new Events.OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob()));
+                        if (_optimizing) pendingEvents.Add(() => FireResultEvent(new Events.OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob())));
                         // Both events fire for a worker process change even though the check call
                         // itself succeeded.
-                        FireServiceUnreachableEvent("A new worker process has started for this client");
-                        FireServiceReconnectEvent("A new worker process has started for this client");
+                        pendingEvents.Add(() => FireServiceUnreachableEvent("A new worker process has started for this client"));
+                        pendingEvents.Add(() => FireServiceReconnectEvent("A new worker process has started for this client"));
                     }
                     if (_workerProcessId != workerProcessId) Logger.DoLog(Logger.LogLevel.Info, "Optimizer.InternalCallCheckAlive() got new WorkerProcessId: {0}", this);
                     // The id is stored on every successful check, so a later change is compared
@@ -2013,11 +2015,11 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     if (_serviceAlive)
                     {
                         Logger.DoLog("Optimizer InternalCallCheckAlive(): FireServiceUnreachableEvent");
-                        FireServiceUnreachableEvent(inner.ToString());
+                        pendingEvents.Add(() => FireServiceUnreachableEvent(inner.ToString()));
                         // A run in progress still ends with a result event carrying the
                         // connection-lost comment. FireResultEvent also clears _optimizing, so
                         // this fires at most once per run.
-                        if (_optimizing) FireResultEvent(new Events.OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob()));
+                        if (_optimizing) pendingEvents.Add(() => FireResultEvent(new Events.OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob())));
                     }
                     _serviceAlive = false;
                     Logger.DoLog(Logger.LogLevel.Error, "Optimizer InternalCallCheckAlive(): {0} got exception: {1}", this, inner);
@@ -2028,8 +2030,10 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                 }
                 // The value is read under the lock, so it is the outcome of this check even if the
                 // timer starts another one right after.
-                return _serviceAlive;
+                alive = _serviceAlive;
             }
+            foreach (var fire in pendingEvents) fire();
+            return alive;
         }
 
         /// <summary>
