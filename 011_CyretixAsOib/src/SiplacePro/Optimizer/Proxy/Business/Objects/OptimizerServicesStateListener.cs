@@ -59,7 +59,14 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
         /// </summary>
         ~OptimizerServicesStateListener()
         {
-            StopListener();
+            try
+            {
+                StopListener();
+            }
+            catch (Exception e)
+            {
+                Logger.DoLog("OptimizerServicesStateListener finalizer got exception: " + e, Logger.LogLevel.Error);
+            }
         }
 
         /// <summary>
@@ -168,6 +175,24 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                 }
                 catch
                 {
+                    // remove a subscription that was already made, then reset the state
+                    if (m_optStartedSubscription != null && subscriptionManager != null)
+                    {
+                        try
+                        {
+                            UnsubscribeRequest unsubStartedRequest = new UnsubscribeRequest();
+                            unsubStartedRequest.Identifier = m_optStartedSubscription.Body.SubscriptionManager.Identifier;
+                            unsubStartedRequest.SubscriptionTopic = "OIB:Optimization:OptimizationStarted";
+                            subscriptionManager.Unsubscribe(unsubStartedRequest);
+                        }
+                        catch (Exception e)
+                        {
+                            Logger.DoLog("StartListener unsubscribe got exception: " + e, Logger.LogLevel.Error);
+                        }
+                    }
+                    m_optStartedSubscription = null;
+                    m_optStoppedSubscription = null;
+
                     // close host if still open
                     if (m_hostCallback != null)
                     {
