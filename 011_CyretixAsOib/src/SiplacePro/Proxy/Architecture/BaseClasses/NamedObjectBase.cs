@@ -528,8 +528,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
         }
 
         /// <summary>
-        /// Removes the same set AddSubObject adds. The Remodeled flag of obj chooses the cache for
-        /// all of its children.
+        /// Removes the same set AddSubObject adds. The Remodeled flag of each child chooses the
+        /// cache it is removed from.
         /// </summary>
         internal void RemoveSubObject(IObject obj)
         {
@@ -541,15 +541,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
 
                     lock (_lockObjectForSubObjects)
                     {
-                        if (CreateRemodeledSubObjectsDictionary())
+                        if (CreateRemodeledSubObjectsDictionary() & CreateSubObjectsDictionary())
                             return;
 
                         obj.GetChildSubObjects(listOfObjectsToRemove);
                         foreach (IObject o in listOfObjectsToRemove)
                         {
-                            if (_dictRemodeledSubObjects.ContainsKey(o.OID))
+                            var dict = o.Remodeled ? _dictRemodeledSubObjects : _dictSubObjects;
+                            if (dict.ContainsKey(o.OID))
                             {
-                                _dictRemodeledSubObjects.Remove(o.OID);
+                                dict.Remove(o.OID);
                             }
                         }
                     }
@@ -560,15 +561,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
 
                     lock (_lockObjectForSubObjects)
                     {
-                        if (CreateSubObjectsDictionary())
+                        if (CreateSubObjectsDictionary() & CreateRemodeledSubObjectsDictionary())
                             return;
 
                         obj.GetChildSubObjects(listOfObjectsToRemove);
                         foreach (IObject o in listOfObjectsToRemove)
                         {
-                            if (_dictSubObjects.ContainsKey(o.OID))
+                            var dict = o.Remodeled ? _dictRemodeledSubObjects : _dictSubObjects;
+                            if (dict.ContainsKey(o.OID))
                             {
-                                _dictSubObjects.Remove(o.OID);
+                                dict.Remove(o.OID);
                             }
                         }
                     }
