@@ -443,7 +443,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
 
         public T FindObjectDeep<T>(int nOid) where T: ObjectBase
         {
-            return (this.FindObject(nOid) as T);
+            return (this.FindObjectDeep(nOid) as T);
         }
 
         public T FindServerObject<T>(int nServerObjectId) where T: ServerObjectBase
