@@ -711,7 +711,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
 
                         // Security is loaded only for folders already cached. Others returned by
                         // the server are ignored.
-                        if (_cache.ContainsKey(folder.OID))
+                        if (folder != null && _cache.ContainsKey(folder.OID))
                         {
                             //this is an utter mess! GetFolder returns only Folders without security
                             //and GetAllFolders in iterations is not able to complete security because it does not have the known Decorators at first
