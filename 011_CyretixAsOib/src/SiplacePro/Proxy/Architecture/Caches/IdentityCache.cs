@@ -184,13 +184,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
             Dictionary<ObjectServerType, Dictionary<int, Identity>> tempCache;
             Dictionary<int, Identity> tempDeletedList;
 
-            // Only the outer type dictionary and the pending-delete dictionary are copied under
-            // the lock. The output is written after the lock is released, so stream I/O does not
+            // The type dictionaries, each inner dictionary and the pending-delete dictionary are
+            // copied under the lock. The output is written after the lock is released, so stream I/O does not
             // hold the session lock.
             lock (_session.LockObject)
             {
                 count = _cacheOID.Count;
-                tempCache = new Dictionary<ObjectServerType, Dictionary<int, Identity>>(_cacheOst);
+                tempCache = _cacheOst.ToDictionary(p => p.Key, p => new Dictionary<int, Identity>(p.Value));
                 tempDeletedList = new Dictionary<int, Identity>(_cachePendingDeletes);
             }
 
