@@ -1195,9 +1195,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
                 {
                     // The key is kept but points to a different OID, so the new object goes into
                     // reassignDict. Entries that exist only in the new data are not reported here.
-                    if (newDict[pair.Key].OID != pair.Value.OID)
+                    TK newKey = newDict.ContainsKey(pair.Key) ? pair.Key : newDict.Keys.First(k => k.ToString().ToLower() == pair.Key.ToString().ToLower());
+                    if (newDict[newKey].OID != pair.Value.OID)
                     {
-                        reassignDict.Add(pair.Key, newDict[pair.Key]);
+                        reassignDict.Add(pair.Key, newDict[newKey]);
                     }
 
                 }
