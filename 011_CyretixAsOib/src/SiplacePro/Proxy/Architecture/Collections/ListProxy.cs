@@ -576,7 +576,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
                 var index = GetListInternal().IndexOf(actualValue);
 
                 // if index is not found
-                var remove = true;
+                var remove = false;
                 if (index >= 0 && index < _list.Count)
                 {
                     var kvp = _list[index];
