@@ -549,7 +549,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
             {
                 Logger.DoLog("ProcessCreateSubObjecSubscriptions() firing AssociationUpdate events for {0}", associationUpdateArgs);
                 listOfArgs.Add(associationUpdateArgs);
-                FireSubscribedAssociationUpdate(associationUpdateArgs, SubscribedAssociationUpdate, listOfArgs);
+                FireSubscribedAssociationUpdate(associationUpdateArgs, SubscribedAssociationUpdate, null);
                 // Passing null keeps this second firing from adding to listOfArgs.
                 FireSubscribedAssociationUpdate(associationUpdateArgs, @bLocal ? SubscribedAssociationUpdateLocal : SubscribedAssociationUpdateRemote, null);
             }
@@ -578,7 +578,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
             {
                 listOfArgs.Add(associationDeleteArgs);
                 Logger.DoLog("ProcessDeleteSubscriptions() firing AssociationDelete events for {0}", associationDeleteArgs);
-                FireSubscribedAssociationDelete(associationDeleteArgs, SubscribedAssociationDelete, listOfArgs);
+                FireSubscribedAssociationDelete(associationDeleteArgs, SubscribedAssociationDelete, null);
                 // Passing null keeps the Local or Remote firing from adding to listOfArgs.
                 FireSubscribedAssociationDelete(associationDeleteArgs, @bLocal ? SubscribedAssociationDeleteLocal : SubscribedAssociationDeleteRemote, null);
             }
@@ -719,7 +719,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
                 {
                     listOfArgs.Add(propertyUpdateArgs);
                     Logger.DoLog("ProcessUpdateSubscriptions() firing events for {0}", propertyUpdateArgs);
-                    FireSubscribedPropertyUpdate(propertyUpdateArgs, SubscribedPropertyUpdate, listOfArgs);
+                    FireSubscribedPropertyUpdate(propertyUpdateArgs, SubscribedPropertyUpdate, null);
                     FireSubscribedPropertyUpdate(propertyUpdateArgs, @bLocal ? SubscribedPropertyUpdateLocal : SubscribedPropertyUpdateRemote, null);
                 }
                 List<ObjectUpdateArgs> objectUpdateArgsList = GetObjectUpdateArgsIfSubscribed(
@@ -865,7 +865,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
                 // match.
                 allAssociationIds.Add((AssociationId)remodeledNotificationDeleteSubObject.AID_Int);
             }
-            if (_setAssociationUpdateSubscriptions.Contains(aid))
+            if (_listAssociationDeleteSubscriptions.Contains(aid) || _setAssociationUpdateSubscriptions.Contains(aid))
             {
                 // The identity is looked up again for every args object. A null identity drops
                 // just that entry.
@@ -876,7 +876,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
             allAssociationIds.Add(aid);
             foreach (RemodeledNotificationDeleteSubObject remodeledNotificationDeleteSubObject in remodeledNotificationCreateSubObjects)
             {
-                if (_setAssociationUpdateSubscriptions.Contains((AssociationId)remodeledNotificationDeleteSubObject.AID_Int))
+                if (_listAssociationDeleteSubscriptions.Contains((AssociationId)remodeledNotificationDeleteSubObject.AID_Int) || _setAssociationUpdateSubscriptions.Contains((AssociationId)remodeledNotificationDeleteSubObject.AID_Int))
                 {
                     // Each match copies the list so the shared one keeps every id for later
                     // entries. Each copy then has that entry's id removed.
