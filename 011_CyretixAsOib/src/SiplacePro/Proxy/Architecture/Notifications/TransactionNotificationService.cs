@@ -1129,7 +1129,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications
                             Logger.DoLog(Logger.LogLevel.Warn, "*** Could not find moved object {1} with OID {0}", notificationMoveSubObject.OID, notificationMoveSubObject.ObjectType_Int);
                         }
                     }
-                    ProcessPossibleRemodeledMoves(notificationMoveSubObject, serverObject);
+                    ProcessPossibleRemodeledMoves(notificationMoveSubObject, moveObj);
 
                     if (packet.IsLocalUpdate == false)
                     {
