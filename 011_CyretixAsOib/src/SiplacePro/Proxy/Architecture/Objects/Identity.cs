@@ -1491,10 +1491,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                             {
                                 if (alias.OID == update.AliasID)
                                 {
-                                    // Stores the zero-based list position of the matching alias.
+                                    // Stores the display-name index of the matching alias, its
+                                    // list position plus one.
                                     // If no alias matches, the index keeps its current value, and
                                     // if several match, the last one wins.
-                                    _fieldDefaultDisplayNameIndex = _fieldListAlias.IndexOf(alias);
+                                    _fieldDefaultDisplayNameIndex = _fieldListAlias.IndexOf(alias) + 1;
                                 }
                             }
                         }
