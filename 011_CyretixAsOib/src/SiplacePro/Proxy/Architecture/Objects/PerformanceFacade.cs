@@ -117,7 +117,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                 {
                     // Without an OID-0 parent, the root is the first folder that has an empty name
                     // and an OID below Globals.StartidObjects.
-                    if ((node.Folder.Name == string.Empty) && (node.Folder.OID < Globals.StartidObjects))
+                    if ((node.Folder != null) && (node.Folder.Name == string.Empty) && (node.Folder.OID < Globals.StartidObjects))
                     {
                         nodeTreeRoot = ft2.RootNode = node;
                         break;
