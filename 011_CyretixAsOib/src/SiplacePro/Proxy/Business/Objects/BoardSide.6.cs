@@ -552,8 +552,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             set
             {
                 // The comparison is against the cached field. A null value never equals a string
-                // here, so assigning null always goes to the server.
-                if (_fieldName.Equals(value))
+                // here, so assigning null goes to the server unless the field is already null.
+                if (string.Equals(_fieldName, value))
                 {
                     return;
                 }
