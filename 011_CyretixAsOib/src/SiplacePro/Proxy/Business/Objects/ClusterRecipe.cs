@@ -1231,9 +1231,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 			set
 			{
-				// A null value never equals the cached string, so it is sent to the server and
-				// then cached.
-				if (_fieldName.Equals(value))
+				// A null value equals only a null cached name. Otherwise it is sent to the server
+				// and then cached.
+				if (string.Equals(_fieldName, value))
 				{
 					return;
 				}
