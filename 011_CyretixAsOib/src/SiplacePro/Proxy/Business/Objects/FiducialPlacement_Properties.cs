@@ -1126,18 +1126,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             if( value != null )
 							{
 								GetChannel().set_FiducialTypeRef(OID , ParentId, ServerObjectId, value.OID);
-								_fieldFiducialTypeId.SetOID(value.OID, SessionInstance);
 								// This records the previous proxy, not its OID. Undo restores the
 								// proxy and derives the coupler OID from it.
-								RollbackManager.Set(_fieldFiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
+								RollbackManager.Set(FiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
+								_fieldFiducialTypeId.SetOID(value.OID, SessionInstance);
 								_fieldFiducialType = value;
 								
 							}
 							else
 							{
 								GetChannel().set_FiducialType(OID, ParentId, ServerObjectId, null);
+								RollbackManager.Set(FiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
 								_fieldFiducialTypeId.SetOID(0, SessionInstance);									
-								RollbackManager.Set(_fieldFiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
 								_fieldFiducialType = null;
 							}
                             SessionInstance.IsServiceAlive = true;
