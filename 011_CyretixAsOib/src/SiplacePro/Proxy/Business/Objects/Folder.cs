@@ -1466,6 +1466,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 var mappedParentId = SessionInstance.MapOids[symbolicParentId];
                 data.ParentId = mappedParentId;
+                _fieldParentId.SetOID(mappedParentId, SessionInstance);
                 var parent = SessionInstance.FolderCache.GetFolder(mappedParentId);
                 if (parent == null)
                 {
