@@ -51,7 +51,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing
         }
 
         /// <summary>
-        /// Opens the callback receiver on the first call only; later calls reuse it and just add
+        /// Opens the callback receiver when none is open; later calls reuse it and just add
         /// another subscription. With a line, the path segment is "Line/&lt;OID&gt;". Without a
         /// line, the ISA-95 path is used with ":" turned into "/", and the subscription filter
         /// value is null.
@@ -98,7 +98,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing
 
         /// <summary>
         /// Stops the single shared receiver even when called for one line, which ends delivery for
-        /// all subscriptions using it. Failures are logged and never rethrown.
+        /// all subscriptions using it, and drops it, so a later Connect builds a new receiver.
+        /// Failures are logged and never rethrown.
         /// </summary>
         public void Disconnect(String serviceIsa95Path, ILineData line = null)
         {
@@ -111,6 +112,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing
                 try
                 {
                     this.m_Receiver?.StopListener();
+                    this.m_Receiver = null;
                 }
                 catch (Exception ex)
                 {
