@@ -642,14 +642,25 @@ namespace SiplaceSetupCenterEventReceiver
 
                 var binding = EndpointHelper.CreateBindingFromEndpointString(subscriptionDescription.EventReceiverCallbackServiceAddress);
 
-                _siplaceSetupCenterCallbackServiceHost.AddServiceEndpoint(
-                                  typeof(ISiplaceSetupCenterNotifyNewDuplex),
-                                  binding,
-                                  subscriptionDescription.EventReceiverCallbackServiceAddress);
+                try
+                {
+                    _siplaceSetupCenterCallbackServiceHost.AddServiceEndpoint(
+                                      typeof(ISiplaceSetupCenterNotifyNewDuplex),
+                                      binding,
+                                      subscriptionDescription.EventReceiverCallbackServiceAddress);
 
-                // The callback endpoint must be listening before Subscribe or Renew, otherwise
-                // events pushed right after subscribing have nowhere to arrive.
-                _siplaceSetupCenterCallbackServiceHost.Open();
+                    // The callback endpoint must be listening before Subscribe or Renew, otherwise
+                    // events pushed right after subscribing have nowhere to arrive.
+                    _siplaceSetupCenterCallbackServiceHost.Open();
+                }
+                catch (Exception)
+                {
+                    // A host that failed to open is dropped, so the next call builds a new one.
+                    var failedHost = _siplaceSetupCenterCallbackServiceHost;
+                    _siplaceSetupCenterCallbackServiceHost = null;
+                    failedHost.Abort();
+                    throw;
+                }
             }
 
             var notifyToEndpointaddress = new EndpointAddress(subscriptionDescription.EventReceiverCallbackServiceAddress);
