@@ -106,6 +106,11 @@ namespace Cyretix.As.Oib.Common.Utilities
 	          {
 	            manualEvent.Close();
 	          }	          
+	          // A waiter woken by its own transaction completing does not hold the lock.
+	          if (transaction != null && OwningTransaction != transaction)
+	          {
+	            throw new TransactionException("The transaction completed before the lock was acquired.");
+	          }
           }
           }
 
