@@ -94,6 +94,11 @@ namespace Cyretix.As.Oib.Common.Utilities
             lock (manualEvent) {
                 manualEvent.Close();
             }
+            // A waiter woken by its own transaction completing does not hold the lock.
+            if ((transaction != null) && (OwningTransaction != transaction))
+            {
+                throw new System.Transactions.TransactionException("The transaction completed before the lock was acquired.");
+            }
         }
 
         /// <summary>
