@@ -82,6 +82,9 @@ namespace Cyretix.As.Oib.Common.Utilities
             // lock, so a late Set never touches a closed handle.
             lock (manualEvent)
                 manualEvent.Close();
+            // A waiter woken by its own transaction completing does not hold the lock.
+            if (transaction != null && this.OwningTransaction != transaction)
+                throw new TransactionException("The transaction completed before the lock was acquired.");
         }
 
         public void Unlock()
