@@ -24,8 +24,8 @@ namespace Cyretix.As.Oib.Common.Utilities
 
         /// <summary>
         /// With no transaction, an unowned lock is not taken at all. A queued caller returns either
-        /// when Unlock hands it ownership, or when its transaction completes, in which case it does
-        /// not own the lock. A null transaction is released only by Unlock.
+        /// when Unlock hands it ownership, or throws when its transaction completes first. A null
+        /// transaction is released only by Unlock.
         /// </summary>
         void Lock(Transaction transaction)
         {
@@ -70,6 +70,11 @@ namespace Cyretix.As.Oib.Common.Utilities
 			{
                 manualEvent.Close();
 			}
+            // A waiter woken by its own transaction completing does not hold the lock.
+            if (transaction != null && OwningTransaction != transaction)
+            {
+                throw new TransactionException("The transaction completed before the lock was acquired.");
+            }
         }
 
         public void Unlock()
