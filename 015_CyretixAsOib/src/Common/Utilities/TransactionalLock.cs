@@ -140,7 +140,7 @@ namespace Cyretix.As.Oib.Common.Utilities
 
 					// Since this is called within the transaction, 
 					// if the parent tx rolls back the event will be signaled,
-					// the lock will get acquired, and finally the call will be 
+					// Lock throws, and finally the call will be 
 					// just not executed.
 					Monitor.Exit(this);
 					// Waits with no timeout.
@@ -151,6 +151,12 @@ namespace Cyretix.As.Oib.Common.Utilities
 					lock(manualEvent)
 					{
 						manualEvent.Close();
+					}
+
+					// A waiter woken by its own transaction completing does not hold the lock.
+					if (transaction != null && OwningTransaction != transaction)
+					{
+						throw new TransactionException("The transaction completed before the lock was acquired.");
 					}
 				}
 			}
