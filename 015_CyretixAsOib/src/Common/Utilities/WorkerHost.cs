@@ -529,13 +529,15 @@ namespace Cyretix.As.Oib.Common.Utilities
                                 catch (Exception newEx) when (newEx is AddressAlreadyInUseException || newEx is CommunicationException || newEx is InvalidOperationException)
                                 {
                                     // There is no retry, and the exception goes straight out, when
-                                    // port sharing is on with TcpPortSharingPortBandwidth of 1, or
-                                    // when AllowDifferentPort is explicitly false.
+                                    // port sharing is on with TcpPortSharingPortBandwidth of 1,
+                                    // when AllowDifferentPort is explicitly false, or when the
+                                    // attempt failed before any endpoint was recorded.
                                     if (!(
                                               (threadParameters.PortSharingEnabled &&
                                               EndpointHelper.TcpPortSharingPortBandwidth == 1) ||
                                               (threadParameters.AllowDifferentPort.HasValue &&
-                                              !threadParameters.AllowDifferentPort.Value)))
+                                              !threadParameters.AllowDifferentPort.Value) ||
+                                              originalListenUrisAndEndpoints.Count == 0))
                                     {
                                         numOfRetries += 1;
 
@@ -547,17 +549,14 @@ namespace Cyretix.As.Oib.Common.Utilities
                                         {
                                             string applicationDetailsForUsedPort =
                                                 EndpointHelper.GetApplicationDetailsForUsedPort(kvp.Key);
-                                            string tmpUri = updatedListenUri;
+                                            string tmpUri = kvp.Key;
 
                                             // The last failure is kept so it can be rethrown once
                                             // all 10 attempts are used.
                                             ex = newEx;
 
-                                            // Each new URI starts from updatedListenUri, the last
-                                            // URI handled, not from kvp.Key. With several
-                                            // endpoints, each new URI therefore follows on from
-                                            // the one chosen just before it.
-                                            updatedListenUri = EndpointHelper.IncrementPortNumber(updatedListenUri, 1);
+                                            // Each new URI starts from its own kvp.Key.
+                                            updatedListenUri = EndpointHelper.IncrementPortNumber(kvp.Key, 1);
 
                                             updatedListenUri = EndpointHelper.GetNextAvailablePortEndpointString(updatedListenUri,
                                                 threadParameters.PortSharingEnabled);
