@@ -461,7 +461,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                             {
                                 // Rather then throw on this exception, if this is not a port shared binding we can choose a new port, unless
                                 // EndpointHelper.AllowDifferentPort == false
-                                if (threadHelper.PortSharingEnabled || threadHelper.AllowDifferentPort == false)
+                                if (threadHelper.PortSharingEnabled || threadHelper.AllowDifferentPort == false || openedAddresses.Count == 0)
                                     throw;
 
                                 // The rethrow above skips the remaining attempts and reaches the
@@ -472,17 +472,13 @@ namespace Cyretix.As.Oib.Common.Utilities
                                 {
                                     string applicationDetails = EndpointHelper.GetApplicationDetailsForUsedPort(openedAddress);
 
-                                    string savedBase = iterationBaseAddress;
+                                    string savedBase = openedAddress;
 
                                     // Save the exception for when we can't fall back, then try a new address
                                     lastError = ex;
 
-                                    // New addresses chain from the last address added, not from
-                                    // each failed one. Example: if the last address used port
-                                    // 9000, the first replacement is searched from 9001. A second
-                                    // replacement is searched from the first replacement's port
-                                    // plus one.
-                                    iterationBaseAddress = EndpointHelper.IncrementPortNumber(iterationBaseAddress, 1);
+                                    // Each replacement is searched from its own failed address.
+                                    iterationBaseAddress = EndpointHelper.IncrementPortNumber(openedAddress, 1);
                                     iterationBaseAddress = EndpointHelper.GetNextAvailablePortEndpointString(iterationBaseAddress, false);
 
                                     Logger.DoLog(Logger.LogLevel.Warn,
