@@ -406,7 +406,8 @@ namespace Cyretix.As.Oib.Common.Utilities
                                 // is not retried. The exception propagates and is recorded as
                                 // ExceptionOnStartHost.
                                 if (parms.PortSharingEnabled
-                                    || (parms.AllowDifferentPort != null && parms.AllowDifferentPort == false))
+                                    || (parms.AllowDifferentPort != null && parms.AllowDifferentPort == false)
+                                    || tDummyBaseAddresses.Count == 0)
                                 {
                                     throw;
                                 }
@@ -418,13 +419,11 @@ namespace Cyretix.As.Oib.Common.Utilities
                                     foreach (string s in tDummyBaseAddresses)
                                     {
                                         string appInfo = EndpointHelper.GetApplicationDetailsForUsedPort(s);
-                                        string preHostAdd = hostAdd;
+                                        string preHostAdd = s;
                                         portRetryException = ex;
 
-                                        // Each replacement is derived from hostAdd, the last
-                                        // address tried. s only feeds the port-usage lookup
-                                        // written to the log.
-                                        hostAdd = EndpointHelper.IncrementPortNumber(hostAdd);
+                                        // Each replacement is derived from its own address s.
+                                        hostAdd = EndpointHelper.IncrementPortNumber(s);
 
                                         hostAdd = EndpointHelper.GetNextAvailablePortEndpointString(hostAdd);
                                         Logger.DoLog(Logger.LogLevel.Warn,
