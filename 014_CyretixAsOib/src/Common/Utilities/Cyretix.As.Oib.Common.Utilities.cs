@@ -421,7 +421,8 @@ namespace Cyretix.As.Oib.Common.Utilities
                             {
                                 // A Thread.abort called within the open on another thread will cause this exception to occur (InvalidOperationException).
                                 if (portSharingEnabled ||
-                                    ((threadParameters.AllowDifferentPort != null) && (threadParameters.AllowDifferentPort.Value == false)))
+                                    ((threadParameters.AllowDifferentPort != null) && (threadParameters.AllowDifferentPort.Value == false)) ||
+                                    listenUrisAndEndpointsWithNoEmptyString.Count == 0)
                                 {
                                     throw; // Can't deal with these when the port sharing is enabled since the address has to be exactly the same as well as we don't want to override
                                     //   a possible security requirement of using a specific port - so throw the exception here.
@@ -433,12 +434,12 @@ namespace Cyretix.As.Oib.Common.Utilities
                                 foreach (KeyValuePair<string, string> kvp in listenUrisAndEndpointsWithNoEmptyString)
                                 {
                                     string appDetails = EndpointHelper.GetApplicationDetailsForUsedPort(kvp.Key);
-                                    string existingEndpointUri = endpointUri;
+                                    string existingEndpointUri = kvp.Key;
 
                                     // This is kept so that, if all ten attempts fail, the last
                                     // busy-port error is the one thrown.
                                     lastException = ex; // Capture as we will retry for a bit
-                                    endpointUri = EndpointHelper.IncrementPortNumber(endpointUri, 1);
+                                    endpointUri = EndpointHelper.IncrementPortNumber(kvp.Key, 1);
                                     endpointUri = EndpointHelper.GetNextAvailablePortEndpointString(endpointUri, false); // let's get one that is likely available anyway
                                     Proxy.Logging.Logger.DoLog(Proxy.Logging.Logger.LogLevel.Warn,
                                                         "ThreadedCallbackHost.StartHost() got AddressAlreadyInUseException for {0}, will retry with {1}. Application Details for used port: {2}",
