@@ -107,10 +107,16 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
             this._enableClientStatusCallback = bEnableClientStatusCallback;
             bool flag = false;
             // A new id is made only when none exists; after CloseClientStatusCallback clears it,
-            // the next Start makes a fresh one and a new host.
+            // the next Start makes a fresh one and a new host. A host is also started for an
+            // existing id when the callback is enabled and no host is alive.
             if (this._clientId == string.Empty)
             {
                 this._clientId = Guid.NewGuid().ToString();
+                flag = true;
+            }
+            else if (bEnableClientStatusCallback && !ThreadedCallbackHost.IsAlive(this._threadId))
+            {
+                this._stateAddressBase = EndpointHelper.ClientStatusCallbackBase;
                 flag = true;
             }
 
@@ -124,8 +130,8 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
                         this._stateAddressBase = this._stateAddressBase + this._appender + "/";
                     }
                 }
-                // The id is appended and a host started only when the id was just created, so
-                // repeated Start calls never open a second host for the same id.
+                // The id is appended and a host started only when the id was just created or no
+                // host is alive, so repeated Start calls never open a second host for the same id.
                 if (flag)
                 {
                     this._stateAddressBase = this._stateAddressBase + this._clientId;
