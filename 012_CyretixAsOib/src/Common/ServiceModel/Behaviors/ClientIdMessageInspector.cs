@@ -109,11 +109,16 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
             bool bNewInstance = false;
 
             // The id is created once and kept until CloseClientStatusCallback clears it. The
-            // callback host is started only on the call that creates a new id, so repeated Start
-            // calls reuse the existing callback.
+            // callback host is started on the call that creates a new id, or when the callback is
+            // enabled and no host is alive, so repeated Start calls reuse the existing callback.
             if (_clientId == string.Empty)
             {
                 _clientId = System.Guid.NewGuid().ToString();
+                bNewInstance = true;
+            }
+            else if (bEnableClientStatusCallback && !ThreadedCallbackHost.IsAlive(_threadId))
+            {
+                _stateAddressBase = EndpointHelper.ClientStatusCallbackBase;
                 bNewInstance = true;
             }
             
