@@ -28,8 +28,8 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Configuration
         /// </returns> 
         protected override object GetElementKey(ConfigurationElement element)
         {
-            // The key is the element's hash code, so lookups and removals by string name only
-            // match when that name equals a key produced here.
+            // The key is the element's hash code, so lookups and removals by string name search
+            // the service class names instead.
             return element.GetHashCode();
         }
 
@@ -66,9 +66,20 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Configuration
         /// <returns>The 'MetadataConfigurationElement' at the given key.</returns> 
         public new MetadataConfigurationElement this[string configSection]
         {
-            // Looks up by key; since keys are hash codes, a name string will normally find nothing
-            // and return null.
-            get { return (MetadataConfigurationElement) BaseGet(configSection); }
+            // Keys are hash codes, so the entry is found by its service class name.
+            get { return FindByServiceClass(configSection); }
+        }
+
+        private MetadataConfigurationElement FindByServiceClass(string name)
+        {
+            foreach (MetadataConfigurationElement element in this)
+            {
+                if (element.ServiceClass == name)
+                {
+                    return element;
+                }
+            }
+            return null;
         }
 
         #endregion
@@ -137,8 +148,12 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Configuration
         /// <param name="name">The key of the item to remove.</param> 
         public void Remove(string name)
         {
-            // Matches only a key equal to the given string; keys here are hash codes.
-            BaseRemove(name);
+            // Keys are hash codes, so the entry is found by its service class name.
+            MetadataConfigurationElement config = FindByServiceClass(name);
+            if (config != null)
+            {
+                BaseRemove(GetElementKey(config));
+            }
         }
 
         /// <summary> 
