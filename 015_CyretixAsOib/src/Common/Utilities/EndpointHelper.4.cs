@@ -449,13 +449,13 @@ namespace Cyretix.As.Oib.Common.Utilities
             var config = NewConfig;
             if (config != null)
             {
-                // The topic match is a substring test on the whole key, so it can also match text
-                // in the endpoint part. Split with a limit of 3 keeps any '|' inside the endpoint,
-                // and keys without all three parts are skipped.
+                // The topic part must equal strTopic; an empty topic matches all. Split with a
+                // limit of 3 keeps any '|' inside the endpoint, and keys without all three parts
+                // are skipped.
                 lst.AddRange(from a in
                                  (from elem in config.AppSettings.Settings.Cast<KeyValueConfigurationElement>() where elem.Key.StartsWith("Cyretix.As.OIB.Discovery") && elem.Key.Contains(strTopic)
                                   select new { elem, arr = elem.Key.Split("|".ToCharArray(), 3) })
-                             where a.arr.Length == 3
+                             where a.arr.Length == 3 && (strTopic.Length == 0 || a.arr[1] == strTopic)
                              select new DiscoveryDescription(a.arr[2], a.elem.Value, a.arr[1]));
             }
             return lst;
