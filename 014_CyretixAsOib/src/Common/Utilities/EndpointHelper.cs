@@ -2845,8 +2845,7 @@ namespace Cyretix.As.Oib.Common.Utilities
         }
 
         /// <summary>
-        /// The topic is matched with Contains on the whole key, so a topic that is part of another
-        /// topic or of an endpoint also matches.
+        /// The topic part of the key must equal the topic; an empty topic matches all.
         /// </summary>
         [Obsolete("Please use ApplicationConfiguration.GetDiscoveryDescriptions instead")]
         public static List<DiscoveryDescription> GetDiscoveryDescriptions(string strTopic)
@@ -2860,7 +2859,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                                 select elem into tempElem
                                 select new { elem = tempElem, arr = tempElem.Key.Split(StrDelimiter.ToCharArray(), 3) }
                                       into a
-                                      where a.arr.Length == 3
+                                      where a.arr.Length == 3 && (strTopic.Length == 0 || a.arr[1] == strTopic)
                                       select new DiscoveryDescription(a.arr[2], a.elem.Value, a.arr[1]));
             }
 
