@@ -1589,7 +1589,7 @@ namespace Cyretix.As.Oib.Common.Utilities
             var config = NewConfig;
             if (config != null)
             {
-                lists.AddRange((from KeyValueConfigurationElement elem in config.AppSettings.Settings where elem.Key.StartsWith("Cyretix.As.OIB.Discovery") && elem.Key.Contains(strTopic) select new { elem, arr = elem.Key.Split("|".ToCharArray(), 3) } into @t where @t.arr.Length == 3 select new DiscoveryDescription(@t.arr[2], @t.elem.Value, @t.arr[1])));
+                lists.AddRange((from KeyValueConfigurationElement elem in config.AppSettings.Settings where elem.Key.StartsWith("Cyretix.As.OIB.Discovery") && elem.Key.Contains(strTopic) select new { elem, arr = elem.Key.Split("|".ToCharArray(), 3) } into @t where @t.arr.Length == 3 && (strTopic.Length == 0 || @t.arr[1] == strTopic) select new DiscoveryDescription(@t.arr[2], @t.elem.Value, @t.arr[1])));
             }
             return lists;
         }
