@@ -328,16 +328,20 @@ namespace Cyretix.As.Oib.Common.Utilities
             // Stays -1 until a worker is registered. StopCallback ignores values at or below zero,
             // so a failure before registration logs and rethrows without touching the registry.
             var threadId = -1;
+            var lockTaken = false;
 
             try
             {
+                // Held until the new host is registered, so a concurrent caller's check below sees it.
+                Monitor.Enter(AllHosts, ref lockTaken);
                 //If we have an endpoint address, check if we're already hosting that endpoint
                 foreach (var arItem in callbackParameters.ListenUrisAndEndpoints)
                 {
                     var listenUri = arItem.Key;
                     // An empty listen URI means the caller gave no address. The first endpoint of
                     // the configured service whose name equals the full type name of
-                    // ServiceClassType is then used, but only to look for an existing host. The
+                    // ServiceClassType (or of ServiceImplementation when ServiceClassType is null)
+                    // is then used, but only to look for an existing host. The
                     // worker below is still started with the unchanged ListenUrisAndEndpoints.
                     if (string.IsNullOrEmpty(listenUri))
                     {
@@ -352,7 +356,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                         {
                             foreach (ServiceElement serviceElement in servicesSection.Services)
                             {
-                                if (serviceElement.Name == callbackParameters.ServiceClassType.ToString())
+                                if (serviceElement.Name == (callbackParameters.ServiceClassType ?? callbackParameters.ServiceImplementation.GetType()).ToString())
                                 {
                                     // A matching service element with no endpoints throws here.
                                     // The catch below logs it and rethrows.
@@ -423,6 +427,8 @@ namespace Cyretix.As.Oib.Common.Utilities
                 {
                     AllHosts.Add(threadId, wh);
                 }
+                Monitor.Exit(AllHosts);
+                lockTaken = false;
                 // The worker signals this event once the host has opened or failed. There is no
                 // timeout, so the caller blocks for as long as startup takes. The event is closed
                 // only after the wait returns.
@@ -455,6 +461,13 @@ namespace Cyretix.As.Oib.Common.Utilities
                 // without logging a warning.
                 StopCallback(threadId);
                 throw;
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(AllHosts);
+                }
             }
         }
 
