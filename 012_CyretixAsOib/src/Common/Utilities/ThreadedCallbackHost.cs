@@ -161,9 +161,12 @@ namespace Cyretix.As.Oib.Common.Utilities
             out List<string> strEndpointAddressList)
         {
             int managedThreadId = -1;
+            bool lockTaken = false;
             try
             {
                 strEndpointAddressList = new List<string>();
+                // Held until the new host is up, so a concurrent caller's lookup below sees it.
+                Monitor.Enter(AllHosts, ref lockTaken);
                 //This is a simple way to determine if a callback is already started
                 //and return it's ThreadId.
 
@@ -184,11 +187,9 @@ namespace Cyretix.As.Oib.Common.Utilities
                         {
                             foreach (System.ServiceModel.Configuration.ServiceElement serviceElement in serviceSectionGroup.Services.Services.OfType<System.ServiceModel.Configuration.ServiceElement>())
                             {
-                                // serviceClass is dereferenced here, so this path throws on a null
-                                // serviceClass. The overloads that take serviceImplementation pass
-                                // null, so they reach this line only when an address is left empty
-                                // and a service section exists.
-                                if (serviceElement.Name != serviceClass.ToString()) continue;
+                                // The overloads that take serviceImplementation pass a null
+                                // serviceClass; the implementation's type is used then.
+                                if (serviceElement.Name != (serviceClass ?? serviceImplementation.GetType()).ToString()) continue;
                                 // Endpoints[0] throws if the matching service element has no
                                 // endpoints. Only the first endpoint is ever used.
                                 strAddress = serviceElement.Endpoints[0].Address.ToString();
@@ -243,6 +244,8 @@ namespace Cyretix.As.Oib.Common.Utilities
                     // The event is disposed at the end of the using block anyway; closing it here
                     // only releases it sooner.
                     startEvent.Close();
+                    Monitor.Exit(AllHosts);
+                    lockTaken = false;
 
                     // The worker records a start failure instead of throwing across threads. The
                     // failure is rethrown here on the caller's thread with the original exception
@@ -266,6 +269,13 @@ namespace Cyretix.As.Oib.Common.Utilities
                 // this removes it again, so a failed start never leaves an entry in AllHosts.
                 StopCallback(managedThreadId);
                 throw;
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(AllHosts);
+                }
             }
         }
 
@@ -477,8 +487,10 @@ namespace Cyretix.As.Oib.Common.Utilities
         {
             int managedThreadId = -1;
             strEndpointAddressList = new List<string>();
+            bool lockTaken = false;
             try
             {
+                Monitor.Enter(AllHosts, ref lockTaken);
                 //This is a simple way to determine if a callback is already started
                 //and return it's ThreadId.
 
@@ -535,6 +547,8 @@ namespace Cyretix.As.Oib.Common.Utilities
                     startEvent.WaitOne();
 
                     startEvent.Close();
+                    Monitor.Exit(AllHosts);
+                    lockTaken = false;
 
                     if (callbackHost.ExceptionOnStartHost != null)
                     {
@@ -549,6 +563,13 @@ namespace Cyretix.As.Oib.Common.Utilities
                 Logger.DoLog("StartCallback got exception: " + ex);
                 StopCallback(managedThreadId);
                 throw;
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(AllHosts);
+                }
             }
         }
 
