@@ -187,10 +187,14 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
             
             if (predecessorsSuccessors.ContainsKey(removedObject.OID))
             {
-                // The list is copied so that the loop keeps its own items even if the stored list
-                // changes while the collections are being edited.
-                var predecessorsSuccessorsList =
-                    new List<KeyValuePair<Int32, AssociationIds>>(predecessorsSuccessors[removedObject.OID]);
+                // The list is copied under the lock so that the loop keeps its own items even if
+                // the stored list changes while the collections are being edited.
+                List<KeyValuePair<Int32, AssociationIds>> predecessorsSuccessorsList;
+                lock (_session.LockObject)
+                {
+                    predecessorsSuccessorsList =
+                        new List<KeyValuePair<Int32, AssociationIds>>(predecessorsSuccessors[removedObject.OID]);
+                }
 
                 if (!bProcessingUpdates)
                 {
