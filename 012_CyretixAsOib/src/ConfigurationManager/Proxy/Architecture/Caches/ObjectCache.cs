@@ -186,9 +186,15 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
                 // object's own entry in the map is dropped.
                 if (!bProcessingUpdates)
                 {
-                    // The list is copied before the loop because removing from Successors or
-                    // Predecessors may call RemoveFromSuccPreds, which changes this same list.
-                    foreach (var kvp in new List<KeyValuePair<int, AssociationIds>>(dictCacheSuccPredsCopy[removedObject.OID]))
+                    // The list is copied under the lock before the loop because removing from
+                    // Successors or Predecessors may call RemoveFromSuccPreds, which changes this
+                    // same list.
+                    List<KeyValuePair<int, AssociationIds>> lstSuccPreds;
+                    lock (LockObject)
+                    {
+                        lstSuccPreds = new List<KeyValuePair<int, AssociationIds>>(dictCacheSuccPredsCopy[removedObject.OID]);
+                    }
+                    foreach (var kvp in lstSuccPreds)
                     {
                         int obectOID = kvp.Key;
                         // This assumes every referenced id is still in the cache and is an
