@@ -134,7 +134,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
             this._setCleared = setCleared;
             this._setRemoved = setRemoved;
             // This overload has no combined sequence, so AllUpdatesInSequenceOfOccurrence returns
-            // null and ContainsData throws; callers must use the typed collections instead.
+            // null; ContainsData then relies on the typed collections.
             this._allArgs = null;
             this.UserAccountName = userAccountName;
         }
@@ -166,10 +166,26 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
         /// </summary>
         public bool ContainsData
         {
-            // Throws NullReferenceException when the instance came from the constructor that takes
-            // no allArgs, because _allArgs is then always null. A transaction whose only changes
-            // are in the typed lists still reports false here unless allArgs holds them too.
-            get { return this._allArgs.Count > 0; }
+            // The typed lists count too, so an instance built without allArgs still reports the
+            // changes it holds.
+            get
+            {
+                return this._allArgs?.Count > 0
+                    || this._propertyUpdates?.Count > 0
+                    || this._dictionaryAdded?.Count > 0
+                    || this._dictionaryCleared?.Count > 0
+                    || this._dictionaryRemoved?.Count > 0
+                    || this._listAdded?.Count > 0
+                    || this._listCleared?.Count > 0
+                    || this._listMoved?.Count > 0
+                    || this._listRemoved?.Count > 0
+                    || this._listSwapped?.Count > 0
+                    || this._setAdded?.Count > 0
+                    || this._setCleared?.Count > 0
+                    || this._setRemoved?.Count > 0
+                    || this._createdObjects?.Count > 0
+                    || this._deletedObjects?.Count > 0;
+            }
         }
 
         /// <summary>
