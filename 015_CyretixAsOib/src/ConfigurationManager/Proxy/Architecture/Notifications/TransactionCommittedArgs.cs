@@ -90,9 +90,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications {
             _setAdded = setAdded;
             _setCleared = setCleared;
             _setRemoved = setRemoved;
-            // _allArgs is left null here, so ContainsData is false and
-            // AllUpdatesInSequenceOfOccurrence returns null even when the typed lists below hold
-            // entries.
+            // _allArgs is left null here, so AllUpdatesInSequenceOfOccurrence returns null and
+            // ContainsData relies on the typed lists.
             _allArgs = null;
             UserAccountName = userAccountName;
         }
@@ -128,8 +127,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications {
         readonly List<SetRemovedArgs> _setRemoved;
 
         /// <summary>
-        /// ContainsData looks only at this list, so a change counts as data only if the caller also
-        /// placed it here.
+        /// ContainsData reads this list and the typed lists, so a change counts as data even if the
+        /// caller did not place it here.
         /// </summary>
         readonly List<NotificationBaseArgs> _allArgs;
         /// <summary>
@@ -142,7 +141,21 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications {
         /// <summary>
         /// Whether any notification in sequence of occurrence is present
         /// </summary>
-        public bool ContainsData => this._allArgs?.Count > 0;
+        public bool ContainsData => this._allArgs?.Count > 0
+            || _propertyUpdates?.Count > 0
+            || _dictionaryAdded?.Count > 0
+            || _dictionaryCleared?.Count > 0
+            || _dictionaryRemoved?.Count > 0
+            || _listAdded?.Count > 0
+            || _listCleared?.Count > 0
+            || _listMoved?.Count > 0
+            || _listRemoved?.Count > 0
+            || _listSwapped?.Count > 0
+            || _setAdded?.Count > 0
+            || _setCleared?.Count > 0
+            || _setRemoved?.Count > 0
+            || _createdObjects?.Count > 0
+            || _deletedObjects?.Count > 0;
 
         /// <summary>
         /// Notification to Propagate of property occurrence
