@@ -544,7 +544,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
                 if (proxyVersion >= newVersion && !markHitWorkAround)
                 {
                     Logger.DoLog("SkipUpdateOrResynchronize(oldVersion: {1}, newVersion: {2}, proxyVersion: {3}): Proxy object has newer or equal state than update, skip the update: {0}.", proxyObject, oldVersion, newVersion, proxyVersion);
-                    return new SkipResult(true, true);
+                    return new SkipResult(false, true);
                 }
                 // Only reached when the update is applied, so a skipped update never changes the
                 // cached version.
@@ -1796,14 +1796,14 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
                             break;
                         }
                         var client = (ExternalReferences)_session?.ObjectCache.GetPersistBaseNullable(dataObject.ID, false);
-                        // The reference is only added when the client is not cached yet. An
-                        // already cached client is assumed to be linked already.
+                        // The client is only added to the cache when it is not cached yet. The
+                        // reference is added to ReferencesOfClient either way.
                         if (client == null)
                         {
                             client = (ExternalReferences)_session?.ObjectCache.AddToObjectCacheBase(dataObject);
-                            ((ExternalReferencesManager)objParent).ReferencesOfClient.AddInternal(
-                                update.m_AssociationUpdate.m_Key.StringValue, client);
                         }
+                        ((ExternalReferencesManager)objParent).ReferencesOfClient.AddInternal(
+                            update.m_AssociationUpdate.m_Key.StringValue, client);
                         break;
                     default:
                         Logger.DoLog("ProcessAddDictionaryNotification() got unexpected AssociationId: " +
