@@ -412,12 +412,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
                     return new SkipResult(true, true);
                 }
                 // The proxy already holds this change or a later one. Example: proxy at 7, update
-                // 6→7 → skipped. Reload is also set here, so the caller abandons the rest of the
-                // packet as well.
+                // 6→7 → skipped. Only this update is skipped; the rest of the packet goes on.
                 if (proxyVersion >= newVersion && !createdLater)
                 {
                     Logger.DoLog($"SkipUpdateOrResync(oldVersion: {oldVersion}, newVersion: {newVersion}, proxyVersion: {proxyVersion}): Proxy object has newer or equal state than update, skip the update: {proxyObject}.");
-                    return new SkipResult(true, true);
+                    return new SkipResult(false, true);
                 }
                 // Stamps the proxy with the update's new version before the caller applies the
                 // change.
@@ -1483,12 +1482,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
                         // true, so the event still fires.
                         if (extRefProxy == null) break;
                         ExternalReferences newObject = (ExternalReferences)_session?.ObjectCache.GetPersistBaseNullable(extRefProxy.ID);
-                        // The reference already exists in the cache. It is not created again and
-                        // not added to ReferencesOfClient again.
-                        if (newObject != null)
-                            break; // we already have it, no need to create another one...
-                        // Cache first, so the dictionary entry holds the cached instance.
-                        newObject = (ExternalReferences)_session?.ObjectCache.AddToObjectCacheBase(extRefProxy);
+                        // A reference already in the cache is not created again, but it is still
+                        // added to ReferencesOfClient. Cache first, so the dictionary entry holds
+                        // the cached instance.
+                        if (newObject == null)
+                            newObject = (ExternalReferences)_session?.ObjectCache.AddToObjectCacheBase(extRefProxy);
                         ((ExternalReferencesManager)proxyObject).ReferencesOfClient.AddInternal(update.m_AssociationUpdate.m_Key.StringValue, newObject);
                         break;
                     default:
