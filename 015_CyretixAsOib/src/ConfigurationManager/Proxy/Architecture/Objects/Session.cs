@@ -491,6 +491,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
                     // reload the layout.
                     StartCheckAliveTimer();
                 }
+                catch
+                {
+                    s_currentSession = null;
+                    throw;
+                }
                 finally //best to print exceptions in any case
                 {
                     // Stopping the notification service when the service is not alive keeps its
@@ -1693,9 +1698,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
                 LoadFactoryLayoutInternal();
                 _transactionNotificationService?.InitializeCallbackService();
 
-                // This dereference is not null-conditional, so a missing message inspector throws
-                // here and surfaces as a check-alive failure.
-                ClientIdManager.CurrentConfigManagerMessageInspector.Restart(true);
+                // The message inspector is optional, as in the constructor.
+                ClientIdManager.CurrentConfigManagerMessageInspector?.Restart(true);
 
                 ServiceLocator?.Reinitialize();
                 Logger.DoLog("Session:Reinitialize finished.");
