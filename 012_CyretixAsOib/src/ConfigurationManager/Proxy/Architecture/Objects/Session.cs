@@ -446,6 +446,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
 
                 StartCheckAliveTimer();
             }
+            catch
+            {
+                s_currentSession = null;
+                throw;
+            }
             finally
             {
                 // Stops the callback service whenever the initial contact failed. It is also
@@ -1645,16 +1650,15 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
         {
             Logger.DoLog("Session:Reinitialize called.");
 
-            // _transactionNotificationService and CurrentConfigManagerMessageInspector are
-            // dereferenced with no null check, unlike the constructor. ForceCheckAlive returns
-            // early when the service is null, so that path reaches this line only with a service
-            // that exists.
+            // _transactionNotificationService is dereferenced with no null check, unlike the
+            // constructor. ForceCheckAlive returns early when the service is null, so that path
+            // reaches this line only with a service that exists.
             _transactionNotificationService.Stop();
 
             LoadFactoryLayoutInternal();
 
             _transactionNotificationService.InitializeCallbackService();
-            ClientIdManager.CurrentConfigManagerMessageInspector.Restart(true);
+            ClientIdManager.CurrentConfigManagerMessageInspector?.Restart(true);
 
             Logger.DoLog("Session:Reinitialize finished.");
         }
