@@ -486,6 +486,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
                 _constructed = true;
                 StartCheckAliveTimer();
             }
+            catch
+            {
+                s_currentSession = null;
+                throw;
+            }
             finally
             {
                 // If the service could not be reached, the callback service is stopped again. The
@@ -1723,7 +1728,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             _transactionNotificationService?.InitializeCallbackService();
             // A new client id makes the service treat this proxy as a new client after the
             // reconnect.
-            ClientIdManager.CurrentConfigManagerMessageInspector.Restart(/*wantToGenerateNewClientId*/true);
+            ClientIdManager.CurrentConfigManagerMessageInspector?.Restart(/*wantToGenerateNewClientId*/true);
             ServiceLocator?.Reinitialize();
 
             Logger.DoLog("Session:Reinitialize finished.");
