@@ -417,15 +417,15 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             switch (swappedArgs.AssociationId)
             {
                 case Contracts.Data.Notifications.AssociationIds.Area_ProductionLines:
-                    ProductionLines.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                    ProductionLines.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
                     break;
 
                 case Contracts.Data.Notifications.AssociationIds.Area_WorkCells:
-                    WorkCells.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                    WorkCells.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
                     break;
 
                 case Contracts.Data.Notifications.AssociationIds.Area_StorageZones:
-                    StorageZones.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                    StorageZones.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
                     break;
             }
             this.SetVersionFromUndo(swappedArgs.OldVersion);
