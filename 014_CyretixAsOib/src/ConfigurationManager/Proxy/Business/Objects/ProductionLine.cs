@@ -227,7 +227,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 		internal override void UndoListSwapped(ListSwappedArgs swappedArgs)
 		{
 			if (swappedArgs.AssociationId == AssociationIds.ProductionLine_WorkCells)
-				WorkCells.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+				WorkCells.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
 			SetVersionFromUndo(swappedArgs.OldVersion);
 		}
 
