@@ -477,13 +477,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             switch (swappedArgs.AssociationId)
             {
                 case AssociationIds.Site_ProductionLines:
-                    ProductionLines.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                    ProductionLines.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
                     break;
                 case AssociationIds.Site_WorkCells:
-                    WorkCells.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                    WorkCells.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
                     break;
                 case AssociationIds.Site_Areas:
-                    Areas.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                    Areas.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
                     break;
                 default:
                     break;
