@@ -222,8 +222,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 		{
 			if (swappedArgs.AssociationId == AssociationIds.StorageZone_StorageUnits)
 			{
-				// A swap is undone with a move from IndexTo back to IndexFrom.
-				_storageUnits.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+				// A swap is undone by swapping the same two entries back.
+				_storageUnits.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
 			}
 
 			SetVersionFromUndo(swappedArgs.OldVersion);
