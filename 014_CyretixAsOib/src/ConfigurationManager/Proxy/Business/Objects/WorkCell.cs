@@ -363,9 +363,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         {
             if (swappedArgs.AssociationId == AssociationIds.WorkCell_SubWorkCells)
             {
-                // The recorded indexes are passed in reverse order, so the undo moves the item
-                // back from IndexTo to IndexFrom through MoveInternal rather than a swap call.
-                _workCells.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                // A swap is undone by swapping the same two entries back.
+                _workCells.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
             }
 
             SetVersionFromUndo(swappedArgs.OldVersion);
