@@ -209,9 +209,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         {
             if (swappedArgs.AssociationId == Contracts.Data.Notifications.AssociationIds.Enterise_Sites)
             {
-                // A swap is reversed with a move from IndexTo to IndexFrom, using the same call as
-                // UndoListMoved.
-                this.Sites.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                // A swap is reversed by swapping the same two entries back.
+                this.Sites.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
             }
             base.SetVersionFromUndo(swappedArgs.OldVersion);
         }
