@@ -234,8 +234,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects {
     internal override void UndoListSwapped(ListSwappedArgs swappedArgs) {
       switch (swappedArgs.AssociationId) {
         case Contracts.Data.Notifications.AssociationIds.ProductionLine_WorkCells:
-          // A swap is reversed with a move from IndexTo back to IndexFrom, not with a second swap.
-          WorkCells.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+          // A swap is reversed with a second swap of the same two entries.
+          WorkCells.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
           break;
       }
       SetVersionFromUndo(swappedArgs.OldVersion);
