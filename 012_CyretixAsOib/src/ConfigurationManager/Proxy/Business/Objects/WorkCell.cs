@@ -217,8 +217,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             AssociationIds id = swappedArgs.AssociationId;
             if (id == AssociationIds.WorkCell_SubWorkCells)
             {
-                // A swap is reverted with a move from IndexTo to IndexFrom.
-                SubWorkCells.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                // A swap is reverted by swapping the same two entries back.
+                SubWorkCells.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
             }
             SetVersionFromUndo(swappedArgs.OldVersion);
         }
