@@ -332,10 +332,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         {
             if (swappedArgs.AssociationId == AssociationIds.Enterise_Sites)
             {
-                // A swap is reversed by moving the item back. This restores the order only for
-                // adjacent indexes, or where a move from IndexTo to IndexFrom is the same as the
-                // swap.
-                Sites.MoveInternal(swappedArgs.IndexTo, swappedArgs.IndexFrom);
+                // A swap is reversed by swapping the same two entries back.
+                Sites.SwapInternal(swappedArgs.IndexFrom, swappedArgs.IndexTo);
             }
 
             SetVersionFromUndo(swappedArgs.OldVersion);
