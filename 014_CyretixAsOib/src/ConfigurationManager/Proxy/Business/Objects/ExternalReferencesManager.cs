@@ -200,7 +200,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
                 OID, ref currentVersion, _factory);
             SetVersion(currentVersion);
             TransactionCache.AddListUpdate(new DictionaryClearedArgs(this,
-                    AssociationIds.ExternalReferences_ReferencedObjects, _referencesOfClient.ToCMVariantDict(), Version,
+                    AssociationIds.ExternalReferencesManager_ReferencesOfClient, _referencesOfClient.ToCMVariantDict(), Version,
                     args.OldVersion, ProxyEndpointHelper.CurrentAccountName));
         }
 
@@ -215,8 +215,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             EndpointCache.DoReliableCallVoidRefFactory(CmIdent, client.ReferencesOfClientRemove, OID,
                 (String)args.Key, ref currentVersion, _factory);
             SetVersion(currentVersion);
-            TransactionCache.AddListUpdate(new DictionaryAddedArgs(new CMVariant(args.Key), new CMVariant(args),
-                this, AssociationIds.ExternalReferences_ReferencedObjects, Version, args.OldVersion, ProxyEndpointHelper.CurrentAccountName));
+            TransactionCache.AddListUpdate(new DictionaryRemovedArgs(new CMVariant(args.Key), new CMVariant((object)_referencesOfClient[(String)args.Key]),
+                this, AssociationIds.ExternalReferencesManager_ReferencesOfClient, Version, args.OldVersion, ProxyEndpointHelper.CurrentAccountName));
         }
 
         /// <summary>
