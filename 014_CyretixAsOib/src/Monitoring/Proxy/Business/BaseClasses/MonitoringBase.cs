@@ -122,9 +122,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses
                 return true;
             }
 
-            // Exact type match: any derived instance makes this return false, so derived classes
-            // must override Equals themselves, as MonitoringData does.
-            if (obj.GetType() != typeof(MonitoringBase))
+            // Both objects must have the same runtime type.
+            if (obj.GetType() != GetType())
             {
                 return false;
             }
