@@ -59,9 +59,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses
                 return true;
             }
 
-            // Requires the exact runtime type MonitoringBase. Because the class is abstract, this
-            // override alone never reports equality for two distinct objects.
-            if (obj.GetType() != typeof(MonitoringBase))
+            // Both objects must have the same runtime type.
+            if (obj.GetType() != GetType())
             {
                 return false;
             }
