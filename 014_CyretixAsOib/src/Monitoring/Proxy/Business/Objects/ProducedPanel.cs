@@ -115,9 +115,16 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>A hash code for this instance, suitable for use in hashing algorithms and data structures like a hash table. </returns>
         public override int GetHashCode()
         {
-            // Hash from the contract while Equals compares the four properties, so equal panels
-            // match in hashed collections only if the contract hashes by the same values.
-            return DataContract?.GetHashCode() ?? 0;
+            // Hash from the same four properties that Equals compares.
+            if (DataContract == null) return 0;
+            unchecked
+            {
+                int hash = PlacementListName?.GetHashCode() ?? 0;
+                hash = (hash * 397) ^ CountOmitted;
+                hash = (hash * 397) ^ CountProduced;
+                hash = (hash * 397) ^ CountAsAssembledPcb.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>Compares the left and rights operands by value.</summary>
