@@ -168,9 +168,22 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>The hash code of this instance</returns>
         public override int GetHashCode()
         {
-            // The hash comes from the contract object, while Equals compares field values; two
-            // equal wrappers hash the same only if the contract type hashes by value too.
-            return DataContract?.GetHashCode() ?? 0;
+            // The hash comes from the same field values that Equals compares.
+            if (DataContract == null)
+            {
+                return 0;
+            }
+
+            unchecked
+            {
+                int hash = TableLocation.GetHashCode();
+                hash = (hash * 397) ^ Track.GetHashCode();
+                hash = (hash * 397) ^ Division.GetHashCode();
+                hash = (hash * 397) ^ (ComponentName?.GetHashCode() ?? 0);
+                hash = (hash * 397) ^ SpliceTime.GetHashCode();
+                hash = (hash * 397) ^ RemainingQuantity;
+                return hash;
+            }
         }
 
         /// <summary>
