@@ -307,11 +307,25 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// </returns>
         public override int GetHashCode()
         {
+            if (DataContract == null)
+            {
+                return 0;
+            }
+
             unchecked
             {
-                // The hash combines the contract and the track entry, with 397 as the multiplier
-                // and unchecked so overflow wraps. Reading TrackEntry here may trigger a lookup.
-                return ((DataContract?.GetHashCode() ?? 0) * 397) ^ (TrackEntry?.GetHashCode() ?? 0);
+                // The hash combines the values that Equals compares, with 397 as the multiplier
+                // and unchecked so overflow wraps.
+                var hashCode = StationTime.GetHashCode();
+                hashCode = (hashCode * 397) ^ Head.GetHashCode();
+                hashCode = (hashCode * 397) ^ Segment.GetHashCode();
+                hashCode = (hashCode * 397) ^ Nozzle.GetHashCode();
+                hashCode = (hashCode * 397) ^ ErrorType;
+                hashCode = (hashCode * 397) ^ Gantry;
+                hashCode = (hashCode * 397) ^ TrackEntryId.GetHashCode();
+                hashCode = (hashCode * 397) ^ (FeederId?.GetHashCode() ?? 0);
+                hashCode = (hashCode * 397) ^ Classification;
+                return hashCode;
             }
         }
 
