@@ -556,9 +556,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// </returns>
         public override int GetHashCode()
         {
-            // Hashes the record, while Equals compares only the long id and the base; two equal
-            // recipes holding different record objects may therefore give different hash codes.
-            return DataContract?.GetHashCode() ?? 0;
+            // Hashes the long id that Equals compares, so equal recipes give equal hash codes.
+            return DataContract?.IdRecipe_Long.GetHashCode() ?? 0;
         }
 
         /// <summary>
