@@ -100,6 +100,11 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
                 if (_trackEntries == null)
                 {
                     CheckAndSetOwningInstance();
+                    if (DataContract.Tracks != null && MonitoringInstance == null)
+                    {
+                        return new List<TrackEntry>();
+                    }
+
                     // The list is cached even when Tracks is null, so the result is then an empty
                     // list that is never rebuilt.
                     _trackEntries = new List<TrackEntry>();
@@ -107,8 +112,6 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
                     {
                         foreach (var entry in DataContract.Tracks)
                         {
-                            // MonitoringInstance is not null-checked here, unlike in Station, so
-                            // an unresolved owner throws while the list is being built.
                             var trackEntry = MonitoringInstance.CreateOrGetTrackEntry(entry);
                             _trackEntries.Add(trackEntry);
                         }
@@ -188,7 +191,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>The hashcode of the data-light portion of the message</returns>
         public override int GetHashCode()
         {
-            return _data?.GetHashCode() ?? 0;
+            return _data != null ? TrackEntries.Count : 0;
         }
 
         /// <summary>Implementing equals operator</summary>
