@@ -460,9 +460,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
             {
                 return false;
             }
-            // When this side has no extended rejects the check is skipped, so equality is not
-            // symmetric: null rejects here with non-null on the other side still passes.
-            if (ExtendedRejects != null && !ExtendedRejects.Equals(other.ExtendedRejects))
+            // Extended rejects must be absent on both sides or present and equal on both sides.
+            if (ExtendedRejects == null ? other.ExtendedRejects != null : !ExtendedRejects.Equals(other.ExtendedRejects))
             {
                 return false;
             }
