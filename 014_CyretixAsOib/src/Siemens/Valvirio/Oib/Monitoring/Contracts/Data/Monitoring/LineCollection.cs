@@ -79,9 +79,9 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring {
         {
             unchecked
             {
-                // Lines contributes its reference hash, not its contents, so two collections that
-                // are equal by Equals can still hash differently.
-                var hashCode = (Lines?.GetHashCode() ?? 0);
+                // Lines contributes its count, so two collections that are equal by Equals hash
+                // the same.
+                var hashCode = (Lines?.Count ?? 0);
                 hashCode = (hashCode*397) ^ (ProductVersion?.GetHashCode() ?? 0);
                 hashCode = (hashCode*397) ^ (ProductVersion2?.GetHashCode() ?? 0);
                 return hashCode;
