@@ -42,7 +42,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications
         /// Makes a shallow copy. The collections are new, but the items in them are shared with the
         /// source. Where an int list exists beside a long list, it is rebuilt from the long list by
         /// casting, so ids above int range wrap. This copy throws if any source collection other
-        /// than the AIDs pair is null.
+        /// than the AIDs pair and the reload list is null.
         /// </summary>
         internal NotificationUserPacket(NotificationUserPacket packet)
         {
@@ -86,6 +86,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications
             this.ListDeleteObjectsFirst_Long.AddRange(packet.ListDeleteObjectsFirst_Long);
             this.ListUpdateObjectReferences = new List<NotificationUpdate>(packet.ListUpdateObjectReferences);
             this.ListDeletedAliases = new List<NotificationUpdateIdentity>(packet.ListDeletedAliases);
+            if (packet.ListObjectsRequireReloadFromServer != null)
+                this.ListObjectsRequireReloadFromServer = new List<NotificationUpdateIdentity>(packet.ListObjectsRequireReloadFromServer);
             this.IsSecurityInvalid = packet.IsSecurityInvalid;
 
             // Both forms are replaced together, so that the int and long maps always come from the
