@@ -12,8 +12,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Message
 	{
 		public SetupDownloadReportRequest()
 		{
-			// This parameterless constructor sets a topic that differs from the one set by the
-			// report constructor below.
+			// This parameterless constructor sets the same topic as the report constructor below.
 			SubscriptionTopic = "OIB_LineControl_SetupDownload";
 		}
 
@@ -22,7 +21,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Message
 		/// </summary>
 		public SetupDownloadReportRequest(SetupDownloadReport setupDownloadReport)
 		{
-			SubscriptionTopic = "OIB_LineControl_Download";
+			SubscriptionTopic = "OIB_LineControl_SetupDownload";
 			SetupDownloadReport = setupDownloadReport;
 		}
 
