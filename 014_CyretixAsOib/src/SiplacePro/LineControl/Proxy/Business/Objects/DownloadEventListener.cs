@@ -524,7 +524,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 
                     UnsubscribeRequest unsubscribeRequest = new UnsubscribeRequest
                     {
-                        Identifier = subscription.Manager.Identifier, SubscriptionTopic = "OIB_LineControl_Download"
+                        Identifier = subscription.Manager.Identifier, SubscriptionTopic = subscription.Topic
                     };
 
                     proxy.Unsubscribe(unsubscribeRequest);
