@@ -478,7 +478,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
                     UnsubscribeRequest request = new UnsubscribeRequest
                                                  {
                                                      Identifier = subscription.Body.SubscriptionManager.Identifier,
-                                                     SubscriptionTopic = "OIB:LineControl:Download"
+                                                     SubscriptionTopic = subscription.Body.Subscription.Topic
                                                  };
                     sm.Unsubscribe(request);
                 }
