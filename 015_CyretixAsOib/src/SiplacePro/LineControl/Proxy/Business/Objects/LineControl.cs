@@ -719,9 +719,8 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
                 {
                     #region Setup UnSubscriptionRequest and call service
                     client = this.GetNewEventingChannel();
-                    // Both the recipe and the setup subscriptions are unsubscribed with this same
-                    // topic.
-                    UnsubscribeRequest unSubscribeRequest = new UnsubscribeRequest { Identifier = subscription.Manager.Identifier, SubscriptionTopic = "OIB_LineControl_Download" };
+                    // Each subscription is unsubscribed with its own topic.
+                    UnsubscribeRequest unSubscribeRequest = new UnsubscribeRequest { Identifier = subscription.Manager.Identifier, SubscriptionTopic = subscription.Topic };
 
                     client.Unsubscribe(unSubscribeRequest);
                     #endregion
