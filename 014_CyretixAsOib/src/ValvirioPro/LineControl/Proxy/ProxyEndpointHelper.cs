@@ -275,7 +275,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy
             }
             else
             {
-                strCallbackEndpoint = CallbackEndpointBase + "@/" + strAppender;
+                strCallbackEndpoint = CallbackEndpointBase + "/" + strAppender;
             }
 
             return strCallbackEndpoint;
