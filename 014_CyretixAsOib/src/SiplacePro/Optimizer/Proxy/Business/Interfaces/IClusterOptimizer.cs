@@ -66,19 +66,12 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Interfaces
         [FaultContract(typeof(SiplaceProOptimizerFault))]
         void StartClustering2WithClientId_Long(long nOID, string strEndpointAddress, string strBinding, string strClientInstanceId);
 
-        /// <summary>
-        /// strClientInstanceId comes before strBinding here, unlike the synchronous overload;
-        /// positional callers must follow this order.
-        /// </summary>
         [OperationContract(AsyncPattern = true)]
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
-        IAsyncResult BeginStartClustering2WithClientId(int nOID, string strEndpointAddress, string strClientInstanceId, string strBinding, AsyncCallback callback, object state);
+        IAsyncResult BeginStartClustering2WithClientId(int nOID, string strEndpointAddress, string strBinding, string strClientInstanceId, AsyncCallback callback, object state);
 
-        /// <summary>
-        /// Same parameter order as the int form: client id before binding.
-        /// </summary>
         [OperationContract(AsyncPattern = true)]
-        IAsyncResult BeginStartClustering2WithClientId_Long(long nOID, string strEndpointAddress, string strClientInstanceId, string strBinding, AsyncCallback callback, object state);
+        IAsyncResult BeginStartClustering2WithClientId_Long(long nOID, string strEndpointAddress, string strBinding, string strClientInstanceId, AsyncCallback callback, object state);
         /// <summary>
         /// Both pair with the Begin overloads above, int and long.
         /// </summary>
