@@ -647,6 +647,9 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
         {
             // Serialises liveness checks from the timer, the public CheckIsServiceAlive and
             // InitializeCallbackService, so state transitions and their events are not duplicated.
+            // The events found are queued under the lock and raised after it is released.
+            var pendingEvents = new List<Action>();
+            bool alive;
             lock (_lockObject)
             {
                 try
@@ -682,7 +685,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     {
                         // We were not alive, now we are because checkalive has worked.
                         Logger.DoLog("Optimizer InternalCallCheckAlive(): FireServiceReconnectEvent");
-                        FireServiceReconnectEvent("");
+                        pendingEvents.Add(() => FireServiceReconnectEvent(""));
                     }
                     else if (processId != _workerProcessId && _workerProcessId != -1)
                     {
@@ -692,13 +695,13 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                             // A run that was in progress cannot complete on a restarted worker, so
                             // it is reported as a failed result. FireResultEvent also clears
                             // _optimizing.
-                            FireResultEvent(new OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob()));
+                            pendingEvents.Add(() => FireResultEvent(new OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob())));
                         }
 
                         // Unreachable followed by Reconnect gives subscribers a full
                         // drop-and-return cycle even though no call actually failed.
-                        FireServiceUnreachableEvent("A new worker process has started for this client");
-                        FireServiceReconnectEvent("A new worker process has started for this client");
+                        pendingEvents.Add(() => FireServiceUnreachableEvent("A new worker process has started for this client"));
+                        pendingEvents.Add(() => FireServiceReconnectEvent("A new worker process has started for this client"));
                     }
 
                     if (_workerProcessId != processId)
@@ -719,11 +722,11 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     if (_serviceAlive)
                     {
                         Logger.DoLog("Optimizer InternalCallCheckAlive(): FireServiceUnreachableEvent");
-                        FireServiceUnreachableEvent(exp.ToString());
+                        pendingEvents.Add(() => FireServiceUnreachableEvent(exp.ToString()));
 
                         if (_optimizing)
                         {
-                            FireResultEvent(new OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob()));
+                            pendingEvents.Add(() => FireResultEvent(new OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob())));
                         }
                     }
 
@@ -731,9 +734,11 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     Logger.DoLog(Logger.LogLevel.Error, "Optimizer InternalCallCheckAlive(): {0} got exception: {1}", this, exp);
                 }
 
-                // Returned inside the lock so the caller sees the state this check produced.
-                return _serviceAlive;
+                // Read inside the lock so the caller sees the state this check produced.
+                alive = _serviceAlive;
             }
+            foreach (var fire in pendingEvents) fire();
+            return alive;
         }
 
         /// <summary>
