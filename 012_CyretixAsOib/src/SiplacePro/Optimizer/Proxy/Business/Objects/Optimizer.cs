@@ -2015,6 +2015,9 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects {
         /// flag as it stands after this check.
         /// </summary>
         private Boolean InternalCallCheckAlive() {
+            // The events found are queued under the lock and raised after it is released.
+            var pendingEvents = new List<Action>();
+            bool alive;
             lock (_lockObject) {
                 try {
                     Logger.DoLog ("Starting Optimizer InternalCallCheckAlive()");
@@ -2042,7 +2045,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects {
                     // First time? Don't fire Service Reconnect, because we did not Disconnect, just try to connect the first time
                     if (!_serviceAlive) {
                         Logger.DoLog ("Optimizer InternalCallCheckAlive(): FireServiceReconnectEvent");
-                        FireServiceReconnectEvent ("");
+                        pendingEvents.Add(() => FireServiceReconnectEvent (""));
                     }
                     else {
                         // Worker Process Id changed in the meantime, a new one was created. Let's fire an event
@@ -2057,11 +2060,11 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects {
                                 // "Connection to Optimizer Service was lost!" and the success flag
                                 // set to false. Handlers that tell real results from lost
                                 // connections depend on that text and flag.
-                                FireResultEvent (new Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Data.Events.OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false,
-                                    "", new List<OptimizerMessage>(), new JobDataJob()));
+                                pendingEvents.Add(() => FireResultEvent (new Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Data.Events.OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false,
+                                    "", new List<OptimizerMessage>(), new JobDataJob())));
                             }
-                            FireServiceUnreachableEvent("A new worker process has started for this client");
-                            FireServiceReconnectEvent("A new worker process has started for this client");
+                            pendingEvents.Add(() => FireServiceUnreachableEvent("A new worker process has started for this client"));
+                            pendingEvents.Add(() => FireServiceReconnectEvent("A new worker process has started for this client"));
                         }
                     }
                     // Logs only when the id actually changes, for example from -1 to the first id
@@ -2078,11 +2081,11 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects {
                     // Service was alive but is not anymore? Fire FireServiceUnreachableEvent
                     if (_serviceAlive) {
                         Logger.DoLog ("Optimizer InternalCallCheckAlive(): FireServiceUnreachableEvent");
-                        FireServiceUnreachableEvent (ex.ToString ());
+                        pendingEvents.Add(() => FireServiceUnreachableEvent (ex.ToString ()));
                         // Fire an event, but user can be not acting in synchronous mode, so we need to give a hint
                         if (_optimizing) {
-                            FireResultEvent(new Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Data.Events.OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false,
-                                "", new List<OptimizerMessage>(), new JobDataJob()));
+                            pendingEvents.Add(() => FireResultEvent(new Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Data.Events.OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false,
+                                "", new List<OptimizerMessage>(), new JobDataJob())));
                         }
                     }
                     // Set after the events so the check above still sees the previous state. Any
@@ -2094,8 +2097,10 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects {
                 finally {
                     Logger.DoLog("Leaving Optimizer InternalCallCheckAlive(), m_WorkerProcessId is now: " + _workerProcessId);
                 }
-                return _serviceAlive;
+                alive = _serviceAlive;
             }
+            foreach (var fire in pendingEvents) fire();
+            return alive;
         }
 
         /// <summary>
