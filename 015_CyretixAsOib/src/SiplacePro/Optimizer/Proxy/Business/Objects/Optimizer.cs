@@ -2642,6 +2642,9 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
         /// </summary>
         private bool InternalCallCheckAlive()
         {
+            // The events found are queued under the lock and raised after it is released.
+            var pendingEvents = new List<Action>();
+            bool alive;
             lock (_lockObject)
             {
                 try
@@ -2676,7 +2679,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     {
                         Logger.DoLog("Optimizer InternalCallCheckAlive(): FireServiceReconnectEvent");
 
-                        FireServiceReconnectEvent("");
+                        pendingEvents.Add(() => FireServiceReconnectEvent(""));
                     }
                     else if (workerProcessId != _workerProcessId && _workerProcessId != -1) // worker process has changed?
                     {
@@ -2688,14 +2691,14 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                             // This synthetic result goes through FireResultEvent, which clears
                             // _optimizing. Subscribers get a final result for an optimization
                             // whose callbacks can no longer arrive, so they are not left waiting.
-                            FireResultEvent(new OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob()));
+                            pendingEvents.Add(() => FireResultEvent(new OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob())));
                         }
                         // The unreachable event fires before the reconnect event, so subscribers
                         // see the same lost-then-found order as a real outage. It only fires when
                         // an id was already known. The first id ever received (-1 before) raises
                         // nothing.
-                        FireServiceUnreachableEvent("A new worker process has started for this client");
-                        FireServiceReconnectEvent("A new worker process has started for this client");
+                        pendingEvents.Add(() => FireServiceUnreachableEvent("A new worker process has started for this client"));
+                        pendingEvents.Add(() => FireServiceReconnectEvent("A new worker process has started for this client"));
                     }
 
                     if (_workerProcessId != workerProcessId)
@@ -2720,20 +2723,20 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     if (_serviceAlive) // did work before?!?!
                     {
                         Logger.DoLog("Optimizer InternalCallCheckAlive(): FireServiceUnreachableEvent");
-                        FireServiceUnreachableEvent(exc.ToString());
+                        pendingEvents.Add(() => FireServiceUnreachableEvent(exc.ToString()));
                         if (_optimizing) // optimization active?
                         {
-                            FireResultEvent(new OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob()));
+                            pendingEvents.Add(() => FireResultEvent(new OptResultArgs(0, 0, 0, 0, 1, 0, 0, "Connection to Optimizer Service was lost!", false, "", new List<OptimizerMessage>(), new JobDataJob())));
                         }
                     }
-                    // This is set after the events have fired. Handlers that read ServiceAlive
-                    // during the event still see true.
                     _serviceAlive = false;
                     Logger.DoLog(Logger.LogLevel.Error, "Optimizer InternalCallCheckAlive(): {0} got exception: {1}", this, exc);
                 }
 
-                return _serviceAlive;
+                alive = _serviceAlive;
             }
+            foreach (var fire in pendingEvents) fire();
+            return alive;
         }
         #endregion
 
