@@ -224,6 +224,26 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
             }
             catch
             {
+                // A subscription already made is removed and the state reset, so the next
+                // StartListener subscribes again.
+                if (_optStartedSubscription != null && subscriptionManager != null)
+                {
+                    try
+                    {
+                        subscriptionManager.Unsubscribe(new UnsubscribeRequest
+                        {
+                            Identifier = _optStartedSubscription.Body.SubscriptionManager.Identifier,
+                            SubscriptionTopic = "OIB:Optimization:OptimizationStarted"
+                        });
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.DoLog(Logger.LogLevel.Warn, "StartListener unsubscribe got exception: " + ex);
+                    }
+                }
+                _optStartedSubscription = null;
+                _optStoppedSubscription = null;
+
                 // The host is discarded on failure so the next StartListener builds a fresh one.
                 if (_hostCallback != null)
                 {
