@@ -184,6 +184,25 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                 }
                 catch (Exception)
                 {
+                    // A subscription already made is removed and the state reset, so a later
+                    // StartListener subscribes again.
+                    if (_optStartedSubscription != null && subscriptionManager != null)
+                    {
+                        try
+                        {
+                            UnsubscribeRequest unsubscrib = new UnsubscribeRequest();
+                            unsubscrib.Identifier = _optStartedSubscription.Body.SubscriptionManager.Identifier;
+                            unsubscrib.SubscriptionTopic = "OIB:Optimization:OptimizationStarted";
+                            subscriptionManager.Unsubscribe(unsubscrib);
+                        }
+                        catch (Exception exc)
+                        {
+                            Logger.DoLog(Logger.LogLevel.Error, "StartListener unsubscribe got exception: " + exc);
+                        }
+                    }
+                    _optStartedSubscription = null;
+                    _optStoppedSubscription = null;
+
                     // On any failure the host is discarded so that a later StartListener rebuilds
                     // it from scratch; the exception is rethrown.
                     if (_hostCallback != null)
