@@ -234,6 +234,26 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
 				}
 				catch
 				{
+					// remove a subscription already made and reset the state, so a later
+					// StartListener subscribes again
+					if (_optStartedSubscription != null && mgr != null)
+					{
+						try
+						{
+							mgr.Unsubscribe(new UnsubscribeRequest
+							{
+								Identifier = _optStartedSubscription.Body.SubscriptionManager.Identifier,
+								SubscriptionTopic = "OIB:Optimization:OptimizationStarted"
+							});
+						}
+						catch (Exception ex)
+						{
+							Logger.DoLog(Logger.LogLevel.Warn, $"StartListener unsubscribe got exception: {ex}");
+						}
+					}
+					_optStartedSubscription = null;
+					_optStoppedSubscription = null;
+
 					// if we received negative response release service host
 					EndpointHelper.CloseServiceHost(_hostCallback, TimeSpan.FromSeconds(2), true);
 					// On any failure the host is closed so a later StartListener call rebuilds it
