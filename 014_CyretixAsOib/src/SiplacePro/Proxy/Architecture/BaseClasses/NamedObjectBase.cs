@@ -754,20 +754,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
                 var lstOfSubObjectsToBeRemoved = new List<IObject>();
                 lock (_lockObjectForSubObjects)
                 {
-                    if (CreateRemodeledSubObjectsDictionary())
+                    if (CreateRemodeledSubObjectsDictionary() & CreateSubObjectsDictionary())
                     {
                         return;
                     }
 
-                    // Removes the object's whole child subtree from the dictionary, not just the
-                    // object itself; keys that are absent are ignored.
+                    // Removes the object's whole child subtree, not just the object itself, each from
+                    // the dictionary its own Remodeled flag chose; keys that are absent are ignored.
                     obj.GetChildSubObjects(lstOfSubObjectsToBeRemoved);
 
                     foreach (var subObj in lstOfSubObjectsToBeRemoved)
                     {
-                        if (_dictRemodeledSubObjects.ContainsKey(subObj.OID_Long))
+                        var dict = subObj.Remodeled ? _dictRemodeledSubObjects : _dictSubObjects;
+                        if (dict.ContainsKey(subObj.OID_Long))
                         {
-                            _dictRemodeledSubObjects.Remove(subObj.OID_Long);
+                            dict.Remove(subObj.OID_Long);
                         }
                     }
                 }
@@ -777,20 +778,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
                 var lstOfSubObjectsToBeRemoved = new List<IObject>();
                 lock (_lockObjectForSubObjects)
                 {
-                    if (CreateSubObjectsDictionary())
+                    if (CreateSubObjectsDictionary() & CreateRemodeledSubObjectsDictionary())
                     {
                         return;
                     }
 
-                    // Removes the object's whole child subtree from the dictionary; keys that are
-                    // absent are ignored.
+                    // Removes the object's whole child subtree, each from the dictionary its own
+                    // Remodeled flag chose; keys that are absent are ignored.
                     obj.GetChildSubObjects(lstOfSubObjectsToBeRemoved);
 
                     foreach (var subObj in lstOfSubObjectsToBeRemoved)
                     {
-                        if (_dictSubObjects.ContainsKey(subObj.OID_Long))
+                        var dict = subObj.Remodeled ? _dictRemodeledSubObjects : _dictSubObjects;
+                        if (dict.ContainsKey(subObj.OID_Long))
                         {
-                            _dictSubObjects.Remove(subObj.OID_Long);
+                            dict.Remove(subObj.OID_Long);
                         }
                     }
                 }
