@@ -462,18 +462,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
 					List<IObject> childObjs = new List<IObject>();
 					lock (_lockObjectForSubObjects)
 					{
-						if (CreateRemodeledSubObjectsDictionary())
+						if (CreateRemodeledSubObjectsDictionary() & CreateSubObjectsDictionary())
 						{
 							return;
 						}
-						// Only the entries for the children that obj reports are removed. obj
-						// itself is removed only if it lists itself as a child.
+						// Only the entries for the children that obj reports are removed, each from
+						// the index its own Remodeled flag chose. obj itself is removed only if it
+						// lists itself as a child.
 						obj.GetChildSubObjects(childObjs);
 						foreach (IObject o in childObjs)
 						{
-							if (_dictRemodeledSubObjects.ContainsKey(o.OID_Long))
+							var dict = o.Remodeled ? _dictRemodeledSubObjects : _dictSubObjects;
+							if (dict.ContainsKey(o.OID_Long))
 							{
-								_dictRemodeledSubObjects.Remove(o.OID_Long);
+								dict.Remove(o.OID_Long);
 							}
 						}
 					}
@@ -483,16 +485,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
 					List<IObject> childObjs = new List<IObject>();
 					lock (_lockObjectForSubObjects)
 					{
-						if (CreateSubObjectsDictionary())
+						if (CreateSubObjectsDictionary() & CreateRemodeledSubObjectsDictionary())
 						{
 							return;
 						}
 						obj.GetChildSubObjects(childObjs);
 						foreach (IObject o in childObjs)
 						{
-							if (_dictSubObjects.ContainsKey(o.OID_Long))
+							var dict = o.Remodeled ? _dictRemodeledSubObjects : _dictSubObjects;
+							if (dict.ContainsKey(o.OID_Long))
 							{
-								_dictSubObjects.Remove(o.OID_Long);
+								dict.Remove(o.OID_Long);
 							}
 						}
 					}
