@@ -537,12 +537,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
 		public T FindObjectDeep<T>(int nOid) where T : ObjectBase
 		{
-			return FindObject(nOid) as T;
+			return FindObjectDeep(nOid) as T;
 		}
 
 		public T FindObjectDeep<T>(long nOid) where T : ObjectBase
 		{
-			return FindObject((long)nOid) as T;
+			return FindObjectDeep((long)nOid) as T;
 		}
 
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
