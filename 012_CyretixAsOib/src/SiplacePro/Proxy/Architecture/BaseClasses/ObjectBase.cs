@@ -542,11 +542,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public T FindObjectDeep<T>(int nOid) where T : ObjectBase
         {
-            return this.FindObject(nOid) as T;
+            return this.FindObjectDeep(nOid) as T;
         }
         public T FindObjectDeep<T>(long nOid) where T : ObjectBase
         {
-            return this.FindObject(nOid) as T;
+            return this.FindObjectDeep(nOid) as T;
         }
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public T FindServerObject<T>(int nServerObjectId) where T : ServerObjectBase
