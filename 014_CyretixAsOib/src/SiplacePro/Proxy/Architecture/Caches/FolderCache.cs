@@ -692,7 +692,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
           {
             last++;
 
-            if (_cache.ContainsKey(folder.OID_Long))
+            if (folder != null && _cache.ContainsKey(folder.OID_Long))
               _cache[folder.OID_Long].LoadSecurity(folder);
           }
         }
