@@ -799,12 +799,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
                 int startIndex = 0;
                 for (int i = 0; i < countMax; i++)
                 {
-                    // Unlike Initialize, null entries from the server are not skipped here, and
-                    // folders that are not already cached are ignored instead of added.
+                    // As in Initialize, null entries from the server are skipped, and folders that
+                    // are not already cached are ignored instead of added.
                     foreach (DataFolder folder in this._session.GetChannel().GetAllFolders(MaxFoldersToGetAtOnce, startIndex))
                     {
                         startIndex++;
-                        if (this._cache.ContainsKey(folder.OID_Long))
+                        if (folder != null && this._cache.ContainsKey(folder.OID_Long))
                         {
                             this._cache[folder.OID_Long].LoadSecurity(folder);
                         }
