@@ -190,11 +190,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
             //** a copy of the caches for temporay processing
             lock (_session.LockObject)
             {
-                // Only counts and shallow copies of the outer dictionaries are taken under the
-                // lock; the per-type inner dictionaries are still shared and read after the lock
-                // is released.
+                // Counts and copies of the dictionaries, the per-type inner ones included, are
+                // taken under the lock, so no shared dictionary is read after it is released.
                 countCachedIds = _cacheOID.Count;
-                cacheOstCopy = new Dictionary<ObjectServerType, Dictionary<long, Identity>>(_cacheOst);
+                cacheOstCopy = _cacheOst.ToDictionary(p => p.Key, p => new Dictionary<long, Identity>(p.Value));
                 cachePendingDeletesCopy = new Dictionary<long, KeyValuePair<Identity, List<Int64>>>(_cachePendingDeletes);
             }
 
