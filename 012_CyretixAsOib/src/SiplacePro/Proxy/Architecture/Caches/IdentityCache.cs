@@ -167,12 +167,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
             int idCacheCount;
             Dictionary<ObjectServerType, Dictionary<long, Identity>> idCacheOst;
             Dictionary<long, Identity> idCachePendingDeletes;
-            // Only the outer dictionaries are copied under the lock. Formatting and serialization
-            // then run without holding it.
+            // The dictionaries, the per-type inner ones included, are copied under the lock.
+            // Formatting and serialization then run without holding it.
             lock (_session.LockObject)
             {
                 idCacheCount = _cacheOID.Count;
-                idCacheOst = new Dictionary<ObjectServerType, Dictionary<long, Identity>>(_cacheOst);
+                idCacheOst = _cacheOst.ToDictionary(p => p.Key, p => new Dictionary<long, Identity>(p.Value));
                 idCachePendingDeletes = new Dictionary<long, Identity>(_cachePendingDeletes);
             }
 
