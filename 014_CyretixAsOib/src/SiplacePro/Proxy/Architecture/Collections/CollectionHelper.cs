@@ -1004,9 +1004,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             foreach (KeyValuePair<TK, TPv> pair in oldDict)
             {
                 // String keys match case-insensitively against the new keys, every other key uses
-                // the dictionary's own equality. A case-only match still reaches the indexer
-                // below, which uses exact equality and so throws if the new key differs only in
-                // case.
+                // the dictionary's own equality.
                 if (!(pair.Key is string? ContainsStringKeyString(pair.Key.ToString(), newDict) : newDict.ContainsKey(pair.Key)))
                 {
                     // A removed entry keeps its old value only when that value's OID still occurs
@@ -1017,7 +1015,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
                 }
                 else
                 {
-                    var newSubValue = newDict[pair.Key];
+                    var newSubValue = newDict.ContainsKey(pair.Key) ? newDict[pair.Key] : newDict.First(p => p.Key.ToString().ToLowerInvariant() == pair.Key.ToString().ToLowerInvariant()).Value;
                     // The key survived, so only a change of the referenced object, compared by
                     // OID, puts the new value into reassignDict. An unchanged OID produces no
                     // entry at all.
