@@ -643,14 +643,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             }
             lock (SessionInstance.LockObject)
             {
-                var result = true;
+                var result = false;
                 using (var transactionScope = new TransactionScope(SessionInstance))
                 {
                     MethodWrapper.TryInvokeAction((ListProxy<T> sender, ListChangeArgs args) => { ListRemoving?.Invoke(sender, args); }, this, new ListChangeArgs(item));
                     var actual = GetActualValue(item);
                     var index = GetListInternal().IndexOf(actual);
-                    // An item that is not present is skipped silently. The method still returns
-                    // true, and both Removing and Removed are still raised.
+                    // An item that is not present is skipped silently. The method then returns
+                    // false, and both Removing and Removed are still raised.
                     if (index >= 0 && index < _list.Count)
                     {
                         var record = _list[index];
