@@ -622,7 +622,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
 
             lock (SessionInstance.LockObject)
             {
-                var nRetVal = true;
+                var nRetVal = false;
                 using (var transScope = new TransactionScope(SessionInstance))
                 {
                     MethodWrapper.TryInvokeAction<ListProxy<T>, ListChangeArgs>(
