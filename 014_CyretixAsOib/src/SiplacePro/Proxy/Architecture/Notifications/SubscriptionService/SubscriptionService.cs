@@ -530,11 +530,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
                 Logger.DoLog("ProcessCreateSubObjectSubscriptions() firing AssociationUpdate events for {0}", updateArgs);
                 listOfArgs.Add(updateArgs);
 
-                // The general event receives the collecting list and the local or remote event
-                // receives null. The Fire method adds to the list only when it is non-null, so
-                // passing null on the second call keeps the second fire from adding the args
-                // again.
-                FireSubscribedAssociationUpdate(updateArgs, SubscribedAssociationUpdate, listOfArgs);
+                // The args are already in the collecting list, so both events receive null. The
+                // Fire method adds to the list only when it is non-null, so passing null keeps
+                // either fire from adding the args again.
+                FireSubscribedAssociationUpdate(updateArgs, SubscribedAssociationUpdate, null);
                 // Exactly one of the Local or Remote events is raised, chosen by bLocal. The
                 // general event is always raised in addition.
                 FireSubscribedAssociationUpdate(updateArgs, bLocal ? SubscribedAssociationUpdateLocal : SubscribedAssociationUpdateRemote, null);
@@ -563,7 +562,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
             {
                 listOfArgs.Add(updateArgs);
                 Logger.DoLog("ProcessDeleteSubscriptions() firing AssociationDelete events for {0}", updateArgs);
-                FireSubscribedAssociationDelete(updateArgs, SubscribedAssociationDelete, listOfArgs);
+                FireSubscribedAssociationDelete(updateArgs, SubscribedAssociationDelete, null);
                 FireSubscribedAssociationDelete(updateArgs, bLocal ? SubscribedAssociationDeleteLocal : SubscribedAssociationDeleteRemote, null);
             }
             foreach (var updateArgs in GetObjectUpdateArgsIfSubscribed(objectType, remodeledExtensions, nServerObjId, bLocal, transactionNumber))
@@ -663,7 +662,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
                 {
                     listOfArgs.Add(updateArgs);
                     Logger.DoLog("ProcessUpdateSubscriptions() firing events for {0}", updateArgs);
-                    FireSubscribedPropertyUpdate(updateArgs, SubscribedPropertyUpdate, listOfArgs);
+                    FireSubscribedPropertyUpdate(updateArgs, SubscribedPropertyUpdate, null);
                     FireSubscribedPropertyUpdate(updateArgs, bLocal ? SubscribedPropertyUpdateLocal : SubscribedPropertyUpdateRemote, null);
                 }
                 foreach (var updateArgs in GetObjectUpdateArgsIfSubscribed(originalObjectType, packet.RemodeledNotificationUpdatePackets, notificationUpdate.ServerId_Long, bLocal, transactionNumber))
