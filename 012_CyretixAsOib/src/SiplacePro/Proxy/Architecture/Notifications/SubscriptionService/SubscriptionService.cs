@@ -553,12 +553,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
             {
                 Logger.DoLog("ProcessCreateSubObjecSubscriptions() firing AssociationUpdate events for {0}",
                     associationUpdateArg);
-                // The argument is added to listOfArgs here and passed again to the fire call
-                // below, which also adds to a non-null list; the local or remote call passes null
-                // so it adds nothing more.
+                // The argument is added to listOfArgs here once; both fire calls pass null so
+                // they add nothing more.
                 listOfArgs.Add(associationUpdateArg);
                 FireSubscribedAssociationUpdate(associationUpdateArg, SubscribedAssociationUpdate,
-                    listOfArgs);
+                    null);
                 // Every argument is raised twice: once on the general event and once on the local
                 // or remote event chosen by bLocal.
                 FireSubscribedAssociationUpdate(associationUpdateArg,
@@ -598,9 +597,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
                 listOfArgs.Add(associationDeleteArg);
                 Logger.DoLog("ProcessDeleteSubscriptions() firing AssociationDelete events for {0}",
                     associationDeleteArg);
-                // The general delete call receives listOfArgs and adds the argument again; the
-                // local or remote call passes null so its add is skipped.
-                FireSubscribedAssociationDelete(associationDeleteArg, SubscribedAssociationDelete, listOfArgs);
+                // Both delete calls pass null, so the argument is not added again.
+                FireSubscribedAssociationDelete(associationDeleteArg, SubscribedAssociationDelete, null);
                 FireSubscribedAssociationDelete(associationDeleteArg,
                     bLocal ? SubscribedAssociationDeleteLocal : SubscribedAssociationDeleteRemote, null);
             }
@@ -741,7 +739,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
                 {
                     listOfArgs.Add(propertyUpdateArg);
                     Logger.DoLog("ProcessUpdateSubscriptions() firing events for {0}", propertyUpdateArg);
-                    FireSubscribedPropertyUpdate(propertyUpdateArg, SubscribedPropertyUpdate, listOfArgs);
+                    FireSubscribedPropertyUpdate(propertyUpdateArg, SubscribedPropertyUpdate, null);
                     FireSubscribedPropertyUpdate(propertyUpdateArg,
                         bLocal ? SubscribedPropertyUpdateLocal : SubscribedPropertyUpdateRemote, null);
                 }
