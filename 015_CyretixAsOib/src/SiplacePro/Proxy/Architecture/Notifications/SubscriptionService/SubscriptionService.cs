@@ -690,7 +690,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
                              updateEventArgse);
                 listOfArgs.Add(updateEventArgse);
                 // Association update for the peoperty's objects AID
-                FireSubscribedAssociationUpdate(updateEventArgse, SubscribedAssociationUpdate, listOfArgs);
+                FireSubscribedAssociationUpdate(updateEventArgse, SubscribedAssociationUpdate, null);
                 FireSubscribedAssociationUpdate(updateEventArgse
                     , bLocal ? SubscribedAssociationUpdateLocal : SubscribedAssociationUpdateRemote, null);
             }
@@ -741,7 +741,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
                              associationDeleteArg);
 
                 // Association delete for the property's objects AID
-                FireSubscribedAssociationDelete(associationDeleteArg, SubscribedAssociationDelete, listOfArgs);
+                FireSubscribedAssociationDelete(associationDeleteArg, SubscribedAssociationDelete, null);
                 FireSubscribedAssociationDelete(associationDeleteArg, bLocal ? SubscribedAssociationDeleteLocal : SubscribedAssociationDeleteRemote, null);
             }
 
@@ -939,7 +939,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.Subscriptio
 
                     Logger.DoLog("ProcessUpdateSubscriptions() firing events for {0}", propertyUpdateArg);
                     // Property update for the property's property id
-                    FireSubscribedPropertyUpdate(propertyUpdateArg, SubscribedPropertyUpdate, listOfArgs);
+                    FireSubscribedPropertyUpdate(propertyUpdateArg, SubscribedPropertyUpdate, null);
                     // The general event is fired first, then either the local or the remote event.
                     FireSubscribedPropertyUpdate(propertyUpdateArg,
                                                  bLocal ? SubscribedPropertyUpdateLocal : SubscribedPropertyUpdateRemote, null);
