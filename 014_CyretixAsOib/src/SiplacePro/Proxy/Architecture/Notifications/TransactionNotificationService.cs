@@ -1043,7 +1043,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications {
                             }
                         }
 
-                        ProcessPossibleRemodeledMoves(update, serverObject);
+                        ProcessPossibleRemodeledMoves(update, objectFound);
 
                         if (!packet.IsLocalUpdate) {
                             _session.ClientUpdateService?.FireRemoteUpdateObject(new ClientUpdateService.RemoteObjectUpdatedArgs(userIdentity, serverObject.Identity, false, packet.PacketNumer));
