@@ -1504,9 +1504,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications
                             }
 
                         }
-                        // The server is passed here, not the moved object, so the remodeled moves
-                        // look at the server's parent.
-                        ProcessPossibleRemodeledMoves(reader, server);
+                        // The moved object is passed, so the remodeled moves go to the list that
+                        // holds it.
+                        ProcessPossibleRemodeledMoves(reader, moveObj);
                         if (!packet.IsLocalUpdate)
                         {
                             this._session.ClientUpdateService?.
