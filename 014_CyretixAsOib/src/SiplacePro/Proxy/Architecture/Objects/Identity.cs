@@ -1508,9 +1508,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 						{
 							if (aliasInfo.OID_Long == update.AliasID_Long)
 							{
-								// This stores the zero-based list position of the alias, not the
-								// display name index, which would be one higher.
-								this._fieldDefaultDisplayNameIndex = this._fieldListAlias.IndexOf(aliasInfo);
+								// This stores the display name index of the alias, its list
+								// position plus one.
+								this._fieldDefaultDisplayNameIndex = this._fieldListAlias.IndexOf(aliasInfo) + 1;
 								return;
 							}
 						}
