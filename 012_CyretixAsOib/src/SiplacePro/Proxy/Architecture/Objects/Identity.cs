@@ -1495,10 +1495,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects {
                         {
                             if (a.OID_Long == update.AliasID_Long)
                             {
-                                // The index stored here is the 0-based list position, whereas the
-                                // display index of the same alias is position + 1. An alias OID
-                                // not in the list leaves the index unchanged.
-                                _fieldDefaultDisplayNameIndex = _fieldListAlias.IndexOf(a);
+                                // The index stored here is the display index of the alias, its
+                                // 0-based list position + 1. An alias OID not in the list leaves
+                                // the index unchanged.
+                                _fieldDefaultDisplayNameIndex = _fieldListAlias.IndexOf(a) + 1;
                                 break;
                             }
                         }
