@@ -122,7 +122,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                 {
                     // Fallback root: a folder with an empty name and an OID below
                     // Globals.StartidObjects.
-                    if (node.Folder.Name == String.Empty && node.Folder.OID_Long < Globals.StartidObjects)
+                    if (node.Folder != null && node.Folder.Name == String.Empty && node.Folder.OID_Long < Globals.StartidObjects)
                     {            
                         fastTree.RootNode = node;
                         dropzoneRootNode = fastTree.RootNode;
