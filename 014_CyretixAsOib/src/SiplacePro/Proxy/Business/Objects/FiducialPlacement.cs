@@ -2472,8 +2472,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // Clearing goes through a separate call with null, and the
                                     // coupler is reset to OID 0.
                                     GetChannel().set_FiducialTypeRef_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
+                                        RollbackManager.Set(FiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
                                         _fieldFiducialTypeId.SetOID(value.OID_Long, SessionInstance);
-                                        RollbackManager.Set(_fieldFiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
                                         _fieldFiducialType = value;
                                     }
                                     else
@@ -2483,8 +2483,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // coupler's IsLoaded flag, not the object field, to decide
                                     // whether a reference exists.
                                     GetChannel().set_FiducialType_Long(OID_Long, ParentId_Long, ServerObjectId, null);
+                                        RollbackManager.Set(FiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
                                         _fieldFiducialTypeId.SetOID(0, SessionInstance);
-                                        RollbackManager.Set(_fieldFiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
                                         _fieldFiducialType = null;
                                     }
                                     SessionInstance.IsServiceAlive = true;
