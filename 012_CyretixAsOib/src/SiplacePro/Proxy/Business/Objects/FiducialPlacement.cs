@@ -1966,15 +1966,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							if (value != null)
 							{
 								GetChannel().set_FiducialTypeRef_Long(this.OID_Long,this.ParentId_Long,ServerObjectId, (System.Nullable<System.Int64>)value.OID_Long);
+								RollbackManager.Set(FiducialType, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.FiducialPlacement_FiducialTypeRef, this);
 								_fieldFiducialTypeId.SetOID(value.OID_Long, SessionInstance);
-								RollbackManager.Set(_fieldFiducialType, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.FiducialPlacement_FiducialTypeRef, this);
 								_fieldFiducialType = (ProxyObj.FiducialType) value;
 							}
 							else
 							{
 								GetChannel().set_FiducialType_Long(this.OID_Long,this.ParentId_Long,ServerObjectId,null);
+								RollbackManager.Set(FiducialType, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.FiducialPlacement_FiducialTypeRef, this);
 								_fieldFiducialTypeId.SetOID(0, SessionInstance);
-								RollbackManager.Set(_fieldFiducialType, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.FiducialPlacement_FiducialTypeRef, this);
 								_fieldFiducialType = null;
 							}
 							SessionInstance.IsServiceAlive = true;
