@@ -2369,19 +2369,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         // A non-null type is sent as a reference by OID. Clearing
                                         // goes through a separate contract call with null.
                                         GetChannel().set_FiducialTypeRef_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
+                                        // The rollback entry records the previous object, not
+                                        // the OID; it is resolved from the old id if needed.
+                                        RollbackManager.Set(FiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
                                         _fieldFiducialTypeId.SetOID(value.OID_Long, SessionInstance);
-                                        // The rollback entry records the cached object, not the
-                                        // OID. If the type was never resolved, null is recorded
-                                        // even though an id was set.
-                                        RollbackManager.Set(_fieldFiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
                                         _fieldFiducialType = value;
                                     }
                                     else
                                     {
                                         GetChannel().set_FiducialType_Long(OID_Long, ParentId_Long, ServerObjectId, null);
+                                        RollbackManager.Set(FiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
                                         // OID 0 in the coupler means no type is referenced.
                                         _fieldFiducialTypeId.SetOID(0, SessionInstance);
-                                        RollbackManager.Set(_fieldFiducialType, PropertyId.FiducialPlacement_FiducialTypeRef, this);
                                         _fieldFiducialType = null;
                                     }
 
