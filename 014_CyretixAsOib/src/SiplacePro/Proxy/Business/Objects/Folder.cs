@@ -1500,12 +1500,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // if the parent oid is negative then we have to map the oid to a valid one.
             long folderId = data.ParentId_Long;
             // A negative parent ID is a symbolic ID that the session maps to a real one. The
-            // caller's data object is changed in place to use the mapped ID. However,
-            // _fieldParentId was already set from the unmapped value above.
+            // caller's data object and _fieldParentId are changed to use the mapped ID.
             if (folderId < 0 && SessionInstance.MapOids.ContainsKey(folderId))
             {
                 long id = SessionInstance.MapOids[folderId];
                 data.ParentId_Long = id;
+                _fieldParentId.SetOID(id, SessionInstance);
                 // If the mapped ID is not cached yet, the cache entry stored under the symbolic ID
                 // is moved to the real ID. If neither entry exists, the mismatch is only logged.
                 if (SessionInstance.FolderCache.GetFolder(id) == null)
