@@ -304,10 +304,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 using (new Log4NetRuntimeContextScope("set_string Name"))
                 {
-                    // This comparison calls Equals on the cached field, so the cached name must
-                    // not be null. Assigning null is compared by value and is only skipped when
-                    // the cached name already matches.
-                    if (_fieldName.Equals(value))
+                    // Assigning null is compared by value and is only skipped when the cached
+                    // name already matches, including a cached null.
+                    if (string.Equals(_fieldName, value))
                     {
                         return;
                     }
