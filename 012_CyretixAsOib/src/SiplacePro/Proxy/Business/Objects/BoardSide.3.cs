@@ -103,7 +103,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // Setting the current name again returns here, before any transaction is opened or
                 // any server call is made.
-                if (_fieldName.Equals(value))
+                if (string.Equals(_fieldName, value))
                     return;
 
                 
