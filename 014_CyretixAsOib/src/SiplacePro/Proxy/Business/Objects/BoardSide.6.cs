@@ -673,9 +673,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             set
             {
-                // The comparison calls Equals on the cached name, so the cached field has to be
-                // non-null here. A null value compares unequal and is sent.
-                if (_fieldName.Equals(value)) {return;}
+                // A null value compares equal only to a null cached name; otherwise it is sent.
+                if (string.Equals(_fieldName, value)) {return;}
                 using (TransactionScope scope = new TransactionScope(SessionInstance))
                 {
                     int numberOfTries = 0;            
