@@ -1220,9 +1220,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 			set
 			{
-				// The comparison calls Equals on the cached string, and a null argument counts as
-				// a change.
-				if ( _fieldName.Equals(value) )
+				// A null argument counts as a change unless the cached name is null too.
+				if ( string.Equals(_fieldName, value) )
 				return;
 				using (TransactionScope objTransactionScope = new  TransactionScope(SessionInstance))
 				{
