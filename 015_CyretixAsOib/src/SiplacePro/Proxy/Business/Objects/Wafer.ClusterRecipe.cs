@@ -1044,7 +1044,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     // The comparison is ordinal and case-sensitive, so changing only letter case
                     // still goes to the server.
-                    if (_fieldName.Equals(value))
+                    if (string.Equals(_fieldName, value))
                     {
 					return;
 					}
