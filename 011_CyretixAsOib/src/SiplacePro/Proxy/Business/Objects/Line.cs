@@ -274,7 +274,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
                         }
 			            // The line is created inside the given folder. The folder's OID is read
 			            // again on each attempt.
-			            LoadData(GetChannel().CreateFromFolder(folder.OID));
+			            int nFolderOId = folder != null ? folder.OID : (SessionInstance.GetTempFolder(ProxyTypes.ObjectServerType.Line)).OID;
+			            LoadData(GetChannel().CreateFromFolder(nFolderOId));
                         SessionInstance.IsServiceAlive = true;
                         break;
                     }
@@ -368,7 +369,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
                             ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref i);
                             continue;
                         }
-			            LoadData(GetChannel().CreateFromFolderWithNameUserText(folder.OID, strName, strUserText));
+			            int nFolderOId = folder != null ? folder.OID : (SessionInstance.GetTempFolder(ProxyTypes.ObjectServerType.Line)).OID;
+			            LoadData(GetChannel().CreateFromFolderWithNameUserText(nFolderOId, strName, strUserText));
                         SessionInstance.IsServiceAlive = true;
                         break;
                     }
@@ -415,7 +417,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
                         }
 			            // Same as the folder constructor, but the server create also receives the
 			            // name.
-			            LoadData(GetChannel().CreateFromFolderWithName(folder.OID, strName));
+			            int nFolderOId = folder != null ? folder.OID : (SessionInstance.GetTempFolder(ProxyTypes.ObjectServerType.Line)).OID;
+			            LoadData(GetChannel().CreateFromFolderWithName(nFolderOId, strName));
                         SessionInstance.IsServiceAlive = true;
                         break;
                     }
@@ -497,7 +500,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
                             continue;
                         }
 			            // Same as the obsolete folder constructor, but on the given session.
-			            LoadData(GetChannel().CreateFromFolder(folder.OID));
+			            int nFolderOId = folder != null ? folder.OID : (SessionInstance.GetTempFolder(ProxyTypes.ObjectServerType.Line)).OID;
+			            LoadData(GetChannel().CreateFromFolder(nFolderOId));
                         SessionInstance.IsServiceAlive = true;
                         break;
                     }
@@ -582,7 +586,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
                             continue;
                         }
 			            // Creates the line in the given folder with the given name and user text.
-			            LoadData(GetChannel().CreateFromFolderWithNameUserText(folder.OID, strName, strUserText));
+			            int nFolderOId = folder != null ? folder.OID : (SessionInstance.GetTempFolder(ProxyTypes.ObjectServerType.Line)).OID;
+			            LoadData(GetChannel().CreateFromFolderWithNameUserText(nFolderOId, strName, strUserText));
                         SessionInstance.IsServiceAlive = true;
                         break;
                     }
@@ -623,7 +628,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects{
                             continue;
                         }
 			            // Creates the line in the given folder with only a name.
-			            LoadData(GetChannel().CreateFromFolderWithName(folder.OID, strName));
+			            int nFolderOId = folder != null ? folder.OID : (SessionInstance.GetTempFolder(ProxyTypes.ObjectServerType.Line)).OID;
+			            LoadData(GetChannel().CreateFromFolderWithName(nFolderOId, strName));
                         SessionInstance.IsServiceAlive = true;
                         break;
                     }
