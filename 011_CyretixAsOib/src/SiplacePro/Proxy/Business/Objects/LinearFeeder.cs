@@ -1271,10 +1271,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							{
 								// Set the new value and save rollback information.
 								GetChannel().set_TypeRef(OID, ParentId, ServerObjectId, value.OID);
-								_fieldTypeId.SetOID(value.OID, SessionInstance);
 								// The rollback entry holds the previous resolved reference. Undo
 								// later rebuilds the coupler id from it.
-								RollbackManager.Set(_fieldType, Proxy.Types.PropertyId.LinearFeeder_Type, this);
+								RollbackManager.Set(Type, Proxy.Types.PropertyId.LinearFeeder_Type, this);
+								_fieldTypeId.SetOID(value.OID, SessionInstance);
 								_fieldType = value;
 							}
 							else
@@ -1283,8 +1283,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								GetChannel().set_Type(OID, ParentId, ServerObjectId, null);
 								// 0 is the id this class writes for a cleared type, as Undo also
 								// does.
+								RollbackManager.Set(Type, Proxy.Types.PropertyId.LinearFeeder_Type, this);
 								_fieldTypeId.SetOID(0, SessionInstance);
-								RollbackManager.Set(_fieldType, Proxy.Types.PropertyId.LinearFeeder_Type, this);
 								_fieldType = null;
 							}
 
