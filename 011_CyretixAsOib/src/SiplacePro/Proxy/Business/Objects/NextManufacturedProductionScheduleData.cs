@@ -490,7 +490,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			set
 			{
 				// An unchanged value returns early, with no server call and no undo entry.
-				if (this._fieldProductionScheduleDisplayPath.Equals(value))
+				if (string.Equals(this._fieldProductionScheduleDisplayPath, value))
 					return;
 
 				using (global::Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope ts = new global::Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(this.SessionInstance))
