@@ -847,11 +847,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         #region --- Private Properties ---
         /// <summary>
-        /// The rotation symetry axis angle.
-        /// </summary>
-        public RotationSymetryAxisAngle RotationSymetryAxisAngle { get; set; }
-
-        /// <summary>
         /// This is the backing field for AdvancedSettings; null means no advanced settings are set.
         /// </summary>
         private AdvancedNozzleSettings _fieldAdvancedSettings;
