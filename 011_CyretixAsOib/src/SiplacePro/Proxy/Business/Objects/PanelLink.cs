@@ -348,10 +348,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 			// Load the object ids
 			_fieldPanelMatrixId.SetOID(data.PanelMatrix, SessionInstance);
-			// Only the ids change here. Resolution waits until the reference properties are first
-			// read.
+			// The ids change here and resolved references are dropped. Resolution waits until the
+			// reference properties are first read.
 			_fieldGridBoardId.SetOID(data.GridBoard, SessionInstance);
 			_fieldGridPanelId.SetOID(data.GridPanel, SessionInstance);
+			_fieldPanelMatrix = null;
+			_fieldGridBoard = null;
+			_fieldGridPanel = null;
 
 		}
 		#endregion
