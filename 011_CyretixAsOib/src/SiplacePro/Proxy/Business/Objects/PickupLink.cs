@@ -108,8 +108,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                             // Resolved lazily from the stored id and cached once non-null. If the
                             // coupler is not loaded, this returns null without caching, so every
-                            // later read tries again. Nothing here clears the cache when LoadData
-                            // runs again.
+                            // later read tries again. LoadData clears the cache when it runs
+                            // again.
                             _fieldComponent = SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateServerFromCoupler<Component>(SessionInstance, _fieldComponentId);
                         }
                     }
@@ -208,10 +208,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
             // Links
             _fieldComponentId.SetOID(data.Component, SessionInstance);
+            _fieldComponent = null;
 
             // Only the ids are stored here. Component and Station are looked up when their getters
             // are first read.
             _fieldStationId.SetOID(data.Station, SessionInstance);
+            _fieldStation = null;
         }
 
         private Station _fieldStation;
