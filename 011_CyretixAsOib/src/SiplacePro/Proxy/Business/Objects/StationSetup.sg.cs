@@ -522,21 +522,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								// set_PCBCamera. These are separate channel operations.
 								GetChannel().set_PCBCameraRef(OID, ParentId, ServerObjectId, value.OID);
 
-								// The id is updated before the rollback entry. The entry records
-								// the cached object, which is null if the getter never resolved
-								// it.
-								_fieldPCBCameraId.SetOID(value.OID, SessionInstance);
+								// The rollback entry records the previous camera, resolved from
+								// the id before the id is updated.
 								// Create rollback history entry
-								RollbackManager.Set(_fieldPCBCamera, PropertyId.StationSetup_PCBCameraRef, this);
+								RollbackManager.Set(PCBCamera, PropertyId.StationSetup_PCBCameraRef, this);
+								_fieldPCBCameraId.SetOID(value.OID, SessionInstance);
 
 								_fieldPCBCamera = value;
 							}
 							else
 							{
 								GetChannel().set_PCBCamera(OID, ParentId, ServerObjectId, null);
-								_fieldPCBCameraId.SetOID(0, SessionInstance);
 								// Create rollback history entry
-								RollbackManager.Set(_fieldPCBCamera, PropertyId.StationSetup_PCBCameraRef, this);
+								RollbackManager.Set(PCBCamera, PropertyId.StationSetup_PCBCameraRef, this);
+								_fieldPCBCameraId.SetOID(0, SessionInstance);
 			                
 								_fieldPCBCamera = null;
 							}
