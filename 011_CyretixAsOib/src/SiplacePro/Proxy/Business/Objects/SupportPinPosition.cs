@@ -1107,6 +1107,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								// A pin type is sent by its OID through set_PinTypeRef. Clearing
 								// uses set_PinType with null and sets the coupler OID to 0, which
 								// is how "no pin type" is represented locally.
+								if (_fieldPinType == null && _fieldPinTypeId.IsLoaded == true)
+								{
+									_fieldPinType = ObjectInstanceHelper.GetOrCreateServerFromCoupler<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.SupportPinType>(SessionInstance, _fieldPinTypeId);
+								}
 								if (value != null)
 								{
 									GetChannel().set_PinTypeRef(OID, ParentId, ServerObjectId, value.OID);
