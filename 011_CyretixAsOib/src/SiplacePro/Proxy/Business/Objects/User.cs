@@ -855,9 +855,9 @@ System.Threading.Monitor.Exit(lockingObject);
 			set
 			{
 				// Assigning the current value returns early, with no server call, no transaction
-				// and no undo entry. A null value never equals a string, so it always goes to the
-				// server.
-				if (_fieldPassword.Equals(value))
+				// and no undo entry. A null value equals only a null field, so otherwise it goes
+				// to the server.
+				if (String.Equals(_fieldPassword, value))
 					return;
 
 				using (TransactionScope transactionScope = new TransactionScope(this.SessionInstance))
@@ -918,7 +918,7 @@ System.Threading.Monitor.Exit(lockingObject);
 			}
 			set
 			{
-				if (_fieldFirstName.Equals(value))
+				if (String.Equals(_fieldFirstName, value))
 					return;
 
 				using (TransactionScope transactionScope = new TransactionScope(this.SessionInstance))
@@ -977,7 +977,7 @@ System.Threading.Monitor.Exit(lockingObject);
 			}
 			set
 			{
-				if (_fieldLastName.Equals(value))
+				if (String.Equals(_fieldLastName, value))
 					return;
 
 				using (TransactionScope transactionScope = new TransactionScope(this.SessionInstance))
