@@ -719,7 +719,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // Assigning the current value does nothing: there is no server call, no undo entry
                 // and no transaction.
-                if (_fieldComment.Equals(value))
+                if (string.Equals(_fieldComment, value))
                     return;
 
                 using (TransactionScope transaction = new TransactionScope(SessionInstance))
