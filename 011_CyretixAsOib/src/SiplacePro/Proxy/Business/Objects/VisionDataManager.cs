@@ -172,7 +172,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 ? (int?)null
                 : pCompShape.OID;
             System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<System.Collections.Generic.KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, int>, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob>> proxyReturn
-                = GetChannel().GetSystemDefaults_Int(
+                = ReliableChannelHelper.ExecuteDelegate<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<System.Collections.Generic.KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, int>, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob>>, int?>(
+                    this,
+                    base.SessionInstance,
+                    new ReliableMethodDelegate<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<System.Collections.Generic.KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, int>, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob>>, int?>(
+                        this.GetChannel().GetSystemDefaults_Int),
                     proxyOid_pCompShape
                     );
 
