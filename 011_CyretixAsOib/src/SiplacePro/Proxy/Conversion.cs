@@ -157,7 +157,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
                     id = session.VisionDataManager.InternalFindSubObject(pair.Key);
                     if (id == null)
                     {
-                        session.ObjectCache.GetObject(pair.Key, true);
+                        id = session.ObjectCache.GetObject(pair.Key, true) as IObject;
                     }
                 }
                 else
