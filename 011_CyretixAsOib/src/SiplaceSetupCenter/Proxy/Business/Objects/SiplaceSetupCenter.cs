@@ -1856,6 +1856,11 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     InternalUnsubscribeFromCoreEvents();
                 }
+                else if (_callBackHostThreadId != -1)
+                {
+                    ThreadedCallbackHost.StopCallback(_callBackHostThreadId);
+                    _callBackHostThreadId = -1;
+                }
             }
             catch (CommunicationException ex)
             {
