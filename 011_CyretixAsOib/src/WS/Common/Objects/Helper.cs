@@ -1,6 +1,7 @@
 using System.IO;
 using System.Diagnostics;
 using System.Xml;
+using System.Xml.Serialization;
 
 namespace Cyretix.As.Oib.WS.Common.Objects
 {
@@ -25,6 +26,9 @@ namespace Cyretix.As.Oib.WS.Common.Objects
 				StringWriter sw = new StringWriter();
 				XmlTextWriter xmlTextWriter = new XmlTextWriter(sw);
 				xmlTextWriter.Formatting = Formatting.Indented;
+				XmlSerializer serializer = new XmlSerializer(resource.GetType());
+				serializer.Serialize(xmlTextWriter, resource);
+				xmlTextWriter.Flush();
 				Trace.WriteLine(sw.ToString());
 			}
 			Trace.WriteLine("");
