@@ -27,7 +27,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         {
             var now = DateTime.Now;
             now = now.ToUniversalTime();
-            var expires = now.Add(duration);
+            var expires = duration > DateTime.MaxValue - now ? DateTime.MaxValue : now.Add(duration);
             expires = expires > DateTime.MaxValue ? DateTime.MaxValue : expires;
             _expires = DateTimeHelper.ToUtcString(expires);
         }
