@@ -103,10 +103,9 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
                 return true;
             }
 
-            // This compares the backing field, not the Identifier property. Two managers whose
-            // identifier was never set or read compare equal, and the hash code changes once the
-            // identifier is created.
-            return Equals(other._identifier, _identifier);
+            // This compares the Identifier property, which is derived from Endpoint on first read
+            // when it was never set.
+            return Equals(other.Identifier, Identifier);
         }
 
         public override bool Equals(object obj)
@@ -131,7 +130,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
 
         public override int GetHashCode()
         {
-            return _identifier?.GetHashCode() ?? 0;
+            return Identifier?.GetHashCode() ?? 0;
         }
 
         public static bool operator ==(SubscriptionManager left, SubscriptionManager right)
