@@ -175,7 +175,10 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
         [Obsolete]
         public static ClientIdMessageInspector CreateSPIMessageInspector()
         {
-            return CreateSPIClientIdHandler();
+            lock (LockObject)
+            {
+                return CreateSPIClientIdHandler();
+            }
         }
 
         /// <summary>Gets or creates the SPI message inspector based on a string representation of the endpoint.</summary>
