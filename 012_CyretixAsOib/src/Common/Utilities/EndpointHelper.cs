@@ -1393,6 +1393,8 @@ namespace Cyretix.As.Oib.Common.Utilities
             if (rsb != null)
             {
                 rsb.MaxPendingChannels = 128;
+            }
+            {
                 var customBinding = new CustomBinding(becol)
                 {
                     CloseTimeout = ep.Binding.CloseTimeout,
@@ -2523,7 +2525,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                     MessageQueue[] qs = System.Messaging.MessageQueue.GetPrivateQueuesByMachine(System.Environment.MachineName);
                     foreach (MessageQueue q in qs)
                     {
-                        if (strQueueName.ToLower().Contains(q.QueueName.ToLower()))
+                        if (string.Equals(strQueueName, ".\\" + q.QueueName, StringComparison.OrdinalIgnoreCase))
                         {
                             mq = q;
                         }
