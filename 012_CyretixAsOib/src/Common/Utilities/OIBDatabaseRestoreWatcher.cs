@@ -33,9 +33,10 @@ namespace Cyretix.As.Oib.Common.Utilities
                if (!Directory.Exists(dbFolder))
                {
                   Directory.CreateDirectory(dbFolder);
-                  Directory.GetAccessControl(dbFolder)
-                           .AddAccessRule(new FileSystemAccessRule((IdentityReference)worldSid,
+                  DirectorySecurity dbSecurity = Directory.GetAccessControl(dbFolder);
+                  dbSecurity.AddAccessRule(new FileSystemAccessRule((IdentityReference)worldSid,
                                                                    FileSystemRights.FullControl, AccessControlType.Allow));
+                  Directory.SetAccessControl(dbFolder, dbSecurity);
 
                   Logger.DoLog("OIBDatabaseRestoreWatcher() created directory");
                }
