@@ -125,7 +125,7 @@ namespace Cyretix.As.Oib.Common.Utilities
          try
          {
             string key = NewKeyNamePlatform + subKey;
-            RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(key, true);
+            RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(key, false);
             object regValue = registryKey?.GetValue(name);
             if (regValue is string)
             {
@@ -200,7 +200,7 @@ namespace Cyretix.As.Oib.Common.Utilities
          try
          {
             string key = NewKeyNamePlatform + subKey;
-            RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(key, true);
+            RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(key, false);
             object regValue = registryKey?.GetValue(name);
             if (regValue is int)
             {
@@ -226,7 +226,7 @@ namespace Cyretix.As.Oib.Common.Utilities
          try
          {
             string key = NewKeyNamePlatform + subKey;
-            RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(key, true);
+            RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(key, false);
             object regValue = registryKey?.GetValue(name);
             if (regValue is int)
             {
@@ -252,7 +252,7 @@ namespace Cyretix.As.Oib.Common.Utilities
          try
          {
             string key = GeneralKeyNamePlatform + subKey;
-            RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(key, true);
+            RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(key, false);
             object regValue = registryKey?.GetValue(name);
             if (regValue is int)
             {
