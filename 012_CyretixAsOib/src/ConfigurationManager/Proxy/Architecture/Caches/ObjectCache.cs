@@ -235,10 +235,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
 
         internal Dictionary<PersistBase, string> RemoveBatch(List<int> listOID)
         {
-            // ToDictionary throws on a duplicate key. If two ids in the list share a subtree, for
-            // example a line and one of its work cells, the cell is reported twice and the whole
-            // batch fails. By then the first removals have already happened.
-            return listOID.SelectMany(RemoveObjectAndReturnAllRemovedObjects).ToDictionary(kvp => kvp.Key, kvp => kvp.Value);
+            // If two ids in the list share a subtree, for example a line and one of its work
+            // cells, the cell is reached twice. It is reported once, with its first path.
+            return listOID.SelectMany(RemoveObjectAndReturnAllRemovedObjects).GroupBy(kvp => kvp.Key).ToDictionary(g => g.Key, g => g.First().Value);
         }
 
         /// <summary>
