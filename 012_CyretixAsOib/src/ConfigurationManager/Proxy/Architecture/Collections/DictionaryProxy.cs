@@ -363,7 +363,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
 
 	    bool System.Collections.Generic.ICollection<KeyValuePair<TKey, TValue>>.Contains(KeyValuePair<TKey, TValue> item)
 		{
-			return ContainsKey(item.Key) && ContainsValue(item.Value);
+			lock (m_lockObject)
+				return ((ICollection<KeyValuePair<TKey, TValue>>)m_dict).Contains(item);
 		}
 
 		void System.Collections.Generic.ICollection<KeyValuePair<TKey, TValue>>.CopyTo(KeyValuePair<TKey, TValue>[] array, int arrayIndex)
@@ -374,6 +375,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
 
 		bool System.Collections.Generic.ICollection<KeyValuePair<TKey, TValue>>.Remove(KeyValuePair<TKey, TValue> item)
 		{
+			if (!((ICollection<KeyValuePair<TKey, TValue>>)this).Contains(item))
+				return false;
 			return Remove(item.Key);
 		}
 
