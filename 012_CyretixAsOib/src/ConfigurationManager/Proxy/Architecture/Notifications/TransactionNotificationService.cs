@@ -580,9 +580,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
             Isa95Base objAddIsa = null;
             // Only when the int lookup misses is m_Object read as a reference payload, which
             // referenced objects use.
-            if (objAddPredSuc == null)
+            if (objAddPredSuc == null && update.m_Object.ReferenceTypeValue is Contracts.Data.Isa95Base refAddIsa)
             {
-                objAddIsa = _session?.ObjectCache.GetIsa95BaseNullable(((Contracts.Data.Isa95Base)update.m_Object.ReferenceTypeValue).ID);
+                objAddIsa = _session?.ObjectCache.GetIsa95BaseNullable(refAddIsa.ID);
             }
             AssociationIds associationId = (AssociationIds)update.m_AssociationUpdate.m_AssociationId;
             bool processed = true;
@@ -653,9 +653,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
             // An int id is tried first, then the reference payload's id, as when adding.
             Isa95Base objRemovePredSuc = _session?.ObjectCache.GetIsa95BaseNullable(update.m_Object.IntValue);
             Isa95Base objRemoveIsa = null;
-            if (objRemovePredSuc == null)
+            if (objRemovePredSuc == null && update.m_Object.ReferenceTypeValue is Contracts.Data.Isa95Base refRemoveIsa)
             {
-                objRemoveIsa = _session?.ObjectCache.GetIsa95BaseNullable(((Contracts.Data.Isa95Base)update.m_Object.ReferenceTypeValue).ID);
+                objRemoveIsa = _session?.ObjectCache.GetIsa95BaseNullable(refRemoveIsa.ID);
             }
             AssociationIds associationId = (AssociationIds)update.m_AssociationUpdate.m_AssociationId;
             bool processed = true;
