@@ -77,9 +77,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects {
 
     public ServiceDescription Clone() {
       // MetadataEndpoints is copied into a new list, but ConfiguredFactoryLayoutElement is shared
-      // with the original. Version and DeactivateHealthCheck are not copied, so the clone gets
-      // Version 0 and false.
-      return(new ServiceDescription { ServiceName = ServiceName, ServiceVersion = ServiceVersion, ID = ID, ConfiguredFactoryLayoutElement = ConfiguredFactoryLayoutElement, FactoryElementId=FactoryElementId, Product = Product, Description = Description, EquipmentConnectorEndpoint = EquipmentConnectorEndpoint, OIBInternalService = OIBInternalService, Grouped = Grouped, GlobalService = GlobalService, HealthCheckEndpoint = HealthCheckEndpoint, OrderIndex=OrderIndex, MetadataEndpoints = new List<Uri>(MetadataEndpoints)});
+      // with the original. Version and DeactivateHealthCheck are copied as well.
+      return(new ServiceDescription { ServiceName = ServiceName, ServiceVersion = ServiceVersion, ID = ID, ConfiguredFactoryLayoutElement = ConfiguredFactoryLayoutElement, FactoryElementId=FactoryElementId, Product = Product, Description = Description, EquipmentConnectorEndpoint = EquipmentConnectorEndpoint, OIBInternalService = OIBInternalService, Grouped = Grouped, GlobalService = GlobalService, HealthCheckEndpoint = HealthCheckEndpoint, OrderIndex=OrderIndex, MetadataEndpoints = new List<Uri>(MetadataEndpoints), Version = Version, DeactivateHealthCheck = DeactivateHealthCheck});
     }
 
     public Cyretix.As.Oib.ServiceLocator.Contracts.Data.ServiceDescription ToDataContract() {
