@@ -699,10 +699,10 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             // be assigned before any channel is taken from the cache.
             _factory = ServiceLocatorProxyEndpointHelper.GetChannelFactory<SLIsa>(IsReliable, _factory);
 
-            // Channels are pooled by EndpointCache under the "SLProxy" key and the current
+            // Channels are pooled by EndpointCache under the SlIdent key and the current
             // factory. Each public call asks for one here rather than holding one, so a channel
             // the cache has dropped is not reused.
-            return EndpointCache.GetChannel<SLIsa>("SLProxy", _factory, Logger.LogLevel.Warn);
+            return EndpointCache.GetChannel<SLIsa>(SlIdent, _factory, Logger.LogLevel.Warn);
         }
 
         private static DC.Isa95Base ToDCIsaBase(Isa95Base isaBase)
@@ -738,10 +738,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
             if (serviceMatchCriteria.CheckSIPLACEProOID)
             {
-                // The cast to int keeps only the low 32 bits, so a long identifier above
-                // Int32.MaxValue arrives at the registry as a different number, and a value above
-                // Int32.MaxValue can even become negative.
-                dcCriteria.SIPLACEProOID_Long = (int)serviceMatchCriteria.SIPLACEProOID_Long;
+                // The identifier is copied at its full 64-bit width.
+                dcCriteria.SIPLACEProOID_Long = serviceMatchCriteria.SIPLACEProOID_Long;
             }
 
             if (serviceMatchCriteria.CheckSIPLACEProPath)
