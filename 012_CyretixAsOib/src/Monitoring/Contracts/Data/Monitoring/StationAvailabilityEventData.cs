@@ -68,12 +68,14 @@ namespace Cyretix.As.Oib.Monitoring.Contracts.Data.Monitoring
         #endregion
 
         /// <summary>
-        /// Unlike the other event types, this does not call ConvertTimesToUTCBase, so only the
-        /// per-ploc times are converted. A null list is skipped, but a null element inside the list
+        /// Like the other event types, this calls ConvertTimesToUTCBase, then converts the
+        /// per-ploc times. A null list is skipped, but a null element inside the list
         /// would throw.
         /// </summary>
         public void ConvertTimesToUTC()
         {
+            this.ConvertTimesToUTCBase();
+
             if (PlocAvailabilities == null)
             {
                 return;
