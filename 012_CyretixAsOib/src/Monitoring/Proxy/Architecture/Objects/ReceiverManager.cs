@@ -76,7 +76,14 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 				// dictionary during the loop.
 				foreach (string key in DictionaryInstances.Keys.ToArray()) // .ToArray() to avoid "Collection was modified; enumeration operation may not execute"
 				{
-					RemoveReceiverAndSubscription(key);
+					try
+					{
+						RemoveReceiverAndSubscription(key);
+					}
+					catch (Exception ex)
+					{
+						Logger.DoLog(Logger.LogLevel.Error, "RemoveAllReceiverAndSubscription could not remove {0}: {1}", key, ex);
+					}
 				}
 			}
 		}
@@ -142,12 +149,20 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 					// Expiry is local time now plus the given timeout, or
 					// ProxyEndpointHelper.SubscriptionTimeout when zero; e.g. a 10 minute timeout
 					// at 12:00 expires at 12:10.
-					subscriber.SubscribeInternal(subscriber.DefaultTopic,
-							new EndpointAddress(receiver.CallbackEndpointString),
-							DateTime.Now.Add(args.SubscriptionTimeout != default(TimeSpan) ? args.SubscriptionTimeout : ProxyEndpointHelper.SubscriptionTimeout),
-							args.DeliveryMode,
-							args.SubscriptionIdentifier,
-							args.XPathFilterAdapter?.CreateXPathMessageFilter(), true);
+					try
+					{
+						subscriber.SubscribeInternal(subscriber.DefaultTopic,
+								new EndpointAddress(receiver.CallbackEndpointString),
+								DateTime.Now.Add(args.SubscriptionTimeout != default(TimeSpan) ? args.SubscriptionTimeout : ProxyEndpointHelper.SubscriptionTimeout),
+								args.DeliveryMode,
+								args.SubscriptionIdentifier,
+								args.XPathFilterAdapter?.CreateXPathMessageFilter(), true);
+					}
+					catch
+					{
+						DiscardReceiverAndSubscriber(receiver, subscriber);
+						throw;
+					}
 					return receiver;
 
 				case DeliveryModeType.PushReliable:
@@ -169,12 +184,20 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 						subscriber1.SubscriptionTimeout = args.SubscriptionTimeout;
 					}
 
-					subscriber1.SubscribeInternal(subscriber1.DefaultTopic,
-							new EndpointAddress(receiver1.CallbackEndpointString),
-							DateTime.Now.Add(args.SubscriptionTimeout != default(TimeSpan) ? args.SubscriptionTimeout : ProxyEndpointHelper.SubscriptionTimeout),
-							args.DeliveryMode,
-							args.SubscriptionIdentifier,
-							args.XPathFilterAdapter?.CreateXPathMessageFilter(), true);
+					try
+					{
+						subscriber1.SubscribeInternal(subscriber1.DefaultTopic,
+								new EndpointAddress(receiver1.CallbackEndpointString),
+								DateTime.Now.Add(args.SubscriptionTimeout != default(TimeSpan) ? args.SubscriptionTimeout : ProxyEndpointHelper.SubscriptionTimeout),
+								args.DeliveryMode,
+								args.SubscriptionIdentifier,
+								args.XPathFilterAdapter?.CreateXPathMessageFilter(), true);
+					}
+					catch
+					{
+						DiscardReceiverAndSubscriber(receiver1, subscriber1);
+						throw;
+					}
 					return receiver1;
 
 				case DeliveryModeType.PushWithAck:
@@ -197,12 +220,20 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 						subscriberRel.SubscriptionTimeout = args.SubscriptionTimeout;
 					}
 
-					subscriberRel.SubscribeInternal(subscriberRel.DefaultTopic,
-							new EndpointAddress(receiverRel.CallbackEndpointString),
-							DateTime.Now.Add(args.SubscriptionTimeout != default(TimeSpan) ? args.SubscriptionTimeout : ProxyEndpointHelper.SubscriptionTimeout),
-							args.DeliveryMode,
-							args.SubscriptionIdentifier,
-							args.XPathFilterAdapter?.CreateXPathMessageFilter(), true);
+					try
+					{
+						subscriberRel.SubscribeInternal(subscriberRel.DefaultTopic,
+								new EndpointAddress(receiverRel.CallbackEndpointString),
+								DateTime.Now.Add(args.SubscriptionTimeout != default(TimeSpan) ? args.SubscriptionTimeout : ProxyEndpointHelper.SubscriptionTimeout),
+								args.DeliveryMode,
+								args.SubscriptionIdentifier,
+								args.XPathFilterAdapter?.CreateXPathMessageFilter(), true);
+					}
+					catch
+					{
+						DiscardReceiverAndSubscriber(receiverRel, subscriberRel);
+						throw;
+					}
 					return receiverRel;
 
 				case DeliveryModeType.PushWithAckUnreliable:
@@ -227,12 +258,20 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 						subscriberUreliable.SubscriptionTimeout = args.SubscriptionTimeout;
 					}
 
-					subscriberUreliable.SubscribeInternal(subscriberUreliable.DefaultTopic,
-							new EndpointAddress(receiverUnrel.CallbackEndpointString),
-							DateTime.Now.Add(args.SubscriptionTimeout != default(TimeSpan) ? args.SubscriptionTimeout : ProxyEndpointHelper.SubscriptionTimeout),
-							args.DeliveryMode,
-							args.SubscriptionIdentifier,
-							args.XPathFilterAdapter?.CreateXPathMessageFilter(), true);
+					try
+					{
+						subscriberUreliable.SubscribeInternal(subscriberUreliable.DefaultTopic,
+								new EndpointAddress(receiverUnrel.CallbackEndpointString),
+								DateTime.Now.Add(args.SubscriptionTimeout != default(TimeSpan) ? args.SubscriptionTimeout : ProxyEndpointHelper.SubscriptionTimeout),
+								args.DeliveryMode,
+								args.SubscriptionIdentifier,
+								args.XPathFilterAdapter?.CreateXPathMessageFilter(), true);
+					}
+					catch
+					{
+						DiscardReceiverAndSubscriber(receiverUnrel, subscriberUreliable);
+						throw;
+					}
 
 					return receiverUnrel;
 
@@ -347,6 +386,27 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 				}
 			}
 			return false;
+		}
+
+		private static void DiscardReceiverAndSubscriber(ReceiverBase receiver, Subscriber subscriber)
+		{
+			RemoveReceiverInstance(receiver.CallbackEndpointString);
+			try
+			{
+				subscriber.Dispose();
+			}
+			catch (Exception ex)
+			{
+				Logger.DoLog(Logger.LogLevel.Error, "DiscardReceiverAndSubscriber could not dispose subscriber: " + ex);
+			}
+			try
+			{
+				receiver.Dispose();
+			}
+			catch (Exception ex)
+			{
+				Logger.DoLog(Logger.LogLevel.Error, "DiscardReceiverAndSubscriber could not dispose receiver: " + ex);
+			}
 		}
 		#endregion
 	}
