@@ -33,9 +33,14 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses
             {
                 if (_station == null)
                 {
-                    // Unlike RecipeBase there is no null check after this call, so a missing owner
-                    // makes the next line throw NullReferenceException.
+                    // As in RecipeBase, a missing owner leaves the station unresolved and null is
+                    // returned.
                     CheckAndSetOwningInstance();
+
+                    if (MonitoringInstance == null)
+                    {
+                        return null;
+                    }
 
                     _station = MonitoringInstance.GetStation(BaseData.StationId);
                 }
