@@ -231,13 +231,14 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 
 		/// <summary>
 		/// Runs under _connectionCheckLock, so the timer thread and callers of IsServiceAlive() or
-		/// CheckAlive() never probe the service at the same time, and the ServiceAlive change and
-		/// its event fire as one step. Returns the worker process id reported by the service, or -1
+		/// CheckAlive() never probe the service at the same time. The reconnect event is raised
+		/// after the lock is released. Returns the worker process id reported by the service, or -1
 		/// when the service does not support the CheckAlive action.
 		/// </summary>
 		private int InternalCallCheckAlive()
 		{
 			var checkAliveId = -1;
+			var reconnected = false;
 
 			lock (_connectionCheckLock)
 			{
@@ -275,12 +276,14 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 				// Any probe that reaches this point counts as alive, including the
 				// ActionNotSupportedException path, where checkAliveId stays -1.
 				ServiceAlive = true;
-				if (!wasServiceAlive)
-				{
-					// Runs while the lock is held. A handler that blocks, or one marshalled with
-					// Send to a thread that is waiting on this lock, holds up every other probe.
-					FireServiceReconnectEvent("");
-				}
+				reconnected = !wasServiceAlive;
+			}
+
+			if (reconnected)
+			{
+				// Raised after the lock is released, so a handler marshalled with Send does not
+				// hold up other probes.
+				FireServiceReconnectEvent("");
 			}
 
 			return checkAliveId;
@@ -375,8 +378,8 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 		}
 
 		/// <summary>
-		/// Same marshalling and exception rules as FireServiceUnreachableEvent. It is called while
-		/// _connectionCheckLock is held.
+		/// Same marshalling and exception rules as FireServiceUnreachableEvent. It is called after
+		/// _connectionCheckLock is released.
 		/// </summary>
 		internal void FireServiceReconnectEvent(string strComment)
 		{
