@@ -876,7 +876,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                 CheckDisposed();
 
                 // This must be the same channel that began the call, hence GetProxy(false).
-                GetProxy(false).EndStartClustering2WithClientId2(result);
+                GetProxy(false).EndStartClustering2WithClientId2_Long(result);
                 _optimizing = true;
             }
             catch (ActionNotSupportedException ex)
