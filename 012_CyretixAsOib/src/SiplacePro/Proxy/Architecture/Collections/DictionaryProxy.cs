@@ -97,7 +97,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
         /// The rollback manager used to record changes to this object. 
         /// </summary>
         [NonSerialized]
-        private readonly RollbackManager _rollbackManager;
+        private RollbackManager _rollbackManager;
 
         /// <summary>
         /// The session in which this object was created and used. 
@@ -581,13 +581,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
         #region ISerializable Members
         void IDeserializationCallback.OnDeserialization(object sender)
         {
-            // The session and rollback manager are not serialized. The session is taken again from
-            // the one being deserialized into, while _rollbackManager stays null after
-            // deserialization.
+            // The session and rollback manager are not serialized. Both are taken again from
+            // the session being deserialized into.
             _session = Session.InitializingSessionForDeserialization;
 
             if (_session != null)
             {
+               _rollbackManager = _session.RollbackManager;
                if (IsResourceObject)
                {
                   _session.ObjectCache.AddStaticCollection(this);
@@ -1332,6 +1332,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
                 catch (Exception ex)
                 {
                     Logger.DoLog(Logger.LogLevel.Error, "Dictionary indexer setter got exception: " + ex);
+                    throw;
                 }
             }
         }
