@@ -37,7 +37,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
         private readonly long _serverObjectOid;
         private IObject _parent;
         [NonSerialized]
-        private readonly RollbackManager _rollbackManager;
+        private RollbackManager _rollbackManager;
         [NonSerialized]
         private Session _session;
         public long OID_Long { get; } = Session.ProxySymbolicId;
@@ -1123,6 +1123,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             _session = Session.InitializingSessionForDeserialization;
             if (_session != null)
             {
+                _rollbackManager = _session.RollbackManager;
                 if (IsResourceObject)
                 {
                     _session.ObjectCache.AddStaticCollection(this);
