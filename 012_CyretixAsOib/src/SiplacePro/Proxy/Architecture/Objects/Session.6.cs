@@ -479,7 +479,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                     throw exception;
                 }
 
-                return true;
+                return exception == null;
             }
             
             Logger.DoLog("Leaving ForceCheckAlive({0}) called by " +
