@@ -499,9 +499,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                         if (triggerEvent != null)
                         {
                             // Blocks until the named event is set. The event is created as
-                            // ManualReset and nothing in this loop resets it, so once it is set,
-                            // each pass dumps again without waiting.
+                            // ManualReset, so it is reset here after the wait to make the next
+                            // pass block until the event is set again.
                             triggerEvent.WaitOne();
+                            triggerEvent.Reset();
                             Logger.DoLog(Logger.LogLevel.Warn, "Processing request to create an OIB SPI Proxy Cache Dump.");
                             bool dumpAlsoStaticObjects;
                             string tempDir = GetDumpDirectory(out dumpAlsoStaticObjects);
