@@ -603,8 +603,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				// A value equal to the current one returns without a transaction. If value is null
 				// and the field is not, Equals returns false and the null is sent to the server;
-				// if the field itself is null, this call throws.
-				if (_fieldOptimizerId.Equals(value))
+				// if both are null, Equals returns true.
+				if (string.Equals(_fieldOptimizerId, value))
 					return;
 				using (TransactionScope transactionScope = new TransactionScope(this.SessionInstance))
 				{
