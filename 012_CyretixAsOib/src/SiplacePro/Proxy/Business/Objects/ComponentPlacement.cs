@@ -2010,10 +2010,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			get { return _fieldRefDesignator; }
 			set
 			{
-				// This Equals call runs on the current designator. Unlike the other string fields,
+				// The static String.Equals compares the designators, so a null current value is
+				// handled. Unlike the other string fields,
 				// _fieldRefDesignator has no initializer, so it is non-null only after LoadData
 				// has assigned it.
-				if (_fieldRefDesignator.Equals(value))
+				if (String.Equals(_fieldRefDesignator, value))
 				{ return; }
 
 				using (TransactionScope ts = new TransactionScope(SessionInstance))
