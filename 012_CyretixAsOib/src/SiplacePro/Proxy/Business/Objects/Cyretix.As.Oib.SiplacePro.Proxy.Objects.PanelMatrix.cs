@@ -345,9 +345,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     if (data.PanelBarcodeFiducialReferences_CR_Long != null)
                     {
-                        // For the barcode fiducial references only the key is compared. A key that
-                        // already exists keeps its local value and association OID, and only
-                        // missing keys are added and absent ones removed.
+                        // For the barcode fiducial references the key and association OID are
+                        // compared. A replaced record is re-added, missing keys are added and
+                        // absent ones removed.
                         List<KeyValuePair<int, int>> currKeys = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections.CollectionHelper.GetItemsToBeRemovedSimple(ref _fieldPanelBarcodeFiducialReferences, data.PanelBarcodeFiducialReferences_CR_Long);
                         foreach (KeyValuePair<KeyValuePair<int, int>, KeyValuePair<long, string>> kvp in data.PanelBarcodeFiducialReferences_CR_Long)
                         {
@@ -356,8 +356,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             string val = kvp.Value.Value;
                             long nAssocOid = kvp.Value.Key;
                             KeyValuePair<int, int> key = new KeyValuePair<int, int>(nKey1, nKey2);
-                            if (_fieldPanelBarcodeFiducialReferences.ContainsKey(key) == false)
+                            if (_fieldPanelBarcodeFiducialReferences.ContainsCollectionRecord(key, nAssocOid) == false)
                             {
+                                if (_fieldPanelBarcodeFiducialReferences.ContainsKey(key))
+                                {
+                                    _fieldPanelBarcodeFiducialReferences.RemoveInternal(key);
+                                    currKeys.Remove(key);
+                                }
+
                                 _fieldPanelBarcodeFiducialReferences.AddInternal(key, val, nAssocOid);
                             }
                         }
