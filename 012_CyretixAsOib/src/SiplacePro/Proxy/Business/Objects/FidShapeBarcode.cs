@@ -1039,9 +1039,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             set
             {
-                // This check calls Equals on the current string, so it relies on _fieldType
-                // holding a value. The same pattern is used for OutputFormat and Reserved.
-                if (_fieldType.Equals(value))
+                // This check uses the static string.Equals, so a null _fieldType is compared
+                // safely. OutputFormat and Reserved call Equals on the current string instead.
+                if (string.Equals(_fieldType, value))
                 {
                     return;
                 }
