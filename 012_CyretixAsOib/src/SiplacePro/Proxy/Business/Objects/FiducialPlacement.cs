@@ -2063,7 +2063,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			set
 			{
 				//Validate against restrictions.
-				if (_fieldRefDesignator.Equals((System.String) value))
+				if (System.String.Equals(_fieldRefDesignator, (System.String) value))
 					return;
 				using (var setterScope = new TransactionScope(SessionInstance))
 				{
