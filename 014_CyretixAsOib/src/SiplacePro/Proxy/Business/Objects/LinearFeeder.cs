@@ -1060,19 +1060,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                if (value != null)
                                {
                                    // A non-null type is sent by OID through set_TypeRef_Long.
-                                   // Clearing is sent through set_Type_Long with null. The coupler
-                                   // is updated before the rollback entry is recorded, and OID 0
+                                   // Clearing is sent through set_Type_Long with null. The rollback
+                                   // entry is recorded before the coupler is updated, and OID 0
                                    // stands for "no type".
                                    GetChannel().set_TypeRef_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
+                                   RollbackManager.Set(Type, PropertyId.LinearFeeder_Type, this);
                                    _fieldTypeId.SetOID(value.OID_Long, SessionInstance);
-                                   RollbackManager.Set(_fieldType, PropertyId.LinearFeeder_Type, this);
                                    _fieldType = value;
                                }
                                else
                                {
                                    GetChannel().set_Type_Long(OID_Long, ParentId_Long, ServerObjectId, null);
+                                   RollbackManager.Set(Type, PropertyId.LinearFeeder_Type, this);
                                    _fieldTypeId.SetOID(0, SessionInstance);
-                                   RollbackManager.Set(_fieldType, PropertyId.LinearFeeder_Type, this);
                                    _fieldType = null;
                                }
                                SessionInstance.IsServiceAlive = true;
