@@ -615,7 +615,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			set
 			{
                 // An unchanged value makes no server call and adds no undo record.
-                if (_fieldProductionScheduleDisplayPath.Equals(value))
+                if (string.Equals(_fieldProductionScheduleDisplayPath, value))
                     return;
 
 				using (TransactionScope scope = new TransactionScope(SessionInstance))
