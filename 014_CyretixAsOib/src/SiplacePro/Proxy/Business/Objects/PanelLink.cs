@@ -327,12 +327,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				}
 			}
 			// Only the IDs are stored here. The linked objects are fetched later by their getters,
-			// so loading never fails on a missing reference. A cached object from an earlier load
-			// is not cleared when its ID changes.
+			// so loading never fails on a missing reference. Cached objects from an earlier load
+			// are dropped.
 			_fieldPanelMatrixId.SetOID(data.PanelMatrix_Long, SessionInstance);
 			_fieldGridBoardId.SetOID(data.GridBoard_Long, SessionInstance);
 			_fieldGridPanelId.SetOID(data.GridPanel_Long, SessionInstance);
             _fieldBoardSideId.SetOID(data.BoardSide_Long, SessionInstance);
+			_fieldPanelMatrix = null;
+			_fieldGridBoard = null;
+			_fieldGridPanel = null;
+			_fieldBoardSide = null;
 		}
 
 		
