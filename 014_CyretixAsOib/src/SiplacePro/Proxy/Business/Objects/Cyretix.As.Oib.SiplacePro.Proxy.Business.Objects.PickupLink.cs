@@ -146,8 +146,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 try
                 {
                     // The component is fetched at most once, on first read, and only when a
-                    // component OID was loaded; after that the cached instance is returned even if
-                    // the coupler is later reset by another load.
+                    // component OID was loaded; after that the cached instance is returned until
+                    // another load resets the coupler.
                     if (_fieldComponent == null && _fieldComponentId.IsLoaded)
                     {
                         //Load Component
@@ -314,6 +314,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // stations.
             _fieldComponentId.SetOID(data.Component_Long,this.SessionInstance);
             _fieldStationId.SetOID(data.Station_Long,this.SessionInstance);
+            _fieldComponent = null;
+            _fieldStation = null;
             // Same int-to-enum cast as Location, with no check that the value is a defined
             // PickUpLinkType.
             this.LinkType = (PickUpLinkType)data.LinkType_Int;
