@@ -1065,8 +1065,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								// object are kept in step, and the previous object is logged for
 								// undo.
 								GetChannel().set_TypeRef_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
+								RollbackManager.Set(Type, PropertyId.LinearFeeder_Type, this);
 								_fieldTypeId.SetOID(value.OID_Long, SessionInstance);
-								RollbackManager.Set(_fieldType, PropertyId.LinearFeeder_Type, this);
 								_fieldType = value;
 							}
 							else
@@ -1074,8 +1074,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								// Clearing uses a different server operation and stores OID 0 in
 								// the coupler.
 								GetChannel().set_Type_Long(OID_Long, ParentId_Long, ServerObjectId, null);
+								RollbackManager.Set(Type, PropertyId.LinearFeeder_Type, this);
 								_fieldTypeId.SetOID(0, SessionInstance);
-								RollbackManager.Set(_fieldType, PropertyId.LinearFeeder_Type, this);
 								_fieldType = null;
 							}
 							SessionInstance.IsServiceAlive = true;
