@@ -190,17 +190,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // Setting a camera and clearing it use different channel
                                     // calls, set_PCBCameraRef_Long and set_PCBCamera_Long.
                                     GetChannel().set_PCBCameraRef_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
+                                    RollbackManager.Set(PCBCamera, PropertyId.StationSetup_PCBCameraRef, this);
                                     // The coupler id follows the server change so a later lazy
                                     // read resolves the same camera.
                                     _fieldPCBCameraId.SetOID(value.OID_Long, SessionInstance);
-                                    RollbackManager.Set(_fieldPCBCamera, PropertyId.StationSetup_PCBCameraRef, this);
                                     _fieldPCBCamera = value;
                                 } else
                                 {
                                     GetChannel().set_PCBCamera_Long(OID_Long, ParentId_Long, ServerObjectId, null);
+                                    RollbackManager.Set(PCBCamera, PropertyId.StationSetup_PCBCameraRef, this);
                                     // Id 0 is stored when the camera is cleared.
                                     _fieldPCBCameraId.SetOID(0, SessionInstance);
-                                    RollbackManager.Set(_fieldPCBCamera, PropertyId.StationSetup_PCBCameraRef, this);
                                     _fieldPCBCamera = null;
                                 }
 
