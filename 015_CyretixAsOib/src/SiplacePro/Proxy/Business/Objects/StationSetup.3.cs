@@ -584,16 +584,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // set_PCBCamera_Long. The id is updated only after the server call
                         // returns.
                         GetChannel().set_PCBCameraRef_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
+                        RollbackManager.Set(PCBCamera, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.StationSetup_PCBCameraRef, this);
                         _fieldPCBCameraId.SetOID(value.OID_Long, SessionInstance);
-                        RollbackManager.Set(_fieldPCBCamera, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.StationSetup_PCBCameraRef, this);
                         _fieldPCBCamera = value;
                     }
                     else
                     {
                         GetChannel().set_PCBCamera_Long(OID_Long, ParentId_Long, ServerObjectId, null);
+                        RollbackManager.Set(PCBCamera, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.StationSetup_PCBCameraRef, this);
                         // An id of zero is what this setter stores for "no camera".
                         _fieldPCBCameraId.SetOID(0, SessionInstance);
-                        RollbackManager.Set(_fieldPCBCamera, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.StationSetup_PCBCameraRef, this);
                         _fieldPCBCamera = null;
                     }
                                         SessionInstance.IsServiceAlive = true;
