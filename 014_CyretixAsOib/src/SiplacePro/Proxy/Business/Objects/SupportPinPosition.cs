@@ -1112,13 +1112,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 objChannel = GetChannel();
                                 if (value != null)
                                 {
-                                    // The coupler OID is updated before the rollback entry is
-                                    // recorded. The rollback entry stores the previous object, not
-                                    // the previous OID.
+                                    // The rollback entry is recorded before the coupler OID is
+                                    // updated. It stores the previous object, not the previous OID.
                                     objChannel.set_PinTypeRef_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
-                                    _fieldPinTypeId.SetOID(value.OID_Long,  SessionInstance);
                                     // PR MPK-I00066513-1
-                                    RollbackManager.Set(_fieldPinType, PropertyId.SupportPinPosition_PinType, this);
+                                    RollbackManager.Set(PinType, PropertyId.SupportPinPosition_PinType, this);
+                                    _fieldPinTypeId.SetOID(value.OID_Long,  SessionInstance);
                                     _fieldPinType = value;
                                 }
                                 else
@@ -1126,9 +1125,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // Clearing uses a separate service call with null. The coupler
                                     // is reset to OID 0 to match.
                                     objChannel.set_PinType_Long(OID_Long, ParentId_Long, ServerObjectId, null);
-                                    _fieldPinTypeId.SetOID(0,  SessionInstance);
                                     // PR MPK-I00066513-1
-                                    RollbackManager.Set(_fieldPinType, PropertyId.SupportPinPosition_PinType, this);
+                                    RollbackManager.Set(PinType, PropertyId.SupportPinPosition_PinType, this);
+                                    _fieldPinTypeId.SetOID(0,  SessionInstance);
                                     _fieldPinType = null;
                                 }
 
