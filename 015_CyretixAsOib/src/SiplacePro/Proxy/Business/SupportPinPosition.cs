@@ -1232,18 +1232,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business
                                             // it throws, the coupler, the undo record and the
                                             // cached instance keep their old values.
                                             GetChannel().set_PinTypeRef_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
-                                            _fieldPinTypeId.SetOID(value.OID_Long, SessionInstance);
                                             // Store previous value for undo operation.
-                                            RollbackManager.Set(_fieldPinType, PropertyId.SupportPinPosition_PinType, this);
+                                            RollbackManager.Set(PinType, PropertyId.SupportPinPosition_PinType, this);
+                                            _fieldPinTypeId.SetOID(value.OID_Long, SessionInstance);
                                             _fieldPinType = value;
                                         }
                                         else
                                         {
                                             GetChannel().set_PinType_Long(OID_Long, ParentId_Long, ServerObjectId, null);
+                                            // Store previous value for undo operation.
+                                            RollbackManager.Set(PinType, PropertyId.SupportPinPosition_PinType, this);
                                             // Save the corresponding OID for the coupler.
                                             _fieldPinTypeId.SetOID(0, SessionInstance);
-                                            // Store previous value for undo operation.
-                                            RollbackManager.Set(_fieldPinType, PropertyId.SupportPinPosition_PinType, this);
                                             _fieldPinType = null;
                                         }
                                         // Set ServiceController alive status to true, no matter what previous status was.
