@@ -1350,9 +1350,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             set
             {
                 #region Normal Code.
-                // Assigning the current value makes no server call and records no undo step. A
-                // null current value would throw here, since Equals is called on the field.
-                if (_fieldPassword.Equals(value))
+                // Assigning the current value makes no server call and records no undo step.
+                if (String.Equals(_fieldPassword, value))
                     return;
 
                 using (var scope = new TransactionScope(this.SessionInstance))
@@ -1427,7 +1426,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 #region Normal Code.
                 // Same order as Password: unchanged values are skipped, the server is set before
                 // the undo record and the local field.
-                if (_fieldFirstName.Equals(value))
+                if (String.Equals(_fieldFirstName, value))
                     return;
 
                 using (var scope = new TransactionScope(this.SessionInstance))
@@ -1497,7 +1496,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 #region Normal Code.
                 // Same order as Password: unchanged values are skipped, the server is set before
                 // the undo record and the local field.
-                if (_fieldLastName.Equals(value))
+                if (String.Equals(_fieldLastName, value))
                     return;
 
                 using (var scope = new TransactionScope(this.SessionInstance))
