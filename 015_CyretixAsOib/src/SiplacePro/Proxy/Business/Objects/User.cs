@@ -1426,10 +1426,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 using (new Utils.Log4NetRuntimeContextScope("set_string Password"))
                 {
-                    // String.Equals here is an instance call, so a null _fieldPassword throws. A
-                    // null value on the right side simply compares unequal. When the value is
-                    // unchanged, no server call, transaction or undo entry is made.
-                    if (this._fieldPassword.Equals(value))
+                    // A null value equals only a null field. When the value is unchanged, no
+                    // server call, transaction or undo entry is made.
+                    if (String.Equals(this._fieldPassword, value))
                         return;
                     using (ProxyArch.Objects.TransactionScope scope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
                     {
@@ -1504,8 +1503,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 using (new Utils.Log4NetRuntimeContextScope("set_string FirstName"))
                 {
                     // Same short-circuit as Password: an unchanged first name causes no round trip
-                    // and no undo entry. A null field throws on this call.
-                    if (this._fieldFirstName.Equals(value))
+                    // and no undo entry.
+                    if (String.Equals(this._fieldFirstName, value))
                         return;
                     using (ProxyArch.Objects.TransactionScope scope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
                     {
@@ -1569,8 +1568,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 using (new Utils.Log4NetRuntimeContextScope("set_string LastName"))
                 {
                     // Same short-circuit as Password: an unchanged last name causes no round trip
-                    // and no undo entry. A null field throws on this call.
-                    if (this._fieldLastName.Equals(value))
+                    // and no undo entry.
+                    if (String.Equals(this._fieldLastName, value))
                         return;
                     using (ProxyArch.Objects.TransactionScope scope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
                     {
@@ -2112,9 +2111,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // restored value reaches the log.
                     AM.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [***] Orig Value = [***].", "Undo");
                     String oldValue0 = _fieldPassword;
-                    // A null original value casts to a null string without error. A later Password
-                    // set will then throw on _fieldPassword.Equals until the field is non-null
-                    // again.
+                    // A null original value casts to a null string without error.
                     _fieldPassword = (String)originalValue; 
                     originalValue = oldValue0; 
                     break;
