@@ -970,7 +970,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // Setting the current value again returns early, with no server call, no
                 // transaction and no rollback entry.
-                if (_fieldPassword.Equals(value))
+                if (String.Equals(_fieldPassword, value))
                 {
                     return;
                 }
@@ -1042,7 +1042,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             set
             {
-                if (_fieldFirstName.Equals(value))
+                if (String.Equals(_fieldFirstName, value))
                 {
                     return;
                 }
@@ -1105,7 +1105,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             set
             {
-                if (_fieldLastName.Equals(value))
+                if (String.Equals(_fieldLastName, value))
                 {
                     return;
                 }
