@@ -730,7 +730,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
     	    }
             set
     	    {
-                if (_fieldComment.Equals(value))
+                if (string.Equals(_fieldComment, value))
                     return;
                 using (TransactionScope scope = new TransactionScope(SessionInstance))
                 {
