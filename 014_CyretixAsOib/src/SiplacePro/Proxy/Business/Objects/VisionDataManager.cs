@@ -1935,10 +1935,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // enter critical section before any operation
             lock (LockObject)
             {
-                // This calls the channel directly, with no retry helper, so communication
-                // exceptions reach the caller as they are.
+                // ExecuteDelegate handles retries; no transaction scope is opened here.
                 List<KeyValuePair<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, int>, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob>> dataContractReturn =
-                    GetChannel().GetSystemDefaults_Int_Long(Key_pCompShapeOid);
+                    ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, int>, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob>>, long?>(
+                        this, SessionInstance,
+                        new ReliableMethodDelegate<List<KeyValuePair<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, int>, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob>>, long?>(GetChannel().GetSystemDefaults_Int_Long),
+                        Key_pCompShapeOid);
 
                 List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>> proxyReturn = new List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>>();
                 foreach (KeyValuePair<KeyValuePair<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, int>, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob> pairInstance in dataContractReturn)
