@@ -129,9 +129,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 long? nullable = pCompShape?.OID_Long;
                 lock (this.LockObject)
                 {
-                    // This read calls the channel directly: there is no retry, no liveness check
-                    // and no catch. A communication error propagates to the caller as is.
-                    List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>> systemDefaults = this.GetChannel().GetSystemDefaults_Int_Long(nullable);
+                    List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>> systemDefaults = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this.GetChannel().GetSystemDefaults_Int_Long), (long?) nullable);
                     List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>> list2 = new List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>>();
                     foreach (KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob> pair in systemDefaults)
                     {
