@@ -216,12 +216,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
                     //To avoid the ObjectNotAvailableException we will first look Recipe Format on SubObject then on OID
                     obj = session.VisionDataManager.InternalFindSubObject(kvp.Key);
 
-                    // The cache lookup's result is not stored, so obj stays null here and the
-                    // entry is logged and skipped below.
                     if (obj == null)
                     {
                         //Eventually not found on the subObjectManager so search on the ObjectCache
-                        session.ObjectCache.GetObject(kvp.Key, true);
+                        obj = session.ObjectCache.GetObject(kvp.Key, true);
                     }
                 }
                 else
