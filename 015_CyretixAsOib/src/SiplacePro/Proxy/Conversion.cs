@@ -159,9 +159,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
 
 					if (obj == null)
 					{
-						// The result of this cache lookup is not assigned, so obj stays null and
-						// the entry is logged and skipped below.
-						session.ObjectCache.GetObject(pair.Key, true);
+						obj = session.ObjectCache.GetObject(pair.Key, true);
 					}
 				}
 				else
