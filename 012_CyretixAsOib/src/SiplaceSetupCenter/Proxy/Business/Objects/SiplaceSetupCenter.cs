@@ -3211,6 +3211,11 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 {
                     InternalUnsubscribeFromCoreEvents();
                 }
+                else if (_callBackHostThreadId != -1)
+                {
+                    ThreadedCallbackHost.StopCallback(_callBackHostThreadId);
+                    _callBackHostThreadId = -1;
+                }
             }
             catch (CommunicationException commEx)
             {
