@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.IO;
 using System.Xml;
+using System.Xml.Serialization;
 using System.ServiceModel;
 
 using Cyretix.As.Oib.WS.Common.Objects;
@@ -27,11 +28,12 @@ namespace Cyretix.As.Oib.WS.Common.Objects
 			Trace.WriteLine(string.Empty);
 			if (resource != null)
 			{
-				// The writer is given no content, so output.ToString() is empty and the object
-				// itself is never written.
 				StringWriter output = new StringWriter();
 				XmlTextWriter writer = new XmlTextWriter(output);
 				writer.Formatting = Formatting.Indented;
+				XmlSerializer serializer = new XmlSerializer(resource.GetType());
+				serializer.Serialize(writer, resource);
+				writer.Flush();
 				Trace.WriteLine(output.ToString());
 			}
 			Trace.WriteLine(string.Empty);
