@@ -1,5 +1,6 @@
 using System.IO;
 using System.Xml;
+using System.Xml.Serialization;
 using System.Diagnostics; 
 
 namespace Cyretix.As.Oib.WS.Common.Objects
@@ -16,8 +17,7 @@ namespace Cyretix.As.Oib.WS.Common.Objects
 
         #region Public
         /// <summary>
-        /// The writer is never given the resource, so only blank lines and an empty string are
-        /// traced.
+        /// Writes an indented XML output for the object to the trace, between blank lines.
         /// </summary>
         public static void ShowMe(object resource)
         {
@@ -28,6 +28,9 @@ namespace Cyretix.As.Oib.WS.Common.Objects
                 StringWriter strWriter1 = new StringWriter();
                 XmlTextWriter xmlWriter1 = new XmlTextWriter(strWriter1);
                 xmlWriter1.Formatting = Formatting.Indented; 
+                XmlSerializer serializer = new XmlSerializer(resource.GetType());
+                serializer.Serialize(xmlWriter1, resource);
+                xmlWriter1.Flush();
 
                 Trace.WriteLine(strWriter1.ToString()); 
             }
