@@ -91,9 +91,9 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
             if (ReferenceEquals(this, other))
                 return true;
 
-            // Compares the backing field, not the property. A manager whose identifier was never
-            // read or set counts as null here, so two such managers are equal.
-            return Equals(other._identifier, _identifier);
+            // Compares the Identifier property, which is derived from Endpoint on first read when
+            // it was never set.
+            return Equals(other.Identifier, Identifier);
         }
 
         public override bool Equals(object obj)
@@ -113,7 +113,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
 
         public override int GetHashCode()
         {
-            return _identifier?.GetHashCode() ?? 0;
+            return Identifier?.GetHashCode() ?? 0;
         }
 
         public static bool operator ==(SubscriptionManager left, SubscriptionManager right)
