@@ -130,10 +130,9 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
                 return true;
             }
 
-            // Compares the backing fields, not the property, so an identifier that has not been
-            // created yet counts as null. Two managers that differ only in their endpoint are
-            // equal when both identifiers are still unset.
-            return Equals(other._identifier, _identifier);
+            // Compares the Identifier property, which is derived from Endpoint on first read when
+            // it was never set.
+            return Equals(other.Identifier, Identifier);
         }
 
         /// <summary>
@@ -174,9 +173,8 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         /// <filterpriority>2</filterpriority>
         public override int GetHashCode()
         {
-            // Uses the same field as Equals so that equal instances hash alike; the value changes
-            // once the identifier is created or assigned.
-            return (_identifier != null ? _identifier.GetHashCode() : 0);
+            // Uses the same property as Equals so that equal instances hash alike.
+            return (Identifier != null ? Identifier.GetHashCode() : 0);
         }
 
         /// <summary>
