@@ -165,7 +165,10 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
         [Obsolete]
         public static ClientIdMessageInspector CreateSPIMessageInspector()
         {
-            return CreateSPIClientIdHandler();
+            lock (LockObject)
+            {
+                return CreateSPIClientIdHandler();
+            }
         }
 
         /// <summary>
