@@ -126,7 +126,10 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
         [System.Obsolete]
         public static ClientIdMessageInspector CreateSPIMessageInspector()
         {
-            return CreateSPIClientIdHandler();
+            lock (LockObject)
+            {
+                return CreateSPIClientIdHandler();
+            }
         }
 
         /// <summary>
