@@ -1395,7 +1395,8 @@ namespace Cyretix.As.Oib.Common.Utilities
             {
                 // We want to support hundreds of connections and never fail
                 rbe.MaxPendingChannels = 128;
-
+            }
+            {
                 CustomBinding cbNew = new CustomBinding(elCol)
                 {
                     CloseTimeout = ep.Binding.CloseTimeout,
@@ -2501,7 +2502,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                 {
                     foreach (MessageQueue q in MessageQueue.GetPrivateQueuesByMachine(Environment.MachineName))
                     {
-                        if (qPath.ToLower().Contains(q.QueueName.ToLower()))
+                        if (string.Equals(qPath, @".\" + q.QueueName, StringComparison.OrdinalIgnoreCase))
                             queue = q;
                     }
                 }
