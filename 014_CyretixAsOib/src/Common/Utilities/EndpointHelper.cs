@@ -2549,6 +2549,9 @@ namespace Cyretix.As.Oib.Common.Utilities
                 {
                     reliable.MaxPendingChannels = 128;
                 }
+            }
+            if (collection != null)
+            {
                 // Timeouts, name and namespace are copied because a new CustomBinding does not
                 // take them from the elements.
                 var binding = new CustomBinding(collection)
@@ -4482,10 +4485,10 @@ namespace Cyretix.As.Oib.Common.Utilities
                 else
                 {
                     // An existing queue is looked up among the private queues of this machine by a
-                    // case-insensitive Contains on the path; the last match wins.
+                    // case-insensitive match of the whole path.
                     foreach (var privQu in MessageQueue.GetPrivateQueuesByMachine(MachineName))
                     {
-                        if (strPathAndQuery.ToLowerInvariant().Contains(privQu.QueueName.ToLowerInvariant()))
+                        if (string.Equals(strPathAndQuery, @".\" + privQu.QueueName, StringComparison.OrdinalIgnoreCase))
                         {
                             quCreated = privQu;
                         }
