@@ -209,9 +209,9 @@ namespace Cyretix.As.Oib.Common.Utilities
                     contractBehavior.MaxItemsInObjectGraph = 1999999999;
                 }
             }
-            // The elements are fetched once and edited in place. They are copied into a new
-            // CustomBinding only in the reliable-session branch below, so the other edits here
-            // reach ep.Binding only through that rebuild.
+            // The elements are fetched once and edited in place. The new CustomBinding below
+            // holds these same elements, so for a service endpoint the later edits here reach ep.Binding
+            // through it.
             var BindingCol = ep.Binding?.CreateBindingElements();
 
             // Pending reliable channels are only raised for service endpoints. Clients leave the
@@ -225,18 +225,21 @@ namespace Cyretix.As.Oib.Common.Utilities
                     {
                         reliableBinding.MaxPendingChannels = 128;
                     }
-                    // A new CustomBinding is built from the edited elements so that the raised
-                    // MaxPendingChannels takes effect. Timeouts, name and namespace are copied
-                    // over so the replacement keeps the original binding's identity.
-                    var NewBinding = new CustomBinding(BindingCol);
-                    NewBinding.CloseTimeout = ep.Binding.CloseTimeout;
-                    NewBinding.OpenTimeout = ep.Binding.OpenTimeout;
-                    NewBinding.ReceiveTimeout = ep.Binding.ReceiveTimeout;
-                    NewBinding.SendTimeout = ep.Binding.SendTimeout;
-                    NewBinding.Name = ep.Binding.Name;
-                    NewBinding.Namespace = ep.Binding.Namespace;
-                    ep.Binding = NewBinding;
                 }
+            }
+            if (!isForClient && BindingCol != null)
+            {
+                // A new CustomBinding is built from the edited elements so that the raised
+                // limits take effect. Timeouts, name and namespace are copied
+                // over so the replacement keeps the original binding's identity.
+                var NewBinding = new CustomBinding(BindingCol);
+                NewBinding.CloseTimeout = ep.Binding.CloseTimeout;
+                NewBinding.OpenTimeout = ep.Binding.OpenTimeout;
+                NewBinding.ReceiveTimeout = ep.Binding.ReceiveTimeout;
+                NewBinding.SendTimeout = ep.Binding.SendTimeout;
+                NewBinding.Name = ep.Binding.Name;
+                NewBinding.Namespace = ep.Binding.Namespace;
+                ep.Binding = NewBinding;
             }
             // Stays null when there is no transport element, which makes the buffer step below
             // take the plain minimum path.
@@ -308,8 +311,7 @@ namespace Cyretix.As.Oib.Common.Utilities
             }
         }
         /// <summary>
-        /// A channel factory is always treated as a client, so the reliable-session rebuild is
-        /// skipped.
+        /// A channel factory is always treated as a client, so the binding is not rebuilt.
         /// </summary>
         public static void ApplyDefaultBehaviors(System.ServiceModel.ChannelFactory ep)
         {
