@@ -346,12 +346,11 @@ namespace Cyretix.As.Oib.Common.Utilities
                 else
                 {
                     // An existing queue is looked up among this machine's private queues. The loop
-                    // keeps the last one whose name is contained in the path, so mq stays null if
-                    // none matches.
+                    // keeps the one whose name matches the path, so mq stays null if none matches.
                     MessageQueue[] privateQueues = MessageQueue.GetPrivateQueuesByMachine(EndpointHelper.MachineName);
                     foreach (MessageQueue queue in privateQueues)
                     {
-                        if (strQueue.ToLowerInvariant().Contains(queue.QueueName.ToLowerInvariant()))
+                        if (string.Equals(strQueue, @".\" + queue.QueueName, StringComparison.OrdinalIgnoreCase))
                         {
                             mq = queue;
                         }
