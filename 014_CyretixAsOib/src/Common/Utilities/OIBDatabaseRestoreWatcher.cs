@@ -41,6 +41,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                         Directory.CreateDirectory(directoryPath);
                         var acl = Directory.GetAccessControl(directoryPath);
                         acl.AddAccessRule(new FileSystemAccessRule(worldSid, FileSystemRights.FullControl, AccessControlType.Allow));
+                        Directory.SetAccessControl(directoryPath, acl);
                         Logger.DoLog("OIBDatabaseRestoreWatcher() created directory");
                     }
                     return directoryPath;
