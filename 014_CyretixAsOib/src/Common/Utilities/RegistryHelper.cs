@@ -136,7 +136,7 @@ namespace Cyretix.As.Oib.Common.Utilities
       try
       {
         var key = NewKeyNamePlatform + subKey;
-        var regKey = Registry.LocalMachine.OpenSubKey(key, true);
+        var regKey = Registry.LocalMachine.OpenSubKey(key, false);
         var val = regKey?.GetValue(name);
 
         if (val is string)
@@ -162,7 +162,7 @@ namespace Cyretix.As.Oib.Common.Utilities
       try
       {
         var key = NewKeyNamePlatform + subKey;
-        var regKey = Registry.LocalMachine.OpenSubKey(key, true);
+        var regKey = Registry.LocalMachine.OpenSubKey(key, false);
         var val = regKey?.GetValue(name);
         if (val is long)
         {
@@ -247,7 +247,7 @@ namespace Cyretix.As.Oib.Common.Utilities
       try
       {
         var key = NewKeyNamePlatform + subKey;
-        var regKey = Registry.LocalMachine.OpenSubKey(key, true);
+        var regKey = Registry.LocalMachine.OpenSubKey(key, false);
         var val = regKey?.GetValue(name);
         if (val is int)
         {
@@ -272,7 +272,7 @@ namespace Cyretix.As.Oib.Common.Utilities
       try
       {
         var key = NewKeyNamePlatform + subKey;
-        var regKey = Registry.LocalMachine.OpenSubKey(key, true);
+        var regKey = Registry.LocalMachine.OpenSubKey(key, false);
         var val = regKey?.GetValue(name);
         if (val is int)
         {
@@ -303,7 +303,7 @@ namespace Cyretix.As.Oib.Common.Utilities
       try
       {
         var key = GeneralKeyNamePlatform + subKey;
-        var regKey = Registry.LocalMachine.OpenSubKey(key, true);
+        var regKey = Registry.LocalMachine.OpenSubKey(key, false);
         var val = regKey?.GetValue(name);
         if (val is int)
         {
