@@ -246,13 +246,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
         /// <summary>
         /// A branch is collected before anything is dropped, so the result maps every removed
         /// object to its path. If the same PersistBase turns up in the results for two ids in the
-        /// list, ToDictionary throws ArgumentException and none of the results are returned,
-        /// although the earlier ids have already been removed.
+        /// list, it is reported once, with its first path.
         /// </summary>
         internal Dictionary<PersistBase, string> RemoveBatch(List<int> listOID)
         {
             return listOID.SelectMany(RemoveObjectAndReturnAllRemovedObjects)
-                          .ToDictionary(kvp => kvp.Key, kvp => kvp.Value);
+                          .GroupBy(kvp => kvp.Key)
+                          .ToDictionary(g => g.Key, g => g.First().Value);
         }
 
         /// <summary>
