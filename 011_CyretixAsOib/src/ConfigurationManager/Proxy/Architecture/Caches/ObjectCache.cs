@@ -233,9 +233,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
         internal Dictionary<PersistBase, String> RemoveBatch(List<int> listOID)
         {
             // An OID already removed earlier in the batch is no longer in the cache and adds
-            // nothing. ToDictionary throws ArgumentException if two removals return the same
-            // object.
-            return listOID.SelectMany(RemoveObjectAndReturnAllRemovedObjects).ToDictionary(kvp => kvp.Key, kvp => kvp.Value);
+            // nothing. An object returned by two removals is reported once, with its first path.
+            return listOID.SelectMany(RemoveObjectAndReturnAllRemovedObjects).GroupBy(kvp => kvp.Key).ToDictionary(g => g.Key, g => g.First().Value);
         }
 
         internal Dictionary<PersistBase, String> RemovePersistBaseFromObjectCache(PersistBase isa95Base, bool bRemove, bool bProcessingUpdates)
