@@ -505,9 +505,10 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
         bool ICollection<KeyValuePair<TKey, TValue>>.
             Contains(KeyValuePair<TKey, TValue> item)
         {
-            // The value is matched anywhere in the dictionary, not only under item.Key. A pair
-            // whose key and value both exist, but not together, still counts as contained.
-            return ContainsKey(item.Key) && ContainsValue(item.Value);
+            lock (Session.CurrentSession.LockObject)
+            {
+                return ((ICollection<KeyValuePair<TKey, TValue>>)_dict).Contains(item);
+            }
         }
 
         /// <summary>
@@ -531,8 +532,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
         bool
                 ICollection<KeyValuePair<TKey, TValue>>.Remove(KeyValuePair<TKey, TValue> item)
         {
-            // Only the key is used, so the entry is removed even when its value differs from
-            // item.Value.
+            if (!((ICollection<KeyValuePair<TKey, TValue>>)this).Contains(item))
+                return false;
             return Remove(item.Key);
         }
 
