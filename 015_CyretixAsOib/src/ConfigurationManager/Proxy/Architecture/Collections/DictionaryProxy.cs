@@ -489,13 +489,12 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
       }
     }
 
-    /// <summary>
-    /// Checks key and value independently, so a pair can match even when the value belongs to a
-    /// different key.
-    /// </summary>
     bool ICollection<KeyValuePair<TKey, TValue>>.Contains(KeyValuePair<TKey, TValue> item)
     {
-      return (ContainsKey(item.Key) && ContainsValue(item.Value));
+      lock (Session.CurrentSession.LockObject)
+      {
+        return ((ICollection<KeyValuePair<TKey, TValue>>) _dict).Contains(item);
+      }
     }
 
     // only copy KVPs
@@ -512,6 +511,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
 
     bool ICollection<KeyValuePair<TKey, TValue>>.Remove(KeyValuePair<TKey, TValue> item)
     {
+      if (!((ICollection<KeyValuePair<TKey, TValue>>) this).Contains(item))
+        return false;
       return Remove(item.Key);
     }
     #endregion
