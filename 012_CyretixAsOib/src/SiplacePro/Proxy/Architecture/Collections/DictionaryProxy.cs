@@ -1237,8 +1237,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
      /// <param name="item">The KeyValuePair<TKey, TValue> to look for.</param>
      bool ICollection<KeyValuePair<TKey, TValue>>.Contains(KeyValuePair<TKey, TValue> item)
         {
-            // The value is matched against any record, not just the record under item.Key.
-            return ContainsKey(item.Key) && ContainsValue(item.Value);
+            TValue value;
+            return TryGetValue(item.Key, out value) && Equals(value, item.Value);
         }
 
      /// <summary>
@@ -1258,6 +1258,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
      /// <returns></returns>
      bool ICollection<KeyValuePair<TKey, TValue>>.Remove(KeyValuePair<TKey, TValue> item)
         {
+            if (!((ICollection<KeyValuePair<TKey, TValue>>)this).Contains(item))
+                return false;
             return Remove(item.Key);
         }
 
