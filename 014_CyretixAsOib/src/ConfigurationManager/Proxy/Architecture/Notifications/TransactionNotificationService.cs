@@ -754,9 +754,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
             Isa95Base objAddIsa = null;
             // The ISA-95 lookup for external references is only tried when the integer lookup
             // found nothing.
-            if (objAdd == null)
+            if (objAdd == null && update.m_Object.ReferenceTypeValue is Isa95BaseWCF refAddIsa)
             {
-                objAddIsa = _session?.ObjectCache.GetIsa95BaseNullable(((Isa95BaseWCF)update.m_Object.ReferenceTypeValue).ID, false);
+                objAddIsa = _session?.ObjectCache.GetIsa95BaseNullable(refAddIsa.ID, false);
             }
 
             var assocId = (AssociationIds)update.m_AssociationUpdate.m_AssociationId;
@@ -845,9 +845,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
 
             Isa95Base objRemove = _session?.ObjectCache.GetIsa95BaseNullable(update.m_Object.IntValue, false);
             Isa95Base objRemoveIsa = null;
-            if (objRemove == null)
+            if (objRemove == null && update.m_Object.ReferenceTypeValue is Isa95BaseWCF refRemoveIsa)
             {
-                objRemoveIsa = _session?.ObjectCache.GetIsa95BaseNullable(((Isa95BaseWCF)update.m_Object.ReferenceTypeValue).ID, false);
+                objRemoveIsa = _session?.ObjectCache.GetIsa95BaseNullable(refRemoveIsa.ID, false);
             }
 
             var assocId = (AssociationIds)update.m_AssociationUpdate.m_AssociationId;
