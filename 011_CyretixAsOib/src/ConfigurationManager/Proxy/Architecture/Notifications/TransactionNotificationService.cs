@@ -600,9 +600,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
 			Isa95Base objAddPredSuc = _session?.ObjectCache.GetIsa95BaseNullable(update.m_Object.IntValue, false);
 			Isa95Base objAddIsa = null;
 
-			if (objAddPredSuc == null)
+			if (objAddPredSuc == null && update.m_Object.ReferenceTypeValue is ConfigurationManager.Contracts.Data.Isa95Base refAddIsa)
 			{
-				objAddIsa = _session?.ObjectCache.GetIsa95BaseNullable(((ConfigurationManager.Contracts.Data.Isa95Base)(update.m_Object.ReferenceTypeValue)).ID, false);
+				objAddIsa = _session?.ObjectCache.GetIsa95BaseNullable(refAddIsa.ID, false);
 			}
 
 			AssociationIds associationId = (AssociationIds)update.m_AssociationUpdate.m_AssociationId;
@@ -669,9 +669,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
 			Isa95Base proxyParentObj = _session?.ObjectCache.GetIsa95BaseNullable(update.m_ParentObject.ID, false);
 			Isa95Base objRemovePredSuc = _session?.ObjectCache.GetIsa95BaseNullable(update.m_Object.IntValue, false);
 			Isa95Base objRemoveIsa = null;
-			if (objRemovePredSuc == null)
+			if (objRemovePredSuc == null && update.m_Object.ReferenceTypeValue is ConfigurationManager.Contracts.Data.Isa95Base refRemoveIsa)
 			{
-				objRemoveIsa = _session?.ObjectCache.GetIsa95BaseNullable(((ConfigurationManager.Contracts.Data.Isa95Base)(update.m_Object.ReferenceTypeValue)).ID, false);
+				objRemoveIsa = _session?.ObjectCache.GetIsa95BaseNullable(refRemoveIsa.ID, false);
 			}
 
 			AssociationIds associationId = (AssociationIds)update.m_AssociationUpdate.m_AssociationId;
