@@ -194,7 +194,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 		public ServiceDescription Clone()
 		{
 			// The endpoint list is copied, but the layout element reference is shared. Version and
-			// DeactivateHealthCheck are not copied, so the clone keeps Version 0 and false.
+			// DeactivateHealthCheck are copied as well.
 			return new ServiceDescription
 			{
 				ServiceName = ServiceName,
@@ -210,7 +210,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 				GlobalService = GlobalService,
 				HealthCheckEndpoint = HealthCheckEndpoint,
 				OrderIndex = OrderIndex,
-				MetadataEndpoints = new List<Uri>(MetadataEndpoints)
+				MetadataEndpoints = new List<Uri>(MetadataEndpoints),
+				Version = Version,
+				DeactivateHealthCheck = DeactivateHealthCheck
 			};
 		}
 
