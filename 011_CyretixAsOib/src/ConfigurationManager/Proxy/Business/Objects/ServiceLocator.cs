@@ -523,7 +523,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             // current IsReliable setting is used. Every caller reads _factory only after this
             // runs, so the reliable call gets the factory the channel came from.
             _factory = ServiceLocatorProxyEndpointHelper.GetChannelFactory<IServiceLocator>(IsReliable, _factory);
-            return EndpointCache.GetChannel<IServiceLocator>("SLProxy", _factory, Logger.LogLevel.Warn);
+            return EndpointCache.GetChannel<IServiceLocator>(SlIdent, _factory, Logger.LogLevel.Warn);
         }
 
         /// <summary>
