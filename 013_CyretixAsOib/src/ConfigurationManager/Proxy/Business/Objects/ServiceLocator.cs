@@ -812,9 +812,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         IsReliable,
         _factory);
 
-      // The channel is cached under the key "SLProxy", while the reliable calls and
-      // DisposeInternal use SlIdent.
-      return EndpointCache.GetChannel<Oib.ServiceLocator.Contracts.Service.IServiceLocator>("SLProxy", _factory, Logger.LogLevel.Warn);
+      // The channel is cached under SlIdent, the key the reliable calls and DisposeInternal use.
+      return EndpointCache.GetChannel<Oib.ServiceLocator.Contracts.Service.IServiceLocator>(SlIdent, _factory, Logger.LogLevel.Warn);
     }
 
     private void SetConfiguredFactoryLayoutElement(ServiceDescription serviceDescription)
@@ -869,9 +868,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
       if (serviceMatchCriteria.CheckSIPLACEProOID)
       {
-        // The value is cast to int in the default unchecked context, so values outside the int
-        // range wrap around instead of throwing.
-        dcServiceMatchCriteria.SIPLACEProOID_Long = (int)serviceMatchCriteria.SIPLACEProOID_Long;
+        dcServiceMatchCriteria.SIPLACEProOID_Long = serviceMatchCriteria.SIPLACEProOID_Long;
       }
 
       if (serviceMatchCriteria.CheckSIPLACEProPath)
