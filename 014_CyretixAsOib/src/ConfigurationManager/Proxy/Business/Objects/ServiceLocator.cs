@@ -819,7 +819,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
             //This won't actually create a new channel
             //if there is an old, usable one present
-            return EndpointCache.GetChannel<IServiceLocator>("SLProxy", _factory, Logger.LogLevel.Warn);
+            return EndpointCache.GetChannel<IServiceLocator>(SlIdent, _factory, Logger.LogLevel.Warn);
         }
         private void SetConfiguredFactoryLayoutElement(Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ServiceDescription serviceDescription)
         {
@@ -874,9 +874,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
             if (serviceMatchCriteria.CheckSIPLACEProOID)
             {
-                // The long value is narrowed to int. In the default unchecked context, values
-                // outside the int range wrap around.
-                retVal.SIPLACEProOID_Long = (int)serviceMatchCriteria.SIPLACEProOID_Long;
+                retVal.SIPLACEProOID_Long = serviceMatchCriteria.SIPLACEProOID_Long;
             }
 
             if (serviceMatchCriteria.CheckSIPLACEProPath)
