@@ -1023,7 +1023,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
             return
                 EndpointCache.GetChannel<IServiceLocator>(
-                    "SLProxy", _factory, Log.LogLevel.Warn);
+                    SlIdent, _factory, Log.LogLevel.Warn);
         }
         #endregion
 
@@ -1094,9 +1094,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             }
             if (serviceMatchCriteria.CheckSIPLACEProOID)
             {
-                // The long OID is narrowed to int with an unchecked cast; values outside the int
-                // range wrap around.
-                matchCriteria.SIPLACEProOID_Long = (int)serviceMatchCriteria.SIPLACEProOID_Long;
+                matchCriteria.SIPLACEProOID_Long = serviceMatchCriteria.SIPLACEProOID_Long;
             }
             if (serviceMatchCriteria.CheckSIPLACEProPath)
             {
