@@ -484,10 +484,12 @@ namespace Cyretix.As.Oib.Monitoring.Contracts.Data.Monitoring
         }
 
         /// <summary>
-        /// Converts only the per-location states; base times are not touched by this method.
+        /// Converts the base times, then the per-location states.
         /// </summary>
         public void ConvertTimesToUTC()
         {
+            ConvertTimesToUTCBase();
+
             if (PlocAvailabilities == null)
             {
                 return;
