@@ -77,9 +77,16 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
             {
                 foreach (var strEpa in DictionaryInstances.Keys.ToArray())
                 {
-                    // An exception from any one entry stops the loop and leaves the remaining
-                    // entries untouched.
-                    RemoveReceiverAndSubscription(strEpa);
+                    // An exception from one entry is logged, and the remaining entries are still
+                    // removed.
+                    try
+                    {
+                        RemoveReceiverAndSubscription(strEpa);
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.DoLog(Logger.LogLevel.Error, "RemoveAllReceiversAndSubscription could not remove {0}: {1}", strEpa, ex);
+                    }
                 }
             }
         }
@@ -206,16 +213,33 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                 subscriber.SubscriptionTimeout = args.SubscriptionTimeout;
 
             // subscribe to remote endpoint
-            subscriber.SubscribeInternal(subscriber.DefaultTopic,
-                                        new EndpointAddress(receiver.CallbackEndpointString),
-                                        args.CallbackSecurityEnabled,
-                                        DateTime.Now.Add(args.SubscriptionTimeout != default(TimeSpan)
-                                                             ? args.SubscriptionTimeout
-                                                             : ProxyEndpointHelper.SubscriptionTimeout),
-                                        args.DeliveryMode,
-                                        args.SubscriptionIdentifier,
-                                        args.XPathFilterAdapter?.CreateXPathMessageFilter(),
-                                        true);
+            try
+            {
+                subscriber.SubscribeInternal(subscriber.DefaultTopic,
+                                            new EndpointAddress(receiver.CallbackEndpointString),
+                                            args.CallbackSecurityEnabled,
+                                            DateTime.Now.Add(args.SubscriptionTimeout != default(TimeSpan)
+                                                                 ? args.SubscriptionTimeout
+                                                                 : ProxyEndpointHelper.SubscriptionTimeout),
+                                            args.DeliveryMode,
+                                            args.SubscriptionIdentifier,
+                                            args.XPathFilterAdapter?.CreateXPathMessageFilter(),
+                                            true);
+            }
+            catch
+            {
+                // Disposing the receiver stops its callback host and removes its entry.
+                try
+                {
+                    subscriber.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    Logger.DoLog(Logger.LogLevel.Error, "InternalCreateReceiverAndSubscription could not dispose subscriber: " + ex);
+                }
+                receiver.Dispose();
+                throw;
+            }
 
             return receiver;
         }
