@@ -55,9 +55,11 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses
 				{
 					CheckAndSetOwningInstance();
 
-                    // No null check on MonitoringInstance here: if CheckAndSetOwningInstance could
-                    // not create one, this line throws NullReferenceException.
-                    _station = MonitoringInstance.GetStation(BaseData.StationId);
+                    // If CheckAndSetOwningInstance could not create an owner, Station stays null.
+                    if (MonitoringInstance != null)
+                    {
+                        _station = MonitoringInstance.GetStation(BaseData.StationId);
+                    }
 				}
 				return _station;
 			}
