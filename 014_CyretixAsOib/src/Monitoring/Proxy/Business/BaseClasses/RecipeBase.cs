@@ -50,8 +50,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.BaseClasses
                     // host name and callback endpoint before the lookup.
                     CheckAndSetOwningInstance();
 
-                    // Unlike StationBase, a missing owning instance is logged and the getter
-                    // returns null instead of throwing.
+                    // A missing owning instance is logged and the getter returns null.
                     if (MonitoringInstance != null)
                     {
                         _station = MonitoringInstance.GetStation(BaseData.StationId);
