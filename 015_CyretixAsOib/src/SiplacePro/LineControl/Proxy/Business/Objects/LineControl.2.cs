@@ -286,13 +286,14 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 		private int InternalCallCheckAlive()
 		{
 			var newProcessId = -1;
+			var wasAlive = true;
 			// The lock serialises the timer and explicit callers. Without it, two overlapping
 			// checks could both see wasAlive false and raise the reconnect event twice.
 			lock (_connectionCheckLock)
 			{
 				// This is captured before the remote call so the reconnect decision reflects the
 				// state before this check.
-				var wasAlive = ServiceAlive;
+				wasAlive = ServiceAlive;
 				try
 				{
 					var proxy = GetProxy();
@@ -327,12 +328,13 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 				_serviceProcessId = newProcessId;
 
 				ServiceAlive = true;
-				// Reconnect fires only on the change from not alive to alive. A reconnect event is
-				// never raised without a previous failed check.
-				if (wasAlive == false)
-				{
-					FireServiceReconnectEvent("");
-				}
+			}
+			// Reconnect fires only on the change from not alive to alive. A reconnect event is
+			// never raised without a previous failed check. It is raised after the lock is
+			// released, so a handler sent to a thread waiting on this lock cannot hang both.
+			if (wasAlive == false)
+			{
+				FireServiceReconnectEvent("");
 			}
 			return newProcessId;
 		}
