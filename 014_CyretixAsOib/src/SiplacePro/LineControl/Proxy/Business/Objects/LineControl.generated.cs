@@ -222,6 +222,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 		{
 			// -1 stays the result when the service rejects CheckAlive as an unsupported action.
 			int retVal = -1;
+			bool serviceAlive;
 
 			// This lock serializes probes from the timer, from IsServiceAlive and from CheckAlive,
 			// so the alive transitions and process id updates cannot interleave.
@@ -229,7 +230,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 			{
 				// The previous state is captured so that a reconnect event is raised only on a
 				// change from not alive to alive.
-				bool serviceAlive = ServiceAlive;
+				serviceAlive = ServiceAlive;
 				try
 				{
 					var proxy = GetProxy();
@@ -264,8 +265,10 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 				// not supported. Exceptions other than ActionNotSupportedException leave the lock
 				// and skip this line.
 				ServiceAlive = true;
-				if (!serviceAlive) FireServiceReconnectEvent("");
 			}
+			// Raised after the lock is released, so a handler sent to a thread waiting on this
+			// lock cannot hang both.
+			if (!serviceAlive) FireServiceReconnectEvent("");
 			return retVal;
 		}
 
