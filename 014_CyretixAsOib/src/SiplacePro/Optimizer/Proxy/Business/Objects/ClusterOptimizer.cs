@@ -761,7 +761,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
             try
             {
                 CheckDisposed();
-                GetProxy(false).EndStartClustering2WithClientId2(result);
+                GetProxy(false).EndStartClustering2WithClientId2_Long(result);
                 _optimizing = true;
             }
             catch (ActionNotSupportedException exc)
