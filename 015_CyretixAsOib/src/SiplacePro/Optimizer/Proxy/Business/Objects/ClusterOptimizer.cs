@@ -828,7 +828,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
 
                     // As in EndStartClustering, the channel that began the call must not be
                     // replaced before End is called.
-                    GetProxy(false).EndStartClustering2WithClientId2(result);
+                    GetProxy(false).EndStartClustering2WithClientId2_Long(result);
                     _optimizing = true;
                 }
                 catch (ActionNotSupportedException ex)
