@@ -1362,7 +1362,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
             try
             {
                 CheckDisposed();
-                GetProxy(false).EndStartExt2(result);
+                GetProxy(false).EndStartExt2_Long(result);
                 _optimizing = true;
             }
             catch (Exception exp)
@@ -2361,7 +2361,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
             try
             {
                 CheckDisposed();
-                GetProxy(false).EndStartExt2(result);
+                GetProxy(false).EndStartExt2_Long(result);
                 _optimizing = true;
             }
             catch (Exception exp)
