@@ -718,7 +718,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects {
 
             try {
                 CheckDisposed();
-                GetProxy(false).EndStartExt2(result);
+                GetProxy(false).EndStartExt2_Long(result);
                 _optimizing = true;
             }
             catch (Exception ex) {
@@ -1616,7 +1616,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects {
 
             try {
                 CheckDisposed();
-                GetProxy(false).EndStartExt2(result);
+                GetProxy(false).EndStartExt2_Long(result);
                 _optimizing = true;
             }
             catch (Exception ex) {
