@@ -976,7 +976,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                 try
                 {
                     CheckDisposed();
-                    GetProxy(false).EndStartExt2(result);
+                    GetProxy(false).EndStartExt2_Long(result);
                     _optimizing = true;
                 }
                 catch (Exception exc)
@@ -2124,7 +2124,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                 try
                 {
                     CheckDisposed();
-                    GetProxy(false).EndStartExt2(result);
+                    GetProxy(false).EndStartExt2_Long(result);
                     _optimizing = true;
                 }
                 catch (Exception exc)
