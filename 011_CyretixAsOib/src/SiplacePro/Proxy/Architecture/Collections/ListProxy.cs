@@ -71,7 +71,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
         public AssociationId AssociationId { get; } = AssociationId.Null;
 
         [NonSerialized]
-        private readonly RollbackManager _rollbackManager;
+        private RollbackManager _rollbackManager;
         [NonSerialized]
         private Session _session;
 
@@ -1028,6 +1028,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             _session = Session.InitializingSessionForDeserialization;
             if (_session != null)
             {
+                _rollbackManager = _session.RollbackManager;
                 if (IsResourceObject)
                 {
                     _session.ObjectCache.AddStaticCollection(this);
