@@ -186,10 +186,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                 }
 
                 // The exception is raised only after the lock is released. With throwException
-                // false, a failed check still returns true.
+                // false, a failed check returns false.
                 if (throwException && ex != null)
                     throw ex;
-                return true;
+                return ex == null;
             }
             else
             {
