@@ -23,9 +23,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 	{
         /// <summary>
         /// Runs one liveness probe against the service and reconciles local state with the
-        /// response. Returns false when the session is disposed or another probe already holds the
-        /// initializing lock, otherwise true. With throwException set, a failure that left the
-        /// service unreachable is rethrown after the lock is released.
+        /// response. Returns false when the session is disposed, another probe already holds the
+        /// initializing lock or the probe failed, otherwise true. With throwException set, a
+        /// failure that left the service unreachable is rethrown after the lock is released.
         /// </summary>
         internal bool ForceCheckAlive(bool byCheckAliveThread, bool throwException)
         {
@@ -210,7 +210,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                 throw exceptionInCheckAlive;
             }
 
-            return true;
+            return exceptionInCheckAlive == null;
         }
 
         /// <summary>
