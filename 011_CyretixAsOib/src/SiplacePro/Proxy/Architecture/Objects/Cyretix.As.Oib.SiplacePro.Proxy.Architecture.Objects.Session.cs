@@ -143,8 +143,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                     throw ex;
                 }
 
-                // True means a check was attempted, even one that failed without throwing.
-                return true;
+                // False means the check failed without throwing.
+                return ex == null;
             }
             else
             {
