@@ -715,11 +715,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 
 						if (triggerEventAfterFirstAttempt != null)
 						{
-							// This blocks with no timeout. Because the event is manual-reset and
-							// never reset in this code, once it is signaled every later WaitOne
-							// returns at once. Dumps then repeat with only the 30 ms pause between
-							// them.
+							// This blocks with no timeout. The event is manual-reset, so it is reset
+							// after the wait and the next WaitOne blocks until it is set again.
 							triggerEventAfterFirstAttempt.WaitOne();
+							triggerEventAfterFirstAttempt.Reset();
 							Logger.DoLog(Logger.LogLevel.Warn, "Processing request to create an OIB SPI Proxy Cache Dump.");
 							// get SpiProxyCacheDumpOutputFile file and dump caches to the configured folder or the machine TEMP folder
 							bool dumpStaticObjectsAsWell;
