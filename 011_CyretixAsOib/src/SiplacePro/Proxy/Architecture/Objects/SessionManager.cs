@@ -495,6 +495,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                         if (triggerEvent != null)
                         {
                             triggerEvent.WaitOne();    // Wait for the Event to be set.
+                            triggerEvent.Reset();
                             Logger.DoLog(Logger.LogLevel.Warn, "Processing request to create an OIB SPI Proxy Cache Dump.");
                             bool dumpStaticObjectsAsWell;
                             string folderPath = GetDumpDirectory(out dumpStaticObjectsAsWell);
