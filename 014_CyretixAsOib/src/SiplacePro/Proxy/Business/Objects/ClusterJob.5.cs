@@ -35,7 +35,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				
 				// An equal value returns at once, with no server call, no transaction and no
 				// rollback entry.
-				if (_fieldOptimizerId.Equals(value)) return;
+				if (string.Equals(_fieldOptimizerId, value)) return;
 				// The transaction is opened outside the lock and committed only after the retry
 				// loop. An exception thrown out of the loop skips Commit, so the scope is disposed
 				// without committing.
