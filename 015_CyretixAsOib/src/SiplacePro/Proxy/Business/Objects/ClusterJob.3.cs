@@ -430,10 +430,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 using (new Log4NetRuntimeContextScope("set_string OptimizerId")) 
                 {
-                    // Equals is called on the current value, so this relies on the field never
-                    // being null; it starts from the empty-string default. Assigning null when the
-                    // field is non-null passes the check and sends null to the server.
-                    if (_fieldOptimizerId.Equals(value)) 
+                    // The static string.Equals also handles a null current value. Assigning null
+                    // when the field is non-null passes the check and sends null to the server.
+                    if (string.Equals(_fieldOptimizerId, value)) 
                     {
                         return;
                     }
