@@ -820,7 +820,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // The comparison is string.Equals, which is ordinal and case-sensitive. Changing
                 // "ab" to "AB" counts as a change and is sent to the server. A null value compares
                 // unequal and is sent as well.
-                if ((this._fieldOptimizerId.Equals(value) == true))
+                if ((string.Equals(this._fieldOptimizerId, value) == true))
                 {
                     return;
                 }
