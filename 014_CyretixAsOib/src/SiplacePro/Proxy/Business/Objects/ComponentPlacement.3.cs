@@ -232,7 +232,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // An unchanged value returns before any transaction, remote call or rollback
                 // entry, so writing the same designator again costs nothing and records no undo
                 // step.
-                if (_fieldRefDesignator.Equals(value))
+                if (string.Equals(_fieldRefDesignator, value))
                 {
                     return;
                 }
