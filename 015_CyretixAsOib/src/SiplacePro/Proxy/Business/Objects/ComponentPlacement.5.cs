@@ -517,7 +517,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 using (new Log4NetRuntimeContextScope("set_string RefDesignator"))
                 {
                     //	Don't initiate if nothing has changed
-                    if (_fieldRefDesignator.Equals(value))
+                    if (string.Equals(_fieldRefDesignator, value))
                         return;
 
                     //	Create a transaction scope (used for rollback)
