@@ -288,11 +288,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     foreach (KeyValuePair<KeyValuePair<int, int>, KeyValuePair<long, string>> record in dataObject.PanelBarcodeFiducialReferences_CR_Long)
                     {
                         KeyValuePair<int, int> key = new KeyValuePair<int, int>(record.Key.Key, record.Key.Value);
-                        // In this reconcile only the key is compared, not the record id. An
-                        // existing key keeps its old value and record id even if the server sent
-                        // different ones.
-                        if (!_fieldPanelBarcodeFiducialReferences.ContainsKey(key))
+                        // The key and record id are compared. A key whose record id differs is
+                        // removed and added again with the server's value and record id.
+                        if (!_fieldPanelBarcodeFiducialReferences.ContainsCollectionRecord(key, record.Value.Key))
                         {
+                            if (_fieldPanelBarcodeFiducialReferences.ContainsKey(key))
+                            {
+                                _fieldPanelBarcodeFiducialReferences.RemoveInternal(key);
+                                itemsToBeRemoved.Remove(key);
+                            }
                             _fieldPanelBarcodeFiducialReferences.AddInternal(key, record.Value.Value, record.Value.Key);
                         }
                     }
