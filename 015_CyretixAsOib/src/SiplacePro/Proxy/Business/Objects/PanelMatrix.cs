@@ -485,11 +485,15 @@ false,
 							string newValue = item.Value.Value; 
 							long OID = item.Value.Key; 
 							KeyValuePair<int, int> key = new KeyValuePair<int, int>(item.Key.Key, item.Key.Value); 
-							// Only keys that are missing locally are added. A key that already
-							// exists keeps its local value and record OID, even when the server
-							// sends a different value.
-							if ( !_fieldPanelBarcodeFiducialReferences.ContainsKey(key) )
+							// The key and record OID are compared. A key whose record OID differs
+							// is removed and added again with the server's value and record OID.
+							if ( !_fieldPanelBarcodeFiducialReferences.ContainsCollectionRecord(key, OID) )
 							{
+								if ( _fieldPanelBarcodeFiducialReferences.ContainsKey(key) )
+								{
+									_fieldPanelBarcodeFiducialReferences.RemoveInternal(key);
+									itemsToRemove.Remove(key);
+								}
 								_fieldPanelBarcodeFiducialReferences.AddInternal(key, newValue, OID);
 							}
 						}
