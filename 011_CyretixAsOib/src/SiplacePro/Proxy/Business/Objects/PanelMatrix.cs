@@ -1633,8 +1633,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 if (data.PanelBarcodeFiducialReferences_CR != null)
                 {
-                    // Unlike the update paths in LoadData, an existing key is kept as it is here,
-                    // even when the incoming record id or value differs. Only missing keys are
+                    // A key whose record id differs is removed and added again. Missing keys are
                     // added, and the keys returned by GetItemsToBeRemovedSimple are removed.
                     var mockDictItemsToBeRemoved = Architecture.Collections.CollectionHelper.GetItemsToBeRemovedSimple(ref _fieldPanelBarcodeFiducialReferences, data.PanelBarcodeFiducialReferences_CR);
                     foreach (var keyValuePair in data.PanelBarcodeFiducialReferences_CR)
@@ -1646,8 +1645,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 
                         var curKey = new System.Collections.Generic.KeyValuePair<int, int>(bufI1, bufI2);
-                        if (!_fieldPanelBarcodeFiducialReferences.ContainsKey(curKey))
+                        if (!_fieldPanelBarcodeFiducialReferences.ContainsCollectionRecord(curKey, bufI))
                         {
+                            if (_fieldPanelBarcodeFiducialReferences.ContainsKey(curKey))
+                            {
+                                _fieldPanelBarcodeFiducialReferences.RemoveInternal(curKey);
+                                mockDictItemsToBeRemoved.Remove(curKey);
+                            }
                             // use AddInternal here, because otherwise a Set Method would be called !
                             _fieldPanelBarcodeFiducialReferences.AddInternal(curKey,bufS,bufI);
                         }
