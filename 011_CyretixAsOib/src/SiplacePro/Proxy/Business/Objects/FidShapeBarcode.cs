@@ -874,7 +874,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             set {
                 // string.Equals compares ordinally and case-sensitively, so assigning "ABC" over
                 // "abc" is sent to the server.
-                if (this._fieldType.Equals(value)) {
+                if (string.Equals(this._fieldType, value)) {
                    return;
                 }
                 using (TransactionScope trans = new TransactionScope(this.SessionInstance)) {
