@@ -390,7 +390,6 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 
 		private static void DiscardReceiverAndSubscriber(ReceiverBase receiver, Subscriber subscriber)
 		{
-			RemoveReceiverInstance(receiver.CallbackEndpointString);
 			try
 			{
 				subscriber.Dispose();
@@ -399,14 +398,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 			{
 				Logger.DoLog(Logger.LogLevel.Error, "DiscardReceiverAndSubscriber could not dispose subscriber: " + ex);
 			}
-			try
-			{
-				receiver.Dispose();
-			}
-			catch (Exception ex)
-			{
-				Logger.DoLog(Logger.LogLevel.Error, "DiscardReceiverAndSubscriber could not dispose receiver: " + ex);
-			}
+			// Disposing the receiver stops its callback host and removes its entry.
+			receiver.Dispose();
 		}
 		#endregion
 	}
