@@ -136,9 +136,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock.TestScenario
       if (!_eventOccurrences.ContainsKey(eventName))
       {
         List<EventOccurrence> occurrences = new List<EventOccurrence>();
-        // The handler appends from thread-pool threads into a plain List, so reads while events
-        // arrive are not synchronized.
-        Driver.RegisterEvent(eventName, evt => { occurrences.Add(evt); });
+        // The handler appends from thread-pool threads, so appends and filtered reads lock the list.
+        Driver.RegisterEvent(eventName, evt => { lock (occurrences) occurrences.Add(evt); });
         _eventOccurrences.AddOrUpdate(eventName, occurrences);
       }
 
@@ -159,7 +158,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock.TestScenario
 
       if (predicate != null)
       {
-        results = results.Where(predicate).ToList();
+        lock (results) results = results.Where(predicate).ToList();
       }
 
       return results;
