@@ -1173,17 +1173,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             if (value != null)
                             {
                                 GetChannel().set_LineRef_Long(OID_Long, value.OID_Long);
-                                _fieldLineId.SetOID(value.OID_Long, SessionInstance);
                                 // The previous Line object is recorded for rollback, not its OID.
                                 // IUndo.Undo restores the coupler from that object.
-                                RollbackManager.Set(_fieldLine, PropertyId.ProductionSchedule_LineRef, this);
+                                RollbackManager.Set(Line, PropertyId.ProductionSchedule_LineRef, this);
+                                _fieldLineId.SetOID(value.OID_Long, SessionInstance);
                                 _fieldLine = value;
                             }
                             else
                             {
                                 GetChannel().set_Line_Long(OID_Long, null);
+                                RollbackManager.Set(Line, PropertyId.ProductionSchedule_LineRef, this);
                                 _fieldLineId.SetOID(0, SessionInstance);
-                                RollbackManager.Set(_fieldLine, PropertyId.ProductionSchedule_LineRef, this);
                                 _fieldLine = null;
                             }
 
