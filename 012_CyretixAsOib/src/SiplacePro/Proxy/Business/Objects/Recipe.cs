@@ -561,10 +561,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     this._gridBoards.Add(boardElement.GridBoard);
                     foreach (KeyValuePair<string, GridPanelType> item in boardElement.GridBoard.GridPanelTypes) {
                         foreach (KeyValuePair<char, GridPackageType> package in item.Value.PackageTypes) {
-                            // This list is not checked for null, so a package without a placement
-                            // list adds a null entry to _listPlacementLists.
+                            // A package without a placement list is skipped, so no null entry is
+                            // added to _listPlacementLists.
                             PlacementList placementList = package.Value.PlacementList;
-                            if (!this._listPlacementLists.Contains(placementList)) {
+                            if (placementList != null && !this._listPlacementLists.Contains(placementList)) {
                                 this._listPlacementLists.Add(placementList);
                             }
                         }
