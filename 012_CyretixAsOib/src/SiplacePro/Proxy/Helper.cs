@@ -79,9 +79,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
                     stream.Seek(0, SeekOrigin.Begin);
                 }
                 inArray = new byte[stream.Length];
-                // A single Read may return fewer bytes than asked; the rest of the array then
-                // stays zero.
-                stream.Read(inArray, 0, (int)stream.Length);
+                // A single Read may return fewer bytes than asked, so read until the array is
+                // full or the stream ends.
+                int offset = 0;
+                int read;
+                while (offset < inArray.Length && (read = stream.Read(inArray, offset, inArray.Length - offset)) > 0)
+                    offset += read;
             }
             else
             { 
