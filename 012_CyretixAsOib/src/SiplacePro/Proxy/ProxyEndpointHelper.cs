@@ -85,7 +85,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
 				}
 				else
 				{
-					address = CallbackEndpointBase;
+					address = CallbackEndpointBase + '\\' + strAppender;
 				}
 			}
 
