@@ -3716,15 +3716,15 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
 
         private ISubscriptionManager GetSubscriptionManager()
         {
-            if (_factorySubscriptionManager == null)
+            string endpoint = new UriBuilder
             {
-                string endpoint = new UriBuilder
-                {
-                    Scheme = UseCoreTcpEndpoint ? "net.tcp" : "http",
-                    Host = OIBCoreComputerName,
-                    Port = OIBCorePort,
-                    Path = "Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManager"
-                }.Uri.ToString();
+                Scheme = UseCoreTcpEndpoint ? "net.tcp" : "http",
+                Host = OIBCoreComputerName,
+                Port = OIBCorePort,
+                Path = "Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManager"
+            }.Uri.ToString();
+            if (_factorySubscriptionManager == null || _factorySubscriptionManager.Endpoint.Address.Uri.ToString() != endpoint)
+            {
                 Binding binding = EndpointHelper.CreateBindingFromEndpointString(endpoint, false, false);
                 _factorySubscriptionManager = new ChannelFactory<ISubscriptionManager>(binding, endpoint);
                 _factorySubscriptionManager.ApplyDefaultBehaviors();
@@ -3740,7 +3740,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
             // thread id goes back to -1) and disposes the renew timer. That reset is what lets
             // StartCallback below run again with the URI just built by BuildCallBackUri; without
             // it, the old host and its old address would stay in use.
-            if (_subscription != null)
+            if (_subscription != null || _callBackHostThreadId != -1)
             {
                 InternalUnsubscribeFromCoreEvents();
                 Logger.DoLog("InternalSubscribeToCoreEvents:  calling InternalUnsubscribeFromCoreEvents due to pending subscription ", Logger.LogLevel.Warn);
@@ -4069,7 +4069,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                     // attempt, not from the first one.
                     var request = new Renew { Expires = new Expires { Value = DateTime.Now.Add(SubscriptionTimeout).ToUniversalTime() } };
 
-                    var requestWrapper = new RenewRequest(_subscription.Manager.Identifier, request, SubscriptionTopic);
+                    var requestWrapper = _subscription == null ? null : new RenewRequest(_subscription.Manager.Identifier, request, SubscriptionTopic);
                     // A tick normally only checks the subscription's status. The renew call
                     // further down runs only when at least a third of SubscriptionTimeout has
                     // passed since _lastRenewDateTime, or when doForceRenew is set by a dead-queue
@@ -4080,6 +4080,13 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                     bool doForceRenew = false;
                     try
                     {
+                        if (_subscription == null)
+                        {
+                            Logger.DoLog("No subscription found, now recreating the subscription");
+                            InternalSubscribeToCoreEvents();
+                            return;
+                        }
+
                         client = GetSubscriptionManager();
 
                         // check if subscription is still valid
