@@ -19,7 +19,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         /// <summary>
         ///     Constructs an instance of <see cref="Subscribe" />
         /// </summary>
-        public Subscribe() : this(null) {}
+        public Subscribe() : this((string)null) {}
 
         /// <summary>
         ///     Constructs an instance of <see cref="Subscribe" />
