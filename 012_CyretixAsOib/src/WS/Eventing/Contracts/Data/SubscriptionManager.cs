@@ -29,10 +29,10 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         /// <param name="copy"><see cref="SubscriptionManager" /> instance to copy</param>
         public SubscriptionManager(SubscriptionManager copy)
         {
-            // The copy goes through the string form of the source endpoint, so the new instance
-            // does not share the source's endpoint object; the source endpoint must not be null
-            // here.
-            Endpoint = new EndpointAddress(copy.Endpoint.ToString());
+            // The copy goes through a builder over the source endpoint, so the new instance
+            // does not share the source's endpoint object and keeps its headers; the source
+            // endpoint must not be null here.
+            Endpoint = new EndpointAddressBuilder(copy.Endpoint).ToEndpointAddress();
 
             // kind of additional check: make sure that both properties are still in a consistent state after the endpoint has changed
             EndpointSerializeable = EndpointAddressAugust2004.FromEndpointAddress(Endpoint);
