@@ -2122,9 +2122,12 @@ namespace Cyretix.As.Oib.Common.Utilities {
                 return;
             }
 
-            // Only the factory is replaced. The entry's channel, which was created by the old
-            // factory, stays cached.
+            // The entry's channel, which was created by the old factory, is closed, the old
+            // factory is released, and the new factory and name are stored.
+            cachedObjects.CloseChannel(TimeSpan.Zero);
+            cachedObjects.ChannelFactory?.Abort();
             cachedObjects.ChannelFactory = factory;
+            cachedObjects.Name = name;
             Logger.DoLog("Updating existing CachedObjects: {0} for EndpointIdentifier {1}", cachedObjects, key);
         }
 
