@@ -95,14 +95,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper
                     // if the current session endpoint was set try using it first, it is probably current and accurate. if the service can't be reached--
                     // then we will revert to the defaults as per normal behavior.
                     string sConfigEndpoint = Session.CurrentSessionEndpoint;
-                    // On the session path "Secure" goes on after the appender has been joined to
-                    // the address, while on the global path it becomes part of the appender
-                    // itself. Both put it at the end of the address.
+                    // On both the session path and the global path "Secure" becomes part of the
+                    // appender itself, so it goes at the end of the address.
+                    if (UseSecureEndpoints)
+                        strAppender += "Secure";
+
                     if (!string.IsNullOrEmpty(strAppender))
                         sConfigEndpoint = ExtensionMethods.UriBuilder(new[] { sConfigEndpoint, strAppender });
-                    
-                    if (UseSecureEndpoints)
-                        sConfigEndpoint += "Secure";
 
                     factory = EndpointHelper.GetChannelFactoryInternal<T>(new BindingParameters(sConfigEndpoint)
                                                                               {
