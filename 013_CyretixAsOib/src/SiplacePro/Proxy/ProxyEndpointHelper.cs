@@ -352,9 +352,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
 			}
 			else
 			{
-				// The configured base is returned as-is, without the appender, so every callback
-				// shares one address.
-				address = CallbackEndpointBase;
+				// The configured base is joined with the appender, as for the session value.
+				address = CallbackEndpointBase + "\\" + strAppender;
 			}
 			address = ReplaceLocalhost(address);
 			return address;
