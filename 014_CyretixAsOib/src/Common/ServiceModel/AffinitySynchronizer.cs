@@ -717,6 +717,9 @@ namespace Cyretix.As.Oib.Common.ServiceModel
 
             // Wait till it is done.
             workItem.AsyncWaitHandle.WaitOne();
+
+            if (workItem.Exception != null)
+                throw workItem.Exception;
         }
         #endregion SychronizationContext Stuff
 
