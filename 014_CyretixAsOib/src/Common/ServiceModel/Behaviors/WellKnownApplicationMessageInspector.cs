@@ -260,9 +260,12 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
         /// <param name="correlationState">The correlation object returned from the System.ServiceModel.Dispatcher.IDispatchMessageInspector.AfterReceiveRequest(System.ServiceModel.Channels.Message@,System.ServiceModel.IClientChannel,System.ServiceModel.InstanceContext) method.</param>
         public void BeforeSendReply(ref Message reply, object correlationState)
         {
+            if (reply == null)
+                return;
+
             // we send the well known application information upon reply as well
             System.ServiceModel.Channels.MessageHeader caller = System.ServiceModel.Channels.MessageHeader.CreateHeader("WellKnownApplication", "http://www.siplace.com/OIB/2009/02/Common/WellKnownApplicationHeader", this._callerSignature);
-            // Replies of one-way operations arrive here as null, which makes this line throw.
+            // Replies of one-way operations arrive here as null and are skipped above.
             reply.Headers.Add(caller);
 
             // as well as the version number of the OIB Common assembly we are running
