@@ -112,7 +112,7 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Configuration
             // No-op when the router is not present.
             if (BaseIndexOf(config) >= 0)
             {
-                BaseRemove(config);
+                BaseRemove(GetElementKey(config));
             }
         }
 
