@@ -61,8 +61,8 @@ namespace Cyretix.As.Oib.Common.Utilities
         {
             List<EndpointHelper.DiscoveryDescription> result = new List<EndpointHelper.DiscoveryDescription>();
 
-            // The filter keeps keys that start with the discovery prefix and contain the topic
-            // anywhere, so a topic that is a substring of another also matches it.
+            // The filter keeps keys that start with the discovery prefix and contain the topic;
+            // the topic part must then equal it, and an empty topic matches all.
             foreach (KeyValuePair<string, string> settings in
                 ReadSettingsRawWildCard(Path.Combine(ConfigurationFileRootDirectory, applicationName) + ".config",
                                         DiscoveryIdentifier, topic))
@@ -71,7 +71,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                 // "Cyretix.As.OIB.Discovery|T|a|b" gives id "a|b".
                 string[] descriptors = settings.Key.Split(DiscoveryDelimiter.ToCharArray(), 3);
                 // Keys with fewer than three parts are skipped silently.
-                if (descriptors.Length == 3)
+                if (descriptors.Length == 3 && (topic.Length == 0 || descriptors[1] == topic))
                 {
                     // The endpoint comes from the setting value, the subscription id from the
                     // third part and the topic from the second.
