@@ -78,11 +78,11 @@ namespace Cyretix.As.Oib.Common.Utilities
             }
             EndpointConfigurationName = endpointConfigurationName;
             Endpoint = endpoint;
-            SecurityEnabled = endpoint.ToLowerInvariant().EndsWith("secure");
+            SecurityEnabled = (endpoint ?? string.Empty).ToLowerInvariant().EndsWith("secure");
             CloseTimeout = OpenTimeout = TimeSpan.FromMinutes(1);
             SendTimeout = TimeSpan.FromMinutes(10);
             ReceiveTimeout = TimeSpan.MaxValue;
-            Reliable = endpoint.ToLowerInvariant().Contains("reliable");
+            Reliable = (endpoint ?? string.Empty).ToLowerInvariant().Contains("reliable");
 
             // Transaction flow is disabled by default and can be enabled 
             // by the caller afterwards.
