@@ -3273,9 +3273,9 @@ namespace Cyretix.As.Oib.Common.Utilities
             }
             else
             {
-                // Returns straight away, so the timeout arguments of this method are not applied
-                // on this path; the binding keeps the timeouts of BindingParameters.
-                return CreateBindingFromParameters(new BindingParameters(strEndpoint)
+                // The timeout arguments of this method are applied below, after the binding is
+                // built from the parameters.
+                result = CreateBindingFromParameters(new BindingParameters(strEndpoint)
                 {
                     Reliable = bReliable,
                     TransactionFlowEnabled = bTransactionFlow,
