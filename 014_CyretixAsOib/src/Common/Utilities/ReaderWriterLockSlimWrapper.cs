@@ -7,7 +7,7 @@ namespace Cyretix.As.Oib.Common.Utilities
     /// Enters the given lock in the constructor and exits it on Dispose or finalization. The lock
     /// is thread-affine, so Dispose must run on the thread that built the wrapper.
     /// </summary>
-    public class ReaderWriterLockSlimWrapper
+    public class ReaderWriterLockSlimWrapper : IDisposable
     {
         /// <summary>
         /// This process-wide switch is read at every log point. Instances created with noLogging
