@@ -188,10 +188,10 @@ namespace Cyretix.As.Oib.Common.Utilities
                 bTransactionFlow: false,
                 portSharingEnabled: EndpointHelper.TcpPortSharingEnabled);
 
-            // Passes false for applyWellKnownApplicationBehavior together with the caller's
-            // security parameters. Reliability is carried by the binding built above from
-            // bReliable.
-            return StartCallback(strBaseAddress, binding, serviceClass, serviceInterface, false, null, parameters, out strEndpointAddress);
+            // Passes bReliable and the caller's security parameters; the overload used here
+            // leaves applyWellKnownApplicationBehavior false. The binding built above also
+            // carries bReliable.
+            return StartCallback(strBaseAddress, binding, serviceClass, serviceInterface, bReliable, null, parameters, out strEndpointAddress);
         }
 
         /// <summary>
