@@ -190,24 +190,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Contracts.Data
         /// </returns>
         public override int GetHashCode()
         {
-            // Any non-null ID is used as the hash, even 0. Equals treats ID 0 like null, so a
-            // description with ID 0 and an equal one with ID null get different hashes.
-            if (ID != null)
-            {
-                return (int)ID;
-            }
-
-            // This mixes the fields with a multiply-by-397 then XOR step. It uses the List's
-            // reference hash for MetadataEndpoints and the object hash for Configuration, so it
-            // does not follow the sorted-host rule that Equals uses.
+            // This mixes the fields with a multiply-by-397 then XOR step. Only the fields that
+            // Equals compares are used, so descriptions matching on them get the same hash
+            // whatever their IDs or endpoint lists.
             var hash
-                = ((((((((ServiceName?.GetHashCode() ?? 0) * 397 ^
-                  (Configuration?.GetHashCode() ?? 0)) * 397 ^
-                  (MetadataEndpoints?.GetHashCode() ?? 0)) * 397 ^
+                = ((((ServiceName?.GetHashCode() ?? 0) * 397 ^
                   (ServiceVersion?.GetHashCode() ?? 0)) * 397 ^
                   (Product?.GetHashCode() ?? 0)) * 397 ^
-                  (Description?.GetHashCode() ?? 0)) * 397 ^
-                  (EquipmentConnectorEndpoint?.GetHashCode() ?? 0)) * 397 ^
                   Grouped.GetHashCode());
 
             return hash;
@@ -269,10 +258,10 @@ namespace Cyretix.As.Oib.ConfigurationManager.Contracts.Data
                     // The lists are copied so that sorting leaves the caller's MetadataEndpoints
                     // order unchanged. A null list throws here.
                     var thisSrvSorted = new List<System.Uri>(this.MetadataEndpoints);
-                    thisSrvSorted.Sort();
+                    thisSrvSorted.Sort((a, b) => string.CompareOrdinal(a?.ToString(), b?.ToString()));
 
                     var descSrvSorted = new List<System.Uri>(desc.MetadataEndpoints);
-                    descSrvSorted.Sort();
+                    descSrvSorted.Sort((a, b) => string.CompareOrdinal(a?.ToString(), b?.ToString()));
 
                     // Assume metadata endpoints are equal if both have at least one endpoint.
                     // This is at the hope that each service only offers services from one host!
