@@ -177,9 +177,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
         {
             lock (Session.CurrentSession.LockObject)
             {
-                // The enumerator is live over the keys. The lock is released on return, so a
-                // change during iteration makes MoveNext throw.
-                return _items.Keys.GetEnumerator();
+                // The enumerator runs over a snapshot of the keys taken under the lock, so a
+                // change during iteration does not affect it.
+                return GetClonedSnapShot().Keys.GetEnumerator();
             }
         }
 
@@ -187,7 +187,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
         {
             lock (Session.CurrentSession.LockObject)
             {
-                return _items.Keys.GetEnumerator();
+                return GetClonedSnapShot().Keys.GetEnumerator();
             }
         }
 
