@@ -38,6 +38,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Notifications
         {
             Value = removedValue;
             Index = index;
+            _removedChildren = new Dictionary<PersistBase, string>();
         }
 
         /// <summary>
