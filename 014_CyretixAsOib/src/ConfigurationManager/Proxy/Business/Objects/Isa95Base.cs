@@ -905,11 +905,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         void OnCustomAttributesRemoving(object sender, DictionaryChangeArgs args)
         {
             int newOid = Version;
+            string removedValue;
+            _customAttributes.TryGetValue((string)args.Key, out removedValue);
             GetBaseChannel().CustomAttributesRemove(OID, (string)args.Key, ref newOid);
 
             SetVersion(newOid);
             TransactionCache.AddListUpdate(new DictionaryRemovedArgs(new CMVariant(args.Key),
-                new CMVariant(args), this, AssociationIds.Isa95Base_CustomAttributes,
+                new CMVariant(removedValue), this, AssociationIds.Isa95Base_CustomAttributes,
                 Version, args.OldVersion, ProxyEndpointHelper.CurrentAccountName));
         }
         #endregion
