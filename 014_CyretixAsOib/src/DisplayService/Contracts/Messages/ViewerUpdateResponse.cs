@@ -37,10 +37,9 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
         }
 
         /// <summary>
-        /// This is a message contract, so DataMember does not make this field a message body
-        /// member.
+        /// This is a message contract, so this field is marked as a message body member.
         /// </summary>
-        [DataMember]
+        [MessageBodyMember(Namespace = Cyretix.As.Oib.DisplayService.Contracts.Constants.NamespaceUriMessage)]
         public List<ViewerRegistration> UpdatedViewerRegistrations;
 
 
