@@ -397,13 +397,13 @@ namespace Cyretix.As.Oib.DisplayService.Proxy.Architecture.Objects
                 EndpointHelper.TcpPortSharingEnabled = portSharingEnabled;
                 EndpointHelper.TcpPortBandWidth = portBandwidth;
 
-                ClientRegistrationResponse clientRegistrationResponse = RegisterClient();
-                _clientRegistration = clientRegistrationResponse.ClientRegistration;
-
                 if (clientSecurityParameters != null && clientSecurityParameters.UseCertificate)
                     SetCertificateForClientAuthentication(clientSecurityParameters.CertificateStoreLocation,
                         clientSecurityParameters.CertificateFindType, clientSecurityParameters.CertificateStoreName,
                         clientSecurityParameters.CertificateValue);
+
+                ClientRegistrationResponse clientRegistrationResponse = RegisterClient();
+                _clientRegistration = clientRegistrationResponse.ClientRegistration;
 
                 StartCheckAliveTimer();
             }
@@ -2731,9 +2731,17 @@ namespace Cyretix.As.Oib.DisplayService.Proxy.Architecture.Objects
                 // ClientRegistrationId can then renew it.
                 if (_unregisterOnDispose)
                 {
-                    // If unregistration throws, the timer is not disabled and ClearProxy is not
-                    // reached, because the catch below covers the whole block.
-                    UnregisterClientInternal();
+                    // If unregistration throws, the failure is logged and the callback host is
+                    // stopped, so the timer and proxy cleanup below still run.
+                    try
+                    {
+                        UnregisterClientInternal();
+                    }
+                    catch (Exception unregisterException)
+                    {
+                        Logger.DoLog("DisplayServiceClient.Dispose", Logger.LogLevel.Error, unregisterException);
+                        StopCallbackService();
+                    }
                 }
                 else
                 {
