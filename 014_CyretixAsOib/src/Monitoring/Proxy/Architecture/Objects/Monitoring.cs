@@ -191,7 +191,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                 {
                     OpenTimeout = binding?.OpenTimeout ?? ProxyEndpointHelper.OpenTimeout,
                     CloseTimeout = binding?.CloseTimeout ?? ProxyEndpointHelper.CloseTimeout,
-                    SendTimeout = binding?.OpenTimeout ?? ProxyEndpointHelper.SendTimeout,
+                    SendTimeout = binding?.SendTimeout ?? ProxyEndpointHelper.SendTimeout,
                     ClientCertificateParameters = ProxyEndpointHelper.ClientSecurityParameters
                 });
                 // Behaviors are added before the first GetProxy call, so that first call already
