@@ -757,14 +757,14 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         /// An event is dropped only when all of these hold: the filter is enabled, its type is not
         /// in the exception list, and it carries no state transitions. For example, with the filter
         /// on and an empty exception list, an event with 0 transitions is dropped and one with 1
-        /// transition is raised. A null composite always passes. When the filter is enabled,
-        /// StateChangeFilterRuleExceptions must be assigned, otherwise Contains throws.
+        /// transition is raised. A null composite always passes. An unassigned
+        /// StateChangeFilterRuleExceptions is treated as an empty exception list.
         /// </summary>
         private bool StateChangeFilterPassed(Business.Objects.StationEventComposite stationEventComposite)
         {
             var filterPassed = true;
             if (StateChangeFilterEnabled && stationEventComposite != null &&
-                !StateChangeFilterRuleExceptions.Contains(stationEventComposite.StationEventType) &&
+                (StateChangeFilterRuleExceptions == null || !StateChangeFilterRuleExceptions.Contains(stationEventComposite.StationEventType)) &&
                 stationEventComposite.StateTransitions.Count == 0)
             {
                 filterPassed = false;
