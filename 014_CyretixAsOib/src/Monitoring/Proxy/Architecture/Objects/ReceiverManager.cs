@@ -45,7 +45,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                     // Disposing the subscriber comes first so the subscription is removed while
                     // the callback endpoint can still take any last message; its failure is logged
                     // and rethrown.
-                    DictionaryInstances[strLookup].Value.Dispose();
+                    DictionaryInstances[strLookup].Value?.Dispose();
                 }
             }
             catch (Exception)
