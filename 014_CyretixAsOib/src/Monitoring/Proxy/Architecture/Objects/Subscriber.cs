@@ -972,6 +972,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
             // The timer ticks every 1/30 of the timeout, for example every 2 minutes for a
             // one-hour timeout. Most ticks only check status, because renewals are spaced by the
             // 1/3 check further down.
+            StopSubscriptionTimer();
             _subscriptionTimer = new System.Timers.Timer(SubscriptionTimeout.TotalMilliseconds / 30);
             _subscriptionTimer.Elapsed += SubscriptionTimerElapsed;
             _subscriptionTimer.Enabled = true;
