@@ -173,13 +173,13 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                 if(caseInvariant)
                 {
                     // Distinct keeps each character once so the translate maps stay short and
-                    // aligned; for "Ab" lower is "ab", upper "AB", giving translate(., 'AB','ab')
+                    // aligned; for "Ab" lower is "ab", upper "AB", giving translate(., "AB","ab")
                     // = "ab".
                     string lowerFilter = new string(filter.ToLowerInvariant().Distinct().ToArray());
                     string upperFilter = lowerFilter.ToUpperInvariant();
                     // Only characters that occur in the filter value are folded, which is enough
                     // to compare the element text against that value.
-                    result.AppendFormat("translate(., '{0}','{1}')  = \"{2}\"", upperFilter, lowerFilter, filter.ToLowerInvariant());
+                    result.AppendFormat("translate(., \"{0}\",\"{1}\")  = \"{2}\"", upperFilter, lowerFilter, filter.ToLowerInvariant());
                     
                 }else
                 {
