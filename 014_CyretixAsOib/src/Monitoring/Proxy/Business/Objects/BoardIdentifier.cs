@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using Cyretix.As.Oib.Common.Utilities;
 using Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects;
@@ -187,9 +188,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         return true;
       }
 
-      // List<string>.Equals compares references, not contents, so identifiers with copied lists
-      // are not equal. A null WhisperGuidsList throws NullReferenceException.
-      if (!WhisperGuidsList.Equals(other.WhisperGuidsList))
+      // The lists are compared by contents, and null lists are only equal to null lists.
+      if (!ListsEqual(WhisperGuidsList, other.WhisperGuidsList))
       {
         return false;
       }
@@ -199,8 +199,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         return false;
       }
 
-      // Same reference comparison applies to BarcodeList, and a null BarcodeList throws.
-      if (!BarcodeList.Equals(other.BarcodeList))
+      // Same contents comparison applies to BarcodeList.
+      if (!ListsEqual(BarcodeList, other.BarcodeList))
       {
         return false;
       }
@@ -211,6 +211,21 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
       }
 
       return true;
+    }
+
+    private static bool ListsEqual(List<string> left, List<string> right)
+    {
+      if (ReferenceEquals(left, right))
+      {
+        return true;
+      }
+
+      if (left == null || right == null)
+      {
+        return false;
+      }
+
+      return left.SequenceEqual(right);
     }
   }
 }
