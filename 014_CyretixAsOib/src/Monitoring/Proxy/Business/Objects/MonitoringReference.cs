@@ -54,8 +54,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public override int GetHashCode()
         {
-            // Hash comes from the contract object while Equals compares only Reference.
-            return DataContract?.GetHashCode() ?? 0;
+            // Hash comes from Reference, the same value Equals compares.
+            return DataContract?.ReferenceId.GetHashCode() ?? 0;
         }
 
         public static bool operator ==(MonitoringReference left, MonitoringReference right)
