@@ -344,9 +344,14 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <param name="data">The data.</param>
         protected override void OnInitialize(object data)
         {
-            // Only the contract is swapped here. Lists and the station cached earlier are not
-            // cleared, so they keep reflecting the earlier data.
+            // The contract is swapped here. Lists and the station cached earlier are cleared,
+            // so they load again from the new data.
             DataContract = (Contracts.Data.Monitoring.PickupComposite)data;
+            BaseData = DataContract;
+            _listUsedDetails = null;
+            _listPickupErrors = null;
+            _listRecipes = null;
+            _station = null;
         }
 
         /// <summary>
