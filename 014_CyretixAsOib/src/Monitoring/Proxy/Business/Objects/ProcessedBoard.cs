@@ -268,8 +268,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
                 if (_producedPanels == null)
                 {
                     // The panels are converted once and cached. Later changes to
-                    // DataContract.ProducedPanels are not reflected here, and neither is a
-                    // contract swapped in by OnInitialize.
+                    // DataContract.ProducedPanels are not reflected here; a contract swapped in
+                    // by OnInitialize clears the cache.
                     _producedPanels = Helper.Convert.ToList<ProducedPanel, Cyretix.As.Oib.Monitoring.Contracts.Data.Ois.ProducedPanel>(DataContract.ProducedPanels, MonitoringInstance);
                 }
 
@@ -324,8 +324,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <param name="data">The data.</param>
         protected override void OnInitialize(object data)
         {
-            // Only the contract is replaced; a previously converted panel list stays cached.
+            // The contract is replaced and a previously converted panel list is dropped.
             DataContract = (Contracts.Data.Ois.ProcessedBoard)data;
+            _producedPanels = null;
         }
 
         /// <summary>
