@@ -106,14 +106,14 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
                 return false;
             }
 
-            // ErrorNo.Equals is an instance call, so a null ErrorNo on this side throws a
-            // NullReferenceException instead of returning false.
-            if (!ErrorNo.Equals(other.ErrorNo))
+            // string.Equals is a static call, so a null ErrorNo on either side is compared
+            // without throwing.
+            if (!string.Equals(ErrorNo, other.ErrorNo))
             {
                 return false;
             }
 
-            return ErrorNo.Equals(other.ErrorNo);
+            return string.Equals(ErrorNo, other.ErrorNo);
             
         }
 
