@@ -61,7 +61,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
                 if (_stateChangeReasons == null)
                 {
                     // The wrapped list is built once and cached; reasons added to the contract
-                    // afterwards, or a new contract from OnInitialize, do not show up.
+                    // afterwards do not show up. A new contract from OnInitialize clears the cache.
                     _stateChangeReasons = Helper.Convert.ToList<StateChangeReason, Contracts.Data.Ois.StateChangeReason>(DataContract.StateChangeReasons, MonitoringInstance);
                 }
                 return _stateChangeReasons;
@@ -119,7 +119,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <summary>Overriding the default GetHashCode method.</summary>
         public override int GetHashCode()
         {
-            return DataContract?.GetHashCode() ?? 0;
+            return DataContract?.TimeStamp.GetHashCode() ?? 0;
         }
 
         /// <summary>Implementing equals operator</summary>
@@ -171,6 +171,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         protected override void OnInitialize(object data)
         {
             DataContract = (Contracts.Data.Ois.StateChangeTrigger)data;
+            _stateChangeReasons = null;
         }
 
         #endregion Overrides
