@@ -24,7 +24,7 @@ namespace Cyretix.As.Oib.ServiceLocator.Contracts.Data
     public class ServiceDescription : IEquatable<ServiceDescription>
     {
         /// <summary>
-        /// Backing field for ID; a non-null value also drives GetHashCode.
+        /// Backing field for ID.
         /// </summary>
         private int? _id;
         #region Public methods
@@ -194,27 +194,16 @@ namespace Cyretix.As.Oib.ServiceLocator.Contracts.Data
     }
 
     /// <summary>
-    /// A set ID is used directly as the hash; otherwise the fields are combined with factor 397,
-    /// wrapping on overflow because of unchecked.
+    /// The fields that Equals compares are combined with factor 397, wrapping on overflow because
+    /// of unchecked; the ID is left out, as Equals matches a description without ID on the fields.
     /// </summary>
     public override int GetHashCode()
     {
-      if (_id != null)
-      {
-        return _id.Value;
-      }
-
       unchecked
       {
         var hashCode = (ServiceName != null ? ServiceName.GetHashCode() : 0);
-        hashCode = (hashCode*397) ^ (Configuration != null ? Configuration.GetHashCode() : 0);
-        // This hashes the list reference, so two equal lists with different instances give
-        // different hashes.
-        hashCode = (hashCode*397) ^ (MetadataEndpoints != null ? MetadataEndpoints.GetHashCode() : 0);
         hashCode = (hashCode*397) ^ (ServiceVersion != null ? ServiceVersion.GetHashCode() : 0);
         hashCode = (hashCode*397) ^ (Product != null ? Product.GetHashCode() : 0);
-        hashCode = (hashCode*397) ^ (Description != null ? Description.GetHashCode() : 0);
-        hashCode = (hashCode*397) ^ (EquipmentConnectorEndpoint != null ? EquipmentConnectorEndpoint.GetHashCode() : 0);
         hashCode = (hashCode*397) ^ Grouped.GetHashCode();
         return (hashCode);
       }
@@ -234,7 +223,7 @@ namespace Cyretix.As.Oib.ServiceLocator.Contracts.Data
     }
 
     /// <summary>
-    /// Equal IDs, including both null, mean equal. With differing IDs the fields are compared only
+    /// Equal non-null IDs mean equal. Otherwise the fields are compared only
     /// when one side's ID is null or 0; two different non-zero IDs are never equal.
     /// </summary>
     public bool Equals(ServiceDescription desc)
@@ -245,7 +234,7 @@ namespace Cyretix.As.Oib.ServiceLocator.Contracts.Data
       }
 
       //When the ids are not null then they are compared for equality
-      if ((desc.ID == ID))
+      if ((desc.ID != null) && (desc.ID == ID))
       {
         return true;
       }
@@ -263,10 +252,10 @@ namespace Cyretix.As.Oib.ServiceLocator.Contracts.Data
           // Copies are sorted so the original lists keep their order; only the first sorted entry
           // is compared, by host and ignoring case.
           var metadataEndpointsList1 = new List<Uri>(MetadataEndpoints);
-          metadataEndpointsList1.Sort();
+          metadataEndpointsList1.Sort((a, b) => Uri.Compare(a, b, UriComponents.AbsoluteUri, UriFormat.SafeUnescaped, StringComparison.OrdinalIgnoreCase));
 
           var metadataEndpointsList2 = new List<Uri>(desc.MetadataEndpoints);
-          metadataEndpointsList2.Sort();
+          metadataEndpointsList2.Sort((a, b) => Uri.Compare(a, b, UriComponents.AbsoluteUri, UriFormat.SafeUnescaped, StringComparison.OrdinalIgnoreCase));
 
           if (metadataEndpointsList1.Count > 0 &&
             metadataEndpointsList2.Count > 0)
