@@ -290,11 +290,11 @@ namespace Cyretix.As.Oib.ServiceLocator.Contracts.Data
             {
                 return _sIPLACEProOID;
             }
-            // Write-once: a value is taken only while the stored OID is 0. For example, set 5 and
-            // then 7 keeps 5.
+            // Write-once: a value is taken only while the stored OID is 0 or equals the value's int
+            // truncation (as written by SIPLACEProOID). For example, set 5 and then 7 keeps 5.
             set
             {
-                if(_sIPLACEProOID == 0)
+                if(_sIPLACEProOID == 0 || _sIPLACEProOID == (int)value)
                 {
                     _sIPLACEProOID = value;
                 }
