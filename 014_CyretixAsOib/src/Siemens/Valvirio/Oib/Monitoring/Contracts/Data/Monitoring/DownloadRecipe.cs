@@ -60,7 +60,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring {
         #region Public Methods
 
         /// <summary>Gets a value indicating whether it contains buggy reference.</summary>
-        public bool ContainsBuggyReference => Recipe.ContainsBuggyReference;
+        public bool ContainsBuggyReference => Recipe != null && Recipe.ContainsBuggyReference;
 
         /// <summary>
         /// Fills the new properties for old mon service.
