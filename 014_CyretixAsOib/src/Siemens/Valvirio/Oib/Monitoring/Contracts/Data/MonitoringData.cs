@@ -192,16 +192,16 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data
             // example 1*397 ^ 5 = 392. Overflow wraps silently in the default unchecked context.
             int hash = CompletionStatusType.GetHashCode();
             hash = (hash*397) ^ StationId.GetHashCode();
-            // Calling GetHashCode on a null string field throws NullReferenceException, so every
-            // string field compared in Equals must be non-null before hashing.
-            hash = (hash*397) ^ StationFullPath.GetHashCode();
-            hash = (hash*397) ^ LineFullPath.GetHashCode();
+            // Calling GetHashCode on a null string field throws NullReferenceException, so a null
+            // string field compared in Equals contributes 0 instead.
+            hash = (hash*397) ^ (StationFullPath != null ? StationFullPath.GetHashCode() : 0);
+            hash = (hash*397) ^ (LineFullPath != null ? LineFullPath.GetHashCode() : 0);
             hash = (hash*397) ^ SequenceNumber.GetHashCode();
             hash = (hash*397) ^ MonitoringServiceSendTime.GetHashCode();
-            hash = (hash*397) ^ Isa95Path.GetHashCode();
-            hash = (hash*397) ^ HostName.GetHashCode();
-            hash = (hash*397) ^ CallbackEndpoint.GetHashCode();
-            hash = (hash*397) ^ ReliableCallbackEndpoint.GetHashCode();
+            hash = (hash*397) ^ (Isa95Path != null ? Isa95Path.GetHashCode() : 0);
+            hash = (hash*397) ^ (HostName != null ? HostName.GetHashCode() : 0);
+            hash = (hash*397) ^ (CallbackEndpoint != null ? CallbackEndpoint.GetHashCode() : 0);
+            hash = (hash*397) ^ (ReliableCallbackEndpoint != null ? ReliableCallbackEndpoint.GetHashCode() : 0);
             return hash;
         }
 
