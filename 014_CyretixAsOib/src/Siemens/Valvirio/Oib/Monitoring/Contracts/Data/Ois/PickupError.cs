@@ -52,7 +52,7 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Ois {
         public string FeederId;
 
         /// <summary>Gets a value indicating whether it contains buggy reference.</summary>
-        public bool ContainsBuggyReference => TrackEntryId == 0;
+        public bool ContainsBuggyReference => TrackEntryId == 0 && TrackEntryId_Long == 0;
 
         #endregion Properties
 
