@@ -222,9 +222,8 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Ois
             if (DurationInt == 0 && Duration != 0)
             {
                 // Units differ. The obsolete Duration is documented in seconds, but DurationInt in
-                // ms, and the value is copied without scaling, so a legacy 12 becomes 12 rather
-                // than 12000.
-                DurationInt = Duration;
+                // ms, so the value is scaled and a legacy 12 becomes 12000.
+                DurationInt = Duration * 1000;
             }
         }
 
