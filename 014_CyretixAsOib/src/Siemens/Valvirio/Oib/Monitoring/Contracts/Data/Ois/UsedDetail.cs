@@ -80,6 +80,16 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Ois
         public int PlacedComponents_Int { get; set; } = -1;
 
         /// <summary>
+        /// The deserializer runs no initializers, so a PlacedComponents_Int that the sender did not
+        /// send would read 0; it starts at the unset marker -1 instead.
+        /// </summary>
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            PlacedComponents_Int = -1;
+        }
+
+        /// <summary>
         /// Replacement for AccessTotal. It is widened from short, so counts above 32767 only fit
         /// here.
         /// </summary>
@@ -119,9 +129,9 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Ois
         /// </summary>
         public bool ContainsBuggyReference
         {
-            // This checks the obsolete int id only. A record carrying just TrackEntryId_Long
-            // counts as buggy.
-            get { return TrackEntryId == 0; }
+            // This checks both the obsolete int id and TrackEntryId_Long. A record carrying just
+            // TrackEntryId_Long does not count as buggy.
+            get { return TrackEntryId == 0 && TrackEntryId_Long == 0; }
         }
 
         /// <summary>
@@ -139,9 +149,9 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Ois
                 AccessTotal_Int = AccessTotal;
             }
 
-            // Both fields default to -1, not 0. The copy therefore runs only when a sender
-            // explicitly set the new field to 0, and a legacy -1 can then replace that 0.
-            if (PlacedComponents_Int == 0 && PlacedComponents != 0)
+            // Both fields default to -1, not 0. The copy therefore runs only when the new field
+            // is still unset (-1) and the legacy field was set.
+            if (PlacedComponents_Int == -1 && PlacedComponents != -1)
             {
                 PlacedComponents_Int = PlacedComponents;
             }
