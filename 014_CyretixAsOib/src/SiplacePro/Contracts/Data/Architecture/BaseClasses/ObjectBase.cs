@@ -145,8 +145,8 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses
 		#region "iequatable Interface"
 
 		/// <summary>
-		/// Matches only when obj's runtime type is exactly ObjectBase, so a derived instance passed
-		/// as object compares unequal here even with the same EffectiveOID.
+		/// Matches any ObjectBase, including derived instances, by delegating to Equals(ObjectBase),
+		/// so the result agrees with GetHashCode.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
@@ -154,7 +154,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses
 				return false;
 			if(ReferenceEquals(this, obj))
 				return true;
-			if (obj.GetType() != typeof(ObjectBase))
+			if (!(obj is ObjectBase))
 				return false;
 			return Equals((ObjectBase)obj);
 		}
