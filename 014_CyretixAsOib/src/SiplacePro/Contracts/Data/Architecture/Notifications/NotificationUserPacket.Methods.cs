@@ -66,9 +66,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications
             this.ListDeleteObjects.AddRange(packet.ListDeleteObjects_Long.Select(x => (int)x));
             this.ListDeleteSubObjectsWithAids = new Dictionary<int, KeyValuePair<int, AssociationId>>(packet.ListDeleteSubObjectsWithAids);
             // Both forms of the AIDs pair are copied here and then rebuilt below. A null source
-            // long map makes this line throw before the null check below runs.
-            this.ListDeleteSubObjectsWithAids_Int = new Dictionary<int, KeyValuePair<int, int>>(packet.ListDeleteSubObjectsWithAids_Int);
-            this.ListDeleteSubObjectsWithAids_Int_Long = new Dictionary<long, KeyValuePair<long, int>>(packet.ListDeleteSubObjectsWithAids_Int_Long);
+            // map is copied as an empty map, so the null check below decides the final contents.
+            this.ListDeleteSubObjectsWithAids_Int = new Dictionary<int, KeyValuePair<int, int>>(packet.ListDeleteSubObjectsWithAids_Int ?? new Dictionary<int, KeyValuePair<int, int>>());
+            this.ListDeleteSubObjectsWithAids_Int_Long = new Dictionary<long, KeyValuePair<long, int>>(packet.ListDeleteSubObjectsWithAids_Int_Long ?? new Dictionary<long, KeyValuePair<long, int>>());
             this.ListUpdateObjects.AddRange(packet.ListUpdateObjects);
             this.ListUpdateIdentities.AddRange(packet.ListUpdateIdentities);
             this.ListUpdateFolders = new Dictionary<int, NotificationUpdate>(packet.ListUpdateFolders);
