@@ -33,19 +33,21 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         public int PositionAccuracy { get; set; }
 
         /// <summary>
-        /// This member has no DataMember attribute, so the serializer leaves it out and a receiver
-        /// always sees 0. It appears only in local log text.
+        /// Gets or sets the StandardDeviation.
         /// </summary>
+        /// <value>The StandardDeviation.</value>
+        [DataMember]
         public int StandardDeviation { get; set; }
 
         /// <summary>
-        /// This member is not serialized either, so a value set on one side of the wire never
-        /// reaches the other side.
+        /// Gets or sets the RequiredPrecisionClass.
         /// </summary>
+        /// <value>The RequiredPrecisionClass.</value>
+        [DataMember]
         public int RequiredPrecisionClass { get; set; }
 
         /// <summary>
-        /// Logs all five values, including the two that are not serialized.
+        /// Logs all five values.
         /// </summary>
         public override string ToString()
         {
