@@ -441,6 +441,8 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Contracts.Service
 		[System.Obsolete("Please use the CheckDownloadData3_OID() method instead. This method was provided for COM clients which are not supported any more.")]
 		OptimizerMessage[] CheckDownloadDataArray3_OID(int lineOID, int productionScheduleOID, int productionScheduleElementIndex, IntegrityCheckMode integrityCheckMode, bool allowRepartitioningInIntegrityCheck);
 
+		[OperationContract]
+		[FaultContract(typeof(SiplaceProLineControlFault))]
 		[System.Obsolete("Please use the CheckDownloadData_OID() method instead. This method was provided for COM clients which are not supported any more.")]
 		IList CheckDownloadDataList_OID(int lineOID, int productionScheduleOID, string productionScheduleElementId, IntegrityCheckMode integrityCheckMode, bool allowRepartitioningInIntegrityCheck);
 
