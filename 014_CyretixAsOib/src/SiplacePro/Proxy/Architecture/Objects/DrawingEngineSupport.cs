@@ -145,9 +145,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         {
             if (Logger.IsDebugEnabled) Logger.DoLog("Starting DrawingEngineSupport:GetDrawingBuffer({0},{1},{2},{3},{4},{5})", siplaceProObject, nPictureWidth, nPictureHeight, dAngle, pixelFormat, imageFormat);
             MemoryStream theStream = GetDrawingStream(siplaceProObject, nPictureWidth, nPictureHeight, dAngle, pixelFormat, imageFormat);
-            // GetBuffer returns the stream's whole underlying array, which can be longer than the
-            // encoded image. Only the first theStream.Length bytes hold image data.
-            return theStream == null ? null : theStream.GetBuffer();
+            // ToArray copies only the first theStream.Length bytes, which hold the encoded image.
+            return theStream == null ? null : theStream.ToArray();
         }
 
         public MemoryStream GetDrawingStream( NamedObjectBase siplaceProObject )
@@ -288,7 +287,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         {
             if (Logger.IsDebugEnabled) Logger.DoLog("Starting DrawingEngineSupport:GetBoardDrawingBuffer({0},{1},{2},{3},{4},{5},{6})", siplaceProObject, nPictureWidth, nPictureHeight, dAngle, pixelFormat, imageFormat, boardSide);
             MemoryStream theStream = GetBoardDrawingStream(siplaceProObject, boardSide, nPictureWidth, nPictureHeight, dAngle, pixelFormat, imageFormat);
-            return theStream == null ? null : theStream.GetBuffer();
+            return theStream == null ? null : theStream.ToArray();
         }
 
         public MemoryStream GetBoardDrawingStream(NamedObjectBase siplaceProObject, BoardSide boardSide)
@@ -409,9 +408,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
             bDrawStopperPositions, nStopperPositionIndex, bShowStatusBar, bShowHeadSymbols, bShowStationaryCameras, bHideIfOmitted, bDrawSupportPinsInPlacingArea, bDrawCustomPlacementRanges, dSupportPinLBOOffset,
             dSupportPinLBOAngle, bShowUndersideTopology, fScaleFactor, componentShapeToleranceOption, componentDisplayMode, componentPlacementLabelOption,
             groupDisplayMode, fGridSize, bToolTipsEnabled, outlineMode);
-            // As with the other byte-array methods, the returned array can extend past the image
-            // data up to the stream's capacity.
-            return theStream == null ? null : theStream.GetBuffer();
+            // The returned array holds only the image data, up to the stream's length.
+            return theStream == null ? null : theStream.ToArray();
         }
 
         public MemoryStream GetDrawingStreamAdvanced(NamedObjectBase siplaceProObject, BoardSide boardSide, int nPictureWidth, int nPictureHeight, double dAngle, PixelFormat pixelFormat, ImageFormat imageFormat,
@@ -536,8 +534,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         {
             if (Logger.IsDebugEnabled) Logger.DoLog("Starting DrawingEngineSupport:GetDrawingBuffer({0},{1},{2},{3},{4},{5})", identity, nPictureWidth, nPictureHeight, dAngle, pixelFormat, imageFormat);
             MemoryStream theStream = GetDrawingStream(identity, nPictureWidth, nPictureHeight, dAngle, pixelFormat, imageFormat);
-            // Only the first theStream.Length bytes of the returned array are image data.
-            return theStream == null ? null : theStream.GetBuffer();
+            // ToArray copies only the first theStream.Length bytes, which hold the encoded image.
+            return theStream == null ? null : theStream.ToArray();
         }
 
         public MemoryStream GetDrawingStream(Identity identity)
@@ -673,8 +671,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         {
             if (Logger.IsDebugEnabled) Logger.DoLog("Starting DrawingEngineSupport:GetBoardDrawingBuffer({0},{1},{2},{3},{4},{5},{6})", identity, nPictureWidth, nPictureHeight, dAngle, pixelFormat, imageFormat, boardSide);
             MemoryStream theStream = GetBoardDrawingStream(identity, boardSide, nPictureWidth, nPictureHeight, dAngle, pixelFormat, imageFormat);
-            // Only the first theStream.Length bytes of the returned array are image data.
-            return theStream == null ? null : theStream.GetBuffer();
+            // ToArray copies only the first theStream.Length bytes, which hold the encoded image.
+            return theStream == null ? null : theStream.ToArray();
         }
 
         public MemoryStream GetBoardDrawingStream(Identity identity, BoardSide boardSide)
@@ -789,8 +787,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
             bDrawStopperPositions, nStopperPositionIndex, bShowStatusBar, bShowHeadSymbols, bShowStationaryCameras, bHideIfOmitted, bDrawSupportPinsInPlacingArea, bDrawCustomPlacementRanges, dSupportPinLBOOffset,
             dSupportPinLBOAngle, bShowUndersideTopology, fScaleFactor, componentShapeToleranceOption, componentDisplayMode, componentPlacementLabelOption,
             groupDisplayMode, fGridSize, bToolTipsEnabled, outlineMode);
-            // Only the first theStream.Length bytes of the returned array are image data.
-            return theStream == null ? null : theStream.GetBuffer();
+            // ToArray copies only the first theStream.Length bytes, which hold the encoded image.
+            return theStream == null ? null : theStream.ToArray();
         }
 
         public MemoryStream GetDrawingStreamAdvanced(Identity identity, BoardSide boardSide, int nPictureWidth, int nPictureHeight, double dAngle, PixelFormat pixelFormat, ImageFormat imageFormat,
