@@ -66,7 +66,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         private static readonly Type[] LoadMultipleTypes = new[] { typeof(List<long>), typeof(Session) };
         private static readonly Type[] ServerCreateWithTypeFolderNameUserTextConstructorTypes =
             new[] { typeof(Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Types.ResourceIDs), typeof(Folder), typeof(string), typeof(string), typeof(Session) };
-        private static readonly Type[] ServerCreateWithOIDConstructorTypes = new[] { typeof(int), typeof(Session) };
+        private static readonly Type[] ServerCreateWithOIDConstructorTypes = new[] { typeof(long), typeof(Session) };
 
 
         internal static NamedObjectBase CreateNewServerObjectFromFolder(Session session, ObjectServerType objectType, Folder folder)
