@@ -110,18 +110,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 
 		private static void CallPingOnChannelsIfNecessary()
 		{
-			// This locks the outer dictionary object itself, not LockObjectChannels. Code that
-			// adds or removes entries under LockObjectChannels therefore does not exclude this
-			// iteration, even though both touch the same dictionaries.
-			lock (DictChannelFactoriesAndChannels)
+			// The entries are copied under LockObjectChannels, the same lock used by code that adds
+			// or removes entries, and pinged after it is released, so no ping holds up GetChannel.
+			var factoryChannels = new List<IFactoryAndChannelInfo>();
+			lock (LockObjectChannels)
 			{
 				foreach (var entry in DictChannelFactoriesAndChannels)
 				{
-					foreach (var factoryChannel in entry.Value)
-					{
-						factoryChannel.Value.PingChannelIfNecessary(KeepAliveChannelsEveryMinutes);
-					}
+					factoryChannels.AddRange(entry.Value.Values);
 				}
+			}
+			foreach (var factoryChannel in factoryChannels)
+			{
+				factoryChannel.PingChannelIfNecessary(KeepAliveChannelsEveryMinutes);
 			}
 		}
 
@@ -1194,8 +1195,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 				}
 
 				// Passing the channel keeps the entry for the live ISession channel. Every other
-				// cached channel for the endpoint is left in place, because only a channel equal
-				// to the one passed is examined.
+				// cached channel for the endpoint is aborted and removed.
 				RemoveEndpointChannels(address, channel);
 			}
             
@@ -1235,9 +1235,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 					sb.AppendFormatSafe("'{0}': ", address.Uri);
 					foreach (var keyValue in dict)
 					{
-						// Only the entry holding the given channel is examined. That entry is kept
-						// while the channel is usable and still has a factory; otherwise it is
-						// aborted and removed.
+						// The entry holding the given channel is kept while the channel is usable
+						// and still has a factory; otherwise it is aborted and removed. All other
+						// entries are aborted and removed.
 						if (isession != null && ReferenceEquals(isession, keyValue.Value.Channel))
 						{
 							var factory = keyValue.Value.ChannelFactory;
@@ -1251,6 +1251,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 								keyValue.Value.AbortChannel();
 								sb.AppendFormatSafeLine("{0}", EndpointHelper.GetChannelFactoryInfo(factory));
 							}
+						}
+						else if (isession != null)
+						{
+							keysToRemove.Add(keyValue.Key);
+							keyValue.Value.AbortChannel();
+							sb.AppendFormatSafeLine("{0}", EndpointHelper.GetChannelFactoryInfo(keyValue.Value.ChannelFactory));
 						}
 					}
 					// Keys are collected first and removed afterwards, because a Dictionary cannot
