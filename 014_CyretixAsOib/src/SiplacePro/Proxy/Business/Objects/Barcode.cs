@@ -35,7 +35,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
 		#region Fields
 		
-		private string _fieldBarcodeString;
+		private string _fieldBarcodeString = "";
 		private string _fieldFilter = "";
 		private string _fieldBarcodeRangeEnd = "";		
 		#endregion	
