@@ -1083,10 +1083,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 			set
 			{
-				// Equals is called on the current value, so the field must never become null; a
-				// null from the server, the notification path or undo would make the next
-				// assignment throw NullReferenceException.
-				if (_fieldOriginalFileName.Equals(value))
+				// The static string.Equals is used, so a null current value from the server, the
+				// notification path or undo is compared safely.
+				if (string.Equals(_fieldOriginalFileName, value))
 				{
 					return; //nothing to do.
 				}
