@@ -118,9 +118,13 @@ namespace Cyretix.As.Oib.Common.ServiceModel
             {
                 WorkItem workItem = new WorkItem(method, state);
                 _workerThread.QueueWorkItem(workItem);
-                // Blocks until the worker finishes the item; exceptions are logged and stored on
-                // the item but not rethrown to the sender.
+                // Blocks until the worker finishes the item; an exception stored on the item is
+                // rethrown to the sender.
                 workItem.AsyncWaitHandle.WaitOne();
+                if (workItem.Exception != null)
+                {
+                    throw workItem.Exception;
+                }
             }
         }
         /// <summary>Begins the invocation of the specified method with the specified arguments.</summary>
