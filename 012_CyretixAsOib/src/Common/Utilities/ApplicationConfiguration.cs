@@ -51,15 +51,15 @@ namespace Cyretix.As.Oib.Common.Utilities
         {
             List<EndpointHelper.DiscoveryDescription> result = new List<EndpointHelper.DiscoveryDescription>();
 
-            // Matches keys starting with the discovery identifier and containing the topic
-            // anywhere, so a topic that is a substring of another topic also matches.
+            // Matches keys starting with the discovery identifier and containing the topic; the
+            // topic part must then equal it, and an empty topic matches all.
             List<KeyValuePair<string, string>> matches = ApplicationConfiguration.ReadSettingsRaw((Path.Combine(ConfigurationFileRootDirectory, applicationName) + ".config"), DiscoveryIdentifier, topic);
             foreach (KeyValuePair<string, string> keyValue in matches)
             {
                 // Keys are "identifier|topic|subscriptionId"; the limit of 3 keeps any '|' in the
                 // subscription id inside the last part.
                 string[] keySplits = keyValue.Key.Split(DiscoveryDelimiter.ToCharArray(), 3);
-                if (keySplits.Length == 3)
+                if (keySplits.Length == 3 && (topic.Length == 0 || keySplits[1] == topic))
                 {
                     // Key parts are topic at index 1 and id at index 2; the setting value holds
                     // the endpoint address.
