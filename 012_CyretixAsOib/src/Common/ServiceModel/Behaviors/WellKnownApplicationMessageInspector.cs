@@ -150,6 +150,12 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
 
         public void BeforeSendReply(ref Message reply, object correlationState)
         {
+            // Replies of one-way operations arrive here as null.
+            if (reply == null)
+            {
+                return;
+            }
+
             // first MessageHeader header with name WellKnownApplication
             MessageHeader header = MessageHeader.CreateHeader("WellKnownApplication", "http://www.siplace.com/OIB/2009/02/Common/WellKnownApplicationHeader", _callerSignature);
             reply.Headers.Add(header);
