@@ -127,7 +127,7 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Configuration
             // Checked first so removing an element that is not in the collection does nothing.
             if (BaseIndexOf(config) >= 0)
             {
-                BaseRemove(config);
+                BaseRemove(GetElementKey(config));
             }
         }
 
