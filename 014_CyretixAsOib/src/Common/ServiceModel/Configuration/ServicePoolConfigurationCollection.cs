@@ -112,7 +112,7 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Configuration
             // Does nothing when the element is not in the collection.
             if (BaseIndexOf(config) >= 0)
             {
-                BaseRemove(config);
+                BaseRemove(GetElementKey(config));
             }
         }
 
