@@ -207,8 +207,8 @@ namespace Cyretix.As.Oib.Common.Utilities
 			else
 			{
 				// With no binding name, the binding type is picked from the endpoint's scheme
-				// instead.
-				return CreateBindingFromParameters(new BindingParameters(strEndpoint)
+				// instead; the timeout arguments are applied below.
+				newBinding = CreateBindingFromParameters(new BindingParameters(strEndpoint)
 				{
 					Reliable = bReliable, 
 					TransactionFlowEnabled = bTransactionFlow, 
