@@ -6,7 +6,7 @@ namespace Cyretix.As.Oib.Common.Utilities
   /// <summary>
   /// needed for recursion
   /// </summary>
-  public class ReaderWriterLockSlimWrapper
+  public class ReaderWriterLockSlimWrapper : IDisposable
   {
     public static volatile bool LogMessage = false;
 
@@ -73,8 +73,7 @@ namespace Cyretix.As.Oib.Common.Utilities
     }
 
     /// <summary>
-    /// The class does not implement IDisposable, so a using block cannot call this. Later calls do
-    /// nothing because _lockObject is cleared.
+    /// Later calls do nothing because _lockObject is cleared.
     /// </summary>
     public void Dispose()
     {
