@@ -188,7 +188,8 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
             }
             // Clearing the id makes the next Start create a new id and callback host.
             this._clientId = string.Empty;
-            this._stateAddressBase = this._stateAddressBaseForOib = string.Empty;
+            this._stateAddressBase = string.Empty;
+            this._stateAddressBaseForOib = null;
             this._enableClientStatusCallback = false;
             this._threadId = 0;
 
