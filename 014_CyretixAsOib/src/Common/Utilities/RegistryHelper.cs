@@ -329,7 +329,7 @@ namespace Cyretix.As.Oib.Common.Utilities
       {
         var localSubKey = NewKeyNamePlatform + subKey;
 
-        using (var key = Registry.CurrentUser.OpenSubKey(localSubKey, true))
+        using (var key = Registry.LocalMachine.OpenSubKey(localSubKey, true))
         {
           key?.DeleteValue(valueName, false);
           res = true;
