@@ -138,14 +138,14 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
 		}
 
 		/// <summary>
-		/// The lock covers only creating the enumerator; a change during iteration makes MoveNext
-		/// throw.
+		/// The enumerator runs over a snapshot of the keys taken under the lock, so a change during
+		/// iteration does not affect it.
 		/// </summary>
 		public IEnumerator<T> GetEnumerator()
 		{
 			lock ( m_lockObject )
 			{
-                return m_Items.Keys.GetEnumerator();
+                return GetClonedSnapShot().Keys.GetEnumerator();
 			}
 		}
 
@@ -153,7 +153,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
 		{
 			lock ( m_lockObject )
 			{
-				return m_Items.Keys.GetEnumerator();
+				return GetClonedSnapShot().Keys.GetEnumerator();
 			}
 		}
 
