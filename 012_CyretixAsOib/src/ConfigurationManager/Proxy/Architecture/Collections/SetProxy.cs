@@ -181,11 +181,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
         /// </summary>
         public IEnumerator<T> GetEnumerator()
         {
-            // Returns a live enumerator over the keys, not a snapshot. The lock is released on
-            // return, so a change made during enumeration makes the next MoveNext throw.
+            // Returns an enumerator over a snapshot of the keys taken under the lock, so a change
+            // made during enumeration does not affect it.
             lock (this.m_lockObject)
             {
-                return m_Items.Keys.GetEnumerator();
+                return GetClonedSnapShot().Keys.GetEnumerator();
             }
         }
 
@@ -200,7 +200,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
         {
             lock (this.m_lockObject)
             {
-                return m_Items.Keys.GetEnumerator();
+                return GetClonedSnapShot().Keys.GetEnumerator();
             }
         }
 
