@@ -162,9 +162,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
             {
                 lock (Session.CurrentSession.LockObject)
                 {
-                    // The enumerator is returned while the lock is held, but it is used after the
-                    // lock is released.
-                    return _items.Keys.GetEnumerator();
+                    // The enumerator runs over a snapshot of the keys taken under the lock, so a
+                    // change during iteration does not affect it.
+                    return GetClonedSnapShot().Keys.GetEnumerator();
                 }
             }
         }
@@ -175,7 +175,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
             {
                 lock (Session.CurrentSession.LockObject)
                 {
-                    return _items.Keys.GetEnumerator();
+                    return GetClonedSnapShot().Keys.GetEnumerator();
                 }
             }
         }
