@@ -410,7 +410,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         }
         
         /// <summary>
-        /// Undoes a swap by moving the item from IndexTo back to IndexFrom.
+        /// Undoes a swap by swapping the same two items back.
         /// </summary>
         internal override void UndoListSwapped(ListSwappedArgs swappedArgs)
         {
