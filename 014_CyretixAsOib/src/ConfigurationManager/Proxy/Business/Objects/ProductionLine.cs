@@ -222,7 +222,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 		}
 
 		/// <summary>
-		/// Swap undo reuses MoveInternal with reversed indexes, the same as move undo.
+		/// Swap undo swaps the same two work cells back with SwapInternal.
 		/// </summary>
 		internal override void UndoListSwapped(ListSwappedArgs swappedArgs)
 		{
