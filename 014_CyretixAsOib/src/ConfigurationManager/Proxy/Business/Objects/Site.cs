@@ -469,8 +469,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         }
 
         /// <summary>
-        /// Reversing the indexes with MoveInternal undoes the swap. For example, a swap of 2 and 5
-        /// is undone by MoveInternal(5, 2).
+        /// A second swap of the same two indexes with SwapInternal undoes the swap. For example, a
+        /// swap of 2 and 5 is undone by SwapInternal(2, 5).
         /// </summary>
         internal override void UndoListSwapped(ListSwappedArgs swappedArgs)
         {
