@@ -1240,7 +1240,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				// string.Equals compares ordinally, so a change in letter case alone is sent to
 				// the server.
-				if (_fieldOriginalFileName.Equals(value))
+				if (string.Equals(_fieldOriginalFileName, value))
 				{
 					return;
 				}
