@@ -1910,7 +1910,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Obsolete("This constructor only works when connecting to one SPI adapter. Please use AdvancedNozzleSettings(" +
             "ProxyArch.Session session) if you are connecting to more than one adapter.")]
         public AdvancedNozzleSettings(double? dDeltaZHeight, double? dReferenceRunAngle, ComponentSensorSettings objAdvancedComponentSensorSettings, bool? bReducedDurationPlaceDown, bool? bDeactivateMechanicalCentering, bool? bDeactivateExternalAirBlastRemoval, bool? bDisableAutomaticNozzleChange, bool? bOverwriteComponentPresenceCheckMode, int? nComponentPresenceCheckMode, bool? bOverwriteComponentAbsenceCheckMode, int? nComponentAbsenceCheckMode) : 
-                this(dDeltaZHeight, dReferenceRunAngle, objAdvancedComponentSensorSettings, bReducedDurationPlaceDown, bDeactivateMechanicalCentering, bDeactivateExternalAirBlastRemoval, bDisableAutomaticNozzleChange, default(int?), default(int?), default(bool?), default(int?), default(int?), default(bool?), default(bool?), default(bool?), default(bool?))
+                this(dDeltaZHeight, dReferenceRunAngle, objAdvancedComponentSensorSettings, bReducedDurationPlaceDown, bDeactivateMechanicalCentering, bDeactivateExternalAirBlastRemoval, bDisableAutomaticNozzleChange, nComponentPresenceCheckMode, nComponentAbsenceCheckMode, default(bool?), default(int?), default(int?), bOverwriteComponentAbsenceCheckMode, bOverwriteComponentPresenceCheckMode, default(bool?), default(bool?))
         {
         }
         
@@ -1919,7 +1919,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// turns into HasAdvancedComponentSensorSettings there and is not attached.
         /// </summary>
         public AdvancedNozzleSettings(double? dDeltaZHeight, double? dReferenceRunAngle, ComponentSensorSettings objAdvancedComponentSensorSettings, bool? bReducedDurationPlaceDown, bool? bDeactivateMechanicalCentering, bool? bDeactivateExternalAirBlastRemoval, bool? bDisableAutomaticNozzleChange, bool? bOverwriteComponentPresenceCheckMode, int? nComponentPresenceCheckMode, bool? bOverwriteComponentAbsenceCheckMode, int? nComponentAbsenceCheckMode, Session session) : 
-                this(dDeltaZHeight, dReferenceRunAngle, objAdvancedComponentSensorSettings, bReducedDurationPlaceDown, bDeactivateMechanicalCentering, bDeactivateExternalAirBlastRemoval, bDisableAutomaticNozzleChange, default(int?), default(int?), default(bool?), default(int?), default(int?), default(bool?), default(bool?), default(bool?), default(bool?), session)
+                this(dDeltaZHeight, dReferenceRunAngle, objAdvancedComponentSensorSettings, bReducedDurationPlaceDown, bDeactivateMechanicalCentering, bDeactivateExternalAirBlastRemoval, bDisableAutomaticNozzleChange, nComponentPresenceCheckMode, nComponentAbsenceCheckMode, default(bool?), default(int?), default(int?), bOverwriteComponentAbsenceCheckMode, bOverwriteComponentPresenceCheckMode, default(bool?), default(bool?), session)
         {
         }
 
