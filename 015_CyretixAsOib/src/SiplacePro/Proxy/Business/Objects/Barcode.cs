@@ -34,7 +34,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <summary>
     /// Barcode String property field (DataField.Null) -
     /// </summary>
-    private string _fieldBarcodeString;
+    private string _fieldBarcodeString = "";
     /// <summary>
     /// Barcode Range End property field (DataField.Null) -
     /// </summary>
