@@ -1409,9 +1409,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
              {
                 using (Log4NetRuntimeContextScope __runCtx = new Log4NetRuntimeContextScope("set_string OriginalFileName"))
                 {
-                    // The comparison is called on the stored field, so a null value passed in
-                    // counts as a change.
-                    if (_fieldOriginalFileName.Equals(value))
+                    // The static string.Equals is used, so a null stored field is compared
+                    // safely; a null value passed in counts as a change unless the field is null.
+                    if (string.Equals(_fieldOriginalFileName, value))
                     { 
                         return;
                     }
