@@ -83,7 +83,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications
       m_listDeleteObjects.AddRange(packet.ListDeleteObjects);
 
       m_listDeleteSubObjectsWithAids = new Dictionary<int, KeyValuePair<int, AssociationId>>(packet.ListDeleteSubObjectsWithAids);
-      m_listDeleteSubObjectsWithAids_Int = new Dictionary<int, KeyValuePair<int, int>>(packet.ListDeleteSubObjectsWithAids_Int);
+      m_listDeleteSubObjectsWithAids_Int = new Dictionary<int, KeyValuePair<int, int>>(packet.ListDeleteSubObjectsWithAids_Int ?? new Dictionary<int, KeyValuePair<int, int>>());
 
       m_listUpdateObjects.AddRange(packet.ListUpdateObjects);
       m_listUpdateIdentities.AddRange(packet.ListUpdateIdentities);
