@@ -101,14 +101,14 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.BaseClasses
         #region Equality And Hashcode
 
         /// <summary>
-        /// Two distinct instances are equal here only when obj is exactly ObjectBase. Derived
-        /// objects with equal OIDs therefore compare unequal, and == follows this method.
+        /// Matches any ObjectBase, including derived instances, by delegating to Equals(ObjectBase),
+        /// so the result agrees with GetHashCode; == follows this method.
         /// </summary>
         public override bool Equals(object obj)
         {
             if (obj == null) return false;
 
-            return ReferenceEquals(this, obj) || obj.GetType() == typeof (ObjectBase) && Equals((ObjectBase) obj);
+            return ReferenceEquals(this, obj) || obj is ObjectBase && Equals((ObjectBase) obj);
         }
 
         public bool Equals(ObjectBase other)
