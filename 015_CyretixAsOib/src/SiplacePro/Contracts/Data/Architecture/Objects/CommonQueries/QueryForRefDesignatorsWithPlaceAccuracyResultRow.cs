@@ -36,12 +36,14 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
         /// Gets or sets the standard deviation.
         /// </summary>
         /// <value>The standard deviation.</value>
+        [DataMember]
         public int StandardDeviation { get; set; }
 
         /// <summary>
         /// Gets or sets the required precision class.
         /// </summary>
         /// <value>The required precision class.</value>
+        [DataMember]
         public int RequiredPrecisionClass { get; set; }
 
         /// <summary>
@@ -54,14 +56,9 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Objects.CommonQu
 
             try
             {
-                // StandardDeviation and RequiredPrecisionClass have no DataMember attribute, so
-                // they are not sent over the wire and arrive as 0 on the receiving side, yet they
-                // are still logged here.
                 sb.AppendFormatSafe("PlacementListIdentity: '{0}',", PlacementListIdentity);
                 sb.AppendFormatSafe("ReferenceDesignator: '{0}',", ReferenceDesignator);
                 sb.AppendFormatSafe("PositionAccuracy: '{0}',", PositionAccuracy);
-                // In a log taken after deserialization, a value of 0 here does not mean the sender
-                // computed zero.
                 sb.AppendFormatSafe("StandardDeviation: '{0}',", StandardDeviation);
                 sb.AppendFormatSafe("RequiredPrecisionClass: '{0}',", RequiredPrecisionClass);
 
