@@ -157,8 +157,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
         public override void Reload()
         {
             // The server values replace local ones without rollback records, so uncommitted local
-            // changes are lost. The object kind, folder type and folder reference are not
-            // reloaded.
+            // changes are lost. The object kind and folder type are not reloaded; a folder
+            // reference that no longer matches the folder id is dropped and resolved again.
             Contracts.Data.Architecture.Objects.Identity data = ReliableChannelHelper.ExecuteDelegate((IProxy)SessionInstance, SessionInstance,
                                                                                         SessionInstance.GetChannel().GetIdentityNoRetry, OID);
             _fieldUserText = data.UserText;
@@ -170,6 +170,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
             _fieldObjectCreated = data.ObjectCreated;
             _fieldServerVersion = data.Version;
             _fieldFolderId = data.FolderId;
+            if (_fieldFolder != null && _fieldFolder.OID != _fieldFolderId)
+                _fieldFolder = null;
             _fieldDefaultAlias = new Alias(SessionInstance, data.DefaultAlias);
             // The OID is remapped before the base data is built, so LoadOBData receives the mapped
             // OID.
@@ -196,10 +198,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                     OID = OID
                 };
             LoadOBData(nb);
-            // The resource and read-only flags are reset to false here, not read from the server
-            // data.
-            _fieldIsResourceObject = false;
-            _fieldIsReadOnly = false;
+            _fieldIsResourceObject = data.IsResourceObject;
+            _fieldIsReadOnly = data.IsReadOnly;
         }
 
         ///<summary>
@@ -261,7 +261,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                 {
                     sName = sName.Substring(nMaxName);
                 }
-                sPath = sPath1 + sName;
+                sPath = sPath1.Length == 0 || sPath1.EndsWith(@"\") ? sPath1 + sName : sPath1 + @"\" + sName;
             }
             return sPath;
         }
