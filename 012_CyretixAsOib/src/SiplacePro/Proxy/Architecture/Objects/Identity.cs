@@ -170,6 +170,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects {
             this._fieldObjectCreated = data.ObjectCreated;
             this._fieldServerVersion = data.Version;
             this._fieldFolderId = data.FolderId_Long;
+            if ((this._fieldFolder != null) && (this._fieldFolder.OID_Long != this._fieldFolderId))
+                this._fieldFolder = null;
             this._fieldDefaultAlias = new Alias(this.SessionInstance, data.DefaultAlias);
             // A negative OID that the session has a mapping for is swapped for the mapped value,
             // so this proxy keeps the same OID the session uses for it. A negative OID without a
@@ -191,8 +193,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects {
             oObjBase.ObjectType_Int = data.ObjectType_Int;
             oObjBase.OID_Long = this.OID_Long;
             this.LoadOBData(oObjBase);
-            this._fieldIsResourceObject = false;
-            this._fieldIsReadOnly = false;
+            this._fieldIsResourceObject = data.IsResourceObject;
+            this._fieldIsReadOnly = data.IsReadOnly;
         }
 
         /// <summary>Searches downwards for the object identified by OID.</summary>
@@ -276,9 +278,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects {
                     strRight = strRight.Substring(0, nMaxName);
                 }
                 
-                // When neither part needs cutting, the result is the folder path and the name
-                // joined with no backslash, unlike FullPath.
-                strPath = (strLeft + strRight);
+                // The folder path and the name are joined with a backslash, as in FullPath.
+                strPath = ((strLeft.Length == 0) || strLeft.EndsWith(@"\")) ? (strLeft + strRight) : (strLeft + @"\" + strRight);
             }
             
             return strPath;
