@@ -185,6 +185,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 				_fieldObjectCreated = data.ObjectCreated;
 				_fieldServerVersion = data.Version;
 				_fieldFolderId = data.FolderId_Long;
+				if (_fieldFolder != null && _fieldFolder.OID_Long != _fieldFolderId)
+					_fieldFolder = null;
 
 				_fieldDefaultAlias = new Alias(SessionInstance, data.DefaultAlias);
 				// The OID is swapped only when the server still reports a provisional negative id
@@ -206,8 +208,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 				};
 				LoadOBData(obj);
 
-				_fieldIsResourceObject = false;
-				_fieldIsReadOnly = false;
+				_fieldIsResourceObject = data.IsResourceObject;
+				_fieldIsReadOnly = data.IsReadOnly;
 			}
 		}
 
@@ -277,8 +279,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 		/// <summary>
 		/// Cuts a long path to fit. The folder part is cut to nMaxPath - 4 characters and followed
 		/// by "\..\" (4 characters), so it stays within nMaxPath. For example, nMaxPath 10 on a 30
-		/// character folder path keeps 6 characters plus "\..\". The result has no separator
-		/// between the folder and the name.
+		/// character folder path keeps 6 characters plus "\..\". The result has a separator
+		/// between the folder and the name, as FullPath has.
 		/// </summary>
 		public string GetTruncatedPath(int nMaxPath, int nMaxName)
 		{
@@ -302,7 +304,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 					strRight = strRight.Substring(0, nMaxName);
 				}
 
-				strPath = strLeft + strRight;
+				strPath = strLeft.Length == 0 || strLeft.EndsWith("\\") ? strLeft + strRight : strLeft + "\\" + strRight;
 			}
 
 			return strPath;
