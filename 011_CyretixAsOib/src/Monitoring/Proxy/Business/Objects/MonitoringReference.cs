@@ -81,7 +81,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// </returns>
         public override int GetHashCode()
         {
-            return DataContract != null ?  DataContract.GetHashCode() : 0;
+            return DataContract != null ?  DataContract.Reference.GetHashCode() : 0;
         }
 
         /// <summary>
