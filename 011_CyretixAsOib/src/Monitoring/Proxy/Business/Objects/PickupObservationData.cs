@@ -268,6 +268,11 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         protected override void OnInitialize(object data)
         {
             DataContract = (Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Monitoring.PickupComposite)data;
+            BaseData = DataContract;
+            _listUsedDetails = null;
+            _listPickupErrors = null;
+            _listRecipes = null;
+            _station = null;
         }
 
         #region to String
