@@ -142,6 +142,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         protected override void OnInitialize(object data)
         {
             DataContract = (Data.ProcessedBoard)data;
+            _producedPanels = null;
         }
 
         /// <summary>
