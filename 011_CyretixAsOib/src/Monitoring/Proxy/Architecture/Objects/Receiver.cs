@@ -77,8 +77,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
       public bool StateChangeFilterEnabled { get; set; }
 
       /// <summary>
-      /// Must be non-null whenever StateChangeFilterEnabled is true, because the filter calls
-      /// Contains on it for every station event.
+      /// A null list is treated as an empty exception list.
       /// </summary>
       public List<StationEventType> StateChangeFilterRuleExceptions { get; set; }
       #endregion
@@ -572,7 +571,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
          {
             if (stationEventComposite != null)
             {
-               if (!StateChangeFilterRuleExceptions.Contains(stationEventComposite.StationEventType))
+               if (StateChangeFilterRuleExceptions == null || !StateChangeFilterRuleExceptions.Contains(stationEventComposite.StationEventType))
                {
                   if (stationEventComposite.StateTransitions.Count == 0)
                   {
