@@ -109,7 +109,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         {
             // In case-invariant mode, only the letters that occur in the value are folded to lower
             // case. Example: "AbA" gives lower "aba", distinct "ab", upper "AB", and the term
-            // translate(., 'AB','ab') = "aba". Nodes "ABA" and "aBa" then match, while text with
+            // translate(., "AB","ab") = "aba". Nodes "ABA" and "aBa" then match, while text with
             // other characters still differs. ToLower and ToUpper here use the current culture.
             var sb = new StringBuilder();
 
@@ -126,7 +126,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                 {
                     string oldChars = new string(filter.ToLower().Distinct().ToArray());
                     string newChars = oldChars.ToUpper();
-                    sb.AppendFormat("translate(., '{0}','{1}')  = \"{2}\"",
+                    sb.AppendFormat("translate(., \"{0}\",\"{1}\")  = \"{2}\"",
                         newChars , oldChars , filter.ToLower());
                 }
                 else
