@@ -51,7 +51,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 				{
 					// The entry itself is not removed here; it stays in the dictionary after both
 					// parts are disposed.
-					DictionaryInstances[strEpa].Value.Dispose();
+					DictionaryInstances[strEpa].Value?.Dispose();
 				}
 			}
 			catch (Exception)
