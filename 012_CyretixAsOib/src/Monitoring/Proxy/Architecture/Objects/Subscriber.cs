@@ -807,8 +807,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
             }
 
             // Only saved subscriptions are kept in _subscription and renewed by the timer.
-            // StartSubscriptionTimer creates a new Timer on each call, so calling this twice with
-            // saveSubscription true replaces the field without stopping the earlier timer.
+            // StartSubscriptionTimer stops any earlier timer before it creates a new one.
             if (saveSubscription)
             {
                 // subscribeResult is null only if the service call returned a null body; the timer
@@ -858,6 +857,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
             // The interval is one thirtieth of the timeout. With the one-hour minimum that is
             // 3,600,000 / 30 = 120,000 ms, so the timer ticks every two minutes. The renew itself
             // is limited by the one-third check in the elapsed handler.
+            StopSubscriptionTimer();
             _subscriptionTimer = new Timer(SubscriptionTimeout.TotalMilliseconds/30);
             _subscriptionTimer.Elapsed += SubscriptionTimerElapsed;
             _subscriptionTimer.Enabled = true;
