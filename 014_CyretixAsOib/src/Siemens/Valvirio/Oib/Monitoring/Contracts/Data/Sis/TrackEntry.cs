@@ -131,9 +131,9 @@ namespace Siemens.Valvirio.Oib.Monitoring.Contracts.Data.Sis
         /// </summary>
         public bool ContainsBuggyReference
         {
-            // This reads the obsolete int field, not TrackEntryId_Long, so a record that only has
-            // the long id set still reports true.
-            get { return TrackEntryId == 0; }
+            // This checks both the obsolete int id and TrackEntryId_Long. A record carrying just
+            // TrackEntryId_Long does not count as buggy.
+            get { return TrackEntryId == 0 && TrackEntryId_Long == 0; }
         }
 
         /// <summary>
