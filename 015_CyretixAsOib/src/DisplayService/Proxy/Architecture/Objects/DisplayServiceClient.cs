@@ -382,17 +382,14 @@ namespace Cyretix.As.Oib.DisplayService.Proxy.Architecture.Objects
                     EndpointHelper.TcpPortSharingEnabled = portSharingEnabled;
                     EndpointHelper.TcpPortBandWidth = portBandwidth;
 
-                    var response = RegisterClient();
-                    _clientRegistration = response.ClientRegistration;
-
-                    // Here the client certificate is set only after RegisterClient. The
-                    // registration call runs with whatever client certificate settings were in
-                    // effect before this constructor.
                     if (clientSecurityParameters != null && clientSecurityParameters.UseCertificate)
                     {
                         SetCertificateForClientAuthentication(clientSecurityParameters.CertificateStoreLocation,
                             clientSecurityParameters.CertificateFindType, clientSecurityParameters.CertificateStoreName, clientSecurityParameters.CertificateValue);
                     }
+
+                    var response = RegisterClient();
+                    _clientRegistration = response.ClientRegistration;
 
                     StartCheckAliveTimer();
                 }
@@ -2211,8 +2208,16 @@ namespace Cyretix.As.Oib.DisplayService.Proxy.Architecture.Objects
                 // instance can update that registration by its id.
                 if (_unregisterOnDispose)
                 {
-                    // unregister as a client
-                    UnregisterClientInternal();
+                    // unregister as a client; if that throws, the callback host is still stopped
+                    try
+                    {
+                        UnregisterClientInternal();
+                    }
+                    catch (Exception unregisterException)
+                    {
+                        Logger.DoLog(nameof(DisplayServiceClient) + "." + nameof(Dispose), Logger.LogLevel.Error, unregisterException);
+                        StopCallbackService();
+                    }
                 }
                 else
                 {
