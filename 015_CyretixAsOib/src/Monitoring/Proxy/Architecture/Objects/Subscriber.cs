@@ -895,6 +895,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
             // interval is 3,600,000 / 30 = 120,000 ms, so the status check runs every two minutes.
             // AutoReset is left at its default, so the timer keeps firing until
             // StopSubscriptionTimer runs.
+            StopSubscriptionTimer();
             _subscriptionTimer = new Timer(SubscriptionTimeout.TotalMilliseconds / 30d);
             _subscriptionTimer.Elapsed += SubscriptionTimerElapsed;
             _subscriptionTimer.Enabled = true;
