@@ -126,6 +126,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         protected override void OnInitialize(object data)
         {
             DataContract = (C.UsedDetail)data;
+            _rejectInfo = null;
         }
         #endregion protected methods
         #region overrides
