@@ -295,9 +295,10 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <param name="data">Data contract.</param>
         protected override void OnInitialize(Object data)
         {
-            // The cached reject wrapper is not reset here, so after reinitialising ExtendedRejects
-            // can still return the wrapper of the earlier contract.
+            // The cached reject wrapper is reset here, so ExtendedRejects is rebuilt from the new
+            // contract on its next read.
             DataContract = (Migs.UsedDetail) data;
+            _rejectInfo = null;
         }
 
 
