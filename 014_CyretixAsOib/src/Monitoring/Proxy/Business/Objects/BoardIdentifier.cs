@@ -113,9 +113,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
     /// </summary>
     public override int GetHashCode()
     {
-      // Hashes the contract object, while Equals compares the field values below, so two equal
-      // identifiers are not shown to give the same hash.
-      return DataContract?.GetHashCode() ?? 0;
+      // Hashes BoardNumber, one of the values Equals compares below, so two equal identifiers
+      // give the same hash.
+      return DataContract?.BoardNumber.GetHashCode() ?? 0;
     }
 
     /// <summary>
