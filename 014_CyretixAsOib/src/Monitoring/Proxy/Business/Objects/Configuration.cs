@@ -265,9 +265,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 		/// <returns>The hashcode.</returns>
 		public override int GetHashCode()
 		{
-			// Hash comes from the contract object, while Equals compares only the Lines
-			// collections, so two equal configurations can hash differently.
-			return DataContract == null ? 0 : DataContract.GetHashCode();
+			// Hash comes from the count of the contract Lines, which Equals compares, so two
+			// equal configurations hash the same.
+			return DataContract == null || DataContract.Lines == null ? 0 : DataContract.Lines.Count;
 		}
 
 		/// <summary>
