@@ -138,8 +138,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 		/// <returns>A hash code for the current <see cref="T:System.Object"/>.</returns>
 		public override int GetHashCode()
 		{
-			// Hash uses the contract, whereas Equals compares only Code and Timestamp.
-			return DataContract == null ? 0 : DataContract.GetHashCode();
+			// Hash uses Code, one of the two values (Code and Timestamp) that Equals compares.
+			return DataContract == null ? 0 : DataContract.Code.GetHashCode();
 		}
 
 		/// <summary>
