@@ -253,9 +253,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 		/// <returns>The hashcode.</returns>
 		public override int GetHashCode()
 		{
-			// Hash uses the contract object, not the compared fields, so two equal locations need
-			// not share a hash code.
-			return DataContract == null ? 0 : DataContract.GetHashCode();
+			// Hash uses Track, one of the compared fields, so two equal locations share a hash
+			// code.
+			return DataContract == null ? 0 : DataContract.Track.GetHashCode();
 		}
 
 		/// <summary>
