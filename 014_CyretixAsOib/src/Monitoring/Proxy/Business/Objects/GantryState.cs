@@ -126,9 +126,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>Hash Code of this instance</returns>
         public override int GetHashCode()
         {
-            // Hash is taken from the contract object while Equals compares its fields; equal
-            // wrappers share a hash only if the contract type hashes by value.
-            return DataContract?.GetHashCode() ?? 0;
+            // Hash is taken from StationTime, one of the fields Equals compares, so equal
+            // wrappers share a hash.
+            return DataContract?.StationTime.GetHashCode() ?? 0;
         }
 
         /// <summary>
