@@ -378,9 +378,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         {
             unchecked
             {
-                // The hash comes from the contract object alone, and unchecked keeps any
+                // The hash comes from BoardNumber, a value Equals compares, and unchecked keeps any
                 // arithmetic from throwing on overflow.
-                return DataContract?.GetHashCode() ?? 0;
+                return DataContract?.BoardNumber.GetHashCode() ?? 0;
             }
         }
 
