@@ -176,9 +176,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         {
             unchecked
             {
-                // The hash is taken from the contract object alone, and unchecked keeps overflow
-                // from throwing.
-                return DataContract?.GetHashCode() ?? 0;
+                // The hash is taken from ProcessingArea, a value Equals compares, and unchecked keeps
+                // overflow from throwing.
+                return DataContract?.ProcessingArea.GetHashCode() ?? 0;
             }
         }
 
