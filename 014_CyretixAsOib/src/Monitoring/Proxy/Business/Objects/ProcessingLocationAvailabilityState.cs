@@ -247,9 +247,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>A hash code for this instance, suitable for use in hashing algorithms and data structures like a hash table. </returns>
         public override int GetHashCode()
         {
-            // The hash comes from the contract while Equals compares property values, so two equal
-            // instances can still hash differently unless the contract hashes by the same values.
-            return DataContract?.GetHashCode() ?? 0;
+            // The hash comes from CurrentStateBegin, one of the values Equals compares, so two equal
+            // instances hash the same.
+            return DataContract?.CurrentStateBegin.GetHashCode() ?? 0;
         }
 
         /// <summary>Compares the left and rights operands by value.</summary>
