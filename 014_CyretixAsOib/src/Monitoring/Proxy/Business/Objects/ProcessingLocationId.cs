@@ -99,10 +99,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>A hash code for this instance, suitable for use in hashing algorithms and data structures like a hash table. </returns>
         public override int GetHashCode()
         {
-            // The contract hash decides the bucket while equality uses the three integers, so
-            // using this type as a dictionary key relies on the contract hashing by the same
-            // fields.
-            return DataContract?.GetHashCode() ?? 0;
+            // The hash comes from Conveyor, one of the three integers that equality uses, so equal
+            // ids hash the same.
+            return DataContract?.Conveyor.GetHashCode() ?? 0;
         }
 
         /// <summary>Compares the left and rights operands by value.</summary>
