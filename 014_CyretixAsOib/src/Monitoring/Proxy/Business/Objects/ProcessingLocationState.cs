@@ -169,8 +169,8 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>Hash Code of this instance</returns>
         public override int GetHashCode()
         {
-            // Hash comes from the contract object, not from the fields Equals compares.
-            return DataContract?.GetHashCode() ?? 0;
+            // Hash comes from StationTime, one of the fields Equals compares.
+            return DataContract?.StationTime.GetHashCode() ?? 0;
         }
 
         /// <summary>
