@@ -206,9 +206,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// </returns>
         public override int GetHashCode()
         {
-            // The hash comes from the record, while Equals compares the six values one by one;
-            // equal add-ons with separate record objects may hash differently.
-            return DataContract?.GetHashCode() ?? 0;
+            // The hash comes from ProcessingArea, one of the six values Equals compares, so equal
+            // add-ons hash the same.
+            return DataContract?.ProcessingArea.GetHashCode() ?? 0;
         }
 
         /// <summary>
