@@ -270,9 +270,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <summary>Overriding the default GetHashCode method.</summary>
         public override int GetHashCode()
         {
-            // Hashing uses the contract object, while Equals compares the eight _Int counters, so
-            // two equal instances can still hash differently unless the contract hashes by value.
-            return DataContract?.GetHashCode() ?? 0;
+            // Hashing uses ComponentAbsenceAfterPick_Int, one of the eight _Int counters Equals
+            // compares, so two equal instances hash the same.
+            return DataContract?.ComponentAbsenceAfterPick_Int.GetHashCode() ?? 0;
         }
 
         /// <summary>Implementing equals operator</summary>
