@@ -120,7 +120,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <summary>Overriding the default GetHashCode method.</summary>
         public override int GetHashCode()
         {
-            return DataContract?.GetHashCode() ?? 0;
+            return DataContract?.AssistId.GetHashCode() ?? 0;
         }
 
         /// <summary>Implementing equals operator</summary>
