@@ -384,10 +384,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>Hash code.</returns>
         public override int GetHashCode()
         {
-            // The hash comes from the contract while Equals compares TrackEntryId_Long and the
-            // base, so both depend on the contract and a contract swap changes equality and hash
-            // together.
-            return DataContract?.GetHashCode() ?? 0;
+            // The hash comes from TrackEntryId_Long, which Equals compares, so equal entries hash
+            // the same.
+            return DataContract?.TrackEntryId_Long.GetHashCode() ?? 0;
         }
 
         /// <summary>
