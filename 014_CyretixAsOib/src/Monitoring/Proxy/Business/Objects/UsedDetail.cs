@@ -369,7 +369,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// </returns>
         public override int GetHashCode()
         {
-            return DataContract?.GetHashCode() ?? 0;
+            return DataContract?.AccessTotal_Int.GetHashCode() ?? 0;
         }
 
 
