@@ -325,7 +325,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// </summary>
         public override int GetHashCode()
         {
-            return DataContract?.GetHashCode() ?? 0;
+            return DataContract?.Lines?.Count ?? 0;
         }
         /// <summary>
         /// The static object.Equals here returns true when both sides are null and false when only
