@@ -187,7 +187,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         public override int GetHashCode()
         {
             // Yields 0 when DataContract is null.
-            return (DataContract?.GetHashCode() ?? 0);
+            return (DataContract?.BoardNumber.GetHashCode() ?? 0);
         }
 
         /// <summary>
