@@ -106,7 +106,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public override int GetHashCode()
         {
-            return (DataContract?.GetHashCode() ?? 0);
+            return (DataContract?.ProcessingArea.GetHashCode() ?? 0);
         }
 
         public static bool operator ==(ProcessingLocationAddress left, ProcessingLocationAddress right)
