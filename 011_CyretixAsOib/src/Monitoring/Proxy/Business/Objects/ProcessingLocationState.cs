@@ -165,7 +165,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// </returns>
         public override int GetHashCode()
         {
-            return DataContract != null ? DataContract.GetHashCode() : 0;
+            return DataContract != null ? DataContract.StationTime.GetHashCode() : 0;
         }
 
         /// <summary>
