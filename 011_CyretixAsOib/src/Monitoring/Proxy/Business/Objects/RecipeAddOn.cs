@@ -128,7 +128,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public override int GetHashCode()
         {
-            return (DataContract?.GetHashCode() ?? 0);
+            return (DataContract?.ProcessingArea.GetHashCode() ?? 0);
         }
 
         public static bool operator ==(RecipeAddOn left, RecipeAddOn right)
