@@ -129,7 +129,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public override int GetHashCode()
         {
-            return DataContract != null ? DataContract.GetHashCode() : 0;
+            return DataContract != null ? DataContract.ComponentAbsenceAfterPick.GetHashCode() : 0;
         }
 
         /// <summary>
