@@ -203,7 +203,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         
         public override int GetHashCode()
         {
-            return DataContract?.GetHashCode() ?? 0;
+            return DataContract?.TrackEntryId.GetHashCode() ?? 0;
         }
         public static bool operator ==(TrackEntry left, TrackEntry right)
         {
