@@ -163,7 +163,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         
         public override int GetHashCode()
         {
-            return DataContract?.GetHashCode() ?? 0;
+            return DataContract?.AccessTotal.GetHashCode() ?? 0;
         }
         public static bool operator ==(UsedDetail left, UsedDetail right)
         {
