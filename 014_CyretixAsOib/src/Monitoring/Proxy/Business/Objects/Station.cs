@@ -237,10 +237,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>The unique hash code.</returns>
         public override Int32 GetHashCode()
         {
-            // The hash comes from the contract object, while Equals compares StationId and the
-            // base; two equal stations may therefore hash differently unless the contract hashes
-            // by the same values.
-            return (DataContract?.GetHashCode()).GetValueOrDefault();
+            // The hash comes from StationId, which Equals compares, so two equal stations hash the
+            // same.
+            return (DataContract?.StationId.GetHashCode()).GetValueOrDefault();
         }
 
         /// <summary>Check if two <see cref="Station"/> are equal.</summary>
