@@ -180,9 +180,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>The unique hash code.</returns>
         public override Int32 GetHashCode()
         {
-            // The hash comes from the contract object, while Equals compares field values; equal
-            // events can therefore hash differently unless the contract hashes by the same fields.
-            return (DataContract?.GetHashCode()).GetValueOrDefault();
+            // The hash comes from StationTime, one of the fields Equals compares, so equal events
+            // hash the same.
+            return (DataContract?.StationTime.GetHashCode()).GetValueOrDefault();
         }
 
         /// <summary>Check if two <see cref="StationEvent"/> are equal.</summary>
