@@ -182,9 +182,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         /// <returns>The unique hash code.</returns>
         public override Int32 GetHashCode()
         {
-            // The hash comes from the contract object, while Equals compares field values; equal
-            // boards can therefore hash differently unless the contract hashes by the same fields.
-            return (DataContract?.GetHashCode()).GetValueOrDefault();
+            // The hash comes from LotSize, one of the fields Equals compares, so equal boards hash
+            // the same.
+            return (DataContract?.LotSize.GetHashCode()).GetValueOrDefault();
         }
 
         /// <summary>Check if two <see cref="TargetBoard"/> are equal.</summary>
