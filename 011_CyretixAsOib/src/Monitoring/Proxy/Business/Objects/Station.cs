@@ -165,7 +165,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public override int GetHashCode()
         {
-            return DataContract != null ? DataContract.GetHashCode() : 0;
+            return DataContract != null ? DataContract.StationId.GetHashCode() : 0;
         }
 
         public static bool operator ==(Station left, Station right)
