@@ -140,7 +140,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public override int GetHashCode()
         {
-            return DataContract?.GetHashCode() ?? 0;
+            return DataContract?.StationTime.GetHashCode() ?? 0;
         }
         public static bool operator ==(StationEvent left, StationEvent right)
         {
