@@ -145,7 +145,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
 
         public override int GetHashCode()
         {
-            return DataContract?.GetHashCode() ?? 0;
+            return DataContract?.LotSize.GetHashCode() ?? 0;
         }
         public static bool operator ==(TargetBoard left, TargetBoard right)
         {
