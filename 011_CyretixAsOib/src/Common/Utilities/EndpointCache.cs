@@ -4514,7 +4514,11 @@ namespace Cyretix.As.Oib.Common.Utilities
                 // Same factory instance already cached: nothing changes and nothing is logged.
                 if( ReferenceEquals( factory, cachedObjects.ChannelFactory ) )
                     return;
+                // The channel of the old factory is closed and the old factory released.
+                cachedObjects.CloseChannel( TimeSpan.Zero );
+                cachedObjects.ChannelFactory?.Abort();
                 cachedObjects.ChannelFactory = factory;
+                cachedObjects.Name = name;
                 Logger.DoLog( "Updating existing CachedObjects: {0}", cachedObjects );
             }
         }
