@@ -119,7 +119,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
 
                     // create a new byte array combine from the data of the original stream
                     bytes = new byte[stream.Length];
-                    stream.Read(bytes, 0, (int)stream.Length);
+                    // A single Read may return fewer bytes than asked, so read until the array
+                    // is full or the stream ends.
+                    int offset = 0;
+                    int read;
+                    while (offset < bytes.Length && (read = stream.Read(bytes, offset, bytes.Length - offset)) > 0)
+                        offset += read;
                 }
                 else
                 {
