@@ -1236,11 +1236,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // The server call comes first. If it throws, the coupler, the
                                     // rollback entry and the field are all left unchanged.
                                     GetChannel().set_LineRef(OID, value.OID);
-                                    _fieldLineId.SetOID(value.OID, SessionInstance);
-                                    // The rollback entry must take the old _fieldLine before the
-                                    // assignment on the next line overwrites it, because Undo
+                                    // The rollback entry must take the old Line before the
+                                    // coupler and the field below are overwritten, because Undo
                                     // restores exactly this stored value.
-                                    RollbackManager.Set(_fieldLine, PropertyId.ProductionSchedule_LineRef, this);
+                                    RollbackManager.Set(Line, PropertyId.ProductionSchedule_LineRef, this);
+                                    _fieldLineId.SetOID(value.OID, SessionInstance);
                                     _fieldLine = value;
                                 }
                                 else
@@ -1249,8 +1249,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // set_LineRef. The coupler is reset to OID 0, which is also
                                     // what Undo uses for "no line".
                                     GetChannel().set_Line(OID, null);
+                                    RollbackManager.Set(Line, PropertyId.ProductionSchedule_LineRef, this);
                                     _fieldLineId.SetOID(0, SessionInstance);
-                                    RollbackManager.Set(_fieldLine, PropertyId.ProductionSchedule_LineRef, this);
                                     _fieldLine = null;
                                 }
                                 
