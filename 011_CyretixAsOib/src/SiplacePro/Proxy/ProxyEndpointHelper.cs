@@ -161,7 +161,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
 				}
 				else
 				{
-					_ret = CallbackEndpointBase;
+					_ret = CallbackEndpointBase + "\\" + strAppender;
 				}
 			}
 
