@@ -2341,10 +2341,10 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// </summary>
         private bool InternalSubscribeToCoreEvents(string existingIdentifier = null)
         {
-            // The existing subscription is dropped first. This also stops the callback host and
-            // disposes the renewal timer, so the host below starts again on the current
-            // _callbackUri.
-            if (_subscription != null)
+            // The existing subscription, or a callback host left from a failed attempt, is dropped
+            // first. This also stops the callback host and disposes the renewal timer, so the host
+            // below starts again on the current _callbackUri.
+            if (_subscription != null || _callBackHostThreadId != -1)
             {
                 InternalUnsubscribeFromCoreEvents();
                 Logger.DoLog("InternalSubscribeToCoreEvents:  calling InternalUnsubscribeFromCoreEvents due to pending subscription ", Logger.LogLevel.Warn);
