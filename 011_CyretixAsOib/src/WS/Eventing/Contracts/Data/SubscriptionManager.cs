@@ -22,12 +22,11 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         }
 
         /// <summary>
-        /// copy.Endpoint must be non-null. Only the address URI survives the ToString round trip,
-        /// so headers on copy.Endpoint are not carried over.
+        /// copy.Endpoint must be non-null. The builder keeps the headers on copy.Endpoint.
         /// </summary>
         public SubscriptionManager(SubscriptionManager copy)
         {
-            Endpoint = new EndpointAddress(copy.Endpoint.ToString());
+            Endpoint = new EndpointAddressBuilder(copy.Endpoint).ToEndpointAddress();
             EndpointSerializeable = EndpointAddressAugust2004.FromEndpointAddress(Endpoint);
             Identifier = new Identifier(copy.Identifier);
         }
