@@ -2499,7 +2499,11 @@ namespace Cyretix.As.Oib.Common.Utilities
 			if (factory == cachedObjects.ChannelFactory)
 				return;
 
+			// The channel of the old factory is closed and the old factory released.
+			cachedObjects.CloseChannel(TimeSpan.Zero);
+			cachedObjects.ChannelFactory?.Abort();
 			cachedObjects.ChannelFactory = factory;
+			cachedObjects.Name = name;
 			Logger.DoLog("Updating existing CachedObjects: {0} for EndpointIdentifier {1}", cachedObjects, key);
 		}
 
