@@ -410,9 +410,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         foreach (KeyValuePair<char, GridPackageType> package in childGridPanel.Value.PackageTypes)
                         {
                             // Every package type of every grid panel is checked for its placement
-                            // list. Unlike the board path, there is no null check here.
+                            // list. As on the board path, a package without one is skipped.
                             PlacementList childPlacementList = package.Value.PlacementList;
-                            if (!_childPlacementLists.Contains(childPlacementList))
+                            if (childPlacementList != null && !_childPlacementLists.Contains(childPlacementList))
                             {
                                 _childPlacementLists.Add(childPlacementList);
                             }
