@@ -368,17 +368,16 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Helper
             	if (Session.CurrentSessionEndpoint != null)
                 {
                     endpointAddress = Session.CurrentSessionEndpoint;
+                    if (UseSecureEndpoints)
+                    {
+                        // As in the global endpoint branch, "Secure" becomes part of
+                        // strAppender, so both give, for example, .../ConfigSecure.
+                        strAppender = strAppender + "Secure";
+                    }
+
                     if (!string.IsNullOrEmpty(strAppender))
                     {
                         endpointAddress = ExtensionMethods.UriBuilder(new[] { endpointAddress, strAppender });
-                    }
-
-                    if (UseSecureEndpoints)
-                    {
-                        // Here "Secure" goes after the appended path. In the global endpoint
-                        // branch it is added to strAppender first, so both give, for example,
-                        // .../ConfigSecure.
-                        endpointAddress = endpointAddress + "Secure";
                     }
 
 					factory = EndpointHelper.GetChannelFactoryInternal<T>(new BindingParameters(endpointAddress)
