@@ -107,9 +107,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
 				// Needs a stream that reports Length; a non-seekable stream that cannot do so
 				// throws.
 				bytes = new byte[stream.Length];
-				// A single Read may return fewer bytes than asked, leaving the rest of the array
-				// zero; lengths above int.MaxValue overflow the cast.
-				stream.Read(bytes, 0, (int)stream.Length);
+				// A single Read may return fewer bytes than asked, so read until the array is
+				// full or the stream ends.
+				int offset = 0;
+				int read;
+				while (offset < bytes.Length && (read = stream.Read(bytes, offset, bytes.Length - offset)) > 0)
+					offset += read;
 			}
 			else
 			{
