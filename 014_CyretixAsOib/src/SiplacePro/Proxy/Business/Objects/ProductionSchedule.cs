@@ -1334,15 +1334,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 if (value != null)
                                 {
-                                    // Order matters: server first, then the coupler, then the
-                                    // rollback record of the old value, then the field. A server
+                                    // Order matters: server first, then the rollback record of
+                                    // the old value, then the coupler, then the field. A server
                                     // failure therefore leaves all the local state unchanged for
                                     // the retry.
                                     GetChannel().set_LineRef_Long(this.OID_Long, new Int64?(value.OID_Long));
+                                    // The previous Line, possibly null, is what Undo restores.
+                                    RollbackManager.Set(this.Line, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ProductionSchedule_LineRef, this);
                                     this._fieldLineId.SetOID(value.OID_Long, this.SessionInstance);
-                                    // The previous _fieldLine, possibly null, is what Undo
-                                    // restores.
-                                    RollbackManager.Set(this._fieldLine, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ProductionSchedule_LineRef, this);
                                     this._fieldLine = value;
                                 }
                                 else
@@ -1350,8 +1349,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // Clearing uses a separate channel call with a null OID, and
                                     // the coupler is reset to 0.
                                     GetChannel().set_Line_Long(this.OID_Long, default(Int64?));
+                                    RollbackManager.Set(this.Line, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ProductionSchedule_LineRef, this);
                                     this._fieldLineId.SetOID((Int64)0, this.SessionInstance);
-                                    RollbackManager.Set(this._fieldLine, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ProductionSchedule_LineRef, this);
                                     this._fieldLine = null;
                                 }
                                 SessionInstance.IsServiceAlive = true;
