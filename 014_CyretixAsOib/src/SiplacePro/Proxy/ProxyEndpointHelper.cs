@@ -462,9 +462,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
                 }
                 else
                 {
-                    // The appSettings base is returned as it is, without the appender, so every
-                    // callback service shares this one address.
-                    strEndpoint = CallbackEndpointBase;
+                    // The appSettings base is joined with the appender, as for the session value.
+                    strEndpoint = CallbackEndpointBase + "\\" + strAppender;
                 }
             }
 
