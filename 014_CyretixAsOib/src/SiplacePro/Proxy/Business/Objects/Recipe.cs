@@ -712,9 +712,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // placement list, regardless of board side.
                         var placListBottom = packageType.Value.PlacementList;
 
-                        // Unlike the board path, there is no null check here, so a package type
-                        // without a placement list throws.
-                        _childPlacementLists[placListBottom.OID_Long] = new KeyValuePair<PlacementList, DateTime>(placListBottom, DateTime.Now);
+                        // As on the board path, a package type without a placement list is
+                        // skipped.
+                        if (placListBottom != null)
+                            _childPlacementLists[placListBottom.OID_Long] = new KeyValuePair<PlacementList, DateTime>(placListBottom, DateTime.Now);
 
                     }
 
