@@ -350,22 +350,23 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// </summary>
         private ChannelFactory<ISubscriptionManager> GetSubscriptionManagerFactory()
         {
-            // Double-checked locking creates the factory only once. Later changes to the core
-            // host, port or scheme are not picked up by an existing factory.
-            if (_factorySubscriptionManager == null)
+            UriBuilder ub = new UriBuilder();
+            ub.Scheme = this.UseCoreTcpEndpoint ? "net.tcp" : "http";
+            ub.Host = OIBCoreComputerName;
+            ub.Port = OIBCorePort;
+            // With secure core endpoints, the secure subscription manager service path is used.
+            ub.Path = this.UseSecureCoreEndpoints ? "Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManagerSecure"
+                : "Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManager";
+            // Double-checked locking creates the factory once for the current core address. A
+            // changed core host, port or scheme builds it again, without the old proxy.
+            if (_factorySubscriptionManager == null || _factorySubscriptionManager.Endpoint.Address.Uri != ub.Uri)
             {
                 lock (_connectionCheckLock)
                 {
-                    if (_factorySubscriptionManager == null)
+                    if (_factorySubscriptionManager == null || _factorySubscriptionManager.Endpoint.Address.Uri != ub.Uri)
                     {
-                        UriBuilder ub = new UriBuilder();
-                        ub.Scheme = this.UseCoreTcpEndpoint ? "net.tcp" : "http";
-                        ub.Host = OIBCoreComputerName;
-                        ub.Port = OIBCorePort;
-                        // With secure core endpoints, the secure subscription manager service path
-                        // is used.
-                        ub.Path = this.UseSecureCoreEndpoints ? "Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManagerSecure"
-                            : "Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManager";
+                        EndpointHelper.CloseChannel(_proxySubscriptionManager);
+                        _proxySubscriptionManager = null;
                         _factorySubscriptionManager = EndpointHelper.GetChannelFactoryInternal<ISubscriptionManager>(new BindingParameters(ub.Uri.ToString())
                         {
                             ClientCertificateParameters = ProxyEndpointHelper.ClientSecurityParameters
