@@ -22,9 +22,9 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
 
         public SubscriptionManager(SubscriptionManager copy)
         {
-            // The endpoint is rebuilt from its string form. A null copy, or a copy without an
-            // endpoint, throws here.
-            Endpoint = new EndpointAddress(copy.Endpoint.ToString());
+            // The endpoint is rebuilt through a builder, which keeps its headers. A null copy, or
+            // a copy without an endpoint, throws here.
+            Endpoint = new EndpointAddressBuilder(copy.Endpoint).ToEndpointAddress();
             EndpointSerializeable = EndpointAddressAugust2004.FromEndpointAddress(Endpoint);
 
 
