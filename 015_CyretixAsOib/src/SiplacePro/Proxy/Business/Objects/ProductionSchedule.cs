@@ -1497,11 +1497,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                             // succeeds, so a failed call leaves local state
                                             // untouched.
                                             GetChannel().set_LineRef_Long(OID_Long, value.OID_Long);
-                                            _fieldLineId.SetOID(value.OID_Long, SessionInstance);
                                              // The undo record stores the previous Line object,
                                              // which can be null. IUndo.Undo restores both the
                                              // field and the coupler OID from it.
-                                             RollbackManager.Set(_fieldLine, Proxy.Types.PropertyId.ProductionSchedule_LineRef, this);
+                                             RollbackManager.Set(Line, Proxy.Types.PropertyId.ProductionSchedule_LineRef, this);
+                                            _fieldLineId.SetOID(value.OID_Long, SessionInstance);
                                             _fieldLine = value;
                                             
                                         }
@@ -1511,8 +1511,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                             // than the reference setter, and the coupler is reset
                                             // to 0.
                                             GetChannel().set_Line_Long(OID_Long, null);
+                                            RollbackManager.Set(Line, Proxy.Types.PropertyId.ProductionSchedule_LineRef, this);
                                             _fieldLineId.SetOID(0, SessionInstance);
-                                            RollbackManager.Set(_fieldLine, Proxy.Types.PropertyId.ProductionSchedule_LineRef, this);
                                             _fieldLine = null;
                                             
                                         }
