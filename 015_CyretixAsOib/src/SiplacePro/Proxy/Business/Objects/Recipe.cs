@@ -595,7 +595,7 @@ private void LoadGridBoardsAndPlacementLists(IEnumerable<WaferLevelPackageBoardE
 			foreach (var pck in gridPanel.Value.PackageTypes)
 			{
 				var pl = pck.Value.PlacementList;
-				_childPlacementLists[pl.OID_Long] = new KeyValuePair<PlacementList, DateTime>(pl, DateTime.Now);
+				if (pl != null) { _childPlacementLists[pl.OID_Long] = new KeyValuePair<PlacementList, DateTime>(pl, DateTime.Now); }
 			}
 		}
 	}
