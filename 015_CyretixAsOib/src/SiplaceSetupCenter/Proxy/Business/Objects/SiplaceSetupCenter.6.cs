@@ -36,24 +36,26 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
         /// <exception cref="EndpointNotFoundException">If no valid endpoint configuration can be found for the specified service interface.</exception>
         private ChannelFactory<ISubscriptionManager> GetSubscriptionManagerFactory()
         {
-            // Double-checked creation: the factory is built once and reused by every subscription
-            // call, under the same lock as the connection check.
-            if (_factorySubscriptionManager == null)
+            // The scheme follows UseCoreTcpEndpoint (net.tcp or http), and the path switches to
+            // the secure subscription manager when UseSecureCoreEndpoints is set.
+            var uriBuilder = new UriBuilder
+            {
+                Scheme = UseCoreTcpEndpoint ? Uri.UriSchemeNetTcp : Uri.UriSchemeHttp,
+                Host = OIBCoreComputerName,
+                Port = OIBCorePort,
+                Path = UseSecureCoreEndpoints ? @"Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManagerSecure" : @"Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManager"
+            };
+            // Double-checked creation: the factory is built once for the current core address and
+            // reused by every subscription call, under the same lock as the connection check. A
+            // changed core host, port or scheme builds it again, without the old proxy.
+            if (_factorySubscriptionManager == null || _factorySubscriptionManager.Endpoint.Address.Uri != uriBuilder.Uri)
             {
                 lock (_connectionCheckLock)
                 {
-                    if (_factorySubscriptionManager == null)
+                    if (_factorySubscriptionManager == null || _factorySubscriptionManager.Endpoint.Address.Uri != uriBuilder.Uri)
                     {
-                        // The scheme follows UseCoreTcpEndpoint (net.tcp or http), and the path
-                        // switches to the secure subscription manager when UseSecureCoreEndpoints
-                        // is set.
-                        var uriBuilder = new UriBuilder
-                        {
-                            Scheme = UseCoreTcpEndpoint ? Uri.UriSchemeNetTcp : Uri.UriSchemeHttp,
-                            Host = OIBCoreComputerName,
-                            Port = OIBCorePort,
-                            Path = UseSecureCoreEndpoints ? @"Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManagerSecure" : @"Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManager"
-                        };
+                        EndpointHelper.CloseChannel(_proxySubscriptionManager);
+                        _proxySubscriptionManager = null;
                         _factorySubscriptionManager = EndpointHelper.GetChannelFactoryInternal<ISubscriptionManager>(new BindingParameters(uriBuilder.Uri.ToString()) { ClientCertificateParameters = ProxyEndpointHelper.ClientSecurityParameters });
                         // This must run before any channel is created from the factory, because
                         // WCF does not allow a factory's behaviors to change once it has opened.
