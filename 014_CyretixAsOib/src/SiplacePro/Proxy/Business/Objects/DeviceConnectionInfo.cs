@@ -551,7 +551,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				// A null value never equals a non-null stored string, so assigning null is sent to
 				// the service.
-				if (_fieldLineControlServerIdent.Equals(value))
+				if (string.Equals(_fieldLineControlServerIdent, value))
 				{
 					return;
 				}
@@ -621,7 +621,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 			set
 			{
-				if (_fieldMachineID.Equals(value))
+				if (string.Equals(_fieldMachineID, value))
 				{
 					return;
 				}
