@@ -28,9 +28,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 long? nConfigOid = pDipf?.OID_Long;
 
                 // The service call writes into these copies, not into the caller's ref arguments.
-                // dXPoint and dYPoint keep the values the caller passed in, and those values go on
-                // to OnGetFeederPickpointBusinessRuleCheck. If the remote result must reach the
-                // caller, it has to be copied back explicitly.
+                // The results are copied back into dXPoint and dYPoint after the transaction, and
+                // those values go on to OnGetFeederPickpointBusinessRuleCheck.
                 double dXPoint_DP = dXPoint;
                 double dYPoint_DP = dYPoint;
 
@@ -91,6 +90,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // running out of attempts.
                     oTransScope_DP.Commit();
                 }
+
+                dXPoint = dXPoint_DP;
+                dYPoint = dYPoint_DP;
 
                 // The business rule check runs after the transaction has been committed and the
                 // lock released, and only if no exception escaped.
