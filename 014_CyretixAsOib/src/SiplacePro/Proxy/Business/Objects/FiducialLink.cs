@@ -236,9 +236,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			PanelLinkIndex = data.PanelLinkIndex;
 
 			// Stores only the placement's OID, not the object. The FiducialPlacement getter
-			// resolves it later through the parent recipe. If it is loaded again, the OID changes,
-			// but a placement the getter has already cached stays as it is.
+			// resolves it later through the parent recipe. If it is loaded again, the OID changes
+			// and a placement the getter has already cached is dropped, so it is resolved again.
 			_fieldFiducialPlacementId.SetOID(data.FiducialPlacement_Long, SessionInstance);
+			_fieldFiducialPlacement = null;
 		}
 		public override string ToString() {
 			System.Text.StringBuilder messageBuilder = new System.Text.StringBuilder();
