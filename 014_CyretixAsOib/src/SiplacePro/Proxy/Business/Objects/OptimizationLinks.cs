@@ -182,8 +182,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
             }
 
-            // This list is not replaced but appended to, so calling LoadData twice keeps the
-            // earlier station results and adds the new ones after them.
+            // This list is not replaced but cleared and refilled, so a reference a caller obtained
+            // earlier sees the new station results.
+            this.OptimizationResultDataPerStations.Clear();
             if (data.OptimizationResultDataPerStations != null)
             {
                 foreach (
