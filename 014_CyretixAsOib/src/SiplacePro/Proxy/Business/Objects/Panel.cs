@@ -676,6 +676,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // A board side is the top of the path and ends the loop.
                             parentPanelMatrix = null;
                         }
+                        else
+                            parentPanelMatrix = null;
                     }
                 }
 
