@@ -109,8 +109,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     if (_fieldComponentPlacement == null && _parentRecipe != null)
                     {
                         // The false argument is passed unchanged to the recipe lookup. The cached
-                        // result is not cleared when LoadData runs again with a different OID, so
-                        // once resolved, the property keeps returning the first placement.
+                        // result is cleared when LoadData runs again, so a new OID is resolved on
+                        // the next read.
                         _fieldComponentPlacement = _parentRecipe.GetRecipeLinkReference<ComponentPlacement>(_fieldComponentPlacementId.OID, false);
                     }
                     
@@ -227,6 +227,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // resolved lazily by the ComponentPlacement getter, so loading a link never forces a
             // lookup in the recipe.
             _fieldComponentPlacementId.SetOID(data.ComponentPlacement_Long, SessionInstance);
+            _fieldComponentPlacement = null;
         }
 
         #endregion Implementation of BaseClasses.ObjectBase
