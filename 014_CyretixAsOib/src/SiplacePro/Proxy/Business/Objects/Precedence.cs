@@ -55,7 +55,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                  var data = new Contracts.Data.Business.Objects.Precedence();
                 if(objPredecessorComponentPlacement!=null)
                 {
-                    		data.PredecessorComponentPlacement_Long = (int)objPredecessorComponentPlacement.OID_Long;
+                    		data.PredecessorComponentPlacement_Long = objPredecessorComponentPlacement.OID_Long;
                     		data.PredecessorComponentPlacement_ServerOID_Long = objPredecessorComponentPlacement.ServerParent == null ? 0 : objPredecessorComponentPlacement.ServerParent.OID_Long;
                 }
                 if(objSuccessorComponentPlacement!=null)
@@ -122,7 +122,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                  var data = new Contracts.Data.Business.Objects.Precedence();
                 if(objPredecessorComponentPlacement!=null)
                 {
-                    		data.PredecessorComponentPlacement_Long = (int)objPredecessorComponentPlacement.OID_Long;
+                    		data.PredecessorComponentPlacement_Long = objPredecessorComponentPlacement.OID_Long;
                     		data.PredecessorComponentPlacement_ServerOID_Long = objPredecessorComponentPlacement.ServerParent == null ? 0 : objPredecessorComponentPlacement.ServerParent.OID_Long;
                 }
                 if(objSuccessorComponentPlacement!=null)
