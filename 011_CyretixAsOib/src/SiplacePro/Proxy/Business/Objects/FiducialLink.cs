@@ -193,6 +193,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         // The OID is stored through the session so the lazy getter can resolve it against the
         // parent recipe.
         _fieldFiducialPlacementId.SetOID(data.FiducialPlacement, SessionInstance);
+        _fieldFiducialPlacement = null;
         }
 
 
