@@ -212,6 +212,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
             // Links
             _fieldComponentPlacementId.SetOID(data.ComponentPlacement, SessionInstance);
+            _fieldComponentPlacement = null;
         }
 
         /// <summary>
