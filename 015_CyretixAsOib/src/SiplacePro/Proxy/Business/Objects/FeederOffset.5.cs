@@ -572,6 +572,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         transactionScope.Commit();
                     }
+                    dXPoint = _dXPoint;
+                    dYPoint = _dYPoint;
                     // The hook receives the caller's own reference parameters and runs only after
                     // a successful commit.
                     OnGetFeederPickpointBusinessRuleCheck(pDipf, ref dXPoint, ref dYPoint);
