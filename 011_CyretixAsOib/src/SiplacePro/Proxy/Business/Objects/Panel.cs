@@ -514,8 +514,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             if (parentMatrix.Parent.Parent is BoardSide)
                             {
                                 s.Insert(0, ((BoardSide)parentMatrix.Parent.Parent).Name + "\\");
-                                parentMatrix = null;
                             }
+                            parentMatrix = null;
                         }
                     }
                 }
