@@ -80,7 +80,7 @@ public sealed class Precedence : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Ba
 								// object at their defaults.
 								if (objPredecessorComponentPlacement != null)
 								{
-									info.PredecessorComponentPlacement_Long = ((int)objPredecessorComponentPlacement.OID_Long);
+									info.PredecessorComponentPlacement_Long = objPredecessorComponentPlacement.OID_Long;
 									// A placement with no server parent sends 0 as its server OID.
 									info.PredecessorComponentPlacement_ServerOID_Long = objPredecessorComponentPlacement.ServerParent == null ? 0 : objPredecessorComponentPlacement.ServerParent.OID_Long;
 								}
@@ -160,7 +160,7 @@ public sealed class Precedence : Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Ba
 
 								if (objPredecessorComponentPlacement != null)
 								{
-									info.PredecessorComponentPlacement_Long = ((int)objPredecessorComponentPlacement.OID_Long);
+									info.PredecessorComponentPlacement_Long = objPredecessorComponentPlacement.OID_Long;
 									info.PredecessorComponentPlacement_ServerOID_Long = objPredecessorComponentPlacement.ServerParent == null ? 0 : objPredecessorComponentPlacement.ServerParent.OID_Long;
 								}
 
