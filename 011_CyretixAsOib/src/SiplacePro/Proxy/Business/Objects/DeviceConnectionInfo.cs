@@ -327,7 +327,7 @@ private global::System.DateTime _fieldLastConnect;
 				return _fieldLineControlServerIdent;
 			}
 			set {
-                if (_fieldLineControlServerIdent.Equals(value)) return;
+                if (string.Equals(_fieldLineControlServerIdent, value)) return;
 				using(global::Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope scope = new global::Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
                 {
                     int iCounter = 0;
@@ -370,7 +370,7 @@ private global::System.DateTime _fieldLastConnect;
 				return _fieldMachineID;
 			}
 			set {
-                if (_fieldMachineID.Equals(value)) return;
+                if (string.Equals(_fieldMachineID, value)) return;
 				using(global::Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope scope = new global::Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
                 {
                     int iCounter = 0;
