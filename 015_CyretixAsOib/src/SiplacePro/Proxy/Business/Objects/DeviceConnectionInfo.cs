@@ -54,8 +54,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
     #region PRIVATE properties instance variables.
     /// <summary>
-    /// Starting from an empty string, not null, lets the setter call Equals on the field safely
-    /// before any load.
+    /// The fields start as an empty string. A load, a notification or an undo can set them to null.
     /// </summary>
     private string _fieldLineControlServerIdent = "";
     private string _fieldMachineID = "";
@@ -474,10 +473,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       {
         using (new Log4NetRuntimeContextScope("set_string LineControlServerIdent"))
         {
-          // Equals is called on the current field, so the field must never be null. It starts as
-          // an empty string, and loads and notifications set it. Passing null as the value is
-          // compared, not dereferenced, here.
-          if (_fieldLineControlServerIdent.Equals(value) == true)
+          // The static string.Equals is used, so a null stored field is compared safely; a null
+          // value passed in counts as a change unless the field is null.
+          if (string.Equals(_fieldLineControlServerIdent, value) == true)
           {
             return;
           }
@@ -549,7 +547,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       {
         using (new Log4NetRuntimeContextScope("set_string MachineID"))
         {
-          if (_fieldMachineID.Equals(value) == true)
+          if (string.Equals(_fieldMachineID, value) == true)
           {
             return;
           }
