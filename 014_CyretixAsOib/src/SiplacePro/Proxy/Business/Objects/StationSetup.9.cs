@@ -576,8 +576,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				// be read".
 				ProxyBizTypes.SupportPinModuleType returnValue = ProxyBizTypes.SupportPinModuleType.None;
                 int retryCount = 0;
-                // This getter goes straight to the lock without testing SessionInstance, so it
-                // needs a session to be present.
+                // Without a session the lock and the call are skipped and None is returned.
+                if (SessionInstance != null)
                 lock (LockObject)
 				{
                     while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
