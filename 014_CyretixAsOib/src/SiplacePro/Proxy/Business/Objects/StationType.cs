@@ -262,9 +262,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	        try
 	        {
 	            PopulateRestrictions();
-	            // Looks up by software version only, in the flattened table, so every topology
-	            // under that version shares one result. Returns null when the version is unknown
-	            // or the table could not be loaded.
+	            // Looks up by software version and topology configuration. A topology not listed
+	            // under the version falls back to the flattened table. Returns null when the
+	            // version is unknown or the table could not be loaded.
+	            Dictionary<Types.StationTopologyConfiguration, Dictionary<Types.StationRestrictionElements, Dictionary<Types.StationRestrictionElements, Types.ConfigureType>>> topologies;
+	            Dictionary<Types.StationRestrictionElements, Dictionary<Types.StationRestrictionElements, Types.ConfigureType>> topologyRestrictions;
+	            if (_newRestrictions.TryGetValue(strSoftwareVersion, out topologies) && topologies.TryGetValue(stationTopologyConfiguration, out topologyRestrictions))
+	            {
+	                return topologyRestrictions;
+	            }
 	            return _restrictions.ContainsKey(strSoftwareVersion) ? _restrictions[strSoftwareVersion] : null;
 	        }
 	        catch (Exception exc)
