@@ -496,7 +496,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // Comparison is ordinal and case-sensitive, so "abc" to "ABC" counts as a change
                 // and goes to the server.
-                if (_fieldInterfaceId.Equals(value))
+                if (string.Equals(_fieldInterfaceId, value))
                     return;
 
                 using (TransactionScope transaction = new TransactionScope(SessionInstance))
