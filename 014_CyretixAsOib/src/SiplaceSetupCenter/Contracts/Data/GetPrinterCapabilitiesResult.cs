@@ -8,6 +8,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 	[DataContract(Namespace = "http://www.siplace.com/OIB/2008/05/SetupCenter/Contracts/Data")]
 	public class GetPrinterCapabilitiesResult
 	{
+		[DataMember]
 		public PrinterCapabilitiesData PrinterCapabilitiesData { get; set; }
 		[DataMember]
 		public int ResultState { get; set; }
