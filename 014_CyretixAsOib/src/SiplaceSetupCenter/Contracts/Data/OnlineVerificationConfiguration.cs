@@ -48,6 +48,12 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data {
         [DataMember(IsRequired = false, Order = 2)]
         public int MissingSpliceThresholdNumberOfItems { get; set; }
 
+        [OnDeserializing]
+        private void OnDeserializingSetDefaults(StreamingContext context) {
+            this.m_IsSpliceMonitorActive = -1;
+            this.m_MissingSpliceThresholdPercent = -1;
+        }
+
         /// <summary>
         /// Log summary of the three thresholds. Exceptions are swallowed.
         /// </summary>
