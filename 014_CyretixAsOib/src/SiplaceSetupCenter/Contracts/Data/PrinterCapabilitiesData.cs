@@ -6,17 +6,18 @@ using System.Text;
 namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
 {
     /// <summary>
-    /// Only SetupPath carries DataMember, so Machine and PrinterCapabilities are not serialized and
-    /// stay null on a received instance.
+    /// Machine, SetupPath and PrinterCapabilities carry DataMember and are serialized.
     /// </summary>
     [DataContract(Namespace = "http://www.siplace.com/OIB/2008/05/SetupCenter/Contracts/Data")]
     public class PrinterCapabilitiesData
     {
+        [DataMember()]
         public MachineLocator Machine { get; set; }
 
         [DataMember()]
         public string SetupPath { get; set; }
 
+        [DataMember()]
         public List<PrinterCapability> PrinterCapabilities { get; set; }
 
         public override string ToString()
