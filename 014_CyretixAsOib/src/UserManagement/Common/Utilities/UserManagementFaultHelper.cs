@@ -75,7 +75,7 @@ namespace Cyretix.As.Oib.UserManagement.Common.Utilities
 						if (reader.LocalName == "ExtendedMessage")
 						{
 							var literalData = new XmlDocument().ReadNode(reader);
-							if (literalData != null) extendedMessage = literalData.ChildNodes[0].Value;
+							if (literalData != null) extendedMessage = literalData.ChildNodes[0]?.Value ?? string.Empty;
 						}
 						reader.Read();
 					}
