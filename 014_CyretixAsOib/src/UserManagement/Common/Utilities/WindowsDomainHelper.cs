@@ -82,7 +82,7 @@ namespace Cyretix.As.Oib.UserManagement.Common.Utilities
 			if (identity.User?.AccountDomainSid == null)
 				return false;
 			// The result is never cached, and it depends on IsComputerOnDomain being true first.
-			var wk_doman = new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, identity.User.AccountDomainSid);
+			var wk_doman = new SecurityIdentifier(WellKnownSidType.AccountDomainUsersSid, identity.User.AccountDomainSid);
 			var wp = new WindowsPrincipal(identity);
 			return wp.IsInRole(wk_doman);
 		}
