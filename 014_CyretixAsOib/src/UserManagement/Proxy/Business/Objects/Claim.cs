@@ -98,7 +98,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
             {
                 // The type must be set first, because both validation and password encryption
                 // depend on it.
-                if (_claimType == null) throw new ArgumentException("You must specify the claim type before setting the value.");
+                if (ClaimType == null) throw new ArgumentException("You must specify the claim type before setting the value.");
                 // Validation runs before anything is stored, so a rejected value leaves the old
                 // value in place.
                 ValidateClaimValue(value);
