@@ -86,9 +86,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
         protected override void RemoveItem(int index)
         {
             Credential daCredential = this[index];
-            // The data contract entry is found by Id. If no entry carries that Id, only the
-            // wrapper leaves this collection.
-            var dc = _product.Credentials.FirstOrDefault(c => c.Id == daCredential.Id);
+            // The data contract entry is found by reference, else by Id. If no entry matches,
+            // only the wrapper leaves this collection.
+            var dc = _product.Credentials.FirstOrDefault(c => ReferenceEquals(c, daCredential.DataContract))
+                     ?? _product.Credentials.FirstOrDefault(c => c.Id == daCredential.Id);
             if (dc != null) _product.Credentials.Remove(dc);
             base.RemoveItem(index);
         }
