@@ -95,9 +95,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
         protected override void RemoveItem(int index)
         {
             RoleClaim daClaim = this[index];
-            // The data contract entry is found by Id. If none matches, only the wrapper is
-            // removed.
-            var dc = _role.Claims.FirstOrDefault(c => c.Id == daClaim.Id);
+            // The data contract entry is found by reference, else by Id. If none matches, only the
+            // wrapper is removed.
+            var dc = _role.Claims.FirstOrDefault(c => ReferenceEquals(c, daClaim.DataContract))
+                     ?? _role.Claims.FirstOrDefault(c => c.Id == daClaim.Id);
             if (dc != null) _role.Claims.Remove(dc);
             base.RemoveItem(index);
         }
