@@ -77,6 +77,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
             catch (Exception e)
             {
                 Logger.DoLog(Logger.LogLevel.Warn, "AssignToken() got exception, current Account is set to null!: {0}", e);
+                s_account = null;
                 return false;
             }
         }
