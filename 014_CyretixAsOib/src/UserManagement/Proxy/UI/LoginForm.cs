@@ -49,6 +49,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.UI
         /// </summary>
         private static int s_lastDomainIndex = -1;
         private string _domain = string.Empty;
+        private bool _loginTypeSelectable;
         private SecureString _password = new SecureString();
         private string _userId = string.Empty;
         internal OIBClientCredentialType CredentialType;
@@ -60,6 +61,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.UI
             if (credentialType == OIBClientCredentialType.All)
             {
                 _cmbLoginType.Enabled = true;
+                _loginTypeSelectable = true;
                 _cmbLoginType.SelectedIndex = s_lastUsedCredentialTypeIndex;
                 CredentialType = (OIBClientCredentialType)(s_lastUsedCredentialTypeIndex == (int)OIBClientCredentialType.Windows ? 0 : 1);
             }
@@ -181,6 +183,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.UI
                 catch (IdentityNotMappedException ex)
                 {
                     Logger.DoLog(Logger.LogLevel.Warn, "User '{0}' domain '{1}' does most probably NOT exist. Exception: {2}", _userId, _domain, ex);
+                }
+                catch (PrincipalException ex)
+                {
+                    Logger.DoLog(Logger.LogLevel.Warn, "User '{0}' domain '{1}' could not be looked up. Exception: {2}", _userId, _domain, ex);
                 }
 
                 if (!string.IsNullOrEmpty(logMessage))
@@ -353,7 +359,8 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.UI
                         // selection is skipped here.
                         _cmbDomain.SelectedIndex = s_lastDomainIndex > 0 && s_lastDomainIndex < _cmbDomain.Items.Count ? s_lastDomainIndex : 0;
                     }
-                    _cmbLoginType.Enabled = _tbUserId.Enabled = _tbPassword.Enabled = _cmbDomain.Enabled = true;
+                    _tbUserId.Enabled = _tbPassword.Enabled = _cmbDomain.Enabled = true;
+                    _cmbLoginType.Enabled = _loginTypeSelectable;
                 }
 
                 _cbUseCurrentAccount.Visible = true;
