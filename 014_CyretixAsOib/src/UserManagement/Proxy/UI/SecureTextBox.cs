@@ -169,9 +169,9 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.UI
                 return true;
             }
 
-            if ((keyData & Keys.Control) == Keys.Control)
+            if ((keyData & Keys.Control) == Keys.Control && (keyData & Keys.Alt) != Keys.Alt)
             {
-                if ((keyData & Keys.V) == Keys.V || (keyData & Keys.C) == Keys.C)
+                if ((keyData & Keys.KeyCode) == Keys.V || (keyData & Keys.KeyCode) == Keys.C)
                 {
                     _processMessage = true;
                 }
