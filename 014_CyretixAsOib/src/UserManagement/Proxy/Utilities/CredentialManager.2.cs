@@ -272,6 +272,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Utilities
 			{
 				credentials.NewPasswordRequested = true;
 				result = credentials.Authenticate2();
+				if (result.AuthenticationResult == AuthenticationResult.Success)
+				{
+					SetCurrentCredentials(credentials);
+				}
 			}
 
 			foreach (var factory in channelFactories)
