@@ -64,7 +64,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         /// </summary>
         public Delivery(Delivery copy)
         {
-            EndpointSerialiazable = EndpointAddressAugust2004.FromEndpointAddress(copy.NotifyTo);
+            NotifyTo = copy.NotifyTo;
             // The mode string is copied as-is, so a custom URI survives even if it maps to
             // Undefined.
             DeliveryMode = copy.DeliveryMode;
