@@ -78,6 +78,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
             // does not change the source; a null Manager or Delivery on the source is passed on to
             // those constructors.
             Manager = new SubscriptionManager(copy.Manager);
+            EndTo = copy.EndTo;
             Delivery = new Delivery(copy.Delivery);
             Expires = copy.Expires;
             Topic = copy.Topic;
