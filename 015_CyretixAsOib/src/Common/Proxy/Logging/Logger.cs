@@ -320,10 +320,9 @@ namespace Cyretix.As.Oib.Common.Proxy.Logging
                 
                 object[] args2 = new object[nLen];
 
-                // The loop fills only indices below the highest placeholder; any extra args beyond
-                // that stay null in args2, and missing ones (placeholder index past args.Length)
-                // become the text "null" so string.Format does not throw.
-                for (int i = 0; i < highestPlaceholder; i++)
+                // The loop fills every slot of args2; null args and missing ones (placeholder
+                // index past args.Length) become the text "null" so string.Format does not throw.
+                for (int i = 0; i < nLen; i++)
                 {
                     if (i < args.Length && args[i] != null)
                     {
@@ -748,10 +747,6 @@ namespace Cyretix.As.Oib.Common.Proxy.Logging
                 {
                     return LogLevel.Debug;
                 }
-                if (IsEnabledFor(logger, LevelError))
-                {
-                    return LogLevel.Error;
-                }
                 if (IsEnabledFor(logger, LevelInfo))
                 {
                     return LogLevel.Info;
@@ -759,6 +754,10 @@ namespace Cyretix.As.Oib.Common.Proxy.Logging
                 if (IsEnabledFor(logger, LevelWarn))
                 {
                     return LogLevel.Warn;
+                }
+                if (IsEnabledFor(logger, LevelError))
+                {
+                    return LogLevel.Error;
                 }
                 // Also returned when no logger is available.
                 return LogLevel.Debug;
