@@ -474,7 +474,7 @@ namespace Cyretix.As.Oib.Common.Utilities
 			{
 				// Empty peers are ignored; RemoteEP keeps the first real peer and the list holds
 				// each distinct peer only once.
-				if (EmptyEndpoint.Equals(endpoint))
+				if (endpoint == null || EmptyEndpoint.Equals(endpoint))
 				{
 					return;
 				}
