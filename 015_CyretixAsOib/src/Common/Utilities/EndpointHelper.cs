@@ -707,7 +707,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                         }
                     }
 
-                    return s_coreMachineName;
+                    return string.IsNullOrEmpty(s_coreMachineName) ? "localhost" : s_coreMachineName;
                 }
                 catch (Exception e)
                 {
@@ -1187,7 +1187,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                     {
                         try
                         {
-                            // Old-style process info is parsed as text: the computer name starts 5
+                            // Old-style process info is parsed as text: the computer name starts 4
                             // characters after the start of "on [" and ends before the first "]".
                             // The "idxA > 1" check requires at least two characters before "on [",
                             // and a "]" that comes before "on [" or leaves no room for a name
@@ -1196,14 +1196,12 @@ namespace Cyretix.As.Oib.Common.Utilities
                             if (idxA > 1)
                             {
                                 int idxB = oldStyle.IndexOf("]", StringComparison.Ordinal);
-                                if (idxB > (idxA + 5))
+                                if (idxB > (idxA + 4))
                                 {
                                     // Worked example: for "gui:12560, on [pc01]", "on [" is found
-                                    // at index 11, so the name starts at 16 and the length is 20 -
-                                    // 11 - 5 = 4, giving "pc01". The start uses +5 although "on ["
-                                    // is 4 characters long, so the first character after the
-                                    // bracket is skipped whenever no extra separator follows it.
-                                    return oldStyle.Substring(idxA + 5, idxB - idxA - 5);
+                                    // at index 11, so the name starts at 15 and the length is 19 -
+                                    // 11 - 4 = 4, giving "pc01".
+                                    return oldStyle.Substring(idxA + 4, idxB - idxA - 4);
                                 }
                             }
                         }
