@@ -158,6 +158,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         /// <param name="nOid">The Object Identifier.</param>
         /// <returns>Resulting printer setup modification.</returns> 
         [OperationContract(Name = "LoadFromIdNi_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
         Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterSetup LoadNi_Long(long nOid);
 
         #endregion // LoadFromIdNi
