@@ -649,8 +649,9 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
                     // resets it to -1) starts a fresh host.
                     if (callBackThreadId == (-1))
                     {
-                        // Only a null endpoint falls back to the configured base; an empty string
-                        // passed by the caller is kept and then receives just the GUID segment.
+                        // An empty endpoint is treated like a null one, so both fall back to the
+                        // configured base or to automatic address generation.
+                        if (strEndpoint == string.Empty) strEndpoint = null;
                         if ((strEndpoint == null) && !String.IsNullOrEmpty(ProxyEndpointHelper.CallbackEndpointBase))
                         {
                             strEndpoint = ProxyEndpointHelper.CallbackEndpointBase + "/DownloadReceiver";
