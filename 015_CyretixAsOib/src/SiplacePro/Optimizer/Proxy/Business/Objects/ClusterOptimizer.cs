@@ -219,6 +219,16 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
 
                         StartCheckAliveTimer();
                     }
+                    catch (Exception ex)
+                    {
+                        Logger.DoLog("ClusterOptimizer() got exception", Logger.LogLevel.Error, ex);
+
+                        // if construction failed, call dispose to possibly clean up managed and unmanaged resources
+                        Dispose();
+
+                        // rethrow the exception
+                        throw;
+                    }
                     finally
                     {
                         // This runs on both success and failure so that the current inspector does
@@ -255,6 +265,16 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                         CheckBindingParameters();
 
                         StartCheckAliveTimer();
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.DoLog("ClusterOptimizer() got exception", Logger.LogLevel.Error, ex);
+
+                        // if construction failed, call dispose to possibly clean up managed and unmanaged resources
+                        Dispose();
+
+                        // rethrow the exception
+                        throw;
                     }
                     finally
                     {
