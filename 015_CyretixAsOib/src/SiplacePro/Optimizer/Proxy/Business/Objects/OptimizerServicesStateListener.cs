@@ -256,6 +256,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
 
 					// if we received negative response release service host
 					EndpointHelper.CloseServiceHost(_hostCallback, TimeSpan.FromSeconds(2), true);
+					_hostCallback = null;
 					// On any failure the host is closed so a later StartListener call rebuilds it
 					// instead of reusing a half-configured one.
 					throw;
@@ -298,6 +299,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
 					{
 						// forget subscription
 						EndpointHelper.CloseServiceHost(_hostCallback, TimeSpan.FromSeconds(2), true);
+						_hostCallback = null;
 						// Cleared in finally so a failed unsubscribe still leaves the listener
 						// restartable; the service side may then keep the subscription until it
 						// expires.
