@@ -136,7 +136,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.ClientUpdat
                             // Restores the captured logging context only for the duration of the
                             // handler call. Disposing the scope ends it afterwards.
                             using (new Log4NetRuntimeContextScope(parameters))
-                                AliasDeleted(this, args);
+                                AliasDeleted?.Invoke(this, args);
                         };
                         // Only exceptions that surface during this call reach the catch below.
                         // Anything raised later, on whatever thread the session uses, does not
