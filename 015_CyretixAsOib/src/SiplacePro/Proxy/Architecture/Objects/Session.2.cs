@@ -393,7 +393,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                         // processed only when one is present.
                         if (notificationDataPacket != null)
                         {
-                            TransactionNotificationService.ProcessVersionNumbersFromPacket(notificationDataPacket);
+                            TransactionNotificationService?.ProcessVersionNumbersFromPacket(notificationDataPacket);
                         }
                     }
 
