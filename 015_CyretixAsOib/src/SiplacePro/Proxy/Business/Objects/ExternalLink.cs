@@ -568,7 +568,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     // Setting the current value again makes no server call, records no undo entry,
                     // and opens no transaction.
-                    if (_fieldDescription.Equals(value))
+                    if (string.Equals(_fieldDescription, value))
                     {
                         return;
                     }
@@ -646,7 +646,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 using (Cyretix.As.Oib.Common.Utilities.Log4NetRuntimeContextScope scope = new Log4NetRuntimeContextScope("set_string ExternalReference"))
                 {
                     // An unchanged value returns at once, without a server call or an undo entry.
-                    if (_fieldExternalReference.Equals(value))
+                    if (string.Equals(_fieldExternalReference, value))
                     {
                         return;
                     }
