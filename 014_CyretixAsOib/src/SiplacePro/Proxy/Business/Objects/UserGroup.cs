@@ -657,9 +657,9 @@ void IDeserializationCallback.OnDeserialization(object sender)
             set
     	    {
                 // Setting the current value again makes no server call and records no rollback
-                // entry. String.Equals on the field, which starts as "", compares by value. Null
+                // entry. The static string.Equals compares by value and accepts a null field. Null
                 // is not equal to "", so it goes through to the server.
-                if (_fieldName.Equals(value))
+                if (string.Equals(_fieldName, value))
                     return;
                 using (TransactionScope scope = new TransactionScope(SessionInstance))
                 {
