@@ -352,9 +352,9 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy
         /// <returns></returns>
         internal static ChannelFactory<T> GetChannelFactory<T>(EndpointAddress endpointAddress, Binding binding)
         {
-            // Unlike CreateBindingFromEndpointString, this suffix check is case-sensitive. Only
-            // "Secure" with a capital S turns on security.
-            bool secureBinding = endpointAddress.ToString().EndsWith("Secure");
+            // Like CreateBindingFromEndpointString, this suffix check ignores case, so both
+            // "Secure" and "secure" turn on security.
+            bool secureBinding = endpointAddress.ToString().ToLowerInvariant().EndsWith("secure");
 
             // Configure the Authentication and Authorization options
             if (binding is NetTcpBinding binding1 && secureBinding)
