@@ -230,9 +230,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
                     stream.Seek(0, System.IO.SeekOrigin.Begin);
                 }
                 buffer = new byte[stream.Length];
-                // A single Read call may return fewer bytes than asked, which would leave the tail
-                // of the buffer zero.
-                stream.Read(buffer,0, (int)stream.Length);
+                // A single Read call may return fewer bytes than asked, so read until the buffer
+                // is full or the stream ends.
+                int offset = 0, read;
+                while (offset < buffer.Length && (read = stream.Read(buffer, offset, buffer.Length - offset)) > 0)
+                    offset += read;
             }
             else
             {
