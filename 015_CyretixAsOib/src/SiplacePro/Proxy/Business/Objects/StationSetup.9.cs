@@ -497,6 +497,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     // The read goes through the shared lock object so it cannot run at the same
                     // time as other remote calls on this object.
+                    if (SessionInstance != null)
                     lock (LockObject)
                     {
                         // POA-4
