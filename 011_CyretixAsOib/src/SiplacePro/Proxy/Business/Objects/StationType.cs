@@ -259,8 +259,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             try
             {
                 PolupateRestrictions();
-                // Reads the topology-independent cache. A software version with no entry gives
-                // null rather than an exception.
+                // Reads the cache for the given topology; a topology not listed under the version
+                // falls back to the topology-independent cache. A software version with no entry
+                // gives null rather than an exception.
+                Dictionary<StationTopologyConfiguration, Dictionary<StationRestrictionElements, Dictionary<StationRestrictionElements, ConfigureType>>> topologies;
+                if (_newRestrictions.TryGetValue(strSoftwareVersion, out topologies) && topologies.ContainsKey(stationTopologyConfiguration))
+                    return topologies[stationTopologyConfiguration];
                 if (_restrictions.ContainsKey(strSoftwareVersion))
                     return _restrictions[strSoftwareVersion];
                 else
