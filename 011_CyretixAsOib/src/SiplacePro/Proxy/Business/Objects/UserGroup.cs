@@ -836,7 +836,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             set
             {
                 // Assigning the current name skips the server call and leaves no undo entry.
-                if (_fieldName.Equals(value))
+                if (string.Equals(_fieldName, value))
                     return;
 
                 using (TransactionScope transaction = new TransactionScope(SessionInstance))
