@@ -326,6 +326,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.UI
           // could happen due to wrong domain
           Logger.DoLog(Logger.LogLevel.Warn, "User '{0}' domain '{1}' does most probably NOT exist. Exception: {2}", _userId, _domain, ex);
         }
+        catch (PrincipalException ex)
+        {
+          Logger.DoLog(Logger.LogLevel.Warn, "User '{0}' domain '{1}' could not be looked up. Exception: {2}", _userId, _domain, ex);
+        }
         if (!string.IsNullOrEmpty(logonErrorString))
         {
           Logger.DoLog(Logger.LogLevel.Warn, logonErrorString);
