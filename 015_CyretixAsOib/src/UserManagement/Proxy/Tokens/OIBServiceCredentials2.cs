@@ -61,6 +61,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
 			catch (Exception ex)
 			{
 				Logger.DoLog(Logger.LogLevel.Warn, "AssignToken() got exception, current Account is set to null!: {0}", ex);
+				s_account = null;
 				result = false;
 			}
 
