@@ -69,8 +69,9 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
         protected override void RemoveItem(int index)
         {
             var claim = this[index];
-            // Removal is by Id; when no record matches, only this collection changes.
-            var dcClaim = _product.Credentials.FirstOrDefault(c => c.Id == claim.Id);
+            // Removal is by reference, else by Id; when no record matches, only this collection changes.
+            var dcClaim = _product.Credentials.FirstOrDefault(c => ReferenceEquals(c, claim.DataContract))
+                          ?? _product.Credentials.FirstOrDefault(c => c.Id == claim.Id);
 
             if (dcClaim != null)
             {
