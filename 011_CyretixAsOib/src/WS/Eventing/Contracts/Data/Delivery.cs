@@ -52,7 +52,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
 
         public Delivery(Delivery copy)
         {
-            EndpointSerialiazable = EndpointAddressAugust2004.FromEndpointAddress(copy.NotifyTo);
+            NotifyTo = copy.NotifyTo;
             DeliveryMode = copy.DeliveryMode;
         }
 
