@@ -11,10 +11,12 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Contracts.Data
     [DataContract(Namespace = Namespaces.SETUP_CENTER_DATA)]
     public class PrinterCapabilitiesData
     {
+        [DataMember]
         public MachineLocator Machine { get; set; }
         [DataMember]
         public string SetupPath { get; set; } // Setup Path
 
+        [DataMember]
         public List<PrinterCapability> PrinterCapabilities { get; set; }
 
         #region Overrides of Object
