@@ -59,6 +59,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
             // Manager, Delivery and Filter are rebuilt so the copy shares none of them with the
             // source. Flushed, LastSentMessage, IsReadOnly, Paused and IsDeadQueue are not copied.
             Manager = new SubscriptionManager(copy.Manager);
+            EndTo = copy.EndTo;
             Delivery = new Delivery(copy.Delivery);
             Expires = copy.Expires;
             if (copy.Filter != null)
