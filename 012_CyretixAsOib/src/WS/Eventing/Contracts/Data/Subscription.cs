@@ -88,6 +88,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
             // The copy constructor gives no null guard for Manager or Delivery. A copy with either
             // one null fails inside those constructors.
             Manager = new SubscriptionManager(copy.Manager);
+            EndTo = copy.EndTo;
             Delivery = new Delivery(copy.Delivery);
             Expires = copy.Expires;
             ClientAppName = copy.ClientAppName;
