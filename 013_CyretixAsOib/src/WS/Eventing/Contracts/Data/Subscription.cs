@@ -65,9 +65,10 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data {
 				throw new ArgumentNullException("copy");
 			}
 			// This deep-copies Manager, Delivery and Filter, so both must be non-null on the
-			// source. Paused, IsDeadQueue, the EndTo endpoint, the client application details and
-			// LastSentMessage are not copied.
+			// source. Paused, IsDeadQueue, the client application details and LastSentMessage are
+			// not copied.
 			Manager = new SubscriptionManager(copy.Manager);
+			EndTo = copy.EndTo;
 			Delivery = new Delivery(copy.Delivery);
 			Expires = copy.Expires;
 			ClientAppName = copy.ClientAppName;
