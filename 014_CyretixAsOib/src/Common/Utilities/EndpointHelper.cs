@@ -3544,7 +3544,7 @@ namespace Cyretix.As.Oib.Common.Utilities
             /// </summary>
             internal void AddRemoteEndpoint(IPEndPoint endpoint)
             {
-                if (EmptyEndpoint.Equals(endpoint))
+                if (endpoint == null || EmptyEndpoint.Equals(endpoint))
                 {
                     return;
                 }
