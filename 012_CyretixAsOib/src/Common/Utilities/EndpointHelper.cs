@@ -168,7 +168,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                             }
                         }
                     }
-                    return s_coreMachineName;
+                    return string.IsNullOrEmpty(s_coreMachineName) ? "localhost" : s_coreMachineName;
                 }
                 catch (Exception ex)
                 {
