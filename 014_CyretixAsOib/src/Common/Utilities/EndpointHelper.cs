@@ -486,8 +486,8 @@ namespace Cyretix.As.Oib.Common.Utilities
         /// </summary>
         public static string ConfiguredCoreComputerName
         {
-            // Host part of the configured eventing administration address. Gives null when no
-            // address is configured and "localhost" when reading or parsing the address throws.
+            // Host part of the configured eventing administration address. Gives "localhost" when
+            // no address is configured or when reading or parsing the address throws.
             get
             {
                 try
@@ -505,7 +505,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                             s_coreMachineName = uriEvtAdmin.Host;
                         }
                     }
-                    return s_coreMachineName;
+                    return string.IsNullOrEmpty(s_coreMachineName) ? "localhost" : s_coreMachineName;
                 }
                 catch (Exception ex)
                 {
@@ -869,8 +869,8 @@ namespace Cyretix.As.Oib.Common.Utilities
         public static string CurrentClientApplicationComputerName
         {
             // When the header is missing or blank, the name is cut out of the process info text:
-            // from five characters after the start of "on [" up to the first "]". The "on [" must
-            // start at index 2 or later and the "]" must lie more than five characters after it,
+            // from four characters after the start of "on [" up to the first "]". The "on [" must
+            // start at index 2 or later and the "]" must lie more than four characters after it,
             // otherwise an empty string is given.
             get
             {
@@ -888,8 +888,8 @@ namespace Cyretix.As.Oib.Common.Utilities
                             if (index1 > 1)
                             {
                                 var index2 = processInfo.IndexOf("]", StringComparison.Ordinal);
-                                if (index2 > index1+5)
-                                    return processInfo.Substring(index1 + 5, index2 - index1 - 5);
+                                if (index2 > index1+4)
+                                    return processInfo.Substring(index1 + 4, index2 - index1 - 4);
                             }
                         }
                         catch
