@@ -215,7 +215,7 @@ namespace Cyretix.As.Oib.Common.Proxy.Logging {
 
                 object[] args2 = new object[numArguments];
 
-                for (int i = 0; i < highestPlaceholder; i++) {
+                for (int i = 0; i < numArguments; i++) {
                     if (i < args.Length && args[i] != null) {
                         args2[i] = args[i];
                     } else args2[i] = "null";
