@@ -297,7 +297,7 @@ namespace Cyretix.As.Oib.Common.Proxy.Logging
 
                 object[] arrObjects = new object[totalArguments];
 
-                for (int i = 0; i < highestPlaceholderIndex; i++)
+                for (int i = 0; i < totalArguments; i++)
                 {
                     if ((i < args.Length) && (args[i] != null))
                     {
