@@ -300,10 +300,9 @@ namespace Cyretix.As.Oib.Common.Proxy.Logging
                 }
 
                 var formattedArgs = new object[argsNum];
-                // The loop fills only indexes below maxIndex; any args beyond the highest
-                // placeholder stay null in formattedArgs but are never referenced by the format
-                // string.
-                for (var index = 0; index < maxIndex; index++)
+                // The loop fills every slot of formattedArgs; null args and missing ones become
+                // "null".
+                for (var index = 0; index < argsNum; index++)
                 {
                     if ((index < args.Length) && (args[index] != null))
                     {
@@ -667,8 +666,7 @@ namespace Cyretix.As.Oib.Common.Proxy.Logging
 
         /// <summary>
         /// Checks from the most detailed level down, so a logger that allows Debug reports Debug.
-        /// The order puts Error before Info and Warn, so Error is reported whenever Info or Warn is
-        /// also enabled. Debug is also returned when nothing is enabled.
+        /// Debug is also returned when nothing is enabled.
         /// </summary>
         public static LogLevel Level
         {
@@ -679,10 +677,6 @@ namespace Cyretix.As.Oib.Common.Proxy.Logging
                 {
                     return LogLevel.Debug;
                 }
-                if (IsEnabledFor(logger, LevelError))
-                {
-                    return LogLevel.Error;
-                }
                 if (IsEnabledFor(logger, LevelInfo))
                 {
                     return LogLevel.Info;
@@ -690,6 +684,10 @@ namespace Cyretix.As.Oib.Common.Proxy.Logging
                 if (IsEnabledFor(logger, LevelWarn))
                 {
                     return LogLevel.Warn;
+                }
+                if (IsEnabledFor(logger, LevelError))
+                {
+                    return LogLevel.Error;
                 }
                 return LogLevel.Debug;
             }
