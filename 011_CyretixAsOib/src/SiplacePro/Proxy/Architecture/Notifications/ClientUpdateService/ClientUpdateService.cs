@@ -583,7 +583,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.ClientUpdat
                         {
                             SendOrPostCallback cb = delegate(object state)
                             {
-                                AliasDeleted(this, args);
+                                AliasDeleted?.Invoke(this, args);
                             };
                             _session?.SendCallback(cb);
                         }
