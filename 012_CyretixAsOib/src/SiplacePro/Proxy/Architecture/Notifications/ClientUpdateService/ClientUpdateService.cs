@@ -587,7 +587,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.ClientUpdat
 					{
 						SendOrPostCallback callBackHandler = new SendOrPostCallback(delegate
 						{
-							AliasDeleted(this, args);
+							AliasDeleted?.Invoke(this, args);
 						});
 
 						// Use SendOrPostCallback to handle controls/GUI running on different thread
