@@ -139,6 +139,12 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
 
                     Logger.DoLog(Logger.LogLevel.Info, "ClusterOptimizer constructor finished: {0}", this);
                 }
+                catch (Exception exception)
+                {
+                    Logger.DoLog("ClusterOptimizer() got exception", Logger.LogLevel.Error, exception);
+                    Dispose();
+                    throw;
+                }
                 finally
                 {
                     //always reset the current OptimizerMessageInspector instance manager even in case of errors to allow 
@@ -168,6 +174,12 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     StartCheckAliveTimer();
 
                     Logger.DoLog(Logger.LogLevel.Info, "ClusterOptimizer constructor finished: {0}", this);
+                }
+                catch (Exception exception)
+                {
+                    Logger.DoLog("ClusterOptimizer() got exception", Logger.LogLevel.Error, exception);
+                    Dispose();
+                    throw;
                 }
                 finally
                 {
