@@ -125,6 +125,12 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     Logger.DoLog(Logger.LogLevel.Info, "ClusterOptimizer constructor finished: {0}", this);
 
                 }
+                catch (Exception ex)
+                {
+                    Logger.DoLog("ClusterOptimizer() got exception", Logger.LogLevel.Error, ex);
+                    Dispose();
+                    throw;
+                }
                 finally
                 {
                     // The reset is in a finally block so the shared current inspector is cleared
@@ -170,6 +176,12 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
 
                     Logger.DoLog(Logger.LogLevel.Info, "ClusterOptimizer constructor finished: {0}", this);
 
+                }
+                catch (Exception ex)
+                {
+                    Logger.DoLog("ClusterOptimizer() got exception", Logger.LogLevel.Error, ex);
+                    Dispose();
+                    throw;
                 }
                 finally
                 {
