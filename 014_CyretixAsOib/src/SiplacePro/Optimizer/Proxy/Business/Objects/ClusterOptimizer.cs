@@ -173,7 +173,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                 {
                     _clientIdMessageInspector = ClientIdManager.CreateOptimizerMessageInspector();
                     // The instance is registered before the factories are created. If a later step
-                    // throws, this constructor does not unregister it.
+                    // throws, the catch below disposes it, which unregisters it.
                     OptimizerInstanceManager.AddClusterOptimizerInstance(this, _clientIdMessageInspector.ClientId);
                     _factory = ProxyEndpointHelper.GetChannelFactory<Interfaces.IClusterOptimizer>("*", "Cluster", _clientIdMessageInspector);
                     _factoryCheckAlive = ProxyEndpointHelper.GetChannelFactoryCheckAlive<Interfaces.IClusterOptimizer>("*", "Cluster", _clientIdMessageInspector);
@@ -183,6 +183,12 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
                     // stopped.
                     CheckBindingParameters();
                     StartCheckAliveTimer();
+                }
+                catch (Exception exc)
+                {
+                    Logger.DoLog("ClusterOptimizer() got exception", Logger.LogLevel.Error, exc);
+                    Dispose();
+                    throw;
                 }
                 finally
                 {
@@ -211,6 +217,12 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
 
                     CheckBindingParameters();
                     StartCheckAliveTimer();
+                }
+                catch (Exception exc)
+                {
+                    Logger.DoLog("ClusterOptimizer() got exception", Logger.LogLevel.Error, exc);
+                    Dispose();
+                    throw;
                 }
                 finally
                 {
