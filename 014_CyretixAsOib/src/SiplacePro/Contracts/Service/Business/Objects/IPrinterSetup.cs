@@ -79,6 +79,7 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects
         /// Use this method instead of the overloaded method with OID of type 'int'
         /// </remarks>
         [OperationContract(Name = "LoadFromIdNi_Long")]
+        [FaultContract(typeof(SiplaceProInterfaceFault))]
         PrinterSetup LoadNi_Long(long nOid);
 
         /// <summary>
