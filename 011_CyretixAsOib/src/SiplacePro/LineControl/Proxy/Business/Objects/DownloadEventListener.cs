@@ -349,6 +349,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
                 {
                     if (callBackThreadId == -1)
                     {
+                        if (strEndpoint == string.Empty) strEndpoint = null;
                         if (strEndpoint == null)
                         {
                             if (!string.IsNullOrEmpty(ProxyEndpointHelper.CallbackEndpointBase))
