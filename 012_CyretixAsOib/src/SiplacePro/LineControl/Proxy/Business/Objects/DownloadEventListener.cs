@@ -417,6 +417,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
                     {
                         // A caller-given endpoint wins over the configured base. With neither,
                         // strEndpoint stays null and is passed to the host as null.
+                        if (strEndpoint == string.Empty) strEndpoint = null;
                         if (strEndpoint == null && !string.IsNullOrEmpty(ProxyEndpointHelper.CallbackEndpointBase))
                         {
                             strEndpoint = ProxyEndpointHelper.CallbackEndpointBase + "/DownloadReceiver";
