@@ -453,6 +453,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
                     // below resets the id to -1.
                     if (callBackThreadId == -1)
                     {
+                        if (strEndpoint == string.Empty) strEndpoint = null;
                         if (strEndpoint == null && !string.IsNullOrEmpty(ProxyEndpointHelper.CallbackEndpointBase))
                             strEndpoint = ProxyEndpointHelper.CallbackEndpointBase + "/DownloadReceiver";
 
