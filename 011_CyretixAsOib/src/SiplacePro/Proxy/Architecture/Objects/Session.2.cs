@@ -341,7 +341,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                     // 79855 Immediately process the notifications that were received up to this point
                     if (notificationUserPacket != null)
                     {
-                        TransactionNotificationService.ProcessVersionNumbersFromPacket(notificationUserPacket);
+                        TransactionNotificationService?.ProcessVersionNumbersFromPacket(notificationUserPacket);
                     }
                 }
                 // Releases one nesting level whether or not this call committed to the server.
