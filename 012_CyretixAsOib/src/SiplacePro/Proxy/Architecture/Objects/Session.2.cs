@@ -401,7 +401,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                     // as they were.
                     if (packet != null)
                     {
-                        TransactionNotificationService.ProcessVersionNumbersFromPacket(packet);
+                        TransactionNotificationService?.ProcessVersionNumbersFromPacket(packet);
                     }
                 }
 
