@@ -393,7 +393,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                     {
                         // Kept last so the caches already hold the new ids and revisions;
                         // processing earlier would trigger extra round trips to refresh objects.
-                        TransactionNotificationService.ProcessVersionNumbersFromPacket(notificationUserPacket);
+                        TransactionNotificationService?.ProcessVersionNumbersFromPacket(notificationUserPacket);
                     }
                 }
 
