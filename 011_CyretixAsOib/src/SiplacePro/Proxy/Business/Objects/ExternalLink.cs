@@ -426,9 +426,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             set
             {
                 // Setting the current value makes no server call and records no rollback entry.
-                // String.Equals returns false for null, so a null value always takes the update
-                // path.
-                if (_fieldDescription.Equals(value))
+                // The static string.Equals accepts a null field, and a null value takes the update
+                // path unless the field is null too.
+                if (string.Equals(_fieldDescription, value))
                 {
                     ;//do not execute the code below if the value is equal with the initial value
                 }
@@ -492,9 +492,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             set
             {
-                // An unchanged value is skipped. A null value is never equal to the field, so it
-                // always takes the update path.
-                if (_fieldExternalReference.Equals(value))
+                // An unchanged value is skipped. A null value takes the update path unless the
+                // field is null too.
+                if (string.Equals(_fieldExternalReference, value))
                 {
                     ;//do not execute the code below if the value is equal with the initial value
                 }
