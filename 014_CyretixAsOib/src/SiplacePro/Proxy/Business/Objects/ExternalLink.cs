@@ -428,9 +428,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
 
                 // Setting the value it already holds returns at once, with no server call, no
-                // rollback entry and no transaction. A null value throws here, because Equals is
-                // called on the current field and not on value.
-                if (_fieldDescription.Equals(value))
+                // rollback entry and no transaction.
+                if (string.Equals(_fieldDescription, value))
                 {
                     return;
                 }
@@ -499,9 +498,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             set
             {
 
-                // Same short-circuit as Description. An unchanged value costs no round trip, and a
-                // null value throws here.
-                if (_fieldExternalReference.Equals(value))
+                // Same short-circuit as Description. An unchanged value costs no round trip.
+                if (string.Equals(_fieldExternalReference, value))
                 {
                     return;
                 }
