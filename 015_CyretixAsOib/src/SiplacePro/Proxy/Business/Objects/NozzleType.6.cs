@@ -192,11 +192,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         return;
                     }
 
-                    // A null value fails here with NullReferenceException rather than clearing the
-                    // number, and the field itself must not be null or the same exception is
-                    // raised. The comparison is ordinal and case-sensitive, so "abc" and "ABC"
+                    // Either the value or the field may be null; two nulls count as equal.
+                    // The comparison is ordinal and case-sensitive, so "abc" and "ABC"
                     // count as a change and cause a server call.
-                    if (_fieldMaterialNumber.Equals(value))
+                    if (string.Equals(_fieldMaterialNumber, value))
                     {
                         return;
                     }
