@@ -1163,7 +1163,7 @@ strResult = GetChannel().get_ID_Long(OID_Long, ParentId_Long, ServerObjectId);
                 {
                     // Equality is checked against the cached string. An equal value skips the
                     // remote call, the transaction and the undo entry.
-                    if (_fieldOrderID.Equals(value))
+                    if (string.Equals(_fieldOrderID, value))
                         return;
 
                     using (TransactionScope tx = new TransactionScope(SessionInstance))
@@ -1233,7 +1233,7 @@ strResult = GetChannel().get_ID_Long(OID_Long, ParentId_Long, ServerObjectId);
                 using (new Log4NetRuntimeContextScope("set_string OrderID2"))
                 {
                     // Same no-op rule as OrderID for an unchanged value.
-                    if (_fieldOrderID2.Equals(value))
+                    if (string.Equals(_fieldOrderID2, value))
                         return;
 
                     using (TransactionScope tx = new TransactionScope(SessionInstance))
