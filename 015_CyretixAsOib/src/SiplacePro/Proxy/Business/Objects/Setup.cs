@@ -231,7 +231,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             // field afterwards keeps the given line from being lost.
             BusinessRuleReload();
 
-            this._fieldLine = pLine;
+            if (proxyReturn)
+            {
+                this._fieldLine = pLine;
+            }
             return proxyReturn;
         }
 
@@ -3149,8 +3152,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         transactionScope.Commit();
                     }
                     // Runs after the commit. It reloads server-side state, because assigning a
-                    // line changes the station setups on the server, and then caches pLine as the
-                    // new Line.
+                    // line changes the station setups on the server, and then, if the server
+                    // accepted it, caches pLine as the new Line.
                     proxyReturn = OnAssignLineBusinessRuleCheck(proxyReturn, pLine);
                     return proxyReturn;
                 }
