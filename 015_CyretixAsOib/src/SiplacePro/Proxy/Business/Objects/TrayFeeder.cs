@@ -1970,6 +1970,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					// The interface value is cast to ObjectBase to read its OID. An implementation
 					// that does not derive from ObjectBase throws InvalidCastException.
+					if(pFeederType == null)
+					{
+						this.Type = null;
+						return;
+					}
 					long l_pFeederType = ((ProxyArch.BaseClasses.ObjectBase)pFeederType).OID_Long;
 					{
 						using(ProxyArch.Objects.TransactionScope trans=new ProxyArch.Objects.TransactionScope(SessionInstance))
