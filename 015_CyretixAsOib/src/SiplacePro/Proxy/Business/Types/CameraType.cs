@@ -78,10 +78,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Types
         Ic_53 = 53,
 
         /// <summary>
-        /// This shares the value 53 with the member above, so converting 53 back to a name yields
-        /// only one of the two.
+        /// This has its own value 56, distinct from the member above.
         /// </summary>
-        Ic_56 = 53,
+        Ic_56 = 56,
 
         PcbCam_54 = 54,
 
