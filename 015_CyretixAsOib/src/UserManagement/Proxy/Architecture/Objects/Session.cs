@@ -1850,7 +1850,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
             ImportJsonResponse response = null;
             using (new Log4NetRuntimeContextScope("ImportJson"))
             {
-                Logger.DoLog("Session.ImportJson(type = {1}) called. Raw json data: {0}", json, type);
+                Logger.DoLog("Session.ImportJson(type = {0}) called.", type);
                 try
                 {
                     // Parse throws JsonReaderException on malformed input, which is logged and
@@ -2653,15 +2653,21 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
                         // The log context is captured on the current thread and restored inside
                         // the marshalled delegate, because the target thread has its own context.
                         ContextParameters parameters = Log4NetRuntimeContextScope.CurrentParameters;
-                        // Send is synchronous, so the check-alive thread, still holding
-                        // _checkAliveLock, waits until the handler finishes on the creator's
-                        // context. A handler that calls CheckAlive from that context would block
-                        // on the lock.
-                        _sync.Send(state =>
+                        // Post is asynchronous, so the check-alive thread releases
+                        // _checkAliveLock without waiting for the handler on the creator's
+                        // context. Handler exceptions are logged there.
+                        _sync.Post(state =>
                         {
                             using (new Log4NetRuntimeContextScope(parameters))
                             {
-                                ServiceReconnect(ProxyEndpointHelper.UmBaseEndpoint, strComment);
+                                try
+                                {
+                                    ServiceReconnect?.Invoke(ProxyEndpointHelper.UmBaseEndpoint, strComment);
+                                }
+                                catch (Exception handlerEx)
+                                {
+                                    Logger.DoLog("FireServiceReconnectEvent callback got exception: " + handlerEx, Logger.LogLevel.Error);
+                                }
                             }
                         }, null);
                     }
@@ -2691,13 +2697,20 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
                         // The log context is captured before switching threads so the handler logs
                         // under the check-alive scope.
                         ContextParameters parameters = Log4NetRuntimeContextScope.CurrentParameters;
-                        // Same synchronous marshalling as the reconnect event: the caller waits,
-                        // holding _checkAliveLock, until the handler returns.
-                        _sync.Send(state =>
+                        // Same asynchronous marshalling as the reconnect event: the caller does
+                        // not wait for the handler while holding _checkAliveLock.
+                        _sync.Post(state =>
                         {
                             using (new Log4NetRuntimeContextScope(parameters))
                             {
-                                ServiceUnreachable(ProxyEndpointHelper.UmBaseEndpoint, strComment);
+                                try
+                                {
+                                    ServiceUnreachable?.Invoke(ProxyEndpointHelper.UmBaseEndpoint, strComment);
+                                }
+                                catch (Exception handlerEx)
+                                {
+                                    Logger.DoLog("FireServiceUnreachableEvent callback got exception: " + handlerEx, Logger.LogLevel.Error);
+                                }
                             }
                         }, null);
                     }
