@@ -68,6 +68,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
         internal void Update(DcAccount dcAccount)
         {
             _account = dcAccount;
+            if (_account.Claims == null)
+            {
+                _account.Claims = new References.Claims();
+            }
             // The account is looked up again so the rebuilt claims point at the session's
             // instance.
             var account = Session.GetInstance().GetAccount(_account.Id);
@@ -110,9 +114,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
         protected override void RemoveItem(int index)
         {
             var claim = this[index];
-            // Matching is by Id, so a claim whose record is not found is still dropped from this
-            // collection.
-            var dcClaim = _account.Claims.FirstOrDefault(c => c.Id == claim.Id);
+            // Matching is by the claim's own record first, then by Id, so a claim whose record is
+            // not found is still dropped from this collection.
+            var dcClaim = _account.Claims.FirstOrDefault(c => ReferenceEquals(c, claim.DataContract))
+                          ?? _account.Claims.FirstOrDefault(c => c.Id == claim.Id);
 
             if (dcClaim != null)
             {
