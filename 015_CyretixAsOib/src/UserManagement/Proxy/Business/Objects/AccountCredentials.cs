@@ -49,6 +49,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
         internal void Update(DcAccount dcAccount)
         {
             _account = dcAccount;
+            if (_account.Credentials == null)
+            {
+                _account.Credentials = new References.Credentials();
+            }
             Initialize();
         }
 
