@@ -83,7 +83,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.References
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="CreateCustomLogonResponse", WrapperNamespace="http://www.siplace.com/OIB/2009/12/UserManager/Contracts/Service", IsWrapped=true)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CreateCustomLogonCredentialResponse", WrapperNamespace="http://www.siplace.com/OIB/2009/12/UserManager/Contracts/Service", IsWrapped=true)]
     internal class CreateCustomLogonCredentialResponse
     {
         
