@@ -479,7 +479,12 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
         /// </summary>
         protected override ClientCredentials CloneCore()
         {
-            return new OIBClientCredentials();
+            var clone = new OIBClientCredentials(this);
+            clone.ClientCredentialType = this.ClientCredentialType;
+            clone.SetToken(this.Token);
+            clone.Account = this.Account;
+            clone.WindowsIdentity = this.WindowsIdentity;
+            return clone;
         }
 
         #endregion Public Override Methods
