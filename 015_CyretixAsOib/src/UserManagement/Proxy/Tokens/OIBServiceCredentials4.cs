@@ -346,7 +346,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
                         else if (strSubject == "Cyretix.OIB.UserManagement.STS.Role")
                             returnAccount.Roles.Add(new DefaultClaimSet(listClaims));
                         else if (strSubject == "Cyretix.OIB.UserManagement.STS.Credential")
+                        {
                             returnAccount.Credentials.Add(new DefaultClaimSet(listClaims));
+                            hasUserNamePasswordCredential |= listClaims.Any(c => c.ClaimType.Equals("Credentials/Custom/UserId", StringComparison.InvariantCultureIgnoreCase));
+                        }
                         listClaims = null;
                     }
                     reader.Read();
