@@ -594,10 +594,11 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Utilities
                             // is not set on this path.
                             return new ServiceCallResult {AuthenticationResult = AuthenticationResult.UserCanceled};
                         }
-                        // On the user name path nothing is cached and no factory is updated here.
-                        // Only the Success case set the current user, and the channel factories
-                        // passed in are not touched.
+                        // On the user name path a successful login is cached and the channel
+                        // factories passed in are updated. Only the Success case sets the current user.
                         LogResult("CredentialManager.AuthenticateInteractiveNew()", result.AuthenticationResult);
+                        SetCredentialsAndAddToCache(result.AuthenticationResult,
+                            result.AuthenticationResult == AuthenticationResult.Success, credentials, channelFactories);
                     }
                     else
                     {
@@ -1002,6 +1003,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Utilities
             //  because the credentials weren't set.
             if (CurrentCredential != null && OperationContext.Current == null)
             {
+                foreach (var channelFactory in channelFactories)
+                {
+                    AddUMEndpointBehaviorToFactory(channelFactory);
+                }
                 return true;
             }
 
