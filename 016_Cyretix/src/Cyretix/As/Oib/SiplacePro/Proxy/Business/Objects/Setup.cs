@@ -13,7 +13,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         public Dictionary<StationInLine, StationSetup> StationSetups { get; set; } = new Dictionary<StationInLine, StationSetup>();
         public Line Line { get; set; }
 
-        public Dictionary<KeyValuePair<KeyValuePair<StationSetup, StationLocation>, int>, IFeeder> FeederList { get; }
+        public Dictionary<KeyValuePair<KeyValuePair<StationSetup, StationLocation>, int>, IFeeder> FeederList { get; } = new Dictionary<KeyValuePair<KeyValuePair<StationSetup, StationLocation>, int>, IFeeder>();
 
         public Session SessionInstance { get; set; }
 
