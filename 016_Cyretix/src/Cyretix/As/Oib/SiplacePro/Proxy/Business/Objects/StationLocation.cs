@@ -6,14 +6,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
         public AttachableHead AttachableHead { get; set; }
      
-        public int Number { get; }
+        public int Number { get; set; }
 
         public Station Station { get; set; }
 
         public Table Table { get; set; }
 
-        public TableInsert TableInsert { get; }
+        public TableInsert TableInsert { get; set; }
 
-        public Location Location { get; }
+        public Location Location { get; set; }
     }
 }
