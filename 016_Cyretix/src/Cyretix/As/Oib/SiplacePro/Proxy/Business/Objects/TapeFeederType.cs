@@ -14,7 +14,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         public List<TapeFixedReserve> TapeFixedReserves
         {
             get;
-        }
+        } = new List<TapeFixedReserve>();
 		#endregion
 	}
 }
