@@ -20,8 +20,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
         private int m_Port;
 
 
-        public int Port => m_Port;
-        public string Address => m_Address;
+        public int Port => base.Port;
+        public string Address => base.Address;
 
         /// <summary>
         /// Topic keys ignore case, so "Line1" and "LINE1" share one subscriber list.
@@ -327,7 +327,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
         public ServiceDescription GetServiceDescription()
         {
             // Uses the base class address and port, not m_Address and m_Port from this
-            // constructor, which are only exposed through properties.
+            // constructor.
             string url = $"net.tcp://{base.Address}:{base.Port}/MockOibServer/SetupCenter/{Guid.NewGuid()}";
             return new ServiceDescription()
             {
