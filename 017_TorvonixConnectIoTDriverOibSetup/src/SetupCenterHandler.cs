@@ -91,7 +91,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
             // The filter type depends only on whether a line was passed. The single filter string
             // is relatedObjectKey from the top of this method, so that key and the filter type
             // must be changed together.
-            event_receiver_subscription_description.FilterDataType = (line==null) ? SiplaceSetupCenterEventReceiver.FilterDataType.LinePath : SiplaceSetupCenterEventReceiver.FilterDataType.StationPath;
+            event_receiver_subscription_description.FilterDataType = (line!=null) ? SiplaceSetupCenterEventReceiver.FilterDataType.LinePath : SiplaceSetupCenterEventReceiver.FilterDataType.None;
             // Filter matching is case sensitive, so relatedObjectKey must match the casing of the
             // paths used by SetupCenter.
             event_receiver_subscription_description.FilterIsCaseInvariant = false;
