@@ -156,7 +156,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper
 
             try
             {
-                var serviceEndPoint = this.m_SharedServices.OibConfigurationManager.FindServiceEndpoint(c_ServerServiceName, "net.tcp", "", serviceIsa95Path);
+                var serviceEndPoint = this.m_SharedServices.OibConfigurationManager.FindServiceEndpoint(c_ServerServiceName, "http", "", serviceIsa95Path);
 
                 if (serviceEndPoint == null)
                 {
