@@ -138,6 +138,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper
                     {
                         this.m_SharedServices.Requests.RequestTimeout(requestId);
                         this.m_Log.Error($"BoardRequest with id '{requestId}' timedout after '{this.m_ExtensionSettings.ReplyTimeout}' ms! Rejecting board '{data.Board.Barcode}'");
+                        return new BoardRequestResult
+                        {
+                            RequestResult = "Internal_Error",
+                            Reason = "No reply received within the reply timeout"
+                        };
                     }
                     else
                     {
