@@ -57,11 +57,12 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper.Enums
         public static LineConfigurationChangeType ToLineConfigurationChangeType(this string value)
         {
             // TryParse resets the out value to default on failure, so unparsable or null text
-            // returns None (0), not Unknown.
+            // is set back to Unknown afterwards.
             LineConfigurationChangeType ret = LineConfigurationChangeType.Unknown;
 
             // Accepts names and numeric strings, including comma-separated flag names.
-            Enum.TryParse(value, out ret);
+            if (!Enum.TryParse(value, out ret))
+                ret = LineConfigurationChangeType.Unknown;
 
             return ret;
         }
