@@ -44,11 +44,12 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper.Enums
         }
         public static OperationMode ToOperationMode(this string value)
         {
-            // On failed parse TryParse writes default, so null or unmatched text yields
-            // Notification (0), not Unknown.
+            // On failed parse TryParse writes default, so null or unmatched text is set
+            // back to Unknown afterwards.
             OperationMode ret = OperationMode.Unknown;
 
-            Enum.TryParse(value, out ret);
+            if (!Enum.TryParse(value, out ret))
+                ret = OperationMode.Unknown;
 
             return ret;
         }
