@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
 
 namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Oib
 {
@@ -88,11 +90,23 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Oib
         public static IIsa95Node FromJsonToIsa95Node(this string json)
         {
             // Areas, ProductionLines and WorkCells hold IIsa95Node, which cannot be created from
-            // plain JSON. Non-null arrays for them make deserialization fail.
+            // plain JSON, so a converter creates Isa95Node instances for them.
             var isa95Node = JsonConvert.DeserializeObject<Isa95Node>(json,
-                new JsonSerializerSettings { MetadataPropertyHandling = MetadataPropertyHandling.Ignore });
+                new JsonSerializerSettings
+                {
+                    MetadataPropertyHandling = MetadataPropertyHandling.Ignore,
+                    Converters = { new Isa95NodeCreationConverter() }
+                });
 
             return isa95Node;
+        }
+
+        private class Isa95NodeCreationConverter : CustomCreationConverter<IIsa95Node>
+        {
+            public override IIsa95Node Create(Type objectType)
+            {
+                return new Isa95Node();
+            }
         }
     }
 }
