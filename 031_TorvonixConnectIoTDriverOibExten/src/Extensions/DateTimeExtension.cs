@@ -16,10 +16,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// <returns>The UnixTimeStamp in UTC</returns>
         public static long ToUnixTimestamp(this DateTime dateTime, bool inMiliseconds = false)
         {
-            // The epoch here has Unspecified kind and no conversion is made, so a local-time input
-            // yields a local-clock offset, not true UTC seconds. The cast truncates, so 1.9 s
-            // becomes 1.
-            var ts = (dateTime - new DateTime(1970, 1, 1, 0, 0, 0, 0));
+            // A local-time input is converted to UTC first; other kinds are taken as UTC.
+            // The cast truncates, so 1.9 s becomes 1.
+            var ts = ((dateTime.Kind == DateTimeKind.Local ? dateTime.ToUniversalTime() : dateTime) - new DateTime(1970, 1, 1, 0, 0, 0, 0));
             if (inMiliseconds)
                 return (long) ts.TotalMilliseconds;
             else
