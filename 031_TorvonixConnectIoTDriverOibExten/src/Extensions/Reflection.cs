@@ -24,9 +24,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         public static void SetStaticValue<T>(
             this System.Type classType, string field, T value,
             BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic) {
-            // The cache key is the type name plus the field name only, so a later call with
-            // different binding flags reuses the first lookup.
-            string fieldKey = classType.FullName + "." + field;
+            // The cache key is the type name, the field name and the binding flags, so a later
+            // call with different binding flags gets its own lookup.
+            string fieldKey = classType.FullName + "." + field + "|" + flags;
             // The shared Dictionary is used without locking, so concurrent first lookups of the
             // same key can collide on Add.
             if (!m_Resolved.ContainsKey(fieldKey)) {
@@ -50,7 +50,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         public static T GetStaticValue<T>(this System.Type classType, string field,
             BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic)
         {
-            string fieldKey = classType.FullName + "." + field;
+            string fieldKey = classType.FullName + "." + field + "|" + flags;
             if (!m_Resolved.ContainsKey(fieldKey))
             {
                 m_Resolved.Add(
@@ -78,7 +78,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         {
             // The default flags are Static|NonPublic, so instance fields need the flags passed
             // explicitly. Otherwise the field is not found.
-            string fieldKey = classType.FullName + "." + field;
+            string fieldKey = classType.FullName + "." + field + "|" + flags;
             if (!m_Resolved.ContainsKey(fieldKey))
             {
                 m_Resolved.Add(
@@ -102,7 +102,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         public static T GetValue<T>(this System.Type classType, object obj, string field, T defaultValue,
             BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic)
         {
-            string fieldKey = classType.FullName + "." + field;
+            string fieldKey = classType.FullName + "." + field + "|" + flags;
             if (!m_Resolved.ContainsKey(fieldKey))
             {
                 m_Resolved.Add(
