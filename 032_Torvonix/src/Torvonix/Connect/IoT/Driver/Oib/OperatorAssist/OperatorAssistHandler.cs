@@ -47,6 +47,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
         /// </summary>
         public Dictionary<Guid, AssistTimeToLive> ActiveAssists = new Dictionary<Guid, AssistTimeToLive>();
         private Timer _checkTimeToLiveAssist;
+        private readonly object _activeAssistsLock = new object();
 
         /// <summary>
         /// Resolves the logger, settings and shared services, then registers both commands. Every
@@ -136,7 +137,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
                     // Closed only when a service host exists. Connect opens the host before
                     // creating the factory, so if Connect failed in between, the factory here can
                     // be null.
-                    _factoryOperatorAssistEvent.Close();
+                    _factoryOperatorAssistEvent?.Close();
                     _factoryOperatorAssistEvent = null;
                     m_ServiceHost.Close();
                     m_ServiceHost = null;
@@ -274,13 +275,16 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
                     {
                         // Sending the same Guid again replaces its expiry instead of adding a
                         // second entry.
-                        if (ActiveAssists.HasKey(assist.AssistGuid))
+                        lock (_activeAssistsLock)
                         {
-                            ActiveAssists[assist.AssistGuid] = new AssistTimeToLive(ttl, assist);
-                        }
-                        else
-                        {
-                            ActiveAssists.Add(assist.AssistGuid, new AssistTimeToLive(ttl, assist));
+                            if (ActiveAssists.HasKey(assist.AssistGuid))
+                            {
+                                ActiveAssists[assist.AssistGuid] = new AssistTimeToLive(ttl, assist);
+                            }
+                            else
+                            {
+                                ActiveAssists.Add(assist.AssistGuid, new AssistTimeToLive(ttl, assist));
+                            }
                         }
                     }
 
@@ -331,7 +335,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
 
                 foreach(var id in ids)
                 {
-                    ActiveAssists.Remove(id);
+                    lock (_activeAssistsLock)
+                    {
+                        ActiveAssists.Remove(id);
+                    }
                     m_Log.Debug($"OperatorAssist - Removed assist with Guid '{id}' from active assists");
                 }
             }
@@ -367,12 +374,17 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
 
         /// <summary>
         /// Runs on a thread pool thread. Iterating over a copy lets DeleteOperatorAssist change the
-        /// dictionary inside the loop, but the dictionary itself is not locked against command
-        /// calls.
+        /// dictionary inside the loop, and the copy is taken under the same lock the command
+        /// calls use.
         /// </summary>
         private void OnTimedEvent(Object source, ElapsedEventArgs e)
         {
-            foreach(var ttl in ActiveAssists.ToList())
+            List<KeyValuePair<Guid, AssistTimeToLive>> snapshot;
+            lock (_activeAssistsLock)
+            {
+                snapshot = ActiveAssists.ToList();
+            }
+            foreach(var ttl in snapshot)
             {
                 var now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                 if (now > ttl.Value.TimeToLive)
