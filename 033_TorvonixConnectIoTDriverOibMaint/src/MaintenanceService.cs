@@ -51,6 +51,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
         private List<VerificationDataParser> m_VerificationDataParsers = new List<VerificationDataParser>();
         private bool IsEnablePeriodicMaintenanceUpdate = false;
         private BulkEvent bulkEvent;
+        private readonly object m_Lock = new object();
         /// <summary>
         /// Expected counter name for each known CounterType; ParseMaintenanceData skips any entry
         /// whose Name differs from the name listed here for its type.
@@ -126,6 +127,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                 request.StationServiceAndMaintenanceEventData.StationServiceAndMaintenanceData = m_SharedServices.OibCore.ValidateService3<www.valvirio.com.OIB._2019_11.MaintenanceData.Contracts.Data.StationServiceAndMaintenanceData>("Maintenance", request.StationServiceAndMaintenanceEventData.StationServiceAndMaintenanceDataEncrypted);
             }
 
+            lock (m_Lock)
+            {
             try
             {
                 // The request is dumped before any handling, so the dump shows the input even when
@@ -170,6 +173,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                 m_SharedServices.Log.Error("Error on Maintenance Service: " + ex.Message);
                 m_SharedServices.DebugDumper.Dump(request, "Maintenance", "MaintenanceDataRequestError");
             }
+            }
 
             return new NewMaintenanceDataResponse();
         }
@@ -181,6 +185,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
         public bool ParseServiceAndMaintenanceDataResponse(GetServiceAndMaintenanceDataResponse getServiceAndMaintenanceDataResponse, ConcurrentDictionary<string, EquipmentConfigurationData> equipmentConfigurationData)
         {
 
+            lock (m_Lock)
+            {
             try
             {
                 m_SharedServices.DebugDumper.Dump(getServiceAndMaintenanceDataResponse, "Maintenance", "ServiceAndMaintenanceDataResponseOK");
@@ -196,6 +202,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
             {
                 m_SharedServices.Log.Error("Error on ServiceAndMaintenanceDataResponse Service: " + ex.Message);
                 m_SharedServices.DebugDumper.Dump(getServiceAndMaintenanceDataResponse, "Maintenance", "ServiceAndMaintenanceDataResponseError");
+            }
             }
 
             return true;
