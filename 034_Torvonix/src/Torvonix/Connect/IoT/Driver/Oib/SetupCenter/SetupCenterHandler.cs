@@ -688,11 +688,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
 
                     var line = data.Line ?? "";
                     var component = data.Component ?? "";
-                    var locDivision = data.Location.Division.ToString() ?? "";
-                    var locLevel = data.Location.Level.ToString() ?? "";
-                    var locTower = data.Location.Tower.ToString() ?? "";
-                    var locTrack = data.Location.Track.ToString() ?? "";
-                    var locStationTrack = data.Location.StationTrack.ToString() ?? "";
+                    var locDivision = data.Location?.Division.ToString() ?? "";
+                    var locLevel = data.Location?.Level.ToString() ?? "";
+                    var locTower = data.Location?.Tower.ToString() ?? "";
+                    var locTrack = data.Location?.Track.ToString() ?? "";
+                    var locStationTrack = data.Location?.StationTrack.ToString() ?? "";
                     // Missing location fields are sent as an empty string or 0, so consumers
                     // cannot tell a missing value from a real empty or zero one.
                     var locMachineId = data.Location?.Machine?.MachineId ?? "";
