@@ -77,8 +77,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Traceability
 			}
 			else if (!String.IsNullOrEmpty(stationName))
 			{
-				// The station name is also matched against the Line element.
-				value = $"Line[.=\"{stationName}\"]";
+				// The station name is matched against the Station element.
+				value = $"Station[.=\"{stationName}\"]";
 			}
 
 			// If both names are null or empty, no filter is built and null is returned.
@@ -105,7 +105,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Traceability
 					nsmgr.AddNamespace("d", "http://www.siplace.com/OIB/2012/03/Traceability/Contracts/Data");
 					nsmgr.AddNamespace("m", "http://www.siplace.com/OIB/2012/03/Traceability/Contracts/Message");
 
-					// The filter matches any d:Line element whose text equals the given name,
+					// The filter matches any d:Line (or d:Station) element whose text equals the given name,
 					// anywhere in the message. Example: "L1" becomes //d:Line[.="L1"].
 					return new XPathMessageFilter($"//d:{value}", nsmgr);
 				}
