@@ -18,8 +18,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl.Commands
     public class GetLineStatusCommand : CommandBase
     {
         /// <summary>
-        /// Shared singleton: lineFullPath is set in ValidateCommand and read in ExecuteCommand.
-        /// Overlapping commands could therefore overwrite each other's value between the two steps.
+        /// Shared singleton: lineFullPath is set in ValidateCommand, but each step reads the line from its own command data.
+        /// Overlapping commands could therefore overwrite the field, so it is not relied on between the two steps.
         /// </summary>
         private IDriverLogger m_Log;
         private ILineHandlers<LineControlHandler> m_LineData;
@@ -41,7 +41,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl.Commands
         {
             // "LineName" must be the full instance path of a line this driver handles, for example
             // <site name>/eq/<line name>.
-            this.lineFullPath = commandData.Parameters.Get<string>("LineName", "");
+            string lineFullPath = commandData.Parameters.Get<string>("LineName", "");
+            this.lineFullPath = lineFullPath;
 
             // An invalid line is logged and thrown rather than returned as false, so the failure
             // reaches the caller with the message.
@@ -65,7 +66,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl.Commands
         {
             // The same path selects the handler and is also passed to Line Control as the line to
             // query.
-            return m_LineData.Get(lineFullPath).GetLineStatus(this.lineFullPath);
+            string lineFullPath = commandData.Parameters.Get<string>("LineName", "");
+            return m_LineData.Get(lineFullPath).GetLineStatus(lineFullPath);
         }
     }
 }
