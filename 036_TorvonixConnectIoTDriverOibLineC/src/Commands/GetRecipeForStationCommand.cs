@@ -20,8 +20,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl.Commands
     public class GetRecipeForStationCommand : CommandBase
     {
         /// <summary>
-        /// Singleton state: lineFullPath carries over from validation to execution and is shared by
-        /// concurrent calls.
+        /// Singleton state: lineFullPath is set during validation and is shared by concurrent calls;
+        /// validation and execution read the line from their own command data.
         /// </summary>
         private IDriverLogger m_Log;
         private ILineHandlers<LineControlHandler> m_LineData;
@@ -42,7 +42,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl.Commands
         protected override Boolean ValidateCommand(ICommandReceived commandData)
         {
             //Parameters in command
-            this.lineFullPath = commandData.Parameters.Get<string>("LineName", "");
+            string lineFullPath = commandData.Parameters.Get<string>("LineName", "");
+            this.lineFullPath = lineFullPath;
 
             // Only the line is checked. StationName is not validated and may reach the request as
             // an empty string.
@@ -66,9 +67,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl.Commands
         {
             // The request names both line and station. The handler uses only the first station in
             // the reply, so the station path decides what comes back.
+            string lineFullPath = commandData.Parameters.Get<string>("LineName", "");
             GetLineStatusForStationRequest getLineStatusForStationRequest = new GetLineStatusForStationRequest
             {
-                LineFullPath = this.lineFullPath,
+                LineFullPath = lineFullPath,
                 StationFullPath = commandData.Parameters.Get<string>("StationName", "")
             };
 
