@@ -18,7 +18,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl.Commands
     public class StopStationCommand : CommandBase
     {
         /// <summary>
-        /// Singleton state: both paths are set in ValidateCommand and used in ExecuteCommand.
+        /// Singleton state: both paths are set in ValidateCommand; each step reads its own from the command data.
         /// </summary>
         private IDriverLogger m_Log;
         private ILineHandlers<LineControlHandler> m_LineData;
@@ -39,8 +39,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl.Commands
         /// <returns>True if it valid to the IoT driver instance information.</returns>
         protected override Boolean ValidateCommand(ICommandReceived commandData)
         {
-            this.lineFullPath = commandData.Parameters.Get<string>("LineName", "");
-            this.stationFullPath = commandData.Parameters.Get<string>("StationName", "");
+            string lineFullPath = commandData.Parameters.Get<string>("LineName", "");
+            string stationFullPath = commandData.Parameters.Get<string>("StationName", "");
+            this.lineFullPath = lineFullPath;
+            this.stationFullPath = stationFullPath;
 
             // The line is checked first. An empty station is rejected only for a line this driver
             // supports.
@@ -67,7 +69,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl.Commands
         protected override Object ExecuteCommand(ICommandReceived commandData)
         {
             // The result is always null, because the stop gives no direct feedback.
-            return m_LineData.Get(lineFullPath).StopStation(this.lineFullPath, this.stationFullPath);
+            string line = commandData.Parameters.Get<string>("LineName", "");
+            string station = commandData.Parameters.Get<string>("StationName", "");
+            return m_LineData.Get(line).StopStation(line, station);
         }
     }
 }
