@@ -63,8 +63,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl
         /// <param name="line">Line object instance</param>
         public void Connect(string serviceIsa95Path, ILineData line = null)
         {
-            // Failures are logged and swallowed, so m_LineControl keeps its previous value and
-            // later commands find out only when they use it.
+            // Failures are logged and rethrown, so the caller learns that no proxy was created.
             try
             {
                 // Find endpoint for tree element path
@@ -87,6 +86,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl
             catch (Exception exc)
             {
                 m_Log.Error($"Failed to connect Line Control for line: {line?.FullPath}: {exc.Message}");
+                throw;
             }
         }
 
