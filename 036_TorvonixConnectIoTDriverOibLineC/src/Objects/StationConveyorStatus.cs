@@ -22,20 +22,20 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl.Objects
         public string RightConveyorBoardSide { get; set; }
 
         /// <summary>
-        /// Both LeftConveyorStatus and RightConveyorStatus are dereferenced, so a station that
-        /// reports only one conveyor throws here.
+        /// LeftConveyorStatus or RightConveyorStatus may be null when a station reports only
+        /// one conveyor; the missing conveyor's fields are then left null.
         /// </summary>
         public StationConveyorStatus(LineControlStationStatus lineControlStationStatus) 
         { 
-            LeftConveyorRecipe = lineControlStationStatus.LeftConveyorStatus.RecipeName;
-            LeftConveyorProcessState = lineControlStationStatus.LeftConveyorStatus.ProcessState;
-            LeftConveyorBoardName = lineControlStationStatus.LeftConveyorStatus.BoardName;
-            LeftConveyorBoardSide = lineControlStationStatus.LeftConveyorStatus.BoardSide;
+            LeftConveyorRecipe = lineControlStationStatus.LeftConveyorStatus?.RecipeName;
+            LeftConveyorProcessState = lineControlStationStatus.LeftConveyorStatus?.ProcessState;
+            LeftConveyorBoardName = lineControlStationStatus.LeftConveyorStatus?.BoardName;
+            LeftConveyorBoardSide = lineControlStationStatus.LeftConveyorStatus?.BoardSide;
 
-            RightConveyorRecipe = lineControlStationStatus.RightConveyorStatus.RecipeName;
-            RightConveyorProcessState = lineControlStationStatus.RightConveyorStatus.ProcessState;
-            RightConveyorBoardName = lineControlStationStatus.RightConveyorStatus.BoardName;
-            RightConveyorBoardSide = lineControlStationStatus.RightConveyorStatus.BoardSide;
+            RightConveyorRecipe = lineControlStationStatus.RightConveyorStatus?.RecipeName;
+            RightConveyorProcessState = lineControlStationStatus.RightConveyorStatus?.ProcessState;
+            RightConveyorBoardName = lineControlStationStatus.RightConveyorStatus?.BoardName;
+            RightConveyorBoardSide = lineControlStationStatus.RightConveyorStatus?.BoardSide;
         }
 
         /// <summary>
