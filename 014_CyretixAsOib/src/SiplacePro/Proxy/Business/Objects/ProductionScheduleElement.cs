@@ -1078,7 +1078,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // Throws NullReferenceException if the current value is null. An empty string is
                 // the safe "no order" value.
-                if (_fieldOrderID.Equals(value))
+                if (string.Equals(_fieldOrderID, value))
                 {
                     return;
                 }
@@ -1145,7 +1145,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // Same null hazard as OrderID: _fieldOrderID2 must be non-null for this
                 // comparison.
-                if (_fieldOrderID2.Equals(value))
+                if (string.Equals(_fieldOrderID2, value))
                 {
                     return;
                 }
