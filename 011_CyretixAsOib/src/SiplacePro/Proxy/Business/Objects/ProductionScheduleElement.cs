@@ -1037,7 +1037,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			set {
 				// The equality check is called on the current field. The field starts as "" and
 				// LoadData sets it from the contract, so a null in the field would throw here.
-				if (_fieldOrderID.Equals(value))
+				if (string.Equals(_fieldOrderID, value))
 					return;
 
 				using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionScope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
@@ -1095,7 +1095,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 			set {
 				// Same ordering as OrderID: equality check, server call, undo record, local field.
-				if (_fieldOrderID2.Equals(value))
+				if (string.Equals(_fieldOrderID2, value))
 					return;
 
 				using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionScope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
