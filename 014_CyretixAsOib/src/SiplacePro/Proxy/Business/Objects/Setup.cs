@@ -1679,14 +1679,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		private readonly Coupler _fieldLineId = new Coupler();
 
         /// <summary>
-        /// Runs after AssignLine has committed. It reloads business-rule state first and then
-        /// caches the passed line. For a null line the cache is cleared, and the getter then falls
-        /// back to the coupler.
+        /// Runs after AssignLine has committed. It reloads business-rule state first and then,
+        /// if the server accepted the line, caches it. For a null line the cache is cleared, and
+        /// the getter then falls back to the coupler.
         /// </summary>
         private bool OnAssignLineBusinessRuleCheck(bool proxyReturn, Line pLine) 
 		{
 			BusinessRuleReload();
-			_fieldLine = pLine;
+			if (proxyReturn)
+				_fieldLine = pLine;
 			return proxyReturn;
 		}
 
