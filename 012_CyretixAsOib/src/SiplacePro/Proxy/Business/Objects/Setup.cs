@@ -1062,9 +1062,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         private bool OnAssignLineBusinessRuleCheck(bool proxyReturn,Line pLine)
         {
             // The reload runs before the Line field is set. LoadData clears _fieldLine, so setting
-            // the field afterwards keeps the object the caller passed in.
+            // the field afterwards keeps the object the caller passed in, if the server accepted it.
             BusinessRuleReload();
-            _fieldLine = (Line)pLine;
+            if (proxyReturn)
+                _fieldLine = (Line)pLine;
             return proxyReturn; 
         }
 
