@@ -138,10 +138,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 		//@cmethod Put active "BusinessRule" custom logic code here ...
 		private bool OnAssignLineBusinessRuleCheck( bool proxyReturn, Line pLine ) {
 			// BusinessRuleReload runs first and the line is stored after it, so _fieldLine ends up
-			// holding the passed line. This happens whatever the server returned, and a null pLine
-			// clears it.
+			// holding the passed line if the server accepted it; a null pLine clears it.
 			BusinessRuleReload();
-			_fieldLine = pLine;
+			if ( proxyReturn )
+				_fieldLine = pLine;
 			return proxyReturn;
 		}
 
