@@ -2128,11 +2128,20 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
                 {
                     if (_sync != null && MarshalEventsToSessionCreatorThread)
                     {
-                        // SynchronizationContext.Send is synchronous. The handler runs on the
-                        // context's thread while this thread still holds _checkAliveLock, so a
-                        // handler that waits on another CheckAlive call from that context will
-                        // block.
-                        _sync.Send(delegate { ServiceReconnect(ProxyEndpointHelper.UmBaseEndpoint, strComment); }, null);
+                        // SynchronizationContext.Post is asynchronous, so this thread releases
+                        // _checkAliveLock without waiting for the handler on the context's thread.
+                        // Handler exceptions are logged there.
+                        _sync.Post(delegate
+                        {
+                            try
+                            {
+                                ServiceReconnect?.Invoke(ProxyEndpointHelper.UmBaseEndpoint, strComment);
+                            }
+                            catch (Exception handlerEx)
+                            {
+                                Logger.DoLog("FireServiceReconnectEvent callback got exception: " + handlerEx, Logger.LogLevel.Error);
+                            }
+                        }, null);
                     }
                     else
                     {
@@ -2154,7 +2163,17 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Architecture.Objects
                 {
                     if (_sync != null && MarshalEventsToSessionCreatorThread)
                     {
-                        _sync.Send(delegate { ServiceUnreachable(ProxyEndpointHelper.UmBaseEndpoint, strComment); }, null);
+                        _sync.Post(delegate
+                        {
+                            try
+                            {
+                                ServiceUnreachable?.Invoke(ProxyEndpointHelper.UmBaseEndpoint, strComment);
+                            }
+                            catch (Exception handlerEx)
+                            {
+                                Logger.DoLog("FireServiceUnreachableEvent callback got exception: " + handlerEx, Logger.LogLevel.Error);
+                            }
+                        }, null);
                     }
                     else
                     {
