@@ -178,8 +178,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
       protected override void RemoveItem(int index)
       {
          AccountClaim claim = this[index];
-         // If no contract claim has this Id, only the local item is removed.
-         object o = _account.Claims.FirstOrDefault(c => c.Id == claim.Id);
+         // The claim's own contract is matched first, then the Id, so of two unsaved claims (both
+         // Id 0) the right one is removed. If neither matches, only the local item is removed.
+         object o = _account.Claims.FirstOrDefault(c => ReferenceEquals(c, claim.DataContract))
+                    ?? _account.Claims.FirstOrDefault(c => c.Id == claim.Id);
          if (o != null)
          {
             this._account.Claims.Remove(o as DC.Claim);
@@ -195,6 +197,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
       internal void Update(DC.Account dcAccount)
       {
          _account = dcAccount;
+         if (_account.Claims == null)
+         {
+            _account.Claims = new DC.Claims();
+         }
          // The owner given to each claim is the session's account for this Id, not the Account
          // that called UpdateAfterSave.
          Account account = Session.GetInstance().GetAccount(_account.Id);
@@ -452,6 +458,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
       internal void Update(DC.Account dcAccount)
       {
          _account = dcAccount;
+         if (_account.Credentials == null)
+         {
+            _account.Credentials = new DC.Credentials();
+         }
          Initialize();
       }
 
