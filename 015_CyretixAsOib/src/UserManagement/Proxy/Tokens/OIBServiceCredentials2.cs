@@ -316,6 +316,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
 				else if (type == "Cyretix.OIB.UserManagement.STS.Credential")
 				{
 					s_account.Credentials.Add(new DefaultClaimSet(claims));
+					userIdFoune |= claims.Any(c => c.ClaimType.Equals("Credentials/Custom/UserId", StringComparison.InvariantCultureIgnoreCase));
 				}
 			}
 
