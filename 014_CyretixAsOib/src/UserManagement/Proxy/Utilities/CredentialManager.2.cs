@@ -354,11 +354,15 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Utilities
 		{
 			Logger.DoLog("CredentialManager.DelegateCurrentToken({0}) called", channelFactories.Count);
 			// Delegation is only needed inside a service call. A client process that already has a
-			// current credential keeps it unchanged.
+			// current credential keeps it, and the given factories get its behavior.
 			if (CurrentCredential != null &&
 				OperationContext.Current == null)
 			{
 				// No need to delegate the token if we're not inside an operation context (inside a service process)
+				foreach (var factory in channelFactories)
+				{
+					AddUMEndpointBehaviorToFactory(factory);
+				}
 				return true;
 			}
 
