@@ -402,11 +402,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
             {
                 var line = reorderData.Line ?? "";
                 var component = reorderData.Component ?? "";
-                var division = reorderData.Location.Division.ToString() ?? "";
-                var level = reorderData.Location.Level.ToString() ?? "";
-                var tower = reorderData.Location.Tower.ToString() ?? "";
-                var track = reorderData.Location.Track.ToString() ?? "";
-                var stationTrack = reorderData.Location.StationTrack.ToString() ?? "";
+                var division = reorderData.Location?.Division.ToString() ?? "";
+                var level = reorderData.Location?.Level.ToString() ?? "";
+                var tower = reorderData.Location?.Tower.ToString() ?? "";
+                var track = reorderData.Location?.Track.ToString() ?? "";
+                var stationTrack = reorderData.Location?.StationTrack.ToString() ?? "";
                 // Nested references use ?. with a fallback value, so a missing machine, docking
                 // station or table becomes "" or 0 instead of throwing.
                 var machineId = reorderData.Location?.Machine?.MachineId ?? "";
@@ -417,7 +417,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
                 var feederId = reorderData.Location?.FeederId ?? "";
                 var feederType = reorderData.Location?.FeederType ?? 0;
                 var cartridgeId = reorderData.Location?.CartridgeId ?? "";
-                var cassetteId = reorderData.Location.CassetteId ?? "";
+                var cassetteId = reorderData.Location?.CassetteId ?? "";
                 m_SharedServices.Log.Info("[SetupCenter] Received a MaterialReordered event on '" + factoryLocation + "', line:'" + line  + "' for component:'" + component + "'");
 
                 EventOccurrence payload = new EventOccurrence("SetupCenter.Event.MaterialReordered", new Dictionary<string, dynamic>
