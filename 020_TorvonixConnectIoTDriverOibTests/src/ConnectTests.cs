@@ -302,5 +302,65 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.BoardGateKeeper
 
             client.Ping();
         }
+
+        [TestMethod]
+        public async Task Interlocking_BoardRequest_WithoutReply_IsNotConfirmed()
+        {
+            var configurationServer = new MockConfigurationManager();
+            configurationServer.SetDefaultFactoryLayout();
+
+            // PartiallyOnline is the interlocking mode: the driver waits for the host's reply.
+            MockBoardGateKeeperServer boardGateKeeperServer = new MockBoardGateKeeperServer();
+            boardGateKeeperServer.Service.LineConfigurations.Add(new LineConfiguration
+            {
+                Active = true,
+                LineName = "Line1",
+                OperationMode = EnumOperationMode.PartiallyOnline
+            });
+            configurationServer.RegisterMockService("Enterprise", boardGateKeeperServer.GetServiceDescription());
+
+            MockDriver driver = new MockDriver();
+            var extensions = new List<object>()
+            {
+                new Dictionary<string, object>()
+                {
+                    {"name", "BoardGateKeeper" },
+                    {"assembly", "Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper.<SDK>.dll" },
+                    {"path", driver.CalculatePossibleLibDirectory() },
+                    {"entryPoint", "ExtensionMain" },
+                    {"settings", new Dictionary<string, object>()
+                    {
+                            { "enableMode", "OnePerEnterprise" },
+                            { "callbackPort", 0 },
+                            { "registerMode", "JustRegister" },
+                            { "replyTimeout", 2_000 }
+                    }}
+                }
+            };
+
+            await driver.Connect(new Dictionary<string, object>()
+            {
+                {"configurationManagerAddress", configurationServer.Address},
+                {"configurationManagerPort", configurationServer.Port},
+                {"localInterface", "127.0.0.1"},
+                {"enableOibTraceData", false},
+                {"callbackBasePort", 6_000},
+                {"sdkVersion", "Test"},
+                {"extensions", extensions.ToArray()}
+            });
+
+            Assert.IsTrue(driver.IsConnected);
+
+            IBoardNotification client = boardGateKeeperServer.NewClient(configurationServer.RegisteredServices);
+
+            // No handler replies, so the wait runs out: the board must not be let through.
+            var res = client.BoardRequest(new BoardRequestData()
+            {
+                Board = new BoardData() { Barcode = "Code" },
+                Position = new PositionData() { Line = "Line1", Station = "Station1" },
+            });
+
+            Assert.AreNotEqual("Confirmed", res.RequestResult);
+        }
     }
 }
