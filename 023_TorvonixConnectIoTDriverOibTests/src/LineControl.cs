@@ -162,6 +162,24 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.LineControl
         }
 
         /// <summary>
+        /// A station that reports only its left conveyor still yields the line status, with the
+        /// right conveyor's fields left null.
+        /// </summary>
+        [TestMethod]
+        public void GetLineStatus_StationWithOneConveyor()
+        {
+            LineControlServer.LineControlStatus["Line1"] = new LineControlLineStatus() { Line = "Line1", LineControlStationStati = new List<LineControlStationStatus>() { new LineControlStationStatus() { Name = "Station1", LeftConveyorStatus = new LineControlConveyorStatus() { RecipeName = "recipeLeft" } } } };
+
+            Dictionary<string, object> result = Driver.ExecuteCommand<Dictionary<string, object>>(new ExecuteCommand("LineControl.Command.GetLineStatus", new Dictionary<string, object>() {
+                { "LineName", "Line1" },
+            }), validateOIBResult: true);
+
+            var station1Conveyor = (result["LineControl.Property.StationStatus"] as JArray)[0]["LineControl.Property.StationConveyorStatus"];
+            Assert.AreEqual("recipeLeft", station1Conveyor["LineControl.Property.LeftConveyor.Recipe"].ToString());
+            Assert.AreEqual(JTokenType.Null, station1Conveyor["LineControl.Property.RightConveyor.Recipe"].Type);
+        }
+
+        /// <summary>
         /// No status is seeded first; the test only checks that the command runs and returns
         /// nothing.
         /// </summary>
