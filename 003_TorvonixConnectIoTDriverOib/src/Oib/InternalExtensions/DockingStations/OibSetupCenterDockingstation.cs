@@ -395,21 +395,21 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
             {
                 string line = materialData.Line ?? "";
                 string component = materialData.Component ?? "";
-                string division = materialData.Location.Division.ToString() ?? "";
-                string level = materialData.Location.Level.ToString() ?? "";
-                string tower = materialData.Location.Tower.ToString() ?? "";
-                string track = materialData.Location.Track.ToString() ?? "";
-                string stationTrack = materialData.Location.StationTrack.ToString() ?? "";
-                string machineId = materialData.Location.Machine?.MachineId ?? "";
+                string division = materialData.Location?.Division.ToString() ?? "";
+                string level = materialData.Location?.Level.ToString() ?? "";
+                string tower = materialData.Location?.Tower.ToString() ?? "";
+                string track = materialData.Location?.Track.ToString() ?? "";
+                string stationTrack = materialData.Location?.StationTrack.ToString() ?? "";
+                string machineId = materialData.Location?.Machine?.MachineId ?? "";
                 // A missing location number, cassette level or feeder type is sent as 0.
                 int location = materialData.Location?.Location ?? 0;
                 int cassetteLevel = materialData.Location?.CassetteLevel ?? 0;
-                string dockingStationId = materialData.Location.DockingStation?.DockingStationId ?? "";
-                string tableId = materialData.Location.TableId ?? "";
-                string feederId = materialData.Location.FeederId ?? "";
+                string dockingStationId = materialData.Location?.DockingStation?.DockingStationId ?? "";
+                string tableId = materialData.Location?.TableId ?? "";
+                string feederId = materialData.Location?.FeederId ?? "";
                 int feederType = materialData.Location?.FeederType ?? 0;
-                string cartridgeId = materialData.Location.CartridgeId ?? "";
-                string cassetteId = materialData.Location.CassetteId ?? "";
+                string cartridgeId = materialData.Location?.CartridgeId ?? "";
+                string cassetteId = materialData.Location?.CassetteId ?? "";
                 m_Log.Info($"[SetupCenter] Received a MaterialReordered event on '{factory}', line:'{line}' for component:'{component}'");
 
                 var ev = new EventOccurrence("SetupCenter.Event.MaterialReordered", new Dictionary<string, object> {
