@@ -185,20 +185,18 @@ namespace Torvonix.Connect.IoT.Driver.Oib.FeederInterlocking
 
                         // For Debug only purpose
                         m_SharedServices.DebugDumper.Dump(feederMaintenanceStatus, @"FeederInterlocking", @"feederMaintenanceStatusResponse");
-                        var output1 = new GetFeederMaintenanceStatusResponse
+                        return new GetFeederMaintenanceStatusResponse
                         {
                             FeederMaintenanceStatusInfos = feederMaintenanceStatus
                         };
-                        return output1;
                     }
                 }
             }
 
-            var output2 = new GetFeederMaintenanceStatusResponse
+            return new GetFeederMaintenanceStatusResponse
             {
                 FeederMaintenanceStatusInfos = feederMaintenanceStatus
             };
-            return output2;
         }
         #endregion
     }
