@@ -100,8 +100,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.FeederInterlocking
                     });
 
                     m_Log.Debug($"Getting Feeder Interlocking Request from feeders '{feederToRequest}'. Will wait '{m_ExtensionSettings.StatusReplyTimeout}' ms for a reply.");
-                    var reloadRequestWaitHandle = m_SharedServices.Requests.QueueRequest(feederInterlockingRequest);
-                    var result = reloadRequestWaitHandle.WaitOne(TimeSpan.FromMilliseconds(m_ExtensionSettings.StatusReplyTimeout));
+                    var interlockingRequestWaitHandle = m_SharedServices.Requests.QueueRequest(feederInterlockingRequest);
+                    var result = interlockingRequestWaitHandle.WaitOne(TimeSpan.FromMilliseconds(m_ExtensionSettings.StatusReplyTimeout));
                     if (!result)
                     {
                         m_SharedServices.Requests.RequestTimeout(feederInterlockingRequest.MessageId);
