@@ -110,9 +110,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Optimizer
                 dictionary.Add("Optimizer.Property.RawEvent", JsonExtensions.Deserialize<System.Dynamic.ExpandoObject>(m_ExtensionSettings.IncludeRawEventData ? JsonExtensions.SerializeObject(results) : "{}"));
 
                 // PCBCycles is passed as an excluded name to keep that data out of the response.
-                var response = JsonExtensions.SerializeObject(dictionary, new string[] { "PCBCycles" }, false);
-
-                return response;
+                return JsonExtensions.SerializeObject(dictionary, new string[] { "PCBCycles" }, false);
             }
             catch (Exception ex)
             {
