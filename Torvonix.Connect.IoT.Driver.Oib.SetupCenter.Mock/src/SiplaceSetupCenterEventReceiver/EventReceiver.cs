@@ -1087,18 +1087,18 @@ namespace SiplaceSetupCenterEventReceiver
                 if (caseInvariant)
                 {
                     // Builds the character set for an XPath translate() that lowercases the node
-                    // text. Despite the names, the first string holds the distinct lowercase
+                    // text. The first string holds the distinct lowercase
                     // characters of the value and the second their uppercase forms. For "Abb" they
                     // are "ab" and "AB", so translate maps A→a and B→b before comparing with
                     // "abb". Only characters that occur in the filter value are folded, which is
                     // enough for an equality test.
-                    string upperCaseConditions = new string(filterValue.ToLower().Distinct().ToArray());
-                    string lowerCaseConditions = upperCaseConditions.ToUpper();
+                    string lowerCaseConditions = new string(filterValue.ToLower().Distinct().ToArray());
+                    string upperCaseConditions = lowerCaseConditions.ToUpper();
                     // The format arguments are given as (upper, lower), so translate(., 'AB',
                     // 'ab') turns uppercase node characters into lowercase ones. The right side is
                     // the lowercased filter value. Swapping the two arguments would make the
                     // comparison fail for mixed-case input.
-                    filterStringBuilder.AppendFormat("translate(., '{0}','{1}')  = \"{2}\"", lowerCaseConditions, upperCaseConditions, filterValue.ToLower());
+                    filterStringBuilder.AppendFormat("translate(., '{0}','{1}')  = \"{2}\"", upperCaseConditions, lowerCaseConditions, filterValue.ToLower());
                 }
                 else
                 {
