@@ -93,7 +93,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Traceability.Common
         {
             // The driver instance id fills the ${id} token in the subscription name suffix; Setup
             // or the constructor must have provided settings first.
-            string subscriptionName = m_CommunicationSettings.DriverInstanceId;
+            string driverInstanceId = m_CommunicationSettings.DriverInstanceId;
 
             // Each value keeps its current value as the fallback when the key is missing.
             EnableMode = settings.GetEnum("enableMode", EnableMode);
@@ -104,7 +104,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Traceability.Common
             SubscriptionNameSuffix = settings.Get<string>("subscriptionNameSuffix", SubscriptionNameSuffix);
             // A new guid is created on every Load, so a suffix containing ${guid} resolves
             // differently each time.
-            SubscriptionNameSuffixResolved = resolveTokens(SubscriptionNameSuffix, Guid.NewGuid().ToString("N"), subscriptionName);
+            SubscriptionNameSuffixResolved = resolveTokens(SubscriptionNameSuffix, Guid.NewGuid().ToString("N"), driverInstanceId);
             SubscriptionExpiration = settings.GetValue("subscriptionExpiration", SubscriptionExpiration);
             EventsExpiration = settings.GetValue("eventsExpiration", EventsExpiration);
             OperationMode = settings.GetEnum("operationMode", OperationMode);
