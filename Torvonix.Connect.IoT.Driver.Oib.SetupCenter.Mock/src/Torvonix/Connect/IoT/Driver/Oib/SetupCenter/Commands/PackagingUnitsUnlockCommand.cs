@@ -87,7 +87,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
             // ruled out.
             var parameter_packagingUnits = commandData.Parameters.Get("PackagingUnits", "[]");
 
-            List<PackagingUnit> arrayFiducialCalibrationParameters = JArray.Parse(parameter_packagingUnits).ToObject<List<PackagingUnit>>();
+            List<PackagingUnit> packagingUnits = JArray.Parse(parameter_packagingUnits).ToObject<List<PackagingUnit>>();
 
             #endregion
 
@@ -95,7 +95,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
 
             var handler = m_LineData.Get("");
 
-            var result = handler.Unlock(arrayFiducialCalibrationParameters);
+            var result = handler.Unlock(packagingUnits);
 
             // A null result is treated as success.
             if (result != null)

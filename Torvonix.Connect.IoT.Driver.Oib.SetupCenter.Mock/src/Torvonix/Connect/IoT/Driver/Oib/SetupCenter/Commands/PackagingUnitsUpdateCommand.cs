@@ -89,7 +89,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
             // ruled out.
             var parameter_packagingUnits = commandData.Parameters.Get("PackagingUnits", "[]");
 
-            List<PackagingUnit> arrayFiducialCalibrationParameters = JArray.Parse(parameter_packagingUnits).ToObject<List<PackagingUnit>>();
+            List<PackagingUnit> packagingUnits = JArray.Parse(parameter_packagingUnits).ToObject<List<PackagingUnit>>();
 
             #endregion
 
@@ -97,7 +97,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
 
             var handler = m_LineData.Get("");
 
-            var result = handler.Update(arrayFiducialCalibrationParameters);
+            var result = handler.Update(packagingUnits);
 
             // A null result is treated as success.
             if (result != null)
