@@ -102,15 +102,15 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
             // In Global mode a single handler is registered under the empty key and serves every
             // line. Otherwise each line has its own handler, keyed by the line's full path.
             string _lineFullPath = m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise ? "" : lineData.FullPath;
-            IsMachineReadyForMoveInChangeoverTablesResponse r =  m_LineData.Get(_lineFullPath).IsMachineReadyForMoveInChangeoverTables(targetStation, lineData);
-            m_SharedServices.Log.Info($"IsMachineReadyForMoveInChangeoverTables for station '{station}', location '{location}', result: {r.ResultState}");
+            IsMachineReadyForMoveInChangeoverTablesResponse response =  m_LineData.Get(_lineFullPath).IsMachineReadyForMoveInChangeoverTables(targetStation, lineData);
+            m_SharedServices.Log.Info($"IsMachineReadyForMoveInChangeoverTables for station '{station}', location '{location}', result: {response.ResultState}");
             // Only ResultState 1 counts as success. Any other value throws, with the handler's
             // messages joined by CRLF.
-            if (r.ResultState == 1)
+            if (response.ResultState == 1)
             {
                 // TableLocationsMoveIn may be null, so ?. makes a null list fall through to the
                 // "unable to find" error instead of a NullReferenceException.
-                TableLocationMoveIn tableLocation = r.TableLocationsMoveIn?.FirstOrDefault(tl => tl.TableLocation.Location == location);
+                TableLocationMoveIn tableLocation = response.TableLocationsMoveIn?.FirstOrDefault(tl => tl.TableLocation.Location == location);
                 if (tableLocation == null)
                 {
                     var err = $"Unable to find table location '{location}' in station '{station}'";
@@ -148,7 +148,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
                 return true;
             }
             else
-                throw new Exception($"station '{station}' is not ready for COT movements. " + string.Join("\r\n", r.Messages));
+                throw new Exception($"station '{station}' is not ready for COT movements. " + string.Join("\r\n", response.Messages));
         }
     }
 }

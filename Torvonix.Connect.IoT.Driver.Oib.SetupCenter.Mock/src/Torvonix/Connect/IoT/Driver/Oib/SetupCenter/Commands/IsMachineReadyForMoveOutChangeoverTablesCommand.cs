@@ -100,15 +100,15 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
             // In Global mode the single handler stored under the empty key is used. Otherwise the
             // handler registered for this line's full path is used.
             string _lineFullPath = m_ExtensionSettings.EnableMode == EnableMode.OnePerEnterprise ? "" : lineData.FullPath;
-            IsMachineReadyForMoveOutChangeoverTablesResponse r =  m_LineData.Get(_lineFullPath).IsMachineReadyForMoveOutChangeoverTables(targetStation, lineData);
-            m_SharedServices.Log.Info($"IsMachineReadyForMoveOutChangeoverTables for station '{station}' result: {r.ResultState}");
+            IsMachineReadyForMoveOutChangeoverTablesResponse response =  m_LineData.Get(_lineFullPath).IsMachineReadyForMoveOutChangeoverTables(targetStation, lineData);
+            m_SharedServices.Log.Info($"IsMachineReadyForMoveOutChangeoverTables for station '{station}' result: {response.ResultState}");
             // Only ResultState 1 is success. Any other value throws, and the handler messages are
             // joined with CRLF.
-            if (r.ResultState == 1)
+            if (response.ResultState == 1)
             {
                 // A null TableLocationsMoveOut leads to the "unable to find" error instead of a
                 // NullReferenceException.
-                TableLocationMoveOut tableLocation = r.TableLocationsMoveOut?.FirstOrDefault(tl => tl.TableLocation.Location == location);
+                TableLocationMoveOut tableLocation = response.TableLocationsMoveOut?.FirstOrDefault(tl => tl.TableLocation.Location == location);
                 if (tableLocation == null)
                 {
                     var err = $"Unable to find table location '{location}' in station '{station}'";
@@ -145,7 +145,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter.Commands
                 return true;
             }
             else
-                throw new Exception($"station '{station}' is not ready for COT movements. " + string.Join("\r\n", r.Messages));
+                throw new Exception($"station '{station}' is not ready for COT movements. " + string.Join("\r\n", response.Messages));
 
         }
     }
