@@ -330,13 +330,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
 
             // The log line lists each unit's UID on its own tab-indented line; an empty list logs
             // only the heading.
-            var filterList = "Invoking 'ISiplaceSetupCenter.Create' for Material(s):";
+            var logMessage = "Invoking 'ISiplaceSetupCenter.Create' for Material(s):";
             foreach (var pu in packagingUnits)
             {
-                filterList += "\n\t" + pu.UID;
+                logMessage += "\n\t" + pu.UID;
             }
 
-            this.m_SharedServices.Log.Info(filterList);
+            this.m_SharedServices.Log.Info(logMessage);
 
             // The proxy takes an array, so the list is copied before sending.
             var results = this.m_SiplaceSetupCenterProxy.Create(packagingUnits.ToArray());
@@ -366,13 +366,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
                 throw new Exception("No connection with SetupCenter was established. Please check configuration and logs");
             }
 
-            var filterList = "Invoking 'ISiplaceSetupCenter.Update' for Material(s):";
+            var logMessage = "Invoking 'ISiplaceSetupCenter.Update' for Material(s):";
             foreach (var pu in packagingUnits)
             {
-                filterList += "\n\t" + pu.UID;
+                logMessage += "\n\t" + pu.UID;
             }
 
-            this.m_SharedServices.Log.Info(filterList);
+            this.m_SharedServices.Log.Info(logMessage);
 
             var results = this.m_SiplaceSetupCenterProxy.Update(packagingUnits.ToArray());
             this.m_SharedServices.DebugDumper.Dump(results, "SetupCenter", nameof(this.Update));
@@ -399,13 +399,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
                 throw new Exception("No connection with SetupCenter was established. Please check configuration and logs");
             }
 
-            var filterList = "Invoking 'ISiplaceSetupCenter.Delete' for Material(s):";
+            var logMessage = "Invoking 'ISiplaceSetupCenter.Delete' for Material(s):";
             foreach (var pu in packagingUnits)
             {
-                filterList += "\n\t" + pu.UID;
+                logMessage += "\n\t" + pu.UID;
             }
 
-            this.m_SharedServices.Log.Info(filterList);
+            this.m_SharedServices.Log.Info(logMessage);
 
             var results = this.m_SiplaceSetupCenterProxy.Delete(packagingUnits.ToArray());
             this.m_SharedServices.DebugDumper.Dump(results, "SetupCenter", nameof(this.Delete));
@@ -433,13 +433,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
                 throw new Exception("No connection with SetupCenter was established. Please check configuration and logs");
             }
 
-            var filterList = "Invoking 'ISiplaceSetupCenter.LockPackagingUnits' for Material(s):";
+            var logMessage = "Invoking 'ISiplaceSetupCenter.LockPackagingUnits' for Material(s):";
             foreach (var pu in packagingUnits)
             {
-                filterList += "\n\t" + pu.UID;
+                logMessage += "\n\t" + pu.UID;
             }
 
-            this.m_SharedServices.Log.Info(filterList);
+            this.m_SharedServices.Log.Info(logMessage);
 
             // Lock and Unlock pass the list itself and return the Results of the reply, or null
             // when the reply is null.
@@ -461,13 +461,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
                 throw new Exception("No connection with SetupCenter was established. Please check configuration and logs");
             }
 
-            var filterList = "Invoking 'ISiplaceSetupCenter.UnlockPackagingUnits' for Material(s):";
+            var logMessage = "Invoking 'ISiplaceSetupCenter.UnlockPackagingUnits' for Material(s):";
             foreach (var pu in packagingUnits)
             {
-                filterList += "\n\t" + pu.UID;
+                logMessage += "\n\t" + pu.UID;
             }
 
-            this.m_SharedServices.Log.Info(filterList);
+            this.m_SharedServices.Log.Info(logMessage);
 
             var results = this.m_SiplaceSetupCenterProxy.UnlockPackagingUnits(packagingUnits);
             this.m_SharedServices.DebugDumper.Dump(results, "SetupCenter", "UnlockPackagingUnits");
