@@ -522,10 +522,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
                 }
             }
 
-            foreach (var x in feeders)
+            foreach (var stationFeeders in feeders)
             {
-                var line = lines[x.Key];
-                var station = stations[x.Key];
+                var line = lines[stationFeeders.Key];
+                var station = stations[stationFeeders.Key];
 
                 // The age check uses the single report time, so all machines in one report are
                 // either all forwarded or all ignored. Math.Abs also rejects times ahead of now by
@@ -547,7 +547,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
                     properties.Add("SetupCenter.Property.Line", line.ToJson());
                     properties.Add("SetupCenter.Property.Station", station.ToJson());
                     properties.Add("SetupCenter.Property.TimeStamp", feederDateTime.ToUnixTimestamp(true));
-                    properties.Add("SetupCenter.Property.Feeders", x.Value.Select(f => f.ToJson()));
+                    properties.Add("SetupCenter.Property.Feeders", stationFeeders.Value.Select(f => f.ToJson()));
                     properties.Add("SetupCenter.Property.Station.SiplaceProOID", station.SiplaceProOID);
 
                     var eventOccurence = new EventOccurrence(eventName, properties);
@@ -644,9 +644,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
                     this.m_SharedServices.EventDispatcher.TriggerEvent(eventOccurence);
                 }
 
-                var eventName2 = "SetupCenter.Event.MaterialsMoved";
+                var materialsMovedEventName = "SetupCenter.Event.MaterialsMoved";
 
-                var properties2 = new Dictionary<string, object>()
+                var materialsMovedProperties = new Dictionary<string, object>()
                 {
                     { "SetupCenter.Property.FactoryLocation", factoryLocation },
                     { "SetupCenter.Property.MaterialsMoved", request.Resource.MaterialMovementData.Select(materialMoveData => new
@@ -661,8 +661,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
                     }
                 };
 
-                var eventOccurence2 = new EventOccurrence(eventName2, properties2);
-                this.m_SharedServices.EventDispatcher.TriggerEvent(eventOccurence2);
+                var materialsMovedEvent = new EventOccurrence(materialsMovedEventName, materialsMovedProperties);
+                this.m_SharedServices.EventDispatcher.TriggerEvent(materialsMovedEvent);
             }
         }
 
