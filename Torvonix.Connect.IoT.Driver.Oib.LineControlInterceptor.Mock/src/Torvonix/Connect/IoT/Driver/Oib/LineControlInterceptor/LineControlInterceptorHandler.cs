@@ -167,10 +167,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControlInterceptor
                     m_Log.Info(
                         $"LineControlInterceptorService successfully registered in OIB for '{contextLine}'");
                 }
-                catch (Exception machineGivenReplyError)
+                catch (Exception hostStartError)
                 {
                     m_Log.Error(
-                        $"Failed to start LineControlInterceptorService handler for '{contextLine}': {machineGivenReplyError.Message}");
+                        $"Failed to start LineControlInterceptorService handler for '{contextLine}': {hostStartError.Message}");
                     throw;
                 }
             }
