@@ -79,9 +79,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl
 
                 // The binding is built from the final address string, so it matches the
                 // "/Reliable" endpoint rather than the discovered one.
-                System.ServiceModel.Channels.Binding channel = EndpointHelper.CreateBindingFromEndpointString(endpointAddress.ToString(), true, true);
+                System.ServiceModel.Channels.Binding binding = EndpointHelper.CreateBindingFromEndpointString(endpointAddress.ToString(), true, true);
 
-                m_LineControl = new Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects.LineControl(endpointAddress, channel);
+                m_LineControl = new Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects.LineControl(endpointAddress, binding);
             }
             catch (Exception exc)
             {
