@@ -86,7 +86,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
         {
             // Identifies the line in log messages; the line's full path wins over the service path
             // when both are given.
-            var objectLine = line != null ? line.FullPath.ToString() : serviceIsa95Path;
+            var lineReference = line != null ? line.FullPath.ToString() : serviceIsa95Path;
 
             // All handlers are attached before SubscribeToCoreEvents so that events delivered
             // right after the subscription is made already have a receiver.
@@ -124,7 +124,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
 
                 FilterDataType = line == null ? FilterDataType.None : FilterDataType.LinePath,
                 FilterIsCaseInvariant = false,
-                FilterStrings = new List<string> { objectLine },
+                FilterStrings = new List<string> { lineReference },
 
                 NonPermanentSubscription = true,
                 SubscriptionTimeout = new TimeSpan(this.m_ExtensionSettings.SubscriptionExpiration, 0, 0),
@@ -148,7 +148,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
                 throw new Exception("Unable to identify endpoint for SetupCenter. Tree element:'" + serviceIsa95Path + "'!");
             }
 
-            this.m_SharedServices.Log.Info($"Creating SetupCenter connection to '{endpointAddress}'. Line:'{objectLine}'");
+            this.m_SharedServices.Log.Info($"Creating SetupCenter connection to '{endpointAddress}'. Line:'{lineReference}'");
             // The binding is derived from the endpoint string itself, so its scheme decides the
             // transport.
             this.m_SiplaceSetupCenterProxy = new SiplaceSetupCenter(new EndpointAddress(endpointAddress.ToString()), EndpointHelper.CreateBindingFromEndpointString(endpointAddress.ToString()));
@@ -162,14 +162,14 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
         public void Disconnect(string serviceIsa95Path, ILineData line = null)
         {
             // The same line or path choice as in Connect, used only for the log text.
-            var objectLine = line != null ? line.FullPath.ToString() : serviceIsa95Path;
+            var lineReference = line != null ? line.FullPath.ToString() : serviceIsa95Path;
             try
             {
                 // The receiver is set to null after disposal, so a second Disconnect skips this
                 // block and logs nothing.
                 if (this.m_setupCenterEventReceiver != null)
                 {
-                    this.m_SharedServices.Log.Info("Disconnecting from SetupCenter for '" + objectLine + "'");
+                    this.m_SharedServices.Log.Info("Disconnecting from SetupCenter for '" + lineReference + "'");
                     // Only the event receiver is disposed; the command proxy created in Connect
                     // stays assigned.
                     this.m_setupCenterEventReceiver.Dispose();
@@ -180,7 +180,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
             {
                 // Failures are logged and swallowed; Disconnect never throws from the dispose
                 // step.
-                this.m_SharedServices.Log.Error("Failed to disconnect from SetupCenter: " + ex.Message + " for '" + objectLine + "'");
+                this.m_SharedServices.Log.Error("Failed to disconnect from SetupCenter: " + ex.Message + " for '" + lineReference + "'");
             }
         }
 
@@ -795,7 +795,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
             // Unlike the command methods, this does not use the proxy from Connect; a line selects
             // the line's endpoint and no line asks for the endpoint with a null ISA95 path, logged
             // as "Enterprise".
-            var objectLine = line != null ? line.FullPath.ToString() : "Enterprise";
+            var lineReference = line != null ? line.FullPath.ToString() : "Enterprise";
 
             var endpointAddress = line != null ?
                 this.m_SharedServices.OibConfigurationManager.FindServiceEndpoint("SIPLACE.SetupCenter.MaterialControl", "net.tcp", string.Empty, line.Isa95Path) :
@@ -804,8 +804,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SetupCenter
             // Verify an endpoint was found
             if (endpointAddress == null)
             {
-                this.m_SharedServices.Log.Error("Unable to identify endpoint for SetupCenter. Line:'" + objectLine + "'!");
-                throw new Exception("Unable to identify endpoint for SetupCenter. Line:'" + objectLine + "'!");
+                this.m_SharedServices.Log.Error("Unable to identify endpoint for SetupCenter. Line:'" + lineReference + "'!");
+                throw new Exception("Unable to identify endpoint for SetupCenter. Line:'" + lineReference + "'!");
             }
 
             var enterpriseEndpoint = new EndpointAddress(endpointAddress);
