@@ -129,7 +129,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.FeederInterlocking
         /// </summary>
         private Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ServiceDescription GetExternalControlServiceLocatorDescription()
         {
-            var serviceDescription = new Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ServiceDescription
+            return new Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ServiceDescription
             {
                 ServiceName = @"SIPLACE.Feeder.ExternalControl",
                 ServiceVersion = "1.0",
@@ -140,7 +140,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.FeederInterlocking
                     new Uri(m_ReceiverEndpoint)
                 }
             };
-            return serviceDescription;
         }
     }
 }
