@@ -1058,9 +1058,7 @@ namespace SiplaceSetupCenterEventReceiver
 
             // The prefixes h and b used in the expression must be registered in this manager, or
             // the filter cannot resolve them.
-            XPathMessageFilter xPathMessageFilter = new XPathMessageFilter(xPathExpression, CreateXmlNamespaceManager());
-
-            return xPathMessageFilter;
+            return new XPathMessageFilter(xPathExpression, CreateXmlNamespaceManager());
         }
 
         /// <summary>
