@@ -46,7 +46,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.LineControl.Common
         public void Load(IDictionary<string, object> settings)
         {
             // Driver instance identifier from the communication settings
-            string driverName = m_CommunicationSettings.DriverInstanceId;
+            string driverInstanceId = m_CommunicationSettings.DriverInstanceId;
 
             // Enable mode for the IoT instance
             this.EnableMode = settings.GetEnum<EnableMode>("enableMode", this.EnableMode);
