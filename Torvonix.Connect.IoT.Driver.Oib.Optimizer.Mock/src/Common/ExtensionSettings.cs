@@ -53,9 +53,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Optimizer.Common
         {
             // Replaces the literal "${guid}" token; the interpolation only serves to build that
             // text.
-            string r = unresolved.Replace($"${{{"guid"}}}", guid);
-            r = r.Replace($"${{{"id"}}}", id);
-            return r;
+            string resolved = unresolved.Replace($"${{{"guid"}}}", guid);
+            resolved = resolved.Replace($"${{{"id"}}}", id);
+            return resolved;
         }
 
         public string Dump()
