@@ -47,8 +47,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
             // Comparison is by reference, so it only matches services whose element is the very
             // node object held in this tree, as set by RegisterMockService. Deserialized
             // registrations never match here.
-            List<ServiceDescription> results = this.RegisteredServices.Where(s => s.ServiceName == serviceName && s.ConfiguredFactoryLayoutElement == node).ToList();
-            return results;
+            return this.RegisteredServices.Where(s => s.ServiceName == serviceName && s.ConfiguredFactoryLayoutElement == node).ToList();
         }
         /// <summary>
         /// Depth-first search by OID. Returns the first match, or null when the start is null or
@@ -467,8 +466,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
             // without the SIPLACEProPath key throws from the dictionary indexer.
             if(subnodes != null && subnodes.Count == 1)
             {
-                string val = subnodes.First().CustomAttributes?["SIPLACEProPath"];
-                return val;
+                return subnodes.First().CustomAttributes?["SIPLACEProPath"];
             }
 
             return null;

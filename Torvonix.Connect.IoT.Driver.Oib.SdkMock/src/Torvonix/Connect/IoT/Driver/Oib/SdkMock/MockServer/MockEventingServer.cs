@@ -132,7 +132,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
         public ServiceDescription GetServiceDescription()
         {
             var endpoint = $"net.tcp://{ Address }:{ Port }/MockOibServer/Eventing/{Guid.NewGuid().ToString()}";
-            var serviceDescription = new ServiceDescription
+            return new ServiceDescription
             {
                 ServiceName = "Eventing",
                 ServiceVersion = "1.0.0",
@@ -142,7 +142,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                     new Uri(endpoint)
                 }
             };
-            return serviceDescription;
         }
         
         /// <summary>

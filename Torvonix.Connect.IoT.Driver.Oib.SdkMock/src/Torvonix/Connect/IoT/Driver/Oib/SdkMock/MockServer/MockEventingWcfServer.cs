@@ -311,7 +311,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
             // host that is actually listening.
             var endpoint = $"net.tcp://{m_Address}:{m_Port}/Cyretix.As.Oib.WS.Eventing.Services/SubscriptionManager";
             
-            var description = new ServiceDescription
+            return new ServiceDescription
             {
                 ServiceName = "Eventing",
                 ServiceVersion = "1.0.0",
@@ -321,7 +321,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                     new Uri(endpoint)
                 }
             };
-            return description;
         }
         public void PublishMessage<T>(string topic, Action<T> callback)
         {

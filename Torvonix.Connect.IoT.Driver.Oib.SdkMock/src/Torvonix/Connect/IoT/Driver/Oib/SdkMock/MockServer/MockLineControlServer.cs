@@ -40,7 +40,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
         public ServiceDescription GetServiceDescription()
         {
             var endpoint = $"net.tcp://{Address}:{Port}/MockOibServer/SiplaceProLineControlInstance/{Guid.NewGuid().ToString()}";
-            var serviceDescription = new ServiceDescription
+            return new ServiceDescription
             {
                 ServiceName = "Siplace.Pro.LineControl",
                 ServiceVersion = "1.0.0",
@@ -50,7 +50,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                     new Uri(endpoint)
                 }
             };
-            return serviceDescription;
         }
     }
 }

@@ -39,7 +39,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
             // The random Guid makes every call return a different endpoint path; the listener
             // takes all paths on this port.
             var endpoint = $"net.tcp://{Address}:{Port}/MockOibServer/SiplaceProLineControlInstance/{Guid.NewGuid().ToString()}";
-            var serviceDescription = new ServiceDescription
+            return new ServiceDescription
             {
                 ServiceName = "Siplace.Pro.LineControl",
                 ServiceVersion = "1.0.0",
@@ -49,7 +49,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                     new Uri(endpoint)
                 }
             };
-            return serviceDescription;
         }
     }
 }

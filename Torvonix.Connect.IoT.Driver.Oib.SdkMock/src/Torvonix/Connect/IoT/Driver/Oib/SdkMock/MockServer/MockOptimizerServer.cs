@@ -37,7 +37,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
         public ServiceDescription GetServiceDescription()
         {
             var endpoint = $"net.tcp://{Address}:{Port}/MockOibServer/SiplaceProOptimizerInstance/{Guid.NewGuid().ToString()}";
-            var serviceDescription = new ServiceDescription
+            return new ServiceDescription
             {
                 ServiceName = "Siplace.Pro.Optimizer",
                 ServiceVersion = "1.0.0",
@@ -47,7 +47,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                     new Uri(endpoint)
                 }
             };
-            return serviceDescription;
         }
     }
 }

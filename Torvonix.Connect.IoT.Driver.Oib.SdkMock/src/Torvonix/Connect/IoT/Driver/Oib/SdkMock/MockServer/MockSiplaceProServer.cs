@@ -100,7 +100,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
         public ServiceDescription GetServiceDescription()
         {
             var endpoint = $"net.tcp://{Address}:{Port}/MockOibServer/SiplacePro/{Guid.NewGuid().ToString()}";
-            var serviceDescription = new ServiceDescription
+            return new ServiceDescription
             {
                 ServiceName = "SIPLACE.Pro.SPI",
                 ServiceVersion = "1.0.0",
@@ -110,7 +110,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                     new Uri(endpoint)
                 }
             };
-            return serviceDescription;
         }
 
         /// <summary>

@@ -158,9 +158,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.BoardGateKeeper
             // here.
             var factory = new ChannelFactory<www.valvirio.com.OIB._2011._07.BoardGateKeeper.Contracts.Service.IBoardNotification>(binding,  new EndpointAddress(service.MetadataEndpoints[0].ToString()));
 
-            var client = factory.CreateChannel();
-
-            return client;
+            return factory.CreateChannel();
         }
 
     }

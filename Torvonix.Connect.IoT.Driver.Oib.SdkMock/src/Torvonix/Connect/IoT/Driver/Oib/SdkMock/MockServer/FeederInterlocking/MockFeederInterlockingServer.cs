@@ -47,9 +47,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.FeederInterlocking
             // MetadataEndpoints list throws.
             var factory = new ChannelFactory<T>(binding,  new EndpointAddress(service.MetadataEndpoints[0].ToString().Replace("/mex", "")));
 
-            var client = factory.CreateChannel();
-
-            return client;
+            return factory.CreateChannel();
         }
 
     }

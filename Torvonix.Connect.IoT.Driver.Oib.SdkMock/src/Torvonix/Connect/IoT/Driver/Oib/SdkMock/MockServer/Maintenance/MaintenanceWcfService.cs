@@ -24,9 +24,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.Maintenance
         public GetServiceAndMaintenanceDataResponse GetServiceAndMaintenanceData(GetServiceAndMaintenanceDataRequest request)
         {
             // Returns the whole station table on every call; the request is not read.
-            var response = new GetServiceAndMaintenanceDataResponse(StationServiceAndMaintenanceData);
-
-            return response;
+            return new GetServiceAndMaintenanceDataResponse(StationServiceAndMaintenanceData);
         }
 
         public GetEquipmentConfigurationResponse GetEquipmentConfiguration(GetEquipmentConfigurationRequest request)

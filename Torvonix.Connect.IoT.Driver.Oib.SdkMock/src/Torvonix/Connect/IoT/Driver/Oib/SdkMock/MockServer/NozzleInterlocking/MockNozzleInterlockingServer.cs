@@ -38,9 +38,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.NozzleInterlocking
             // "/mex" occurrences are removed, not only a trailing one.
             var factory = new ChannelFactory<INozzleExternalControl>(binding,  new EndpointAddress(service.MetadataEndpoints[0].ToString().Replace("/mex", "")));
 
-            var client = factory.CreateChannel();
-
-            return client;
+            return factory.CreateChannel();
         }
 
     }
