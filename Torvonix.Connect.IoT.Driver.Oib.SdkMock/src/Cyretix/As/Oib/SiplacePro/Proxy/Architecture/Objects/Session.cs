@@ -86,8 +86,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
             var response =
                 new TcpSimpleClient(m_AdapterEndpoint, 2000)
                 .RequestSimple<string>("Session/GetIdentity", strPath, objectType);
-            var identity = JsonConvert.DeserializeObject<Identity>(response, serializerSettings);
-            return identity;
+            return JsonConvert.DeserializeObject<Identity>(response, serializerSettings);
         }
 
         public List<Identity> GetObjectsInUse(Identity identity)
@@ -109,8 +108,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
             var response = 
                 new TcpSimpleClient(m_AdapterEndpoint, 2000)
                 .RequestSimple<string>("Session/GetObject", strPath, objectType);
-            var namedObject = JsonConvert.DeserializeObject<NamedObjectBase>(response, serializerSettings);
-            return namedObject;
+            return JsonConvert.DeserializeObject<NamedObjectBase>(response, serializerSettings);
         }
 
         /// <summary>
@@ -139,8 +137,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
                 new TcpSimpleClient(m_AdapterEndpoint, 2000)
                     .RequestSimple<string>("Session/GetUsedObjects", identity.FullPath,
                         identity.ObjectServerType, bCascade);
-            var names = JsonConvert.DeserializeObject<List<Identity>>(response, serializerSettings);
-            return names;
+            return JsonConvert.DeserializeObject<List<Identity>>(response, serializerSettings);
         }
     }
 }

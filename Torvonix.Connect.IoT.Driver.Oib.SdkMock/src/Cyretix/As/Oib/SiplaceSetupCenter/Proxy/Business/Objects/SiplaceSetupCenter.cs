@@ -270,12 +270,11 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                 // IsMachineReadyForMoveOutChangeoverTablesResponse is ever built. A null or empty
                 // reply makes DeserializeObject return null, and that null is returned to the
                 // caller.
-                var responseDeserialized = JsonConvert.DeserializeObject<IsMachineReadyForMoveOutChangeoverTablesResponse>(response,
+                return JsonConvert.DeserializeObject<IsMachineReadyForMoveOutChangeoverTablesResponse>(response,
                                     new JsonSerializerSettings
                                     {
                                         TypeNameHandling = TypeNameHandling.None
                                     });
-                return responseDeserialized;
         }
 
         /// <summary>

@@ -49,9 +49,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
         {
             // The whole request object is sent; the name of this method is the request name.
             Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities.TcpSimpleClient client = new Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities.TcpSimpleClient(EndpointAddress, 2000);
-            var lineControlLineStatus = client.RequestJson<LineControlLineStatus>(nameof(GetLineStatusForStation), getLineStatusForStationRequest);
-
-            return lineControlLineStatus;
+            return client.RequestJson<LineControlLineStatus>(nameof(GetLineStatusForStation), getLineStatusForStationRequest);
         }
 
         /// <summary>
@@ -63,9 +61,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
         {
             Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities.TcpSimpleClient client = new Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities.TcpSimpleClient(EndpointAddress, 2000);
             // Sends the line name as the only argument, under the name GetLineStatus.
-            var lineControlLineStatus = client.RequestJson<LineControlLineStatus>(nameof(GetLineStatus), lineName);
-
-            return lineControlLineStatus;
+            return client.RequestJson<LineControlLineStatus>(nameof(GetLineStatus), lineName);
         }
 
         /// <summary>

@@ -69,9 +69,7 @@ namespace Cyretix.As.Oib.SiplacePro.Optimizer.Proxy.Business.Objects
             Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities.TcpSimpleClient client = new Torvonix.Connect.IoT.Driver.Oib.SdkMock.Utilities.TcpSimpleClient(EndpointAddress, 2000);
             // The method name is sent as the request name, so renaming this method changes what
             // the simulator receives.
-            var recipeData = client.RequestJson<RecipeDataRecipe>(nameof(GetOptimizerResultsForRecipe), ObjectName);
-
-            return recipeData;
+            return client.RequestJson<RecipeDataRecipe>(nameof(GetOptimizerResultsForRecipe), ObjectName);
         }
         #endregion
     }
