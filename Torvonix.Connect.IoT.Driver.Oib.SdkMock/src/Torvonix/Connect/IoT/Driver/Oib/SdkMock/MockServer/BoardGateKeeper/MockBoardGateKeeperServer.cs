@@ -82,13 +82,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.BoardGateKeeper
 
             m_ServiceHost.AddServiceEndpoint(typeof(www.valvirio.com.OIB._2011._07.BoardGateKeeper.Contracts.Service.IBoardNotificationServer), binding, baseAddress);
 
-            // ServiceBehaviorAttribute is always present on a ServiceHost description, so this
-            // cast is not checked for null.
-            var serviceBehavior = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>() as ServiceBehaviorAttribute;
+            // ServiceBehaviorAttribute is always present on a ServiceHost description, so the
+            // result is not checked for null.
+            var serviceBehavior = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
             serviceBehavior.InstanceContextMode = InstanceContextMode.Single;
 
             // Ensure to have a mex endpoint to describe service interface as wsdl
-            var behavior = m_ServiceHost.Description.Behaviors.Find<System.ServiceModel.Description.ServiceMetadataBehavior>() as System.ServiceModel.Description.ServiceMetadataBehavior ?? new System.ServiceModel.Description.ServiceMetadataBehavior();
+            var behavior = m_ServiceHost.Description.Behaviors.Find<System.ServiceModel.Description.ServiceMetadataBehavior>() ?? new System.ServiceModel.Description.ServiceMetadataBehavior();
             behavior.HttpGetEnabled = true;
             // Mono has no PolicyVersion setter; the lambda keeps its MissingMethodException catchable.
             try { new Action(() => behavior.MetadataExporter.PolicyVersion = System.ServiceModel.Description.PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
