@@ -62,7 +62,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.BoardGateKeeper
                 BypassProxyOnLocal = true,
                 TransactionFlow = false,
                 UseDefaultWebProxy = false,
-                MaxReceivedMessageSize = 2147483647L,
+                MaxReceivedMessageSize = int.MaxValue,
                 ReaderQuotas =
                     {
                         MaxDepth = int.MaxValue,
@@ -142,7 +142,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.BoardGateKeeper
                 BypassProxyOnLocal = true,
                 TransactionFlow = false,
                 UseDefaultWebProxy = false,
-                MaxReceivedMessageSize = 2147483647L,
+                MaxReceivedMessageSize = int.MaxValue,
                 ReaderQuotas =
                     {
                         MaxDepth = int.MaxValue,

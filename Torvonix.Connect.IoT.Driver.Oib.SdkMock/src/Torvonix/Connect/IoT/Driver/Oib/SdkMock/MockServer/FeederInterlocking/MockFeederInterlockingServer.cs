@@ -31,7 +31,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.FeederInterlocking
                 BypassProxyOnLocal = true,
                 TransactionFlow = false,
                 UseDefaultWebProxy = false,
-                MaxReceivedMessageSize = 2147483647L,
+                MaxReceivedMessageSize = int.MaxValue,
                 ReaderQuotas =
                     {
                         MaxDepth = int.MaxValue,

@@ -22,7 +22,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.NozzleInterlocking
                 BypassProxyOnLocal = true,
                 TransactionFlow = false,
                 UseDefaultWebProxy = false,
-                MaxReceivedMessageSize = 2147483647L,
+                MaxReceivedMessageSize = int.MaxValue,
                 ReaderQuotas =
                     {
                         MaxDepth = int.MaxValue,
