@@ -114,8 +114,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
             if (filter != null)
             {
                 // configure Filter: //[DataType]/[DataValue]
-                XPathMessageFilter f = new XPathMessageFilter($"//{filter.DataType}/{filter.DataValue}");
-                subscription.Filter = f;
+                subscription.Filter = new XPathMessageFilter($"//{filter.DataType}/{filter.DataValue}");
             }
 
             // Keys ignore case, so topics differing only in case share one list.

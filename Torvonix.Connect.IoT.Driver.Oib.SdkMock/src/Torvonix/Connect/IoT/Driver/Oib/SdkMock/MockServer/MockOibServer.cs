@@ -120,12 +120,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
                 };
                 connection.OnError = (client, ex) =>
                 {
-                    var previous = ConsoleColor.Red;
                     // The lock keeps the colour change and the several lines of one error together
                     // when connections fail at the same time.
                     lock (m_Sync)
                     {
-                        Console.ForegroundColor = previous;
+                        Console.ForegroundColor = ConsoleColor.Red;
                         Console.WriteLine($"OnError: ************************ Server: {Address}:{Port}");
                         Console.WriteLine($"OnError: {client} {ex.Message}");
                         Console.WriteLine(ex.StackTrace);
