@@ -268,8 +268,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer
             m_ServiceHost.AddServiceEndpoint(typeof(ISubscriptionManager), netTcpBinding, url);
 
             // a single service instance serves all clients
-            ServiceBehaviorAttribute debug = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
-            debug.InstanceContextMode = InstanceContextMode.Single;
+            ServiceBehaviorAttribute serviceBehavior = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
+            serviceBehavior.InstanceContextMode = InstanceContextMode.Single;
 
             // Open fails if the port is already in use.
             m_ServiceHost.Open();

@@ -129,10 +129,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.LineControlIntercep
             // must stay in step with these.
             m_ServiceHost.AddServiceEndpoint(typeof(ILineControlServer), binding, siPlaceServiceUrl);
 
-            var stb = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
+            var serviceBehavior = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
             // The host is given a ready instance, and WCF only accepts that in single-instance
             // mode, so this must be set before Open.
-            stb.InstanceContextMode = InstanceContextMode.Single;
+            serviceBehavior.InstanceContextMode = InstanceContextMode.Single;
 
             // Open the host so that it is Listening for incoming requests
             var serviceMetadataBehavior = m_ServiceHost.Description.Behaviors.Find<ServiceMetadataBehavior>() ??

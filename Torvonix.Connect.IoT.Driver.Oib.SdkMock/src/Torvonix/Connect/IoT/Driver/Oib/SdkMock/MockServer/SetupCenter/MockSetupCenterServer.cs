@@ -87,7 +87,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
                         var deliveryMode = (DeliveryModeType)Enum.Parse(typeof(DeliveryModeType), req.Arguments[3].ToString());
 
                         // set delivery information
-                        var descriptor = new Subscription
+                        var subscription = new Subscription
                         {
                             Delivery = new Delivery()
                             {
@@ -105,12 +105,12 @@ namespace Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer.SetupCenter
 
                         // A repeated subscription for the same address is added again, so the
                         // address then appears twice in GetSubscribers.
-                        m_SubscribedTopics[topic].Add(descriptor);
+                        m_SubscribedTopics[topic].Add(subscription);
 
 
 
                         // Returns the new GUID that identifies this subscription.
-                        return descriptor.Manager.Identifier.Value;
+                        return subscription.Manager.Identifier.Value;
                     }
                 case "GetSubscriptions":
                     {
