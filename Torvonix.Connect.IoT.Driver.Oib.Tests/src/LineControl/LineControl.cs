@@ -111,13 +111,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.LineControl
             // If the value is not a JArray, "as" yields null and the indexing below throws. The
             // test then fails with an exception rather than an assert message.
             var stationStatuses = result["LineControl.Property.StationStatus"] as JArray;
-            var station1 = stationStatuses[0] as JToken;
+            var station1 = stationStatuses[0];
             Assert.IsTrue(station1["LineControl.Property.Station.Name"].ToString().Equals("Station1"), "Station is not as expected");
             Assert.IsTrue(station1["LineControl.Property.Setup.Name"].ToString().Equals("Setup"), "Setup Name is not as expected");
             Assert.IsTrue(station1["LineControl.Property.ConnectionState"].ToString().Equals("Crunching"), "Connection State is not as expected");
             // Conveyor fields sit one level deeper, under StationConveyorStatus of the first
             // station, with left and right fields flattened into dotted names.
-            var station1Conveyor = stationStatuses[0]["LineControl.Property.StationConveyorStatus"] as JToken;
+            var station1Conveyor = stationStatuses[0]["LineControl.Property.StationConveyorStatus"];
             Assert.IsTrue(station1Conveyor["LineControl.Property.LeftConveyor.Recipe"].ToString().Equals("recipeLeft"), "Left Conveyor recipe is not as expected");
             Assert.IsTrue(station1Conveyor["LineControl.Property.LeftConveyor.ProcessState"].ToString().Equals("Speeding"), "Left Conveyor process state is not as expected");
             Assert.IsTrue(station1Conveyor["LineControl.Property.LeftConveyor.Board.Name"].ToString().Equals("MegaBoard"), "Left Conveyor board is not as expected");

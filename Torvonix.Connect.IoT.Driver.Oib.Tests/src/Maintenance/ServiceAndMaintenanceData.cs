@@ -129,7 +129,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.Maintenance
         {
             // Throws if the event has no ServiceAndMaintenanceData property or if the property is
             // not a JToken.
-            var serviceAndMaintenanceData = (JToken)((Dictionary<string, object>)evt.EventProperties)["Maintenance.Property.ServiceAndMaintenanceData"];
+            var serviceAndMaintenanceData = (JToken)evt.EventProperties["Maintenance.Property.ServiceAndMaintenanceData"];
             var serviceAndMaintenanceOccurrences = serviceAndMaintenanceData.ToObject<ServiceAndMaintenanceDataPayload>();
             var searchedOccurrences = serviceAndMaintenanceOccurrences.Find(x => x.EventName.Equals(eventName));
             return searchedOccurrences;
