@@ -131,8 +131,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.Maintenance
             // not a JToken.
             var serviceAndMaintenanceData = (JToken)evt.EventProperties["Maintenance.Property.ServiceAndMaintenanceData"];
             var serviceAndMaintenanceOccurrences = serviceAndMaintenanceData.ToObject<ServiceAndMaintenanceDataPayload>();
-            var searchedOccurrences = serviceAndMaintenanceOccurrences.Find(x => x.EventName.Equals(eventName));
-            return searchedOccurrences;
+            return serviceAndMaintenanceOccurrences.Find(x => x.EventName.Equals(eventName));
         }
 
         [TestMethod]
