@@ -126,11 +126,11 @@ namespace Costura
             }
 
             // Symbols are loaded with the assembly only when a matching .pdb resource is listed.
-            using (var the_symbol_stream = LoadStream(symbolNames, name))
+            using (var symbolStream = LoadStream(symbolNames, name))
             {
-                if (the_symbol_stream != null)
+                if (symbolStream != null)
                 {
-                    var symbolData = ReadStream(the_symbol_stream);
+                    var symbolData = ReadStream(symbolStream);
                     return Assembly.Load(assemblyData, symbolData);
                 }
             }
