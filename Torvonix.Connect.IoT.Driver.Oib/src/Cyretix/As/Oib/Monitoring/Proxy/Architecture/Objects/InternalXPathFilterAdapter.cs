@@ -118,21 +118,21 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                     stringBuilder.Append(" or ");
                 }
 
-                string arg = filters[i];
+                string filter = filters[i];
                 if (caseInvariant)
                 {
                     // Each distinct letter of the value maps to its lower-case form, and letters
                     // outside the value stay as they are, so the test ignores case. For "AbA" the
                     // lowered text is "aba", the distinct letters are "ab", and the test is
                     // translate(., "AB","ab") = "aba".
-                    string str = new string(filters[i].ToLowerInvariant().Distinct().ToArray());
-                    string arg2 = str.ToUpperInvariant();
+                    string lowerLetters = new string(filters[i].ToLowerInvariant().Distinct().ToArray());
+                    string upperLetters = lowerLetters.ToUpperInvariant();
 
-                    stringBuilder.AppendFormat("translate(., {0},{1})  = {2}", ToXPathLiteral(arg2), ToXPathLiteral(str), ToXPathLiteral(filters[i].ToLowerInvariant()));
+                    stringBuilder.AppendFormat("translate(., {0},{1})  = {2}", ToXPathLiteral(upperLetters), ToXPathLiteral(lowerLetters), ToXPathLiteral(filters[i].ToLowerInvariant()));
                 }
                 else
                 {
-                    stringBuilder.AppendFormat(". = {0}", ToXPathLiteral(arg));
+                    stringBuilder.AppendFormat(". = {0}", ToXPathLiteral(filter));
                 }
             }
 
