@@ -53,7 +53,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Extensions.Oib
 		{
 			if (startElement.Parent != null)
 			{
-				var parent = startElement.Parent as Isa95Base;
+				var parent = startElement.Parent;
 				if (parent.ObjectTypeBase == objectType)
 				{
 					return parent;

@@ -344,9 +344,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Adapters
                 var line = item;
                 // A tagged object that is not a Line but sits directly under one is replaced by
                 // that parent line. The original item is still the receiver of GetLineData.
-                if ((Isa95Base)line != null && line.ObjectType != Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectType.ProductionLine && line.Parent != null && line.Parent.ObjectTypeBase == Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectType.ProductionLine)
+                if (line != null && line.ObjectType != Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectType.ProductionLine && line.Parent != null && line.Parent.ObjectTypeBase == Cyretix.As.Oib.ConfigurationManager.Contracts.Data.ObjectType.ProductionLine)
                 {
-                    line = (Isa95Base)(ProductionLine)line.Parent;
+                    line = (ProductionLine)line.Parent;
                 }
 
                 var lineData = item.GetLineData(line, m_OibCore, this);
