@@ -542,17 +542,17 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Adapters
 
                     var foundServices = MySession.ServiceLocator.GetAllServices();
                     bool found = false;
-                    foreach (ServiceDescription orrService in foundServices)
+                    foreach (ServiceDescription registeredService in foundServices)
                     {
                         if (location == null)
                             location = MySession.Enterprise;
 
                         // A service with no configured layout element matches at any location.
                         // Only the first match is unregistered, because of the break.
-                        if (orrService.ServiceName == serviceName && (orrService.ConfiguredFactoryLayoutElement == null || orrService.ConfiguredFactoryLayoutElement == location))
+                        if (registeredService.ServiceName == serviceName && (registeredService.ConfiguredFactoryLayoutElement == null || registeredService.ConfiguredFactoryLayoutElement == location))
                         {
-                            m_Log.Info($"Unregistering service '{orrService.ServiceName}', version '{orrService.ServiceVersion}' with id '{orrService.ID}'");
-                            MySession.ServiceLocator.UnregisterService(orrService);
+                            m_Log.Info($"Unregistering service '{registeredService.ServiceName}', version '{registeredService.ServiceVersion}' with id '{registeredService.ID}'");
+                            MySession.ServiceLocator.UnregisterService(registeredService);
                             found = true;
                             break;
                         }
@@ -620,7 +620,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Adapters
                         // leaves that field at its default and only logs a warning.
                         toReturn.Add(siplacePath, wCellData);
 
-                        if (workCell.CustomAttributes.TryGetValue("DeviceInLinePosition", out var devicePositizeString) && int.TryParse(devicePositizeString, out var devicePosition))
+                        if (workCell.CustomAttributes.TryGetValue("DeviceInLinePosition", out var devicePositionString) && int.TryParse(devicePositionString, out var devicePosition))
                         {
                             wCellData.DeviceInLinePosition = devicePosition;
                         }
