@@ -523,9 +523,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Adapters
 
         public List<Subscription> GetSubscriptionsByTopic(string topic)
         {
-            var cli = GetSubscriptionManager();
-
-            return cli.GetSubscriptions(new SubscriptionDescriptor() { Topic = topic });
+            return GetSubscriptionManager().GetSubscriptions(new SubscriptionDescriptor() { Topic = topic });
         }
 
         /// <summary>
