@@ -137,7 +137,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
                 };
                 RenewRequest renewMsg = new RenewRequest(_subscription.Manager.Identifier, renew)
                 {
-                    SubscriptionTopic = "SIPLACE:OIB:SetupCenter:NotifyNew"
+                    SubscriptionTopic = EventReceiverSubscriptionDescription.SubscriptionTopic
                 };
 
                 proxy.Renew(renewMsg);
@@ -167,7 +167,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
                 proxy = SubscriptionDescriptor.GetSubscriptionManagerProxy();
                 UnsubscribeRequest msg = new UnsubscribeRequest(_subscription.Manager.Identifier)
                 {
-                    SubscriptionTopic = "SIPLACE:OIB:SetupCenter:NotifyNew",
+                    SubscriptionTopic = EventReceiverSubscriptionDescription.SubscriptionTopic,
                     Endpoint = EndpointAddressAugust2004.FromEndpointAddress(new EndpointAddress(new Uri(SubscriptionDescriptor.EventReceiverCallbackServiceAddress)))
                 };
                 proxy.Unsubscribe(msg);
