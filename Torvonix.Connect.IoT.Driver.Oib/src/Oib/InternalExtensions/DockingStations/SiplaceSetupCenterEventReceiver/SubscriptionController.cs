@@ -60,12 +60,12 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.DockingStations
             // sender is the fallback when the field has already been cleared.
             if (_disposed || !IsSubscribed())
             {
-                var t = _subscriptionTimer ?? sender as Timer;
-                if (t != null)
+                var timer = _subscriptionTimer ?? sender as Timer;
+                if (timer != null)
                 {
-                    t.Enabled = false;
-                    t.Elapsed -= SubscriptionTimer_Elapsed;
-                    t.Dispose();
+                    timer.Enabled = false;
+                    timer.Elapsed -= SubscriptionTimer_Elapsed;
+                    timer.Dispose();
                     _subscriptionTimer = null;
                 }
                 return;
