@@ -129,13 +129,12 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.FactoryLayout
 
             // The Select calls are deferred, so ToJson runs only when the result is enumerated or
             // serialized. Head types are de-duplicated and sorted.
-            var layout = new
+            return new
             {
                 Lines = lines.Select(l => l.ToJson()),
                 HeadTypes = headTypes.Distinct().OrderBy(h => h).ToArray(),
                 DockingStations = dockingStations.Values.Select(d => d.ToJson())
             };
-            return layout;
         }
         #endregion
 
