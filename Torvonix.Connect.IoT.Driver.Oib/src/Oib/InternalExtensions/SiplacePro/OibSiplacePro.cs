@@ -142,9 +142,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro
                 // long.TryParse rejects tokens that are not integers or that overflow a long.
                 // Those nozzles are skipped, so "Nozzle Types parsed" can be lower than "Nozzle
                 // Types found".
-                var parsedCode = long.TryParse(textCode, out long code);
-
-                if (parsedCode)
+                if (long.TryParse(textCode, out long code))
                 {
                     NozzleData data = new NozzleData
                     {
@@ -836,9 +834,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro
                     // discarded.
                     Recipe.GetRecipeAndNormalizedBoardContent(recipeIdentity, out optimizationLink);
 
-                    var optimizationResultDataPerStations = optimizationLink.OptimizationResultDataPerStations;
-
-                    foreach (var station in optimizationResultDataPerStations)
+                    foreach (var station in optimizationLink.OptimizationResultDataPerStations)
                     {
                         OptimizationDetails optimizationDetails = new OptimizationDetails()
                         {
@@ -888,8 +884,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro
         /// </summary>
         public Version GetProductVersion(string lineFullPath)
         {
-            Session session = this.GetSessionInternal(lineFullPath, out var _);
-            return session.ProductVersion2;
+            return this.GetSessionInternal(lineFullPath, out var _).ProductVersion2;
         }
 
         public IRecipeDetails GetRecipeDetails(string lineFullPath, string jobFullPath, string recipeFullPath)
@@ -1259,7 +1254,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro
 
 
 
-            ComponentPlacementDetails detail = new ComponentPlacementDetails()
+            return new ComponentPlacementDetails()
             {
                 ReferenceDesignator = componentPlacement.RefDesignator,
                 ComponentName = componentPlacement.Component?.Name,
@@ -1274,8 +1269,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro
                 Glue = componentPlacement.Glue,
                 AlternativeComponents = alternatives
             };
-
-            return detail;
         }
     }
 }
