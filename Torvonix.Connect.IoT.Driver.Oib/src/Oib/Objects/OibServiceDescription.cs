@@ -55,7 +55,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Objects
 			this.HealthCheckEndpoint = service.HealthCheckEndpoint;
 			// service.ConfiguredFactoryLayoutElement must be set, or this throws. Both object
 			// types are stored as their int values.
-			var node = new Isa95Node()
+			this.ConfiguredFactoryLayoutElement = new Isa95Node()
 			{
 				Name = service.ConfiguredFactoryLayoutElement.Name,
 				Path = service.ConfiguredFactoryLayoutElement.Path,
@@ -66,7 +66,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.Objects
 				OID = service.ConfiguredFactoryLayoutElement.OID,
 				ParentOID = service.ConfiguredFactoryLayoutElement.ParentOID
 			};
-			this.ConfiguredFactoryLayoutElement = node;
 			this.ComputerName = service.ComputerName;
 		}
 	}
