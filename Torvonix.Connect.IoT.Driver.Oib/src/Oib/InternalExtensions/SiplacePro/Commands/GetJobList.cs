@@ -38,10 +38,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro.Comm
 
             if (string.IsNullOrEmpty(lineFullPath))
             {
-                var errMg = $"Command '{Name}' received with an invalid LineFullPath parameter:'{lineFullPath}'";
-                m_Log.Error(errMg);
+                var errorMessage = $"Command '{Name}' received with an invalid LineFullPath parameter:'{lineFullPath}'";
+                m_Log.Error(errorMessage);
 
-                throw new Exception(errMg);
+                throw new Exception(errorMessage);
             }
 
             return true;

@@ -38,18 +38,18 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Oib.InternalExtensions.SiplacePro.Comm
 
             if (string.IsNullOrEmpty(lineFullPath))
             {
-                var errMg = $"Command '{Name}' received with an invalid LineFullPath parameter:'{lineFullPath}'";
-                m_Log.Error(errMg);
+                var errorMessage = $"Command '{Name}' received with an invalid LineFullPath parameter:'{lineFullPath}'";
+                m_Log.Error(errorMessage);
 
-                throw new Exception(errMg);
+                throw new Exception(errorMessage);
             }
 
             if (string.IsNullOrEmpty(boardName))
             {
-                var errMg = $"Command '{Name}' received with an invalid BoardName parameter:'{boardName}'";
-                m_Log.Error(errMg);
+                var errorMessage = $"Command '{Name}' received with an invalid BoardName parameter:'{boardName}'";
+                m_Log.Error(errorMessage);
 
-                throw new Exception(errMg);
+                throw new Exception(errorMessage);
             }
 
             return true;
