@@ -38,13 +38,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock
       string path = Path.GetDirectoryName(Environment.GetEnvironmentVariable("NCrunch.OriginalProjectPath") ?? System.Reflection.Assembly.GetExecutingAssembly().Location);
       path = Path.GetFullPath(path);
 
-      string tmp = path;
+      string directory = path;
 
       // Do a reverse search on path, searching every lib directory containing mock driver dlls.
       // We do this to find integration dlls (like Eventing), which is situated in a lib folder, along with driver package without .dep.json
       while (true)
       {
-        DirectoryInfo parent = Directory.GetParent(tmp);
+        DirectoryInfo parent = Directory.GetParent(directory);
         // The filesystem root has no parent, which ends the upward search.
         if (parent == null)
         {
@@ -66,7 +66,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock
             return libFolder;
           }
         }
-        tmp = parent.FullName;
+        directory = parent.FullName;
       }
 
       // If for whatever reason SDK wasn't found, we still set a path, because otherwise it USUALLY results in parts of sdk to go bad (like assemblies becoming runtime errors).
