@@ -17,30 +17,30 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock
     static T GetValue<T>(object target, string name, T defaultValue)
     {
       CallSite<Func<CallSite, object, object>> getter = CallSite<Func<CallSite, object, object>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.GetMember(CSharpBinderFlags.None, name, target.GetType(), new CSharpArgumentInfo[] { CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.None, null) }));
-      object val = getter.Target(getter, target);
+      object value = getter.Target(getter, target);
 
       // Support nullable types.
-      if (val == null && (typeof(T) == typeof(string) || (typeof(T).IsGenericType && typeof(T).GetGenericTypeDefinition() == typeof(Nullable<>))))
+      if (value == null && (typeof(T) == typeof(string) || (typeof(T).IsGenericType && typeof(T).GetGenericTypeDefinition() == typeof(Nullable<>))))
       {
         return default(T);
       }
 
-      if (val != null)
+      if (value != null)
       {
-        Type ty = typeof(T);
+        Type targetType = typeof(T);
 
         // Nullable targets are converted to their underlying type, since Convert.ChangeType cannot
         // target Nullable<T> directly.
-        Type nullableType = Nullable.GetUnderlyingType(ty);
+        Type underlyingType = Nullable.GetUnderlyingType(targetType);
         try
         {
-          if (nullableType != null)
+          if (underlyingType != null)
           {
-            return (T)Convert.ChangeType(val, nullableType);
+            return (T)Convert.ChangeType(value, underlyingType);
           }
           else
           {
-            return (T)Convert.ChangeType(val, ty);
+            return (T)Convert.ChangeType(value, targetType);
           }
         }
         catch
