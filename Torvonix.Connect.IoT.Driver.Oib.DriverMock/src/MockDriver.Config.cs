@@ -120,9 +120,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock
       Task.WaitAll(setPropertyResult);
 
       // The raw result must already be of type T; a mismatch throws InvalidCastException.
-      T castedResults = (T)setPropertyResult.Result;
-
-      return castedResults;
+      return (T)setPropertyResult.Result;
     }
 
     public async Task<Dictionary<string, string>> GetPropertiesValues(string[] props)
@@ -167,15 +165,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock
       if (validateOIBResult)
       {
         // With validateOIBResult the result's ToString must yield JSON for T.
-        string serializedResult = execResult.Result.ToString();
-        T deserializedResult = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(serializedResult);
-        return deserializedResult;
+        return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(execResult.Result.ToString());
       }
       else
       {
-        T castedResult = (T)execResult.Result;
-
-        return castedResult;
+        return (T)execResult.Result;
       }
     }
   }
