@@ -372,10 +372,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib
             {
                 object[] input = inputValues as object[];
 
-                List<string> uniqueProperties = input.Select(i => i == null ? "" : i.ToString().Trim()).ToList();
+                List<string> propertyNames = input.Select(i => i == null ? "" : i.ToString().Trim()).ToList();
 
                 Dictionary<string, object> response = new Dictionary<string, object>();
-                foreach (string propertyName in uniqueProperties)
+                foreach (string propertyName in propertyNames)
                 {
                     if (m_PropertiesHandler.Exists(propertyName))
                     {
