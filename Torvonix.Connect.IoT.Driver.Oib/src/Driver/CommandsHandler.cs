@@ -149,13 +149,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver
 
 
             m_Log.Debug($"Command Validated -> Executing Command '{command.CommandId}' [{internalId}]");
-            Stopwatch sw2 = new Stopwatch();
-            sw2.Start();
+            Stopwatch executionStopwatch = new Stopwatch();
+            executionStopwatch.Start();
             try
             {
                 var reply = internalCommand.Execute(command);
-                sw2.Stop();
-                m_Log.Debug($"Executed Command -> '{command.CommandId}' ({sw2.ElapsedMilliseconds} ms) [{internalId}]");
+                executionStopwatch.Stop();
+                m_Log.Debug($"Executed Command -> '{command.CommandId}' ({executionStopwatch.ElapsedMilliseconds} ms) [{internalId}]");
 
                 // Forwarded before returning, which releases the waiters and removes the signature
                 // so the next call executes fresh.
@@ -165,7 +165,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver
             }
             catch (Exception ex) { 
             
-                m_Log.Error($"Failed to execute Command -> '{command.CommandId}' ({sw2.ElapsedMilliseconds} ms) [{internalId}]: {ex.Message}");
+                m_Log.Error($"Failed to execute Command -> '{command.CommandId}' ({executionStopwatch.ElapsedMilliseconds} ms) [{internalId}]: {ex.Message}");
                 // Propage exception since the end user can only notice that something has happened if we inform it back
                 m_Log.Error(ex.ToString());
 
