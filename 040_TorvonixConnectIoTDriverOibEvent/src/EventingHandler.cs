@@ -70,7 +70,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing
                 // Port sharing is off, so the chosen TCP port must be free for this receiver
                 // alone.
                 binding.PortSharingEnabled = false;
-                this.m_Receiver = new ReliableReceiver(new EndpointAddress(this.m_ReceiverEndpoint), (System.ServiceModel.Channels.Binding)binding, new bool?(false));
+                this.m_Receiver = new ReliableReceiver(new EndpointAddress(this.m_ReceiverEndpoint), binding, new bool?(false));
                 this.m_Receiver.HeartBeatEventReceived += new HeartBeatEvent(this.OnHeartBeatEventReceived);
                 this.m_Receiver.BoardProcessedEventReceived += new BoardProcessedEvent(this.OnBoardProcessedEventReceived);
                 this.m_Receiver.RecipeDownloadEventReceived += new RecipeDownloadEvent(this.OnRecipeDownloadEventReceived);
