@@ -444,11 +444,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Eventing
                     if (m_SharedServices.OibCore.IsToHandleLine(lineName))
                     {
                         String eventData = args.StationAvailabilityCollection.SerializeObject(new List<String> { "MonitoringInstance", "MessageOID" });
-                        long timatesmp = args.StationAvailabilityCollection.MessageSendTime.ToUnixTimestamp();
+                        long timeOfChange = args.StationAvailabilityCollection.MessageSendTime.ToUnixTimestamp();
 
                         var e = new ExtensionBase.Classes.Driver.EventOccurrence("Monitoring.Event.StationAvailabilityEvent", new Dictionary<String, Object>()
                         {
-                            {"Monitoring.Property.TimeOfChange", timatesmp},
+                            {"Monitoring.Property.TimeOfChange", timeOfChange},
                             {"Monitoring.Property.Line.Name", lineName},
                             {"Monitoring.Property.Line.FullPath", args.StationAvailabilityCollection.Station.LineFullPath},
                             {"Monitoring.Property.Station.Name", stationName},
