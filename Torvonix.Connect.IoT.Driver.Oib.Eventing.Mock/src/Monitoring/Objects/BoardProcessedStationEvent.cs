@@ -74,20 +74,20 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Monitoring.Objects
             List<BoardProcessedStationEvent> collection = new List<BoardProcessedStationEvent>();
 
             // One record per input event, in input order; duplicates are kept as separate records.
-            foreach (var stationEootvent in stationEvents)
+            foreach (var stationEvent in stationEvents)
             {
                 // Enum-typed source fields are stored with ToString, so records carry names rather
                 // than numeric values. StationTime becomes a Unix timestamp through
                 // ToUnixTimestamp with its flag set to true.
                 collection.Add(new BoardProcessedStationEvent
                 {
-                    BoardNumber = stationEootvent.BoardNumber,
-                    StationTime = stationEootvent.StationTime.ToUnixTimestamp(true),
-                    StationEventType = stationEootvent.StationEventType.ToString(),
-                    ProcessingArea = stationEootvent.ProcessingArea,
-                    ProcessingMode = stationEootvent.ProcessingMode.ToString(),
-                    Conveyor = stationEootvent.Conveyor.ToString(),
-                    SubConveyor = stationEootvent.SubConveyor.ToString(),
+                    BoardNumber = stationEvent.BoardNumber,
+                    StationTime = stationEvent.StationTime.ToUnixTimestamp(true),
+                    StationEventType = stationEvent.StationEventType.ToString(),
+                    ProcessingArea = stationEvent.ProcessingArea,
+                    ProcessingMode = stationEvent.ProcessingMode.ToString(),
+                    Conveyor = stationEvent.Conveyor.ToString(),
+                    SubConveyor = stationEvent.SubConveyor.ToString(),
                 });
             }
 
