@@ -131,7 +131,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.NozzleInterlocking
 
         private ServiceDescription GetExternalControlServiceLocatorDescription()
         {
-            ServiceDescription serviceDescription = new ServiceDescription
+            return new ServiceDescription
             {
                 ServiceName = c_ClientServiceName,
                 ServiceVersion = "1.0",
@@ -139,7 +139,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.NozzleInterlocking
                 Grouped = true,
                 MetadataEndpoints = new List<Uri> { new Uri(m_ReceiverEndpoint) }
             };
-            return serviceDescription;
         }
     }
 
@@ -170,8 +169,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.NozzleInterlocking
 
             m_EventDispatcher.TriggerEvent("NozzleInterlocking.Event.Ping", null);
 
-            PingResponse pingResponse = new PingResponse();
-            return pingResponse;
+            return new PingResponse();
         }
 
         public GetNozzleMaintenanceStatusResponse GetNozzleMaintenanceStatus(GetNozzleMaintenanceStatusRequest request)
@@ -278,11 +276,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.NozzleInterlocking
             }
 
             // Prepare response
-            GetNozzleMaintenanceStatusResponse getNozzleMaintenanceStatusResponse = new GetNozzleMaintenanceStatusResponse
+            return new GetNozzleMaintenanceStatusResponse
             {
                 NozzlesResponse = nozzleStates
             };
-            return getNozzleMaintenanceStatusResponse;
         }
     }
 }
