@@ -157,7 +157,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl
 
         private ServiceDescription GetExternalControlServiceLocatorDescription()
         {
-            ServiceDescription serviceLocatorDescription = new ServiceDescription
+            return new ServiceDescription
             {
                 ServiceName = c_ClientServiceName,
                 ServiceVersion = "1.0",
@@ -168,7 +168,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl
                     new Uri(m_ReceiverEndpoint),
                 },
             };
-            return serviceLocatorDescription;
         }
     }
 
@@ -224,8 +223,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl
             m_SharedServices.Log.Debug($"Getting VerifyPrinterMaterialRequest from PrinterMaterial '{request.PrinterMaterial.Barcode}', MessageId '{arguments.MessageId}'. Will wait '{m_ExtensionSettings.ReplyTimeout}' ms for a reply.");
             System.Threading.EventWaitHandle requestEvent = m_SharedServices.Requests.QueueRequest(arguments);
 
-            VerifyPrinterMaterialResponse response;
-
             if (!requestEvent.WaitOne(TimeSpan.FromMilliseconds(m_ExtensionSettings.ReplyTimeout)))
             {
                 m_SharedServices.Requests.RequestTimeout(arguments.MessageId);
@@ -252,12 +249,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl
                     m_SharedServices.Log.Debug($"Sending PrinterValidationStatus '{request.PrinterMaterial.PrinterValidationStatus}', VerificationItemId '{request.PrinterMaterial.VerificationItemId}', Message '{request.PrinterMaterial.Message}'");
                 }
             }
-            response = new VerifyPrinterMaterialResponse
+            return new VerifyPrinterMaterialResponse
             {
                 PrinterMaterial = request.PrinterMaterial
             };
-
-            return response;
         }
 
         public VerifyPrinterToolResponse VerifyPrinterTool(VerifyPrinterToolRequest request)
@@ -285,8 +280,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl
             m_SharedServices.Log.Debug($"Getting VerifyPrinterToolRequest from PrinterTool '{request.PrinterTool.Barcode}', MessageId '{arguments.MessageId}'. Will wait '{m_ExtensionSettings.ReplyTimeout}' ms for a reply.");
             System.Threading.EventWaitHandle requestEvent = m_SharedServices.Requests.QueueRequest(arguments);
 
-            VerifyPrinterToolResponse response;
-
             if (!requestEvent.WaitOne(TimeSpan.FromMilliseconds(m_ExtensionSettings.ReplyTimeout)))
             {
                 m_SharedServices.Requests.RequestTimeout(arguments.MessageId);
@@ -313,12 +306,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl
                     m_SharedServices.Log.Debug($"Sending PrinterValidationStatus '{request.PrinterTool.PrinterValidationStatus}', VerificationItemId '{request.PrinterTool.VerificationItemId}', Message '{request.PrinterTool.Message}'");
                 }
             }
-            response = new VerifyPrinterToolResponse()
+            return new VerifyPrinterToolResponse()
             {
                 PrinterTool = request.PrinterTool
             };
-
-            return response;
         }
     }
 }
