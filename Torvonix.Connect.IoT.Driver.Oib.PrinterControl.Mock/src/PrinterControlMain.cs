@@ -95,7 +95,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl
             try
             {
                 string serviceInfo = line != null ? line.FullPath.ToString() : serviceIsa95Path;
-                WSHttpBinding tcpBinding = new WSHttpBinding
+                WSHttpBinding httpBinding = new WSHttpBinding
                 {
                     // Turn off proxy/window cert authentication from service side
                     BypassProxyOnLocal = true,
@@ -120,7 +120,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.PrinterControl
                 m_ReceiverEndpoint = $@"http://{m_SharedServices.OibCore.MachineName()}:{m_SharedServices.OibCore.TcpPort(m_ExtensionSettings.CallbackPort, m_SharedServices.CommunicationSettings.CallbackBasePort + m_ExtensionSettings.CallbackPortRange)}/{c_ServerServiceName}";
                 m_ServiceHost = new ServiceHost(m_Service, new Uri(m_ReceiverEndpoint));
                 m_ServiceHost.AddServiceEndpoint(typeof(IZenverixPrinterExternalControl),
-                                                 tcpBinding,
+                                                 httpBinding,
                                                  m_ReceiverEndpoint);
 
                 ServiceBehaviorAttribute serviceBehavior = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
