@@ -318,11 +318,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ProcessData
                 // The age is taken as an absolute value, so an event stamped too far in the future
                 // is rejected the same way as an old one. With EventsExpiration of 30, a station
                 // time 45 seconds ahead of or behind UTC now is ignored.
-                var timespan = System.Math.Abs((System.DateTime.UtcNow - eventTime.Value.ToUniversalTime()).TotalSeconds);
-                if (timespan > m_ExtensionSettings.EventsExpiration)
+                var eventAge = System.Math.Abs((System.DateTime.UtcNow - eventTime.Value.ToUniversalTime()).TotalSeconds);
+                if (eventAge > m_ExtensionSettings.EventsExpiration)
                 {
                     m_SharedServices.Log.Warning($"ProcessData - Ignored ProcessData line='{lineName}', station='{stationName}', " +
-                        $"barcode='{barcode}' because it occurred '{timespan:0.00}' seconds ago");
+                        $"barcode='{barcode}' because it occurred '{eventAge:0.00}' seconds ago");
                     return false;
                 }
             }
