@@ -24,7 +24,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper.Common
 
         #region Members
 
-        private int m_CallbackPortRange = 100;
+        private int m_CallbackPortRange = DEFAULT_CALLBACK_PORT_RANGE;
         private ICommunicationSettings m_CommunicationSettings;
 
         #endregion
