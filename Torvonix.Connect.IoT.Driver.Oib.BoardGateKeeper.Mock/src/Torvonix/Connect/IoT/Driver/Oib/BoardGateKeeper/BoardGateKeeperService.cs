@@ -160,7 +160,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper
                                     Reason = panel.Reason
                                 }).ToArray()
                             } : null;
-                            var response = new BoardRequestResult
+                            return new BoardRequestResult
                             {
                                 RequestResult = result.Parameters.Get<string>("RequestResult", "Internal_Error"),
                                 Reason = result.Parameters.Get<string>("Reason"),
@@ -169,8 +169,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.BoardGateKeeper
                                 VIHResult = vihResult,
                                 OverridingBarcode = result.Parameters.Get<string>("OverridingBarcode")
                             };
-
-                            return response;
                         }
                         else
                         {
