@@ -171,7 +171,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
                 UseDefaultWebProxy = false,
                 HostNameComparisonMode = HostNameComparisonMode.StrongWildcard,
                 MaxBufferPoolSize = 524288,
-                MaxReceivedMessageSize = 2147483647,
+                MaxReceivedMessageSize = int.MaxValue,
                 ReceiveTimeout = TimeSpan.MaxValue,
                 OpenTimeout = TimeSpan.FromSeconds(10),
                 CloseTimeout = TimeSpan.FromSeconds(10),
