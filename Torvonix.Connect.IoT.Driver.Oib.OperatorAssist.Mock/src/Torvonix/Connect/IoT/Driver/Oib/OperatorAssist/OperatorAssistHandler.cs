@@ -190,10 +190,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
             m_ServiceHost = new ServiceHost(m_Service, new Uri(url));
             m_ServiceHost.AddServiceEndpoint(typeof(IOperatorAssistSource), binding, url);
 
-            var debugBehavior = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
+            var serviceBehavior = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
             // Single instance mode lets the host take a fixed service object instead of creating
             // one per call.
-            debugBehavior.InstanceContextMode = InstanceContextMode.Single;
+            serviceBehavior.InstanceContextMode = InstanceContextMode.Single;
             // An existing metadata behavior is reused only if found. Otherwise a new one is
             // created and added, with HTTP GET metadata and a mex endpoint.
             var behavior = m_ServiceHost.Description.Behaviors.Find<System.ServiceModel.Description.ServiceMetadataBehavior>() ?? new System.ServiceModel.Description.ServiceMetadataBehavior();
@@ -219,7 +219,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
         {
             m_Log.Debug($"OperatorAssist - Command will be sent to CreateOrUpdateOperatorAssist using SendOperatorAssist");
 
-            var _serviceChannel = _factoryOperatorAssistEvent.CreateChannel();
+            var serviceChannel = _factoryOperatorAssistEvent.CreateChannel();
 
             // Every create or update goes out as a delta with a fresh message id. Where an assist
             // has no location, one is built from its line and station paths.
@@ -260,7 +260,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
             {
                 // Active assists are tracked only after the send succeeds. On failure the error is
                 // logged and the serialized assists are still returned.
-                _serviceChannel.SendOperatorAssist(msg);
+                serviceChannel.SendOperatorAssist(msg);
 
                 foreach (var assist in msg.CreateOrUpdateAssists)
                 {
@@ -297,7 +297,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
             }
             finally
             {
-                ((IClientChannel)_serviceChannel).Abort();
+                ((IClientChannel)serviceChannel).Abort();
             }
             m_Log.Info($"OperatorAssist - Command sent to CreateOrUpdateOperatorAssist using SendOperatorAssist");
 
@@ -308,7 +308,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
         {
             m_Log.Debug($"OperatorAssist - Command will be sent to DeleteOperatorAssist using SendOperatorAssist");
 
-            var _serviceChannel = _factoryOperatorAssistEvent.CreateChannel();
+            var serviceChannel = _factoryOperatorAssistEvent.CreateChannel();
 
             OperatorAssistRequest msg = new OperatorAssistRequest
             {
@@ -331,7 +331,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
             {
                 // Ids are removed from tracking only after the delete is sent. Unknown Ids are
                 // ignored by Remove.
-                _serviceChannel.SendOperatorAssist(msg);
+                serviceChannel.SendOperatorAssist(msg);
 
                 foreach(var id in ids)
                 {
@@ -348,7 +348,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
             }
             finally
             {
-                ((IClientChannel)_serviceChannel).Abort();
+                ((IClientChannel)serviceChannel).Abort();
             }
             m_Log.Info($"OperatorAssist - Command sent to DeleteOperatorAssist using SendOperatorAssist for Ids " + string.Join(",", ids));
 
