@@ -42,8 +42,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist.Commands
             //Add single Ids value
             if(!string.IsNullOrEmpty(commandData.Parameters.Get<string>("Id")))
             {
-                Guid guidId = new Guid(commandData.Parameters.Get<string>("Id"));
-                ids.Add(guidId);
+                ids.Add(new Guid(commandData.Parameters.Get<string>("Id")));
             }
 
             // An empty list is rejected here rather than passed through as a no-op delete.
