@@ -277,20 +277,20 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
         public void ParseDisabledDPs(IStationData station, ILineData line)
         {
             // These activation values are counted as disabled due to errors.
-            HeadSegmentActivationValues[] hsaValues1 = new HeadSegmentActivationValues[]
+            HeadSegmentActivationValues[] disabledByErrorValues = new HeadSegmentActivationValues[]
             {
                 HeadSegmentActivationValues.DisabledByHardwareAxisMovementError,
                 HeadSegmentActivationValues.DisabledByHardwareAxisWarmup,
                 HeadSegmentActivationValues.DisabledByHardwareValveClosed
             };
             // These activation values are counted as disabled due to nozzle maintenance.
-            HeadSegmentActivationValues[] hsaValues2 = new HeadSegmentActivationValues[]
+            HeadSegmentActivationValues[] disabledByNozzleMaintenanceValues = new HeadSegmentActivationValues[]
             {
                 HeadSegmentActivationValues.DisabledByUser,
                 HeadSegmentActivationValues.SegmentNotUsed,
             };
-            int DisabledDPsDueToErrors = this.m_DPAxis.countDPAxisbyHeadSegmentActivation(hsaValues1, station.SerialNumber, line.FullPath);
-            int DisabledDPsDueToNozzleMaintenance = this.m_DPAxis.countDPAxisbyHeadSegmentActivation(hsaValues2, station.SerialNumber, line.FullPath);
+            int DisabledDPsDueToErrors = this.m_DPAxis.countDPAxisbyHeadSegmentActivation(disabledByErrorValues, station.SerialNumber, line.FullPath);
+            int DisabledDPsDueToNozzleMaintenance = this.m_DPAxis.countDPAxisbyHeadSegmentActivation(disabledByNozzleMaintenanceValues, station.SerialNumber, line.FullPath);
             // Worked example: 2 DPs disabled by errors and 3 disabled by user or unused give
             // TotalDisabledDPs = 5.
             int TotalDisabledDPs = DisabledDPsDueToNozzleMaintenance + DisabledDPsDueToErrors;
