@@ -617,13 +617,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
             // whose counter is sent.
             foreach (KeyValuePair<string, MaintenanceData> item in maintenanceDataToSend)
             {
-                var eventValue = item.Value.CurrentCounterValue;
-
                 TriggerMaintenanceDataEvent(
                     station,
                     line,
                     item.Key,
-                    eventValue.ToString(),
+                    item.Value.CurrentCounterValue.ToString(),
                     uniqueId,
                     item.Key.Equals("FeederCycleCount") ? countCycleOnLocation : null,
                     item.Value);
