@@ -1004,13 +1004,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
         /// <summary>
         /// Auxiliar method to add/update the stations in the LinesMaintenance list.
         /// </summary>
-        /// <param name="m_Stations"></param>
+        /// <param name="stations"></param>
         /// <param name="linesMaintenance"></param>
-        private void AddStationsToLinesMaintenance(Dictionary<string, IStationData> m_Stations, List<LinesMaintenance> linesMaintenance)
+        private void AddStationsToLinesMaintenance(Dictionary<string, IStationData> stations, List<LinesMaintenance> linesMaintenance)
         {
             // Stations whose LineFullPath matches no known line are left out of the structure
             // without any log entry.
-            foreach (StationData existingStation in m_Stations.Values)
+            foreach (StationData existingStation in stations.Values)
             {
                 StationsMaintenance station = new StationsMaintenance
                 {
@@ -1036,13 +1036,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
         /// <summary>
         /// Auxiliar method to create the base list of LinesMaintenance.
         /// </summary>
-        /// <param name="m_Lines"></param>
+        /// <param name="lines"></param>
         /// <returns></returns>
-        private List<LinesMaintenance> GetLinesMaintenance(Dictionary<string, ILineData> m_Lines)
+        private List<LinesMaintenance> GetLinesMaintenance(Dictionary<string, ILineData> lines)
         {
             List<LinesMaintenance> linesMaintenance = new List<LinesMaintenance>();
 
-            foreach (ILineData existingLine in m_Lines.Values)
+            foreach (ILineData existingLine in lines.Values)
             {
                 linesMaintenance.Add(new LinesMaintenance
                 {
@@ -1057,24 +1057,24 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
         /// <summary>
         /// Create the placeheads structure with the feeders.
         /// </summary>
-        /// <param name="m_Lines"></param>
-        /// <param name="m_Stations"></param>
-        /// <param name="m_Heads"></param>
-        /// <param name="m_Feeders"></param>
+        /// <param name="lines"></param>
+        /// <param name="stations"></param>
+        /// <param name="headDetails"></param>
+        /// <param name="feederDetails"></param>
         /// <returns></returns>
-        public List<LinesMaintenance> CreatePlaceHeadsAndFeedersStructure(Dictionary<string, ILineData> m_Lines, Dictionary<string, IStationData> m_Stations, Dictionary<string, HeadMaintenanceDetails> m_Heads = null, Dictionary<string, FeederMaintenanceDetails> m_Feeders = null)
+        public List<LinesMaintenance> CreatePlaceHeadsAndFeedersStructure(Dictionary<string, ILineData> lines, Dictionary<string, IStationData> stations, Dictionary<string, HeadMaintenanceDetails> headDetails = null, Dictionary<string, FeederMaintenanceDetails> feederDetails = null)
         {
-            List<LinesMaintenance> linesMaintenance = GetLinesMaintenance(m_Lines);
-            AddStationsToLinesMaintenance(m_Stations, linesMaintenance);
+            List<LinesMaintenance> linesMaintenance = GetLinesMaintenance(lines);
+            AddStationsToLinesMaintenance(stations, linesMaintenance);
 
-            foreach (HeadMaintenanceDetails head in m_Heads.Values)
+            foreach (HeadMaintenanceDetails head in headDetails.Values)
             {
                 // The station check uses the map key, while the lookup below compares
                 // SerialNumber; an item is only added when the line is known and the station is
                 // found under that line.
-                if (m_Lines.ContainsKey(head.LineFullPath) && m_Stations.ContainsKey(head.StationMachineId))
+                if (lines.ContainsKey(head.LineFullPath) && stations.ContainsKey(head.StationMachineId))
                 {
-                    // First cannot fail here, because every key of m_Lines produced a line in
+                    // First cannot fail here, because every key of lines produced a line in
                     // linesMaintenance. This assumes each line's FullPath equals its key.
                     var lineToAdd = linesMaintenance.First(l => l.FullPath == head.LineFullPath);
                     var stationToAdd = lineToAdd.stations.FirstOrDefault(s => s.SerialNumber == head.StationMachineId);
@@ -1091,19 +1091,19 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                 {
                     m_SharedServices.Log.Warning("Lines or Stations not (yet) updated. Will skip PlaceHeads update for now for head '" + head.Id + "' (Line:'" + head.LineFullPath + "', Station:'" + head.StationMachineId + "')");
 
-                    if (m_Lines.Count > 0)
+                    if (lines.Count > 0)
                     {
                         // Aggregate is only called when the collection is non-empty, since it
                         // throws on an empty sequence.
-                        m_SharedServices.Log.Warning("Known Lines: '" + m_Lines.Keys.Aggregate((a, x) => a + ", " + x) + "'");
+                        m_SharedServices.Log.Warning("Known Lines: '" + lines.Keys.Aggregate((a, x) => a + ", " + x) + "'");
                     }
                     else
                     {
                         m_SharedServices.Log.Warning("No known lines.");
                     }
-                    if (m_Stations.Count > 0)
+                    if (stations.Count > 0)
                     {
-                        m_SharedServices.Log.Warning("Known Stations: '" + m_Stations.Keys.Aggregate((a, x) => a + ", " + x) + "'");
+                        m_SharedServices.Log.Warning("Known Stations: '" + stations.Keys.Aggregate((a, x) => a + ", " + x) + "'");
                     }
                     else
                     {
@@ -1113,9 +1113,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                 }
             }
 
-            foreach (FeederMaintenanceDetails feeder in m_Feeders.Values)
+            foreach (FeederMaintenanceDetails feeder in feederDetails.Values)
             {
-                if (m_Lines.ContainsKey(feeder.LineFullPath) && m_Stations.ContainsKey(feeder.StationMachineId))
+                if (lines.ContainsKey(feeder.LineFullPath) && stations.ContainsKey(feeder.StationMachineId))
                 {
                     var lineToAdd = linesMaintenance.First(l => l.FullPath == feeder.LineFullPath);
                     var stationToAdd = lineToAdd.stations.FirstOrDefault(s => s.SerialNumber == feeder.StationMachineId);
@@ -1132,17 +1132,17 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                 {
                     m_SharedServices.Log.Warning("Lines or Stations not (yet) updated. Will skip TapeFeeders update for now for feeder '" + feeder.FeederId + "' (Line:'" + feeder.LineFullPath + "', Station:'" + feeder.StationMachineId + "')");
 
-                    if (m_Lines.Count > 0)
+                    if (lines.Count > 0)
                     {
-                        m_SharedServices.Log.Warning("Known Lines: '" + m_Lines.Keys.Aggregate((a, x) => a + ", " + x) + "'");
+                        m_SharedServices.Log.Warning("Known Lines: '" + lines.Keys.Aggregate((a, x) => a + ", " + x) + "'");
                     }
                     else
                     {
                         m_SharedServices.Log.Warning("No known lines.");
                     }
-                    if (m_Stations.Count > 0)
+                    if (stations.Count > 0)
                     {
-                        m_SharedServices.Log.Warning("Known Stations: '" + m_Stations.Keys.Aggregate((a, x) => a + ", " + x) + "'");
+                        m_SharedServices.Log.Warning("Known Stations: '" + stations.Keys.Aggregate((a, x) => a + ", " + x) + "'");
                     }
                     else
                     {
@@ -1157,19 +1157,19 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
         /// <summary>
         /// Create the placeheads structure with the nozzles.
         /// </summary>
-        /// <param name="m_Lines"></param>
-        /// <param name="m_Stations"></param>
-        /// <param name="m_Heads"></param>
-        /// <param name="m_Nozzles"></param>
+        /// <param name="lines"></param>
+        /// <param name="stations"></param>
+        /// <param name="headDetails"></param>
+        /// <param name="nozzleDetails"></param>
         /// <returns></returns>
-        public List<LinesMaintenance> CreatePlaceHeadsAndNozzlesStructure(Dictionary<string, ILineData> m_Lines, Dictionary<string, IStationData> m_Stations, Dictionary<string, HeadMaintenanceDetails> m_Heads = null, Dictionary<string, NozzleMaintenanceDetails> m_Nozzles = null)
+        public List<LinesMaintenance> CreatePlaceHeadsAndNozzlesStructure(Dictionary<string, ILineData> lines, Dictionary<string, IStationData> stations, Dictionary<string, HeadMaintenanceDetails> headDetails = null, Dictionary<string, NozzleMaintenanceDetails> nozzleDetails = null)
         {
-            List<LinesMaintenance> linesMaintenance = GetLinesMaintenance(m_Lines);
-            AddStationsToLinesMaintenance(m_Stations, linesMaintenance);
+            List<LinesMaintenance> linesMaintenance = GetLinesMaintenance(lines);
+            AddStationsToLinesMaintenance(stations, linesMaintenance);
 
-            foreach (HeadMaintenanceDetails head in m_Heads.Values)
+            foreach (HeadMaintenanceDetails head in headDetails.Values)
             {
-                if (m_Lines.ContainsKey(head.LineFullPath) && m_Stations.ContainsKey(head.StationMachineId))
+                if (lines.ContainsKey(head.LineFullPath) && stations.ContainsKey(head.StationMachineId))
                 {
                     var lineToAdd = linesMaintenance.First(l => l.FullPath == head.LineFullPath);
                     var stationToAdd = lineToAdd.stations.FirstOrDefault(s => s.SerialNumber == head.StationMachineId);
@@ -1186,17 +1186,17 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                 {
                     m_SharedServices.Log.Warning("Lines or Stations not (yet) updated. Will skip PlaceHeads update for now for head '" + head.Id + "' (Line:'" + head.LineFullPath + "', Station:'" + head.StationMachineId + "')");
 
-                    if (m_Lines.Count > 0)
+                    if (lines.Count > 0)
                     {
-                        m_SharedServices.Log.Warning("Known Lines: '" + m_Lines.Keys.Aggregate((a, x) => a + ", " + x) + "'");
+                        m_SharedServices.Log.Warning("Known Lines: '" + lines.Keys.Aggregate((a, x) => a + ", " + x) + "'");
                     }
                     else
                     {
                         m_SharedServices.Log.Warning("No known lines.");
                     }
-                    if (m_Stations.Count > 0)
+                    if (stations.Count > 0)
                     {
-                        m_SharedServices.Log.Warning("Known Stations: '" + m_Stations.Keys.Aggregate((a, x) => a + ", " + x) + "'");
+                        m_SharedServices.Log.Warning("Known Stations: '" + stations.Keys.Aggregate((a, x) => a + ", " + x) + "'");
                     }
                     else
                     {
@@ -1206,9 +1206,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                 }
             }
 
-            foreach (NozzleMaintenanceDetails nozzle in m_Nozzles.Values)
+            foreach (NozzleMaintenanceDetails nozzle in nozzleDetails.Values)
             {
-                if (m_Lines.ContainsKey(nozzle.LineFullPath) && m_Stations.ContainsKey(nozzle.StationMachineId))
+                if (lines.ContainsKey(nozzle.LineFullPath) && stations.ContainsKey(nozzle.StationMachineId))
                 {
                     var lineToAdd = linesMaintenance.First(l => l.FullPath == nozzle.LineFullPath);
                     var stationToAdd = lineToAdd.stations.FirstOrDefault(s => s.SerialNumber == nozzle.StationMachineId);
@@ -1225,17 +1225,17 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                 {
                     m_SharedServices.Log.Warning("Lines or Stations not (yet) updated. Will skip NozzleInGarage update for now for nozzle '" + nozzle.NozzleId + "' (Line:'" + nozzle.LineFullPath + "', Station:'" + nozzle.StationMachineId + "')");
 
-                    if (m_Lines.Count > 0)
+                    if (lines.Count > 0)
                     {
-                        m_SharedServices.Log.Warning("Known Lines: '" + m_Lines.Keys.Aggregate((a, x) => a + ", " + x) + "'");
+                        m_SharedServices.Log.Warning("Known Lines: '" + lines.Keys.Aggregate((a, x) => a + ", " + x) + "'");
                     }
                     else
                     {
                         m_SharedServices.Log.Warning("No known lines.");
                     }
-                    if (m_Stations.Count > 0)
+                    if (stations.Count > 0)
                     {
-                        m_SharedServices.Log.Warning("Known Stations: '" + m_Stations.Keys.Aggregate((a, x) => a + ", " + x) + "'");
+                        m_SharedServices.Log.Warning("Known Stations: '" + stations.Keys.Aggregate((a, x) => a + ", " + x) + "'");
                     }
                     else
                     {

@@ -11,24 +11,24 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Extensions
         #region Public Methods
         
         /// <summary>
-        /// Records the station's line in the shared m_Lines map, adding it or refreshing its names.
+        /// Records the station's line in the shared lines map, adding it or refreshing its names.
         /// It returns a new map that holds one entry keyed by the station's MachineId.
         /// </summary>
-        public static Dictionary<string, ILineData> ParseToLineData(this IOibCore oibCore, StationIdentification stationIdentification, Dictionary<string, ILineData> m_Lines)
+        public static Dictionary<string, ILineData> ParseToLineData(this IOibCore oibCore, StationIdentification stationIdentification, Dictionary<string, ILineData> lines)
         {
             
             string path = stationIdentification.LineFullPath;
 
             // The shared map is keyed by line path, so stations on the same line update one entry
             // instead of adding duplicates.
-            if (m_Lines.ContainsKey(path))
+            if (lines.ContainsKey(path))
             {
-                m_Lines[path].FullPath = path;
-                m_Lines[path].FriendlyName = oibCore.ResolveLineName(path);
+                lines[path].FullPath = path;
+                lines[path].FriendlyName = oibCore.ResolveLineName(path);
             }
             else
             {
-                m_Lines[path] = new LineData()
+                lines[path] = new LineData()
                 {
                     FullPath = path,
                     FriendlyName = oibCore.ResolveLineName(path)

@@ -11,25 +11,25 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Extensions
         #region Public Methods
 
         /// <summary>
-        /// Adds or refreshes the station in the shared m_Stations map, keyed by MachineId. It
+        /// Adds or refreshes the station in the shared stations map, keyed by MachineId. It
         /// returns a separate single-entry map whose Model is always empty.
         /// </summary>
-        public static Dictionary<string, IStationData> ParseToStationData(this IOibCore oibCore, StationIdentification stationIdentification, Dictionary<string, IStationData> m_Stations)
+        public static Dictionary<string, IStationData> ParseToStationData(this IOibCore oibCore, StationIdentification stationIdentification, Dictionary<string, IStationData> stations)
         {
             string stationSerialNumber = stationIdentification.MachineId;
 
             // An existing entry is updated in place rather than replaced, so references already
             // held to it see the new values.
-            if (m_Stations.ContainsKey(stationSerialNumber))
+            if (stations.ContainsKey(stationSerialNumber))
             {
-                m_Stations[stationSerialNumber].SerialNumber = stationIdentification.MachineId;
-                m_Stations[stationSerialNumber].FullPath = stationIdentification.StationFullPath;
-                m_Stations[stationSerialNumber].FriendlyName = oibCore.ResolveStationName(stationIdentification.StationFullPath);
-                m_Stations[stationSerialNumber].LineFullPath = stationIdentification.LineFullPath;
+                stations[stationSerialNumber].SerialNumber = stationIdentification.MachineId;
+                stations[stationSerialNumber].FullPath = stationIdentification.StationFullPath;
+                stations[stationSerialNumber].FriendlyName = oibCore.ResolveStationName(stationIdentification.StationFullPath);
+                stations[stationSerialNumber].LineFullPath = stationIdentification.LineFullPath;
             }
             else
             {
-                m_Stations[stationSerialNumber] = new StationData()
+                stations[stationSerialNumber] = new StationData()
                 {
                     SerialNumber = stationIdentification.MachineId,
                     FullPath = stationIdentification.StationFullPath,
@@ -37,7 +37,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Extensions
                     LineFullPath = stationIdentification.LineFullPath
                 };
             }
-            // The returned object is a fresh instance and not the one stored in m_Stations, so
+            // The returned object is a fresh instance and not the one stored in stations, so
             // changes to it do not reach the shared map.
             Dictionary<string, IStationData> retVal = new Dictionary<string, IStationData>();
             string stationSerialNumber1 = stationIdentification.MachineId;
