@@ -40,10 +40,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Extensions
             // The returned object is a fresh instance and not the one stored in stations, so
             // changes to it do not reach the shared map.
             Dictionary<string, IStationData> retVal = new Dictionary<string, IStationData>();
-            string stationSerialNumber1 = stationIdentification.MachineId;
-            retVal.Add(stationSerialNumber1, new StationData()
+            retVal.Add(stationSerialNumber, new StationData()
             {
-                SerialNumber = stationSerialNumber1,
+                SerialNumber = stationSerialNumber,
                 FullPath = stationIdentification.StationFullPath,
                 FriendlyName = oibCore.ResolveStationName(stationIdentification.StationFullPath),
                 LineFullPath = stationIdentification.LineFullPath,
