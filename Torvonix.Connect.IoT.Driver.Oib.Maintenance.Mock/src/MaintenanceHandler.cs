@@ -220,8 +220,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                                     equipmentConfigurationData.TryRemove(station.MachineId);
                                 }
                                 equipmentConfigurationData.AddOrUpdate(station.MachineId, r.Value.EquipmentConfiguration);
-                                var eqpmtconfig = r.Value.EquipmentConfiguration.PlacementMachineDetails;
-                                m_Service.HandleEquipmentConfiguration(eqpmtconfig, station, emitDPAxisOffsets);
+                                m_Service.HandleEquipmentConfiguration(r.Value.EquipmentConfiguration.PlacementMachineDetails, station, emitDPAxisOffsets);
 
                                 var sc = ip.GetSetupConfiguration(new GetSetupConfigurationRequest() { MachineIds = new System.String[] { station.MachineId } });
                                 if (sc != null && sc.SetupConfigurations != null)
