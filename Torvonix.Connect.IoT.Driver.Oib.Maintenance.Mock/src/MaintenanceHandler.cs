@@ -77,8 +77,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                 }
                 m_ServiceHost = new ServiceHost(m_Service, new Uri(m_ReceiverEndpoint));
                 m_ServiceHost.AddServiceEndpoint(typeof(IMaintenanceDataNotifyDuplex), wsBinding, m_ReceiverEndpoint);
-                var sb = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
-                sb.InstanceContextMode = InstanceContextMode.Single;
+                var serviceBehavior = m_ServiceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
+                serviceBehavior.InstanceContextMode = InstanceContextMode.Single;
                 var smb = m_ServiceHost.Description.Behaviors.Find<System.ServiceModel.Description.ServiceMetadataBehavior>() ??
                         new System.ServiceModel.Description.ServiceMetadataBehavior();
 
@@ -201,9 +201,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
 
                 maintenanceFactory = new ChannelFactory<IMaintenanceDataSource>(inputBinding, inputEndpoint);
                 m_SharedServices.OibCore.ValidateService2(maintenanceFactory.Endpoint.EndpointBehaviors);
-                IMaintenanceDataSource ip = maintenanceFactory.CreateChannel();
+                IMaintenanceDataSource maintenanceSource = maintenanceFactory.CreateChannel();
                 m_SharedServices.Log.Debug("Trying GetEquipmentConfiguration on: Line: '{0}', EndPoint:{1}", lineData.FullPath, inputEndpoint.ToString());
-                var res = ip.GetEquipmentConfiguration(new GetEquipmentConfigurationRequest(lineData.FullPath, new string[0]));
+                var res = maintenanceSource.GetEquipmentConfiguration(new GetEquipmentConfigurationRequest(lineData.FullPath, new string[0]));
                 m_SharedServices.Log.Debug("Got GetEquipmentConfiguration on: Line: '{0}', EndPoint:{1} !", lineData.FullPath, inputEndpoint.ToString());
                 m_SharedServices.DebugDumper.Dump(res, "Maintenance", "configEquipments");
                 if (res != null && res.EquipmentConfigurations != null)
@@ -222,7 +222,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
                                 equipmentConfigurationData.AddOrUpdate(station.MachineId, r.Value.EquipmentConfiguration);
                                 m_Service.HandleEquipmentConfiguration(r.Value.EquipmentConfiguration.PlacementMachineDetails, station, emitDPAxisOffsets);
 
-                                var sc = ip.GetSetupConfiguration(new GetSetupConfigurationRequest() { MachineIds = new System.String[] { station.MachineId } });
+                                var sc = maintenanceSource.GetSetupConfiguration(new GetSetupConfigurationRequest() { MachineIds = new System.String[] { station.MachineId } });
                                 if (sc != null && sc.SetupConfigurations != null)
                                 {
                                     m_SharedServices.Log.Debug("Got SetupConfigurations on Machine: '{0}'", station.MachineId);
@@ -274,9 +274,9 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance
 
                 maintenanceFactory = new ChannelFactory<IMaintenanceDataSource>(inputBinding, inputEndpoint);
                 m_SharedServices.OibCore.ValidateService2(maintenanceFactory.Endpoint.EndpointBehaviors);
-                IMaintenanceDataSource ip = maintenanceFactory.CreateChannel();
+                IMaintenanceDataSource maintenanceSource = maintenanceFactory.CreateChannel();
                 m_SharedServices.Log.Debug("Trying GetServiceAndMaintenanceData on: Line: '{0}', EndPoint:{1}", lineData.FullPath, inputEndpoint.ToString());
-                var res = ip.GetServiceAndMaintenanceData(new GetServiceAndMaintenanceDataRequest(lineData.FullPath, new string[0]));
+                var res = maintenanceSource.GetServiceAndMaintenanceData(new GetServiceAndMaintenanceDataRequest(lineData.FullPath, new string[0]));
                 m_SharedServices.Log.Debug("Got GetServiceAndMaintenanceData on: Line: '{0}', EndPoint:{1} !", lineData.FullPath, inputEndpoint.ToString());
                 m_Service.ParseServiceAndMaintenanceDataResponse(res, equipmentConfigurationData);
             }
