@@ -55,10 +55,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.DataParsers
                         break;
                 }
 
-				var eventName = "Maintenance.Event.ServiceAndMaintenanceData";
-
-				var eventOcc = new EventOccurrence(
-                    eventName,
+				return new EventOccurrence(
+                    "Maintenance.Event.ServiceAndMaintenanceData",
                     new Dictionary<string, dynamic>()
                     {
                         { "EventType", "VerificationData" },
@@ -70,8 +68,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.DataParsers
                         { "Timestamp", verificationData.LastRunTime.ToString("s") },
                         { "ExtraData", verificationData },
                     });
-
-                return eventOcc;
             }
 
             return null;
