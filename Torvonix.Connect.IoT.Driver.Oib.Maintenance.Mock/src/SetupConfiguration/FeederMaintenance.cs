@@ -19,15 +19,15 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.SetupConfiguration
         /// </summary>
         public void AddOrUpdate(TapeFeeder[] tapeFeeders, string LineFullPath,string MachineId)
         {
-            foreach (TapeFeeder rtapeFeeder in tapeFeeders)
+            foreach (TapeFeeder tapeFeeder in tapeFeeders)
             {
-                if (rtapeFeeder.GeneralData != null)
+                if (tapeFeeder.GeneralData != null)
                 {
-                    var uniqueid = rtapeFeeder.GeneralData.UniqueId;
-                    var feederType = rtapeFeeder.GeneralData.Type;
-                    var feederTypeId = rtapeFeeder.GeneralData.TypeId;
-                    var location = rtapeFeeder.GeneralData.Location;
-                    var feederName = rtapeFeeder.GeneralData.Name;
+                    var uniqueid = tapeFeeder.GeneralData.UniqueId;
+                    var feederType = tapeFeeder.GeneralData.Type;
+                    var feederTypeId = tapeFeeder.GeneralData.TypeId;
+                    var location = tapeFeeder.GeneralData.Location;
+                    var feederName = tapeFeeder.GeneralData.Name;
                     var stationMachineId = MachineId;
                     var lineFullPath = LineFullPath;
                     // The indexer assigns rather than adds, so a duplicate id never throws.
