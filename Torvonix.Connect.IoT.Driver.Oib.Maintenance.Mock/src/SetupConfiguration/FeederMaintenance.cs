@@ -28,8 +28,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.SetupConfiguration
                     var feederTypeId = tapeFeeder.GeneralData.TypeId;
                     var location = tapeFeeder.GeneralData.Location;
                     var feederName = tapeFeeder.GeneralData.Name;
-                    var stationMachineId = MachineId;
-                    var lineFullPath = LineFullPath;
                     // The indexer assigns rather than adds, so a duplicate id never throws.
                     m_Feeders[uniqueid] = new FeederMaintenanceDetails()
                     {
@@ -38,8 +36,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.SetupConfiguration
                         FeederTypeId = feederTypeId,
                         Location = location,
                         Name = feederName,
-                        StationMachineId = stationMachineId,
-                        LineFullPath = lineFullPath
+                        StationMachineId = MachineId,
+                        LineFullPath = LineFullPath
                     };
                 }
             }
