@@ -50,22 +50,22 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.EventUtilities
             var eventName = occurrence.Properties.Get<string>("EventName", "Unknown");
             // The key is the unique id joined to the event name, e.g. "F12-Counter". A missing
             // property falls back to "Unknown", so such occurrences can clash with one another.
-            var k = uniqueId + "-" + eventName;
+            var key = uniqueId + "-" + eventName;
             // Holding the same lock as EmitOccurrencesNow keeps the check, the insert and the emit
             // together. The lock can be re-entered on the same thread, so an emit from inside it
             // does not deadlock.
             lock (m_Mutex)
             {
-                if (!occurrences.ContainsKey(k))
+                if (!occurrences.ContainsKey(key))
                 {
                     // Only the properties dictionary is stored, and the occurrence itself is
                     // discarded.
-                    occurrences.AddOrUpdate(k, occurrence.Properties);
+                    occurrences.AddOrUpdate(key, occurrence.Properties);
                     EvaluateCountOrTimeAndSend();
                 }
                 else
                 {
-                    m_SharedServices.Log.Warning("Got Duplicate Occurrence! '{0}'.", k);
+                    m_SharedServices.Log.Warning("Got Duplicate Occurrence! '{0}'.", key);
                 }
             }
         }
@@ -81,14 +81,14 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.EventUtilities
             {
                 m_SharedServices.Log.Info($"First occurrence just added to bulk event. Will trigger the event in {numberSecondsToEmit} seconds or {m_ExtensionSettings.BulkEventCountSize} occurrences");
                 //if this is the first occurance, start a timer to send the bulk event after x seconds
-                var m_BulkEventCancellationToken = new CancellationTokenSource();
+                var cancellationTokenSource = new CancellationTokenSource();
                 // The timer fires once after 5 seconds and then cancels itself. If the count limit
                 // has already emitted and cleared the batch, it can instead flush a newer batch
                 // early.
-                BackgroundWorker.PeriodicRun(m_BulkEventCancellationToken, numberSecondsToEmit, () =>
+                BackgroundWorker.PeriodicRun(cancellationTokenSource, numberSecondsToEmit, () =>
                 {
                     EmitOccurrencesNow();
-                    m_BulkEventCancellationToken.Cancel();
+                    cancellationTokenSource.Cancel();
                 },(ex) => {
                     m_SharedServices.Log.Error("Error on PeriodicRun. Messages lost!: {0}", ex.Message);
                 }, runNow: false);
@@ -112,14 +112,14 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.EventUtilities
                 if (occurrences.Count() > 0)
                 {
                     m_SharedServices.Log.Info("Emmitting Event with {0} occurrences.", occurrences.Count());
-                    var oc = new EventOccurrence("Maintenance.Event.ServiceAndMaintenanceData",new Dictionary<string, object>()
+                    var bulkOccurrence = new EventOccurrence("Maintenance.Event.ServiceAndMaintenanceData",new Dictionary<string, object>()
                     {
                         ["Maintenance.Property.ServiceAndMaintenanceData"] = occurrences.Values.ToArray()
                     });
                     // The batch is cleared before dispatch, so the next occurrence starts a new
                     // batch and timer. Dispatch still happens inside the lock.
                     occurrences.Clear();
-                    m_SharedServices.EventDispatcher.TriggerEvent(oc);
+                    m_SharedServices.EventDispatcher.TriggerEvent(bulkOccurrence);
                 }
             }
         }
