@@ -151,7 +151,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
         /// With no LineName parameter every line is queried. If the parameter is present but blank,
         /// no line is queried.
         /// </summary>
-        public bool ShouldQueryThisLine(ICommandReceived command, string m_lineName)
+        public bool ShouldQueryThisLine(ICommandReceived command, string linePath)
         {
             var shouldExecute = true;
 
@@ -168,7 +168,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
                         var queryLines = lines.Split(',');
                         foreach (var line in queryLines)
                         {
-                            if (m_SharedServices.OibCore.ResolveLineName(m_lineName) == line)
+                            if (m_SharedServices.OibCore.ResolveLineName(linePath) == line)
                             {
                                 shouldExecute = true;
                             }

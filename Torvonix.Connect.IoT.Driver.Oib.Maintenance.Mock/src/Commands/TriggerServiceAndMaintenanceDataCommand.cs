@@ -98,7 +98,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
         /// entries. Entries are compared exactly, so "L1, L2" does not match "L2" because of the
         /// space. An empty or blank value matches no line.
         /// </summary>
-        public bool ShouldQueryThisLine(ICommandReceived command, string m_lineName)
+        public bool ShouldQueryThisLine(ICommandReceived command, string linePath)
         {
             bool retVal = true;
             if (command.Parameters.ContainsKey("LineName"))
@@ -114,7 +114,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Maintenance.Commands
 
                         foreach (var l in lineNamesSplit)
                         {
-                            if (m_SharedServices.OibCore.ResolveLineName(m_lineName) == l)
+                            if (m_SharedServices.OibCore.ResolveLineName(linePath) == l)
                             {
                                 retVal = true;
                             }
