@@ -91,14 +91,12 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Oib
         {
             // Areas, ProductionLines and WorkCells hold IIsa95Node, which cannot be created from
             // plain JSON, so a converter creates Isa95Node instances for them.
-            var isa95Node = JsonConvert.DeserializeObject<Isa95Node>(json,
+            return JsonConvert.DeserializeObject<Isa95Node>(json,
                 new JsonSerializerSettings
                 {
                     MetadataPropertyHandling = MetadataPropertyHandling.Ignore,
                     Converters = { new Isa95NodeCreationConverter() }
                 });
-
-            return isa95Node;
         }
 
         private class Isa95NodeCreationConverter : CustomCreationConverter<IIsa95Node>

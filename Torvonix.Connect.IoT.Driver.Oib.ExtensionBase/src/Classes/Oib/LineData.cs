@@ -31,10 +31,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Oib
         /// <returns>LineData object</returns>
         public static ILineData FromJsonToLineData(this string json)
         {
-            var dta = JsonConvert.DeserializeObject<LineData>(json,
+            return JsonConvert.DeserializeObject<LineData>(json,
                 new JsonSerializerSettings { MetadataPropertyHandling = MetadataPropertyHandling.Ignore });
-
-            return dta;
         }
 
         /// <summary>

@@ -38,10 +38,8 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Oib
         {
             // Ignoring metadata properties means "$id" and "$type" entries in the input are
             // skipped, not read.
-            var siteData = JsonConvert.DeserializeObject<SiteData>(json,
+            return JsonConvert.DeserializeObject<SiteData>(json,
                 new JsonSerializerSettings { MetadataPropertyHandling = MetadataPropertyHandling.Ignore });
-
-            return siteData;
         }
 
         /// <summary>

@@ -67,15 +67,13 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Oib
         {
             // Ignoring metadata means "$id" and "$ref" are not read, so the reference settings
             // here have no effect on reading input.
-            var siteData = JsonConvert.DeserializeObject<StationData>(json,
+            return JsonConvert.DeserializeObject<StationData>(json,
                 new JsonSerializerSettings
                 {
                     MetadataPropertyHandling = MetadataPropertyHandling.Ignore,
                     PreserveReferencesHandling = PreserveReferencesHandling.All,
                     ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                 });
-
-            return siteData;
         }
     }
 }
