@@ -128,12 +128,12 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         {
             // The enum is read as text. An unparsable name or a missing key gives the default.
             var value = dic.Get(key, defaultValue.ToString());
-            T myStatus;
+            T parsedValue;
 
             // Enum.TryParse is case-sensitive here, and a numeric string such as "3" parses even
             // if it is not a defined member.
-            var converted = Enum.TryParse(value, out myStatus);
-            return converted ? myStatus : defaultValue;
+            var converted = Enum.TryParse(value, out parsedValue);
+            return converted ? parsedValue : defaultValue;
         }
 
         /// <summary>
