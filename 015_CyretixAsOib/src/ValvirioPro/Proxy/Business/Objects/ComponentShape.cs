@@ -35,18 +35,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     // Stays Undefined if all attempts run out without a successful call. Callers
                     // then get Undefined rather than an exception.
                     TravelProfileTypePickUpMoveDown returnValue = TravelProfileTypePickUpMoveDown.Undefined;
-                    int retryingOperation = 0;
+                    int retryCount = 0;
                     // The lock is held across every remote call and retry, so other property calls
                     // on this object wait until this one finishes.
                     lock (this.LockObject) {
-                        while (retryingOperation < this.SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 // Make sure the channel is alive.
                                 if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false) {
-                                    // Nothing else on this path changes retryingOperation, so this
+                                    // Nothing else on this path changes retryCount, so this
                                     // continue only ends because the helper receives the counter
                                     // by ref.
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryingOperation);
+                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     // Goes back to the loop test without calling the channel, so
                                     // the alive state is checked again before the next attempt.
                                     continue;
@@ -62,10 +62,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 // Only communication and socket errors are retried. The helper
                                 // gets the counter by ref, and the loop bound depends on that
                                 // counter.
-                                ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, communicationException, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                             }
                             catch (SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, socketException, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, this.SessionInstance);
                             }
                             catch (Exception exception) {
                                 // Any other exception is logged and rethrown without retry.
@@ -83,13 +83,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 using (new Log4NetRuntimeContextScope("set_ProxyBizTypes.TravelProfileTypePickUpMoveDown TravelProfileTypePickupLower")) {
                     // If an exception escapes, the using block disposes the scope without Commit.
                     using (var transactionScope = new TransactionScope(this.SessionInstance)) {
-                        int retryingOperation = 0;
+                        int retryCount = 0;
                         lock (this.LockObject) {
-                            while (retryingOperation < this.SessionInstance.MaxNumberOfRetryAttempts) {
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
                                     // Make sure the channel is alive.
                                     if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false) {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryingOperation);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Now it is ok to invoke the channel.
@@ -98,10 +98,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     break;
                                 }
                                 catch (CommunicationException communicationException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, communicationException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                                 }
                                 catch (SocketException socketException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, socketException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, this.SessionInstance);
                                 }
                                 catch (Exception exception) {
                                     Logger.DoLog("ComponentShape:ProxyBizTypes.TravelProfileTypePickUpMoveDown TravelProfileTypePickupLower: Got exception!", Logger.LogLevel.Error, exception, new object[0]);
@@ -128,13 +128,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     // Same pattern as the pick-up lowering profile: no local field, and Undefined
                     // is returned if every attempt fails.
                     TravelProfileTypePickUpMoveUp returnValue = TravelProfileTypePickUpMoveUp.Undefined;
-                    int retryingOperation = 0;
+                    int retryCount = 0;
                     lock (this.LockObject) {
-                        while (retryingOperation < this.SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 // Make sure the channel is alive.
                                 if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false) {
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryingOperation);
+                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
                                 // Now it is ok to invoke the channel.
@@ -143,10 +143,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 break;
                             }
                             catch (CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, communicationException, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                             }
                             catch (SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, socketException, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, this.SessionInstance);
                             }
                             catch (Exception exception) {
                                 Logger.DoLog("ComponentShape:ProxyBizTypes.TravelProfileTypePickUpMoveUp TravelProfileTypePickupRaise: Got exception!", Logger.LogLevel.Error, exception, new object[0]);
@@ -162,13 +162,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 // and no equality check.
                 using (new Log4NetRuntimeContextScope("set_ProxyBizTypes.TravelProfileTypePickUpMoveUp TravelProfileTypePickupRaise")) {
                     using (var transactionScope = new TransactionScope(this.SessionInstance)) {
-                        int retryingOperation = 0;
+                        int retryCount = 0;
                         lock (this.LockObject) {
-                            while (retryingOperation < this.SessionInstance.MaxNumberOfRetryAttempts) {
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
                                     // Make sure the channel is alive.
                                     if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false) {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryingOperation);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Now it is ok to invoke the channel.
@@ -177,10 +177,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     break;
                                 }
                                 catch (CommunicationException communicationException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, communicationException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                                 }
                                 catch (SocketException socketException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, socketException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, this.SessionInstance);
                                 }
                                 catch (Exception exception) {
                                     Logger.DoLog("ComponentShape:ProxyBizTypes.TravelProfileTypePickUpMoveUp TravelProfileTypePickupRaise: Got exception!", Logger.LogLevel.Error, exception, new object[0]);
@@ -205,13 +205,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     // Same read pattern as the pick-up profiles. The value is always fetched from
                     // the server.
                     TravelProfileTypePlacementMoveDown returnValue = TravelProfileTypePlacementMoveDown.Undefined;
-                    int retryingOperation = 0;
+                    int retryCount = 0;
                     lock (this.LockObject) {
-                        while (retryingOperation < this.SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 // Make sure the channel is alive.
                                 if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false) {
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryingOperation);
+                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
                                 // Now it is ok to invoke the channel.
@@ -220,10 +220,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 break;
                             }
                             catch (CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, communicationException, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                             }
                             catch (SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, socketException, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, this.SessionInstance);
                             }
                             catch (Exception exception) {
                                 Logger.DoLog("ComponentShape:ProxyBizTypes.TravelProfileTypePlacementMoveDown TravelProfileTypePlaceLower: Got exception!", Logger.LogLevel.Error, exception, new object[0]);
@@ -238,13 +238,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 // Write-through with no rollback entry. Undo does not restore this value.
                 using (new Log4NetRuntimeContextScope("set_ProxyBizTypes.TravelProfileTypePlacementMoveDown TravelProfileTypePlaceLower")) {
                     using (var transactionScope = new TransactionScope(this.SessionInstance)) {
-                        int retryingOperation = 0;
+                        int retryCount = 0;
                         lock (this.LockObject) {
-                            while (retryingOperation < this.SessionInstance.MaxNumberOfRetryAttempts) {
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
                                     // Make sure the channel is alive.
                                     if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false) {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryingOperation);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Now it is ok to invoke the channel.
@@ -253,10 +253,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     break;
                                 }
                                 catch (CommunicationException communicationException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, communicationException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                                 }
                                 catch (SocketException socketException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, socketException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, this.SessionInstance);
                                 }
                                 catch (Exception exception) {
                                     Logger.DoLog("ComponentShape:ProxyBizTypes.TravelProfileTypePlacementMoveDown TravelProfileTypePlaceLower: Got exception!", Logger.LogLevel.Error, exception, new object[0]);
@@ -280,13 +280,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 using (new Log4NetRuntimeContextScope("get_ProxyBizTypes.TravelProfileTypePlacementMoveUp TravelProfileTypePlaceRaise")) {
                     // Same read pattern. Undefined means no successful call was made.
                     TravelProfileTypePlacementMoveUp returnValue = TravelProfileTypePlacementMoveUp.Undefined;
-                    int retryingOperation = 0;
+                    int retryCount = 0;
                     lock (this.LockObject) {
-                        while (retryingOperation < this.SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 // Make sure the channel is alive.
                                 if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false) {
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryingOperation);
+                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
                                 // Now it is ok to invoke the channel.
@@ -295,10 +295,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 break;
                             }
                             catch (CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, communicationException, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                             }
                             catch (SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, socketException, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, this.SessionInstance);
                             }
                             catch (Exception exception) {
                                 Logger.DoLog("ComponentShape:ProxyBizTypes.TravelProfileTypePlacementMoveUp TravelProfileTypePlaceRaise: Got exception!", Logger.LogLevel.Error, exception, new object[0]);
@@ -313,13 +313,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 // Write-through with no rollback entry or unchanged-value shortcut.
                 using (new Log4NetRuntimeContextScope("set_ProxyBizTypes.TravelProfileTypePlacementMoveUp TravelProfileTypePlaceRaise")) {
                     using (var transactionScope = new TransactionScope(this.SessionInstance)) {
-                        int retryingOperation = 0;
+                        int retryCount = 0;
                         lock (this.LockObject) {
-                            while (retryingOperation < this.SessionInstance.MaxNumberOfRetryAttempts) {
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
                                     // Make sure the channel is alive.
                                     if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false) {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryingOperation);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Now it is ok to invoke the channel.
@@ -328,10 +328,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     break;
                                 }
                                 catch (CommunicationException communicationException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, communicationException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                                 }
                                 catch (SocketException socketException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, socketException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, this.SessionInstance);
                                 }
                                 catch (Exception exception) {
                                     Logger.DoLog("ComponentShape:ProxyBizTypes.TravelProfileTypePlacementMoveUp TravelProfileTypePlaceRaise: Got exception!", Logger.LogLevel.Error, exception, new object[0]);
@@ -363,13 +363,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     if (this._fieldRequiredPrecisionClass.Equals(value) == true)
                         return;
                     using (var transactionScope = new TransactionScope(this.SessionInstance)) {
-                        int retryingOperation = 0;
+                        int retryCount = 0;
                         lock (this.LockObject) {
-                            while (retryingOperation < this.SessionInstance.MaxNumberOfRetryAttempts) {
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
                                     // Make sure the channel is alive.
                                     if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false) {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryingOperation);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Now it is ok to invoke the channel.
@@ -385,10 +385,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     break;
                                 }
                                 catch (CommunicationException communicationException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, communicationException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                                 }
                                 catch (SocketException socketException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, socketException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, this.SessionInstance);
                                 }
                                 catch (Exception exception) {
                                     Logger.DoLog("ComponentShape:ProxyBizTypes.PrecisionClass RequiredPrecisionClass: Got exception!", Logger.LogLevel.Error, exception, new object[0]);
@@ -426,13 +426,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     if (this._fieldNozzleOrientation.Equals(value) == true)
                         return;
                     using (var transactionScope = new TransactionScope(this.SessionInstance)) {
-                        int retryingOperation = 0;
+                        int retryCount = 0;
                         lock (this.LockObject) {
-                            while (retryingOperation < this.SessionInstance.MaxNumberOfRetryAttempts) {
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
                                     // Make sure the channel is alive.
                                     if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false) {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryingOperation);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Now it is ok to invoke the channel.
@@ -445,10 +445,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     break;
                                 }
                                 catch (CommunicationException communicationException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, communicationException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                                 }
                                 catch (SocketException socketException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, socketException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, this.SessionInstance);
                                 }
                                 catch (Exception exception) {
                                     Logger.DoLog("ComponentShape:ProxyBizTypes.Orientation90Degrees NozzleOrientation: Got exception!", Logger.LogLevel.Error, exception, new object[0]);
@@ -495,13 +495,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     if (this._fieldCompressionDistance.Equals(value) == true)
                         return;
                     using (var transactionScope = new TransactionScope(this.SessionInstance)) {
-                        int retryingOperation = 0;
+                        int retryCount = 0;
                         lock (this.LockObject) {
-                            while (retryingOperation < this.SessionInstance.MaxNumberOfRetryAttempts) {
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
                                     // Make sure the channel is alive.
                                     if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false) {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryingOperation);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Now it is ok to invoke the channel.
@@ -516,10 +516,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     break;
                                 }
                                 catch (CommunicationException communicationException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, communicationException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                                 }
                                 catch (SocketException socketException) {
-                                    ReliableChannelHelper.HandleCommunicationError(ref retryingOperation, socketException, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, this.SessionInstance);
                                 }
                                 catch (Exception exception) {
                                     Logger.DoLog("ComponentShape:double CompressionDistance: Got exception!", Logger.LogLevel.Error, exception, new object[0]);
