@@ -39,7 +39,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
                 int nOIDParentVersion = base.Version;
                 // Keeps the version from before the call, because SitesAdd overwrites
                 // nOIDParentVersion through ref; the old value goes into the undo record.
-                int num2 = nOIDParentVersion;
+                int oldVersion = nOIDParentVersion;
                 Contracts.Service.IEnterprise channel = this.GetChannel();
                 Site item = new Site(EndpointCache.DoReliableCallRefFactory<Contracts.Data.Site, Contracts.Service.IEnterprise, int, int>(CmIdent, new EndpointCache.RMDelRef<Contracts.Data.Site, int, int>(channel.SitesAdd), base.OID, ref nOIDParentVersion, this._factory));
                 Logger.DoLog("CreateNewSiteAndAddToCollection(): New Site " + item.Name, new object[0]);
@@ -52,7 +52,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
                 Logger.DoLog("CreateNewSiteAndAddToCollection(): After adding to object cache", new object[0]);
                 // The index is Count - 1 because the new site was just appended; for example, with
                 // 3 sites after the add, the index is 2.
-                TransactionCache.AddListUpdate(new ListAddedArgs(this, new Contracts.Data.Notifications.CMVariant((object)item), this.Sites.Count - 1, Contracts.Data.Notifications.AssociationIds.Enterise_Sites, base.Version, num2, Helper.ProxyEndpointHelper.CurrentAccountName));
+                TransactionCache.AddListUpdate(new ListAddedArgs(this, new Contracts.Data.Notifications.CMVariant((object)item), this.Sites.Count - 1, Contracts.Data.Notifications.AssociationIds.Enterise_Sites, base.Version, oldVersion, Helper.ProxyEndpointHelper.CurrentAccountName));
                 Logger.DoLog("CreateNewSiteAndAddToCollection(): After adding to transaction cache", new object[0]);
                 scope.Complete();
                 Logger.DoLog("CreateNewSiteAndAddToCollection(): Transaction completed", new object[0]);
@@ -245,13 +245,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             int nOIDParentVersion = base.Version;
             // The index must be read while the site is still in the list; it is both sent to
             // SitesRemove and stored for undo.
-            int num2 = this.Sites.IndexOf((Site)args.Item.ReferenceTypeValue);
+            int index = this.Sites.IndexOf((Site)args.Item.ReferenceTypeValue);
             Contracts.Service.IEnterprise channel = this.GetChannel();
-            EndpointCache.DoReliableCallVoidRefFactory<Contracts.Service.IEnterprise, int, int, int>(CmIdent, new EndpointCache.RMDelVoidRef<int, int, int>(channel.SitesRemove), base.OID, num2, ref nOIDParentVersion, this._factory);
+            EndpointCache.DoReliableCallVoidRefFactory<Contracts.Service.IEnterprise, int, int, int>(CmIdent, new EndpointCache.RMDelVoidRef<int, int, int>(channel.SitesRemove), base.OID, index, ref nOIDParentVersion, this._factory);
             base.SetVersion(nOIDParentVersion);
             // The returned map of removed cache entries is kept in the undo record.
             Dictionary<PersistBase, string> removedObjects = Session.CurrentSession.ObjectCache.RemoveIsa95BaseFromObjectCache((Site)args.Item.ReferenceTypeValue);
-            TransactionCache.AddListUpdate(new ListRemovedArgs(this, args.Item, removedObjects, num2, Contracts.Data.Notifications.AssociationIds.Enterise_Sites, base.Version, args.OldVersion, Helper.ProxyEndpointHelper.CurrentAccountName));
+            TransactionCache.AddListUpdate(new ListRemovedArgs(this, args.Item, removedObjects, index, Contracts.Data.Notifications.AssociationIds.Enterise_Sites, base.Version, args.OldVersion, Helper.ProxyEndpointHelper.CurrentAccountName));
         }
 
         private void Sites_ListSwapping(object sender, ListChangeArgs args)
