@@ -79,9 +79,9 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.UI
             // Captured before any edit, because removing characters and resetting base.Text move
             // the caret.
             int selectionStart = this.SelectionStart;
-            bool flag = base.IsInputChar(charCode);
+            bool isInputChar = base.IsInputChar(charCode);
 
-            if (flag)
+            if (isInputChar)
             {
                 int keyChar = charCode;
                 // Control characters and surrogate halves are never stored, so characters outside
@@ -136,7 +136,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.UI
                 }
             }
 
-            return flag;
+            return isInputChar;
         }
 
         protected override bool IsInputKey(Keys keyData)
@@ -185,8 +185,8 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.UI
             // base control. An empty clipboard changes nothing.
             if (m.Msg == 770)
             {
-                string text = Clipboard.GetText();
-                if (string.IsNullOrEmpty(text))
+                string clipboardText = Clipboard.GetText();
+                if (string.IsNullOrEmpty(clipboardText))
                 {
                     return;
                 }
@@ -194,13 +194,13 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.UI
                 {
                     _secureText.RemoveAt(this.SelectionStart);
                 }
-                for (int y = 0; y < text.Length; y++)
+                for (int y = 0; y < clipboardText.Length; y++)
                 {
-                    _secureText.InsertAt(this.SelectionStart + y, text[y]);
+                    _secureText.InsertAt(this.SelectionStart + y, clipboardText[y]);
                 }
 
                 // A caret at 2 with five pasted characters ends at 7.
-                var selStart = this.SelectionStart + text.Length;
+                var selStart = this.SelectionStart + clipboardText.Length;
 
                 base.Text = new string(PasswordChar, _secureText.Length);
                 this.SelectionStart = selStart;
