@@ -105,19 +105,19 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
             Logger.DoLog("ClientIdMessageInspector.Start({0}) started", new object[] { bEnableClientStatusCallback });
 
             this._enableClientStatusCallback = bEnableClientStatusCallback;
-            bool flag = false;
+            bool startHost = false;
             // A new id is made only when none exists; after CloseClientStatusCallback clears it,
             // the next Start makes a fresh one and a new host. A host is also started for an
             // existing id when the callback is enabled and no host is alive.
             if (this._clientId == string.Empty)
             {
                 this._clientId = Guid.NewGuid().ToString();
-                flag = true;
+                startHost = true;
             }
             else if (bEnableClientStatusCallback && !ThreadedCallbackHost.IsAlive(this._threadId))
             {
                 this._stateAddressBase = EndpointHelper.ClientStatusCallbackBase;
-                flag = true;
+                startHost = true;
             }
 
             if (this._enableClientStatusCallback)
@@ -132,7 +132,7 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
                 }
                 // The id is appended and a host started only when the id was just created or no
                 // host is alive, so repeated Start calls never open a second host for the same id.
-                if (flag)
+                if (startHost)
                 {
                     this._stateAddressBase = this._stateAddressBase + this._clientId;
                     try
@@ -205,12 +205,12 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
         {
             // The ClientId header is always sent, even when the callback is disabled.
             request.Headers.Add(System.ServiceModel.Channels.MessageHeader.CreateHeader("ClientId", "http://www.siplace.com/OIB/2008/05/Common/ClientIdHeader", this._clientId));
-            string text = Logger.Info + " on [" + EndpointHelper.MachineName + "]";
+            string clientProcessInfo = Logger.Info + " on [" + EndpointHelper.MachineName + "]";
             if (!string.IsNullOrEmpty(ClientIdMessageInspector.AdditionalClientInfo))
             {
-                text = text + "[" + ClientIdMessageInspector.AdditionalClientInfo + "]";
+                clientProcessInfo = clientProcessInfo + "[" + ClientIdMessageInspector.AdditionalClientInfo + "]";
             }
-            request.Headers.Add(System.ServiceModel.Channels.MessageHeader.CreateHeader("ClientProcessInfo", "http://www.siplace.com/OIB/2008/05/Common/ClientProcessInfoHeader", text));
+            request.Headers.Add(System.ServiceModel.Channels.MessageHeader.CreateHeader("ClientProcessInfo", "http://www.siplace.com/OIB/2008/05/Common/ClientProcessInfoHeader", clientProcessInfo));
             // The callback address header is sent only while the callback is enabled, and it
             // carries the gateway form when one exists.
             if (this._enableClientStatusCallback)
