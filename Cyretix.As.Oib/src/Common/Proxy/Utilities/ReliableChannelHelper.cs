@@ -71,10 +71,10 @@ namespace Cyretix.As.Oib.Common.Proxy.Utilities
                     try
                     {
                         var setting = Config.AppSettings.Settings["Cyretix.As.Oib.SiplacePro.Proxies.ReliableChannel.MaxNumberOfRetryAttempts"];
-                        uint num;
-                        if (setting != null && uint.TryParse(setting.Value, out num))
+                        uint configuredValue;
+                        if (setting != null && uint.TryParse(setting.Value, out configuredValue))
                         {
-                            s_MaxNumberOfRetryAttempts = num;
+                            s_MaxNumberOfRetryAttempts = configuredValue;
                         }
                     }
                     catch
@@ -111,10 +111,10 @@ namespace Cyretix.As.Oib.Common.Proxy.Utilities
                     try
                     {
                         var setting = Config.AppSettings.Settings["Cyretix.As.Oib.SiplacePro.Proxies.ReliableChannel.RetryFrequency"];
-                        uint num;
-                        if (setting != null && uint.TryParse(setting.Value, out num))
+                        uint configuredValue;
+                        if (setting != null && uint.TryParse(setting.Value, out configuredValue))
                         {
-                            s_RetryFrequency = num;
+                            s_RetryFrequency = configuredValue;
                         }
                     }
                     catch
