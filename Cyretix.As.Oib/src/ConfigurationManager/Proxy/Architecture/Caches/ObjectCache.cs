@@ -783,15 +783,15 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Caches
             {
                 // A null ID becomes 0, which GetPersistBase always answers with null. So an object
                 // without an ID is always built and added as new, and newlyCreated is true.
-                var obj = GetPersistBase(isa95Base.ID ?? 0);
-                if (obj == null)
+                var persistBase = GetPersistBase(isa95Base.ID ?? 0);
+                if (persistBase == null)
                 {
                     // Lookup and add happen under one lock, so two callers cannot both create the
                     // same id. Monitor re-entry lets the nested locks inside succeed.
-                    obj = AddToObjectCacheBase(isa95Base);
+                    persistBase = AddToObjectCacheBase(isa95Base);
                     newlyCreated = true;
                 }
-                return obj;
+                return persistBase;
             }
         }
        
