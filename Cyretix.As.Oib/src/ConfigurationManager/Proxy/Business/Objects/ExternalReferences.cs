@@ -193,11 +193,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         /// </summary>
         private void ReferencedObjectsOnSetAdding(object sender, SetChangeArgs args)
         {
-            Isa95Base obj = (Isa95Base)args.Object;
+            Isa95Base referencedObject = (Isa95Base)args.Object;
             int currentVersion = Version;
             var client = GetChannel();
-            EndpointCache.DoReliableCallVoidRefFactory(CmIdent, client.Isa95BaseAdd, OID, obj.OID,
-                obj.ObjectType, ref currentVersion, _factory);
+            EndpointCache.DoReliableCallVoidRefFactory(CmIdent, client.Isa95BaseAdd, OID, referencedObject.OID,
+                referencedObject.ObjectType, ref currentVersion, _factory);
             SetVersion(currentVersion);
             TransactionCache.AddListUpdate(new SetAddedArgs(new CMVariant(args.Object), this, AssociationIds.ExternalReferences_ReferencedObjects,
                 Version, args.OldVersion, ProxyEndpointHelper.CurrentAccountName));
@@ -219,11 +219,11 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
         private void ReferencedObjectsOnSetRemoving(object sender, SetChangeArgs args)
         {
-            Isa95Base obj = (Isa95Base)args.Object;
+            Isa95Base referencedObject = (Isa95Base)args.Object;
             int currentVersion = Version;
             var client = GetChannel();
             EndpointCache.DoReliableCallVoidRefFactory(CmIdent, client.Isa95BaseRemove, OID,
-                obj.OID, obj.ObjectType, ref currentVersion, _factory);
+                referencedObject.OID, referencedObject.ObjectType, ref currentVersion, _factory);
             SetVersion(currentVersion);
             TransactionCache.AddListUpdate(new SetRemovedArgs(new CMVariant(args.Object), this,
                 AssociationIds.ExternalReferences_ReferencedObjects, Version, args.OldVersion, ProxyEndpointHelper.CurrentAccountName));

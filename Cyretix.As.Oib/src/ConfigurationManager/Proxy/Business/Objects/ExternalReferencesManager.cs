@@ -64,14 +64,14 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             {
                 int currentVersion = Version;
                 var client = GetChannel();
-                ExternalReferences obj = new ExternalReferences(EndpointCache.DoReliableCallRefFactory(CmIdent, client.ReferencesOfClientAdd,
+                ExternalReferences externalReferences = new ExternalReferences(EndpointCache.DoReliableCallRefFactory(CmIdent, client.ReferencesOfClientAdd,
                         OID, strClientName, ref currentVersion, _factory));
                 SetVersion(currentVersion);
                 // The internal add is used here; no adding handler is attached to this dictionary.
-                _referencesOfClient.AddInternal(strClientName, obj);
-                Session.CurrentSession.ObjectCache.AddExternalReferencesToObjectCache(obj);
+                _referencesOfClient.AddInternal(strClientName, externalReferences);
+                Session.CurrentSession.ObjectCache.AddExternalReferencesToObjectCache(externalReferences);
                 scope.Complete();
-                return obj;
+                return externalReferences;
             }
         }
 
