@@ -596,12 +596,12 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         /// <returns>The subscription that is used for the current message.</returns>
         public Subscription GetSubscription()
         {
-            QueuedMessage temp;
+            QueuedMessage headMessage;
             // TryPeek leaves the message in the queue; the result reflects only the head message
             // and may change once another thread dequeues it.
-            if (MessagesInternal.TryPeek(out temp))
+            if (MessagesInternal.TryPeek(out headMessage))
             {
-                Identifier subscriptionId = temp.SubscriptionId;
+                Identifier subscriptionId = headMessage.SubscriptionId;
                 return GetSubscription(subscriptionId);
             }
             return null;
