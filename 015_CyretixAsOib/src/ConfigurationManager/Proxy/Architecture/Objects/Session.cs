@@ -586,13 +586,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects
             {
                 lock (LockObject)
                 {
-                    Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ExternalReferencesManager obj = ObjectCache.ExternalRefsMan;
-                    if (obj != null) return obj;
+                    Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.ExternalReferencesManager externalReferencesManager = ObjectCache.ExternalRefsMan;
+                    if (externalReferencesManager != null) return externalReferencesManager;
                     // A missing manager triggers a full layout reload, which also refreshes the
                     // enterprise and all other cached objects.
                     LoadFactoryLayoutInternal();
-                    obj = ObjectCache.ExternalRefsMan;
-                    return obj;
+                    externalReferencesManager = ObjectCache.ExternalRefsMan;
+                    return externalReferencesManager;
                 }
             }
         }
