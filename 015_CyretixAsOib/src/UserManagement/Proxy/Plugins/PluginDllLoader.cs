@@ -84,10 +84,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Plugins
 
                         try
                         {
-                            if (Activator.CreateInstance(type) is IAuthenticationPlugin obj)
+                            if (Activator.CreateInstance(type) is IAuthenticationPlugin plugin)
                             {
-                                if (methodInfo.Invoke(obj, null) != null) { continue; }
-                                result.Add(obj);
+                                if (methodInfo.Invoke(plugin, null) != null) { continue; }
+                                result.Add(plugin);
                             }
                         }
                         catch (Exception e)
@@ -240,9 +240,9 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Plugins
                 }
 
                 newDomain = AppDomain.CreateDomain(domainName, null, domainSetup);
-                var obj = (LoadHelper)newDomain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName, typeof(LoadHelper).FullName);
-                obj.SetProxyReferencedAssemblies();
-                outList = obj.LoadPluginClassInNewAppDomain(dllFullPath, out name);
+                var loadHelper = (LoadHelper)newDomain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName, typeof(LoadHelper).FullName);
+                loadHelper.SetProxyReferencedAssemblies();
+                outList = loadHelper.LoadPluginClassInNewAppDomain(dllFullPath, out name);
             }
             catch (Exception e)
             {
