@@ -249,7 +249,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
 
                 if (isaItem != null)
                 {
-                    //issue #3915: patch
+                    //the item no longer belongs to this list, so its parent collection is cleared
                     isaItem.SetParentCollection(null);
                 }
 
@@ -267,7 +267,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
 
                 if (isaItem != null)
                 {
-                    //issue #3915: patch
+                    //the item no longer belongs to this list, so its parent collection is cleared
                     isaItem.SetParentCollection(null);
                 }
 
@@ -293,7 +293,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
 
                     if (isaItem != null)
                     {
-                        //issue #3915: patch
+                        //the item no longer belongs to this list, so its parent collection is cleared
                         isaItem.SetParentCollection(null);
                     }
                 }
@@ -696,7 +696,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
 
                     if (isaItem != null)
                     {
-                        //issue #3915: patch
+                        //the item no longer belongs to this list, so its parent collection is cleared
                         isaItem.SetParentCollection(null);
                     }
 
