@@ -51,7 +51,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Business.Objects
         [EnumMember]
         StationDepart = 7,
         /// <summary>
-        /// Notification that the PCB has been deleted from the internally managed PCB list. This is a workaround for CNM bug 396830.
+        /// Notification that the PCB has been deleted from the internally managed PCB list. This is a workaround for a CNM bug.
         /// </summary>
         [EnumMember]
         DisAppearance = 8,
