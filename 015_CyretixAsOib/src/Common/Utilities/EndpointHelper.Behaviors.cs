@@ -201,7 +201,7 @@ namespace Cyretix.As.Oib.Common.Utilities
             }
             foreach (OperationDescription operationDescription in ep.Contract.Operations)
             {
-                DataContractSerializerOperationBehavior contractBehavior = operationDescription.Behaviors.Find<DataContractSerializerOperationBehavior>() as DataContractSerializerOperationBehavior;
+                DataContractSerializerOperationBehavior contractBehavior = operationDescription.Behaviors.Find<DataContractSerializerOperationBehavior>();
                 if (contractBehavior != null)
                 {
                     // Raises the object graph limit so large data contracts can be (de)serialised
@@ -218,7 +218,7 @@ namespace Cyretix.As.Oib.Common.Utilities
             // binding object untouched.
             if (!isForClient)
             {
-                ReliableSessionBindingElement reliableBinding = BindingCol?.Find<ReliableSessionBindingElement>() as ReliableSessionBindingElement;
+                ReliableSessionBindingElement reliableBinding = BindingCol?.Find<ReliableSessionBindingElement>();
                 if (reliableBinding != null)
                 {
                     if (reliableBinding.MaxPendingChannels < 128)
@@ -246,7 +246,7 @@ namespace Cyretix.As.Oib.Common.Utilities
             long? maxReceivedMessageSize = null;
             // MaxReceivedMessageSize gets a floor of 500000055 bytes; a larger configured value is
             // kept and recorded for the buffer step.
-            TransportBindingElement transportBinding = BindingCol?.Find<TransportBindingElement>() as TransportBindingElement;
+            TransportBindingElement transportBinding = BindingCol?.Find<TransportBindingElement>();
             if (transportBinding != null)
             {
                 if (transportBinding.MaxReceivedMessageSize < 500000055)
@@ -255,7 +255,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                 }
                 maxReceivedMessageSize = transportBinding.MaxReceivedMessageSize;
             }
-            TcpTransportBindingElement tcpTransportBinding = BindingCol?.Find<TcpTransportBindingElement>() as TcpTransportBindingElement;
+            TcpTransportBindingElement tcpTransportBinding = BindingCol?.Find<TcpTransportBindingElement>();
             if (tcpTransportBinding != null)
             {
                 // The listen backlog and the outbound connection pool get floors of 200 and 1000.
@@ -269,7 +269,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                 }
 
             }
-            ConnectionOrientedTransportBindingElement connectionOrientedBinding = BindingCol?.Find<ConnectionOrientedTransportBindingElement>() as ConnectionOrientedTransportBindingElement;
+            ConnectionOrientedTransportBindingElement connectionOrientedBinding = BindingCol?.Find<ConnectionOrientedTransportBindingElement>();
             if (connectionOrientedBinding != null)
             {
                 // In buffered mode the buffer holds the whole message, so MaxBufferSize is aligned
