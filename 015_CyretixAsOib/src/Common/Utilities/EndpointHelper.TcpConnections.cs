@@ -780,7 +780,7 @@ namespace Cyretix.As.Oib.Common.Utilities
 						//unmarshall manually
 						var tcpRowTable = (MIB_TCPTABLE_OWNER_PID) Marshal.PtrToStructure(buffer, typeof (MIB_TCPTABLE_OWNER_PID));
 						// The rows start straight after the 4-byte entry count.
-						IntPtr ptrTcpTable = (IntPtr) ((long) (IntPtr) buffer + Marshal.SizeOf(tcpRowTable.dwNumEntries));
+						IntPtr ptrTcpTable = (IntPtr) ((long) buffer + Marshal.SizeOf(tcpRowTable.dwNumEntries));
 						Trace.WriteLine(string.Format("GetTcpExTable returned {0} Entries", tcpRowTable.dwNumEntries));
 
 						for (int i = 0; i < (long) (ulong) tcpRowTable.dwNumEntries; i++)
@@ -823,7 +823,7 @@ namespace Cyretix.As.Oib.Common.Utilities
 
 							// Each step advances by one marshalled row (24 bytes) to reach the
 							// next entry.
-							ptrTcpTable = (IntPtr) ((long) (IntPtr) ptrTcpTable + Marshal.SizeOf(tcpRow));
+							ptrTcpTable = (IntPtr) ((long) ptrTcpTable + Marshal.SizeOf(tcpRow));
 						}
 
 						break;
