@@ -99,7 +99,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                         uriBuilder.Host = description.GatewayComputer;
                         if (description.CallbackGatewayPort > 0)
                         {
-                            uriBuilder.Port = (int)description.CallbackGatewayPort;
+                            uriBuilder.Port = description.CallbackGatewayPort;
                         }
                     }
                     else
@@ -107,7 +107,7 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy.Business.Objects
                         uriBuilder.Host = EndpointHelper.GatewayComputer;
                         if (ProxyEndpointHelper.CallbackGatewayPort > 0)
                         {
-                            uriBuilder.Port = (int)ProxyEndpointHelper.CallbackGatewayPort;
+                            uriBuilder.Port = ProxyEndpointHelper.CallbackGatewayPort;
                         }
                     }
                     _callbackEndpointGateway = uriBuilder.ToString();
