@@ -36,7 +36,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Plugins
         {
             _callbackClass = callbackClass;
 
-            return _plugin.Activate((IAuthenticationPluginEvents)this);
+            return _plugin.Activate(this);
         }
 
         public bool Deactivate()
