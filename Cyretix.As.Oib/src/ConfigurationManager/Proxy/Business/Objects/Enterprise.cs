@@ -267,7 +267,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 
         Interfaces.ISite Interfaces.IEnterprise.CreateNewSiteAndAddToCollection()
         {
-            return (Interfaces.ISite)this.CreateNewSiteAndAddToCollection();
+            return this.CreateNewSiteAndAddToCollection();
         }
 
         public ListProxy<Site> Sites { get; private set; }
