@@ -130,11 +130,9 @@ namespace Cyretix.As.Oib.SiplaceSetupCenter.Proxy
 		{
 			get
 			{
-				bool? flag = s_useSecureCoreEndpoints;
 				// Same lazy load as the other flags: the assignment inside ?? stores the config
 				// value so later gets skip the read.
-				bool value = (flag ?? (s_useSecureCoreEndpoints = GetAppSettingBool("Cyretix.As.Oib.SetupCenter.Proxy.UseSecureCoreEndpoints", false))).Value;
-				return value;
+				return (s_useSecureCoreEndpoints ?? (s_useSecureCoreEndpoints = GetAppSettingBool("Cyretix.As.Oib.SetupCenter.Proxy.UseSecureCoreEndpoints", false))).Value;
 			}
 			set
 			{
