@@ -911,8 +911,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             var proxy    = GetChannel();
             // Every result is merged into the cache. Services already deleted on the server stay
             // cached unless the cache is cleared first, as InitializeIfNotYetInitialized does.
-            var retval = EndpointCache.DoReliableCallFactory(SlIdent, proxy.GetAllServices, _factory).Select(GetAndUpdateOrAddServiceDescription).ToList();
-            return retval;
+            return EndpointCache.DoReliableCallFactory(SlIdent, proxy.GetAllServices, _factory).Select(GetAndUpdateOrAddServiceDescription).ToList();
         }
 
         #endregion Private Methods
