@@ -664,8 +664,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         public PickupObservationData StopPickupObservation(Guid sessionId)
         {
             Logger.DoLog("Starting Monitoring.StopPickupObservation(" + sessionId.ToString() + ")");
-            PickupObservationData retVal = new PickupObservationData();
-            return retVal;
+            return new PickupObservationData();
         }
 
         /// <summary>
