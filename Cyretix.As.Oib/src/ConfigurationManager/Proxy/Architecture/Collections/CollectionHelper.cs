@@ -54,8 +54,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
                     if (oid.ContainsKey(nOID))
                     {
                         KeyValuePair<int, P> p = oid[nOID];
-                        P pp = p.Value;
-                        reassign.Add(nNewIndex, pp);
+                        reassign.Add(nNewIndex, p.Value);
                     }
                 }
                 // The index advances for every entry, matched or not, so the keys stay positions
