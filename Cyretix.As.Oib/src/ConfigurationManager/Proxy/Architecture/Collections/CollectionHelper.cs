@@ -53,8 +53,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Collections
                     int nOID = pb.ID.Value;
                     if (oid.ContainsKey(nOID))
                     {
-                        KeyValuePair<int, P> p = oid[nOID];
-                        reassign.Add(nNewIndex, p.Value);
+                        KeyValuePair<int, P> oldEntry = oid[nOID];
+                        reassign.Add(nNewIndex, oldEntry.Value);
                     }
                 }
                 // The index advances for every entry, matched or not, so the keys stay positions
