@@ -761,17 +761,17 @@ namespace Cyretix.As.Oib.Common.Utilities
 				uint ret = GetExtendedTcpTable(buffer, ref size, true, 2, TCP_TABLE_CLASS.TCP_TABLE_OWNER_PID_ALL, 0);
 				switch (ret)
 				{
-					case 0: // This being the classic result
+					case Utils.NO_ERROR: // This being the classic result
 					// The table can grow between the two calls, in which case the second call
 					// fails and an empty dictionary is returned.
-					case 122: // This is needed to determine true size of struct
+					case Utils.INSUFFICIENT_BUFFER: // This is needed to determine true size of struct
 						// allocate the memory
 						buffer = Marshal.AllocHGlobal(size);
 
 						// read the table
 						ret = GetExtendedTcpTable(buffer, ref size, true, 2, TCP_TABLE_CLASS.TCP_TABLE_OWNER_PID_ALL, 0);
 
-						if (ret != 0)
+						if (ret != Utils.NO_ERROR)
 						{
 							Logger.DoLog("GetTcpExTable returning empty list. GetExtendedTcpTable returned result: {0}, res", new object[0]);
 							return itsDict;
