@@ -308,11 +308,11 @@ namespace Cyretix.As.Oib.Common.Utilities
 					while (portList.ContainsKey(nPort))
 					{
 						nPort++;
-						if (nPort > 65535)
+						if (nPort > IPEndPoint.MaxPort)
 						{
 							// Past the top of the TCP range the search wraps back to 1025, not to
 							// 1.
-							nPort = 1025;
+							nPort = MinimumStartPort;
 						}
 						// A bandwidth of zero or less puts no upper limit on the search.
 						if (tcpPortBandWidth > 0 && nPort > origPort + tcpPortBandWidth - 1)
@@ -347,9 +347,9 @@ namespace Cyretix.As.Oib.Common.Utilities
 		            if (!used.IsUsedByTcpPortSharingService)
 		            {
 		                nPort++;
-		                if (nPort > 65535)
+		                if (nPort > IPEndPoint.MaxPort)
 		                {
-		                    nPort = 1025;
+		                    nPort = MinimumStartPort;
 		                }
 		                if (tcpPortBandWidth > 0 && nPort > origPort + tcpPortBandWidth - 1)
 		                {
