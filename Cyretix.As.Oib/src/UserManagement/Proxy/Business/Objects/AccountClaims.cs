@@ -180,11 +180,11 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
          AccountClaim claim = this[index];
          // The claim's own contract is matched first, then the Id, so of two unsaved claims (both
          // Id 0) the right one is removed. If neither matches, only the local item is removed.
-         object o = _account.Claims.FirstOrDefault(c => ReferenceEquals(c, claim.DataContract))
-                    ?? _account.Claims.FirstOrDefault(c => c.Id == claim.Id);
-         if (o != null)
+         object dcClaim = _account.Claims.FirstOrDefault(c => ReferenceEquals(c, claim.DataContract))
+                          ?? _account.Claims.FirstOrDefault(c => c.Id == claim.Id);
+         if (dcClaim != null)
          {
-            this._account.Claims.Remove(o as DC.Claim);
+            this._account.Claims.Remove(dcClaim as DC.Claim);
          }
 
          base.RemoveItem(index);
@@ -575,10 +575,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
       protected override void RemoveItem(int index)
       {
          AllowableValue av = this[index];
-         object o = _claimType.AllowableValues.FirstOrDefault(c => c.Id == av.Id);
-         if (o != null)
+         object dcVal = _claimType.AllowableValues.FirstOrDefault(c => c.Id == av.Id);
+         if (dcVal != null)
          {
-            this._claimType.AllowableValues.Remove(o as DC.AllowableValue);
+            this._claimType.AllowableValues.Remove(dcVal as DC.AllowableValue);
          }
 
          base.RemoveItem(index);
@@ -754,10 +754,10 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Business.Objects
       protected override void RemoveItem(int index)
       {
          ClaimType claim = this[index];
-         object o = _product.ClaimTypes.FirstOrDefault(c => c.Id == claim.Id);
-         if (o != null)
+         object dcClaimType = _product.ClaimTypes.FirstOrDefault(c => c.Id == claim.Id);
+         if (dcClaimType != null)
          {
-            this._product.ClaimTypes.Remove(o as DC.ClaimType);
+            this._product.ClaimTypes.Remove(dcClaimType as DC.ClaimType);
          }
 
          base.RemoveItem(index);
