@@ -220,11 +220,11 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
                     throw new ArgumentException("unexpected value", "claimType");
             }
 
-            var temp = from claimSet in claims
-                       from c in claimSet.FindClaims(strClaim, Rights.PossessProperty)
-                       select c;
+            var foundClaims = from claimSet in claims
+                              from c in claimSet.FindClaims(strClaim, Rights.PossessProperty)
+                              select c;
 
-            if (temp.Any(c => c.Resource.ToString() == strValue))
+            if (foundClaims.Any(c => c.Resource.ToString() == strValue))
             {
                 Logger.DoLog("OIBServiceCredentials.IsClaimValue({0}, {1}, {2}) returning true since claim was found", strClaim, strValue, claimType);
                 return true;
