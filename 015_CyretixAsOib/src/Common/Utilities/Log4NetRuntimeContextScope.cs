@@ -43,11 +43,11 @@ namespace Cyretix.As.Oib.Common.Utilities
 
       try
       {
-        Assembly asimOibAssembly = Assembly.Load("log4net, Version=1.2.11.0, Culture=neutral, PublicKeyToken=c59bbc51456f1f18");
-        if (asimOibAssembly != null)
+        Assembly log4NetAssembly = Assembly.Load("log4net, Version=1.2.11.0, Culture=neutral, PublicKeyToken=c59bbc51456f1f18");
+        if (log4NetAssembly != null)
         {
-          var typeRuntimeContext = asimOibAssembly.GetType("log4net.Util.RuntimeContext");
-          TypeRuntimeContextScope = asimOibAssembly.GetType("log4net.Util.RuntimeContextScope`1[log4net.Util.RuntimeContext]");
+          var typeRuntimeContext = log4NetAssembly.GetType("log4net.Util.RuntimeContext");
+          TypeRuntimeContextScope = log4NetAssembly.GetType("log4net.Util.RuntimeContextScope`1[log4net.Util.RuntimeContext]");
           if (typeRuntimeContext == null || TypeRuntimeContextScope == null)
           {
             Log4NetEnabled = false;
