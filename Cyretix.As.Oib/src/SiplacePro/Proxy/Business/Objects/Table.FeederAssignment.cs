@@ -43,16 +43,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // caller gets track 0 and false.
                 int pTrack = default(int);
                 bool bReturn = default(bool);
-                // This is the retry attempt counter, not an object index. The helpers advance it
+                // This is the retry attempt counter. The helpers advance it
                 // by ref, and the loop ends only when they push it to MaxNumberOfRetryAttempts or
                 // a call succeeds.
-                int lOidIndex = 0;
+                int retryCount = 0;
                 // The lock is held across all retries. Concurrent calls on the same table
                 // therefore wait for each other, including while the connection is being
                 // re-checked.
                 lock (this.LockObject)
                 {
-                    while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -63,7 +63,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // This re-checks the connection and may consume an attempt.
                                 // "continue" then re-evaluates the loop condition without making
                                 // the remote call.
-                                ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -77,11 +77,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                             // Only communication and socket errors are retried. Any other
                             // exception leaves the loop at once and reaches the outer catch.
-                            ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                         }
                     }
                 }
@@ -110,16 +110,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // rethrown.
                 long lFeederOidLong = pFeeder.OID_Long;
                 bool bReturn = default(bool);
-                int lOidIndex = 0;
+                int retryCount = 0;
                 lock (this.LockObject)
                 {
-                    while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -129,11 +129,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                         }
                     }
                 }
@@ -166,16 +166,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // without committing.
                 using (var transactionScope = new TransactionScope(this.SessionInstance))
                 {
-                    int lOidIndex = 0;
+                    int retryCount = 0;
                     lock (this.LockObject)
                     {
-                        while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -185,11 +185,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                         }
                     }
@@ -229,16 +229,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 bool bRetVal = default(bool), bReturn = default(bool);
                 using (var transactionScope = new TransactionScope(this.SessionInstance))
                 {
-                    int lOidIndex = 0;
+                    int retryCount = 0;
                     lock (this.LockObject)
                     {
-                        while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -248,11 +248,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                         }
                     }
@@ -294,16 +294,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // under a condition.
                 ppTrackArea = null;
                 bool bReturn = default(bool);
-                int lOidIndex = 0;
+                int retryCount = 0;
                 lock (this.LockObject)
                 {
-                    while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -313,11 +313,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                         }
                     }
                 }
@@ -358,16 +358,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 bool bRetVal = default(bool), bReturn = default(bool);
                 using (var transactionScope = new TransactionScope(this.SessionInstance))
                 {
-                    int lOidIndex = 0;
+                    int retryCount = 0;
                     lock (this.LockObject)
                     {
-                        while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -379,11 +379,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                         }
                     }
@@ -419,16 +419,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // The out parameter is preset so that it is always 0 when no attempt succeeds.
                 plStartTrack = default(int);
                 bool bReturn = default(bool);
-                int lOidIndex = 0;
+                int retryCount = 0;
                 lock (this.LockObject)
                 {
-                    while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -438,11 +438,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                         }
                     }
                 }
@@ -473,16 +473,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 bool bSetComponentsFixed1 = bSetComponentsFixed;
                 using (var transactionScope = new TransactionScope(this.SessionInstance))
                 {
-                    int lOidIndex = 0;
+                    int retryCount = 0;
                     lock (this.LockObject)
                     {
-                        while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -495,11 +495,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                         }
                     }
@@ -535,16 +535,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 bool bSetComponentsUnFixed1 = bSetComponentsUnFixed;
                 using (var transactionScope = new TransactionScope(this.SessionInstance))
                 {
-                    int lOidIndex = 0;
+                    int retryCount = 0;
                     lock (this.LockObject)
                     {
-                        while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -556,11 +556,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                         }
                     }
@@ -598,16 +598,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 using (var transactionScope = new TransactionScope(this.SessionInstance))
                 {
-                    int lOidIndex = 0;
+                    int retryCount = 0;
                     lock (this.LockObject)
                     {
-                        while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -619,11 +619,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                         }
                     }
@@ -662,16 +662,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 int lStartTrack = default(int);
                 plStartTrack = default(int);
                 bool bReturn = default(bool);
-                int lOidIndex = 0;
+                int retryCount = 0;
                 lock (this.LockObject)
                 {
-                    while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -684,11 +684,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                         }
                     }
                 }
@@ -723,16 +723,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 using (var transactionScope = new TransactionScope(this.SessionInstance))
                 {
-                    int lOidIndex = 0;
+                    int retryCount = 0;
                     lock (this.LockObject)
                     {
-                        while (lOidIndex < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref lOidIndex);
+                                    ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -744,11 +744,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref lOidIndex, ex, this.SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                             }
                         }
                     }
