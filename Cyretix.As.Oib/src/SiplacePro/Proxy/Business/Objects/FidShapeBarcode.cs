@@ -56,16 +56,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // half-created object committed.
             using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope scope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(this.SessionInstance))
             {
-                int num = 0;
+                int retryCount = 0;
                 lock (this.LockObject)
                 {
-                    while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeBarcode dataObject = new Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeBarcode();
@@ -112,12 +112,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException exception)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                             continue;
                         }
                         catch (SocketException exception2)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                             continue;
                         }
                         catch (Exception exception3)
@@ -143,16 +143,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope scope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(this.SessionInstance))
             {
-                int num = 0;
+                int retryCount = 0;
                 lock (this.LockObject)
                 {
-                    while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeBarcode dataObject = new Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeBarcode();
@@ -194,12 +194,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException exception)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                             continue;
                         }
                         catch (SocketException exception2)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                             continue;
                         }
                         catch (Exception exception3)
@@ -410,16 +410,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Logger.DoLog("Starting FidShapeBarcode()", new object[0]);
             }
-            int num = 0;
+            int retryCount = 0;
             lock (this.LockObject)
             {
-                while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                             continue;
                         }
                         this.LoadData(this.GetChannel().Create());
@@ -428,12 +428,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exception)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                         continue;
                     }
                     catch (SocketException exception2)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                         continue;
                     }
                     catch (Exception exception3)
@@ -455,16 +455,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Logger.DoLog("Starting FidShapeBarcode()", new object[0]);
             }
-            int num = 0;
+            int retryCount = 0;
             lock (this.LockObject)
             {
-                while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                             continue;
                         }
                         this.LoadData(this.GetChannel().Create());
@@ -473,12 +473,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exception)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                         continue;
                     }
                     catch (SocketException exception2)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                         continue;
                     }
                     catch (Exception exception3)
@@ -726,16 +726,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Logger.DoLog("Starting FidShapeBarcode.OnUpdatedAssociation()", new object[0]);
             }
-            int num = 0;
+            int retryCount = 0;
             lock (this.LockObject)
             {
-                while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                             continue;
                         }
                         this.GetChannel().AssociationChanged_Int_Long(base.ServerObjectId, base.ParentId_Long, base.ServerObjectId, (int) this._aid);
@@ -744,12 +744,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exception)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                         continue;
                     }
                     catch (SocketException exception2)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                         continue;
                     }
                     catch (Exception exception3)
@@ -771,16 +771,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Logger.DoLog("Starting FidShapeBarcode.Reload()", new object[0]);
             }
-            int num = 0;
+            int retryCount = 0;
             lock (this.LockObject)
             {
-                while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                             continue;
                         }
                         Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FidShapeBarcode data = this.GetChannel().Reload_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
@@ -790,12 +790,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exception)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                         continue;
                     }
                     catch (SocketException exception2)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                         continue;
                     }
                     catch (Exception exception3)
@@ -1553,14 +1553,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     using (TransactionScope scope = new TransactionScope(this.SessionInstance))
                     {
-                        int num = 0;
+                        int retryCount = 0;
                         lock (this.LockObject)
                         {
                             // This is the retry loop shared by every remote write in this class.
                             // The counter is passed by ref to the helper methods, which decide how
                             // far it advances. The loop stops at a successful break or once the
                             // counter reaches MaxNumberOfRetryAttempts.
-                            while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
@@ -1570,7 +1570,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // which receives the counter by ref.
                                     if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // The server call comes first on purpose. If it throws, the
@@ -1592,12 +1592,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                                     continue;
                                 }
                                 catch (SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                                     continue;
                                 }
                                 catch (Exception exception3)
@@ -1632,16 +1632,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     using (TransactionScope scope = new TransactionScope(this.SessionInstance))
                     {
-                        int num = 0;
+                        int retryCount = 0;
                         lock (this.LockObject)
                         {
-                            while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     this.GetChannel().set_SizeTolY_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, (double) value);
@@ -1652,12 +1652,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                                     continue;
                                 }
                                 catch (SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                                     continue;
                                 }
                                 catch (Exception exception3)
@@ -1687,16 +1687,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     using (TransactionScope scope = new TransactionScope(this.SessionInstance))
                     {
-                        int num = 0;
+                        int retryCount = 0;
                         lock (this.LockObject)
                         {
-                            while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     this.GetChannel().set_Width_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, (double) value);
@@ -1707,12 +1707,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                                     continue;
                                 }
                                 catch (SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                                     continue;
                                 }
                                 catch (Exception exception3)
@@ -1742,16 +1742,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     using (TransactionScope scope = new TransactionScope(this.SessionInstance))
                     {
-                        int num = 0;
+                        int retryCount = 0;
                         lock (this.LockObject)
                         {
-                            while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     this.GetChannel().set_Length_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, (double) value);
@@ -1762,12 +1762,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                                     continue;
                                 }
                                 catch (SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                                     continue;
                                 }
                                 catch (Exception exception3)
@@ -1797,16 +1797,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     using (TransactionScope scope = new TransactionScope(this.SessionInstance))
                     {
-                        int num = 0;
+                        int retryCount = 0;
                         lock (this.LockObject)
                         {
-                            while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     this.GetChannel().set_ModuleSize_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, (double) value);
@@ -1817,12 +1817,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                                     continue;
                                 }
                                 catch (SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                                     continue;
                                 }
                                 catch (Exception exception3)
@@ -1854,16 +1854,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     using (TransactionScope scope = new TransactionScope(this.SessionInstance))
                     {
-                        int num = 0;
+                        int retryCount = 0;
                         lock (this.LockObject)
                         {
-                            while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     this.GetChannel().set_Type_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, value);
@@ -1874,12 +1874,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                                     continue;
                                 }
                                 catch (SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                                     continue;
                                 }
                                 catch (Exception exception3)
@@ -1922,16 +1922,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     using (TransactionScope scope = new TransactionScope(this.SessionInstance))
                     {
-                        int num = 0;
+                        int retryCount = 0;
                         lock (this.LockObject)
                         {
-                            while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     this.GetChannel().set_OutputFormat_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, value);
@@ -1942,12 +1942,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                                     continue;
                                 }
                                 catch (SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                                     continue;
                                 }
                                 catch (Exception exception3)
@@ -1977,16 +1977,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     using (TransactionScope scope = new TransactionScope(this.SessionInstance))
                     {
-                        int num = 0;
+                        int retryCount = 0;
                         lock (this.LockObject)
                         {
-                            while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     this.GetChannel().set_Reserved_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, value);
@@ -1997,12 +1997,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                                     continue;
                                 }
                                 catch (SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                                     continue;
                                 }
                                 catch (Exception exception3)
@@ -2037,16 +2037,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     base.ValidateObjectSessionInstances(value);
                     using (TransactionScope scope = new TransactionScope(this.SessionInstance))
                     {
-                        int num = 0;
+                        int retryCount = 0;
                         lock (this.LockObject)
                         {
-                            while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                        ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // The old condition object is detached from the sub-object
@@ -2082,12 +2082,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, this.SessionInstance);
                                     continue;
                                 }
                                 catch (SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref num, exception2, this.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, this.SessionInstance);
                                     continue;
                                 }
                                 catch (Exception exception3)

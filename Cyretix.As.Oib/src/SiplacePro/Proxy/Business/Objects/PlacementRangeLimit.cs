@@ -60,15 +60,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // uncommitted.
             using (ProxyObject.TransactionScope scope = new ProxyObject.TransactionScope(this.SessionInstance))
             {
-                int num = 0;
+                int retryCount = 0;
 
                 lock (LockObject)
                 {
-                    // num goes to the helpers by ref so that they can advance it. The loop stops
-                    // once num reaches MaxNumberOfRetryAttempts. If every attempt fails, the
+                    // retryCount goes to the helpers by ref so that they can advance it. The loop stops
+                    // once retryCount reaches MaxNumberOfRetryAttempts. If every attempt fails, the
                     // constructor falls through, commits the scope and returns an object that
                     // never loaded data.
-                    while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -76,9 +76,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // even though the service is not marked alive.
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 // This skips the server call and goes back to the loop condition,
-                                // so a failed alive check uses up an attempt through num rather
+                                // so a failed alive check uses up an attempt through retryCount rather
                                 // than reaching the create call.
                                 continue;
                             }
@@ -108,11 +108,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                             // Communication and socket errors are retried. The helper decides how
                             // much of the attempt budget each one uses.
-                            ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                            ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                         }
                         catch (SocketException exc)
                         {
-                            ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                            ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                         }
                         catch (Exception exc)
                         {
@@ -149,17 +149,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // difference is the explicit session.
             using (ProxyObject.TransactionScope scope = new ProxyObject.TransactionScope(this.SessionInstance))
             {
-                int num = 0;
+                int retryCount = 0;
 
                 lock (LockObject)
                 {
-                    while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -181,11 +181,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException exc)
                         {
-                            ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                            ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                         }
                         catch (SocketException exc)
                         {
-                            ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                            ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                         }
                         catch (Exception exc)
                         {
@@ -239,17 +239,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             // This constructor runs no TransactionScope, unlike the overloads that take initial
             // offsets. The create call is not part of a committed transaction.
-            int num = 0;
+            int retryCount = 0;
             
             lock (LockObject)
             {
-                while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                            ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                             continue;
                         }
 
@@ -263,11 +263,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exc)
                     {
-                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                     }
                     catch (SocketException exc)
                     {
-                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                     }
                     catch (Exception exc)
                     {
@@ -293,17 +293,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             // Same retry pattern as the parameterless constructor, but the session comes from the
             // argument.
-            int num = 0;
+            int retryCount = 0;
             
             lock (LockObject)
             {
-                while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                            ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                             continue;
                         }
 
@@ -313,11 +313,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exc)
                     {
-                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                     }
                     catch (SocketException exc)
                     {
-                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                     }
                     catch (Exception exc)
                     {
@@ -467,17 +467,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Common.Proxy.Logging.Logger.DoLog("Starting PlacementRangeLimit.Reload()");
             }
-            int num = 0;
+            int retryCount = 0;
             
             lock (LockObject)
             {
-                while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                            ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                             continue;
                         }
 
@@ -491,11 +491,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exc)
                     {
-                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                     }
                     catch (SocketException exc)
                     {
-                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                     }
                     catch (Exception exc)
                     {
@@ -537,17 +537,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 using (ProxyObject.TransactionScope scope = new ProxyObject.TransactionScope(this.SessionInstance))
                 {
-                    int num = 0;
+                    int retryCount = 0;
 
                     lock (LockObject)
                     {
-                        while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -567,11 +567,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (SocketException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (Exception exc)
                             {
@@ -612,17 +612,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 using (ProxyObject.TransactionScope scope = new ProxyObject.TransactionScope(this.SessionInstance))
                 {
-                    int num = 0;
+                    int retryCount = 0;
 
                     lock (LockObject)
                     {
-                        while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -638,11 +638,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (SocketException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (Exception exc)
                             {
@@ -671,20 +671,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // 0.0 is returned when there is no session or when every attempt fails. A caller
                 // cannot tell this apart from a real offset of zero.
                 double ret = 0.0;
-                int num = 0;
+                int retryCount = 0;
                 
                 // There is no local cache for this property. Every read is a server call.
                 if (SessionInstance != null)
                 {
                     lock (LockObject)
                     {
-                        while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -697,11 +697,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (SocketException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (Exception exc)
                             {
@@ -722,17 +722,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // update notification arrives.
                 using (ProxyObject.TransactionScope scope = new ProxyObject.TransactionScope(this.SessionInstance))
                 {
-                    int num = 0;
+                    int retryCount = 0;
 
                     lock (LockObject)
                     {
-                        while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -745,11 +745,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (SocketException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (Exception exc)
                             {
@@ -777,19 +777,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // As with the leading edge, 0.0 stands for both "no session or no answer" and a
                 // real zero.
                 double ret = 0.0;
-                int num = 0;
+                int retryCount = 0;
                 
                 if (SessionInstance != null)
                 {
                     lock (LockObject)
                     {
-                        while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -800,11 +800,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (SocketException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (Exception exc)
                             {
@@ -824,17 +824,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // touch undo or local state.
                 using (ProxyObject.TransactionScope scope = new ProxyObject.TransactionScope(this.SessionInstance))
                 {
-                    int num = 0;
+                    int retryCount = 0;
 
                     lock (LockObject)
                     {
-                        while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -845,11 +845,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (SocketException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (Exception exc)
                             {
@@ -877,19 +877,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // null is returned when there is no session or every attempt fails. An empty list
                 // from the server would still be non-null.
                 ArrayList ret = null;
-                int num = 0;
+                int retryCount = 0;
                 
                 if (SessionInstance != null)
                 {
                     lock (LockObject)
                     {
-                        while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -902,11 +902,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (SocketException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (Exception exc)
                             {
@@ -932,19 +932,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // null is returned when there is no session or no attempt succeeds.
                 ArrayList ret = null;
-                int num = 0;
+                int retryCount = 0;
                 
                 if (SessionInstance != null)
                 {
                     lock (LockObject)
                     {
-                        while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                                    ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -956,11 +956,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (SocketException exc)
                             {
-                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                                ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                             }
                             catch (Exception exc)
                             {
@@ -993,17 +993,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Common.Proxy.Logging.Logger.DoLog("Starting PlacementRangeLimit.OnUpdatedAssociation()");
             }
-            int num = 0;
+            int retryCount = 0;
 
             lock (LockObject)
             {
-                while (num < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+                            ProxyObject.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                             continue;
                         }
 
@@ -1015,11 +1015,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exc)
                     {
-                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                     }
                     catch (SocketException exc)
                     {
-                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref num, exc, this.SessionInstance);
+                        ProxyObject.ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, this.SessionInstance);
                     }
                     catch (Exception exc)
                     {
