@@ -231,16 +231,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope scope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(this.SessionInstance))
                 {
-                    // The helpers receive loop by reference and advance it. The while condition is
+                    // The helpers receive retryCount by reference and advance it. The while condition is
                     // the only bound on retries. If attempts run out without success, the loop
                     // ends without an exception, the field keeps its old value, and Commit below
                     // still runs.
-                    int loop = 0;
+                    int retryCount = 0;
                     lock (this.LockObject)
                     {
                         lock (this.LockObject)
                         {
-                            while (loop < this.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
@@ -250,7 +250,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // connection and uses up an attempt instead.
                                     if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                     {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref loop);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -303,11 +303,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (System.ServiceModel.CommunicationException communicationException)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, communicationException, this.SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException socketExcetion)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, socketExcetion, this.SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExcetion, this.SessionInstance);
                                 }
                                 catch (System.Exception e)
                                 {
@@ -354,16 +354,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // The server creates the object and returns its data, which LoadData then applies. The
             // same retry rules apply as in the setters. If attempts run out, the constructor
             // returns with nothing loaded.
-            int loop = 0;
+            int retryCount = 0;
             lock (this.LockObject)
             {
-                while (loop < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref loop);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -374,11 +374,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (System.ServiceModel.CommunicationException communicationException)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, communicationException, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException socketExcetion)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, socketExcetion, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExcetion, this.SessionInstance);
                     }
                     catch (System.Exception e)
                     {
@@ -400,16 +400,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting ElectricalEntityCapacitorPolarized()");
             }
-            int loop = 0;
+            int retryCount = 0;
             lock (this.LockObject)
             {
-                while (loop < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref loop);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -420,11 +420,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (System.ServiceModel.CommunicationException communicationException)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, communicationException, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException socketExcetion)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, socketExcetion, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExcetion, this.SessionInstance);
                     }
                     catch (System.Exception e)
                     {
@@ -624,16 +624,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting ElectricalEntityCapacitorPolarized.Reload()", new object[] {  });
             }
-            int loop = 0;
+            int retryCount = 0;
             lock (this.LockObject)
             {
-                while (loop < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref loop);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -645,11 +645,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (System.ServiceModel.CommunicationException communicationException)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, communicationException, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException socketExcetion)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, socketExcetion, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExcetion, this.SessionInstance);
                     }
                     catch (System.Exception e)
                     {
@@ -701,17 +701,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope scope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(this.SessionInstance))
                 {
-                    int loop = 0;
+                    int retryCount = 0;
                     lock (this.LockObject)
                     {
-                        while (loop < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
 
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref loop);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -729,11 +729,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException communicationException)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, communicationException, this.SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketExcetion)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, socketExcetion, this.SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExcetion, this.SessionInstance);
                             }
                             catch (System.Exception e)
                             {
@@ -787,17 +787,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope scope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(this.SessionInstance))
                 {
-                    int loop = 0;
+                    int retryCount = 0;
                     lock (this.LockObject)
                     {
-                        while (loop < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
 
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref loop);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -812,11 +812,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException communicationException)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, communicationException, this.SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketExcetion)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, socketExcetion, this.SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExcetion, this.SessionInstance);
                             }
                             catch (System.Exception e)
                             {
@@ -869,17 +869,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope scope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(this.SessionInstance))
                 {
-                    int loop = 0;
+                    int retryCount = 0;
                     lock (this.LockObject)
                     {
-                        while (loop < this.SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
 
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref loop);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -894,11 +894,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException communicationException)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, communicationException, this.SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketExcetion)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, socketExcetion, this.SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExcetion, this.SessionInstance);
                             }
                             catch (System.Exception e)
                             {
@@ -922,17 +922,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting ElectricalEntityCapacitorPolarized.OnUpdatedAssociation()", new object[] {  });
             }
-            int loop = 0;
+            int retryCount = 0;
             lock (this.LockObject)
             {
-                while (loop < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
 
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref loop);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -943,11 +943,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (System.ServiceModel.CommunicationException communicationException)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, communicationException, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, this.SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException socketExcetion)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref loop, socketExcetion, this.SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExcetion, this.SessionInstance);
                     }
                     catch (System.Exception e)
                     {
