@@ -44,13 +44,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// the scope is disposed without a commit.
 			using(ProxyArch.Objects.TransactionScope scope = new ProxyArch.Objects.TransactionScope(SessionInstance))
 			{
-				int count = 0;
+				int retryCount = 0;
 				lock (LockObject)
 				{
 					// The retry count is advanced by the ReliableChannelHelper calls passed "ref
-					// count". If those calls never advance it, the loop does not end unless the
+					// retryCount". If those calls never advance it, the loop does not end unless the
 					// create succeeds or an unexpected exception escapes.
-					while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -58,7 +58,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// That lets calls go through before the alive flag has been set.
 							if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 							{
-								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 								// The continue skips building the contract, and the loop re-tests
 								// the count that ForceCheckAlive may have changed.
 								continue;
@@ -104,11 +104,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						{
 							// Communication and socket errors are retried. Every other exception
 							// type ends construction right away.
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 						}
 						catch (global::System.Net.Sockets.SocketException se)
 						{
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 						}
 						catch (Exception ex)
 						{
@@ -135,16 +135,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// explicit session.
 			using(ProxyArch.Objects.TransactionScope scope = new ProxyArch.Objects.TransactionScope(SessionInstance))
 			{
-				int count = 0;
+				int retryCount = 0;
 				lock (LockObject)
 				{
-					while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
 							if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 							{
-								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 								continue;
 							}
 
@@ -179,11 +179,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (System.ServiceModel.CommunicationException ce)
 						{
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 						}
 						catch (global::System.Net.Sockets.SocketException se)
 						{
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 						}
 						catch (Exception ex)
 						{
@@ -235,17 +235,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			}
 
 			// This path creates an empty object on the server, with no transaction scope.
-			int count = 0;
+			int retryCount = 0;
 			lock (LockObject)
 			{
-				while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
 			
 						if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 						{
-							Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+							Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 							continue;
 						}
 
@@ -257,11 +257,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (System.ServiceModel.CommunicationException ce)
 					{
-						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 					}
 					catch (global::System.Net.Sockets.SocketException se)
 					{
-						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 					}
 					catch (Exception ex)
 					{
@@ -280,17 +280,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 Common.Proxy.Logging.Logger.DoLog("Starting LineDevice()");
 			}
 
-			int count = 0;
+			int retryCount = 0;
 			lock (LockObject)
 			{
-				while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
 			
 						if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 						{
-							Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+							Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 							continue;
 						}
 
@@ -300,11 +300,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (System.ServiceModel.CommunicationException ce)
 					{
-						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 					}
 					catch (global::System.Net.Sockets.SocketException se)
 					{
-						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 					}
 					catch (Exception ex)
 					{
@@ -526,17 +526,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 Common.Proxy.Logging.Logger.DoLog("Starting LineDevice.Reload()");
 			}
 
-			int count = 0;
+			int retryCount = 0;
 			lock (LockObject)
 			{
-				while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
 			
 						if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 						{
-							Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+							Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 							continue;
 						}
 
@@ -549,11 +549,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (System.ServiceModel.CommunicationException ce)
 					{
-						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 					}
 					catch (global::System.Net.Sockets.SocketException se)
 					{
-						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 					}
 					catch (Exception ex)
 					{
@@ -688,16 +688,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
 				using(ProxyArch.Objects.TransactionScope scope = new ProxyArch.Objects.TransactionScope(SessionInstance))
 				{
-					int count = 0;
+					int retryCount = 0;
 					lock (LockObject)
 					{
-						while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+						while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
 								if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 								{
-									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 									continue;
 								}
 						
@@ -711,11 +711,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch (System.ServiceModel.CommunicationException ce)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 							}
 							catch (global::System.Net.Sockets.SocketException se)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 							}
 							catch (Exception ex)
 							{
@@ -739,16 +739,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				int count = 0;
+				int retryCount = 0;
 				lock (LockObject)
 				{
-					while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
 							if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 							{
-								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 								continue;
 							}
 
@@ -782,11 +782,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (System.ServiceModel.CommunicationException ce)
 						{
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 						}
 						catch (global::System.Net.Sockets.SocketException se)
 						{
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 						}
 						catch (Exception ex)
 						{
@@ -813,16 +813,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				
 				using(ProxyArch.Objects.TransactionScope scope = new ProxyArch.Objects.TransactionScope(SessionInstance))
 				{
-					int count = 0;
+					int retryCount = 0;
 					lock (LockObject)
 					{
-						while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+						while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
 								if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 								{
-									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 									continue;
 								}
 
@@ -868,11 +868,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch (System.ServiceModel.CommunicationException ce)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 							}
 							catch (global::System.Net.Sockets.SocketException se)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 							}
 							catch (Exception ex)
 							{
@@ -896,16 +896,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				int count = 0;
+				int retryCount = 0;
 				lock (LockObject)
 				{
-					while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
 							if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 							{
-								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 								continue;
 							}
 
@@ -933,11 +933,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (System.ServiceModel.CommunicationException ce)
 						{
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 						}
 						catch (global::System.Net.Sockets.SocketException se)
 						{
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 						}
 						catch (Exception ex)
 						{
@@ -959,16 +959,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				
 				using(ProxyArch.Objects.TransactionScope scope = new ProxyArch.Objects.TransactionScope(SessionInstance))
 				{
-					int count = 0;
+					int retryCount = 0;
 					lock (LockObject)
 					{
-						while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+						while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
 								if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 								{
-									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 									continue;
 								}
 
@@ -1006,11 +1006,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch (System.ServiceModel.CommunicationException ce)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 							}
 							catch (global::System.Net.Sockets.SocketException se)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 							}
 							catch (Exception ex)
 							{
@@ -1034,16 +1034,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				int count = 0;
+				int retryCount = 0;
 				lock (LockObject)
 				{
-					while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
 							if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 							{
-								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 								continue;
 							}
 
@@ -1071,11 +1071,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (System.ServiceModel.CommunicationException ce)
 						{
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 						}
 						catch (global::System.Net.Sockets.SocketException se)
 						{
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 						}
 						catch (Exception ex)
 						{
@@ -1097,16 +1097,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				
 				using(ProxyArch.Objects.TransactionScope scope = new ProxyArch.Objects.TransactionScope(SessionInstance))
 				{
-					int count = 0;
+					int retryCount = 0;
 					lock (LockObject)
 					{
-						while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+						while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
 								if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 								{
-									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 									continue;
 								}
 
@@ -1144,11 +1144,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch (System.ServiceModel.CommunicationException ce)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 							}
 							catch (global::System.Net.Sockets.SocketException se)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 							}
 							catch (Exception ex)
 							{
@@ -1172,16 +1172,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				int count = 0;
+				int retryCount = 0;
 				lock (LockObject)
 				{
-					while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
 							if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 							{
-								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+								Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 								continue;
 							}
 
@@ -1209,11 +1209,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (System.ServiceModel.CommunicationException ce)
 						{
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 						}
 						catch (global::System.Net.Sockets.SocketException se)
 						{
-							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+							Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 						}
 						catch (Exception ex)
 						{
@@ -1235,16 +1235,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				
 				using(ProxyArch.Objects.TransactionScope scope = new ProxyArch.Objects.TransactionScope(SessionInstance))
 				{
-					int count = 0;
+					int retryCount = 0;
 					lock (LockObject)
 					{
-						while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+						while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
 								if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 								{
-									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 									continue;
 								}
 
@@ -1282,11 +1282,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch (System.ServiceModel.CommunicationException ce)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 							}
 							catch (global::System.Net.Sockets.SocketException se)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 							}
 							catch (Exception ex)
 							{
@@ -1311,19 +1311,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				Business.Objects.LineSlot obj = null;
 				DataContractBiz.LineSlot objData = null;
 				
-				int count = 0;
+				int retryCount = 0;
 				// Without a session this returns null and never touches the service.
 				if (this.SessionInstance != null)
 				{
 					lock (LockObject)
 					{
-						while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+						while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
 								if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 								{
-									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 									continue;
 								}
 
@@ -1333,11 +1333,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch (System.ServiceModel.CommunicationException ce)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 							}
 							catch (global::System.Net.Sockets.SocketException se)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 							}
 							catch (Exception ex)
 							{
@@ -1366,18 +1366,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			get
 			{
 				int laneId = 0;
-				int count = 0;
+				int retryCount = 0;
 				if (this.SessionInstance != null)
 				{
 					lock (LockObject)
 					{
-						while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+						while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
 								if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 								{
-									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 									continue;
 								}
 
@@ -1387,11 +1387,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch (System.ServiceModel.CommunicationException ce)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 							}
 							catch (global::System.Net.Sockets.SocketException se)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 							}
 							catch (Exception ex)
 							{
@@ -1417,16 +1417,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int oidSectionLaneId = sectionLaneId;
 				using(ProxyArch.Objects.TransactionScope scope = new ProxyArch.Objects.TransactionScope(SessionInstance))
 				{
-					int count = 0;
+					int retryCount = 0;
 					lock (LockObject)
 					{
-						while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+						while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
 								if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 								{
-									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+									Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 									continue;
 								}
 						
@@ -1436,11 +1436,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch (System.ServiceModel.CommunicationException ce)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 							}
 							catch (global::System.Net.Sockets.SocketException se)
 							{
-								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+								Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 							}
 						}
 					}
@@ -1468,17 +1468,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 Common.Proxy.Logging.Logger.DoLog("Starting LineDevice.OnUpdatedAssociation()");
 			}
 
-			int count = 0;
+			int retryCount = 0;
 			lock (LockObject)
 			{
-				while (count < this.SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
 
 						if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 						{
-							Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref count);
+							Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 							continue;
 						}
 
@@ -1490,11 +1490,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (System.ServiceModel.CommunicationException ce)
 					{
-						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, ce, this.SessionInstance);
+						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, this.SessionInstance);
 					}
 					catch (global::System.Net.Sockets.SocketException se)
 					{
-						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, se, this.SessionInstance);
+						Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, this.SessionInstance);
 					}
 					catch (Exception ex)
 					{
