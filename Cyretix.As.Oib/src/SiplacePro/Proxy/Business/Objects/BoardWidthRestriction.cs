@@ -84,15 +84,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		    }
 
             // Set number of loop cycles for Channel Reliability Checking.
-		    var nLoopCycles = 0;
+		    var retryCount = 0;
 
 			lock(LockObject)
             {
                 // Retry loop: a successful call breaks out, communication and socket errors go to
-                // HandleCommunicationError, which advances nLoopCycles by ref, and any other
+                // HandleCommunicationError, which advances retryCount by ref, and any other
                 // exception is logged and rethrown. If every attempt fails, the loop ends quietly
                 // and the object stays unloaded, with no exception.
-                while (nLoopCycles < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
 					// Reliable Channel loop.
                     try
@@ -100,11 +100,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// Force a check if connected.
                             if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false)
                             {
-                                // ForceCheckAlive advances nLoopCycles, so repeated dead-service
+                                // ForceCheckAlive advances retryCount, so repeated dead-service
                                 // checks still use up retries and the loop cannot spin forever.
                                 // The continue skips the server call until the service is seen as
                                 // alive or the session is initializing.
-                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nLoopCycles);
+                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -118,11 +118,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
 					catch (CommunicationException cex)
                     {																
-						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, cex, this.SessionInstance);
+						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, this.SessionInstance);
                     }
                     catch (SocketException ex)
                     {
-                        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, ex, this.SessionInstance);
+                        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                     }										
 					catch (Exception ex)
 					{
@@ -148,11 +148,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		    }
 
             // Set number of loop cycles for Channel Reliability Checking.
-		    var nLoopCycles = 0;
+		    var retryCount = 0;
 
 			lock(LockObject)
             {
-                while (nLoopCycles < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
 					// Reliable Channel loop.
                     try
@@ -160,7 +160,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// Force a check if connected.
                             if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false)
                             {
-                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nLoopCycles);
+                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -170,11 +170,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
 					catch (CommunicationException cex)
                     {																
-						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, cex, this.SessionInstance);
+						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, this.SessionInstance);
                     }
                     catch (SocketException ex)
                     {
-                        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, ex, this.SessionInstance);
+                        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
                     }										
 					catch (Exception ex)
 					{
@@ -375,11 +375,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		    }
 
             // Set number of loop cycles for Channel Reliability Checking.
-		    var nLoopCycles = 0;
+		    var retryCount = 0;
 
 			lock(LockObject)
 			{
-				while (nLoopCycles < this.SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					// Reliable Channel loop.
 					try
@@ -387,7 +387,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// Force a check if connected.
                             if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false)
                             {
-                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nLoopCycles);
+                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -400,11 +400,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (CommunicationException cex)
 					{
-						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, cex, this.SessionInstance);
+						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, this.SessionInstance);
 					}
 					catch (SocketException ex)
 					{
-						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, ex, this.SessionInstance);
+						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 					}
 					catch (Exception ex)
 					{					
@@ -453,9 +453,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				    lock(LockObject)
 				    {
                         // Set number of loop cycles for Channel Reliability Checking.
-						var nLoopCycles = 0;
+						var retryCount = 0;
 
-						while (nLoopCycles < SessionInstance.MaxNumberOfRetryAttempts)
+						while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							// Reliable Channel loop.
 							try
@@ -463,7 +463,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									// Force a check if connected.
                                     if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false)
                                     {
-                                        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nLoopCycles);
+                                        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
 
@@ -480,11 +480,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch (CommunicationException cex)
 							{
-								SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, cex, this.SessionInstance);
+								SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, this.SessionInstance);
 							}
 							catch (SocketException ex)
 							{
-								SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, ex, this.SessionInstance);
+								SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 							}
 							catch (Exception ex)
 							{							
@@ -533,9 +533,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				    lock(LockObject)
 				    {
                         // Set number of loop cycles for Channel Reliability Checking.
-						var nLoopCycles = 0;
+						var retryCount = 0;
 
-						while (nLoopCycles < SessionInstance.MaxNumberOfRetryAttempts)
+						while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							// Reliable Channel loop.
 							try
@@ -543,7 +543,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									// Force a check if connected.
                                     if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false)
                                     {
-                                        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nLoopCycles);
+                                        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
 
@@ -559,11 +559,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch (CommunicationException cex)
 							{
-								SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, cex, this.SessionInstance);
+								SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, this.SessionInstance);
 							}
 							catch (SocketException ex)
 							{
-								SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, ex, this.SessionInstance);
+								SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 							}
 							catch (Exception ex)
 							{							
@@ -590,7 +590,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			    ArrayList arrayListReturn = null;
 
                 // Set number of loop cycles for Channel Reliability Checking.
-		        var nLoopCycles = 0;
+		        var retryCount = 0;
 
 			    // Without a session there is no channel, and the getter returns null without
 			    // trying the server.
@@ -600,7 +600,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			        {
 				        // Returns null as well when all retries are used up, so callers must
 				        // handle null, not only an empty list.
-				        while (nLoopCycles < this.SessionInstance.MaxNumberOfRetryAttempts)
+				        while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 				        {
 					        // Reliable Channel loop.
 					        try
@@ -608,7 +608,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							        // Force a check if connected.
                                     if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false)
                                     {
-                                        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nLoopCycles);
+                                        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
 
@@ -618,11 +618,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					        }
 					        catch (CommunicationException cex)
 					        {
-						        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, cex, this.SessionInstance);
+						        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, this.SessionInstance);
 					        }
 					        catch (SocketException ex)
 					        {
-						        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, ex, this.SessionInstance);
+						        SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 					        }
 					        catch (Exception ex)
 					        {							
@@ -652,11 +652,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		    }
 
             // Set number of loop cycles for Channel Reliability Checking.
-		    var nLoopCycles = 0;
+		    var retryCount = 0;
 
 			lock(LockObject)
 			{
-				while (nLoopCycles < this.SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					// Reliable Channel loop.
 					try
@@ -664,7 +664,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// Force a check if connected.
                             if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false)
                             {
-                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nLoopCycles);
+                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -677,11 +677,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (CommunicationException cex)
 					{
-						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, cex, this.SessionInstance);
+						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, this.SessionInstance);
 					}
 					catch (SocketException ex)
 					{
-						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, ex, this.SessionInstance);
+						SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 					}
 					catch (Exception ex)
 					{					
