@@ -57,10 +57,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // retries. Any other exception is logged and rethrown. The loop ends once the
                 // counter reaches MaxNumberOfRetryAttempts, and a successful call leaves through
                 // break.
-                int numberOfTriedLogins = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -69,7 +69,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // that calls made during startup reach the channel directly.
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             else
@@ -88,11 +88,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         #region Catch Block
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (Exception e)
                         {
@@ -116,17 +116,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
             {
-                int numberOfTriedLogins = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             #region Do Reliable block
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             else
@@ -140,11 +140,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         #region Catch Block
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (Exception e)
                         {
@@ -167,17 +167,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
             {
-                int numberOfTriedLogins = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             #region Do Reliable block
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             else
@@ -192,11 +192,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         #region Catch Block
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (Exception e)
                         {
@@ -218,17 +218,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
             {
-                int numberOfTriedLogins = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             #region Do Reliable block
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             else
@@ -242,11 +242,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         #region Catch Block
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (Exception e)
                         {
@@ -268,17 +268,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
             {
-                int numberOfTriedLogins = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             #region Do Reliable block
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             else
@@ -292,11 +292,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         #region Catch Block
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (Exception e)
                         {
@@ -323,17 +323,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // to the session that was passed in, so it works with several adapters.
             using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
             {
-                int numberOfTriedLogins = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             #region Do Reliable block
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             else
@@ -348,11 +348,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         #region Catch Block
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (Exception e)
                         {
@@ -378,17 +378,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // Creates the object in the given folder on the given session.
             using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
             {
-                int numberOfTriedLogins = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             #region Do Reliable block
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             else
@@ -402,11 +402,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         #region Catch Block
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (Exception e)
                         {
@@ -433,17 +433,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // Creates the object in the session's temporary folder with a name and a user text.
             using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
             {
-                int numberOfTriedLogins = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             #region Do Reliable block
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             else
@@ -458,11 +458,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         #region Catch Block
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (Exception e)
                         {
@@ -491,17 +491,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // session.
             using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
             {
-                int numberOfTriedLogins = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             #region Do Reliable block
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             else
@@ -515,11 +515,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         #region Catch Block
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (Exception e)
                         {
@@ -546,17 +546,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // Creates the object in the given folder with a name on the given session.
             using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
             {
-                int numberOfTriedLogins = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             #region Do Reliable block
                             if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
                             else
@@ -570,11 +570,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         #region Catch Block
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                         }
                         catch (Exception e)
                         {
@@ -662,8 +662,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // The retry loop is not inside LockObject here, because the method is static and
                 // no instance exists yet.
-                int numberOfTriedLogins = 0;
-                while (numberOfTriedLogins < session.MaxNumberOfRetryAttempts)
+                int retryCount = 0;
+                while (retryCount < session.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -671,7 +671,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                         if (!session.IsServiceAlive && !session.IsInitializing)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(session, ref numberOfTriedLogins);
+                            ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(session, ref retryCount);
                             continue;
                         }
                         else
@@ -688,11 +688,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     catch (System.ServiceModel.CommunicationException e)
                     {
-                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, session);
+                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, session);
                     }
                     catch (System.Net.Sockets.SocketException e)
                     {
-                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, session);
+                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, session);
                     }
                     catch (Exception e)
                     {
@@ -733,17 +733,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         private void Load(long nOid)
         {
-            int numberOfTriedLogins = 0;
+            int retryCount = 0;
             lock (LockObject)
             {
-                while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         #region Do Reliable block
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                            ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                             continue;
                         }
                         else
@@ -757,11 +757,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     #region Catch Block
                     catch (System.ServiceModel.CommunicationException e)
                     {
-                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException e)
                     {
-                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                     }
                     catch (Exception e)
                     {
@@ -778,17 +778,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         private void Load(string strPath)
         {
-            int numberOfTriedLogins = 0;
+            int retryCount = 0;
             lock (LockObject)
             {
-                while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         #region Do Reliable block
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                            ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                             continue;
                         }
                         else
@@ -802,11 +802,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     #region Catch Block
                     catch (System.ServiceModel.CommunicationException e)
                     {
-                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException e)
                     {
-                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                     }
                     catch (Exception e)
                     {
@@ -1189,17 +1189,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // Public reload. It fetches the current server data and merges it through LoadData, so
             // existing collection proxies survive. A loaded resource object is left unchanged,
             // because of the early return in LoadData.
-            int numberOfTriedLogins = 0;
+            int retryCount = 0;
             lock (LockObject)
             {
-                while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         #region Do Reliable block
                         if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+                            ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                             continue;
                         }
                         else
@@ -1214,11 +1214,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     #region Catch Block
                     catch (System.ServiceModel.CommunicationException e)
                     {
-                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException e)
                     {
-                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+                        ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
                     }
                     catch (Exception e)
                     {
@@ -1449,17 +1449,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			    {
 				    using (ProxyArch.Objects.TransactionScope transactionScope = new ProxyArch.Objects.TransactionScope(this.SessionInstance))
 				    {
-					    int numberOfTriedLogins = 0;
+					    int retryCount = 0;
 					    lock (LockObject)
 					    {
-						    while (numberOfTriedLogins < this.SessionInstance.MaxNumberOfRetryAttempts)
+						    while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 						    {
 							    try
 							    {
 								    #region Do Reliable block
 								    if(!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 								    {
-								        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref numberOfTriedLogins);
+								        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 								        continue;
 								    }
 								    else
@@ -1479,11 +1479,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							    #region Catch Block
 							    catch (System.ServiceModel.CommunicationException e)
 							    {
-								    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+								    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
 							    }
 							    catch (System.Net.Sockets.SocketException e)
 							    {
-								    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref numberOfTriedLogins, e, this.SessionInstance);
+								    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, this.SessionInstance);
 							    }
 							    catch (Exception e)
 							    {
