@@ -38,7 +38,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
 
             // Set number of loop cycles for Channel Reliability Checking.
-            var nLoopCycles = 0;
+            var retryCount = 0;
             
             // The whole create, including retries, runs inside one transaction that is committed
             // even if every attempt failed.
@@ -46,7 +46,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 lock (LockObject)
                 {
-                    while (nLoopCycles < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         // Reliable Channel loop.
                         try
@@ -54,7 +54,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // Force a check if connected.
                             if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false)
                             {
-                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nLoopCycles);
+                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -83,11 +83,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException cex)
                         {
-                            SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, cex, SessionInstance);
+                            SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                         }
                         catch (SocketException ex)
                         {
-                            SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, ex, SessionInstance);
+                            SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -115,13 +115,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
 
             // Set number of loop cycles for Channel Reliability Checking.
-            var nLoopCycles = 0;
+            var retryCount = 0;
             
             using (var transactionScope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(this.SessionInstance))
             {
                 lock (LockObject)
                 {
-                    while (nLoopCycles < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         // Reliable Channel loop.
                         try
@@ -129,7 +129,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // Force a check if connected.
                             if (this.SessionInstance.IsServiceAlive == false && this.SessionInstance.IsInitializing == false)
                             {
-                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nLoopCycles);
+                                SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -155,11 +155,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException cex)
                         {
-                            SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, cex, SessionInstance);
+                            SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                         }
                         catch (SocketException ex)
                         {
-                            SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nLoopCycles, ex, SessionInstance);
+                            SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                         }
                         catch (Exception ex)
                         {

@@ -42,12 +42,12 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 			Logger.DoLog("Starting BodyHCyl(dAngle,objColor,nReflectivity,dLength,dDiameter)");
 		}
 		using TransactionScope transactionScope = new TransactionScope(base.SessionInstance);
-		int num = 0;
+		int retryCount = 0;
 		lock (base.LockObject)
 		{
 			// The counter goes by ref into the helpers so they can count attempts. The loop ends
 			// on a successful break or when the counter reaches MaxNumberOfRetryAttempts.
-			while ((long)num < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
@@ -56,7 +56,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 					// making the call.
 					if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
 					{
-						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
 						continue;
 					}
 					// A null argument leaves that property at the contract object's own default,
@@ -92,11 +92,11 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 				}
 				catch (CommunicationException exception)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
 				}
 				catch (SocketException exception2)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception2, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
 				}
 				catch (Exception exception3)
 				{
@@ -118,16 +118,16 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 			Logger.DoLog("Starting BodyHCyl(dAngle,objColor,nReflectivity,dLength,dDiameter)");
 		}
 		using TransactionScope transactionScope = new TransactionScope(base.SessionInstance);
-		int num = 0;
+		int retryCount = 0;
 		lock (base.LockObject)
 		{
-			while ((long)num < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
 					if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
 					{
-						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
 						continue;
 					}
 					Contracts.Data.Business.Objects.BodyHCyl bodyHCyl = new Contracts.Data.Business.Objects.BodyHCyl();
@@ -157,11 +157,11 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 				}
 				catch (CommunicationException exception)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
 				}
 				catch (SocketException exception2)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception2, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
 				}
 				catch (Exception exception3)
 				{
@@ -212,16 +212,16 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 		{
 			Logger.DoLog("Starting BodyHCyl()");
 		}
-		int num = 0;
+		int retryCount = 0;
 		lock (base.LockObject)
 		{
-			while ((long)num < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
 					if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
 					{
-						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
 						continue;
 					}
 					LoadData(GetChannel().Create());
@@ -230,11 +230,11 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 				}
 				catch (CommunicationException exception)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
 				}
 				catch (SocketException exception2)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception2, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
 				}
 				catch (Exception exception3)
 				{
@@ -252,16 +252,16 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 		{
 			Logger.DoLog("Starting BodyHCyl()");
 		}
-		int num = 0;
+		int retryCount = 0;
 		lock (base.LockObject)
 		{
-			while ((long)num < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
 					if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
 					{
-						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
 						continue;
 					}
 					LoadData(GetChannel().Create());
@@ -270,11 +270,11 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 				}
 				catch (CommunicationException exception)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
 				}
 				catch (SocketException exception2)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception2, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
 				}
 				catch (Exception exception3)
 				{
@@ -393,16 +393,16 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 		{
 			Logger.DoLog("Starting BodyHCyl.Reload()");
 		}
-		int num = 0;
+		int retryCount = 0;
 		lock (base.LockObject)
 		{
-			while ((long)num < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
 					if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
 					{
-						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
 						continue;
 					}
 					// Reload fetches fresh data by OID, parent and server object id. LoadData
@@ -414,11 +414,11 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 				}
 				catch (CommunicationException exception)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
 				}
 				catch (SocketException exception2)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception2, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
 				}
 				catch (Exception exception3)
 				{
@@ -448,16 +448,16 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 				return;
 			}
 			using TransactionScope transactionScope = new TransactionScope(base.SessionInstance);
-			int num = 0;
+			int retryCount = 0;
 			lock (base.LockObject)
 			{
-				while ((long)num < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+				while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
 						if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
 						{
-							ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+							ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
 							continue;
 						}
 						// The order here is service call, then undo record of the old value, then
@@ -474,11 +474,11 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 					}
 					catch (CommunicationException exception)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, exception, base.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
 					}
 					catch (SocketException exception2)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, exception2, base.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
 					}
 					catch (Exception exception3)
 					{
@@ -508,16 +508,16 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 				return;
 			}
 			using TransactionScope transactionScope = new TransactionScope(base.SessionInstance);
-			int num = 0;
+			int retryCount = 0;
 			lock (base.LockObject)
 			{
-				while ((long)num < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+				while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
 						if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
 						{
-							ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+							ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
 							continue;
 						}
 						GetChannel().set_Color_Long(OID_Long, ParentId_Long, ServerObjectId, value);
@@ -528,11 +528,11 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 					}
 					catch (CommunicationException exception)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, exception, base.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
 					}
 					catch (SocketException exception2)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, exception2, base.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
 					}
 					catch (Exception exception3)
 					{
@@ -566,16 +566,16 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 				return;
 			}
 			using TransactionScope transactionScope = new TransactionScope(base.SessionInstance);
-			int num = 0;
+			int retryCount = 0;
 			lock (base.LockObject)
 			{
-				while ((long)num < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+				while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
 						if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
 						{
-							ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+							ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
 							continue;
 						}
 						GetChannel().set_Reflectivity_Long(OID_Long, ParentId_Long, ServerObjectId, value);
@@ -586,11 +586,11 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 					}
 					catch (CommunicationException exception)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, exception, base.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
 					}
 					catch (SocketException exception2)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, exception2, base.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
 					}
 					catch (Exception exception3)
 					{
@@ -624,16 +624,16 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 				return;
 			}
 			using TransactionScope transactionScope = new TransactionScope(base.SessionInstance);
-			int num = 0;
+			int retryCount = 0;
 			lock (base.LockObject)
 			{
-				while ((long)num < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+				while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
 						if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
 						{
-							ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+							ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
 							continue;
 						}
 						GetChannel().set_Length_Long(OID_Long, ParentId_Long, ServerObjectId, value);
@@ -644,11 +644,11 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 					}
 					catch (CommunicationException exception)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, exception, base.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
 					}
 					catch (SocketException exception2)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, exception2, base.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
 					}
 					catch (Exception exception3)
 					{
@@ -679,16 +679,16 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 				return;
 			}
 			using TransactionScope transactionScope = new TransactionScope(base.SessionInstance);
-			int num = 0;
+			int retryCount = 0;
 			lock (base.LockObject)
 			{
-				while ((long)num < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+				while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
 						if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
 						{
-							ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+							ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
 							continue;
 						}
 						GetChannel().set_Diameter_Long(OID_Long, ParentId_Long, ServerObjectId, value);
@@ -699,11 +699,11 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 					}
 					catch (CommunicationException exception)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, exception, base.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
 					}
 					catch (SocketException exception2)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, exception2, base.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
 					}
 					catch (Exception exception3)
 					{
@@ -722,16 +722,16 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 		{
 			Logger.DoLog("Starting BodyHCyl.OnUpdatedAssociation()");
 		}
-		int num = 0;
+		int retryCount = 0;
 		lock (base.LockObject)
 		{
-			while ((long)num < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
 					if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
 					{
-						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+						ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
 						continue;
 					}
 					GetChannel().AssociationChanged_Int_Long(ServerObjectId, ParentId_Long, ServerObjectId, (int)_aid);
@@ -740,12 +740,12 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 				}
 				catch (CommunicationException exception)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
 					continue;
 				}
 				catch (SocketException exception2)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref num, exception2, base.SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
 					continue;
 				}
 				catch (Exception exception3)

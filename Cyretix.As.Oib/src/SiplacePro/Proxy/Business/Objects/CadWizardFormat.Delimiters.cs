@@ -29,20 +29,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			[Model(false)]	public bool SpaceDelimiter { 
 			get {
 				var __ret = default(bool);
-				var __index = 0;
+				var retryCount = 0;
 				if(SessionInstance != null) {
 					lock(LockObject){
-						while (__index < SessionInstance.MaxNumberOfRetryAttempts) {
+						while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
 							// Each pass either probes the service or makes the call; only
-							// ReliableChannelHelper advances __index, so the loop ends on success,
+							// ReliableChannelHelper advances retryCount, so the loop ends on success,
 							// when the helper has used up the MaxNumberOfRetryAttempts budget, or
 							// on a rethrown exception.
 							try {
 								// While the service is marked dead and the session is not
 								// initializing, the pass probes liveness instead of calling the
-								// server, and the probe may consume an attempt through __index.
+								// server, and the probe may consume an attempt through retryCount.
 								if(!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref __index);
+									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 								else {
 									__ret = GetChannel().get_SpaceDelimiter_Long(OID_Long);
 
@@ -53,9 +53,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 								// Connection-level failures are retried rather than thrown; if
 								// every attempt fails, the loop exits and the getter returns
 								// default(bool), false, with no exception.
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (SocketException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (Exception ex) {
 								// Any other exception is logged and rethrown, so server-side
 								// errors end the loop at once without retries.
@@ -74,15 +74,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 				// needs a live session before it is called.
 				using (var scope = new TransactionScope(SessionInstance))
 				{
-					var __index = 0;
+					var retryCount = 0;
 					// The transaction scope is opened outside the lock, so taking the lock never
 					// waits inside a scope that is still being created.
 					lock(LockObject){
-						while (__index < SessionInstance.MaxNumberOfRetryAttempts) {
+						while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
 							try {
 								// Uses the same liveness rule and retry budget as the getter.
 								if(!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref __index);
+									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 								else {
 									GetChannel().set_SpaceDelimiter_Long(OID_Long, value);
 
@@ -93,9 +93,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 									break;	// success => return;
 								}								
 							} catch (CommunicationException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (SocketException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (Exception ex) {
 								Logger.DoLog("CadWizardFormat:" + "bool" + " SpaceDelimiter: Got exception!", Logger.LogLevel.Error, ex, new object[0]);
 								throw;
@@ -118,14 +118,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			[Model(false)]	public bool SemiColonDelimiter { 
 			get {
 				var __ret = default(bool);
-				var __index = 0;
+				var retryCount = 0;
 				// With no session the getter returns false without contacting the server.
 				if(SessionInstance != null) {
 					lock(LockObject){
-						while (__index < SessionInstance.MaxNumberOfRetryAttempts) {
+						while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
 							try {
 								if(!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref __index);
+									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 								else {
 									__ret = GetChannel().get_SemiColonDelimiter_Long(OID_Long);
 
@@ -133,9 +133,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 									break;	// success => return;
 								}								
 							} catch (CommunicationException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (SocketException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (Exception ex) {
 								Logger.DoLog("CadWizardFormat:" + "bool" + " SemiColonDelimiter: Got exception!", Logger.LogLevel.Error, ex, new object[0]);
 								throw;
@@ -151,12 +151,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 				// retry loop ends.
 				using (var scope = new TransactionScope(SessionInstance))
 				{
-					var __index = 0;
+					var retryCount = 0;
 					lock(LockObject){
-						while (__index < SessionInstance.MaxNumberOfRetryAttempts) {
+						while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
 							try {
 								if(!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref __index);
+									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 								else {
 									GetChannel().set_SemiColonDelimiter_Long(OID_Long, value);
 
@@ -165,9 +165,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 									break;	// success => return;
 								}								
 							} catch (CommunicationException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (SocketException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (Exception ex) {
 								Logger.DoLog("CadWizardFormat:" + "bool" + " SemiColonDelimiter: Got exception!", Logger.LogLevel.Error, ex, new object[0]);
 								throw;
@@ -189,14 +189,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			[Model(false)]	public bool CommaDelimiter { 
 			get {
 				var __ret = default(bool);
-				var __index = 0;
+				var retryCount = 0;
 				// With no session the getter returns false without contacting the server.
 				if(SessionInstance != null) {
 					lock(LockObject){
-						while (__index < SessionInstance.MaxNumberOfRetryAttempts) {
+						while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
 							try {
 								if(!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref __index);
+									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 								else {
 									__ret = GetChannel().get_CommaDelimiter_Long(OID_Long);
 
@@ -204,9 +204,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 									break;	// success => return;
 								}								
 							} catch (CommunicationException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (SocketException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (Exception ex) {
 								Logger.DoLog("CadWizardFormat:" + "bool" + " CommaDelimiter: Got exception!", Logger.LogLevel.Error, ex, new object[0]);
 								throw;
@@ -222,12 +222,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 				// retry loop ends.
 				using (var scope = new TransactionScope(SessionInstance))
 				{
-					var __index = 0;
+					var retryCount = 0;
 					lock(LockObject){
-						while (__index < SessionInstance.MaxNumberOfRetryAttempts) {
+						while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
 							try {
 								if(!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref __index);
+									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 								else {
 									GetChannel().set_CommaDelimiter_Long(OID_Long, value);
 
@@ -236,9 +236,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 									break;	// success => return;
 								}								
 							} catch (CommunicationException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (SocketException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (Exception ex) {
 								Logger.DoLog("CadWizardFormat:" + "bool" + " CommaDelimiter: Got exception!", Logger.LogLevel.Error, ex, new object[0]);
 								throw;
@@ -261,14 +261,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			// Read-only: this proxy defines no setter for the value.
 			get {
 				var __ret = default(string);
-				var __index = 0;
+				var retryCount = 0;
 				// With no session the getter returns null, the default for a string.
 				if(SessionInstance != null) {
 					lock(LockObject){
-						while (__index < SessionInstance.MaxNumberOfRetryAttempts) {
+						while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
 							try {
 								if(!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref __index);
+									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 								else {
 									__ret = GetChannel().get_FieldDelimiterExt_Long(OID_Long);
 
@@ -276,9 +276,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 									break;	// success => return;
 								}								
 							} catch (CommunicationException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (SocketException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (Exception ex) {
 								Logger.DoLog("CadWizardFormat:" + "string" + " FieldDelimiterExt: Got exception!", Logger.LogLevel.Error, ex, new object[0]);
 								throw;
@@ -300,14 +300,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			[Model(false)]	public string OtherDelimiter { 
 			get {
 				var __ret = default(string);
-				var __index = 0;
+				var retryCount = 0;
 				// With no session the getter returns null.
 				if(SessionInstance != null) {
 					lock(LockObject){
-						while (__index < SessionInstance.MaxNumberOfRetryAttempts) {
+						while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
 							try {
 								if(!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref __index);
+									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 								else {
 									__ret = GetChannel().get_OtherDelimiter_Long(OID_Long);
 
@@ -315,9 +315,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 									break;	// success => return;
 								}								
 							} catch (CommunicationException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (SocketException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (Exception ex) {
 								Logger.DoLog("CadWizardFormat:" + "string" + " OtherDelimiter: Got exception!", Logger.LogLevel.Error, ex, new object[0]);
 								throw;
@@ -333,12 +333,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 				// retry loop ends.
 				using (var scope = new TransactionScope(SessionInstance))
 				{
-					var __index = 0;
+					var retryCount = 0;
 					lock(LockObject){
-						while (__index < SessionInstance.MaxNumberOfRetryAttempts) {
+						while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
 							try {
 								if(!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref __index);
+									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 								else {
 									GetChannel().set_OtherDelimiter_Long(OID_Long, value);
 
@@ -347,9 +347,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 									break;	// success => return;
 								}								
 							} catch (CommunicationException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (SocketException excep) {
-								ReliableChannelHelper.HandleCommunicationError(ref __index, excep, SessionInstance);								
+								ReliableChannelHelper.HandleCommunicationError(ref retryCount, excep, SessionInstance);								
 							} catch (Exception ex) {
 								Logger.DoLog("CadWizardFormat:" + "string" + " OtherDelimiter: Got exception!", Logger.LogLevel.Error, ex, new object[0]);
 								throw;

@@ -36,16 +36,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				// With no session, the getter returns false without contacting the server.
 				if ( SessionInstance != null )
 				{
-					int vError = 0;
+					int retryCount = 0;
 					// LockObject serializes all server calls made through this object, so retries
 					// from different threads do not interleave.
 					lock ( LockObject )
 					{
-						// The retry loop is bounded by MaxNumberOfRetryAttempts. vError is
+						// The retry loop is bounded by MaxNumberOfRetryAttempts. retryCount is
 						// advanced only by the ReliableChannelHelper calls. A successful call
 						// leaves the loop through break. If the attempts run out, vReturnValue
 						// keeps its initial false.
-						while ( vError < SessionInstance.MaxNumberOfRetryAttempts )
+						while ( retryCount < SessionInstance.MaxNumberOfRetryAttempts )
 						{
 							try 
 							{
@@ -54,7 +54,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								// is tried anyway.
 								if( SessionInstance.IsServiceAlive == false && !SessionInstance.IsInitializing ) 
 								{
-									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref vError );
+									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref retryCount );
 								} 
 								else
 								{
@@ -70,11 +70,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								// Connection-level failures count as an attempt and are retried.
 								// Any other exception is logged and rethrown, which ends the loop
 								// at once.
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 							catch( System.Net.Sockets.SocketException vException ) 
 							{
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 							catch (Exception vException)
 							{
@@ -93,16 +93,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				// committed only when no exception escapes the lock block.
 				using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope vTransactionScope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
 				{
-					int vError = 0;
+					int retryCount = 0;
 					lock ( LockObject )
 					{
-						while ( vError < SessionInstance.MaxNumberOfRetryAttempts )
+						while ( retryCount < SessionInstance.MaxNumberOfRetryAttempts )
 						{
 							try 
 							{
 								if( SessionInstance.IsServiceAlive == false && !SessionInstance.IsInitializing ) 
 								{
-									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref vError );
+									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref retryCount );
 								} 
 								else
 								{
@@ -113,11 +113,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch( System.ServiceModel.CommunicationException vException ) 
 							{
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 							catch( System.Net.Sockets.SocketException vException ) 
 							{
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 							catch (Exception vException)
 							{
@@ -155,16 +155,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					return;
 				using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope vTransactionScope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
 				{
-					int vError = 0;
+					int retryCount = 0;
 					lock ( LockObject )
 					{
-						while ( vError < SessionInstance.MaxNumberOfRetryAttempts )
+						while ( retryCount < SessionInstance.MaxNumberOfRetryAttempts )
 						{
 							try 
 							{
 								if( SessionInstance.IsServiceAlive == false && !SessionInstance.IsInitializing ) 
 								{
-									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref vError );
+									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref retryCount );
 								} 
 								else
 								{
@@ -181,11 +181,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch( System.ServiceModel.CommunicationException vException ) 
 							{
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 							catch( System.Net.Sockets.SocketException vException ) 
 							{
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 							catch (Exception vException)
 							{
@@ -212,18 +212,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				// The flag is sent to the server as its underlying int value.
 				nActionPropertyValue = (int)ActionPropertyValue;
 
-				int vError = 0;
+				int retryCount = 0;
 				using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope vTransactionScope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
 				{
 					lock ( LockObject )
 					{
-						while ( vError < SessionInstance.MaxNumberOfRetryAttempts )
+						while ( retryCount < SessionInstance.MaxNumberOfRetryAttempts )
 						{
 							try 
 							{
 								if( SessionInstance.IsServiceAlive == false && !SessionInstance.IsInitializing ) 
 								{
-									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref vError );
+									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref retryCount );
 								} 
 								else
 								{
@@ -234,11 +234,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch( System.ServiceModel.CommunicationException vException ) 
 							{
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 							catch( System.Net.Sockets.SocketException vException ) 
 							{
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 						}
 					}
@@ -267,18 +267,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nActionPropertyValue;
 				nActionPropertyValue = (int)ActionPropertyValue;
 
-				int vError = 0;
+				int retryCount = 0;
 				using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope vTransactionScope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
 				{
 					lock ( LockObject )
 					{
-						while ( vError < SessionInstance.MaxNumberOfRetryAttempts )
+						while ( retryCount < SessionInstance.MaxNumberOfRetryAttempts )
 						{
 							try 
 							{
 								if( SessionInstance.IsServiceAlive == false && !SessionInstance.IsInitializing ) 
 								{
-									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref vError );
+									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref retryCount );
 								} 
 								else
 								{
@@ -289,11 +289,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch( System.ServiceModel.CommunicationException vException ) 
 							{
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 							catch( System.Net.Sockets.SocketException vException ) 
 							{
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 						}
 					}
@@ -321,18 +321,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nActionPropertyValue;
 				nActionPropertyValue = (int)ActionPropertyValue;
 
-				int vError = 0;
+				int retryCount = 0;
 				using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope vTransactionScope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
 				{
 					lock ( LockObject )
 					{
-						while ( vError < SessionInstance.MaxNumberOfRetryAttempts )
+						while ( retryCount < SessionInstance.MaxNumberOfRetryAttempts )
 						{
 							try 
 							{
 								if( SessionInstance.IsServiceAlive == false && !SessionInstance.IsInitializing ) 
 								{
-									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref vError );
+									ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref retryCount );
 								} 
 								else
 								{
@@ -343,11 +343,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							catch( System.ServiceModel.CommunicationException vException ) 
 							{
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 							catch( System.Net.Sockets.SocketException vException ) 
 							{
-								ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+								ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 							}
 						}
 					}
@@ -378,16 +378,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				nTapeFixedReserveType_Long = pTapeFixedReserveType == null ? (long?)null : pTapeFixedReserveType.OID_Long;
 
 				int nReturnValue = 0;
-				int vError = 0;
+				int retryCount = 0;
 				lock ( LockObject )
 				{
-					while ( vError < SessionInstance.MaxNumberOfRetryAttempts )
+					while ( retryCount < SessionInstance.MaxNumberOfRetryAttempts )
 					{
 						try 
 						{
 							if( SessionInstance.IsServiceAlive == false && !SessionInstance.IsInitializing ) 
 							{
-								ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref vError );
+								ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref retryCount );
 							} 
 							else
 							{
@@ -398,11 +398,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch( System.ServiceModel.CommunicationException vException ) 
 						{
-							ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+							ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 						}
 						catch( System.Net.Sockets.SocketException vException ) 
 						{
-							ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+							ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 						}
 					}
 				}
@@ -431,16 +431,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 				Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.FeederOffset vReturnValue = null;
 				Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FeederOffset vServerValue = null;
-				int vError = 0;
+				int retryCount = 0;
 				lock ( LockObject )
 				{
-					while ( vError < SessionInstance.MaxNumberOfRetryAttempts )
+					while ( retryCount < SessionInstance.MaxNumberOfRetryAttempts )
 					{
 						try 
 						{
 							if( SessionInstance.IsServiceAlive == false && !SessionInstance.IsInitializing ) 
 							{
-								ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref vError );
+								ReliableChannelHelper.ForceCheckAlive ( SessionInstance, ref retryCount );
 							} 
 							else
 							{
@@ -451,11 +451,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch( System.ServiceModel.CommunicationException vException ) 
 						{
-							ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+							ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 						}
 						catch( System.Net.Sockets.SocketException vException ) 
 						{
-							ReliableChannelHelper.HandleCommunicationError ( ref vError, vException, SessionInstance ); 
+							ReliableChannelHelper.HandleCommunicationError ( ref retryCount, vException, SessionInstance ); 
 						}
 					}
 				}

@@ -72,17 +72,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         public FidShapeGroupCarrier()
         {
             if (Logger.IsDebugEnabled) Logger.DoLog("Starting FidShapeGroupCarrier()");
-            var count = 0;
+            var retryCount = 0;
             lock (LockObject)
             {
                 // If the retry limit is reached without success, the constructor returns normally
                 // with an object that has not been loaded.
-                while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-                        { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count); }
+                        { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount); }
                         else
                         {
                             var data = null as Ag.Data.Business.Objects.FidShapeGroupCarrier;
@@ -96,9 +96,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                     catch (System.ServiceModel.CommunicationException ce)
-                    { ReliableChannelHelper.HandleCommunicationError(ref count, ce, SessionInstance); }
+                    { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance); }
                     catch (System.Net.Sockets.SocketException se)
-                    { ReliableChannelHelper.HandleCommunicationError(ref count, se, SessionInstance); }
+                    { ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance); }
                     catch (System.Exception ex)
                     { Logger.DoLog("FidShapeGroupCarrier(): Got exception!", Logger.LogLevel.Error, ex); throw; }
                 }
@@ -120,17 +120,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         public FidShapeGroupCarrier(Session session) : base(session)
         {
             if (Logger.IsDebugEnabled) Logger.DoLog("Starting FidShapeGroupCarrier()");
-            var count = 0;
+            var retryCount = 0;
             lock (LockObject)
             {
                 // Retries happen in the same way as in the parameterless constructor. If every
                 // attempt fails, the object is returned unloaded and without error.
-                while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-                        { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count); }
+                        { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount); }
                         else
                         {
                             var data = null as Ag.Data.Business.Objects.FidShapeGroupCarrier;
@@ -143,9 +143,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                     catch (System.ServiceModel.CommunicationException ce)
-                    { ReliableChannelHelper.HandleCommunicationError(ref count, ce, SessionInstance); }
+                    { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance); }
                     catch (System.Net.Sockets.SocketException se)
-                    { ReliableChannelHelper.HandleCommunicationError(ref count, se, SessionInstance); }
+                    { ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance); }
                     catch (System.Exception ex)
                     {
                         Logger.DoLog("FidShapeGroupCarrier(ProxyArch.Session session): Got exception!", Logger.LogLevel.Error, ex);
@@ -261,16 +261,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         public override void Reload()
         {
             if (Logger.IsDebugEnabled) Logger.DoLog("Starting FidShapeGroupCarrier.Reload()");
-            var count = 0;
+            var retryCount = 0;
             lock (LockObject)
             {
                 // If the retries run out, Reload returns with the old values and no exception.
-                while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-                        { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count); }
+                        { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount); }
                         else
                         {
                             // The server is asked for the current data by OID, parent id and
@@ -284,9 +284,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                     catch (System.ServiceModel.CommunicationException ce)
-                    { ReliableChannelHelper.HandleCommunicationError(ref count, ce, SessionInstance); }
+                    { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance); }
                     catch (System.Net.Sockets.SocketException se)
-                    { ReliableChannelHelper.HandleCommunicationError(ref count, se, SessionInstance); }
+                    { ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance); }
                     catch (System.Exception ex)
                     { Logger.DoLog("FidShapeGroupCarrier.Reload(): Got exception!", Logger.LogLevel.Error, ex); throw; }
                 }
@@ -316,23 +316,23 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // transaction.
                 using (var ts = new TransactionScope(SessionInstance))
                 {
-                    var count = 0;
+                    var retryCount = 0;
                     // The lock is held across remote calls and retries. Other threads that use
                     // this object's LockObject wait for the full retry sequence.
                     lock (LockObject)
                     {
-                        // count only advances inside the ReliableChannelHelper calls, which take
+                        // retryCount only advances inside the ReliableChannelHelper calls, which take
                         // it by ref. Every path that does not break must go through one of them,
                         // or the loop never ends.
-                        while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 // When the service is marked dead and the session is not
                                 // initializing, no call is made. The helper is used to probe the
-                                // service and advance count instead.
+                                // service and advance retryCount instead.
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-                                { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count); }
+                                { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount); }
                                 else
                                 {
                                     // Order matters here. The server is updated first, then the
@@ -352,9 +352,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException ce)
-                            { ReliableChannelHelper.HandleCommunicationError(ref count, ce, SessionInstance); }
+                            { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance); }
                             catch (System.Net.Sockets.SocketException se)
-                            { ReliableChannelHelper.HandleCommunicationError(ref count, se, SessionInstance); }
+                            { ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance); }
                             catch (System.Exception ex)
                             {
                                 Logger.DoLog("FidShapeGroupCarrier:double Diameter: Got exception!", Logger.LogLevel.Error, ex);
@@ -362,7 +362,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                         }
                     }
-                    // This line is reached after a successful call, or once count reaches
+                    // This line is reached after a successful call, or once retryCount reaches
                     // MaxNumberOfRetryAttempts without one. In the second case the field and the
                     // rollback log are unchanged. Exceptions other than the two communication
                     // types skip this line and leave the scope uncommitted.
@@ -391,15 +391,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 using (var ts = new TransactionScope(SessionInstance))
                 {
-                    var count = 0;
+                    var retryCount = 0;
                     lock (LockObject)
                     {
-                        while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-                                { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count); }
+                                { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount); }
                                 else
                                 {
                                     // The server is updated first, then the old tolerance is
@@ -414,9 +414,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException ce)
-                            { ReliableChannelHelper.HandleCommunicationError(ref count, ce, SessionInstance); }
+                            { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance); }
                             catch (System.Net.Sockets.SocketException se)
-                            { ReliableChannelHelper.HandleCommunicationError(ref count, se, SessionInstance); }
+                            { ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance); }
                             catch (System.Exception ex)
                             {
                                 Logger.DoLog("FidShapeGroupCarrier:double DiameterTol: Got exception!", Logger.LogLevel.Error, ex);
@@ -451,15 +451,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 using (var ts = new TransactionScope(SessionInstance))
                 {
-                    var count = 0;
+                    var retryCount = 0;
                     lock (LockObject)
                     {
-                        while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-                                { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count); }
+                                { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount); }
                                 else
                                 {
                                     // The server is updated first, then the old edge count is
@@ -473,9 +473,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException ce)
-                            { ReliableChannelHelper.HandleCommunicationError(ref count, ce, SessionInstance); }
+                            { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance); }
                             catch (System.Net.Sockets.SocketException se)
-                            { ReliableChannelHelper.HandleCommunicationError(ref count, se, SessionInstance); }
+                            { ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance); }
                             catch (System.Exception ex)
                             {
                                 Logger.DoLog("FidShapeGroupCarrier:int NumberOfEdges: Got exception!", Logger.LogLevel.Error, ex);
@@ -509,15 +509,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 using (var ts = new TransactionScope(SessionInstance))
                 {
-                    var count = 0;
+                    var retryCount = 0;
                     lock (LockObject)
                     {
-                        while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-                                { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count); }
+                                { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount); }
                                 else
                                 {
                                     // The server is updated first, then the old angle is logged
@@ -531,9 +531,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException ce)
-                            { ReliableChannelHelper.HandleCommunicationError(ref count, ce, SessionInstance); }
+                            { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance); }
                             catch (System.Net.Sockets.SocketException se)
-                            { ReliableChannelHelper.HandleCommunicationError(ref count, se, SessionInstance); }
+                            { ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance); }
                             catch (System.Exception ex)
                             {
                                 Logger.DoLog("FidShapeGroupCarrier:double StartingAngle: Got exception!", Logger.LogLevel.Error, ex);
@@ -554,17 +554,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         protected override void OnUpdatedAssociation()
         {
             if (Logger.IsDebugEnabled) Logger.DoLog("Starting FidShapeGroupCarrier.OnUpdatedAssociation()");
-            var count = 0;
+            var retryCount = 0;
             lock (LockObject)
             {
                 // Retries are the same as in the property setters, but there is no transaction
                 // scope around this call.
-                while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
-                        { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count); }
+                        { ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount); }
                         else
                         {
                             GetChannel().AssociationChanged_Int_Long(ServerObjectId, ParentId_Long, ServerObjectId, (int)_aid);
@@ -573,9 +573,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                     catch (System.ServiceModel.CommunicationException ce)
-                    { ReliableChannelHelper.HandleCommunicationError(ref count, ce, SessionInstance); }
+                    { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance); }
                     catch (System.Net.Sockets.SocketException se)
-                    { ReliableChannelHelper.HandleCommunicationError(ref count, se, SessionInstance); }
+                    { ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance); }
                     catch (System.Exception ex)
                     {
                         Logger.DoLog("FidShapeGroupCarrier.OnUpdatedAssociation(): Got exception!", Logger.LogLevel.Error, ex);
