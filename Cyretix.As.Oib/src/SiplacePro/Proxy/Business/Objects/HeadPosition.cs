@@ -372,16 +372,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 double Y0 = 0;
                 pdX = 0;
                 pdY = 0;
-                int count = 0;
+                int retryCount = 0;
                 // The lock serializes remote calls for this object, so concurrent callers do not
                 // interleave their retry counts or channel use.
                 lock (LockObject)
                 {
                     // Each attempt either asks the session to re-check the service or calls it.
-                    // The helpers take count by reference and decide how far it advances, so the
+                    // The helpers take retryCount by reference and decide how far it advances, so the
                     // loop's length depends on them and on MaxNumberOfRetryAttempts. A limit of 0
                     // skips the call entirely and returns 0, 0.
-                    while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -390,7 +390,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // able to reach the service before it has been marked alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -406,11 +406,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, ex, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                         }
                         catch (SocketException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, ex, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                         }
                     }
                 }

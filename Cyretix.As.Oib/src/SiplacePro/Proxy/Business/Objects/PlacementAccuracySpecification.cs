@@ -75,14 +75,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			// supplies. That is why it is tied to a single adapter.
 			if (Logger.IsDebugEnabled) Logger.DoLog("Starting PlacementAccuracySpecification()");
 
-			// nLastError is passed by ref to the helper methods, and they advance it. The loop
+			// retryCount is passed by ref to the helper methods, and they advance it. The loop
 			// ends once it reaches MaxNumberOfRetryAttempts.
-			int nLastError = 0;
+			int retryCount = 0;
 			// The lock is held for the whole retry sequence, including every server round trip.
 			// Other callers locking on LockObject wait until all retries finish.
 			lock (LockObject)
 			{
-				while (nLastError < SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try 
 					{
@@ -93,7 +93,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 						{
 							// something really bad has happened and we know about it well before the next exception occurs...
-							ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nLastError);
+							ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 						}
 						else
 						{
@@ -112,11 +112,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						// Communication and socket failures both count as retryable and loop
 						// again. Any other exception, such as a failure inside LoadData, is logged
 						// and rethrown without retry.
-						ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 					}
 					catch (SocketException ex)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 					}
 					catch (Exception ex)
 					{
@@ -140,17 +140,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 			// The retry rules are the same as in the parameterless constructor, but the caller's
 			// session is used through the base constructor.
-			int nLastError = 0;
+			int retryCount = 0;
 			lock (LockObject)
 			{
-				while (nLastError < SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try 
 					{
 						if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 						{
 							// something really bad has happened and we know about it well before the next exception occurs...
-							ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nLastError);
+							ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 						}
 						else
 						{
@@ -161,11 +161,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (CommunicationException ex)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 					}
 					catch (SocketException ex)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 					}
 					catch (Exception ex)
 					{
@@ -358,17 +358,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			if (Logger.IsDebugEnabled) Logger.DoLog("Starting PlacementAccuracySpecification.Reload()");
 
-			int nLastError = 0;
+			int retryCount = 0;
 			lock (LockObject)
 			{
-				while (nLastError < SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try 
 					{
 						if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 						{
 							// something really bad has happened and we know about it well before the next exception occurs...
-							ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nLastError);
+							ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 						}
 						else
 						{
@@ -385,11 +385,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (CommunicationException ex)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 					}
 					catch (SocketException ex)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 					}
 					catch (Exception ex)
 					{
@@ -435,20 +435,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     // The transaction scope wraps the whole retry loop. If an exception escapes,
                     // Commit is skipped and the scope is disposed without committing.
-                    int nLastError = 0;
+                    int retryCount = 0;
                     // The server is updated first, then the old value is recorded for rollback,
                     // then the field changes. If the server call throws, nothing is recorded and
                     // the field stays as it was.
                     lock (LockObject)
                     {
-                        while (nLastError < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
                                     // something really bad has happened and we know about it well before the next exception occurs...
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nLastError);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -466,11 +466,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
 						    catch (CommunicationException ex)
 						    {
-							    ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+							    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						    }
 						    catch (SocketException ex)
 						    {
-							    ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+							    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						    }
 						    catch (Exception ex)
 						    {
@@ -520,17 +520,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     // Same ordering as PositionAccuracy: server call, then rollback record, then
                     // field change.
-                    int nLastError = 0;
+                    int retryCount = 0;
                     lock (LockObject)
                     {
-                        while (nLastError < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
                                     // something really bad has happened and we know about it well before the next exception occurs...
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nLastError);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -547,11 +547,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
 						    catch (CommunicationException ex)
 						    {
-							    ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+							    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						    }
 						    catch (SocketException ex)
 						    {
-							    ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+							    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						    }
 						    catch (Exception ex)
 						    {
@@ -597,17 +597,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     // Same ordering as PositionAccuracy: server call, then rollback record, then
                     // field change.
-                    int nLastError = 0;
+                    int retryCount = 0;
                     lock (LockObject)
                     {
-                        while (nLastError < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
                                     // something really bad has happened and we know about it well before the next exception occurs...
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nLastError);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -624,11 +624,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
 						    catch (CommunicationException ex)
 						    {
-							    ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+							    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						    }
 						    catch (SocketException ex)
 						    {
-							    ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+							    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						    }
 						    catch (Exception ex)
 						    {
@@ -659,17 +659,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 			// The retry rules are the same as in the constructors. A non-communication failure is
 			// logged and rethrown.
-			int nLastError = 0;
+			int retryCount = 0;
 			lock (LockObject)
 			{
-				while (nLastError < SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try 
 					{
 						if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 						{
 							// something really bad has happened and we know about it well before the next exception occurs...
-							ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nLastError);
+							ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 						}
 						else
 						{
@@ -680,11 +680,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (CommunicationException ex)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 					}
 					catch (SocketException ex)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref nLastError, ex, SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 					}
 					catch (Exception ex)
 					{

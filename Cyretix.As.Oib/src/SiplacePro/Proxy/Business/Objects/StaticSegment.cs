@@ -35,16 +35,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // with anything else the session records during it.
             using (TransactionScope scope = new TransactionScope(base.SessionInstance))
             {
-                int count = 0;
+                int retryCount = 0;
                 lock (base.LockObject)
                 {
-                    while (((ulong) count) < base.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (((ulong) retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref count);
+                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -75,11 +75,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException exception)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, exception, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException exception2)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, exception2, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
                         }
                         catch (Exception exception3)
                         {
@@ -104,16 +104,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             using (TransactionScope scope = new TransactionScope(base.SessionInstance))
             {
-                int count = 0;
+                int retryCount = 0;
                 lock (base.LockObject)
                 {
-                    while (((ulong) count) < base.SessionInstance.MaxNumberOfRetryAttempts)
+                    while (((ulong) retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref count);
+                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -137,11 +137,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException exception)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, exception, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException exception2)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, exception2, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
                         }
                         catch (Exception exception3)
                         {
@@ -180,16 +180,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting StaticSegment()", new object[0]);
             }
-            int count = 0;
+            int retryCount = 0;
             lock (base.LockObject)
             {
-                while (((ulong) count) < base.SessionInstance.MaxNumberOfRetryAttempts)
+                while (((ulong) retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
                         {
-                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref count);
+                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -200,11 +200,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exception)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref count, exception, base.SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException exception2)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref count, exception2, base.SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
                     }
                     catch (Exception exception3)
                     {
@@ -224,16 +224,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting StaticSegment()", new object[0]);
             }
-            int count = 0;
+            int retryCount = 0;
             lock (base.LockObject)
             {
-                while (((ulong) count) < base.SessionInstance.MaxNumberOfRetryAttempts)
+                while (((ulong) retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
                         {
-                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref count);
+                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -244,11 +244,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exception)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref count, exception, base.SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException exception2)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref count, exception2, base.SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
                     }
                     catch (Exception exception3)
                     {
@@ -395,16 +395,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting StaticSegment.Reload()", new object[0]);
             }
-            int count = 0;
+            int retryCount = 0;
             lock (base.LockObject)
             {
-                while (((ulong) count) < base.SessionInstance.MaxNumberOfRetryAttempts)
+                while (((ulong) retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
                         {
-                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref count);
+                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -416,11 +416,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exception)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref count, exception, base.SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException exception2)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref count, exception2, base.SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
                     }
                     catch (Exception exception3)
                     {
@@ -461,14 +461,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // disposes the scope uncommitted.
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (base.LockObject)
                         {
                             // Each pass either reconnects or does the real call.
                             // HandleCommunicationError and ForceCheckAlive advance the count by
                             // reference, and the loop ends once it reaches
                             // MaxNumberOfRetryAttempts.
-                            while (((ulong) count) < base.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (((ulong) retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
@@ -477,7 +477,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // probed before the next attempt.
                                     if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref count);
+                                        ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -496,11 +496,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, exception, base.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, exception2, base.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
                                 }
                                 catch (Exception exception3)
                                 {
@@ -530,16 +530,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (base.LockObject)
                         {
-                            while (((ulong) count) < base.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (((ulong) retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref count);
+                                        ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -556,11 +556,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, exception, base.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, exception2, base.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
                                 }
                                 catch (Exception exception3)
                                 {
@@ -589,16 +589,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (base.LockObject)
                         {
-                            while (((ulong) count) < base.SessionInstance.MaxNumberOfRetryAttempts)
+                            while (((ulong) retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref count);
+                                        ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -613,11 +613,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, exception, base.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException exception2)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, exception2, base.SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
                                 }
                                 catch (Exception exception3)
                                 {
@@ -642,16 +642,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting StaticSegment.OnUpdatedAssociation()", new object[0]);
             }
-            int count = 0;
+            int retryCount = 0;
             lock (base.LockObject)
             {
-                while (((ulong) count) < base.SessionInstance.MaxNumberOfRetryAttempts)
+                while (((ulong) retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing)
                         {
-                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref count);
+                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -662,11 +662,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (CommunicationException exception)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref count, exception, base.SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, base.SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException exception2)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref count, exception2, base.SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception2, base.SessionInstance);
                     }
                     catch (Exception exception3)
                     {

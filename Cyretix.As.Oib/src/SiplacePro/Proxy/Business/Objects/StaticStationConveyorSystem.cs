@@ -1113,7 +1113,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       pdFixedRailPosition = 0.0;
       try
       {
-        int nEvaluatedWrapWhileIterator = 0;
+        int retryCount = 0;
         // The lock is held for all retry attempts, so other calls on this object that take
         // LockObject, including LoadData, wait until the retries end.
         lock(LockObject)
@@ -1121,7 +1121,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           // HandleCommunicationError takes the counter by ref and decides how fast it rises. A
           // successful call leaves the loop through break. If MaxNumberOfRetryAttempts is 0 or
           // less, no call is made and false is returned.
-          while (nEvaluatedWrapWhileIterator < SessionInstance.MaxNumberOfRetryAttempts)
+          while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
           {
             try
             {
@@ -1135,11 +1135,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
               // Only communication and socket errors are retried. Any other exception goes to the
               // outer catch, where it is logged and rethrown.
-              Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nEvaluatedWrapWhileIterator, ex, SessionInstance);
+              Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
             }
             catch (System.Net.Sockets.SocketException ex)
             {
-              Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nEvaluatedWrapWhileIterator, ex, SessionInstance);
+              Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
             }
           }
         }
@@ -1169,12 +1169,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       pdFixedRailPosition = 0.0;
       try
       {
-        int nEvaluatedWrapWhileIterator = 0;
+        int retryCount = 0;
         lock(LockObject)
         {
           // The counter advances only through HandleCommunicationError. A successful call leaves
           // the loop through break.
-          while (nEvaluatedWrapWhileIterator < SessionInstance.MaxNumberOfRetryAttempts)
+          while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
           {
             try
             {
@@ -1186,11 +1186,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-              Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nEvaluatedWrapWhileIterator, ex, SessionInstance);
+              Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
             }
             catch (System.Net.Sockets.SocketException ex)
             {
-              Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref nEvaluatedWrapWhileIterator, ex, SessionInstance);
+              Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
             }
           }
         }

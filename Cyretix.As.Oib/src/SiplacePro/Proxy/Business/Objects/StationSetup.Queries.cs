@@ -45,17 +45,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				// without Commit, and the scope is disposed uncommitted.
 				using (var outerTransactionScope = new TransactionScope(SessionInstance))
 				{
-                var nTurnCounter = 0;
+                var retryCount = 0;
                 // The lock is held across all retry attempts, including the alive checks. Calls on
                 // this object are serialized for the whole duration of the retries, not just for
                 // one attempt.
                 lock (LockObject)
                 {
-                    // nTurnCounter is only advanced by the helper calls, which take it by ref. The
+                    // retryCount is only advanced by the helper calls, which take it by ref. The
                     // loop therefore ends in one of three ways: break after a successful call, the
                     // helpers pushing the counter to MaxNumberOfRetryAttempts, or an exception
                     // leaving the method.
-                    while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -67,7 +67,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // When the connection is marked dead, this pass makes no service
                                 // call. The next pass retries the call once the alive check has
                                 // run and consumed a turn.
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -104,11 +104,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                             // Communication and socket failures are counted as retry turns. Any
                             // other exception is logged and rethrown at once, without retrying.
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException sockEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                         }
 				        catch (System.Exception generalEx)
 				        {
@@ -146,10 +146,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	            // Stays false if every retry turn is used up before a call succeeds. A false
 	            // result can therefore mean either "not supported" or "no answer".
 	            var retVal = false;			
-                var nTurnCounter = 0;
+                var retryCount = 0;
                 lock (LockObject)
                 {
-                    while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -158,7 +158,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // CheckAlive doesn't return false if the service is alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -177,11 +177,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException comEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                         }
 				catch (System.Net.Sockets.SocketException sockEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                         }
 			        }
 		            }
@@ -212,10 +212,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			
 	            // Stays false if the retries run out without a successful call.
 	            var retVal = false;			
-                var nTurnCounter = 0;
+                var retryCount = 0;
                 lock (LockObject)
                 {
-                    while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -224,7 +224,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // CheckAlive doesn't return false if the service is alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -244,11 +244,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException comEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                         }
 				catch (System.Net.Sockets.SocketException sockEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                         }
 			        }
 		            }
@@ -275,10 +275,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	            // Stays 0 if no call succeeds, so the result is then the enum member whose value
 	            // is 0, or an unnamed value if none is 0.
 	            var retVal = 0;			
-                var nTurnCounter = 0;
+                var retryCount = 0;
                 lock (LockObject)
                 {
-                    while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -287,7 +287,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // CheckAlive doesn't return false if the service is alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -306,11 +306,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException comEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                         }
 				catch (System.Net.Sockets.SocketException sockEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                         }
 			        }
 		            }
@@ -345,10 +345,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 	            // is committed before the business-rule hook runs.
 	            using (var outerTransactionScope = new TransactionScope(SessionInstance))
 	            {
-                var nTurnCounter = 0;
+                var retryCount = 0;
                 lock (LockObject)
                 {
-                    while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -357,7 +357,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // CheckAlive doesn't return false if the service is alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -377,11 +377,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException comEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                         }
 				catch (System.Net.Sockets.SocketException sockEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                         }
 			        }
 		            }
@@ -420,10 +420,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				dMax = 0.0;
 	            using (var outerTransactionScope = new TransactionScope(SessionInstance))
 	            {
-                var nTurnCounter = 0;
+                var retryCount = 0;
                 lock (LockObject)
                 {
-                    while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -432,7 +432,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // CheckAlive doesn't return false if the service is alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -453,11 +453,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException comEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                         }
 				catch (System.Net.Sockets.SocketException sockEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                         }
 			        }
 					   
@@ -489,10 +489,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				var nLaneIdAsInt = (int)nLaneId;
 			
 	            var retVal = 0.0;			
-                var nTurnCounter = 0;
+                var retryCount = 0;
                 lock (LockObject)
                 {
-                    while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -501,7 +501,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // CheckAlive doesn't return false if the service is alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -519,11 +519,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException comEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                         }
 				catch (System.Net.Sockets.SocketException sockEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                         }
 			        }
 		            }
@@ -551,10 +551,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			
 	            Point3d retVal = null;			
 	            Contracts.Data.Business.Objects.Point3d retValAsObjectBase = null;
-                var nTurnCounter = 0;
+                var retryCount = 0;
                 lock (LockObject)
                 {
-                    while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -563,7 +563,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // CheckAlive doesn't return false if the service is alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -582,11 +582,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException comEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                         }
 				catch (System.Net.Sockets.SocketException sockEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                         }
 			        }
 		            }
@@ -625,10 +625,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			
 	            Point3d retVal = null;			
 	            Contracts.Data.Business.Objects.Point3d retValAsObjectBase = null;
-                var nTurnCounter = 0;
+                var retryCount = 0;
                 lock (LockObject)
                 {
-                    while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -637,7 +637,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // CheckAlive doesn't return false if the service is alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -657,11 +657,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException comEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                         }
 				catch (System.Net.Sockets.SocketException sockEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                         }
 			        }
 		            }
@@ -693,10 +693,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				
 			
 	            var retVal = false;			
-                var nTurnCounter = 0;
+                var retryCount = 0;
                 lock (LockObject)
                 {
-                    while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -705,7 +705,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // CheckAlive doesn't return false if the service is alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -723,11 +723,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException comEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                         }
 				catch (System.Net.Sockets.SocketException sockEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                         }
 			        }
 		            }
@@ -759,10 +759,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			var pdFixedRailPositionAsDouble = 0.0;
 			pdFixedRailPosition = 0.0;
 	            var retVal = false;			
-                var nTurnCounter = 0;
+                var retryCount = 0;
                 lock (LockObject)
                 {
-                    while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -771,7 +771,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // CheckAlive doesn't return false if the service is alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -791,11 +791,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException comEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                         }
 				catch (System.Net.Sockets.SocketException sockEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                         }
 			        }
 		                             // Copied inside the lock, after the loop, from whatever the
@@ -826,10 +826,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		        Common.Proxy.Logging.Logger.DoLog("Starting StationSetup.OnUpdatedAssociation()");
 		    }
 					
-            var nTurnCounter = 0;
+            var retryCount = 0;
             lock (LockObject)
             {
-                while (nTurnCounter < SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -838,7 +838,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // CheckAlive doesn't return false if the service is alive.
                         if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                         {
-                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nTurnCounter);
+                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -856,11 +856,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (System.ServiceModel.CommunicationException comEx)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, comEx, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, comEx, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException sockEx)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref nTurnCounter, sockEx, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockEx, SessionInstance);
                     }
 				    catch (System.Exception generalEx)
 				    {
