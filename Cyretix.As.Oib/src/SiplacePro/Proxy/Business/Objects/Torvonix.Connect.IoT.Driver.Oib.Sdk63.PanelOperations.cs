@@ -64,12 +64,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     // Counts failed attempts. The retry helpers take it by ref and advance it, and
                     // that is what ends the loop.
-                    int cnt = 0;
+                    int retryCount = 0;
                     lock (LockObject)
                     {
                         // If the loop ends by reaching the limit, no server call succeeded, yet
                         // the code after it still commits the transaction.
-                        while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -78,7 +78,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // which uses up attempts instead of calling a dead channel.
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -114,13 +114,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             catch (System.ServiceModel.CommunicationException e)
                             {
                                 // CommunicationException and SocketException are the only errors
-                                // that are retried. The helper advances cnt, and the loop tries
+                                // that are retried. The helper advances retryCount, and the loop tries
                                 // again.
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                             }
                             catch (System.Net.Sockets.SocketException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                             }
                             catch(System.Exception e) 
                             {
@@ -156,16 +156,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // bounded retry loop, Commit, then a business rule hook outside the transaction.
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope trans = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
                 {
-                    int cnt = 0;
+                    int retryCount = 0;
                     lock (LockObject)
                     {
-                        while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     continue;
                                 }
                                 
@@ -178,11 +178,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                             }
                             catch (System.Net.Sockets.SocketException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                             }
                         }
                     }
@@ -211,16 +211,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope trans = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
                 {
-                    int cnt = 0;
+                    int retryCount = 0;
                     lock (LockObject)
                     {
-                        while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     continue;
                                 }
                                 
@@ -233,11 +233,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                             }
                             catch (System.Net.Sockets.SocketException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                             }
                         }
                     }
@@ -270,16 +270,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 System.Int32 localNColumn = (System.Int32)nColumn;
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope trans = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
                 {
-                    int cnt = 0;
+                    int retryCount = 0;
                     lock (LockObject)
                     {
-                        while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     continue;
                                 }
                                 
@@ -292,11 +292,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                             }
                             catch (System.Net.Sockets.SocketException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                             }
                         }
                     }
@@ -327,16 +327,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 System.String returnGetNameAt = null; 
                 System.Int32 localNRow = (System.Int32) nRow;
                 System.Int32 localNColumn = (System.Int32) nColumn;
-                int cnt = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
                             
@@ -348,11 +348,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                         }
                     }
                 }
@@ -384,16 +384,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.FiducialPlacement transferNewObjectNew = null; 
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope trans = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
                 {
-                    int cnt = 0;
+                    int retryCount = 0;
                     lock (LockObject)
                     {
-                        while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     continue;
                                 }
                                 
@@ -406,11 +406,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                             }
                             catch (System.Net.Sockets.SocketException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                             }
                         }
 						// Reloads this panel while still under the lock, so its sub-objects
@@ -454,16 +454,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope trans = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
                 {
-                    int cnt = 0;
+                    int retryCount = 0;
                     lock (LockObject)
                     {
-                        while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     continue;
                                 }
                                 
@@ -476,11 +476,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                             }
                             catch (System.Net.Sockets.SocketException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                             }
                         }
                     }
@@ -509,16 +509,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // Stays 0.0 if the loop ends at the attempt limit, which cannot be told apart from
                 // a real thickness of zero.
                 System.Double returnGetMaxThicknessOfPanels = 0.0; 
-                int cnt = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
                             
@@ -531,11 +531,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                         }
                     }
                 }
@@ -561,16 +561,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope trans = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
                 {
-                    int cnt = 0;
+                    int retryCount = 0;
                     lock (LockObject)
                     {
-                        while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     continue;
                                 }
                                 
@@ -583,11 +583,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                             }
                             catch (System.Net.Sockets.SocketException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                             }
                         }
                     }
@@ -616,16 +616,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // Stays false if the loop ends at the attempt limit, which reads the same as a
                 // right-handed answer.
                 System.Boolean returnIsLeftCoordSys = false; 
-                int cnt = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
                             
@@ -636,11 +636,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                         }
                     }
                 }
@@ -666,16 +666,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // Stays null if the loop ends at the attempt limit.
                 System.String returnGetFullName = null; 
-                int cnt = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
                             
@@ -687,11 +687,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (System.ServiceModel.CommunicationException e)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                         }
                         catch (System.Net.Sockets.SocketException e)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                         }
                     }
                 }
@@ -725,16 +725,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix transferNewObjectNew = null; 
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope trans = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance))
                 {
-                    int cnt = 0;
+                    int retryCount = 0;
                     lock (LockObject)
                     {
-                        while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     continue;
                                 }
                                 
@@ -746,11 +746,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (System.ServiceModel.CommunicationException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                             }
                             catch (System.Net.Sockets.SocketException e)
                             {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                             }
                         }
 						// Reloads this panel under the lock before the new sub-panel proxy is
@@ -799,16 +799,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 			// This method opens no transaction of its own. Any enclosing transaction is the
 			// caller's.
-			int cnt = 0;
+			int retryCount = 0;
             lock (LockObject)
             {
-                while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                         {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 							continue;
 						}
                         
@@ -820,11 +820,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     catch (System.ServiceModel.CommunicationException e)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);                                                                
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);                                                                
                     }
                     catch (System.Net.Sockets.SocketException e)
                     {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref cnt, e, SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                     }
                     catch(System.Exception e) 
                     {

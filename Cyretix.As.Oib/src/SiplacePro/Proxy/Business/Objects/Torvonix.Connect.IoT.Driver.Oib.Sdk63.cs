@@ -35,13 +35,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             // Commit runs only after the retry loop ends without an exception. If an exception
             // escapes, the scope is disposed uncommitted.
             using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transScope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                int num = 0;
+                int retryCount = 0;
                 // The lock is held across the remote call and every retry. Other threads using
                 // this object wait until creation finishes or fails.
                 lock (LockObject) {
-                    // The loop ends on success through break, or once num reaches
-                    // MaxNumberOfRetryAttempts. Only the helper calls below change num.
-                    while ((num < SessionInstance.MaxNumberOfRetryAttempts)) {
+                    // The loop ends on success through break, or once retryCount reaches
+                    // MaxNumberOfRetryAttempts. Only the helper calls below change retryCount.
+                    while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                         try {
                             // The service is not called while the session is marked dead, unless
                             // the session is still initializing. In that case the call is
@@ -49,9 +49,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             if (((SessionInstance.IsServiceAlive == false) 
                                         && (SessionInstance.IsInitializing == false))) {
                                 // This does not call the service. The helper probes the connection
-                                // and may advance num, so a dead service uses up attempts instead
+                                // and may advance retryCount, so a dead service uses up attempts instead
                                 // of looping forever.
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else {
                                 Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VisionSystem data = new Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VisionSystem();
@@ -70,11 +70,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         }
                         catch (System.ServiceModel.CommunicationException cex) {
                             // Connection-level failures are handed to the helper, which updates
-                            // num and session state. The loop then tries again.
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, cex, SessionInstance);
+                            // retryCount and session state. The loop then tries again.
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException sex) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, sex, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                         }
                         catch (System.Exception ex) {
                             Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("VisionSystem(ProxyBiz.StaticVisionSystem objStaticVisionSystem): Got except" +
@@ -100,16 +100,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             // Commit runs only if the loop ends without an exception. An exception leaves the
             // scope uncommitted on dispose.
             using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transScope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                int num = 0;
+                int retryCount = 0;
                 lock (LockObject) {
-                    while ((num < SessionInstance.MaxNumberOfRetryAttempts)) {
+                    while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                         try {
                             // The service is not called while the session is marked dead, unless
                             // it is still initializing.
                             if (((SessionInstance.IsServiceAlive == false) 
                                         && (SessionInstance.IsInitializing == false))) {
-                                // The helper probes the connection and may advance num.
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                // The helper probes the connection and may advance retryCount.
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else {
                                 Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VisionSystem data = new Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.VisionSystem();
@@ -125,12 +125,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             }
                         }
                         catch (System.ServiceModel.CommunicationException cex) {
-                            // Connection-level failures go to the helper, which advances num. The
+                            // Connection-level failures go to the helper, which advances retryCount. The
                             // loop then tries again.
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, cex, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException sex) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, sex, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                         }
                         catch (System.Exception ex) {
                             Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("VisionSystem(ProxyBiz.StaticVisionSystem objStaticVisionSystem, ProxyArch.Se" +
@@ -167,15 +167,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             if (Cyretix.As.Oib.Common.Proxy.Logging.Logger.IsDebugEnabled) {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting VisionSystem()");
             }
-            // Same retry pattern: attempts are bounded by MaxNumberOfRetryAttempts, and num
+            // Same retry pattern: attempts are bounded by MaxNumberOfRetryAttempts, and retryCount
             // advances only inside the helpers.
-            int num = 0;
+            int retryCount = 0;
             lock (LockObject) {
-                while ((num < SessionInstance.MaxNumberOfRetryAttempts)) {
+                while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                     try {
                         if (((SessionInstance.IsServiceAlive == false) 
                                     && (SessionInstance.IsInitializing == false))) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         }
                         else {
                             // LoadData runs before the session is marked alive. An exception
@@ -186,10 +186,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         }
                     }
                     catch (System.ServiceModel.CommunicationException cex) {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, cex, SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException sex) {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, sex, SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                     }
                     catch (System.Exception ex) {
                         Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("VisionSystem(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -208,13 +208,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             if (Cyretix.As.Oib.Common.Proxy.Logging.Logger.IsDebugEnabled) {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting VisionSystem()");
             }
-            int num = 0;
+            int retryCount = 0;
             lock (LockObject) {
-                while ((num < SessionInstance.MaxNumberOfRetryAttempts)) {
+                while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                     try {
                         if (((SessionInstance.IsServiceAlive == false) 
                                     && (SessionInstance.IsInitializing == false))) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         }
                         else {
                             // The server returns the new record, and LoadData registers it in the
@@ -225,10 +225,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         }
                     }
                     catch (System.ServiceModel.CommunicationException cex) {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, cex, SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException sex) {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, sex, SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                     }
                     catch (System.Exception ex) {
                         Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("VisionSystem(ProxyArch.Session session): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -363,13 +363,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting VisionSystem.Reload()");
             }
             // Same bounded retry as the constructors.
-            int num = 0;
+            int retryCount = 0;
             lock (LockObject) {
-                while ((num < SessionInstance.MaxNumberOfRetryAttempts)) {
+                while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                     try {
                         if (((SessionInstance.IsServiceAlive == false) 
                                     && (SessionInstance.IsInitializing == false))) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         }
                         else {
                             // OID, parent id and server object id together identify the record on
@@ -383,10 +383,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         }
                     }
                     catch (System.ServiceModel.CommunicationException cex) {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, cex, SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException sex) {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, sex, SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                     }
                     catch (System.Exception ex) {
                         Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("VisionSystem.Reload(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -403,13 +403,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Attributes.Model(true)]
         public StaticVisionSystem StaticVisionSystem {
             get {
-                int num = 0;
+                int retryCount = 0;
                 lock (LockObject) {
-                    while ((num < SessionInstance.MaxNumberOfRetryAttempts)) {
+                    while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                         try {
                             if (((SessionInstance.IsServiceAlive == false) 
                                         && (SessionInstance.IsInitializing == false))) {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else {
                                 // Resolution is lazy. A proxy that is already resolved is returned
@@ -445,10 +445,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             }
                         }
                         catch (System.ServiceModel.CommunicationException cex) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, cex, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException sex) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, sex, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                         }
                         catch (System.Exception ex) {
                             Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("VisionSystem:ProxyBiz.StaticVisionSystem StaticVisionSystem: Got exception" +
@@ -473,13 +473,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 // server call.
                 ValidateObjectSessionInstances(value);
                 using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transScope = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                    int num = 0;
+                    int retryCount = 0;
                     lock (LockObject) {
-                        while ((num < SessionInstance.MaxNumberOfRetryAttempts)) {
+                        while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                             try {
                                 if (((SessionInstance.IsServiceAlive == false) 
                                             && (SessionInstance.IsInitializing == false))) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else {
                                     if ((value != default(StaticVisionSystem))) {
@@ -522,10 +522,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException cex) {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, cex, SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException sex) {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, sex, SessionInstance);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                             }
                             catch (System.Exception ex) {
                                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("VisionSystem:ProxyBiz.StaticVisionSystem StaticVisionSystem: Got exception" +
@@ -548,13 +548,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             if (Cyretix.As.Oib.Common.Proxy.Logging.Logger.IsDebugEnabled) {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting VisionSystem.OnUpdatedAssociation()");
             }
-            int num = 0;
+            int retryCount = 0;
             lock (LockObject) {
-                while ((num < SessionInstance.MaxNumberOfRetryAttempts)) {
+                while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                     try {
                         if (((SessionInstance.IsServiceAlive == false) 
                                     && (SessionInstance.IsInitializing == false))) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         }
                         else {
                             GetChannel().AssociationChanged_Int_Long(ServerObjectId, ParentId_Long, ServerObjectId, ((int)(_aid)));
@@ -563,10 +563,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         }
                     }
                     catch (System.ServiceModel.CommunicationException cex) {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, cex, SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException sex) {
-                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref num, sex, SessionInstance);
+                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                     }
                     catch (System.Exception ex) {
                         Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("VisionSystem.OnUpdatedAssociation(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);

@@ -62,12 +62,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // The counter starts at 0 and counts up toward MaxNumberOfRetryAttempts despite
                 // its name. The helpers advance it through the ref argument; with a maximum of 3
                 // the loop gives up after the third counted failure.
-                var emRetryAttemptsLeft = 0;
+                var retryCount = 0;
                 // The lock covers the whole retry loop, so other calls on this object wait while
                 // retries are in progress.
                 lock (LockObject)
                 {
-                    while (emRetryAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -77,7 +77,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // service alive.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref emRetryAttemptsLeft);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -117,11 +117,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // in case this communication link dies unexpectedly
                         catch (System.ServiceModel.CommunicationException eCom)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eCom, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, eCom, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException eSock)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eSock, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, eSock, SessionInstance);
                         }
                         catch (Exception eGeneric)
                         {
@@ -157,16 +157,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             using (var transaction = new TransactionScope(SessionInstance))
             {
-                var emRetryAttemptsLeft = 0;
+                var retryCount = 0;
                 lock (LockObject)
                 {
-                    while (emRetryAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref emRetryAttemptsLeft);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -197,11 +197,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // in case this communication link dies unexpectedly
                         catch (System.ServiceModel.CommunicationException eCom)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eCom, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, eCom, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException eSock)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eSock, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, eSock, SessionInstance);
                         }
                         catch (Exception eGeneric)
                         {
@@ -249,16 +249,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             // Unlike the constructors that take initial values, the parameterless ones run without
             // a TransactionScope, so nothing is committed here.
-            var emRetryAttemptsLeft = 0;
+            var retryCount = 0;
             lock (LockObject)
             {
-                while (emRetryAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                         {
-                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref emRetryAttemptsLeft);
+                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -275,11 +275,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // in case this communication link dies unexpectedly
                     catch (System.ServiceModel.CommunicationException eCom)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eCom, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, eCom, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException eSock)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eSock, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, eSock, SessionInstance);
                     }
                     catch (Exception eGeneric)
                     {
@@ -304,16 +304,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Logger.DoLog("Starting TrayFeederAssignment()");
             }
-            var emRetryAttemptsLeft = 0;
+            var retryCount = 0;
             lock (LockObject)
             {
-                while (emRetryAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                         {
-                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref emRetryAttemptsLeft);
+                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -328,11 +328,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // in case this communication link dies unexpectedly
                     catch (System.ServiceModel.CommunicationException eCom)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eCom, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, eCom, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException eSock)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eSock, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, eSock, SessionInstance);
                     }
                     catch (Exception eGeneric)
                     {
@@ -488,16 +488,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Logger.DoLog("Starting TrayFeederAssignment.Reload()");
             }
-            var emRetryAttemptsLeft = 0;
+            var retryCount = 0;
             lock (LockObject)
             {
-                while (emRetryAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                         {
-                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref emRetryAttemptsLeft);
+                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -512,11 +512,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // in case this communication link dies unexpectedly
                     catch (System.ServiceModel.CommunicationException eCom)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eCom, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, eCom, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException eSock)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eSock, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, eSock, SessionInstance);
                     }
                     catch (Exception eGeneric)
                     {
@@ -562,16 +562,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
                 using (var transaction = new TransactionScope(SessionInstance))
                 {
-                    var emRetryAttemptsLeft = 0;
+                    var retryCount = 0;
                     lock (LockObject)
                     {
-                        while (emRetryAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref emRetryAttemptsLeft);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -592,11 +592,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // in case this communication link dies unexpectedly
                             catch (System.ServiceModel.CommunicationException eCom)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eCom, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, eCom, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException eSock)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eSock, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, eSock, SessionInstance);
                             }
                             catch (Exception eGeneric)
                             {
@@ -637,16 +637,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
                 using (var transaction = new TransactionScope(SessionInstance))
                 {
-                    var emRetryAttemptsLeft = 0;
+                    var retryCount = 0;
                     lock (LockObject)
                     {
-                        while (emRetryAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref emRetryAttemptsLeft);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -664,11 +664,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // in case this communication link dies unexpectedly
                             catch (System.ServiceModel.CommunicationException eCom)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eCom, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, eCom, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException eSock)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eSock, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, eSock, SessionInstance);
                             }
                             catch (Exception eGeneric)
                             {
@@ -709,16 +709,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
                 using (var transaction = new TransactionScope(SessionInstance))
                 {
-                    var emRetryAttemptsLeft = 0;
+                    var retryCount = 0;
                     lock (LockObject)
                     {
-                        while (emRetryAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref emRetryAttemptsLeft);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -736,11 +736,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // in case this communication link dies unexpectedly
                             catch (System.ServiceModel.CommunicationException eCom)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eCom, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, eCom, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException eSock)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eSock, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, eSock, SessionInstance);
                             }
                             catch (Exception eGeneric)
                             {
@@ -782,16 +782,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
                 using (var transaction = new TransactionScope(SessionInstance))
                 {
-                    var emRetryAttemptsLeft = 0;
+                    var retryCount = 0;
                     lock (LockObject)
                     {
-                        while (emRetryAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref emRetryAttemptsLeft);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -809,11 +809,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // in case this communication link dies unexpectedly
                             catch (System.ServiceModel.CommunicationException eCom)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eCom, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, eCom, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException eSock)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eSock, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, eSock, SessionInstance);
                             }
                             catch (Exception eGeneric)
                             {
@@ -1414,18 +1414,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Logger.DoLog("Starting TrayFeederAssignment.OnUpdatedAssociation()");
             }
-            var emRetryAttemptsLeft = 0;
+            var retryCount = 0;
             lock (LockObject)
             {
                 // Notifies the service of an association change with the same retry rules as the
                 // setters, but with no TransactionScope and no undo record.
-                while (emRetryAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
                         if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                         {
-                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref emRetryAttemptsLeft);
+                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -1441,11 +1441,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // in case this communication link dies unexpectedly
                     catch (System.ServiceModel.CommunicationException eCom)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eCom, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, eCom, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException eSock)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref emRetryAttemptsLeft, eSock, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, eSock, SessionInstance);
                     }
                     catch (Exception eGeneric)
                     {

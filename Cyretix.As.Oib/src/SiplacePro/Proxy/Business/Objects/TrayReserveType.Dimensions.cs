@@ -35,7 +35,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // This value is returned unchanged when SessionInstance is null, or when the loop
                 // ends because every attempt was used up without an exception escaping.
                 double val = 0.0D;
-                int num = 0;
+                int retryCount = 0;
                 // With no session there is no channel and no retry limit to read, so the getter
                 // skips the server and returns the default.
                 if (SessionInstance != null)
@@ -44,10 +44,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // wait until this read succeeds, runs out of attempts or throws.
                     lock (LockObject)
                     {
-                        // The loop ends only when num reaches MaxNumberOfRetryAttempts or the goto
-                        // leaves it. num is passed by ref to the helpers below, so they decide how
+                        // The loop ends only when retryCount reaches MaxNumberOfRetryAttempts or the goto
+                        // leaves it. retryCount is passed by ref to the helpers below, so they decide how
                         // fast it advances.
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -71,13 +71,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     goto EndMethod;
                                 }
                                 // When the service is not known to be alive, this check runs in
-                                // place of the call. Because num is passed by ref, these checks
+                                // place of the call. Because retryCount is passed by ref, these checks
                                 // can use up attempts too.
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 // Only communication and socket faults are retried. Anything else,
@@ -112,13 +112,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     // The retry counter starts fresh on each write and is not shared with reads or
                     // other setters.
-                    int num = 0;
+                    int retryCount = 0;
 
                     // The same LockObject guards reads and writes, so a write never runs alongside
                     // a read on this object.
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -134,11 +134,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                                 // As in the getter, these alive checks can use up attempts from
                                 // the same counter as the real calls.
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 // The log text names the property and its type. Keep it in step if
@@ -171,13 +171,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             get
             {
                 double val = 0.0D;
-                int num = 0;
+                int retryCount = 0;
                 // A null session yields 0.0 without contacting the server.
                 if (SessionInstance != null)
                 {
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -187,11 +187,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:double Width: Got exception!", Logger.LogLevel.Error, ex);
@@ -215,11 +215,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 using (var tsscope = new TransactionScope(SessionInstance))
                 {
 
-                    int num = 0;
+                    int retryCount = 0;
 
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -230,11 +230,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     goto EndMethod;
                                 }
 
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:double Width: Got exception!", Logger.LogLevel.Error, ex);
@@ -262,12 +262,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             get
             {
                 double val = 0.0D;
-                int num = 0;
+                int retryCount = 0;
                 if (SessionInstance != null)
                 {
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -277,11 +277,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:double Height: Got exception!", Logger.LogLevel.Error, ex);
@@ -305,11 +305,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 using (var tsscope = new TransactionScope(SessionInstance))
                 {
 
-                    int num = 0;
+                    int retryCount = 0;
 
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -320,11 +320,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     goto EndMethod;
                                 }
 
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:double Height: Got exception!", Logger.LogLevel.Error, ex);
@@ -354,12 +354,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // This is the value returned when there is no session or every attempt was used
                 // up.
                 int var = 0;
-                int num = 0;
+                int retryCount = 0;
                 if (SessionInstance != null)
                 {
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -369,11 +369,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:int Columns: Got exception!", Logger.LogLevel.Error, ex);
@@ -396,12 +396,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 using (var tsscope = new TransactionScope(SessionInstance))
                 {
 
-                    int num = 0;
+                    int retryCount = 0;
 
 
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -412,11 +412,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     goto EndMethod;
                                 }
 
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:int Columns: Got exception!", Logger.LogLevel.Error, ex);
@@ -445,12 +445,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // This is the value returned when there is no session or every attempt was used
                 // up.
                 int var = 0;
-                int num = 0;
+                int retryCount = 0;
                 if (SessionInstance != null)
                 {
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -460,11 +460,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:int Rows: Got exception!", Logger.LogLevel.Error, ex);
@@ -487,12 +487,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 using (var tsscope = new TransactionScope(SessionInstance))
                 {
 
-                    int num = 0;
+                    int retryCount = 0;
 
 
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -503,11 +503,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     goto EndMethod;
                                 }
 
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:int Rows: Got exception!", Logger.LogLevel.Error, ex);
@@ -536,12 +536,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             get
             {
                 double val = 0.0D;
-                int num = 0;
+                int retryCount = 0;
                 if (SessionInstance != null)
                 {
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -553,11 +553,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:double SeperationDistanceX: Got exception!", Logger.LogLevel.Error, ex);
@@ -579,11 +579,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 using (var tsscope = new TransactionScope(SessionInstance))
                 {
 
-                    int num = 0;
+                    int retryCount = 0;
 
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -594,11 +594,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     goto EndMethod;
                                 }
 
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:double SeperationDistanceX: Got exception!", Logger.LogLevel.Error, ex);
@@ -626,12 +626,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             get
             {
                 double val = 0.0D;
-                int num = 0;
+                int retryCount = 0;
                 if (SessionInstance != null)
                 {
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -643,11 +643,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:double SeperationDistanceY: Got exception!", Logger.LogLevel.Error, ex);
@@ -669,11 +669,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 using (var tsscope = new TransactionScope(SessionInstance))
                 {
 
-                    int num = 0;
+                    int retryCount = 0;
 
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -684,11 +684,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     goto EndMethod;
                                 }
 
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:double SeperationDistanceY: Got exception!", Logger.LogLevel.Error, ex);
@@ -716,12 +716,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             get
             {
                 double val = 0.0D;
-                int num = 0;
+                int retryCount = 0;
                 if (SessionInstance != null)
                 {
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -731,11 +731,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:double PocketWidth: Got exception!", Logger.LogLevel.Error, ex);
@@ -759,11 +759,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 using (var tsscope = new TransactionScope(SessionInstance))
                 {
 
-                    int num = 0;
+                    int retryCount = 0;
 
                     lock (LockObject)
                     {
-                        while (num < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -774,11 +774,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     goto EndMethod;
                                 }
 
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
-                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
-                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref num, ex, SessionInstance); }
+                            catch (CommunicationException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
+                            catch (SocketException ex) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance); }
                             catch (Exception ex)
                             {
                                 Logger.DoLog("TrayReserveType:double PocketWidth: Got exception!", Logger.LogLevel.Error, ex);
