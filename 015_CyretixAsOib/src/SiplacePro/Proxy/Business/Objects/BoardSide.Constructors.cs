@@ -38,17 +38,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 // This function is called when _creating_ the proxy, so we know this object is new.
                 // Therefore: if there is a problem with the communications, just try again.
-                var tryAgain = 0;
+                var retryCount = 0;
                 // The lock is held across every attempt, so the load cannot interleave with other
                 // code that locks LockObject.
                 lock (LockObject)
                 {
                     // The loop ends in only three ways: a break after a successful load, a rethrow
-                    // of an unexpected exception, or tryAgain reaching MaxNumberOfRetryAttempts.
-                    // tryAgain changes only through the ReliableChannelHelper calls that take it
+                    // of an unexpected exception, or retryCount reaching MaxNumberOfRetryAttempts.
+                    // retryCount changes only through the ReliableChannelHelper calls that take it
                     // by reference. If the attempts run out, the constructor returns with no data
                     // loaded and no exception.
-                    while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -57,7 +57,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // continue re-tests the loop condition.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -71,11 +71,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                             // Only communication and socket failures are retried. Both go to the
                             // same helper, and the loop then tries again.
-                            ReliableChannelHelper.HandleCommunicationError(ref tryAgain, ce, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException se)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref tryAgain, se, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                         }
                         catch (Exception ex)
                         {

@@ -87,7 +87,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // which decide how fast it grows. If MaxNumberOfRetryAttempts is 0 or
                         // less, the loop body never runs and the transaction still commits with
                         // nothing sent.
-                        Int32 remainingRetryAttempts = 0;
+                        Int32 retryCount = 0;
                         // The lock serialises every setter on this object, so the sequence of
                         // server call, undo record and field write cannot interleave with another
                         // thread's change.
@@ -97,7 +97,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // rethrown non-communication error, or the counter reaching the limit.
                             // When the limit is reached, it falls through to Commit without
                             // raising an error.
-                            while (remainingRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
@@ -109,7 +109,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         // Any wait or reconnect happens here. It may advance the
                                         // retry counter, which is how a dead service eventually
                                         // ends the loop.
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref remainingRetryAttempts);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         // Skips the send and re-tests the alive flag on the next
                                         // pass, so no write is attempted against a service known
                                         // to be down.
@@ -161,11 +161,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // Connection-level faults from WCF and raw sockets are
                                     // absorbed here and the loop retries. The helper owns counting
                                     // and any reconnect, and the changed state is not applied.
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, ce, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                                 }
                                 catch (SocketException se)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, se, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -214,16 +214,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (TransactionScope trans = new TransactionScope(SessionInstance))
                     {
-                        Int32 remainingRetryAttempts = 0;
+                        Int32 retryCount = 0;
                         lock (LockObject)
                         {
-                            while (remainingRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref remainingRetryAttempts);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // The server call comes first, so a rejected value never
@@ -244,11 +244,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException ce)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, ce, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                                 }
                                 catch (SocketException se)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, se, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -293,16 +293,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (TransactionScope trans = new TransactionScope(SessionInstance))
                     {
-                        Int32 remainingRetryAttempts = 0;
+                        Int32 retryCount = 0;
                         lock (LockObject)
                         {
-                            while (remainingRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref remainingRetryAttempts);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // This follows the same order as the other setters: server
@@ -322,11 +322,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException ce)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, ce, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                                 }
                                 catch (SocketException se)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, se, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -371,16 +371,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (TransactionScope trans = new TransactionScope(SessionInstance))
                     {
-                        Int32 remainingRetryAttempts = 0;
+                        Int32 retryCount = 0;
                         lock (LockObject)
                         {
-                            while (remainingRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref remainingRetryAttempts);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // After a successful call, the previous level is recorded for
@@ -399,11 +399,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException ce)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, ce, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                                 }
                                 catch (SocketException se)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, se, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -449,16 +449,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (TransactionScope trans = new TransactionScope(SessionInstance))
                     {
-                        Int32 remainingRetryAttempts = 0;
+                        Int32 retryCount = 0;
                         lock (LockObject)
                         {
-                            while (remainingRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref remainingRetryAttempts);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // The server receives the text exactly as given, and the old
@@ -477,11 +477,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException ce)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, ce, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                                 }
                                 catch (SocketException se)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, se, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -526,16 +526,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (TransactionScope trans = new TransactionScope(SessionInstance))
                     {
-                        Int32 remainingRetryAttempts = 0;
+                        Int32 retryCount = 0;
                         lock (LockObject)
                         {
-                            while (remainingRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref remainingRetryAttempts);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // The order is server, then undo record, then field. A
@@ -555,11 +555,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException ce)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, ce, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                                 }
                                 catch (SocketException se)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, se, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -605,16 +605,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (TransactionScope trans = new TransactionScope(SessionInstance))
                     {
-                        Int32 remainingRetryAttempts = 0;
+                        Int32 retryCount = 0;
                         lock (LockObject)
                         {
-                            while (remainingRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref remainingRetryAttempts);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // The text is sent unmodified. Only success reaches the undo
@@ -633,11 +633,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException ce)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, ce, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                                 }
                                 catch (SocketException se)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, se, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -679,16 +679,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (TransactionScope trans = new TransactionScope(SessionInstance))
                     {
-                        Int32 remainingRetryAttempts = 0;
+                        Int32 retryCount = 0;
                         lock (LockObject)
                         {
-                            while (remainingRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref remainingRetryAttempts);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // TransparencyLevel is stored separately and is only
@@ -708,11 +708,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException ce)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, ce, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                                 }
                                 catch (SocketException se)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, se, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -755,16 +755,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (TransactionScope trans = new TransactionScope(SessionInstance))
                     {
-                        Int32 remainingRetryAttempts = 0;
+                        Int32 retryCount = 0;
                         lock (LockObject)
                         {
-                            while (remainingRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref remainingRetryAttempts);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // The level is sent even when Transparent is false, so it can
@@ -783,11 +783,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException ce)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, ce, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                                 }
                                 catch (SocketException se)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, se, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -829,16 +829,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (TransactionScope trans = new TransactionScope(SessionInstance))
                     {
-                        Int32 remainingRetryAttempts = 0;
+                        Int32 retryCount = 0;
                         lock (LockObject)
                         {
-                            while (remainingRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref remainingRetryAttempts);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Only the flag is sent here. Any PlacementOffset it works
@@ -859,11 +859,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException ce)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, ce, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                                 }
                                 catch (SocketException se)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref remainingRetryAttempts, se, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {

@@ -46,13 +46,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // Counts attempts for this one set only. It starts at 0 and is advanced
                         // only inside the helpers. For example, with MaxNumberOfRetryAttempts of
                         // 3, the loop body runs while the counter is 0, 1 or 2.
-                        int maxRetries = 0;
+                        int retryCount = 0;
                         // The lock is taken inside the transaction scope, so only one thread at a
                         // time runs the retry loop and the update of the field and rollback entry
                         // for anything sharing LockObject.
                         lock (LockObject)
                         {
-                            while (maxRetries < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
@@ -61,7 +61,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // initialization, a dead service is probed first.
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref maxRetries);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         // ForceCheckAlive takes the retry counter by ref, so it
                                         // can advance it. The continue returns to the loop
                                         // condition, which is the only bound on how many times
@@ -91,11 +91,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // counter by ref, and the loop then tries again. Whether
                                     // another attempt happens depends only on the counter against
                                     // MaxNumberOfRetryAttempts.
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, exception, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                                 }
                                 catch (SocketException sockException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, sockException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockException, SessionInstance);
                                 }
                                 catch (Exception exception2)
                                 {
@@ -137,10 +137,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     using (var transactionScope = new TransactionScope(SessionInstance))
                     {
-                        int maxRetries = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (maxRetries < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
@@ -148,7 +148,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     {
                                         // The counter passed by ref bounds this probe-and-continue
                                         // path as well as the communication-error path.
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref maxRetries);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Same order as the other setters: server first, then the
@@ -162,11 +162,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, exception, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                                 }
                                 catch (SocketException sockException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, sockException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockException, SessionInstance);
                                 }
                                 catch (Exception exception2)
                                 {
@@ -205,16 +205,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     using (var transactionScope = new TransactionScope(SessionInstance))
                     {
-                        int maxRetries = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (maxRetries < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref maxRetries);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // The server is updated before the undo record and the local
@@ -230,11 +230,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, exception, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                                 }
                                 catch (SocketException sockException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, sockException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockException, SessionInstance);
                                 }
                                 catch (Exception exception2)
                                 {
@@ -272,16 +272,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     using (var transactionScope = new TransactionScope(SessionInstance))
                     {
-                        int maxRetries = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (maxRetries < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref maxRetries);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Server call first; if it throws, the local field and the
@@ -296,11 +296,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, exception, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                                 }
                                 catch (SocketException sockException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, sockException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockException, SessionInstance);
                                 }
                                 catch (Exception exception2)
                                 {
@@ -338,16 +338,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     using (var transactionScope = new TransactionScope(SessionInstance))
                     {
-                        int maxRetries = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (maxRetries < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref maxRetries);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // The mass is sent as is. No range check is made here, so
@@ -362,11 +362,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, exception, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                                 }
                                 catch (SocketException sockException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, sockException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockException, SessionInstance);
                                 }
                                 catch (Exception exception2)
                                 {
@@ -403,16 +403,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     using (var transactionScope = new TransactionScope(SessionInstance))
                     {
-                        int maxRetries = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (maxRetries < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref maxRetries);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // The value is passed through unchecked. Any limits are up to
@@ -427,11 +427,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, exception, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                                 }
                                 catch (SocketException sockException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, sockException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockException, SessionInstance);
                                 }
                                 catch (Exception exception2)
                                 {
@@ -481,16 +481,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     using (var transactionScope = new TransactionScope(SessionInstance))
                     {
-                        int maxRetries = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (maxRetries < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref maxRetries);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Server first, then undo record, then field, as in the other
@@ -503,11 +503,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, exception, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                                 }
                                 catch (SocketException sockException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, sockException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockException, SessionInstance);
                                 }
                                 catch (Exception exception2)
                                 {
@@ -543,16 +543,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     using (var transactionScope = new TransactionScope(SessionInstance))
                     {
-                        int maxRetries = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (maxRetries < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref maxRetries);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Sent as the enum's underlying int, so the numeric values of
@@ -567,11 +567,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, exception, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                                 }
                                 catch (SocketException sockException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, sockException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockException, SessionInstance);
                                 }
                                 catch (Exception exception2)
                                 {
@@ -607,16 +607,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     using (var transactionScope = new TransactionScope(SessionInstance))
                     {
-                        int maxRetries = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (maxRetries < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref maxRetries);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // Sent as an int. Renumbering SpecialPlacementProcess members
@@ -631,11 +631,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, exception, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                                 }
                                 catch (SocketException sockException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, sockException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockException, SessionInstance);
                                 }
                                 catch (Exception exception2)
                                 {
@@ -672,16 +672,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     using (var transactionScope = new TransactionScope(SessionInstance))
                     {
-                        int maxRetries = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (maxRetries < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref maxRetries);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                     // The tolerance is sent without a range check. A failure here
@@ -696,11 +696,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException exception)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, exception, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                                 }
                                 catch (SocketException sockException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref maxRetries, sockException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, sockException, SessionInstance);
                                 }
                                 catch (Exception exception2)
                                 {

@@ -31,15 +31,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
       using (TransactionScope scope = new TransactionScope(SessionInstance))
       {
-        int count = 0;
+        int retryCount = 0;
         // The lock on LockObject keeps the retry loop and LoadData of this instance from running
         // on two threads at once.
         lock (LockObject)
         {
-          // Each pass either checks the connection or creates the object. count is only advanced
+          // Each pass either checks the connection or creates the object. retryCount is only advanced
           // by the helper calls through ref, so a successful create leaves the loop by break and a
           // failing service ends it once MaxNumberOfRetryAttempts is reached.
-          while (count < SessionInstance.MaxNumberOfRetryAttempts)
+          while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
           {
             try
             {
@@ -47,7 +47,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
               // is not marked alive, so startup is not held up by the liveness check.
               if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
               {
-                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
               }
               else
               {
@@ -61,8 +61,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 break;
               }
             }
-            catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
-            catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
+            catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
+            catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
             catch (Exception e) { Common.Proxy.Logging.Logger.DoLog("Component(ProxyArch.Session session): Got exception!", Common.Proxy.Logging.Logger.LogLevel.Error, e); throw; }
           }
         }
@@ -82,10 +82,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
       using (TransactionScope scope = new TransactionScope(SessionInstance))
       {
-        int count = 0;
+        int retryCount = 0;
         lock (LockObject)
         {
-          while (count < SessionInstance.MaxNumberOfRetryAttempts)
+          while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
           {
             try
             {
@@ -94,7 +94,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
               // in the folder given by the caller.
               if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
               {
-                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
               }
               else
               {
@@ -105,8 +105,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 break;
               }
             }
-            catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
-            catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
+            catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
+            catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
             catch (Exception e) { Common.Proxy.Logging.Logger.DoLog("Component(ProxyBiz.Folder folder, ProxyArch.Session session): Got exception!", Common.Proxy.Logging.Logger.LogLevel.Error, e); throw; }
           }
         }
@@ -126,19 +126,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
       using (TransactionScope scope = new TransactionScope(SessionInstance))
       {
-        int count = 0;
+        int retryCount = 0;
         lock (LockObject)
         {
-          while (count < SessionInstance.MaxNumberOfRetryAttempts)
+          while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
           {
             try
             {
               // there will be CommunicationException if service is not alive
               // in this case, ForceCheckAlive will retry connecting to service
-              // each try increments the count 'count' until time out
+              // each try increments the count 'retryCount' until time out
               if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
               {
-                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
               }
               else
               {
@@ -150,8 +150,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 break;
               }
             }
-            catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
-            catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
+            catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
+            catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
             catch (Exception e) { Common.Proxy.Logging.Logger.DoLog("Component(string strName,string strUserText, ProxyArch.Session session): Got exception!", Common.Proxy.Logging.Logger.LogLevel.Error, e); throw; }
           }
         }
@@ -172,16 +172,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
       using (TransactionScope scope = new TransactionScope(SessionInstance))
       {
-        int count = 0;
+        int retryCount = 0;
         lock (LockObject)
         {
-          while (count < SessionInstance.MaxNumberOfRetryAttempts)
+          while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
           {
             try
             {
               if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
               {
-                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
               }
               else
               {
@@ -192,8 +192,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 break;
               }
             }
-            catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
-            catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
+            catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
+            catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
             catch (Exception e) { Common.Proxy.Logging.Logger.DoLog("Component(ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session): Got exception!", Common.Proxy.Logging.Logger.LogLevel.Error, e); throw; }
           }
         }
@@ -213,16 +213,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
       using (TransactionScope scope = new TransactionScope(SessionInstance))
       {
-        int count = 0;
+        int retryCount = 0;
         lock (LockObject)
         {
-          while (count < SessionInstance.MaxNumberOfRetryAttempts)
+          while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
           {
             try
             {
               if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
               {
-                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
               }
               else
               {
@@ -232,8 +232,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 break;
               }
             }
-            catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
-            catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
+            catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
+            catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
             catch (Exception e) { Common.Proxy.Logging.Logger.DoLog("Component(ProxyBiz.Folder folder,string strName, ProxyArch.Session session): Got exception!", Common.Proxy.Logging.Logger.LogLevel.Error, e); throw; }
           }
         }
@@ -387,19 +387,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <param name="nOid">OID of object</param>
     private void Load(Int64 nOid)
     {
-      int count = 0;
+      int retryCount = 0;
       lock (LockObject)
       {
-        while (count < SessionInstance.MaxNumberOfRetryAttempts)
+        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
         {
           try
           {
             // there will be CommunicationException if service is not alive
             // in this case, ForceCheckAlive will retry connecting to service
-            // each try increments the count 'count' until time out
+            // each try increments the count 'retryCount' until time out
             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
             {
-              ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+              ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
             }
             else
             {
@@ -410,8 +410,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
               break;
             }
           }
-          catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
-          catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
+          catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
+          catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
           catch (Exception e) { Common.Proxy.Logging.Logger.DoLog("Component.Load(int nOid): Got exception!", Common.Proxy.Logging.Logger.LogLevel.Error, e); throw; }
         }
       }
@@ -424,19 +424,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     /// <param name="strPath">Full path of object</param>
     private void Load(String strPath)
     {
-      int count = 0;
+      int retryCount = 0;
       lock (LockObject)
       {
-        while (count < SessionInstance.MaxNumberOfRetryAttempts)
+        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
         {
           try
           {
             // there will be CommunicationException if service is not alive
             // in this case, ForceCheckAlive will retry connecting to service
-            // each try increments the count 'count' until time out
+            // each try increments the count 'retryCount' until time out
             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
             {
-              ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+              ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
             }
             else
             {
@@ -445,8 +445,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
               break;
             }
           }
-          catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
-          catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref count, e, SessionInstance); }
+          catch (CommunicationException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
+          catch (System.Net.Sockets.SocketException e) { ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance); }
           catch (Exception e) { Common.Proxy.Logging.Logger.DoLog("Component.Load(string strPath): Got exception!", Common.Proxy.Logging.Logger.LogLevel.Error, e); throw; }
         }
       }

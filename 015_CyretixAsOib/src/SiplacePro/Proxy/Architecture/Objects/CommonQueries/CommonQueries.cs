@@ -64,15 +64,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
             {
                 lock (_session.LockObject)
                 {
-                    int count = 0;
+                    int retryCount = 0;
 
-                    while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if ((SessionInstance.IsServiceAlive == false) && (SessionInstance.IsInitializing == false))
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -91,11 +91,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
                         }
                         catch (System.ServiceModel.CommunicationException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, ex, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, ex, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -827,13 +827,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
                 // lock is held for the whole retry sequence, not only for a single attempt.
                 lock (_session.LockObject)
                 {
-                    int count = 0;
+                    int retryCount = 0;
 
                     // Attempts are counted per call, starting at zero. The count only changes
                     // through the ref arguments passed to the helper calls below. The loop
                     // therefore ends in one of three ways: the count reaches the session limit, a
                     // successful call breaks out, or an unexpected exception is rethrown.
-                    while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -847,7 +847,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
                                 // The count is passed by reference, so the liveness check can use
                                 // up attempts. The continue skips the query on this pass and
                                 // re-tests the flag on the next pass.
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -865,11 +865,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
                             // Communication and socket failures do not end the loop. The helper
                             // receives the count by reference, and the loop goes on for as long as
                             // that count stays below the limit.
-                            ReliableChannelHelper.HandleCommunicationError(ref count, ex, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, ex, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -907,9 +907,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
             {
                 lock (_session.LockObject)
                 {
-                    int count = 0;
+                    int retryCount = 0;
 
-                    while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -918,7 +918,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
                             // the query.
                             if ((SessionInstance.IsServiceAlive == false) && (SessionInstance.IsInitializing == false))
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 continue;
                             }
 
@@ -930,11 +930,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
                         }
                         catch (System.ServiceModel.CommunicationException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, ex, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException ex)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, ex, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                         }
                         catch (Exception ex)
                         {
