@@ -33,7 +33,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // Stays 0 when every attempt fails. It also stays 0 when
                     // MaxNumberOfRetryAttempts is 0 or less, because the loop body never runs.
                     int result = 0;
-                    var cycles = 0;
+                    var retryCount = 0;
 
                     // The lock serializes the whole retry sequence for this object. While it is
                     // held, the counter and the session alive flag are updated by only one caller
@@ -41,10 +41,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     lock (LockObject)
                     {
                         // Each pass either makes one service call or runs a liveness check.
-                        // ForceCheckAlive and HandleCommunicationError take cycles by ref and are
+                        // ForceCheckAlive and HandleCommunicationError take retryCount by ref and are
                         // the only places that advance it. A pass that neither calls the service
                         // nor reaches them would loop forever while holding LockObject.
-                        while (cycles < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -55,7 +55,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // before IsServiceAlive has been set.
                                 if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cycles);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     continue;
                                 }
 
@@ -75,17 +75,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 // WCF transport failures are counted against
                                 // MaxNumberOfRetryAttempts instead of being thrown at once. Once
-                                // cycles reaches the limit the loop ends. Unless the helper
+                                // retryCount reaches the limit the loop ends. Unless the helper
                                 // throws, the method then returns the initial 0, which looks the
                                 // same as a real count of zero.
-                                ReliableChannelHelper.HandleCommunicationError(ref cycles, ce, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ce, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException se)
                             {
                                 // Socket errors can escape from the underlying transport without
                                 // being wrapped as a CommunicationException. They get the same
                                 // retry accounting so they are not treated as fatal.
-                                ReliableChannelHelper.HandleCommunicationError(ref cycles, se, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, se, SessionInstance);
                             }
                         }
                     }

@@ -45,28 +45,28 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 if (Logger.IsDebugEnabled) {
                     Logger.DoLog("Starting HighPriorityZone()", new object[0]);
                 }
-                int num = 0;
+                int retryCount = 0;
                 lock (base.LockObject) {
-                    // Retry loop: num counts attempts and is advanced by ForceCheckAlive or
+                    // Retry loop: retryCount counts attempts and is advanced by ForceCheckAlive or
                     // HandleCommunicationError. Once it reaches MaxNumberOfRetryAttempts the loop
                     // ends silently and the object is left unloaded. Any non-communication
                     // exception is logged and rethrown at once, with no retry.
-                    while (((long)num) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                    while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
                             // While the service is marked dead and the session is not
                             // initializing, this probes liveness instead of calling the channel. A
                             // successful call below marks the service alive again.
                             if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing) {
-                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                             } else {
                                 this.LoadData(this.GetChannel().Create());
                                 base.SessionInstance.IsServiceAlive = true;
                                 return;
                             }
                         } catch (CommunicationException exception) {
-                            ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception, base.SessionInstance);
                         } catch (System.Net.Sockets.SocketException exception2) {
-                            ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception2, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception2, base.SessionInstance);
                         } catch (Exception exception3) {
                             Logger.DoLog("HighPriorityZone(): Got exception!", Logger.LogLevel.Error, exception3, new object[0]);
                             throw;
@@ -81,21 +81,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 if (Logger.IsDebugEnabled) {
                     Logger.DoLog("Starting HighPriorityZone()", new object[0]);
                 }
-                int num = 0;
+                int retryCount = 0;
                 lock (base.LockObject) {
-                    while (((long)num) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                    while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
                             if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing) {
-                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                             } else {
                                 this.LoadData(this.GetChannel().Create());
                                 base.SessionInstance.IsServiceAlive = true;
                                 return;
                             }
                         } catch (CommunicationException exception) {
-                            ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception, base.SessionInstance);
                         } catch (System.Net.Sockets.SocketException exception2) {
-                            ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception2, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception2, base.SessionInstance);
                         } catch (Exception exception3) {
                             Logger.DoLog("HighPriorityZone(ProxyArch.Session session): Got exception!", Logger.LogLevel.Error, exception3, new object[0]);
                             throw;
@@ -206,12 +206,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 if (Logger.IsDebugEnabled) {
                     Logger.DoLog("Starting HighPriorityZone.Reload()", new object[0]);
                 }
-                int num = 0;
+                int retryCount = 0;
                 lock (base.LockObject) {
-                    while (((long)num) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                    while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
                             if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing) {
-                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                             } else {
                                 // Reload identifies the object by OID, parent id and server object
                                 // id together. LoadData then returns early for a resource object
@@ -222,9 +222,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 return;
                             }
                         } catch (CommunicationException exception) {
-                            ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception, base.SessionInstance);
                         } catch (System.Net.Sockets.SocketException exception2) {
-                            ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception2, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception2, base.SessionInstance);
                         } catch (Exception exception3) {
                             Logger.DoLog("HighPriorityZone.Reload(): Got exception!", Logger.LogLevel.Error, exception3, new object[0]);
                             throw;
@@ -252,12 +252,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     // no rollback entry is recorded.
                     if (!this._fieldMinimumPitchX.Equals(value)) {
                         using (TransactionScope scope = new TransactionScope(base.SessionInstance)) {
-                            int num = 0;
+                            int retryCount = 0;
                             lock (base.LockObject) {
-                                while (((long)num) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                                while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
                                     try {
                                         if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing) {
-                                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+                                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                                         } else {
                                             // The server is written first and the local field is
                                             // updated only on success, so the proxy never shows a
@@ -274,9 +274,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                             break;
                                         }
                                     } catch (CommunicationException exception) {
-                                        ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception, base.SessionInstance);
+                                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception, base.SessionInstance);
                                     } catch (System.Net.Sockets.SocketException exception2) {
-                                        ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception2, base.SessionInstance);
+                                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception2, base.SessionInstance);
                                     } catch (Exception exception3) {
                                         Logger.DoLog("HighPriorityZone:double MinimumPitchX: Got exception!", Logger.LogLevel.Error, exception3, new object[0]);
                                         throw;
@@ -303,12 +303,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 using (new Log4NetRuntimeContextScope("set_double MinimumPitchY")) {
                     if (!this._fieldMinimumPitchY.Equals(value)) {
                         using (TransactionScope scope = new TransactionScope(base.SessionInstance)) {
-                            int num = 0;
+                            int retryCount = 0;
                             lock (base.LockObject) {
-                                while (((long)num) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                                while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
                                     try {
                                         if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing) {
-                                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+                                            ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                                         } else {
                                             this.GetChannel().set_MinimumPitchY_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, value);
                                             this.RollbackManager.Set(this._fieldMinimumPitchY, PropertyId.HighPriorityZone_MinimumPitchY, this);
@@ -317,9 +317,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                             break;
                                         }
                                     } catch (CommunicationException exception) {
-                                        ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception, base.SessionInstance);
+                                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception, base.SessionInstance);
                                     } catch (System.Net.Sockets.SocketException exception2) {
-                                        ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception2, base.SessionInstance);
+                                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception2, base.SessionInstance);
                                     } catch (Exception exception3) {
                                         Logger.DoLog("HighPriorityZone:double MinimumPitchY: Got exception!", Logger.LogLevel.Error, exception3, new object[0]);
                                         throw;
@@ -338,12 +338,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 if (Logger.IsDebugEnabled) {
                     Logger.DoLog("Starting HighPriorityZone.OnUpdatedAssociation()", new object[0]);
                 }
-                int num = 0;
+                int retryCount = 0;
                 lock (base.LockObject) {
-                    while (((long)num) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                    while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
                             if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing) {
-                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref num);
+                                ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
                             } else {
                                 // The first argument is ServerObjectId, not OID_Long, unlike the
                                 // other channel calls. The association id is sent as an int.
@@ -352,9 +352,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 return;
                             }
                         } catch (CommunicationException exception) {
-                            ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception, base.SessionInstance);
                         } catch (System.Net.Sockets.SocketException exception2) {
-                            ReliableChannelHelper.HandleCommunicationError(ref num, (Exception) exception2, base.SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, (Exception) exception2, base.SessionInstance);
                         } catch (Exception exception3) {
                             Logger.DoLog("HighPriorityZone.OnUpdatedAssociation(): Got exception!", Logger.LogLevel.Error, exception3, new object[0]);
                             throw;

@@ -56,13 +56,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					Logger.DoLog("Starting ParameterSetTraceability()");
 				}
 
-				var count = 0;
+				var retryCount = 0;
 				lock (LockObject)
 				{
 					// The loop ends either by returning once the data has loaded or by exhausting
 					// the retries; in the second case the constructor returns without having
 					// loaded any data.
-					while (count < SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -71,7 +71,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// attempted only once the service is alive again.
 							if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 							{
-								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 							}
 							else
 							{
@@ -82,11 +82,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (CommunicationException CommException)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 						}
 						catch (System.Net.Sockets.SocketException CommException)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 						}
 						catch (Exception e)
 						{
@@ -108,16 +108,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					Logger.DoLog("Starting ParameterSetTraceability()");
 				}
 
-				var count = 0;
+				var retryCount = 0;
 				lock (LockObject)
 				{
-					while (count < SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
 							if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 							{
-								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 							}
 							else
 							{
@@ -128,11 +128,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (CommunicationException CommException)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 						}
 						catch (System.Net.Sockets.SocketException CommException)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 						}
 						catch (Exception e)
 						{
@@ -331,16 +331,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					Logger.DoLog("Starting ParameterSetTraceability.Reload()");
 				}
 
-				var count = 0;
+				var retryCount = 0;
 				lock (LockObject)
 				{
-					while (count < SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
 							if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 							{
-								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 							}
 							else
 							{
@@ -354,11 +354,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (CommunicationException CommException)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 						}
 						catch (System.Net.Sockets.SocketException CommException)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 						}
 						catch (Exception e)
 						{
@@ -488,19 +488,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					// Commit.
 					using (var transactionScope = new TransactionScope(SessionInstance))
 					{
-						var count = 0;
+						var retryCount = 0;
 						lock (LockObject)
 						{
 							// Each failed attempt goes through ReliableChannelHelper, which
-							// advances count; if every attempt fails the loop simply ends and the
+							// advances retryCount; if every attempt fails the loop simply ends and the
 							// transaction is still committed with the local value unchanged.
-							while (count < SessionInstance.MaxNumberOfRetryAttempts)
+							while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
 									if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 									{
-										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 									}
 									else
 									{
@@ -520,11 +520,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								catch (CommunicationException CommException)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 								}
 								catch (System.Net.Sockets.SocketException CommException)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 								}
 								catch (Exception e)
 								{
@@ -560,16 +560,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 					using (var transactionScope = new TransactionScope(SessionInstance))
 					{
-						var count = 0;
+						var retryCount = 0;
 						lock (LockObject)
 						{
-							while (count < SessionInstance.MaxNumberOfRetryAttempts)
+							while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
 									if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 									{
-										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 									}
 									else
 									{
@@ -588,11 +588,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								catch (CommunicationException CommException)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 								}
 								catch (System.Net.Sockets.SocketException CommException)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 								}
 								catch (Exception e)
 								{
@@ -628,16 +628,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 					using (var transactionScope = new TransactionScope(SessionInstance))
 					{
-						var count = 0;
+						var retryCount = 0;
 						lock (LockObject)
 						{
-							while (count < SessionInstance.MaxNumberOfRetryAttempts)
+							while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
 									if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 									{
-										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 									}
 									else
 									{
@@ -656,11 +656,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								catch (CommunicationException CommException)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 								}
 								catch (System.Net.Sockets.SocketException CommException)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 								}
 								catch (Exception e)
 								{
@@ -697,16 +697,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					Logger.DoLog("Starting ParameterSetTraceability.OnUpdatedAssociation()");
 				}
 
-				var count = 0;
+				var retryCount = 0;
 				lock (LockObject)
 				{
-					while (count < SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
 							if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 							{
-								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 							}
 							else
 							{
@@ -719,11 +719,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (CommunicationException CommException)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 						}
 						catch (System.Net.Sockets.SocketException CommException)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref count, CommException, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommException, SessionInstance);
 						}
 						catch (Exception e)
 						{

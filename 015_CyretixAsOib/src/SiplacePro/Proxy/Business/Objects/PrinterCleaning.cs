@@ -104,21 +104,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     proxyLogger.DoLog("Starting PrinterCleaning()");
                 }
 
-                int count = 0;
+                int retryCount = 0;
                 // The whole retry loop runs under the lock so a concurrent call cannot interleave
                 // a second Create on the same proxy.
                 lock (LockObject) // Ensure that only one thread executes this code at a time
                 {
-                    // Each failed attempt advances count through the helper calls; when the limit
+                    // Each failed attempt advances retryCount through the helper calls; when the limit
                     // is reached the loop ends silently and the object stays unloaded.
-                    while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             // Issue #74408: don't call Service at if Init.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -135,11 +135,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                             // Communication and socket errors are retried; any other exception is
                             // logged and rethrown at once.
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, cex, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException sex)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, sex, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -168,19 +168,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     proxyLogger.DoLog("Starting PrinterCleaning()");
                 }
 
-                int count = 0;
+                int retryCount = 0;
                 lock (LockObject) // Ensure that only one thread executes this code at a time
                 {
                     // Same retry rule as the parameterless constructor: failures consume attempts
                     // and the loop can end without loading.
-                    while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             // Issue #74408: don't call Service at if Init.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -191,11 +191,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException cex)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, cex, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException sex)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, sex, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -523,17 +523,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     proxyLogger.DoLog("Starting PrinterCleaning.Reload()");
                 }
 
-                int count = 0;
+                int retryCount = 0;
                 lock (LockObject) // Ensure that only one thread executes this code at a time
                 {
-                    while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             // Issue #74408: don't call Service at if Init.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -547,11 +547,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException cex)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, cex, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException sex)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, sex, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -722,17 +722,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (ProxyArch.Objects.TransactionScope tx = new ProxyArch.Objects.TransactionScope(SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (LockObject) // Ensure that only one thread executes this code at a time
                         {
-                            while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     // Issue #74408: don't call Service at if Init.
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -749,11 +749,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException cex)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, cex, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException sEx)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, sEx, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sEx, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -795,17 +795,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (ProxyArch.Objects.TransactionScope tx = new ProxyArch.Objects.TransactionScope(SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (LockObject) // Ensure that only one thread executes this code at a time
                         {
-                            while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     // Issue #74408: don't call Service at if Init.
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -820,11 +820,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException cex)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, cex, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException sEx)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, sEx, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sEx, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -897,17 +897,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     proxyLogger.DoLog("Starting PrinterCleaning.OnUpdatedAssociation()");
                 }
 
-                int count = 0;
+                int retryCount = 0;
                 lock (LockObject) // Ensure that only one thread executes this code at a time
                 {
-                    while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             // Issue #74408: don't call Service at if Init.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -920,11 +920,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException cex)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, cex, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, cex, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException sex)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref count, sex, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, sex, SessionInstance);
                         }
                         catch (Exception ex)
                         {

@@ -88,14 +88,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Logger.DoLog("Starting PrinterCleaningCyclone()");
                 }
 
-                // n is advanced only by the ReliableChannelHelper calls, through ref. The loop
-                // ends when n reaches MaxNumberOfRetryAttempts or on the first successful Create.
-                Int32 n = 0;
+                // retryCount is advanced only by the ReliableChannelHelper calls, through ref. The loop
+                // ends when retryCount reaches MaxNumberOfRetryAttempts or on the first successful Create.
+                Int32 retryCount = 0;
 
                 // Always make this thread safe between the session refresher and while accessing the proxy
                 lock (LockObject)
                 {
-                    while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -103,8 +103,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
                                 // This path does not call the server. The helper checks the
-                                // connection and updates n, so the next pass can try again.
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                // connection and updates retryCount, so the next pass can try again.
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -124,11 +124,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                             // Connection-level errors are counted and retried. Any other exception
                             // is logged and rethrown at once.
-                            ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                         }
                         catch (SocketException wcfSocketEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -160,19 +160,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 // The retry counter is local, so each constructor call gets the full
                 // MaxNumberOfRetryAttempts.
-                Int32 n = 0;
+                Int32 retryCount = 0;
 
                 // Always make this thread safe between the session refresher and while accessing the proxy
                 lock (LockObject)
                 {
-                    while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             // if the ISession is not alive, we must not do anything because we might be in the "InitializingSession"
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -187,11 +187,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException wcfCommEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                         }
                         catch (SocketException wcfSocketEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -378,19 +378,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
 
                 // Each Reload starts with a fresh retry budget.
-                Int32 n = 0;
+                Int32 retryCount = 0;
 
                 // Always make this thread safe between the session refresher and while accessing the proxy
                 lock (LockObject)
                 {
-                    while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             // if the ISession is not alive, we must not do anything because we might be in the "InitializingSession"
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -406,11 +406,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException wcfCommEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                         }
                         catch (SocketException wcfSocketEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -461,19 +461,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         // Counter for attempts lost to connection errors. The helpers advance it
                         // through ref.
-                        Int32 n = 0;
+                        Int32 retryCount = 0;
 
                         // Always make this thread safe between the session refresher and while accessing the proxy
                         lock (LockObject)
                         {
-                            while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     // if the ISession is not alive, we must not do anything because we might be in the "InitializingSession"
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -497,11 +497,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException wcfCommEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                                 }
                                 catch (SocketException wcfSocketEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -547,19 +547,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (var scope = new TransactionScope(SessionInstance))
                     {
-                        Int32 n = 0;
+                        Int32 retryCount = 0;
 
                         // Always make this thread safe between the session refresher and while accessing the proxy
                         lock (LockObject)
                         {
-                            while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     // if the ISession is not alive, we must not do anything because we might be in the "InitializingSession"
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -578,11 +578,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException wcfCommEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                                 }
                                 catch (SocketException wcfSocketEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -625,19 +625,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (var scope = new TransactionScope(SessionInstance))
                     {
-                        Int32 n = 0;
+                        Int32 retryCount = 0;
 
                         // Always make this thread safe between the session refresher and while accessing the proxy
                         lock (LockObject)
                         {
-                            while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     // if the ISession is not alive, we must not do anything because we might be in the "InitializingSession"
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -657,11 +657,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException wcfCommEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                                 }
                                 catch (SocketException wcfSocketEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -704,19 +704,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (var scope = new TransactionScope(SessionInstance))
                     {
-                        Int32 n = 0;
+                        Int32 retryCount = 0;
 
                         // Always make this thread safe between the session refresher and while accessing the proxy
                         lock (LockObject)
                         {
-                            while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     // if the ISession is not alive, we must not do anything because we might be in the "InitializingSession"
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -735,11 +735,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException wcfCommEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                                 }
                                 catch (SocketException wcfSocketEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -783,19 +783,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (var scope = new TransactionScope(SessionInstance))
                     {
-                        Int32 n = 0;
+                        Int32 retryCount = 0;
 
                         // Always make this thread safe between the session refresher and while accessing the proxy
                         lock (LockObject)
                         {
-                            while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     // if the ISession is not alive, we must not do anything because we might be in the "InitializingSession"
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -814,11 +814,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException wcfCommEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                                 }
                                 catch (SocketException wcfSocketEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -860,19 +860,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (var scope = new TransactionScope(SessionInstance))
                     {
-                        Int32 n = 0;
+                        Int32 retryCount = 0;
 
                         // Always make this thread safe between the session refresher and while accessing the proxy
                         lock (LockObject)
                         {
-                            while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     // if the ISession is not alive, we must not do anything because we might be in the "InitializingSession"
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -891,11 +891,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException wcfCommEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                                 }
                                 catch (SocketException wcfSocketEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -938,19 +938,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (var scope = new TransactionScope(SessionInstance))
                     {
-                        Int32 n = 0;
+                        Int32 retryCount = 0;
 
                         // Always make this thread safe between the session refresher and while accessing the proxy
                         lock (LockObject)
                         {
-                            while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     // if the ISession is not alive, we must not do anything because we might be in the "InitializingSession"
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -969,11 +969,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException wcfCommEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                                 }
                                 catch (SocketException wcfSocketEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -1015,19 +1015,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     using (var scope = new TransactionScope(SessionInstance))
                     {
-                        Int32 n = 0;
+                        Int32 retryCount = 0;
 
                         // Always make this thread safe between the session refresher and while accessing the proxy
                         lock (LockObject)
                         {
-                            while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     // if the ISession is not alive, we must not do anything because we might be in the "InitializingSession"
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -1046,11 +1046,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException wcfCommEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                                 }
                                 catch (SocketException wcfSocketEx)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -1089,19 +1089,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Logger.DoLog("Starting PrinterCleaningCyclone.OnUpdatedAssociation()");
                 }
 
-                Int32 n = 0;
+                Int32 retryCount = 0;
 
                 // Always make this thread safe between the session refresher and while accessing the proxy
                 lock (LockObject)
                 {
-                    while (n < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             // if the ISession is not alive, we must not do anything because we might be in the "InitializingSession"
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref n);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -1116,11 +1116,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException wcfCommEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref n, wcfCommEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfCommEx, SessionInstance);
                         }
                         catch (SocketException wcfSocketEx)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref n, wcfSocketEx, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, wcfSocketEx, SessionInstance);
                         }
                         catch (Exception ex)
                         {

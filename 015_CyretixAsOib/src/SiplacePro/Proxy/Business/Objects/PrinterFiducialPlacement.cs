@@ -64,13 +64,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     Logger.DoLog("Starting PrinterFiducialPlacement()");
                 }
 
-                int count = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
                     // The counter is advanced only inside ReliableChannelHelper through the ref
                     // argument. A successful call returns at once, and the loop ends when the
                     // counter reaches the session's MaxNumberOfRetryAttempts.
-                    while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -79,7 +79,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             // session initialization, where the channel call is attempted anyway.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -95,11 +95,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         {
                             //Service can be down because of some reasons like Restart OIB/ Word.
                             //It will check its availibility & will try.
-                            ReliableChannelHelper.HandleCommunicationError(ref count, exception, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException exception)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, exception, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -123,19 +123,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     Logger.DoLog("Starting PrinterFiducialPlacement()");
                 }
 
-                int count = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
                     // The retry loop is the same as in the parameterless constructor. The
                     // difference is that SessionInstance here is the session passed in, not a
                     // shared default.
-                    while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -151,11 +151,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         {
                             //Service can be down because of some reasons like Restart OIB/ Word.
                             //It will check its availibility & will try.
-                            ReliableChannelHelper.HandleCommunicationError(ref count, exception, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException exception)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, exception, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -425,16 +425,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     // reached.
                     using (TransactionScope __TransactionScope = new TransactionScope(SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -458,11 +458,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 {
                                     //Service can be down because of some reasons like Restart OIB/ Word.
                                     //It will check its availibility & will try.
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, CommunicationException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommunicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException SocketException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, SocketException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, SocketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -528,16 +528,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
                     using (TransactionScope __TransactionScope = new TransactionScope(SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -557,11 +557,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 {
                                     //Service can be down because of some reasons like Restart OIB/ Word.
                                     //It will check its availibility & will try.
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, CommunicationException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommunicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException SocketException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, SocketException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, SocketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -601,16 +601,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
                     using (TransactionScope __TransactionScope = new TransactionScope(SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -627,11 +627,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 {
                                     //Service can be down because of some reasons like Restart OIB/ Word.
                                     //It will check its availibility & will try.
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, CommunicationException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommunicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException SocketException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, SocketException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, SocketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -670,16 +670,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
                     using (TransactionScope __TransactionScope = new TransactionScope(SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -696,11 +696,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 {
                                     //Service can be down because of some reasons like Restart OIB/ Word.
                                     //It will check its availibility & will try.
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, CommunicationException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommunicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException SocketException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, SocketException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, SocketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -737,16 +737,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
                     using (TransactionScope __TransactionScope = new TransactionScope(SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -763,11 +763,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 {
                                     //Service can be down because of some reasons like Restart OIB/ Word.
                                     //It will check its availibility & will try.
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, CommunicationException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommunicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException SocketException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, SocketException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, SocketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -804,16 +804,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
                     using (TransactionScope __TransactionScope = new TransactionScope(SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -830,11 +830,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 {
                                     //Service can be down because of some reasons like Restart OIB/ Word.
                                     //It will check its availibility & will try.
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, CommunicationException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommunicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException SocketException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, SocketException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, SocketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -871,16 +871,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
                     using (TransactionScope __TransactionScope = new TransactionScope(SessionInstance))
                     {
-                        int count = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -897,11 +897,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 {
                                     //Service can be down because of some reasons like Restart OIB/ Word.
                                     //It will check its availibility & will try.
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, CommunicationException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, CommunicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException SocketException)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref count, SocketException, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, SocketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -927,16 +927,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     Logger.DoLog("Starting PrinterFiducialPlacement.OnUpdatedAssociation()");
                 }
 
-                int count = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (count < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref count);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -950,11 +950,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         {
                             //Service can be down because of some reasons like Restart OIB/ Word.
                             //It will check its availibility & will try.
-                            ReliableChannelHelper.HandleCommunicationError(ref count, exception, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException exception)
                         {
-                            ReliableChannelHelper.HandleCommunicationError(ref count, exception, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, exception, SessionInstance);
                         }
                         catch (Exception ex)
                         {

@@ -69,21 +69,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         public PrinterMaterial() {
             using (new Log4NetRuntimeContextScope("PrinterMaterial()")) {
                 using (var txScope = new TransactionScope(SessionInstance)) {
-                    var versionRetry = 0;
+                    var retryCount = 0;
                     lock (LockObject) {
                         // The retry pattern used across this class works like this. When the
                         // service is marked not alive and the session is not initializing,
-                        // ForceCheckAlive runs and may advance versionRetry. Communication and
+                        // ForceCheckAlive runs and may advance retryCount. Communication and
                         // socket errors go to HandleCommunicationError, which also controls the
                         // counter. Any other exception is logged and thrown again. If
                         // MaxNumberOfRetryAttempts runs out without success, the loop just ends.
-                        while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 // During session initialization the liveness probe is skipped, so
                                 // the server call is tried even if IsServiceAlive has not been
                                 // confirmed.
                                 if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 else {
                                     // Without a folder, the record is created in the session's
                                     // temporary folder for printer materials.
@@ -94,10 +94,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                             }
                             catch (Exception ex) {
                                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -117,12 +117,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         public PrinterMaterial(Folder folder) {
             using (new Log4NetRuntimeContextScope("PrinterMaterial(ProxyBiz.Folder folder)")) {
                 using (var txScope = new TransactionScope(SessionInstance)) {
-                    var versionRetry = 0;
+                    var retryCount = 0;
                     lock (LockObject) {
-                        while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 else {
 
                                     LoadData(GetChannel().CreateFromFolder_Long(folder.OID_Long));
@@ -131,10 +131,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                             }
                             catch (Exception ex) {
                                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial(ProxyBiz.Folder folder): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -151,12 +151,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         public PrinterMaterial(string strName, string strUserText) {
             using (new Log4NetRuntimeContextScope("PrinterMaterial(string strName,string strUserText)")) {
                 using (var txScope = new TransactionScope(SessionInstance)) {
-                    var versionRetry = 0;
+                    var retryCount = 0;
                     lock (LockObject) {
-                        while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 else {
                                     var folderOid = SessionInstance.GetTempFolder(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType.PrinterMaterial).OID_Long;
                                     LoadData(GetChannel().CreateFromFolderWithNameUserText_Long(folderOid, strName, strUserText));
@@ -165,10 +165,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                             }
                             catch (Exception ex) {
                                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial(string strName,string strUserText): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -185,12 +185,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         public PrinterMaterial(Folder folder, string strName, string strUserText) {
             using (new Log4NetRuntimeContextScope("PrinterMaterial(ProxyBiz.Folder folder,string strName,string strUserText)")) {
                 using (var txScope = new TransactionScope(SessionInstance)) {
-                    var versionRetry = 0;
+                    var retryCount = 0;
                     lock (LockObject) {
-                        while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 else {
 
                                     LoadData(GetChannel().CreateFromFolderWithNameUserText_Long(folder.OID_Long, strName, strUserText));
@@ -199,10 +199,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                             }
                             catch (Exception ex) {
                                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial(ProxyBiz.Folder folder,string strName,string strUserText): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -219,12 +219,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         public PrinterMaterial(Folder folder, string strName) {
             using (new Log4NetRuntimeContextScope("PrinterMaterial(ProxyBiz.Folder folder,string strName)")) {
                 using (var txScope = new TransactionScope(SessionInstance)) {
-                    var versionRetry = 0;
+                    var retryCount = 0;
                     lock (LockObject) {
-                        while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 else {
 
                                     LoadData(GetChannel().CreateFromFolderWithName_Long(folder.OID_Long, strName));
@@ -233,10 +233,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                             }
                             catch (Exception ex) {
                                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial(ProxyBiz.Folder folder,string strName): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -255,12 +255,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             : base(session) {
             using (new Log4NetRuntimeContextScope("PrinterMaterial(ProxyArch.Session session)")) {
                 using (var txScope = new TransactionScope(SessionInstance)) {
-                    var versionRetry = 0;
+                    var retryCount = 0;
                     lock (LockObject) {
-                        while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 else {
                                     var folderOid = SessionInstance.GetTempFolder(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType.PrinterMaterial).OID_Long;
                                     LoadData(GetChannel().CreateFromFolder_Long(folderOid));
@@ -269,10 +269,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                             }
                             catch (Exception ex) {
                                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial(ProxyArch.Session session): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -290,12 +290,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             : base(session) {
             using (new Log4NetRuntimeContextScope("PrinterMaterial(ProxyBiz.Folder folder, ProxyArch.Session session)")) {
                 using (var txScope = new TransactionScope(SessionInstance)) {
-                    var versionRetry = 0;
+                    var retryCount = 0;
                     lock (LockObject) {
-                        while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 else {
 
                                     LoadData(GetChannel().CreateFromFolder_Long(folder.OID_Long));
@@ -304,10 +304,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                             }
                             catch (Exception ex) {
                                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial(ProxyBiz.Folder folder, ProxyArch.Session session): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -324,12 +324,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             : base(session) {
             using (new Log4NetRuntimeContextScope("PrinterMaterial(string strName,string strUserText, ProxyArch.Session session)")) {
                 using (var txScope = new TransactionScope(SessionInstance)) {
-                    var versionRetry = 0;
+                    var retryCount = 0;
                     lock (LockObject) {
-                        while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 else {
                                     var folderOid = SessionInstance.GetTempFolder(Cyretix.As.Oib.SiplacePro.Proxy.Types.ObjectServerType.PrinterMaterial).OID_Long;
                                     LoadData(GetChannel().CreateFromFolderWithNameUserText_Long(folderOid, strName, strUserText));
@@ -338,10 +338,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                             }
                             catch (Exception ex) {
                                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial(string strName,string strUserText, ProxyArch.Session session): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -358,12 +358,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             : base(session) {
             using (new Log4NetRuntimeContextScope("PrinterMaterial(ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session)")) {
                 using (var txScope = new TransactionScope(SessionInstance)) {
-                    var versionRetry = 0;
+                    var retryCount = 0;
                     lock (LockObject) {
-                        while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 else {
 
                                     LoadData(GetChannel().CreateFromFolderWithNameUserText_Long(folder.OID_Long, strName, strUserText));
@@ -372,10 +372,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                             }
                             catch (Exception ex) {
                                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial(ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -392,12 +392,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             : base(session) {
             using (new Log4NetRuntimeContextScope("PrinterMaterial(ProxyBiz.Folder folder,string strName, ProxyArch.Session session)")) {
                 using (var txScope = new TransactionScope(SessionInstance)) {
-                    var versionRetry = 0;
+                    var retryCount = 0;
                     lock (LockObject) {
-                        while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                             try {
                                 if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 else {
 
                                     LoadData(GetChannel().CreateFromFolderWithName_Long(folder.OID_Long, strName));
@@ -406,10 +406,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                             }
                             catch (System.ServiceModel.CommunicationException communicationException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                             }
                             catch (System.Net.Sockets.SocketException socketException) {
-                                ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                             }
                             catch (Exception ex) {
                                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial(ProxyBiz.Folder folder,string strName, ProxyArch.Session session): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -454,7 +454,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         internal static System.Collections.Generic.Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase> LoadObjects(System.Collections.Generic.List<long> idsOfObjects, Session session) {
             var objects = new System.Collections.Generic.Dictionary<long, Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.NamedObjectBase>(idsOfObjects.Count);
             System.Collections.Generic.Dictionary<long, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterMaterial> data = null;
-            var versionRetry = 0;
+            var retryCount = 0;
             foreach (var oid in idsOfObjects) {
                 var obj = session.ObjectCache.GetServerObject(oid) as PrinterMaterial;
                 if (obj != null) {
@@ -468,10 +468,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             if (idsOfObjects.Count <= 0)
                 return objects;
 
-            while (versionRetry < session.MaxNumberOfRetryAttempts) {
+            while (retryCount < session.MaxNumberOfRetryAttempts) {
                 try {
                     if (session.IsServiceAlive != true && session.IsInitializing != true)
-                        ReliableChannelHelper.ForceCheckAlive(session, ref versionRetry);
+                        ReliableChannelHelper.ForceCheckAlive(session, ref retryCount);
                     else {
 
                         data = SessionManager.GetChannel<Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.IPrinterMaterial>("IPrinterMaterial", session).LoadMultiple(idsOfObjects);
@@ -480,10 +480,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     }
                 }
                 catch (System.ServiceModel.CommunicationException communicationException) {
-                    ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, session);
+                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, session);
                 }
                 catch (System.Net.Sockets.SocketException socketException) {
-                    ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, session);
+                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, session);
                 }
                 catch (Exception ex) {
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial.LoadObjects(List<long> idsOfObjects, ProxyArch.Session session): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -507,12 +507,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
 
         private void Load(long nOid) {
-            var versionRetry = 0;
+            var retryCount = 0;
             lock (LockObject) {
-                while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                     try {
                         if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         else {
                             LoadData(GetChannel().LoadNi_Long(nOid));
                             SessionInstance.IsServiceAlive = true;
@@ -520,10 +520,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         }
                     }
                     catch (System.ServiceModel.CommunicationException communicationException) {
-                        ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException socketException) {
-                        ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                     }
                     catch (Exception ex) {
                         Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial.Load(int nOid): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -533,12 +533,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             }
         }
         private void Load(string strPath) {
-            var versionRetry = 0;
+            var retryCount = 0;
             lock (LockObject) {
-                while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                     try {
                         if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         else {
                             LoadData(GetChannel().LoadNi(strPath));
                             SessionInstance.IsServiceAlive = true;
@@ -546,10 +546,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         }
                     }
                     catch (System.ServiceModel.CommunicationException communicationException) {
-                        ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException socketException) {
-                        ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                     }
                     catch (Exception ex) {
                         Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial.Load(string strPath): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -816,12 +816,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
         public override void Reload() {
             using (new Log4NetRuntimeContextScope("Reload")) {
-                var versionRetry = 0;
+                var retryCount = 0;
                 lock (LockObject) {
-                    while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
                             if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             else {
                                 var data = GetChannel().LoadNi_Long(OID_Long);
                                 LoadData(data);
@@ -830,10 +830,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             }
                         }
                         catch (System.ServiceModel.CommunicationException communicationException) {
-                            ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException socketException) {
-                            ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                            ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                         }
                         catch (Exception ex) {
                             Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial.Reload(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);
@@ -1097,12 +1097,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 using (new Log4NetRuntimeContextScope("set_string LastUpdateInDoraVersion"))
                     if (!_fieldLastUpdateInDoraVersion.Equals(value)) {
                         using (var txScope = new TransactionScope(SessionInstance)) {
-                            var versionRetry = 0;
+                            var retryCount = 0;
                             lock (LockObject) {
-                                while (versionRetry < SessionInstance.MaxNumberOfRetryAttempts) {
+                                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts) {
                                     try {
                                         if (SessionInstance.IsServiceAlive != true && SessionInstance.IsInitializing != true)
-                                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref versionRetry);
+                                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         else {
                                             GetChannel().set_LastUpdateInDoraVersion_Long(OID_Long, value);
                                             // The old value is recorded for undo only after the
@@ -1116,10 +1116,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         }
                                     }
                                     catch (System.ServiceModel.CommunicationException communicationException) {
-                                        ReliableChannelHelper.HandleCommunicationError(ref versionRetry, communicationException, SessionInstance);
+                                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                                     }
                                     catch (System.Net.Sockets.SocketException socketException) {
-                                        ReliableChannelHelper.HandleCommunicationError(ref versionRetry, socketException, SessionInstance);
+                                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                                     }
                                     catch (Exception ex) {
                                         Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("PrinterMaterial:string LastUpdateInDoraVersion: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, ex);

@@ -631,14 +631,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 return loadedBaseObjects;
             }
 
-            int num = 0;
-            while (num < session.MaxNumberOfRetryAttempts)
+            int retryCount = 0;
+            while (retryCount < session.MaxNumberOfRetryAttempts)
             {
                 try
                 {
                     if (!session.IsServiceAlive && !session.IsInitializing)
                     {
-                        ReliableChannelHelper.ForceCheckAlive(session, ref num);
+                        ReliableChannelHelper.ForceCheckAlive(session, ref retryCount);
                     }
                     else
                     {
@@ -649,11 +649,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
                 catch (CommunicationException ex)
                 {
-                    ReliableChannelHelper.HandleCommunicationError(ref num, ex, session);
+                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, session);
                 }
                 catch (SocketException ex)
                 {
-                    ReliableChannelHelper.HandleCommunicationError(ref num, ex, session);
+                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, session);
                 }
                 catch (Exception ex)
                 {
