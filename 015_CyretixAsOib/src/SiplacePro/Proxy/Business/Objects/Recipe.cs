@@ -149,14 +149,14 @@ public PrinterSetup PrinterSetup
 			ValidateObjectSessionInstances(value);
 			using (var ts = new TransactionScope(SessionInstance))
 			{
-				int cnt = 0;
+				int retryCount = 0;
 				// Serializes writes on this object. The lock is taken inside the TransactionScope,
 				// so the scope is disposed only after the lock is released.
 				lock (LockObject)
 				{
-					// cnt is passed by ref so the helpers can advance it. The loop ends only
-					// through break or when cnt reaches MaxNumberOfRetryAttempts.
-					while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+					// retryCount is passed by ref so the helpers can advance it. The loop ends only
+					// through break or when retryCount reaches MaxNumberOfRetryAttempts.
+					while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -164,7 +164,7 @@ public PrinterSetup PrinterSetup
 							// check runs and the loop starts over.
 							if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
 							{
-								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref cnt);
+								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 								continue;
 							}
                             if (value != null)
@@ -209,11 +209,11 @@ public PrinterSetup PrinterSetup
 						}
 						catch (System.ServiceModel.CommunicationException exc)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref cnt, exc, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, SessionInstance);
 						}			
 						catch (SocketException exc)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref cnt, exc, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, SessionInstance);
 						}			
 						catch (Exception exc) { Logger.DoLog(@"Recipe:ProxyBiz.PrinterSetup PrinterSetup: Got exception!", Logger.LogLevel.Error, exc); throw; }
 					}
@@ -251,14 +251,14 @@ public static Recipe GetRecipeAndNormalizedBoardContent(Identity recipeIdentity,
 
 		//Fetch from Proxy
 		optimizationLinks = new OptimizationLinks();
-		int cnt = 0;
-		while (cnt < recipeIdentity.SessionInstance.MaxNumberOfRetryAttempts)
+		int retryCount = 0;
+		while (retryCount < recipeIdentity.SessionInstance.MaxNumberOfRetryAttempts)
 		{
 			try
 			{
 				if (!recipeIdentity.SessionInstance.IsServiceAlive && !recipeIdentity.SessionInstance.IsInitializing)
 				{
-					ReliableChannelHelper.ForceCheckAlive(recipeIdentity.SessionInstance, ref cnt);
+					ReliableChannelHelper.ForceCheckAlive(recipeIdentity.SessionInstance, ref retryCount);
 					continue;
 				}
 				Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.OptimizationLinks clientLinks;
@@ -274,11 +274,11 @@ public static Recipe GetRecipeAndNormalizedBoardContent(Identity recipeIdentity,
 			}
 			catch (System.ServiceModel.CommunicationException exc)
 			{
-				ReliableChannelHelper.HandleCommunicationError(ref cnt, exc, recipeIdentity.SessionInstance);
+				ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, recipeIdentity.SessionInstance);
 			}
 			catch (SocketException exc)
 			{
-				ReliableChannelHelper.HandleCommunicationError(ref cnt, exc, recipeIdentity.SessionInstance);
+				ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, recipeIdentity.SessionInstance);
 			}
 			catch (Exception exc)
 			{
@@ -479,8 +479,8 @@ public OptimizationLinks GetNormalizedBoardContent()
 		var links = new OptimizationLinks();
 		lock (LockObject)
 		{
-			int cnt = 0;
-			while (cnt < SessionInstance.MaxNumberOfRetryAttempts)
+			int retryCount = 0;
+			while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
@@ -490,11 +490,11 @@ public OptimizationLinks GetNormalizedBoardContent()
 				}
 				catch (CommunicationException exc)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref cnt, exc, SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, SessionInstance);
 				}
 				catch (SocketException exc)
 				{
-					ReliableChannelHelper.HandleCommunicationError(ref cnt, exc, SessionInstance);
+					ReliableChannelHelper.HandleCommunicationError(ref retryCount, exc, SessionInstance);
 				}
 				catch (Exception exc)
 				{

@@ -130,20 +130,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 }
                 // Counts failed communication attempts. HandleCommunicationError and
                 // ForceCheckAlive advance it through ref, which is what ends the loop.
-                int retryLockQueueCount = 0;
+                int retryCount = 0;
                 lock (LockObject) {
                     // The loop leaves on success through return, or by rethrowing a
                     // non-communication error. It also ends once the retry counter reaches the
                     // session maximum, and in that case the constructor finishes without loaded
                     // data.
-                    while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                    while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                         try {
                             // When the service is marked dead outside session initialization, no
                             // create call is attempted. A liveness check runs instead and the loop
                             // tries again.
                             if ((!SessionInstance.IsServiceAlive 
                                         && (SessionInstance.IsInitializing == false))) {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else {
                                 // The service creates the record, and LoadData copies the returned
@@ -155,9 +155,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 return;
                             }
                         } catch(System.ServiceModel.CommunicationException commExc) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                         } catch(System.Net.Sockets.SocketException socketExc) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                         } catch(System.Exception exc) {
                             Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                             throw;
@@ -182,15 +182,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 }
                 // Retry counter, advanced by the helpers through ref. The loop ends on success, on
                 // a non-communication error, or at the session's retry limit.
-                int retryLockQueueCount = 0;
+                int retryCount = 0;
                 lock (LockObject) {
-                    while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                    while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                         try {
                             // While the service is marked dead outside initialization, only the
                             // liveness check runs.
                             if ((!SessionInstance.IsServiceAlive 
                                         && (SessionInstance.IsInitializing == false))) {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else {
                                 // Create on the service, then load the returned data into the
@@ -200,9 +200,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 return;
                             }
                         } catch(System.ServiceModel.CommunicationException commExc) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                         } catch(System.Net.Sockets.SocketException socketExc) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                         } catch(System.Exception exc) {
                             Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial(ProxyArch.Session session): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                             throw;
@@ -386,13 +386,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 if (Cyretix.As.Oib.Common.Proxy.Logging.Logger.IsDebugEnabled) {
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting SqueegeeMaterial.Reload()");
                 }
-                int retryLockQueueCount = 0;
+                int retryCount = 0;
                 lock (LockObject) {
-                    while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                    while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                         try {
                             if ((!SessionInstance.IsServiceAlive 
                                         && (SessionInstance.IsInitializing == false))) {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else {
                                 // The record is addressed by its own OID, its parent id and its
@@ -403,9 +403,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 return;
                             }
                         } catch(System.ServiceModel.CommunicationException commExc) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                         } catch(System.Net.Sockets.SocketException socketExc) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                         } catch(System.Exception exc) {
                             Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial.Reload(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                             throw;
@@ -450,13 +450,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        // The transaction scope is created before the lock, so both the service write
 			        // and the undo record belong to it.
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // The service is written first. If this call throws, the
@@ -473,9 +473,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double DwellSpeed: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -540,13 +540,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // The service contract takes the enum as its int value.
@@ -559,9 +559,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:ProxyBizTypes.PasteSource PasteSource: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -602,13 +602,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then the undo record, then the local
@@ -621,9 +621,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:int DispenseSpeed: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -664,13 +664,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // The local field changes only after the service accepts
@@ -682,9 +682,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:int PrimePasteDispenses: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -725,13 +725,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Write to the service before changing local state.
@@ -742,9 +742,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double PasteDispenseDelay: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -784,13 +784,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // The service write happens first, so a failure leaves the
@@ -802,9 +802,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:bool PasteRollHeightMonitorEnabled: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -846,13 +846,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first; undo record and local field only after
@@ -864,9 +864,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double MaximumHeightError: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -907,13 +907,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Write to the service before recording undo.
@@ -924,9 +924,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double MinimumHeightWarning: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -968,13 +968,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -985,9 +985,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double MinimumHeightError: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1027,13 +1027,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // The local flag changes only after the service call
@@ -1045,9 +1045,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:bool UpperThresholdEnabled: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1088,13 +1088,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1105,9 +1105,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:int PasteRollHeightMeasurementSpeed: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1148,13 +1148,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first; nothing local changes if it throws.
@@ -1165,9 +1165,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:int PRHMSqueegeeHeight: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1208,13 +1208,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1225,9 +1225,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double StopAfterDowntimeInterval: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1268,13 +1268,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1285,9 +1285,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double MinTemperature: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1329,13 +1329,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1346,9 +1346,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double Temperature: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1390,13 +1390,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1407,9 +1407,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double MaxTemperature: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1450,13 +1450,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1467,9 +1467,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double MinHumidity: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1511,13 +1511,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1528,9 +1528,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double Humidity: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1572,13 +1572,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1589,9 +1589,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double MaxHumidity: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1632,13 +1632,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1649,9 +1649,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:double SpreadWidth: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1691,13 +1691,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1708,9 +1708,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:bool MeasureWithBoard: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1751,13 +1751,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1768,9 +1768,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:int MinPrintSpeed: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1812,13 +1812,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1829,9 +1829,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:int MaxPrintSpeed: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1873,13 +1873,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -1890,9 +1890,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:int NominalPrintSpeed: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -1956,13 +1956,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     ValidateObjectSessionInstances(value);
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // A non-null and a null reference use two different
@@ -1990,9 +1990,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:ProxyBiz.PrinterCleaningProfile CleanAfterDowntime: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -2036,13 +2036,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 			        }
 			        
 			        using (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope transactionSi = new Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.TransactionScope(SessionInstance)) {
-                        int retryLockQueueCount = 0;
+                        int retryCount = 0;
                         lock (LockObject) {
-                            while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                            while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                                 try {
                                     if ((!SessionInstance.IsServiceAlive 
                                                 && (SessionInstance.IsInitializing == false))) {
-                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                        Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else {
                                         // Service first, then undo, then the field.
@@ -2053,9 +2053,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         break;
                                     }
                                 } catch(System.ServiceModel.CommunicationException commExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                                 } catch(System.Net.Sockets.SocketException socketExc) {
-                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                                    Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                                 } catch(System.Exception exc) {
                                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial:int CleanAfterDowntimeInterval: Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                                     throw;
@@ -2080,13 +2080,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 if (Cyretix.As.Oib.Common.Proxy.Logging.Logger.IsDebugEnabled) {
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting SqueegeeMaterial.OnUpdatedAssociation()");
                 }
-                int retryLockQueueCount = 0;
+                int retryCount = 0;
                 lock (LockObject) {
-                    while ((retryLockQueueCount < SessionInstance.MaxNumberOfRetryAttempts)) {
+                    while ((retryCount < SessionInstance.MaxNumberOfRetryAttempts)) {
                         try {
                             if ((!SessionInstance.IsServiceAlive 
                                         && (SessionInstance.IsInitializing == false))) {
-                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryLockQueueCount);
+                                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else {
                                 // The stored association id is sent as its int value.
@@ -2095,9 +2095,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 return;
                             }
                         } catch(System.ServiceModel.CommunicationException commExc) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, commExc, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, commExc, SessionInstance);
                         } catch(System.Net.Sockets.SocketException socketExc) {
-                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryLockQueueCount, socketExc, SessionInstance);
+                            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketExc, SessionInstance);
                         } catch(System.Exception exc) {
                             Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("SqueegeeMaterial.OnUpdatedAssociation(): Got exception!", Cyretix.As.Oib.Common.Proxy.Logging.Logger.LogLevel.Error, exc);
                             throw;

@@ -35,13 +35,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				if (Logger.IsDebugEnabled) Logger.DoLog(@"Starting SqueegeeProcess()");
 
-				int numberOfAttemptsLeft = 0;
+				int retryCount = 0;
 
 				lock (LockObject)
 				{
 					// The counter starts at zero and counts up despite its name; only
 					// ReliableChannelHelper changes it, through the ref argument.
-					while (numberOfAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -50,7 +50,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// only once the session is alive or still initializing.
 							if (SessionInstance.IsServiceAlive == false && SessionInstance.IsInitializing == false)
 							{
-								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref numberOfAttemptsLeft);
+								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 							}
 							else
 							{
@@ -63,11 +63,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (CommunicationException ex)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						}
 						catch (System.Net.Sockets.SocketException ex)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						}
 						catch (Exception ex)
 						{
@@ -89,17 +89,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				if (Logger.IsDebugEnabled) Logger.DoLog(@"Starting SqueegeeProcess()");
 
-				int numberOfAttemptsLeft = 0;
+				int retryCount = 0;
 
 				lock (LockObject)
 				{
-					while (numberOfAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
 							if (SessionInstance.IsServiceAlive == false && SessionInstance.IsInitializing == false)
 							{
-								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref numberOfAttemptsLeft);
+								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 							}
 							else
 							{
@@ -110,11 +110,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (CommunicationException ex)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						}
 						catch (System.Net.Sockets.SocketException ex)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						}
 						catch (Exception ex)
 						{
@@ -247,17 +247,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				if (Logger.IsDebugEnabled) Logger.DoLog(@"Starting SqueegeeProcess.Reload()");
 
-				int numberOfAttemptsLeft = 0;
+				int retryCount = 0;
 
 				lock (LockObject)
 				{
-					while (numberOfAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
 							if (SessionInstance.IsServiceAlive == false && SessionInstance.IsInitializing == false)
 							{
-								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref numberOfAttemptsLeft);
+								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 							}
 							else
 							{
@@ -272,11 +272,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (CommunicationException ex)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						}
 						catch (System.Net.Sockets.SocketException ex)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						}
 						catch (Exception ex)
 						{
@@ -360,17 +360,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				if (Logger.IsDebugEnabled) Logger.DoLog(@"Starting SqueegeeProcess.OnUpdatedAssociation()");
 
-				int numberOfAttemptsLeft = 0;
+				int retryCount = 0;
 
 				lock (LockObject)
 				{
-					while (numberOfAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+					while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
 							if (SessionInstance.IsServiceAlive == false && SessionInstance.IsInitializing == false)
 							{
-								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref numberOfAttemptsLeft);
+								ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 							}
 							else
 							{
@@ -383,11 +383,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						catch (CommunicationException ex)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						}
 						catch (System.Net.Sockets.SocketException ex)
 						{
-							ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+							ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 						}
 						catch (Exception ex)
 						{
@@ -810,21 +810,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					using (var ts = new TransactionScope(SessionInstance))
 					{
-						var numberOfAttemptsLeft = 0;
+						var retryCount = 0;
 						lock (LockObject)
 						{
-							while (numberOfAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+							while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
 									// Attempts are spent only through the helpers, which advance
-									// numberOfAttemptsLeft by ref. The loop ends on the break
+									// retryCount by ref. The loop ends on the break
 									// after a successful call, on a rethrown non-communication
 									// exception, or when the count reaches
 									// MaxNumberOfRetryAttempts.
 									if (SessionInstance.IsServiceAlive == false && SessionInstance.IsInitializing == false)
 									{
-										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref numberOfAttemptsLeft);
+										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 									}
 									else
 									{
@@ -842,11 +842,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								catch (CommunicationException ex)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 								}
 								catch (System.Net.Sockets.SocketException ex)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 								}
 								catch (Exception ex)
 								{
@@ -887,16 +887,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					using (var ts = new TransactionScope(SessionInstance))
 					{
-						var numberOfAttemptsLeft = 0;
+						var retryCount = 0;
 						lock (LockObject)
 						{
-							while (numberOfAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+							while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
 									if (SessionInstance.IsServiceAlive == false && SessionInstance.IsInitializing == false)
 									{
-										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref numberOfAttemptsLeft);
+										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 									}
 									else
 									{
@@ -909,11 +909,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								catch (CommunicationException ex)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 								}
 								catch (System.Net.Sockets.SocketException ex)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 								}
 								catch (Exception ex)
 								{
@@ -956,16 +956,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					using (var ts = new TransactionScope(SessionInstance))
 					{
-						var numberOfAttemptsLeft = 0;
+						var retryCount = 0;
 						lock (LockObject)
 						{
-							while (numberOfAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+							while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
 									if (SessionInstance.IsServiceAlive == false && SessionInstance.IsInitializing == false)
 									{
-										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref numberOfAttemptsLeft);
+										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 									}
 									else
 									{
@@ -978,11 +978,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								catch (CommunicationException ex)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 								}
 								catch (System.Net.Sockets.SocketException ex)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 								}
 								catch (Exception ex)
 								{
@@ -1020,16 +1020,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					using (var ts = new TransactionScope(SessionInstance))
 					{
-						var numberOfAttemptsLeft = 0;
+						var retryCount = 0;
 						lock (LockObject)
 						{
-							while (numberOfAttemptsLeft < SessionInstance.MaxNumberOfRetryAttempts)
+							while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
 									if (SessionInstance.IsServiceAlive == false && SessionInstance.IsInitializing == false)
 									{
-										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref numberOfAttemptsLeft);
+										ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
 									}
 									else
 									{
@@ -1042,11 +1042,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								catch (CommunicationException ex)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 								}
 								catch (System.Net.Sockets.SocketException ex)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref numberOfAttemptsLeft, ex, SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
 								}
 								catch (Exception ex)
 								{

@@ -20,11 +20,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         private void Load(string strPath)
         {
-            int index = 0;
+            int retryCount = 0;
             lock (LockObject)
             {
 
-                while (index < SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -33,7 +33,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // and may advance it.
                         if ((!SessionInstance.IsServiceAlive) && (!SessionInstance.IsInitializing))
                         {
-                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref index);
+                            ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                         }
                         else
                         {
@@ -49,11 +49,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // Communication and socket errors are handed to the helper together with
                         // the counter; any other exception is logged and thrown again without a
                         // retry.
-                        ReliableChannelHelper.HandleCommunicationError(ref index, e, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                     }
                     catch (System.Net.Sockets.SocketException e)
                     {
-                        ReliableChannelHelper.HandleCommunicationError(ref index, e, SessionInstance);
+                        ReliableChannelHelper.HandleCommunicationError(ref retryCount, e, SessionInstance);
                     }
                     catch (Exception e)
                     {

@@ -55,14 +55,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // The retry counter starts at zero for each set; if
                         // MaxNumberOfRetryAttempts is zero or less, the loop body never runs and
                         // no write happens.
-                        int goAheadStatus = 0;
+                        int retryCount = 0;
                                                     // The lock serializes the remote write, the undo
                                                     // record and the field update per LockObject, so two
                                                     // threads setting this station cannot interleave
                                                     // them and record a wrong previous value.
                                                     lock (LockObject)
                                                     {
-                            while (goAheadStatus < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
@@ -74,7 +74,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         // attempted. The helper receives the retry counter by
                                         // reference and decides whether to advance it, so the loop
                                         // ends once the counter reaches MaxNumberOfRetryAttempts.
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref goAheadStatus);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         // Jumping back to the loop test re-reads IsServiceAlive
                                         // and the retry counter before any write is tried.
                                         continue;
@@ -106,11 +106,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // Communication failures are not rethrown here; the helper
                                     // updates the retry counter, and the loop tries again until
                                     // the counter reaches the session limit.
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -151,16 +151,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         return;
                     using (TransactionScope scope = new TransactionScope(SessionInstance))
                     {
-                        int goAheadStatus = 0;
+                        int retryCount = 0;
                                                     lock (LockObject)
                                                     {
-                            while (goAheadStatus < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref goAheadStatus);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                                                             GetChannel().set_OffsetZ_Long(OID_Long, value);
@@ -171,11 +171,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (System.ServiceModel.CommunicationException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -209,16 +209,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         return;
                     using (TransactionScope scope = new TransactionScope(SessionInstance))
                     {
-                        int goAheadStatus = 0;
+                        int retryCount = 0;
                                                     lock (LockObject)
                                                     {
-                            while (goAheadStatus < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref goAheadStatus);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                                                             // The enum is sent to the service as its underlying
@@ -235,11 +235,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (System.ServiceModel.CommunicationException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -274,16 +274,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         return;
                     using (TransactionScope scope = new TransactionScope(SessionInstance))
                     {
-                        int goAheadStatus = 0;
+                        int retryCount = 0;
                                                     lock (LockObject)
                                                     {
-                            while (goAheadStatus < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref goAheadStatus);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                                                             GetChannel().set_IPAddress_Long(OID_Long, value);
@@ -294,11 +294,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (System.ServiceModel.CommunicationException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -333,16 +333,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         return;
                     using (TransactionScope scope = new TransactionScope(SessionInstance))
                     {
-                        int goAheadStatus = 0;
+                        int retryCount = 0;
                                                     lock (LockObject)
                                                     {
-                            while (goAheadStatus < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref goAheadStatus);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                                                             GetChannel().set_FixedConveyorRailDefaultDistanceOffset_Long(OID_Long, value);
@@ -353,11 +353,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (System.ServiceModel.CommunicationException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -392,16 +392,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         return;
                     using (TransactionScope scope = new TransactionScope(SessionInstance))
                     {
-                        int goAheadStatus = 0;
+                        int retryCount = 0;
                                                     lock (LockObject)
                                                     {
-                            while (goAheadStatus < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref goAheadStatus);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                                                             GetChannel().set_Allow407TraceSOKO_Long(OID_Long, value);
@@ -412,11 +412,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (System.ServiceModel.CommunicationException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -467,16 +467,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         return;
                     using (TransactionScope scope = new TransactionScope(SessionInstance))
                     {
-                        int goAheadStatus = 0;
+                        int retryCount = 0;
                                                     lock (LockObject)
                                                     {
-                            while (goAheadStatus < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref goAheadStatus);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                                                             // The value is sent unchanged; for example, 0 sent
@@ -489,11 +489,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (System.ServiceModel.CommunicationException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -529,16 +529,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         return;
                     using (TransactionScope scope = new TransactionScope(SessionInstance))
                     {
-                        int goAheadStatus = 0;
+                        int retryCount = 0;
                                                     lock (LockObject)
                                                     {
-                            while (goAheadStatus < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref goAheadStatus);
+                                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                         continue;
                                     }
                                                                             // The remote write comes first here too, so a
@@ -552,11 +552,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (System.ServiceModel.CommunicationException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException ex)
                                 {
-                                    ReliableChannelHelper.HandleCommunicationError(ref goAheadStatus, ex, SessionInstance);
+                                    ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {

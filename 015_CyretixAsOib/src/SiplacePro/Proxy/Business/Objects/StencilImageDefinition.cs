@@ -52,7 +52,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
             // Every service call here follows the same pattern. If the service is marked dead and
             // the session is not initializing, a liveness check is forced. Otherwise the call is
-            // made. Connection faults go to the helper, which advances tryAgain by reference, and
+            // made. Connection faults go to the helper, which advances retryCount by reference, and
             // that advance is what ends the loop at MaxNumberOfRetryAttempts. Any other exception
             // is logged and rethrown.
             using (new CommonUtilities.Log4NetRuntimeContextScope("StencilImageDefinition()"))
@@ -60,16 +60,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 if (ProxyLogger.Logger.IsDebugEnabled)
                     ProxyLogger.Logger.DoLog("Starting StencilImageDefinition()");
 			
-                int tryAgain = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -83,11 +83,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException communicationException)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, communicationException, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException socketException)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, socketException, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -116,16 +116,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 if (ProxyLogger.Logger.IsDebugEnabled)
                     ProxyLogger.Logger.DoLog("Starting StencilImageDefinition()");
 			
-                int tryAgain = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -136,11 +136,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException communicationException)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, communicationException, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException socketException)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, socketException, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -424,16 +424,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 if (ProxyLogger.Logger.IsDebugEnabled)
                     ProxyLogger.Logger.DoLog("Starting StencilImageDefinition.Reload()");
 			
-                int tryAgain = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -448,11 +448,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException communicationException)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, communicationException, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException socketException)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, socketException, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                         }
                         catch (Exception ex)
                         {
@@ -520,16 +520,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
                     using (var ts = new ProxyArch.Objects.TransactionScope(SessionInstance))
                     {
-                        int tryAgain = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -561,11 +561,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException communicationException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, communicationException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException socketException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, socketException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -607,16 +607,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
                     using (var ts = new ProxyArch.Objects.TransactionScope(SessionInstance))
                     {
-                        int tryAgain = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -631,11 +631,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException communicationException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, communicationException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException socketException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, socketException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -678,16 +678,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
                     using (var ts = new ProxyArch.Objects.TransactionScope(SessionInstance))
                     {
-                        int tryAgain = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -700,11 +700,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException communicationException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, communicationException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException socketException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, socketException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -743,16 +743,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
                     using (var ts = new ProxyArch.Objects.TransactionScope(SessionInstance))
                     {
-                        int tryAgain = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -767,11 +767,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException communicationException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, communicationException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException socketException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, socketException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -847,16 +847,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
                     using (var ts = new ProxyArch.Objects.TransactionScope(SessionInstance))
                     {
-                        int tryAgain = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -869,11 +869,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException communicationException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, communicationException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException socketException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, socketException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -913,16 +913,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
                     using (var ts = new ProxyArch.Objects.TransactionScope(SessionInstance))
                     {
-                        int tryAgain = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -935,11 +935,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException communicationException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, communicationException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException socketException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, socketException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -980,16 +980,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		
                     using (var ts = new ProxyArch.Objects.TransactionScope(SessionInstance))
                     {
-                        int tryAgain = 0;
+                        int retryCount = 0;
                         lock (LockObject)
                         {
-                            while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                            while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                             {
                                 try
                                 {
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
-                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                        ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                     }
                                     else
                                     {
@@ -1002,11 +1002,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 catch (CommunicationException communicationException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, communicationException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                                 }
                                 catch (System.Net.Sockets.SocketException socketException)
                                 {
-                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, socketException, SessionInstance);
+                                    ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                                 }
                                 catch (Exception ex)
                                 {
@@ -1048,16 +1048,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 if (ProxyLogger.Logger.IsDebugEnabled)
                     ProxyLogger.Logger.DoLog("Starting StencilImageDefinition.OnUpdatedAssociation()");
 			
-                int tryAgain = 0;
+                int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (tryAgain < SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
-                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref tryAgain);
+                                ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                             }
                             else
                             {
@@ -1070,11 +1070,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         catch (CommunicationException communicationException)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, communicationException, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, communicationException, SessionInstance);
                         }
                         catch (System.Net.Sockets.SocketException socketException)
                         {
-                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref tryAgain, socketException, SessionInstance);
+                            ProxyArch.Objects.ReliableChannelHelper.HandleCommunicationError(ref retryCount, socketException, SessionInstance);
                         }
                         catch (Exception ex)
                         {

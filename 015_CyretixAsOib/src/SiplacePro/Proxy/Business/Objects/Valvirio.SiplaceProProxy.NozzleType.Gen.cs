@@ -108,19 +108,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                    ValidateObjectSessionInstances(value);
                    using (var transactionScope = new TransactionScope(SessionInstance))
                    {
-                       var nIt = 0;
+                       var retryCount = 0;
                        lock (LockObject)
                        {
                            lock (LockObject)
                            {
-                               while (nIt < SessionInstance.MaxNumberOfRetryAttempts)
+                               while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                                {
                                    try
                                    {
                                        if (false == SessionInstance.IsServiceAlive
                                            && false == SessionInstance.IsInitializing)
                                        {
-                                           ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nIt);
+                                           ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                        }
                                        else
                                        {
@@ -148,11 +148,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                    }
                                    catch (CommunicationException ex)
                                    {
-                                       ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                       ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                    }
                                    catch (SocketException ex)
                                    {
-                                       ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                       ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                                    }
                                    catch (Exception e)
                                    {
@@ -237,19 +237,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("NozzleType()"))
             {
-                var nIt = 0;
+                var retryCount = 0;
                 using (var transactionScope = new TransactionScope(SessionInstance))
                 {
                     lock (LockObject)
                     {
-                        while (nIt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (false == SessionInstance.IsServiceAlive
                                     && false == SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nIt);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -262,11 +262,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (Exception e)
                             {
@@ -293,19 +293,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("NozzleType(ProxyBiz.Folder folder)"))
             {
-                var nIt = 0;
+                var retryCount = 0;
                 using (var transactionScope = new TransactionScope(SessionInstance))
                 {
                     lock (LockObject)
                     {
-                        while (nIt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (false == SessionInstance.IsServiceAlive
                                     && false == SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nIt);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -317,11 +317,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (Exception e)
                             {
@@ -349,19 +349,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("NozzleType(string strName,string strUserText)"))
             {
-                var nIt = 0;
+                var retryCount = 0;
                 using (var transactionScope = new TransactionScope(SessionInstance))
                 {
                     lock (LockObject)
                     {
-                        while (nIt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (false == SessionInstance.IsServiceAlive
                                     && false == SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nIt);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -374,11 +374,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (Exception e)
                             {
@@ -407,19 +407,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("NozzleType(ProxyBiz.Folder folder,string strName,string strUserText)"))
             {
-                var nIt = 0;
+                var retryCount = 0;
                 using (var transactionScope = new TransactionScope(SessionInstance))
                 {
                     lock (LockObject)
                     {
-                        while (nIt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (false == SessionInstance.IsServiceAlive
                                     && false == SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nIt);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -432,11 +432,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (Exception e)
                             {
@@ -464,19 +464,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("NozzleType(ProxyBiz.Folder folder,string strName)"))
             {
-                var nIt = 0;
+                var retryCount = 0;
                 using (var transactionScope = new TransactionScope(SessionInstance))
                 {
                     lock (LockObject)
                     {
-                        while (nIt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (false == SessionInstance.IsServiceAlive
                                     && false == SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nIt);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -488,11 +488,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (Exception e)
                             {
@@ -520,19 +520,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("NozzleType(ProxyArch.Session session)"))
             {
-                var nIt = 0;
+                var retryCount = 0;
                 using (var transactionScope = new TransactionScope(SessionInstance))
                 {
                     lock (LockObject)
                     {
-                        while (nIt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (false == SessionInstance.IsServiceAlive
                                     && false == SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nIt);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -545,11 +545,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (Exception e)
                             {
@@ -576,19 +576,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("NozzleType(ProxyBiz.Folder folder, ProxyArch.Session session)"))
             {
-                var nIt = 0;
+                var retryCount = 0;
                 using (var transactionScope = new TransactionScope(SessionInstance))
                 {
                     lock (LockObject)
                     {
-                        while (nIt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (false == SessionInstance.IsServiceAlive
                                     && false == SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nIt);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -600,11 +600,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (Exception e)
                             {
@@ -632,19 +632,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("NozzleType(string strName,string strUserText, ProxyArch.Session session)"))
             {
-                var nIt = 0;
+                var retryCount = 0;
                 using (var transactionScope = new TransactionScope(SessionInstance))
                 {
                     lock (LockObject)
                     {
-                        while (nIt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (false == SessionInstance.IsServiceAlive
                                     && false == SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nIt);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -657,11 +657,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (Exception e)
                             {
@@ -690,19 +690,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("NozzleType(ProxyBiz.Folder folder,string strName,string strUserText, ProxyArch.Session session)"))
             {
-                var nIt = 0;
+                var retryCount = 0;
                 using (var transactionScope = new TransactionScope(SessionInstance))
                 {
                     lock (LockObject)
                     {
-                        while (nIt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (false == SessionInstance.IsServiceAlive
                                     && false == SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nIt);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -714,11 +714,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (Exception e)
                             {
@@ -746,19 +746,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("NozzleType(ProxyBiz.Folder folder,string strName, ProxyArch.Session session)"))
             {
-                var nIt = 0;
+                var retryCount = 0;
                 using (var transactionScope = new TransactionScope(SessionInstance))
                 {
                     lock (LockObject)
                     {
-                        while (nIt < SessionInstance.MaxNumberOfRetryAttempts)
+                        while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
                                 if (false == SessionInstance.IsServiceAlive
                                     && false == SessionInstance.IsInitializing)
                                 {
-                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nIt);
+                                    ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
                                 }
                                 else
                                 {
@@ -770,11 +770,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             catch (CommunicationException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (SocketException ex)
                             {
-                                ReliableChannelHelper.HandleCommunicationError(ref nIt, ex, SessionInstance);
+                                ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, SessionInstance);
                             }
                             catch (Exception e)
                             {
