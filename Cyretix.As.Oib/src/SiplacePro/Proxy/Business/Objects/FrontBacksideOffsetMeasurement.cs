@@ -56,14 +56,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				Logger.DoLog("Starting FrontBacksideOffsetMeasurement()", new object[0]);
 			}
-			int num = 0;
+			int retryCount = 0;
 			object lockObject = this.LockObject;
 			lock (lockObject)
 			{
 				// The loop is bounded by the session's retry limit. It ends in one of three ways:
 				// a return after a successful load, a rethrown non-network exception, or the
 				// counter reaching the limit.
-				while ((long)num < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+				while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
 				{
 					try
 					{
@@ -74,7 +74,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						{
 							// The helper gets the counter by reference, so a failed liveness check
 							// also uses up retry attempts.
-							ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+							ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 						}
 						else
 						{
@@ -90,11 +90,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						// Communication and socket failures are handed to the helper, which gets
 						// the attempt counter by reference. The counter moves forward only through
 						// these helper calls.
-						ReliableChannelHelper.HandleCommunicationError(ref num, ex, this.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 					}
 					catch (SocketException ex2)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, ex2, this.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex2, this.SessionInstance);
 					}
 					catch (Exception ex3)
 					{
@@ -113,17 +113,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				Logger.DoLog("Starting FrontBacksideOffsetMeasurement()", new object[0]);
 			}
-			int num = 0;
+			int retryCount = 0;
 			object lockObject = this.LockObject;
 			lock (lockObject)
 			{
-				while ((long)num < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+				while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
 				{
 					try
 					{
 						if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 						{
-							ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+							ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 						}
 						else
 						{
@@ -134,11 +134,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (CommunicationException ex)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, ex, this.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 					}
 					catch (SocketException ex2)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, ex2, this.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex2, this.SessionInstance);
 					}
 					catch (Exception ex3)
 					{
@@ -247,17 +247,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				Logger.DoLog("Starting FrontBacksideOffsetMeasurement.Reload()", new object[0]);
 			}
-			int num = 0;
+			int retryCount = 0;
 			object lockObject = this.LockObject;
 			lock (lockObject)
 			{
-				while ((long)num < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+				while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
 				{
 					try
 					{
 						if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 						{
-							ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+							ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 						}
 						else
 						{
@@ -269,11 +269,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (CommunicationException ex)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, ex, this.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 					}
 					catch (SocketException ex2)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, ex2, this.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex2, this.SessionInstance);
 					}
 					catch (Exception ex3)
 					{
@@ -302,17 +302,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					using (TransactionScope transactionScope = new TransactionScope(this.SessionInstance))
 					{
-						int num = 0;
+						int retryCount = 0;
 						object lockObject = this.LockObject;
 						lock (lockObject)
 						{
-							while ((long)num < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+							while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
 							{
 								try
 								{
 									if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 									{
-										ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+										ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 									}
 									else
 									{
@@ -332,11 +332,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								catch (CommunicationException ex)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref num, ex, this.SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 								}
 								catch (SocketException ex2)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref num, ex2, this.SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex2, this.SessionInstance);
 								}
 								catch (Exception ex3)
 								{
@@ -373,17 +373,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					using (TransactionScope transactionScope = new TransactionScope(this.SessionInstance))
 					{
-						int num = 0;
+						int retryCount = 0;
 						object lockObject = this.LockObject;
 						lock (lockObject)
 						{
-							while ((long)num < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+							while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
 							{
 								try
 								{
 									if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 									{
-										ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+										ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 									}
 									else
 									{
@@ -396,11 +396,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								catch (CommunicationException ex)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref num, ex, this.SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 								}
 								catch (SocketException ex2)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref num, ex2, this.SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex2, this.SessionInstance);
 								}
 								catch (Exception ex3)
 								{
@@ -434,17 +434,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					using (TransactionScope transactionScope = new TransactionScope(this.SessionInstance))
 					{
-						int num = 0;
+						int retryCount = 0;
 						object lockObject = this.LockObject;
 						lock (lockObject)
 						{
-							while ((long)num < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+							while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
 							{
 								try
 								{
 									if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 									{
-										ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+										ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 									}
 									else
 									{
@@ -457,11 +457,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								catch (CommunicationException ex)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref num, ex, this.SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 								}
 								catch (SocketException ex2)
 								{
-									ReliableChannelHelper.HandleCommunicationError(ref num, ex2, this.SessionInstance);
+									ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex2, this.SessionInstance);
 								}
 								catch (Exception ex3)
 								{
@@ -482,17 +482,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				Logger.DoLog("Starting FrontBacksideOffsetMeasurement.OnUpdatedAssociation()", new object[0]);
 			}
-			int num = 0;
+			int retryCount = 0;
 			object lockObject = this.LockObject;
 			lock (lockObject)
 			{
-				while ((long)num < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+				while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
 				{
 					try
 					{
 						if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing)
 						{
-							ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref num);
+							ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
 						}
 						else
 						{
@@ -504,11 +504,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 					catch (CommunicationException ex)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, ex, this.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex, this.SessionInstance);
 					}
 					catch (SocketException ex2)
 					{
-						ReliableChannelHelper.HandleCommunicationError(ref num, ex2, this.SessionInstance);
+						ReliableChannelHelper.HandleCommunicationError(ref retryCount, ex2, this.SessionInstance);
 					}
 					catch (Exception ex3)
 					{
