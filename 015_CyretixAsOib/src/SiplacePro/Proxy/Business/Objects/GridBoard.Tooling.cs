@@ -59,7 +59,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						// writes and field updates on the same object.
 						lock (LockObject)
 						{
-							while (numberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (numberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -147,7 +147,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						int numberOfRetryAttempts = 0;
 						lock (LockObject)
 						{
-							while (numberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (numberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -222,7 +222,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						int numberOfRetryAttempts = 0;
 						lock (LockObject)
 						{
-							while (numberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (numberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -292,7 +292,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						int numberOfRetryAttempts = 0;
 						lock (LockObject)
 						{
-							while (numberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (numberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -365,7 +365,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						int numberOfRetryAttempts = 0;
 						lock (LockObject)
 						{
-							while (numberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (numberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -465,7 +465,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						int numberOfRetryAttempts = 0;
 						lock (LockObject)
 						{
-							while (numberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (numberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -579,7 +579,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						int numberOfRetryAttempts = 0;
 						lock (LockObject)
 						{
-							while (numberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (numberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -665,7 +665,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						int numberOfRetryAttempts = 0;
 						lock (LockObject)
 						{
-							while (numberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (numberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -770,7 +770,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         	        // of a property write on this object.
         	        lock (LockObject)
                 	{
-                	    while (numberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                	    while (numberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 	                    {
         	                try
 							{

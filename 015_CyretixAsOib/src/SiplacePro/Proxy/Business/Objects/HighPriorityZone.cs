@@ -51,7 +51,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     // HandleCommunicationError. Once it reaches MaxNumberOfRetryAttempts the loop
                     // ends silently and the object is left unloaded. Any non-communication
                     // exception is logged and rethrown at once, with no retry.
-                    while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                    while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
                             // While the service is marked dead and the session is not
                             // initializing, this probes liveness instead of calling the channel. A
@@ -83,7 +83,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 }
                 int retryCount = 0;
                 lock (base.LockObject) {
-                    while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                    while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
                             if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing) {
                                 ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
@@ -208,7 +208,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 }
                 int retryCount = 0;
                 lock (base.LockObject) {
-                    while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                    while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
                             if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing) {
                                 ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
@@ -254,7 +254,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         using (TransactionScope scope = new TransactionScope(base.SessionInstance)) {
                             int retryCount = 0;
                             lock (base.LockObject) {
-                                while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                                while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts) {
                                     try {
                                         if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing) {
                                             ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
@@ -305,7 +305,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                         using (TransactionScope scope = new TransactionScope(base.SessionInstance)) {
                             int retryCount = 0;
                             lock (base.LockObject) {
-                                while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                                while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts) {
                                     try {
                                         if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing) {
                                             ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);
@@ -340,7 +340,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 }
                 int retryCount = 0;
                 lock (base.LockObject) {
-                    while (((long)retryCount) < base.SessionInstance.MaxNumberOfRetryAttempts) {
+                    while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
                             if (!base.SessionInstance.IsServiceAlive && !base.SessionInstance.IsInitializing) {
                                 ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryCount);

@@ -90,7 +90,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 lock (this.LockObject)
                 {
                     //Till we have MAX_NUMBER_OF_RETRY_ATTEMPTS tries..
-                    while (nRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                    while (nRetries < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         // CommunicationException and SocketException are treated as retryable. Any
                         // other exception is logged and rethrown, so it ends construction at once
@@ -169,7 +169,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 lock (this.LockObject)
                 {
                     //Till we have MAX_NUMBER_OF_RETRY_ATTEMPTS tries..
-                    while (nRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                    while (nRetries < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         // Only communication and socket errors are retried. Everything else is
                         // logged and rethrown.
@@ -468,7 +468,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 lock (this.LockObject)
                 {
                     //Till we have MAX_NUMBER_OF_RETRY_ATTEMPTS tries..
-                    while (nRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                    while (nRetries < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         // Retries cover communication and socket errors only. Other exceptions are
                         // logged and rethrown.
@@ -601,7 +601,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 lock (this.LockObject)
                 {
                     //Till we have MAX_NUMBER_OF_RETRY_ATTEMPTS tries..
-                    while (nRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                    while (nRetries < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         // Communication and socket errors are retried. Other exceptions are logged
                         // and rethrown.

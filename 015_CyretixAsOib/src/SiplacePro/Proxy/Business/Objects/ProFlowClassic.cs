@@ -46,7 +46,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					// nNumberOfRetryAttempts by ref; the loop ends on success or when the count
 					// reaches MaxNumberOfRetryAttempts. Only communication and socket errors are
 					// retried; any other exception is logged and rethrown.
-					while (nNumberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nNumberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -100,7 +100,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nNumberOfRetryAttempts = 0;
 				lock (LockObject)
 				{
-					while (nNumberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nNumberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -295,7 +295,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nNumberOfRetryAttempts = 0;
 				lock (LockObject)
 				{
-					while (nNumberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nNumberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -366,7 +366,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nNumberOfRetryAttempts = 0;
 				lock (LockObject)
 				{
-					while (nNumberOfRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nNumberOfRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{

@@ -47,7 +47,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 		{
 			// The counter goes by ref into the helpers so they can count attempts. The loop ends
 			// on a successful break or when the counter reaches MaxNumberOfRetryAttempts.
-			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
@@ -121,7 +121,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 		int retryCount = 0;
 		lock (base.LockObject)
 		{
-			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
@@ -215,7 +215,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 		int retryCount = 0;
 		lock (base.LockObject)
 		{
-			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
@@ -255,7 +255,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 		int retryCount = 0;
 		lock (base.LockObject)
 		{
-			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
@@ -396,7 +396,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 		int retryCount = 0;
 		lock (base.LockObject)
 		{
-			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{
@@ -451,7 +451,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 			int retryCount = 0;
 			lock (base.LockObject)
 			{
-				while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -511,7 +511,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 			int retryCount = 0;
 			lock (base.LockObject)
 			{
-				while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -569,7 +569,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 			int retryCount = 0;
 			lock (base.LockObject)
 			{
-				while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -627,7 +627,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 			int retryCount = 0;
 			lock (base.LockObject)
 			{
-				while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -682,7 +682,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 			int retryCount = 0;
 			lock (base.LockObject)
 			{
-				while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+				while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -725,7 +725,7 @@ public sealed class BodyHCyl : NonServerObjectBase, IDeserializationCallback, IP
 		int retryCount = 0;
 		lock (base.LockObject)
 		{
-			while ((long)retryCount < (long)base.SessionInstance.MaxNumberOfRetryAttempts)
+			while (retryCount < base.SessionInstance.MaxNumberOfRetryAttempts)
 			{
 				try
 				{

@@ -193,7 +193,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
                 // If every attempt fails on communication, the loop ends and the method returns
                 // without loading anything and without throwing.
-                while (nRetries < (long)SessionInstance.MaxNumberOfRetryAttempts) {
+                while (nRetries < SessionInstance.MaxNumberOfRetryAttempts) {
                     try {
                         if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing) { // no service calls - if we have already detected an error or we are initializing...
                             // The channel is not used while the session is marked as not alive and

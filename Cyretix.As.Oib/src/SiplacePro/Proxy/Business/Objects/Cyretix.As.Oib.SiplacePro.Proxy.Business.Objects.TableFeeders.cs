@@ -39,7 +39,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // when the session's retry budget is used up, and then result is still
                         // null. The same connection-loss handling is repeated in the other remote
                         // calls of this class.
-                        while (iAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                        while (iAttempts < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {

@@ -52,7 +52,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // HandleCommunicationError take retryCount by ref and decide when to stop. If
                     // the limit is reached, the loop ends without creating anything and no
                     // exception is thrown.
-                    while (retryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -121,7 +121,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     // Same retry rules as the obsolete constructor. This overload binds to the
                     // given session through base(session) instead of the default session instance.
-                    while (retryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -200,7 +200,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             int retryCount = 0;
             lock (LockObject)
             {
-                while (retryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -243,7 +243,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             int retryCount = 0;
             lock (LockObject)
             {
-                while (retryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -408,7 +408,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             int retryCount = 0;
             lock (LockObject)
             {
-                while (retryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -470,7 +470,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (retryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -541,7 +541,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 int retryCount = 0;
                 lock (LockObject)
                 {
-                    while (retryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                    while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -597,7 +597,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             int retryCount = 0;
             lock (LockObject)
             {
-                while (retryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (retryCount < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {

@@ -63,7 +63,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				// The loop is bounded by the session's retry limit. It ends in one of three ways:
 				// a return after a successful load, a rethrown non-network exception, or the
 				// counter reaching the limit.
-				while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+				while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -117,7 +117,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			object lockObject = this.LockObject;
 			lock (lockObject)
 			{
-				while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+				while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -251,7 +251,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			object lockObject = this.LockObject;
 			lock (lockObject)
 			{
-				while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+				while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -306,7 +306,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						object lockObject = this.LockObject;
 						lock (lockObject)
 						{
-							while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+							while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -377,7 +377,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						object lockObject = this.LockObject;
 						lock (lockObject)
 						{
-							while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+							while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -438,7 +438,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						object lockObject = this.LockObject;
 						lock (lockObject)
 						{
-							while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+							while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -486,7 +486,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			object lockObject = this.LockObject;
 			lock (lockObject)
 			{
-				while ((long)retryCount < (long)((ulong)this.SessionInstance.MaxNumberOfRetryAttempts))
+				while (retryCount < this.SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{

@@ -100,7 +100,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				// The whole retry loop holds LockObject, so other calls on this instance wait
 				// until the create either succeeds or runs out of attempts.
-				while (nAttempt < (long) SessionInstance.MaxNumberOfRetryAttempts)
+				while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -161,7 +161,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 			lock ( LockObject )
 			{
-				while ( nAttempt < (long) SessionInstance.MaxNumberOfRetryAttempts )
+				while ( nAttempt < SessionInstance.MaxNumberOfRetryAttempts )
 				{
 					try
 					{
@@ -365,7 +365,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 			lock (LockObject)
 			{
-				while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+				while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -424,7 +424,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					lock (LockObject)
 					{
-						while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -478,7 +478,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					lock (LockObject)
 					{
-						while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -530,7 +530,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					lock (LockObject)
 					{
-						while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -582,7 +582,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					lock (LockObject)
 					{
-						while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -635,7 +635,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					lock (LockObject)
 					{
-						while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -687,7 +687,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					lock (LockObject)
 					{
-						while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -758,7 +758,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// If every attempt fails on a communication error, the loop just ends
 							// and the method returns without an exception, so the reset may not
 							// have happened.
-							while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -817,7 +817,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 						lock (LockObject)
 						{
-							while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -873,7 +873,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 						lock (LockObject)
 						{
-							while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -930,7 +930,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 						lock (LockObject)
 						{
-							while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -983,7 +983,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 						lock (LockObject)
 						{
-							while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -1034,7 +1034,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 						lock (LockObject)
 						{
-							while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+							while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 							{
 								try
 								{
@@ -1093,7 +1093,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 			lock (LockObject)
 			{
-				while (nAttempt < (long)SessionInstance.MaxNumberOfRetryAttempts)
+				while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{

@@ -316,7 +316,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nRetryCount = 0;
 				lock (LockObject)
 				{
-					while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -366,7 +366,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nRetryCount = 0;
 				lock (LockObject)
 				{
-					while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -414,7 +414,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nRetryCount = 0;
 				lock (LockObject)
 				{
-					while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -463,7 +463,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nRetryCount = 0;
 				lock (LockObject)
 				{
-					while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -510,7 +510,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nRetryCount = 0;
 				lock (LockObject)
 				{
-					while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -557,7 +557,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nRetryCount = 0;
 				lock (LockObject)
 				{
-					while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -606,7 +606,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nRetryCount = 0;
 				lock (LockObject)
 				{
-					while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -655,7 +655,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nRetryCount = 0;
 				lock (LockObject)
 				{
-					while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -706,7 +706,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nRetryCount = 0;
 				lock (LockObject)
 				{
-					while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -755,7 +755,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nRetryCount = 0;
 				lock (LockObject)
 				{
-					while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -850,7 +850,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				// load loop, which allows multiple fail over tries
 				int nRetryCount = 0;
-				while (nRetryCount < (long)session.MaxNumberOfRetryAttempts)
+				while (nRetryCount < session.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -907,7 +907,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			int nRetryCount = 0;
 			lock (LockObject)
 			{
-				while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+				while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -944,7 +944,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			int nRetryCount = 0;
 			lock (LockObject)
 			{
-				while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+				while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -1447,7 +1447,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			int nRetryCount = 0;
 			lock (LockObject)
 			{
-				while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+				while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 				{
 					try
 					{
@@ -1896,7 +1896,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -1956,7 +1956,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2044,7 +2044,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2186,7 +2186,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2229,7 +2229,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2284,7 +2284,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2338,7 +2338,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2393,7 +2393,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2447,7 +2447,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2521,7 +2521,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2581,7 +2581,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2641,7 +2641,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2706,7 +2706,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2770,7 +2770,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2834,7 +2834,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2891,7 +2891,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2945,7 +2945,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -2996,7 +2996,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -3047,7 +3047,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -3102,7 +3102,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					int nRetryCount = 0;
 					lock (LockObject)
 					{
-						while (nRetryCount < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while (nRetryCount < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{

@@ -98,7 +98,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // seeing a half-loaded object.
             lock (LockObject)
             {
-                while (numRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (numRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -154,7 +154,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             int numRetryAttempts = 0;
             lock (LockObject)
             {
-                while (numRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (numRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -357,7 +357,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             int numRetryAttempts = 0;
             lock (LockObject)
             {
-                while (numRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (numRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -425,7 +425,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     int numRetryAttempts = 0;
                     lock (LockObject)
                     {
-                        while (numRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                        while (numRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -504,7 +504,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     int numRetryAttempts = 0;
                     lock (LockObject)
                     {
-                        while (numRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                        while (numRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -568,7 +568,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             int numRetryAttempts = 0;
             lock (LockObject)
             {
-                while (numRetryAttempts < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (numRetryAttempts < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {

@@ -555,7 +555,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						// and advances the retry counter through ref. Communication and socket
 						// errors go to HandleCommunicationError, which also advances the counter.
 						// Any other exception is logged and rethrown at once.
-						while(nNoOfRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while(nNoOfRetries < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -608,7 +608,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					lock(LockObject)
 					{
-						while(nNoOfRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while(nNoOfRetries < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -660,7 +660,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					lock(LockObject)
 					{
-						while(nNoOfRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+						while(nNoOfRetries < SessionInstance.MaxNumberOfRetryAttempts)
 						{
 							try
 							{
@@ -712,7 +712,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nNoOfRetries = 0;
 				lock(LockObject)
 				{
-					while(nNoOfRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while(nNoOfRetries < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -764,7 +764,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nNoOfRetries = 0;
 				lock(LockObject)
 				{
-					while(nNoOfRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while(nNoOfRetries < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -814,7 +814,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nNoOfRetries = 0;
 				lock(LockObject)
 				{
-					while(nNoOfRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while(nNoOfRetries < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -864,7 +864,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nNoOfRetries = 0;
 				lock(LockObject)
 				{
-					while(nNoOfRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while(nNoOfRetries < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -914,7 +914,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nNoOfRetries = 0;
 				lock(LockObject)
 				{
-					while(nNoOfRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while(nNoOfRetries < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{
@@ -963,7 +963,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				int nNoOfRetries = 0;
 				lock(LockObject)
 				{
-					while(nNoOfRetries < (long)SessionInstance.MaxNumberOfRetryAttempts)
+					while(nNoOfRetries < SessionInstance.MaxNumberOfRetryAttempts)
 					{
 						try
 						{

@@ -43,7 +43,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // Retries are bounded by the session's MaxNumberOfRetryAttempts. The counter
                     // is advanced only by reference inside ReliableChannelHelper; the loop body
                     // itself never increments it, so progress depends on those helpers.
-                    while (nCounter < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                    while (nCounter < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -114,7 +114,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 int nCounter = 0;
                 lock (LockObject)
                 {
-                    while (nCounter < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                    while (nCounter < SessionInstance.MaxNumberOfRetryAttempts)
                     {
                         try
                         {
@@ -191,7 +191,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             int nCounter = 0;
             lock (LockObject)
             {
-                while (nCounter < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (nCounter < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -237,7 +237,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             int nCounter = 0;
             lock (LockObject)
             {
-                while (nCounter < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (nCounter < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -420,7 +420,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             int nCounter = 0;
             lock (LockObject)
             {
-                while (nCounter < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (nCounter < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
@@ -488,7 +488,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     int nCounter = 0;
                     lock (LockObject)
                     {
-                        while (nCounter < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                        while (nCounter < SessionInstance.MaxNumberOfRetryAttempts)
                         {
                             try
                             {
@@ -561,7 +561,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             int nCounter = 0;
             lock (LockObject)
             {
-                while (nCounter < (long)SessionInstance.MaxNumberOfRetryAttempts)
+                while (nCounter < SessionInstance.MaxNumberOfRetryAttempts)
                 {
                     try
                     {
