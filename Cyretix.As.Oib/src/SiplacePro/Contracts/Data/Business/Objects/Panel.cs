@@ -124,34 +124,34 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 		/// </summary>
 		public override string ToString()
 		{
-			StringBuilder shelter = new StringBuilder();
+			StringBuilder builder = new StringBuilder();
 			// Any exception ends the listing early. The text built so far is still returned, so
 			// logging never throws from here.
 			try
 			{
-				shelter.AppendFormatSafe("{0}, ", base.ToString());
-				shelter.AppendFormatSafe("ChildPanels: {0}, ", this.ChildPanels.Log());
-				shelter.AppendFormatSafe("Color: {0}, ", this.Color);
-				shelter.AppendFormatSafe("CoordSys_Int: {0}, ", this.CoordSys_Int);
-				shelter.AppendFormatSafe("OffsetZeroPointX: {0}, ", this.OffsetZeroPointX);
-				shelter.AppendFormatSafe("OffsetZeroPointY: {0}, ", this.OffsetZeroPointY);
-				shelter.AppendFormatSafe("FiducialList: {0}, ", this.FiducialList);
-				shelter.AppendFormatSafe("PolygonPoints: {0}, ", this.PolygonPoints.Log());
-				shelter.AppendFormatSafe("Height: {0}, ", this.Height);
-				shelter.AppendFormatSafe("Transparent: {0}, ", this.Transparent);
-				shelter.AppendFormatSafe("TransparencyLevel: {0}, ", this.TransparencyLevel);
-				shelter.AppendFormatSafe("CorrectionMethod_Int: {0}, ", this.CorrectionMethod_Int);
-				shelter.AppendFormatSafe("CountAsAssembledPCB: {0}, ", this.CountAsAssembledPCB);
-				shelter.AppendFormatSafe("Angle: {0}, ", this.Angle);
-				shelter.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
-				shelter.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
-				shelter.AppendFormatSafe("InkSpot: {0}, ", this.InkSpot);
-				shelter.AppendFormatSafe("BarcodeFiducial_Long: {0}, ", this.BarcodeFiducial_Long);
-				shelter.AppendFormatSafe("PlacementList_Long: {0}, ", PlacementList_Long);
-				shelter.AppendFormatSafe("HeightMeasurementPoints: {0}, ", this.HeightMeasurementPoints.Log());
+				builder.AppendFormatSafe("{0}, ", base.ToString());
+				builder.AppendFormatSafe("ChildPanels: {0}, ", this.ChildPanels.Log());
+				builder.AppendFormatSafe("Color: {0}, ", this.Color);
+				builder.AppendFormatSafe("CoordSys_Int: {0}, ", this.CoordSys_Int);
+				builder.AppendFormatSafe("OffsetZeroPointX: {0}, ", this.OffsetZeroPointX);
+				builder.AppendFormatSafe("OffsetZeroPointY: {0}, ", this.OffsetZeroPointY);
+				builder.AppendFormatSafe("FiducialList: {0}, ", this.FiducialList);
+				builder.AppendFormatSafe("PolygonPoints: {0}, ", this.PolygonPoints.Log());
+				builder.AppendFormatSafe("Height: {0}, ", this.Height);
+				builder.AppendFormatSafe("Transparent: {0}, ", this.Transparent);
+				builder.AppendFormatSafe("TransparencyLevel: {0}, ", this.TransparencyLevel);
+				builder.AppendFormatSafe("CorrectionMethod_Int: {0}, ", this.CorrectionMethod_Int);
+				builder.AppendFormatSafe("CountAsAssembledPCB: {0}, ", this.CountAsAssembledPCB);
+				builder.AppendFormatSafe("Angle: {0}, ", this.Angle);
+				builder.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
+				builder.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
+				builder.AppendFormatSafe("InkSpot: {0}, ", this.InkSpot);
+				builder.AppendFormatSafe("BarcodeFiducial_Long: {0}, ", this.BarcodeFiducial_Long);
+				builder.AppendFormatSafe("PlacementList_Long: {0}, ", PlacementList_Long);
+				builder.AppendFormatSafe("HeightMeasurementPoints: {0}, ", this.HeightMeasurementPoints.Log());
 			}
 			catch { /* Nothing can be done */  }
-			return shelter.ToString();
+			return builder.ToString();
 		}
 	}
 }

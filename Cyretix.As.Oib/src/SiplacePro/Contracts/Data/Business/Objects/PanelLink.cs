@@ -145,37 +145,37 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 		/// </summary>
 		public override string ToString()
 		{
-			StringBuilder shelter = new StringBuilder();
+			StringBuilder builder = new StringBuilder();
 			// A failure while formatting stops the list but still returns the partial text.
 			try
 			{
-				shelter.AppendFormatSafe("{0}, ", base.ToString());
-				shelter.AppendFormatSafe("Index: {0}, ", this.Index);
-				shelter.AppendFormatSafe("FluxThickness: {0}, ", this.FluxThickness);
-				shelter.AppendFormatSafe("Name: {0}, ", this.Name);
-				shelter.AppendFormatSafe("InkSpot: {0}, ", InkSpot);
-				shelter.AppendFormatSafe("PanelMatrixRow: {0}, ", PanelMatrixRow);
-				shelter.AppendFormatSafe("PanelMatrixColumn: {0}, ", PanelMatrixColumn);
-				shelter.AppendFormatSafe("PanelMatrix_Long: {0}, ", PanelMatrix_Long);
-				shelter.AppendFormatSafe("BoardSide_Long: {0}, ", BoardSide_Long);
-				shelter.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
-				shelter.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
-				shelter.AppendFormatSafe("OffsetZ: {0}, ", this.OffsetZ);
-				shelter.AppendFormatSafe("Angle: {0}, ", this.Angle);
-				shelter.AppendFormatSafe("PanelLength: {0}, ", this.PanelLength);
-				shelter.AppendFormatSafe("PanelWidth: {0}, ", this.PanelWidth);
-				shelter.AppendFormatSafe("IsBoard2Collection: {0}, ", this.IsBoard2Collection);
-				shelter.AppendFormatSafe("BoardElementIndex: {0}, ", BoardElementIndex);
-				shelter.AppendFormatSafe("ParentIndex: {0}, ", ParentIndex);
-				shelter.AppendFormatSafe("DetectionInkSpot: {0}, ", DetectionInkSpot);
-				shelter.AppendFormatSafe("Flags_Int: {0}, ", Flags_Int);
-				shelter.AppendFormatSafe("GridPanel_Long: {0}, ", GridPanel_Long);
-				shelter.AppendFormatSafe("GridBoard_Long: {0}, ", GridBoard_Long);
-				shelter.AppendFormatSafe("PCBFiducials: {0}", PCBFiducials.Log());
-				shelter.AppendFormatSafe("HeightMeasurementPoints: {0}", this.HeightMeasurementPoints.Log());
+				builder.AppendFormatSafe("{0}, ", base.ToString());
+				builder.AppendFormatSafe("Index: {0}, ", this.Index);
+				builder.AppendFormatSafe("FluxThickness: {0}, ", this.FluxThickness);
+				builder.AppendFormatSafe("Name: {0}, ", this.Name);
+				builder.AppendFormatSafe("InkSpot: {0}, ", InkSpot);
+				builder.AppendFormatSafe("PanelMatrixRow: {0}, ", PanelMatrixRow);
+				builder.AppendFormatSafe("PanelMatrixColumn: {0}, ", PanelMatrixColumn);
+				builder.AppendFormatSafe("PanelMatrix_Long: {0}, ", PanelMatrix_Long);
+				builder.AppendFormatSafe("BoardSide_Long: {0}, ", BoardSide_Long);
+				builder.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
+				builder.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
+				builder.AppendFormatSafe("OffsetZ: {0}, ", this.OffsetZ);
+				builder.AppendFormatSafe("Angle: {0}, ", this.Angle);
+				builder.AppendFormatSafe("PanelLength: {0}, ", this.PanelLength);
+				builder.AppendFormatSafe("PanelWidth: {0}, ", this.PanelWidth);
+				builder.AppendFormatSafe("IsBoard2Collection: {0}, ", this.IsBoard2Collection);
+				builder.AppendFormatSafe("BoardElementIndex: {0}, ", BoardElementIndex);
+				builder.AppendFormatSafe("ParentIndex: {0}, ", ParentIndex);
+				builder.AppendFormatSafe("DetectionInkSpot: {0}, ", DetectionInkSpot);
+				builder.AppendFormatSafe("Flags_Int: {0}, ", Flags_Int);
+				builder.AppendFormatSafe("GridPanel_Long: {0}, ", GridPanel_Long);
+				builder.AppendFormatSafe("GridBoard_Long: {0}, ", GridBoard_Long);
+				builder.AppendFormatSafe("PCBFiducials: {0}", PCBFiducials.Log());
+				builder.AppendFormatSafe("HeightMeasurementPoints: {0}", this.HeightMeasurementPoints.Log());
 			}
 			catch { /* Nothing can be done */  }
-			return shelter.ToString();
+			return builder.ToString();
 		}
 	}
 

@@ -101,30 +101,30 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 		/// </summary>
 		public override string ToString()
 		{
-			StringBuilder shelter = new StringBuilder();
+			StringBuilder builder = new StringBuilder();
 			// On exception the partial text is returned, so one bad nested entry cuts off the
 			// fields that follow.
 			try
 			{
-				shelter.AppendFormatSafe("{0}, ", base.ToString());
-				shelter.AppendFormatSafe("Panel: {0}, ", this.Panel);
-				shelter.AppendFormatSafe("Rows: {0}, ", this.Rows);
-				shelter.AppendFormatSafe("Columns: {0}, ", this.Columns);
-				shelter.AppendFormatSafe("OriginalPanelPosX: {0}, ", this.OriginalPanelPosX);
-				shelter.AppendFormatSafe("OriginalPanelPosY: {0}, ", this.OriginalPanelPosY);
-				shelter.AppendFormatSafe("PanelInkSpotReferences_CR: {0}, ", this.PanelInkSpotReferences_CR.Log());
-				shelter.AppendFormatSafe("PanelBarcodeFiducialReferences_CR: {0}, ", PanelBarcodeFiducialReferences_CR.Log());
-				shelter.AppendFormatSafe("PanelNames_CR: {0}, ", PanelNames_CR.Log());
-				shelter.AppendFormatSafe("PanelInkSpotReferences_CR_Long: {0}, ", this.PanelInkSpotReferences_CR_Long.Log());
-				shelter.AppendFormatSafe("PanelBarcodeFiducialReferences_CR_Long: {0}, ", PanelBarcodeFiducialReferences_CR_Long.Log());
-				shelter.AppendFormatSafe("OmittedPanels_CR: {0}, ", OmittedPanels_CR_Long.Log());
-				shelter.AppendFormatSafe("PanelNames_CR_Long: {0}, ", PanelNames_CR_Long.Log());
-				shelter.AppendFormatSafe("DuplicateId: {0}, ", this.DuplicateId);
-				shelter.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
-				shelter.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
+				builder.AppendFormatSafe("{0}, ", base.ToString());
+				builder.AppendFormatSafe("Panel: {0}, ", this.Panel);
+				builder.AppendFormatSafe("Rows: {0}, ", this.Rows);
+				builder.AppendFormatSafe("Columns: {0}, ", this.Columns);
+				builder.AppendFormatSafe("OriginalPanelPosX: {0}, ", this.OriginalPanelPosX);
+				builder.AppendFormatSafe("OriginalPanelPosY: {0}, ", this.OriginalPanelPosY);
+				builder.AppendFormatSafe("PanelInkSpotReferences_CR: {0}, ", this.PanelInkSpotReferences_CR.Log());
+				builder.AppendFormatSafe("PanelBarcodeFiducialReferences_CR: {0}, ", PanelBarcodeFiducialReferences_CR.Log());
+				builder.AppendFormatSafe("PanelNames_CR: {0}, ", PanelNames_CR.Log());
+				builder.AppendFormatSafe("PanelInkSpotReferences_CR_Long: {0}, ", this.PanelInkSpotReferences_CR_Long.Log());
+				builder.AppendFormatSafe("PanelBarcodeFiducialReferences_CR_Long: {0}, ", PanelBarcodeFiducialReferences_CR_Long.Log());
+				builder.AppendFormatSafe("OmittedPanels_CR: {0}, ", OmittedPanels_CR_Long.Log());
+				builder.AppendFormatSafe("PanelNames_CR_Long: {0}, ", PanelNames_CR_Long.Log());
+				builder.AppendFormatSafe("DuplicateId: {0}, ", this.DuplicateId);
+				builder.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
+				builder.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
 			}
 			catch { /* Nothing can be done */  }
-			return shelter.ToString();
+			return builder.ToString();
 		}
 	}
 }

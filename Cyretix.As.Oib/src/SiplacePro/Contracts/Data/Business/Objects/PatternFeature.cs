@@ -37,19 +37,19 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 		/// </summary>
 		public override string ToString()
 		{
-			StringBuilder shelter = new StringBuilder();
+			StringBuilder builder = new StringBuilder();
 			// Exceptions while formatting are swallowed, and the partial text is returned.
 			try
 			{
-				shelter.AppendFormatSafe("{0}, ", base.ToString());
-				shelter.AppendFormatSafe("SizeX: {0}, ", this.SizeX);
-				shelter.AppendFormatSafe("SizeY: {0}, ", this.SizeY);
-				shelter.AppendFormatSafe("Color: {0}, ", this.Color);
-				shelter.AppendFormatSafe("PointPairDistance: {0}, ", this.PointPairDistance);
-				shelter.AppendFormatSafe("Edgels: {0}, ", this.Edgels.Log());
+				builder.AppendFormatSafe("{0}, ", base.ToString());
+				builder.AppendFormatSafe("SizeX: {0}, ", this.SizeX);
+				builder.AppendFormatSafe("SizeY: {0}, ", this.SizeY);
+				builder.AppendFormatSafe("Color: {0}, ", this.Color);
+				builder.AppendFormatSafe("PointPairDistance: {0}, ", this.PointPairDistance);
+				builder.AppendFormatSafe("Edgels: {0}, ", this.Edgels.Log());
 			}
 			catch { /* Nothing can be done */  }
-			return shelter.ToString();
+			return builder.ToString();
 		}
 	}
 

@@ -38,20 +38,20 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 		/// </summary>
 		public override string ToString()
 		{
-			StringBuilder shelter = new StringBuilder();
+			StringBuilder builder = new StringBuilder();
 			// A formatting failure yields the partial text instead of an exception.
 			try
 			{
-				shelter.AppendFormatSafe("{0}, ", base.ToString());
-				shelter.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
-				shelter.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
-				shelter.AppendFormatSafe("Angle: {0}, ", this.Angle);
-				shelter.AppendFormatSafe("VisionInternalProperties: {0}, ", this.VisionInternalProperties);
-				shelter.AppendFormatSafe("DrawLineWidth: {0}, ", this.DrawLineWidth);
-				shelter.AppendFormatSafe("DrawLineLength: {0}, ", this.DrawLineLength);
+				builder.AppendFormatSafe("{0}, ", base.ToString());
+				builder.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
+				builder.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
+				builder.AppendFormatSafe("Angle: {0}, ", this.Angle);
+				builder.AppendFormatSafe("VisionInternalProperties: {0}, ", this.VisionInternalProperties);
+				builder.AppendFormatSafe("DrawLineWidth: {0}, ", this.DrawLineWidth);
+				builder.AppendFormatSafe("DrawLineLength: {0}, ", this.DrawLineLength);
 			}
 			catch { /* Nothing can be done */  }
-			return shelter.ToString();
+			return builder.ToString();
 		}
 	}
 

@@ -37,19 +37,19 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
 		/// </summary>
 		public override string ToString()
 		{
-			StringBuilder shelter = new StringBuilder();
+			StringBuilder builder = new StringBuilder();
 			// Any exception ends the text early without propagating to the caller.
 			try
 			{
-				shelter.AppendFormatSafe("{0}, ", base.ToString());
-				shelter.AppendFormatSafe("Periodically: {0}, ", this.Periodically);
-				shelter.AppendFormatSafe("Period: {0}, ", this.Period);
-				shelter.AppendFormatSafe("Sequentially: {0}, ", this.Sequentially);
-				shelter.AppendFormatSafe("SequenceCounters_Long: {0}, ", this.SequenceCounters_Long.Log());
-				shelter.AppendFormatSafe("NumberOfActions: {0}, ", this.NumberOfActions);
+				builder.AppendFormatSafe("{0}, ", base.ToString());
+				builder.AppendFormatSafe("Periodically: {0}, ", this.Periodically);
+				builder.AppendFormatSafe("Period: {0}, ", this.Period);
+				builder.AppendFormatSafe("Sequentially: {0}, ", this.Sequentially);
+				builder.AppendFormatSafe("SequenceCounters_Long: {0}, ", this.SequenceCounters_Long.Log());
+				builder.AppendFormatSafe("NumberOfActions: {0}, ", this.NumberOfActions);
 			}
 			catch { /* Nothing can be done */  }
-			return shelter.ToString();
+			return builder.ToString();
 		}
 	}
 }
