@@ -44,20 +44,20 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("Fiducials: {0}, ", (this.Fiducials).Log());
-                text.AppendFormatSafe("ReserveLocations: {0}, ", (this.ReserveLocations).Log());
-                text.AppendFormatSafe("TapeFixedReserves: {0}, ", (this.TapeFixedReserves).Log());
-                text.AppendFormatSafe("OffsetTrayTeachingToolY: {0}, ", this.OffsetTrayTeachingToolY);
-                text.AppendFormatSafe("BaseTypeID_Int: {0}, ", this.BaseTypeID_Int);
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("Fiducials: {0}, ", (this.Fiducials).Log());
+                builder.AppendFormatSafe("ReserveLocations: {0}, ", (this.ReserveLocations).Log());
+                builder.AppendFormatSafe("TapeFixedReserves: {0}, ", (this.TapeFixedReserves).Log());
+                builder.AppendFormatSafe("OffsetTrayTeachingToolY: {0}, ", this.OffsetTrayTeachingToolY);
+                builder.AppendFormatSafe("BaseTypeID_Int: {0}, ", this.BaseTypeID_Int);
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 }

@@ -54,26 +54,26 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("ID: {0}, ", this.ID);
-                text.AppendFormatSafe("ComponentIsFixed: {0}, ", this.ComponentIsFixed);
-                text.AppendFormatSafe("CycleTime: {0}, ", this.CycleTime);
-                text.AppendFormatSafe("HeadWaitTime: {0}, ", this.HeadWaitTime);
-                text.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
-                text.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
-                text.AppendFormatSafe("OffsetZ: {0}, ", this.OffsetZ);
-                text.AppendFormatSafe("Fiducials: {0}, ", (this.Fiducials).Log());
-                text.AppendFormatSafe("DefaultPickupOffset: {0}, ", this.DefaultPickupOffset);
-                text.AppendFormatSafe("TypeRef_Long: {0}, ", this.TypeRef_Long);
-                text.AppendFormatSafe("type: {0}, ", this.type);
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("ID: {0}, ", this.ID);
+                builder.AppendFormatSafe("ComponentIsFixed: {0}, ", this.ComponentIsFixed);
+                builder.AppendFormatSafe("CycleTime: {0}, ", this.CycleTime);
+                builder.AppendFormatSafe("HeadWaitTime: {0}, ", this.HeadWaitTime);
+                builder.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
+                builder.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
+                builder.AppendFormatSafe("OffsetZ: {0}, ", this.OffsetZ);
+                builder.AppendFormatSafe("Fiducials: {0}, ", (this.Fiducials).Log());
+                builder.AppendFormatSafe("DefaultPickupOffset: {0}, ", this.DefaultPickupOffset);
+                builder.AppendFormatSafe("TypeRef_Long: {0}, ", this.TypeRef_Long);
+                builder.AppendFormatSafe("type: {0}, ", this.type);
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 }

@@ -35,18 +35,18 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("ReceptacleMatrix: {0}, ", this.ReceptacleMatrix);
-                text.AppendFormatSafe("BaseTypeID_Int: {0}, ", this.BaseTypeID_Int);
-                text.AppendFormatSafe("FeederSpeedProfileAdaptations_Int: {0}, ", (this.FeederSpeedProfileAdaptations_Int).Log());
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("ReceptacleMatrix: {0}, ", this.ReceptacleMatrix);
+                builder.AppendFormatSafe("BaseTypeID_Int: {0}, ", this.BaseTypeID_Int);
+                builder.AppendFormatSafe("FeederSpeedProfileAdaptations_Int: {0}, ", (this.FeederSpeedProfileAdaptations_Int).Log());
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 }

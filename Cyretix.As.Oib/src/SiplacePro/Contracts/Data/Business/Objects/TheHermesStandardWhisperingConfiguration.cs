@@ -32,18 +32,18 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("IsActivated: {0}, ", this.IsActivated);
-                text.AppendFormatSafe("UseDefaultPorts: {0}, ", this.UseDefaultPorts);
-                text.AppendFormatSafe("CustomPortConfiguration: {0}, ", (this.CustomPortConfiguration).Log());
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("IsActivated: {0}, ", this.IsActivated);
+                builder.AppendFormatSafe("UseDefaultPorts: {0}, ", this.UseDefaultPorts);
+                builder.AppendFormatSafe("CustomPortConfiguration: {0}, ", (this.CustomPortConfiguration).Log());
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 

@@ -27,17 +27,17 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("ServerPortNumber: {0}, ", this.ServerPortNumber);
-                text.AppendFormatSafe("InterfaceId: {0}, ", this.InterfaceId);
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("ServerPortNumber: {0}, ", this.ServerPortNumber);
+                builder.AppendFormatSafe("InterfaceId: {0}, ", this.InterfaceId);
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 

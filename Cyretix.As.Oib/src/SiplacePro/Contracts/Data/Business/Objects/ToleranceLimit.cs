@@ -31,19 +31,19 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("IsSymetrical: {0}, ", this.IsSymetrical);
-                text.AppendFormatSafe("SymmetricalTolerance: {0}, ", this.SymmetricalTolerance);
-                text.AppendFormatSafe("UpperTolerance: {0}, ", this.UpperTolerance);
-                text.AppendFormatSafe("LowerTolerance: {0}, ", this.LowerTolerance);
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("IsSymetrical: {0}, ", this.IsSymetrical);
+                builder.AppendFormatSafe("SymmetricalTolerance: {0}, ", this.SymmetricalTolerance);
+                builder.AppendFormatSafe("UpperTolerance: {0}, ", this.UpperTolerance);
+                builder.AppendFormatSafe("LowerTolerance: {0}, ", this.LowerTolerance);
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 }

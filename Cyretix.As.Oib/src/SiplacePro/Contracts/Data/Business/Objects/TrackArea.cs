@@ -50,23 +50,23 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("StartTrack: {0}, ", this.StartTrack);
-                text.AppendFormatSafe("EndTrack: {0}, ", this.EndTrack);
-                text.AppendFormatSafe("Loaded: {0}, ", this.Loaded);
-                text.AppendFormatSafe("TrackWidth: {0}, ", this.TrackWidth);
-                text.AppendFormatSafe("TrackLength: {0}, ", this.TrackLength);
-                text.AppendFormatSafe("Species_Int: {0}, ", this.Species_Int);
-                text.AppendFormatSafe("Blocked: {0}, ", this.Blocked);
-                text.AppendFormatSafe("Feeder: {0}, ", this.Feeder);
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("StartTrack: {0}, ", this.StartTrack);
+                builder.AppendFormatSafe("EndTrack: {0}, ", this.EndTrack);
+                builder.AppendFormatSafe("Loaded: {0}, ", this.Loaded);
+                builder.AppendFormatSafe("TrackWidth: {0}, ", this.TrackWidth);
+                builder.AppendFormatSafe("TrackLength: {0}, ", this.TrackLength);
+                builder.AppendFormatSafe("Species_Int: {0}, ", this.Species_Int);
+                builder.AppendFormatSafe("Blocked: {0}, ", this.Blocked);
+                builder.AppendFormatSafe("Feeder: {0}, ", this.Feeder);
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 

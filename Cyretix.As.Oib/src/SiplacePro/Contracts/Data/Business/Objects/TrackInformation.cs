@@ -20,16 +20,16 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("Frozen: {0}, ", this.Frozen);
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("Frozen: {0}, ", this.Frozen);
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 

@@ -37,20 +37,20 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("Carriers: {0}, ", (this.Carriers).Log());
-                text.AppendFormatSafe("CarrierOffsetX: {0}, ", this.CarrierOffsetX);
-                text.AppendFormatSafe("CarrierOffsetY: {0}, ", this.CarrierOffsetY);
-                text.AppendFormatSafe("TrayFeederType: {0}, ", this.TrayFeederType);
-                text.AppendFormatSafe("Type_Long: {0}, ", this.Type_Long);
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("Carriers: {0}, ", (this.Carriers).Log());
+                builder.AppendFormatSafe("CarrierOffsetX: {0}, ", this.CarrierOffsetX);
+                builder.AppendFormatSafe("CarrierOffsetY: {0}, ", this.CarrierOffsetY);
+                builder.AppendFormatSafe("TrayFeederType: {0}, ", this.TrayFeederType);
+                builder.AppendFormatSafe("Type_Long: {0}, ", this.Type_Long);
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 }

@@ -34,19 +34,19 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
-                text.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
-                text.AppendFormatSafe("OffsetZ: {0}, ", this.OffsetZ);
-                text.AppendFormatSafe("Orientation_Int: {0}, ", this.Orientation_Int);
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
+                builder.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
+                builder.AppendFormatSafe("OffsetZ: {0}, ", this.OffsetZ);
+                builder.AppendFormatSafe("Orientation_Int: {0}, ", this.Orientation_Int);
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 }

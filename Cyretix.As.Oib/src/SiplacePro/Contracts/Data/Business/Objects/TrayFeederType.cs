@@ -69,30 +69,30 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("Fiducials: {0}, ", (this.Fiducials).Log());
-                text.AppendFormatSafe("CarrierYTime: {0}, ", this.CarrierYTime);
-                text.AppendFormatSafe("ChangeTimeOneCarrier: {0}, ", this.ChangeTimeOneCarrier);
-                text.AppendFormatSafe("OffsetTrayTeachingToolY: {0}, ", this.OffsetTrayTeachingToolY);
-                text.AppendFormatSafe("ColorCarrier: {0}, ", this.ColorCarrier);
-                text.AppendFormatSafe("CarrierSizeY: {0}, ", this.CarrierSizeY);
-                text.AppendFormatSafe("CarrierSizeX: {0}, ", this.CarrierSizeX);
-                text.AppendFormatSafe("CarrierOffsetZeroPointX: {0}, ", this.CarrierOffsetZeroPointX);
-                text.AppendFormatSafe("CarrierOffsetZeroPointY: {0}, ", this.CarrierOffsetZeroPointY);
-                text.AppendFormatSafe("CarrierCount: {0}, ", this.CarrierCount);
-                text.AppendFormatSafe("CarrierOffsetX: {0}, ", this.CarrierOffsetX);
-                text.AppendFormatSafe("CarrierOffsetY: {0}, ", this.CarrierOffsetY);
-                text.AppendFormatSafe("CarrierTypes: {0}, ", (this.CarrierTypes).Log());
-                text.AppendFormatSafe("CarrierOffsetZ: {0}, ", this.CarrierOffsetZ);
-                text.AppendFormatSafe("BaseTypeID_Int: {0}, ", this.BaseTypeID_Int);
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("Fiducials: {0}, ", (this.Fiducials).Log());
+                builder.AppendFormatSafe("CarrierYTime: {0}, ", this.CarrierYTime);
+                builder.AppendFormatSafe("ChangeTimeOneCarrier: {0}, ", this.ChangeTimeOneCarrier);
+                builder.AppendFormatSafe("OffsetTrayTeachingToolY: {0}, ", this.OffsetTrayTeachingToolY);
+                builder.AppendFormatSafe("ColorCarrier: {0}, ", this.ColorCarrier);
+                builder.AppendFormatSafe("CarrierSizeY: {0}, ", this.CarrierSizeY);
+                builder.AppendFormatSafe("CarrierSizeX: {0}, ", this.CarrierSizeX);
+                builder.AppendFormatSafe("CarrierOffsetZeroPointX: {0}, ", this.CarrierOffsetZeroPointX);
+                builder.AppendFormatSafe("CarrierOffsetZeroPointY: {0}, ", this.CarrierOffsetZeroPointY);
+                builder.AppendFormatSafe("CarrierCount: {0}, ", this.CarrierCount);
+                builder.AppendFormatSafe("CarrierOffsetX: {0}, ", this.CarrierOffsetX);
+                builder.AppendFormatSafe("CarrierOffsetY: {0}, ", this.CarrierOffsetY);
+                builder.AppendFormatSafe("CarrierTypes: {0}, ", (this.CarrierTypes).Log());
+                builder.AppendFormatSafe("CarrierOffsetZ: {0}, ", this.CarrierOffsetZ);
+                builder.AppendFormatSafe("BaseTypeID_Int: {0}, ", this.BaseTypeID_Int);
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 }

@@ -40,20 +40,20 @@ namespace Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects
         /// </summary>
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             try
             {
-                text.AppendFormatSafe("{0}, ", base.ToString());
-                text.AppendFormatSafe("ID: {0}, ", this.ID);
-                text.AppendFormatSafe("Type_Long: {0}, ", this.Type_Long);
-                text.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
-                text.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
-                text.AppendFormatSafe("Angle: {0}, ", this.Angle);
+                builder.AppendFormatSafe("{0}, ", base.ToString());
+                builder.AppendFormatSafe("ID: {0}, ", this.ID);
+                builder.AppendFormatSafe("Type_Long: {0}, ", this.Type_Long);
+                builder.AppendFormatSafe("OffsetX: {0}, ", this.OffsetX);
+                builder.AppendFormatSafe("OffsetY: {0}, ", this.OffsetY);
+                builder.AppendFormatSafe("Angle: {0}, ", this.Angle);
             }
             catch
             {
             }
-            return text.ToString();
+            return builder.ToString();
         }
     }
 }
