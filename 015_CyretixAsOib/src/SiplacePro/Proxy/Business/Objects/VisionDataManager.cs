@@ -34,12 +34,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("GetCameraTypes"))
             {
-                long? nullable = pCompShape?.OID_Long;
+                long? compShapeOid = pCompShape?.OID_Long;
                 lock (this.LockObject)
                 {
                     // Unlike the mutating methods, this read goes through ReliableChannelHelper
                     // rather than an inline retry loop and opens no transaction scope.
-                    List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>>, long?>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>>, long?>(this.GetChannel().GetCameraTypes_Int_Long), (long?)nullable);
+                    List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>>, long?>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>>, long?>(this.GetChannel().GetCameraTypes_Int_Long), (long?)compShapeOid);
                     List<KeyValuePair<CameraType, BlobVisionType>> list2 = new List<KeyValuePair<CameraType, BlobVisionType>>();
                     foreach (KeyValuePair<Contracts.Data.Business.Objects.CameraType, int> pair in list)
                     {
@@ -65,12 +65,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("GetLineDefaults"))
             {
-                long? nullable = pCompShape?.OID_Long;
-                long? nullable2 = pCameraType?.OID_Long;
+                long? compShapeOid = pCompShape?.OID_Long;
+                long? cameraTypeOid = pCameraType?.OID_Long;
                 int num = (int) nVisionType;
                 lock (this.LockObject)
                 {
-                    List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetLineDefaults_Int_Long), (long?) nullable, (long?) nullable2, (int) num);
+                    List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetLineDefaults_Int_Long), (long?) compShapeOid, (long?) cameraTypeOid, (int) num);
                     List<KeyValuePair<Line, CameraBlob>> list2 = new List<KeyValuePair<Line, CameraBlob>>();
                     foreach (KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob> pair in list)
                     {
@@ -98,12 +98,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("GetStationDefaults"))
             {
-                long? nullable = pCompShape?.OID_Long;
-                long? nullable2 = pCameraType?.OID_Long;
+                long? compShapeOid = pCompShape?.OID_Long;
+                long? cameraTypeOid = pCameraType?.OID_Long;
                 int num = (int) nVisionType;
                 lock (this.LockObject)
                 {
-                    List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetStationDefaults_Int_Long), (long?) nullable, (long?) nullable2, (int) num);
+                    List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetStationDefaults_Int_Long), (long?) compShapeOid, (long?) cameraTypeOid, (int) num);
                     List<KeyValuePair<Station, CameraBlob>> list2 = new List<KeyValuePair<Station, CameraBlob>>();
                     foreach (KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob> pair in list)
                     {
@@ -126,10 +126,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("GetSystemDefaults"))
             {
-                long? nullable = pCompShape?.OID_Long;
+                long? compShapeOid = pCompShape?.OID_Long;
                 lock (this.LockObject)
                 {
-                    List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>> systemDefaults = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this.GetChannel().GetSystemDefaults_Int_Long), (long?) nullable);
+                    List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>> systemDefaults = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this.GetChannel().GetSystemDefaults_Int_Long), (long?) compShapeOid);
                     List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>> list2 = new List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>>();
                     foreach (KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob> pair in systemDefaults)
                     {
@@ -556,12 +556,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (pLine != null) ? new long?(pLine.OID_Long) : null;
-                    long? nullable2 = (pStation != null) ? new long?(pStation.OID_Long) : null;
-                    long? nullable3 = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable4 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? lineOid = (pLine != null) ? new long?(pLine.OID_Long) : null;
+                    long? stationOid = (pStation != null) ? new long?(pStation.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
-                    long? nullable5 = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     // The transaction scope wraps the whole retry loop, so a retried call is still
                     // part of one transaction.
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
@@ -581,7 +581,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutVisionData_Int_Long(nullable, nullable2, nullable3, nullable4, num, nullable5);
+                                    this.GetChannel().PutVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -621,11 +621,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (pLine != null) ? new long?(pLine.OID_Long) : null;
-                    long? nullable2 = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable3 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? lineOid = (pLine != null) ? new long?(pLine.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
-                    long? nullable4 = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -640,7 +640,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().MakeLineDefault_Int_Long(nullable, nullable2, nullable3, num, nullable4);
+                                    this.GetChannel().MakeLineDefault_Int_Long(lineOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -678,10 +678,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable2 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
-                    long? nullable3 = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -696,7 +696,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().MakeSystemDefault_Int_Long(nullable, nullable2, num, nullable3);
+                                    this.GetChannel().MakeSystemDefault_Int_Long(compShapeOid, cameraTypeOid, num, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -734,10 +734,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (pLine != null) ? new long?(pLine.OID_Long) : null;
-                    long? nullable2 = (pStation != null) ? new long?(pStation.OID_Long) : null;
-                    long? nullable3 = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable4 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? lineOid = (pLine != null) ? new long?(pLine.OID_Long) : null;
+                    long? stationOid = (pStation != null) ? new long?(pStation.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
@@ -753,7 +753,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().RemoveBlob_Int_Long(nullable, nullable2, nullable3, nullable4, num);
+                                    this.GetChannel().RemoveBlob_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -791,10 +791,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (pLine != null) ? new long?(pLine.OID_Long) : null;
-                    long? nullable2 = (pStation != null) ? new long?(pStation.OID_Long) : null;
-                    long? nullable3 = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable4 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? lineOid = (pLine != null) ? new long?(pLine.OID_Long) : null;
+                    long? stationOid = (pStation != null) ? new long?(pStation.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
                     CameraBlob pProxy = null;
                     Contracts.Data.Business.Objects.CameraBlob data = null;
@@ -812,7 +812,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                     continue;
                                 }
-                                data = this.GetChannel().GetVisionData_Int_Long(nullable, nullable2, nullable3, nullable4, num);
+                                data = this.GetChannel().GetVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num);
                                 base.SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -854,11 +854,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (pStation != null) ? new long?(pStation.OID_Long) : null;
-                    long? nullable2 = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable3 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? stationOid = (pStation != null) ? new long?(pStation.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
-                    long? nullable4 = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -873,7 +873,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().MakeStationDefault_Int_Long(nullable, nullable2, nullable3, num, nullable4);
+                                    this.GetChannel().MakeStationDefault_Int_Long(stationOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -911,8 +911,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
-                    long? nullable2 = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
                     Contracts.Data.Business.Objects.CameraType type = null;
                     // The out parameter is assigned first so every path, including a thrown
                     // exception, leaves it defined.
@@ -935,7 +935,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    num = this.GetChannel().FindSystemDefault_Int_Long(nullable, nullable2, out type);
+                                    num = this.GetChannel().FindSystemDefault_Int_Long(cameraBlobOid, compShapeOid, out type);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -982,9 +982,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
-                    long? nullable2 = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable3 = (pLine != null) ? new long?(pLine.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? lineOid = (pLine != null) ? new long?(pLine.OID_Long) : null;
                     Contracts.Data.Business.Objects.CameraType type = null;
                     ppCameraType = null;
                     BlobVisionType nVisionType = BlobVisionType.Undefined;
@@ -1003,7 +1003,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    num = this.GetChannel().FindLineDefault_Int_Long(nullable, nullable2, nullable3, out type);
+                                    num = this.GetChannel().FindLineDefault_Int_Long(cameraBlobOid, compShapeOid, lineOid, out type);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1045,9 +1045,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
-                    long? nullable2 = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable3 = (pStation != null) ? new long?(pStation.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? stationOid = (pStation != null) ? new long?(pStation.OID_Long) : null;
                     Contracts.Data.Business.Objects.CameraType type = null;
                     ppCameraType = null;
                     BlobVisionType nVisionType = BlobVisionType.Undefined;
@@ -1066,7 +1066,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    num = this.GetChannel().FindStationDefault_Int_Long(nullable, nullable2, nullable3, out type);
+                                    num = this.GetChannel().FindStationDefault_Int_Long(cameraBlobOid, compShapeOid, stationOid, out type);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1108,10 +1108,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable2 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
-                    long? nullable3 = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1126,7 +1126,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutSystemDefault_Int_Long(nullable, nullable2, num, nullable3);
+                                    this.GetChannel().PutSystemDefault_Int_Long(compShapeOid, cameraTypeOid, num, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1163,11 +1163,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (spLine != null) ? new long?(spLine.OID_Long) : null;
-                    long? nullable2 = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable3 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? lineOid = (spLine != null) ? new long?(spLine.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
-                    long? nullable4 = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1182,7 +1182,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutLineDefault_Int_Long(nullable, nullable2, nullable3, num, nullable4);
+                                    this.GetChannel().PutLineDefault_Int_Long(lineOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1219,11 +1219,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (spStation != null) ? new long?(spStation.OID_Long) : null;
-                    long? nullable2 = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable3 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? stationOid = (spStation != null) ? new long?(spStation.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
-                    long? nullable4 = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1238,7 +1238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutStationDefault_Int_Long(nullable, nullable2, nullable3, num, nullable4);
+                                    this.GetChannel().PutStationDefault_Int_Long(stationOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1276,10 +1276,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (pLine != null) ? new long?(pLine.OID_Long) : null;
-                    long? nullable2 = (pStation != null) ? new long?(pStation.OID_Long) : null;
-                    long? nullable3 = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
-                    long? nullable4 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? lineOid = (pLine != null) ? new long?(pLine.OID_Long) : null;
+                    long? stationOid = (pStation != null) ? new long?(pStation.OID_Long) : null;
+                    long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
                     int num2 = 0;
                     // The scope starts as ObjectServerType.Null and is only overwritten after the
@@ -1302,7 +1302,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    data = this.GetChannel().GetEffectiveVisionData_Int_Long(nullable, nullable2, nullable3, nullable4, num, out num2);
+                                    data = this.GetChannel().GetEffectiveVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num, out num2);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1351,10 +1351,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (idLine != null) ? new long?(idLine.OID_Long) : null;
-                    long? nullable2 = (idStation != null) ? new long?(idStation.OID_Long) : null;
-                    long? nullable3 = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
-                    long? nullable4 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? lineOid = (idLine != null) ? new long?(idLine.OID_Long) : null;
+                    long? stationOid = (idStation != null) ? new long?(idStation.OID_Long) : null;
+                    long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
                     CameraBlob pProxy = null;
                     Contracts.Data.Business.Objects.CameraBlob data = null;
@@ -1370,7 +1370,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                     continue;
                                 }
-                                data = this.GetChannel().GetVisionData_Int_Long(nullable, nullable2, nullable3, nullable4, num);
+                                data = this.GetChannel().GetVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num);
                                 base.SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -1410,10 +1410,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (idLine != null) ? new long?(idLine.OID_Long) : null;
-                    long? nullable2 = (idStation != null) ? new long?(idStation.OID_Long) : null;
-                    long? nullable3 = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
-                    long? nullable4 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? lineOid = (idLine != null) ? new long?(idLine.OID_Long) : null;
+                    long? stationOid = (idStation != null) ? new long?(idStation.OID_Long) : null;
+                    long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
@@ -1429,7 +1429,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().RemoveBlob_Int_Long(nullable, nullable2, nullable3, nullable4, num);
+                                    this.GetChannel().RemoveBlob_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1467,8 +1467,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (idLine != null) ? new long?(idLine.OID_Long) : null;
-                    long? nullable2 = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
+                    long? lineOid = (idLine != null) ? new long?(idLine.OID_Long) : null;
+                    long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1483,7 +1483,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().ClearAllLineBlobs_Long(nullable, nullable2);
+                                    this.GetChannel().ClearAllLineBlobs_Long(lineOid, compShapeOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1520,8 +1520,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (idStation != null) ? new long?(idStation.OID_Long) : null;
-                    long? nullable2 = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
+                    long? stationOid = (idStation != null) ? new long?(idStation.OID_Long) : null;
+                    long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1536,7 +1536,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().ClearAllStationBlobs_Long(nullable, nullable2);
+                                    this.GetChannel().ClearAllStationBlobs_Long(stationOid, compShapeOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1573,7 +1573,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
+                    long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1588,7 +1588,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().ClearAllSystemBlobs_Long(nullable);
+                                    this.GetChannel().ClearAllSystemBlobs_Long(compShapeOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1625,7 +1625,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
+                    long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1640,7 +1640,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().ClearAllNonSystemBlobs_Long(nullable);
+                                    this.GetChannel().ClearAllNonSystemBlobs_Long(compShapeOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1678,10 +1678,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
-                    long? nullable2 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
-                    long? nullable3 = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1696,7 +1696,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutSystemDefault_Int_Long(nullable, nullable2, num, nullable3);
+                                    this.GetChannel().PutSystemDefault_Int_Long(compShapeOid, cameraTypeOid, num, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1733,11 +1733,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (idLine != null) ? new long?(idLine.OID_Long) : null;
-                    long? nullable2 = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
-                    long? nullable3 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? lineOid = (idLine != null) ? new long?(idLine.OID_Long) : null;
+                    long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
-                    long? nullable4 = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1752,7 +1752,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutLineDefault_Int_Long(nullable, nullable2, nullable3, num, nullable4);
+                                    this.GetChannel().PutLineDefault_Int_Long(lineOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1790,11 +1790,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 try
                 {
-                    long? nullable = (idStation != null) ? new long?(idStation.OID_Long) : null;
-                    long? nullable2 = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
-                    long? nullable3 = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
+                    long? stationOid = (idStation != null) ? new long?(idStation.OID_Long) : null;
+                    long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
+                    long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
                     int num = (int) nVisionType;
-                    long? nullable4 = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
+                    long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1809,7 +1809,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutStationDefault_Int_Long(nullable, nullable2, nullable3, num, nullable4);
+                                    this.GetChannel().PutStationDefault_Int_Long(stationOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
