@@ -67,10 +67,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 long? compShapeOid = pCompShape?.OID_Long;
                 long? cameraTypeOid = pCameraType?.OID_Long;
-                int num = (int) nVisionType;
+                int visionTypeValue = (int) nVisionType;
                 lock (this.LockObject)
                 {
-                    List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetLineDefaults_Int_Long), (long?) compShapeOid, (long?) cameraTypeOid, (int) num);
+                    List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetLineDefaults_Int_Long), (long?) compShapeOid, (long?) cameraTypeOid, (int) visionTypeValue);
                     List<KeyValuePair<Line, CameraBlob>> list2 = new List<KeyValuePair<Line, CameraBlob>>();
                     foreach (KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob> pair in list)
                     {
@@ -100,10 +100,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 long? compShapeOid = pCompShape?.OID_Long;
                 long? cameraTypeOid = pCameraType?.OID_Long;
-                int num = (int) nVisionType;
+                int visionTypeValue = (int) nVisionType;
                 lock (this.LockObject)
                 {
-                    List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetStationDefaults_Int_Long), (long?) compShapeOid, (long?) cameraTypeOid, (int) num);
+                    List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetStationDefaults_Int_Long), (long?) compShapeOid, (long?) cameraTypeOid, (int) visionTypeValue);
                     List<KeyValuePair<Station, CameraBlob>> list2 = new List<KeyValuePair<Station, CameraBlob>>();
                     foreach (KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob> pair in list)
                     {
@@ -385,17 +385,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 CameraBlobContainer container2 = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.CameraBlobContainer, CameraBlobContainer>(base.SessionInstance, dataObject, this._fieldBlobContainers, AssociationId.VisionDataManager_m_spBlobContainers, false);
                                 if (identity4 != null)
                                 {
-                                    bool flag = this._fieldBlobContainers.ContainsKey(identity4);
+                                    bool containsKey = this._fieldBlobContainers.ContainsKey(identity4);
                                     // A key already present but bound to a different container
                                     // instance is replaced by remove then add. A key bound to the
                                     // same instance is left alone, so an unchanged entry causes no
                                     // churn.
-                                    if (flag && !ReferenceEquals(container2, this._fieldBlobContainers[identity4]))
+                                    if (containsKey && !ReferenceEquals(container2, this._fieldBlobContainers[identity4]))
                                     {
                                         this._fieldBlobContainers.RemoveInternal(identity4);
                                         this._fieldBlobContainers.AddInternal(identity4, container2, -1L);
                                     }
-                                    else if (!flag)
+                                    else if (!containsKey)
                                     {
                                         this._fieldBlobContainers.AddInternal(identity4, container2, -1L);
                                     }
@@ -560,7 +560,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? stationOid = (pStation != null) ? new long?(pStation.OID_Long) : null;
                     long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     // The transaction scope wraps the whole retry loop, so a retried call is still
                     // part of one transaction.
@@ -581,7 +581,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
+                                    this.GetChannel().PutVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, visionTypeValue, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -624,7 +624,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? lineOid = (pLine != null) ? new long?(pLine.OID_Long) : null;
                     long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
@@ -640,7 +640,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().MakeLineDefault_Int_Long(lineOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
+                                    this.GetChannel().MakeLineDefault_Int_Long(lineOid, compShapeOid, cameraTypeOid, visionTypeValue, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -680,7 +680,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
@@ -696,7 +696,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().MakeSystemDefault_Int_Long(compShapeOid, cameraTypeOid, num, cameraBlobOid);
+                                    this.GetChannel().MakeSystemDefault_Int_Long(compShapeOid, cameraTypeOid, visionTypeValue, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -738,7 +738,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? stationOid = (pStation != null) ? new long?(pStation.OID_Long) : null;
                     long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -753,7 +753,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().RemoveBlob_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num);
+                                    this.GetChannel().RemoveBlob_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, visionTypeValue);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -795,7 +795,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? stationOid = (pStation != null) ? new long?(pStation.OID_Long) : null;
                     long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     CameraBlob pProxy = null;
                     Contracts.Data.Business.Objects.CameraBlob data = null;
                     int retryAttempt = 0;
@@ -812,7 +812,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                     continue;
                                 }
-                                data = this.GetChannel().GetVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num);
+                                data = this.GetChannel().GetVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, visionTypeValue);
                                 base.SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -857,7 +857,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? stationOid = (pStation != null) ? new long?(pStation.OID_Long) : null;
                     long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
@@ -873,7 +873,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().MakeStationDefault_Int_Long(stationOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
+                                    this.GetChannel().MakeStationDefault_Int_Long(stationOid, compShapeOid, cameraTypeOid, visionTypeValue, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -918,9 +918,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // exception, leaves it defined.
                     ppCameraType = null;
                     BlobVisionType nVisionType = BlobVisionType.Undefined;
-                    // If every attempt fails, num stays 0 and type stays null. The result is then
+                    // If every attempt fails, visionTypeValue stays 0 and type stays null. The result is then
                     // vision type 0 with whatever GetOrCreateServer yields for a null contract.
-                    int num = 0;
+                    int visionTypeValue = 0;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -935,7 +935,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    num = this.GetChannel().FindSystemDefault_Int_Long(cameraBlobOid, compShapeOid, out type);
+                                    visionTypeValue = this.GetChannel().FindSystemDefault_Int_Long(cameraBlobOid, compShapeOid, out type);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -958,7 +958,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         ppCameraType = ObjectInstanceHelper.GetOrCreateServer<Contracts.Data.Business.Objects.CameraType, CameraType>(base.SessionInstance, type);
                         // The integer from the service is cast to BlobVisionType without a range
                         // check.
-                        nVisionType = (BlobVisionType)num;
+                        nVisionType = (BlobVisionType)visionTypeValue;
                         scope.Commit();
                     }
                     nVisionType = this.OnFindSystemDefault_IntBusinessRuleCheck(nVisionType, pCameraBlob, pCompShape, ref ppCameraType);
@@ -988,7 +988,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Contracts.Data.Business.Objects.CameraType type = null;
                     ppCameraType = null;
                     BlobVisionType nVisionType = BlobVisionType.Undefined;
-                    int num = 0;
+                    int visionTypeValue = 0;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1003,7 +1003,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    num = this.GetChannel().FindLineDefault_Int_Long(cameraBlobOid, compShapeOid, lineOid, out type);
+                                    visionTypeValue = this.GetChannel().FindLineDefault_Int_Long(cameraBlobOid, compShapeOid, lineOid, out type);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1021,7 +1021,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             this.Reload();
                         }
                         ppCameraType = ObjectInstanceHelper.GetOrCreateServer<Contracts.Data.Business.Objects.CameraType, CameraType>(base.SessionInstance, type);
-                        nVisionType = (BlobVisionType)num;
+                        nVisionType = (BlobVisionType)visionTypeValue;
                         scope.Commit();
                     }
                     nVisionType = this.OnFindLineDefault_IntBusinessRuleCheck(nVisionType, pCameraBlob, pCompShape, pLine, ref ppCameraType);
@@ -1051,7 +1051,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Contracts.Data.Business.Objects.CameraType type = null;
                     ppCameraType = null;
                     BlobVisionType nVisionType = BlobVisionType.Undefined;
-                    int num = 0;
+                    int visionTypeValue = 0;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1066,7 +1066,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    num = this.GetChannel().FindStationDefault_Int_Long(cameraBlobOid, compShapeOid, stationOid, out type);
+                                    visionTypeValue = this.GetChannel().FindStationDefault_Int_Long(cameraBlobOid, compShapeOid, stationOid, out type);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1084,7 +1084,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             this.Reload();
                         }
                         ppCameraType = ObjectInstanceHelper.GetOrCreateServer<Contracts.Data.Business.Objects.CameraType, CameraType>(base.SessionInstance, type);
-                        nVisionType = (BlobVisionType)num;
+                        nVisionType = (BlobVisionType)visionTypeValue;
                         scope.Commit();
                     }
                     nVisionType = this.OnFindStationDefault_IntBusinessRuleCheck(nVisionType, pCameraBlob, pCompShape, pStation, ref ppCameraType);
@@ -1110,7 +1110,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
@@ -1126,7 +1126,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutSystemDefault_Int_Long(compShapeOid, cameraTypeOid, num, cameraBlobOid);
+                                    this.GetChannel().PutSystemDefault_Int_Long(compShapeOid, cameraTypeOid, visionTypeValue, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1166,7 +1166,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? lineOid = (spLine != null) ? new long?(spLine.OID_Long) : null;
                     long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
@@ -1182,7 +1182,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutLineDefault_Int_Long(lineOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
+                                    this.GetChannel().PutLineDefault_Int_Long(lineOid, compShapeOid, cameraTypeOid, visionTypeValue, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1222,7 +1222,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? stationOid = (spStation != null) ? new long?(spStation.OID_Long) : null;
                     long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
@@ -1238,7 +1238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutStationDefault_Int_Long(stationOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
+                                    this.GetChannel().PutStationDefault_Int_Long(stationOid, compShapeOid, cameraTypeOid, visionTypeValue, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1280,10 +1280,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? stationOid = (pStation != null) ? new long?(pStation.OID_Long) : null;
                     long? compShapeOid = (pCompShape != null) ? new long?(pCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
-                    int num2 = 0;
+                    int visionTypeValue = (int) nVisionType;
+                    int blobScopeValue = 0;
                     // The scope starts as ObjectServerType.Null and is only overwritten after the
-                    // loop. A failed or exhausted call therefore reports the value cast from num2,
+                    // loop. A failed or exhausted call therefore reports the value cast from blobScopeValue,
                     // which is 0.
                     ostBlobScope = ObjectServerType.Null;
                     CameraBlob pProxy = null;
@@ -1302,7 +1302,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    data = this.GetChannel().GetEffectiveVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num, out num2);
+                                    data = this.GetChannel().GetEffectiveVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, visionTypeValue, out blobScopeValue);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1323,7 +1323,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                         // The integer scope from the service is cast to ObjectServerType without a
                         // range check.
-                        ostBlobScope = (ObjectServerType)num2;
+                        ostBlobScope = (ObjectServerType)blobScopeValue;
                         if (data != null)
                         {
                             pProxy = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.CameraBlob, CameraBlob>(base.SessionInstance, data, this, true);
@@ -1355,7 +1355,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? stationOid = (idStation != null) ? new long?(idStation.OID_Long) : null;
                     long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     CameraBlob pProxy = null;
                     Contracts.Data.Business.Objects.CameraBlob data = null;
                     int retryAttempt = 0;
@@ -1370,7 +1370,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                     continue;
                                 }
-                                data = this.GetChannel().GetVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num);
+                                data = this.GetChannel().GetVisionData_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, visionTypeValue);
                                 base.SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -1414,7 +1414,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? stationOid = (idStation != null) ? new long?(idStation.OID_Long) : null;
                     long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
                         int retryAttempt = 0;
@@ -1429,7 +1429,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().RemoveBlob_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, num);
+                                    this.GetChannel().RemoveBlob_Int_Long(lineOid, stationOid, compShapeOid, cameraTypeOid, visionTypeValue);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1680,7 +1680,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
@@ -1696,7 +1696,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutSystemDefault_Int_Long(compShapeOid, cameraTypeOid, num, cameraBlobOid);
+                                    this.GetChannel().PutSystemDefault_Int_Long(compShapeOid, cameraTypeOid, visionTypeValue, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1736,7 +1736,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? lineOid = (idLine != null) ? new long?(idLine.OID_Long) : null;
                     long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
@@ -1752,7 +1752,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutLineDefault_Int_Long(lineOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
+                                    this.GetChannel().PutLineDefault_Int_Long(lineOid, compShapeOid, cameraTypeOid, visionTypeValue, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1793,7 +1793,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     long? stationOid = (idStation != null) ? new long?(idStation.OID_Long) : null;
                     long? compShapeOid = (idCompShape != null) ? new long?(idCompShape.OID_Long) : null;
                     long? cameraTypeOid = (pCameraType != null) ? new long?(pCameraType.OID_Long) : null;
-                    int num = (int) nVisionType;
+                    int visionTypeValue = (int) nVisionType;
                     long? cameraBlobOid = (pCameraBlob != null) ? new long?(pCameraBlob.OID_Long) : null;
                     using (TransactionScope scope = new TransactionScope(base.SessionInstance))
                     {
@@ -1809,7 +1809,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref retryAttempt);
                                         continue;
                                     }
-                                    this.GetChannel().PutStationDefault_Int_Long(stationOid, compShapeOid, cameraTypeOid, num, cameraBlobOid);
+                                    this.GetChannel().PutStationDefault_Int_Long(stationOid, compShapeOid, cameraTypeOid, visionTypeValue, cameraBlobOid);
                                     base.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -2099,14 +2099,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             using (new Log4NetRuntimeContextScope("IsReferencedInHierarchy"))
             {
-                bool flag = false;
+                bool isReferenced = false;
                 if (Logger.IsDebugEnabled)
                 {
                     Logger.DoLog("Starting {1}:IsReferencedInHierarchy({0})", new object[] { nOid, this.ToString()});
                 }
                 try
                 {
-                    flag = this.InternalIsReferencedInHierarchy(nOid);
+                    isReferenced = this.InternalIsReferencedInHierarchy(nOid);
                 }
                 catch (Exception exception)
                 {
@@ -2115,9 +2115,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
                 finally
                 {
-                    Logger.DoLog("{2}.IsReferencedInHierarchy({0}) returning: {1}", new object[] { nOid, flag, this.ToString()});
+                    Logger.DoLog("{2}.IsReferencedInHierarchy({0}) returning: {1}", new object[] { nOid, isReferenced, this.ToString()});
                 }
-                return flag;
+                return isReferenced;
             }
         }
 
@@ -2132,9 +2132,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // value, and the result is written back into the operation.
             UndoProperty property = operation[0];
             PropertyId token = property.Id;
-            object obj2 = property.Value;
-            obj2 = this.OnCustomUndo(token, obj2);
-            property.Value = obj2;
+            object value = property.Value;
+            value = this.OnCustomUndo(token, value);
+            property.Value = value;
         }
 
         #endregion IUndo Members
