@@ -39,7 +39,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     // Unlike the mutating methods, this read goes through ReliableChannelHelper
                     // rather than an inline retry loop and opens no transaction scope.
-                    List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>>, long?>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>>, long?>(this.GetChannel().GetCameraTypes_Int_Long), (long?)compShapeOid);
+                    List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>>, long?>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>>, long?>(this.GetChannel().GetCameraTypes_Int_Long), compShapeOid);
                     List<KeyValuePair<CameraType, BlobVisionType>> list2 = new List<KeyValuePair<CameraType, BlobVisionType>>();
                     foreach (KeyValuePair<Contracts.Data.Business.Objects.CameraType, int> pair in list)
                     {
@@ -70,7 +70,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 int visionTypeValue = (int) nVisionType;
                 lock (this.LockObject)
                 {
-                    List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetLineDefaults_Int_Long), (long?) compShapeOid, (long?) cameraTypeOid, (int) visionTypeValue);
+                    List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetLineDefaults_Int_Long), compShapeOid, cameraTypeOid, visionTypeValue);
                     List<KeyValuePair<Line, CameraBlob>> list2 = new List<KeyValuePair<Line, CameraBlob>>();
                     foreach (KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob> pair in list)
                     {
@@ -103,7 +103,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 int visionTypeValue = (int) nVisionType;
                 lock (this.LockObject)
                 {
-                    List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetStationDefaults_Int_Long), (long?) compShapeOid, (long?) cameraTypeOid, (int) visionTypeValue);
+                    List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetStationDefaults_Int_Long), compShapeOid, cameraTypeOid, visionTypeValue);
                     List<KeyValuePair<Station, CameraBlob>> list2 = new List<KeyValuePair<Station, CameraBlob>>();
                     foreach (KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob> pair in list)
                     {
@@ -129,7 +129,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 long? compShapeOid = pCompShape?.OID_Long;
                 lock (this.LockObject)
                 {
-                    List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>> systemDefaults = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this.GetChannel().GetSystemDefaults_Int_Long), (long?) compShapeOid);
+                    List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>> systemDefaults = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this.GetChannel().GetSystemDefaults_Int_Long), compShapeOid);
                     List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>> list2 = new List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>>();
                     foreach (KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob> pair in systemDefaults)
                     {
