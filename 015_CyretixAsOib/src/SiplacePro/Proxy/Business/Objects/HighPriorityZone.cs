@@ -553,20 +553,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
         public override bool IsReferencedInHierarchy(long nOid) {
             using (new Log4NetRuntimeContextScope("IsReferencedInHierarchy")) {
-                bool flag = false;
+                bool isReferenced = false;
                 if (Logger.IsDebugEnabled) {
                     Logger.DoLog("Starting HighPriorityZone[{1}]:IsReferencedInHierarchy({0})", new object[] { nOid, base.OID_Long });
                 }
                 try {
-                    flag = this.InternalIsReferencedInHierarchy(nOid);
+                    isReferenced = this.InternalIsReferencedInHierarchy(nOid);
                 } catch (Exception exception) {
                     Logger.DoLog("HighPriorityZone.IsReferencedInHierarchy(): Got exception!", Logger.LogLevel.Error, exception, new object[0]);
                     throw;
                 } finally {
-                    object[] args = new object[] { nOid, flag, base.OID_Long };
+                    object[] args = new object[] { nOid, isReferenced, base.OID_Long };
                     Logger.DoLog("HighPriorityZone[{2}].IsReferencedInHierarchy({0}) returning: {1}", args);
                 }
-                return flag;
+                return isReferenced;
             }
         }
 

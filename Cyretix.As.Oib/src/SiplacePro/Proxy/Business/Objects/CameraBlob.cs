@@ -1285,7 +1285,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is an auto-generated file - we don't care about this 'maintainability issue' for now")]
         public override bool IsReferencedInHierarchy(long nOid)
         {
-            bool data = false;
+            bool isReferenced = false;
 
             if (Logger.IsDebugEnabled)
             {
@@ -1295,10 +1295,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             try
             {
                 // Check for this object
-                data = this.InternalIsReferencedInHierarchy(nOid);
+                isReferenced = this.InternalIsReferencedInHierarchy(nOid);
                 // A thrown exception bypasses this return, but finally still logs the default
                 // false.
-                return data;
+                return isReferenced;
             }
             catch (Exception e)
             {
@@ -1307,7 +1307,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                Logger.DoLog("CameraBlob[{2}].IsReferencedInHierarchy({0}) returning: {1}", nOid, data, this.OID_Long);
+                Logger.DoLog("CameraBlob[{2}].IsReferencedInHierarchy({0}) returning: {1}", nOid, isReferenced, this.OID_Long);
             }
         }
         #endregion

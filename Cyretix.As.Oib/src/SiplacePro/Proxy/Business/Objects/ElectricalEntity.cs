@@ -1079,7 +1079,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         }
         public override bool IsReferencedInHierarchy(long nOid)
         {
-            bool objRet = false;
+            bool isReferenced = false;
             if (Logger.IsDebugEnabled)
             {
                 Logger.DoLog("Starting ElectricalEntity[{1}]:IsReferencedInHierarchy({0})", nOid, OID_Long);
@@ -1087,8 +1087,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
             try
             {
-                objRet = this.InternalIsReferencedInHierarchy(nOid);
-                return objRet;
+                isReferenced = this.InternalIsReferencedInHierarchy(nOid);
+                return isReferenced;
             }
            catch (Exception ex)
             {
@@ -1097,7 +1097,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                Logger.DoLog("ElectricalEntity[{2}].IsReferencedInHierarchy({0}) returning: {1}", nOid, objRet, OID_Long);
+                Logger.DoLog("ElectricalEntity[{2}].IsReferencedInHierarchy({0}) returning: {1}", nOid, isReferenced, OID_Long);
             }
         }
 

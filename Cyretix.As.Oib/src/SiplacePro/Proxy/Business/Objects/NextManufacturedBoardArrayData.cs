@@ -1068,7 +1068,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public override bool IsReferencedInHierarchy(long nOid)
         {
-            bool returnObj = false;
+            bool isReferenced = false;
 
             if (Logger.IsDebugEnabled)
             {
@@ -1077,8 +1077,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
             try
             {
-                returnObj = this.InternalIsReferencedInHierarchy(nOid);
-                return returnObj;
+                isReferenced = this.InternalIsReferencedInHierarchy(nOid);
+                return isReferenced;
             }
             catch (Exception ex)
             {
@@ -1087,7 +1087,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                Logger.DoLog("NextManufacturedBoardArrayData[{2}].IsReferencedInHierarchy({0}) returning: {1}", nOid, returnObj, OID_Long);
+                Logger.DoLog("NextManufacturedBoardArrayData[{2}].IsReferencedInHierarchy({0}) returning: {1}", nOid, isReferenced, OID_Long);
             }
         }
 

@@ -335,14 +335,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public override bool IsReferencedInHierarchy(long nOid)
         {
-            bool flag = false;
+            bool isReferenced = false;
             if (Logger.IsDebugEnabled)
             {
                 Logger.DoLog("Starting PickupOffset[{1}]:IsReferencedInHierarchy({0})", new object[] { nOid, base.OID_Long });
             }
             try
             {
-                flag = this.InternalIsReferencedInHierarchy(nOid);
+                isReferenced = this.InternalIsReferencedInHierarchy(nOid);
             }
             catch (Exception exception)
             {
@@ -351,9 +351,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                Logger.DoLog("PickupOffset[{2}].IsReferencedInHierarchy({0}) returning: {1}", new object[] { nOid, flag, base.OID_Long });
+                Logger.DoLog("PickupOffset[{2}].IsReferencedInHierarchy({0}) returning: {1}", new object[] { nOid, isReferenced, base.OID_Long });
             }
-            return flag;
+            return isReferenced;
         }
 
         void IUndo.Undo(UndoOperation operation)

@@ -1587,16 +1587,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             return IsReferencedInHierarchy((long)nOid);
         }
         public override bool IsReferencedInHierarchy(Int64 nOid) {
-            bool objResult = false;
+            bool isReferenced = false;
             if (Logger.IsDebugEnabled) {                Logger.DoLog("Starting PlacementPositionInspection[{1}]:IsReferencedInHierarchy({0})", nOid, OID_Long);            }
 
-            try {                objResult = this.InternalIsReferencedInHierarchy(nOid);                
+            try {                isReferenced = this.InternalIsReferencedInHierarchy(nOid);                
             }             catch (Exception e)
             {
             Logger.DoLog("PlacementPositionInspection.IsReferencedInHierarchy(): Got exception!", Logger.LogLevel.Error, e);
             throw ;
-            }             finally {                Logger.DoLog("PlacementPositionInspection[{2}].IsReferencedInHierarchy({0}) returning: {1}", nOid, objResult, OID_Long);            }
-            return objResult;        }
+            }             finally {                Logger.DoLog("PlacementPositionInspection[{2}].IsReferencedInHierarchy({0}) returning: {1}", nOid, isReferenced, OID_Long);            }
+            return isReferenced;        }
 
         /// <summary>
         /// Only the first item of the operation is used. The stored previous value is written to

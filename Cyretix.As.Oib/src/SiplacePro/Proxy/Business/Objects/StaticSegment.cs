@@ -930,14 +930,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public override bool IsReferencedInHierarchy(long nOid)
         {
-            bool flag = false;
+            bool isReferenced = false;
             if (Cyretix.As.Oib.Common.Proxy.Logging.Logger.IsDebugEnabled)
             {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting StaticSegment[{1}]:IsReferencedInHierarchy({0})", new object[] { nOid, base.OID_Long });
             }
             try
             {
-                return (flag = this.InternalIsReferencedInHierarchy(nOid));
+                return (isReferenced = this.InternalIsReferencedInHierarchy(nOid));
             }
             catch (Exception exception)
             {
@@ -946,7 +946,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("StaticSegment[{2}].IsReferencedInHierarchy({0}) returning: {1}", new object[] { nOid, flag, base.OID_Long });
+                Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("StaticSegment[{2}].IsReferencedInHierarchy({0}) returning: {1}", new object[] { nOid, isReferenced, base.OID_Long });
             }
         }
 
