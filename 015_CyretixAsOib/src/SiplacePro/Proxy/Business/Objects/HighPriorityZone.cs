@@ -576,26 +576,26 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             // when the method returns.
             UndoProperty property = operation[0];
             PropertyId id = property.Id;
-            object obj2 = property.Value;
+            object value = property.Value;
             switch (id) {
                 case PropertyId.HighPriorityZone_MinimumPitchX:
                     // Logs the current and original values. The "Undo" argument fills no
                     // placeholder because the message is already fully concatenated.
-                    Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldMinimumPitchX.ToString() + "] Orig Value = [" + ((obj2 != null) ? obj2.ToString() : null) + "].", new object[] { "Undo" });
+                    Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldMinimumPitchX.ToString() + "] Orig Value = [" + ((value != null) ? value.ToString() : null) + "].", new object[] { "Undo" });
                     object fieldMinimumPitchX = this._fieldMinimumPitchX;
                     // Casting to double throws if the stored value is null or of another type.
-                    this._fieldMinimumPitchX = (double) obj2;
-                    obj2 = fieldMinimumPitchX;
+                    this._fieldMinimumPitchX = (double) value;
+                    value = fieldMinimumPitchX;
                     return;
 
                 case PropertyId.HighPriorityZone_MinimumPitchY:
-                    Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldMinimumPitchY.ToString() + "] Orig Value = [" + ((obj2 != null) ? obj2.ToString() : null) + "].", new object[] { "Undo" });
+                    Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldMinimumPitchY.ToString() + "] Orig Value = [" + ((value != null) ? value.ToString() : null) + "].", new object[] { "Undo" });
                     object fieldMinimumPitchY = this._fieldMinimumPitchY;
-                    this._fieldMinimumPitchY = (double) obj2;
-                    obj2 = fieldMinimumPitchY;
+                    this._fieldMinimumPitchY = (double) value;
+                    value = fieldMinimumPitchY;
                     return;
             }
-            obj2 = this.OnCustomUndo(id, obj2);
+            value = this.OnCustomUndo(id, value);
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]

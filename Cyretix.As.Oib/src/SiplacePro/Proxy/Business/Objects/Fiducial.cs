@@ -1530,20 +1530,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // Only the first property of the operation is applied.
             Architecture.Rollback.UndoProperty property = operation[0];
             PropertyId id = property.Id;
-            object var = property.Value;
+            object value = property.Value;
             switch (id)
             {
                 #region Fields
                 case PropertyId.Fiducial_TypeRef:
                     Logger.DoLog(
-                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldType?.ToString() + "] Orig Value = [" + ((var != null)
-                        ? var.ToString()
+                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldType?.ToString() + "] Orig Value = [" + ((value != null)
+                        ? value.ToString()
                         : null) + "].", "Undo");
-                    // Undo swaps the values: the current value goes into var and the recorded
+                    // Undo swaps the values: the current field value goes into value and the recorded
                     // value goes back into the field. The coupler is kept in step with the
                     // restored reference, with OID 0 when it is null.
                     FiducialType temp1 = _fieldType;
-                    _fieldType = (FiducialType)var;
+                    _fieldType = (FiducialType)value;
                     if (_fieldType != null)
                     {
                         _fieldTypeId.SetOID(_fieldType.OID_Long, SessionInstance);
@@ -1552,69 +1552,69 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         _fieldTypeId.SetOID(0, SessionInstance);
                     }
-                    var = temp1;
+                    value = temp1;
                     break;
                 case PropertyId.Fiducial_OffsetX:
                     Logger.DoLog(
-                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldOffsetX.ToString() + "] Orig Value = [" + ((var != null)
-                        ? var.ToString()
+                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldOffsetX.ToString() + "] Orig Value = [" + ((value != null)
+                        ? value.ToString()
                         : null) + "].", "Undo");
                     object temp2 = _fieldOffsetX;
                     // An unboxing cast: the recorded value must be a boxed double, as
                     // RollbackManager.Set stores it.
-                    _fieldOffsetX = (double)var;
-                    var = temp2;
+                    _fieldOffsetX = (double)value;
+                    value = temp2;
                     break;
                 case PropertyId.Fiducial_OffsetY:
                     Logger.DoLog(
-                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldOffsetY.ToString() + "] Orig Value = [" + ((var != null)
-                        ? var.ToString()
+                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldOffsetY.ToString() + "] Orig Value = [" + ((value != null)
+                        ? value.ToString()
                         : null) + "].", "Undo");
                     object temp3 = _fieldOffsetY;
-                    _fieldOffsetY = (double)var;
-                    var = temp3;
+                    _fieldOffsetY = (double)value;
+                    value = temp3;
                     break;
                 case PropertyId.Fiducial_Angle:
                     Logger.DoLog(
-                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldAngle.ToString() + "] Orig Value = [" + ((var != null)
-                        ? var.ToString()
+                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldAngle.ToString() + "] Orig Value = [" + ((value != null)
+                        ? value.ToString()
                         : null) + "].", "Undo");
                     object temp4 = _fieldAngle;
-                    _fieldAngle = (double)var;
-                    var = temp4;
+                    _fieldAngle = (double)value;
+                    value = temp4;
                     break;
                 case PropertyId.Fiducial_PositionTolerance:
                     Logger.DoLog(
-                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldPositionTolerance.ToString() + "] Orig Value = [" + ((var != null)
-                        ? var.ToString()
+                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldPositionTolerance.ToString() + "] Orig Value = [" + ((value != null)
+                        ? value.ToString()
                         : null) + "].", "Undo");
                     object temp5 = _fieldPositionTolerance;
-                    _fieldPositionTolerance = (double)var;
-                    var = temp5;
+                    _fieldPositionTolerance = (double)value;
+                    value = temp5;
                     break;
                 case PropertyId.Fiducial_ToleranceMode:
                     Logger.DoLog(
-                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldToleranceMode.ToString() + "] Orig Value = [" + ((var != null)
-                        ? var.ToString()
+                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldToleranceMode.ToString() + "] Orig Value = [" + ((value != null)
+                        ? value.ToString()
                         : null) + "].", "Undo");
                     object temp6 = _fieldToleranceMode;
-                    _fieldToleranceMode = (ProxyBizTypes.FiducialPositionToleranceMode)var;
-                    var = temp6;
+                    _fieldToleranceMode = (ProxyBizTypes.FiducialPositionToleranceMode)value;
+                    value = temp6;
                     break;
                 case PropertyId.Fiducial_Omit:
                     Logger.DoLog(
-                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldOmit.ToString() + "] Orig Value = [" + ((var != null)
-                        ? var.ToString()
+                        "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldOmit.ToString() + "] Orig Value = [" + ((value != null)
+                        ? value.ToString()
                         : null) + "].", "Undo");
                     object temp7 = _fieldOmit;
-                    _fieldOmit = (bool)var;
-                    var = temp7;
+                    _fieldOmit = (bool)value;
+                    value = temp7;
                     break;
                 #endregion
                 default:
                     // Property ids that are not fields of this class are passed to the custom undo
                     // hook.
-                    var = OnCustomUndo(id, var);
+                    value = OnCustomUndo(id, value);
                     break;
             }
         }

@@ -1966,70 +1966,70 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // service.
             UndoProperty property = operation[0];
             PropertyId id = property.Id;
-            object boundVariable0 = property.Value;
+            object value = property.Value;
 
             switch (id)
             {
 
                 case PropertyId.LinearReserve_ComponentIsFixed:
 
-                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldComponentIsFixed.ToString() + "] Orig Value = [" + (boundVariable0 == null ? null : boundVariable0.ToString()) + "].", "Undo");
+                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldComponentIsFixed.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
                     object current0 = _fieldComponentIsFixed;
                     // The stored value is cast with the field's own type. It must therefore hold a
                     // boxed value of exactly that type, or the unboxing throws.
-                    _fieldComponentIsFixed = (bool)boundVariable0;
-                    boundVariable0 = current0;
+                    _fieldComponentIsFixed = (bool)value;
+                    value = current0;
                     break;
 
                 case PropertyId.LinearReserve_ID:
 
-                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldID.ToString() + "] Orig Value = [" + (boundVariable0 == null ? null : boundVariable0.ToString()) + "].", "Undo");
+                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldID.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
                     object current1 = _fieldID;
-                    _fieldID = (int)boundVariable0;
-                    boundVariable0 = current1;
+                    _fieldID = (int)value;
+                    value = current1;
                     break;
 
                 case PropertyId.LinearReserve_CycleTime:
 
-                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldCycleTime.ToString() + "] Orig Value = [" + (boundVariable0 == null ? null : boundVariable0.ToString()) + "].", "Undo");
+                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldCycleTime.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
                     object current2 = _fieldCycleTime;
-                    _fieldCycleTime = (int)boundVariable0;
-                    boundVariable0 = current2;
+                    _fieldCycleTime = (int)value;
+                    value = current2;
                     break;
 
                 case PropertyId.LinearReserve_OffsetX:
 
-                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldOffsetX.ToString() + "] Orig Value = [" + (boundVariable0 == null ? null : boundVariable0.ToString()) + "].", "Undo");
+                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldOffsetX.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
                     object current3 = _fieldOffsetX;
-                    _fieldOffsetX = (double)boundVariable0;
-                    boundVariable0 = current3;
+                    _fieldOffsetX = (double)value;
+                    value = current3;
                     break;
 
                 case PropertyId.LinearReserve_HeadWaitTime:
 
-                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldHeadWaitTime.ToString() + "] Orig Value = [" + (boundVariable0 == null ? null : boundVariable0.ToString()) + "].", "Undo");
+                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldHeadWaitTime.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
                     object current4 = _fieldHeadWaitTime;
-                    _fieldHeadWaitTime = (int)boundVariable0;
-                    boundVariable0 = current4;
+                    _fieldHeadWaitTime = (int)value;
+                    value = current4;
                     break;
 
                 case PropertyId.LinearReserve_OffsetY:
 
-                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldOffsetY.ToString() + "] Orig Value = [" + (boundVariable0 == null ? null : boundVariable0.ToString()) + "].", "Undo");
+                    Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldOffsetY.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
                     object current5 = _fieldOffsetY;
-                    _fieldOffsetY = (double)boundVariable0;
-                    boundVariable0 = current5;
+                    _fieldOffsetY = (double)value;
+                    value = current5;
                     break;
 
                 default:
 
-                    boundVariable0 = this.OnCustomUndo(id, boundVariable0);
+                    value = this.OnCustomUndo(id, value);
 
                     break;
             }

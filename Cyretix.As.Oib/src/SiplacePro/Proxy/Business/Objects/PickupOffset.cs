@@ -363,81 +363,81 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // the value it replaced, so undo and redo can share one path.
             UndoProperty property = operation[0];
             PropertyId id = property.Id;
-            object objA = property.Value;
+            object value = property.Value;
             switch (id)
             {
                 case PropertyId.PickupOffset_PackXTolerance:
                     {
                         // The log records the current value and the value about to be restored,
                         // before the swap changes either.
-                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldPackXTolerance.ToString() + "] Orig Value = [" + ((objA != null) ? objA.ToString() : null) + "].", new object[] { "Undo" });
+                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldPackXTolerance.ToString() + "] Orig Value = [" + ((value != null) ? value.ToString() : null) + "].", new object[] { "Undo" });
                         double fieldPackXTolerance = this._fieldPackXTolerance;
                         // The cast assumes the undo entry holds a boxed double. A null or any
                         // other boxed type throws an InvalidCastException here, after the log line
                         // has already been written.
-                        this._fieldPackXTolerance = (double) objA;
-                        objA = fieldPackXTolerance;
+                        this._fieldPackXTolerance = (double) value;
+                        value = fieldPackXTolerance;
                         break;
                     }
                 case PropertyId.PickupOffset_PackYTolerance:
                     {
-                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldPackYTolerance.ToString() + "] Orig Value = [" + ((objA != null) ? objA.ToString() : null) + "].", new object[] { "Undo" });
+                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldPackYTolerance.ToString() + "] Orig Value = [" + ((value != null) ? value.ToString() : null) + "].", new object[] { "Undo" });
                         double fieldPackYTolerance = this._fieldPackYTolerance;
-                        this._fieldPackYTolerance = (double) objA;
-                        objA = fieldPackYTolerance;
+                        this._fieldPackYTolerance = (double) value;
+                        value = fieldPackYTolerance;
                         break;
                     }
                 case PropertyId.PickupOffset_PackAngleTolerance:
                     {
-                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldPackAngleTolerance.ToString() + "] Orig Value = [" + ((objA != null) ? objA.ToString() : null) + "].", new object[] { "Undo" });
+                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldPackAngleTolerance.ToString() + "] Orig Value = [" + ((value != null) ? value.ToString() : null) + "].", new object[] { "Undo" });
                         double fieldPackAngleTolerance = this._fieldPackAngleTolerance;
-                        this._fieldPackAngleTolerance = (double) objA;
-                        objA = fieldPackAngleTolerance;
+                        this._fieldPackAngleTolerance = (double) value;
+                        value = fieldPackAngleTolerance;
                         break;
                     }
                 case PropertyId.PickupOffset_ComponentLocationX:
                     {
-                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldComponentLocationX.ToString() + "] Orig Value = [" + ((objA != null) ? objA.ToString() : null) + "].", new object[] { "Undo" });
+                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldComponentLocationX.ToString() + "] Orig Value = [" + ((value != null) ? value.ToString() : null) + "].", new object[] { "Undo" });
                         double fieldComponentLocationX = this._fieldComponentLocationX;
-                        this._fieldComponentLocationX = (double) objA;
-                        objA = fieldComponentLocationX;
+                        this._fieldComponentLocationX = (double) value;
+                        value = fieldComponentLocationX;
                         break;
                     }
                 case PropertyId.PickupOffset_ComponentLocationY:
                     {
-                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldComponentLocationY.ToString() + "] Orig Value = [" + ((objA != null) ? objA.ToString() : null) + "].", new object[] { "Undo" });
+                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldComponentLocationY.ToString() + "] Orig Value = [" + ((value != null) ? value.ToString() : null) + "].", new object[] { "Undo" });
                         double fieldComponentLocationY = this._fieldComponentLocationY;
-                        this._fieldComponentLocationY = (double) objA;
-                        objA = fieldComponentLocationY;
+                        this._fieldComponentLocationY = (double) value;
+                        value = fieldComponentLocationY;
                         break;
                     }
                 case PropertyId.PickupOffset_ComponentLocationZ:
                     {
-                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldComponentLocationZ.ToString() + "] Orig Value = [" + ((objA != null) ? objA.ToString() : null) + "].", new object[] { "Undo" });
+                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldComponentLocationZ.ToString() + "] Orig Value = [" + ((value != null) ? value.ToString() : null) + "].", new object[] { "Undo" });
                         double fieldComponentLocationZ = this._fieldComponentLocationZ;
-                        this._fieldComponentLocationZ = (double) objA;
-                        objA = fieldComponentLocationZ;
+                        this._fieldComponentLocationZ = (double) value;
+                        value = fieldComponentLocationZ;
                         break;
                     }
                 case PropertyId.PickupOffset_Angle:
                     {
-                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldAngle.ToString() + "] Orig Value = [" + ((objA != null) ? objA.ToString() : null) + "].", new object[] { "Undo" });
+                        Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldAngle.ToString() + "] Orig Value = [" + ((value != null) ? value.ToString() : null) + "].", new object[] { "Undo" });
                         double fieldAngle = this._fieldAngle;
-                        this._fieldAngle = (double) objA;
-                        objA = fieldAngle;
+                        this._fieldAngle = (double) value;
+                        value = fieldAngle;
                         break;
                     }
                 default:
                     // Property ids not handled by this class are passed to OnCustomUndo. Its
                     // return value becomes the new undo value, so it must follow the same swap
                     // rule.
-                    objA = this.OnCustomUndo(id, objA);
+                    value = this.OnCustomUndo(id, value);
                     break;
             }
             // Writing the swapped-out value back into the entry is what makes the operation
             // reversible. If this line is dropped, a second application would reapply the stale
             // value instead of toggling.
-            property.Value = objA;
+            property.Value = value;
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]

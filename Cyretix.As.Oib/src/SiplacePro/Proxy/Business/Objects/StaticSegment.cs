@@ -958,32 +958,32 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Rollback.UndoProperty property = operation[0];
             PropertyId id = property.Id;
-            object x = property.Value;
+            object value = property.Value;
             switch (id)
             {
                 case PropertyId.StaticSegment_MatrixArranged:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog(string.Concat(new object[] { "Object [", this.ObjectTypeName, "] OID [", this.OID_Long.ToString(), "] PropertyId [", id.ToString(), "] Value ] [", this._fieldMatrixArranged.ToString(), "] Orig Value = [", (x != null) ? x.ToString() : null, "]." }), new object[] { "Undo" });
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog(string.Concat(new object[] { "Object [", this.ObjectTypeName, "] OID [", this.OID_Long.ToString(), "] PropertyId [", id.ToString(), "] Value ] [", this._fieldMatrixArranged.ToString(), "] Orig Value = [", (value != null) ? value.ToString() : null, "]." }), new object[] { "Undo" });
                     object obj2 = this._fieldMatrixArranged;
-                    this._fieldMatrixArranged = (bool)x;
-                    x = obj2;
+                    this._fieldMatrixArranged = (bool)value;
+                    value = obj2;
                     return;
 
                 case PropertyId.StaticSegment_StaticSegmentInfo:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog(string.Concat(new object[] { "Object [", this.ObjectTypeName, "] OID [", this.OID_Long.ToString(), "] PropertyId [", id.ToString(), "] Value ] [", this._fieldStaticSegmentInfo.ToString(), "] Orig Value = [", (x != null) ? x.ToString() : null, "]." }), new object[] { "Undo" });
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog(string.Concat(new object[] { "Object [", this.ObjectTypeName, "] OID [", this.OID_Long.ToString(), "] PropertyId [", id.ToString(), "] Value ] [", this._fieldStaticSegmentInfo.ToString(), "] Orig Value = [", (value != null) ? value.ToString() : null, "]." }), new object[] { "Undo" });
                     object obj3 = this._fieldStaticSegmentInfo;
-                    this._fieldStaticSegmentInfo = (SegmentInfo)x;
-                    x = obj3;
+                    this._fieldStaticSegmentInfo = (SegmentInfo)value;
+                    value = obj3;
                     return;
 
                 case PropertyId.StaticSegment_SegmentId:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog(string.Concat(new object[] { "Object [", this.ObjectTypeName, "] OID [", this.OID_Long.ToString(), "] PropertyId [", id.ToString(), "] Value ] [", this._fieldSegmentId.ToString(), "] Orig Value = [", (x != null) ? x.ToString() : null, "]." }), new object[] { "Undo" });
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog(string.Concat(new object[] { "Object [", this.ObjectTypeName, "] OID [", this.OID_Long.ToString(), "] PropertyId [", id.ToString(), "] Value ] [", this._fieldSegmentId.ToString(), "] Orig Value = [", (value != null) ? value.ToString() : null, "]." }), new object[] { "Undo" });
                     object obj4 = this._fieldSegmentId;
-                    this._fieldSegmentId = (int)x;
-                    x = obj4;
+                    this._fieldSegmentId = (int)value;
+                    value = obj4;
                     return;
             }
             // Properties that are not handled above go to the base class hook.
-            x = base.OnCustomUndo(id, x);
+            value = base.OnCustomUndo(id, value);
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
