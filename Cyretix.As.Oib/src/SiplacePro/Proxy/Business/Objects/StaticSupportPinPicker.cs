@@ -393,11 +393,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Logger.DoLog("Starting StaticSupportPinPicker[{1}]:IsReferencedInHierarchy({0})", nOid, OID_Long);
             }
-            bool flag = false;
+            bool isReferenced = false;
             try
             {
-                flag = InternalIsReferencedInHierarchy(nOid);
-                return flag;
+                isReferenced = InternalIsReferencedInHierarchy(nOid);
+                return isReferenced;
             }
             catch (System.Exception ex)
             {
@@ -407,7 +407,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             finally
             {
                 // The result is logged on every call. On an exception it is logged as false.
-                Logger.DoLog("StaticSupportPinPicker[{2}].IsReferencedInHierarchy({0}) returning: {1}", nOid, flag, OID_Long);
+                Logger.DoLog("StaticSupportPinPicker[{2}].IsReferencedInHierarchy({0}) returning: {1}", nOid, isReferenced, OID_Long);
             }
         }
 
