@@ -1126,7 +1126,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 								}
 								else
 								{
-									GetChannel().set_DefaultDisplayNameIndex_Long((long)OID_Long, value);
+									GetChannel().set_DefaultDisplayNameIndex_Long(OID_Long, value);
 									SessionInstance.RollbackManager.Set(_fieldDefaultDisplayNameIndex, PropertyId.Identity_DefaultDisplayNameIndex, this);
 									this._fieldDefaultDisplayNameIndex = value;
 

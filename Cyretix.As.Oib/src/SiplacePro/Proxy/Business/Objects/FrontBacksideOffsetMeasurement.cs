@@ -261,7 +261,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						else
 						{
-							Contracts.Data.Business.Objects.FrontBacksideOffsetMeasurement data = this.GetChannel().Reload_Long((long)this.OID_Long, this.ParentId_Long, this.ServerObjectId);
+							Contracts.Data.Business.Objects.FrontBacksideOffsetMeasurement data = this.GetChannel().Reload_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
 							this.LoadData(data);
 							this.SessionInstance.IsServiceAlive = true;
 							return;
@@ -321,7 +321,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 										// call throws, neither the rollback log nor the cached
 										// value changes, and the service and the proxy stay in
 										// step.
-										this.GetChannel().set_Enabled_Long((long)this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
+										this.GetChannel().set_Enabled_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
 										// The previous value is recorded before it is overwritten,
 										// so undo can restore it.
 										this.RollbackManager.Set(this._fieldEnabled, PropertyId.FrontBacksideOffsetMeasurement_Enabled, this);
@@ -387,7 +387,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										this.GetChannel().set_MeasurementsPerWafer_Long((long)this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
+										this.GetChannel().set_MeasurementsPerWafer_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
 										this.RollbackManager.Set(this._fieldMeasurementsPerWafer, PropertyId.FrontBacksideOffsetMeasurement_MeasurementsPerWafer, this);
 										this._fieldMeasurementsPerWafer = value;
 										this.SessionInstance.IsServiceAlive = true;
@@ -448,7 +448,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										this.GetChannel().set_MinimumPercentageOfValidMeasurements_Long((long)this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
+										this.GetChannel().set_MinimumPercentageOfValidMeasurements_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
 										this.RollbackManager.Set(this._fieldMinimumPercentageOfValidMeasurements, PropertyId.FrontBacksideOffsetMeasurement_MinimumPercentageOfValidMeasurements, this);
 										this._fieldMinimumPercentageOfValidMeasurements = value;
 										this.SessionInstance.IsServiceAlive = true;
@@ -921,7 +921,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				// A matching OID returns this object at once. Other OIDs go to the custom lookup
 				// hook.
-				if ((long)this.OID_Long == nOid)
+				if (this.OID_Long == nOid)
 				{
 					return this;
 				}
@@ -944,7 +944,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			try
 			{
-				if ((long)this.OID_Long == nOid)
+				if (this.OID_Long == nOid)
 				{
 					return this;
 				}
@@ -1022,7 +1022,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				// The object counts as referenced in the hierarchy when it is the object being
 				// asked about.
-				if ((long)this.OID_Long == nOid)
+				if (this.OID_Long == nOid)
 				{
 					return true;
 				}

@@ -1153,7 +1153,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             continue;
                         }
                 
-                        DataContractBizObjects.GroupGrid obj = GetChannel().Reload_Long((long)OID_Long, ParentId_Long, ServerObjectId);
+                        DataContractBizObjects.GroupGrid obj = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
                         LoadData( obj );
                         SessionInstance.IsServiceAlive = true;
 
@@ -1190,7 +1190,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 ValidateObjectSessionInstances(args.Item);
                 lock( LockObject )
                 {
-                    GetChannel().GroupGridsMissingAdd_Long((long)OID_Long, ParentId_Long, ServerObjectId, ((GroupGridMissing)args.Item).OID_Long);
+                    GetChannel().GroupGridsMissingAdd_Long(OID_Long, ParentId_Long, ServerObjectId, ((GroupGridMissing)args.Item).OID_Long);
                 }
                 scope.Commit();
             }
@@ -1208,7 +1208,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 lock( LockObject )
                 {
-                    GetChannel().GroupGridsMissingRemove_Long((long)OID_Long, ParentId_Long, ServerObjectId, GroupGridsMissing.IndexOf(((GroupGridMissing)args.Item)));
+                    GetChannel().GroupGridsMissingRemove_Long(OID_Long, ParentId_Long, ServerObjectId, GroupGridsMissing.IndexOf(((GroupGridMissing)args.Item)));
                 }
                 scope.Commit();
             }
@@ -1225,7 +1225,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 lock( LockObject )
                 {
-                    GetChannel().GroupGridsMissingClear_Long((long)OID_Long, ParentId_Long, ServerObjectId);
+                    GetChannel().GroupGridsMissingClear_Long(OID_Long, ParentId_Long, ServerObjectId);
                 }
                 scope.Commit();
             }
@@ -1242,7 +1242,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 lock( LockObject )
                 {
-                    GetChannel().GroupGridsMissingSwap_Long((long)OID_Long, ParentId_Long, ServerObjectId, args.Value1, args.Value2);
+                    GetChannel().GroupGridsMissingSwap_Long(OID_Long, ParentId_Long, ServerObjectId, args.Value1, args.Value2);
                 }
                 scope.Commit();
             }
@@ -1259,7 +1259,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 lock( LockObject )
                 {
-                    GetChannel().GroupGridsMissingMove_Long((long)OID_Long, ParentId_Long, ServerObjectId, args.Value1, args.Value2);
+                    GetChannel().GroupGridsMissingMove_Long(OID_Long, ParentId_Long, ServerObjectId, args.Value1, args.Value2);
                 }
                 scope.Commit();
             }
@@ -1333,7 +1333,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     
                                 // The server is written first. If it throws, the cached field and
                                 // the rollback log are both left untouched.
-                                GetChannel().set_Angle_Long((long)OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
 
                                 // The old value is recorded only after the server accepted the new
                                 // one, so a rollback restores exactly what was replaced.
@@ -1406,7 +1406,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_OffsetX_Long((long)OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
 
                                 RollbackManager.Set(_fieldOffsetX, PropertyId.GroupGrid_OffsetX, this);
 
@@ -1473,7 +1473,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_OffsetY_Long((long)OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
 
                                 RollbackManager.Set(_fieldOffsetY, PropertyId.GroupGrid_OffsetY, this);
 
@@ -1542,7 +1542,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_GroupPitch_Long((long)OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_GroupPitch_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
 
                                 RollbackManager.Set(_fieldGroupPitch, PropertyId.GroupGrid_GroupPitch, this);
 
@@ -1630,7 +1630,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_Pitch_Long((long)OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_Pitch_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
 
                                 RollbackManager.Set(_fieldPitch, PropertyId.GroupGrid_Pitch, this);
 
@@ -1697,7 +1697,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_PitchLimitError_Long((long)OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_PitchLimitError_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
 
                                 RollbackManager.Set(_fieldPitchLimitError, PropertyId.GroupGrid_PitchLimitError, this);
 
@@ -1764,7 +1764,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_PitchLimitErrorY_Long((long)OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_PitchLimitErrorY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
 
                                 RollbackManager.Set(_fieldPitchLimitErrorY, PropertyId.GroupGrid_PitchLimitErrorY, this);
 
@@ -1832,7 +1832,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_SymetricalPitchLimits_Long((long)OID_Long, ParentId_Long, ServerObjectId, value);
+                                GetChannel().set_SymetricalPitchLimits_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 RollbackManager.Set(_fieldSymetricalPitchLimits, PropertyId.GroupGrid_SymetricalPitchLimits, this);
 
@@ -1900,7 +1900,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_Alignment_Long((long)OID_Long, ParentId_Long, ServerObjectId, value);
+                                GetChannel().set_Alignment_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 RollbackManager.Set(_fieldAlignment, PropertyId.GroupGrid_Alignment, this);
 
@@ -1958,7 +1958,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                   continue;
                                 }
 
-                                nValue = GetChannel().get_NumberOfLeads_Long((long)OID_Long, ParentId_Long, ServerObjectId);
+                                nValue = GetChannel().get_NumberOfLeads_Long(OID_Long, ParentId_Long, ServerObjectId);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -2001,7 +2001,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_NumberOfLeads_Long((long)OID_Long, ParentId_Long, ServerObjectId, value);
+                                GetChannel().set_NumberOfLeads_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 SessionInstance.IsServiceAlive = true;
                                 break;
@@ -2057,7 +2057,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                   continue;
                                 }
 
-                                nValue = GetChannel().get_NumberOfGroups_Long((long)OID_Long, ParentId_Long, ServerObjectId);
+                                nValue = GetChannel().get_NumberOfGroups_Long(OID_Long, ParentId_Long, ServerObjectId);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -2098,7 +2098,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_NumberOfGroups_Long((long)OID_Long, ParentId_Long, ServerObjectId, value);
+                                GetChannel().set_NumberOfGroups_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 SessionInstance.IsServiceAlive = true;
                                 break;
@@ -2153,7 +2153,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                   continue;
                                 }
 
-                                sValue = GetChannel().get_Name_Long((long)OID_Long, ParentId_Long, ServerObjectId);
+                                sValue = GetChannel().get_Name_Long(OID_Long, ParentId_Long, ServerObjectId);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -2194,7 +2194,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_Name_Long((long)OID_Long, ParentId_Long, ServerObjectId, value);
+                                GetChannel().set_Name_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 SessionInstance.IsServiceAlive = true;
                                 break;
@@ -2258,7 +2258,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_LeadType_Int_Long((long)OID_Long, ParentId_Long, ServerObjectId, (int)value);
+                                GetChannel().set_LeadType_Int_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
 
                                 RollbackManager.Set(_fieldLeadType, PropertyId.GroupGrid_LeadType, this);
 
@@ -2340,7 +2340,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 if( value != null )
                                 {
-                                    GetChannel().set_Lead_Long((long)OID_Long, ParentId_Long, ServerObjectId, (long?)((ProxyArch.ObjectBase)value).OID_Long);
+                                    GetChannel().set_Lead_Long(OID_Long, ParentId_Long, ServerObjectId, (long?)((ProxyArch.ObjectBase)value).OID_Long);
 
                                     // The replaced lead object, not just its OID, is recorded for
                                     // rollback so the same instance can be put back.
@@ -2354,7 +2354,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_Lead_Long((long)OID_Long, ParentId_Long, ServerObjectId, (long?)null);
+                                    GetChannel().set_Lead_Long(OID_Long, ParentId_Long, ServerObjectId, (long?)null);
 
                                     RollbackManager.Set(_fieldLead, PropertyId.GroupGrid_Lead, this);
 
@@ -2424,7 +2424,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_OffsetZ_Long((long)OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_OffsetZ_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
 
                                 RollbackManager.Set(_fieldOffsetZ, PropertyId.GroupGrid_OffsetZ, this);
 
@@ -2486,7 +2486,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // Only communication failures are retried here. Other exceptions
                                 // leave the loop at once and reach the outer catch, which logs
                                 // them.
-                                resultObjectData = GetChannel().NewLeadType_Int_Long((long)OID_Long, ParentId_Long, ServerObjectId, nnewVal);
+                                resultObjectData = GetChannel().NewLeadType_Int_Long(OID_Long, ParentId_Long, ServerObjectId, nnewVal);
 
                                 SessionInstance.IsServiceAlive = true;
                                 break;
