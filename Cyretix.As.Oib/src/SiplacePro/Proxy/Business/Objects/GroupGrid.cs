@@ -1333,7 +1333,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     
                                 // The server is written first. If it throws, the cached field and
                                 // the rollback log are both left untouched.
-                                GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 // The old value is recorded only after the server accepted the new
                                 // one, so a rollback restores exactly what was replaced.
@@ -1406,7 +1406,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 RollbackManager.Set(_fieldOffsetX, PropertyId.GroupGrid_OffsetX, this);
 
@@ -1473,7 +1473,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 RollbackManager.Set(_fieldOffsetY, PropertyId.GroupGrid_OffsetY, this);
 
@@ -1542,7 +1542,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_GroupPitch_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_GroupPitch_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 RollbackManager.Set(_fieldGroupPitch, PropertyId.GroupGrid_GroupPitch, this);
 
@@ -1630,7 +1630,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_Pitch_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_Pitch_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 RollbackManager.Set(_fieldPitch, PropertyId.GroupGrid_Pitch, this);
 
@@ -1697,7 +1697,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_PitchLimitError_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_PitchLimitError_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 RollbackManager.Set(_fieldPitchLimitError, PropertyId.GroupGrid_PitchLimitError, this);
 
@@ -1764,7 +1764,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_PitchLimitErrorY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_PitchLimitErrorY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 RollbackManager.Set(_fieldPitchLimitErrorY, PropertyId.GroupGrid_PitchLimitErrorY, this);
 
@@ -2424,7 +2424,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                     
-                                GetChannel().set_OffsetZ_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_OffsetZ_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                 RollbackManager.Set(_fieldOffsetZ, PropertyId.GroupGrid_OffsetZ, this);
 
