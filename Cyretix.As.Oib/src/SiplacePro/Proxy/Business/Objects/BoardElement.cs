@@ -889,7 +889,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    GetChannel().set_ExplicitOffsetX_Long(OID_Long, ParentId_Long,ServerObjectId, (double)value);
+                                    GetChannel().set_ExplicitOffsetX_Long(OID_Long, ParentId_Long,ServerObjectId, value);
                                     RollbackManager.Set(_fieldExplicitOffsetX, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BoardElement_ExplicitOffsetX, this);
                                     _fieldExplicitOffsetX = value;
                                     SessionInstance.IsServiceAlive = true;
@@ -944,7 +944,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    GetChannel().set_ExplicitOffsetY_Long(OID_Long, ParentId_Long,ServerObjectId, (double)value);
+                                    GetChannel().set_ExplicitOffsetY_Long(OID_Long, ParentId_Long,ServerObjectId, value);
                                     RollbackManager.Set(_fieldExplicitOffsetY, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BoardElement_ExplicitOffsetY, this);
                                     _fieldExplicitOffsetY = value;
                                     SessionInstance.IsServiceAlive = true;
@@ -999,7 +999,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    GetChannel().set_ExplicitOffsetZ_Long(OID_Long, ParentId_Long,ServerObjectId, (double)value);
+                                    GetChannel().set_ExplicitOffsetZ_Long(OID_Long, ParentId_Long,ServerObjectId, value);
                                     RollbackManager.Set(_fieldExplicitOffsetZ, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BoardElement_ExplicitOffsetZ, this);
                                     _fieldExplicitOffsetZ = value;
                                     SessionInstance.IsServiceAlive = true;
@@ -1149,7 +1149,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                                
@@ -1228,7 +1228,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                                
@@ -1307,7 +1307,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    GetChannel().set_OffsetZ_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_OffsetZ_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                                

@@ -469,7 +469,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 								// The server is updated first; if every retry fails, the local
 								// field keeps its old value and no rollback entry is added.
-								GetChannel().set_MinimumWidth_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+								GetChannel().set_MinimumWidth_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 								// The old value is recorded only after the server accepted the new
 								// one, so undo restores exactly what was replaced. Moving this
 								// above the server call would record changes that never happened.
@@ -549,7 +549,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 								// If this fails on every attempt, _fieldMaximumWidth is left
 								// unchanged and nothing is recorded for undo.
-								GetChannel().set_MaximumWidth_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+								GetChannel().set_MaximumWidth_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 								// This must stay after the successful server call and before the
 								// field write, so that the stored value is the previous one.
 								this.RollbackManager.Set((double)this._fieldMaximumWidth, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.BoardWidthRestriction_MaximumWidth, this);

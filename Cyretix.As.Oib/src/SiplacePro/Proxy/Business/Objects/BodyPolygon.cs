@@ -703,7 +703,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // The server is updated first, then the old value is recorded for
                                 // rollback, then the field is changed. If the server call throws,
                                 // the field and rollback record are both left unchanged.
-                                GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, (double) value);
+                                GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 // The value passed to RollbackManager is the field before
                                 // assignment. IUndo.Undo later swaps that value back in under the
                                 // same PropertyId.
@@ -898,7 +898,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retries);
                                     continue;
                                 }
-                                GetChannel().set_Height_Long(OID_Long, ParentId_Long, ServerObjectId, (double) value);
+                                GetChannel().set_Height_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 RollbackManager.Set(_fieldHeight, PropertyId.BodyPolygon_Height, this);
                                 _fieldHeight = value;
                                 SessionInstance.IsServiceAlive = true;

@@ -701,7 +701,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
 
                                 // Service call
-                                GetChannel().set_Angle_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, (double)value);
+                                GetChannel().set_Angle_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
 
                                 // Setter Part 2: Undo + Local Set                                    
                                 RollbackManager.Set(_fieldAngle, PropertyId.BodyRect_Angle, this);
@@ -968,7 +968,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
 
                                 // Service call
-                                GetChannel().set_Width_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, (double)value);
+                                GetChannel().set_Width_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
 
                                 // Setter Part 2: Undo + Local Set                                    
                                 RollbackManager.Set(_fieldWidth, PropertyId.BodyRect_Width, this);
@@ -1056,7 +1056,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
 
                                 // Service call
-                                GetChannel().set_Height_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, (double)value);
+                                GetChannel().set_Height_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
 
                                 // Setter Part 2: Undo + Local Set                                    
                                 RollbackManager.Set(_fieldHeight, PropertyId.BodyRect_Height, this);
@@ -1144,7 +1144,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
 
                                 // Service call
-                                GetChannel().set_Length_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, (double)value);
+                                GetChannel().set_Length_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
 
                                 // Setter Part 2: Undo + Local Set                                    
                                 RollbackManager.Set(_fieldLength, PropertyId.BodyRect_Length, this);

@@ -438,7 +438,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // The server is written first. The undo entry and the local
                                     // field change only after the call succeeds, so a failed write
                                     // leaves both the local value and the undo history unchanged.
-                                    this.GetChannel().set_OffsetX_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, (double)value);
+                                    this.GetChannel().set_OffsetX_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
                                     // The old value is recorded before the field is overwritten.
                                     // IUndo.Undo later restores it from this entry.
                                     this.RollbackManager.Set(_fieldOffsetX, PropertyId.BoardHole_OffsetX, this);
@@ -505,7 +505,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    this.GetChannel().set_OffsetY_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, (double)value);
+                                    this.GetChannel().set_OffsetY_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
                                     this.RollbackManager.Set(_fieldOffsetY, PropertyId.BoardHole_OffsetY, this);
                                     _fieldOffsetY = value;
                                     this.SessionInstance.IsServiceAlive = true;

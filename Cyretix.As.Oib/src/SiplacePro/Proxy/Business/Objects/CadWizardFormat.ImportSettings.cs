@@ -82,7 +82,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                            // The server call comes first on purpose: if it throws, the rollback
                            // entry and the local field are never touched, so the cached value
                            // keeps matching what the server holds.
-                           GetChannel().set_BottomOffsetY_Long(OID_Long, (double)value);
+                           GetChannel().set_BottomOffsetY_Long(OID_Long, value);
                            // The undo record must be taken before the field is overwritten,
                            // because it stores the old value; swapping this line with the next
                            // would record the new value and make undo a no-op.
@@ -258,7 +258,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                            // The double is sent as is. The cast matches the channel signature and
                            // does not change the value.
-                           GetChannel().set_UnitMultiplier_Long(OID_Long, (double)value);
+                           GetChannel().set_UnitMultiplier_Long(OID_Long, value);
                            // Captures the previous multiplier before it is replaced, so undo
                            // restores the exact earlier double.
                            RollbackManager.Set(_fieldUnitMultiplier, PropertyId.CadWizardFormat_UnitMultiplier, this);

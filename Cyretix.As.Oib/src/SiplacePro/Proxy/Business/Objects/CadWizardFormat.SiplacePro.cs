@@ -794,7 +794,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									// The server is updated first. The old value is recorded for
 									// rollback and the field is written only after that succeeds,
 									// so a failed call leaves the local value unchanged.
-									GetChannel().set_BottomOffsetX_Long(OID_Long, (double)value);
+									GetChannel().set_BottomOffsetX_Long(OID_Long, value);
 									// RollbackManager receives the value from before the
 									// assignment on the next line. Swapping these two lines would
 									// record the new value instead.

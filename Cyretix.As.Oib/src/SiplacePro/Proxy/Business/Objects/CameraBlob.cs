@@ -474,7 +474,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // The server is updated first; only if that call returns does
                                     // the local state change, so a failed call leaves both the
                                     // field and the undo history untouched.
-                                    this.GetChannel().set_MeasureTimeOnStation_Long(OID_Long, ParentId_Long, this.ServerObjectId,(double)value);
+                                    this.GetChannel().set_MeasureTimeOnStation_Long(OID_Long, ParentId_Long, this.ServerObjectId,value);
                                     // The rollback entry stores the old value before the field is
                                     // overwritten; Undo later swaps it back.
                                     this.RollbackManager.Set(this._fieldMeasureTimeOnStation, ProxyTypes.PropertyId.CameraBlob_MeasureTimeOnStation, this);

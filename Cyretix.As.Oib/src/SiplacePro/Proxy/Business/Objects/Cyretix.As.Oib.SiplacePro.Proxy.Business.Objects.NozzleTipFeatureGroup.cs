@@ -452,7 +452,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     //IServiceChannel(WCFChannel) call
                                     
-                                    GetChannel().set_Pitch_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_Pitch_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     
                                     //Do rollback before updating _fieldPitch... we save a copy if we are in transactionScope record-phase.
                                     RollbackManager.Set(_fieldPitch, ProxyTypes.PropertyId.NozzleTipFeatureGroup_Pitch, this);
@@ -530,7 +530,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     //IServiceChannel(WCFChannel) call
                                     
-                                    GetChannel().set_GroupPitch_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_GroupPitch_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     
                                     //Do rollback before updating _fieldGroupPitch... we save a copy if we are in transactionScope record-phase.
                                     RollbackManager.Set(_fieldGroupPitch, ProxyTypes.PropertyId.NozzleTipFeatureGroup_GroupPitch, this);
@@ -764,7 +764,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     //IServiceChannel(WCFChannel) call
                                     
-                                    GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     
                                     //Do rollback before updating _fieldAngle... we save a copy if we are in transactionScope record-phase.
                                     RollbackManager.Set(_fieldAngle, ProxyTypes.PropertyId.NozzleTipFeatureGroup_Angle, this);
@@ -842,7 +842,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     //IServiceChannel(WCFChannel) call
                                     
-                                    GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     
                                     //Do rollback before updating _fieldOffsetX... we save a copy if we are in transactionScope record-phase.
                                     RollbackManager.Set(_fieldOffsetX, ProxyTypes.PropertyId.NozzleTipFeatureGroup_OffsetX, this);
@@ -920,7 +920,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     //IServiceChannel(WCFChannel) call
                                     
-                                    GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     
                                     //Do rollback before updating _fieldOffsetY... we save a copy if we are in transactionScope record-phase.
                                     RollbackManager.Set(_fieldOffsetY, ProxyTypes.PropertyId.NozzleTipFeatureGroup_OffsetY, this);
@@ -998,7 +998,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     //IServiceChannel(WCFChannel) call
                                     
-                                    GetChannel().set_OffsetZ_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_OffsetZ_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     
                                     //Do rollback before updating _fieldOffsetZ... we save a copy if we are in transactionScope record-phase.
                                     RollbackManager.Set(_fieldOffsetZ, ProxyTypes.PropertyId.NozzleTipFeatureGroup_OffsetZ, this);
@@ -1219,7 +1219,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     //IServiceChannel(WCFChannel) call
 
-                                    GetChannel().set_AngleDegrees_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_AngleDegrees_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                     //boolean 'IsServiceAlive' would be set to false in case of communication error with the server.
                                     SessionInstance.IsServiceAlive = true;

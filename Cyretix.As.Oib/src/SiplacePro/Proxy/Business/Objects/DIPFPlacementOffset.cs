@@ -483,7 +483,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     
                             // The server is updated before the local field. If the call throws,
                             // _fieldOffsetX keeps its old value and no rollback entry is recorded.
-                            GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                            GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                             // The old value is recorded before the assignment, so undo can restore
                             // it. The order of these two lines matters.
                             RollbackManager.Set(_fieldOffsetX, PropertyId.DIPFPlacementOffset_OffsetX, this);
@@ -554,7 +554,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     
                             // The server is updated before the local field. If the call throws,
                             // _fieldOffsetY keeps its old value and no rollback entry is recorded.
-                            GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                            GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                             // The old value is recorded before the assignment, so undo can restore
                             // it. The order of these two lines matters.
                             RollbackManager.Set(_fieldOffsetY, PropertyId.DIPFPlacementOffset_OffsetY, this);

@@ -603,7 +603,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_CreepDistanceZ_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_CreepDistanceZ_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                         
                                     RollbackManager.Set(_fieldCreepDistanceZ, ProxyTypes.PropertyId.DipHandlingInfo_CreepDistanceZ, this);
                                     _fieldCreepDistanceZ = value;
@@ -742,7 +742,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_MinimumComponentDistance_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_MinimumComponentDistance_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                         
                                     RollbackManager.Set(_fieldMinimumComponentDistance, ProxyTypes.PropertyId.DipHandlingInfo_MinimumComponentDistance, this);
                                     _fieldMinimumComponentDistance = value;
@@ -1054,7 +1054,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_Force_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_Force_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                         
                                     RollbackManager.Set(_fieldForce, ProxyTypes.PropertyId.DipHandlingInfo_Force, this);
                                     _fieldForce = value;

@@ -1577,7 +1577,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // catch blocks run before the rollback entry is recorded and
                                     // before the field changes, so the local value only moves once
                                     // the service has accepted it.
-                                    this.GetChannel().set_SizeTolX_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, (double) value);
+                                    this.GetChannel().set_SizeTolX_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, value);
                                     // The old value is recorded before it is overwritten, so a
                                     // rollback of the surrounding transaction can restore it.
                                     // Moving this line below the assignment would make rollback
@@ -1644,7 +1644,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
-                                    this.GetChannel().set_SizeTolY_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, (double) value);
+                                    this.GetChannel().set_SizeTolY_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, value);
                                     base.RollbackManager.Set(this._fieldSizeTolY, PropertyId.FidShapeBarcode_SizeTolY, this);
                                     this._fieldSizeTolY = value;
                                     this.SessionInstance.IsServiceAlive = true;
@@ -1699,7 +1699,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
-                                    this.GetChannel().set_Width_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, (double) value);
+                                    this.GetChannel().set_Width_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, value);
                                     base.RollbackManager.Set(this._fieldWidth, PropertyId.FidShapeBarcode_Width, this);
                                     this._fieldWidth = value;
                                     this.SessionInstance.IsServiceAlive = true;
@@ -1754,7 +1754,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
-                                    this.GetChannel().set_Length_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, (double) value);
+                                    this.GetChannel().set_Length_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, value);
                                     base.RollbackManager.Set(this._fieldLength, PropertyId.FidShapeBarcode_Length, this);
                                     this._fieldLength = value;
                                     this.SessionInstance.IsServiceAlive = true;
@@ -1809,7 +1809,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref retryCount);
                                         continue;
                                     }
-                                    this.GetChannel().set_ModuleSize_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, (double) value);
+                                    this.GetChannel().set_ModuleSize_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId, value);
                                     base.RollbackManager.Set(this._fieldModuleSize, PropertyId.FidShapeBarcode_ModuleSize, this);
                                     this._fieldModuleSize = value;
                                     this.SessionInstance.IsServiceAlive = true;

@@ -796,7 +796,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // The order here is server call, then the rollback entry with
                                     // the old value, then the local assignment. The field only
                                     // changes once the server has accepted the value.
-                                    GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(_fieldOffsetX, PropertyId.Fiducial_OffsetX, this);
                                     _fieldOffsetX = value;
                                     SessionInstance.IsServiceAlive = true;
@@ -857,7 +857,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     // Same order as OffsetX: server first, then rollback with the
                                     // old value, then the field.
-                                    GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(_fieldOffsetY, PropertyId.Fiducial_OffsetY, this);
                                     _fieldOffsetY = value;
                                     SessionInstance.IsServiceAlive = true;
@@ -918,7 +918,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     // The value is in radians. AngleDegrees goes through this
                                     // setter.
-                                    GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(_fieldAngle, PropertyId.Fiducial_Angle, this);
                                     _fieldAngle = value;
                                     SessionInstance.IsServiceAlive = true;
@@ -984,7 +984,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     // Server first, then the rollback entry, then the field, as in
                                     // the other setters.
-                                    GetChannel().set_PositionTolerance_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_PositionTolerance_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(_fieldPositionTolerance, PropertyId.Fiducial_PositionTolerance, this);
                                     _fieldPositionTolerance = value;
                                     SessionInstance.IsServiceAlive = true;

@@ -150,7 +150,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                                 // The range from the RangeValue attribute is not checked here; the
                                 // value is passed to the server unchanged.
-                                GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -258,7 +258,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
 
-                                GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -365,7 +365,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
 
-                                GetChannel().set_Scale_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_Scale_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -470,7 +470,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
 
-                                GetChannel().set_AngleDegrees_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_AngleDegrees_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -575,7 +575,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
 
-                                GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }

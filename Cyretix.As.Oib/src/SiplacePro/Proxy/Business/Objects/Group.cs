@@ -1310,7 +1310,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_Pitch_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_Pitch_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(
                                         _fieldPitch, ProxyTypes.PropertyId.Group_Pitch, this);
                                     _fieldPitch = value;
@@ -1373,7 +1373,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_Angle_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(
                                         _fieldAngle, ProxyTypes.PropertyId.Group_Angle, this);
                                     _fieldAngle = value;
@@ -1436,7 +1436,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(
                                         _fieldOffsetX, ProxyTypes.PropertyId.Group_OffsetX, this);
                                     _fieldOffsetX = value;
@@ -1499,7 +1499,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(
                                         _fieldOffsetY, ProxyTypes.PropertyId.Group_OffsetY, this);
                                     _fieldOffsetY = value;
@@ -1562,7 +1562,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_PitchLimitError_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_PitchLimitError_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(
                                         _fieldPitchLimitError, ProxyTypes.PropertyId.Group_PitchLimitError, this);
                                     _fieldPitchLimitError = value;
@@ -1625,7 +1625,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_ColinearityTolerance_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_ColinearityTolerance_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(
                                         _fieldColinearityTolerance, ProxyTypes.PropertyId.Group_ColinearityTolerance, this);
                                     _fieldColinearityTolerance = value;
@@ -1751,7 +1751,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_PitchLimitErrorY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_PitchLimitErrorY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(
                                         _fieldPitchLimitErrorY, ProxyTypes.PropertyId.Group_PitchLimitErrorY, this);
                                     _fieldPitchLimitErrorY = value;
@@ -2154,7 +2154,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_OffsetZ_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                    GetChannel().set_OffsetZ_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(
                                         _fieldOffsetZ, ProxyTypes.PropertyId.Group_OffsetZ, this);
                                     _fieldOffsetZ = value;

@@ -527,7 +527,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // value is recorded for rollback, and only then is the field
                                 // changed. If the service call fails, neither the field nor the
                                 // rollback log is touched.
-                                GetChannel().set_X_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_X_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 // The value passed to RollbackManager is the one before the
                                 // change, and IUndo.Undo later writes it back into _fieldX.
                                 RollbackManager.Set(_fieldX, PropertyId.PolygonPoint_X, this);
@@ -595,7 +595,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                                 // The same order as for X applies: service first, then the
                                 // rollback record of the old value, then the local field.
-                                GetChannel().set_Y_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_Y_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 RollbackManager.Set(_fieldY, PropertyId.PolygonPoint_Y, this);
                                 _fieldY = value;
                                 SessionInstance.IsServiceAlive = true;

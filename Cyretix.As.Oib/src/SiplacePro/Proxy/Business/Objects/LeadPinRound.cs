@@ -517,7 +517,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
 
-                                GetChannel().set_Diameter_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_Diameter_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 // Same order as FeatureIsBright. The old diameter is recorded for
                                 // rollback only after the service accepted the new one, and before
                                 // the field is overwritten.
@@ -574,7 +574,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
 
-                                GetChannel().set_DiameterTol_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_DiameterTol_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 // The old tolerance is recorded only after the service accepted
                                 // the new value. Swapping this line with the assignment below
                                 // would record the new value as the one to roll back to.

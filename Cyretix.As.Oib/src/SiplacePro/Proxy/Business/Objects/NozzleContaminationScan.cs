@@ -380,7 +380,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								{
 									// The old value is recorded only after the server accepts the
 									// new one, and before the local field changes.
-									GetChannel().set_Contamination_Long( OID_Long, ParentId_Long, ServerObjectId, (double)value );
+									GetChannel().set_Contamination_Long( OID_Long, ParentId_Long, ServerObjectId, value );
 									RollbackManager.Set(_fieldContamination, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.NozzleContaminationScan_Contamination, this );
 									_fieldContamination = value;
 									SessionInstance.IsServiceAlive = true;

@@ -604,7 +604,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								{
 									// Same order as the other setters: server, rollback record,
 									// field.
-									GetChannel().set_SizeX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+									GetChannel().set_SizeX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldSizeX, ProxyTypes.PropertyId.NozzleTipFeatureRectangle_SizeX, this);
 									_fieldSizeX = value;
 
@@ -677,7 +677,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								{
 									// Same order as the other setters: server, rollback record,
 									// field.
-									GetChannel().set_SizeY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+									GetChannel().set_SizeY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldSizeY, ProxyTypes.PropertyId.NozzleTipFeatureRectangle_SizeY, this);
 									_fieldSizeY = value;
 
@@ -750,7 +750,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								{
 									// Same order as the other setters: server, rollback record,
 									// field.
-									GetChannel().set_SizeTolX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+									GetChannel().set_SizeTolX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldSizeTolX, ProxyTypes.PropertyId.NozzleTipFeatureRectangle_SizeTolX, this);
 									_fieldSizeTolX = value;
 
@@ -823,7 +823,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								{
 									// Same order as the other setters: server, rollback record,
 									// field.
-									GetChannel().set_SizeTolY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+									GetChannel().set_SizeTolY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldSizeTolY, ProxyTypes.PropertyId.NozzleTipFeatureRectangle_SizeTolY, this);
 									_fieldSizeTolY = value;
 
@@ -895,7 +895,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								{
 									// Same order as the other setters: server, rollback record,
 									// field.
-									GetChannel().set_Rounding_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+									GetChannel().set_Rounding_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldRounding, ProxyTypes.PropertyId.NozzleTipFeatureRectangle_Rounding, this);
 									_fieldRounding = value;
 

@@ -1670,7 +1670,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     }
                                     else
                                     {
-                                        GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                        GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                         RollbackManager.Set(_fieldOffsetX, PropertyId.PanelMatrix_OffsetX, this);
                                         _fieldOffsetX = value;
                                         SessionInstance.IsServiceAlive = true;
@@ -1722,7 +1722,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     }
                                     else
                                     {
-                                        GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                        GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                         RollbackManager.Set(_fieldOffsetY, PropertyId.PanelMatrix_OffsetY, this);
                                         _fieldOffsetY = value;
                                         SessionInstance.IsServiceAlive = true;

@@ -458,7 +458,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref numRetryAttempts);
 									continue;
 								}
-								this.GetChannel().set_X_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, (double)value);
+								this.GetChannel().set_X_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
 								// Order matters: the old value is handed to the rollback manager
 								// only after the server accepted the new one, and before the field
 								// is overwritten. Swapping these two lines would record the new
@@ -520,7 +520,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref numRetryAttempts);
 									continue;
 								}
-								this.GetChannel().set_Y_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, (double)value);
+								this.GetChannel().set_Y_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
 								base.RollbackManager.Set(this._fieldY, PropertyId.Point3d_Y, this);
 								this._fieldY = value;
 								base.SessionInstance.IsServiceAlive = true;
@@ -578,7 +578,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									ReliableChannelHelper.ForceCheckAlive(base.SessionInstance, ref numRetryAttempts);
 									continue;
 								}
-								this.GetChannel().set_Z_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, (double)value);
+								this.GetChannel().set_Z_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
 								base.RollbackManager.Set(this._fieldZ, PropertyId.Point3d_Z, this);
 								this._fieldZ = value;
 								base.SessionInstance.IsServiceAlive = true;

@@ -386,7 +386,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 // The value goes to the server unchanged. Any scaling to the raw
                                 // value is done by the service, not here.
-                                this.GetChannel().set_DisplayValue_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId,(double)value);
+                                this.GetChannel().set_DisplayValue_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId,value);
                                 this.RollbackManager.Set(this._fieldDisplayValue, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ScaledValue_DisplayValue, this);
                                 this._fieldDisplayValue=value;
                                 this.SessionInstance.IsServiceAlive = true;

@@ -866,7 +866,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     continue;
                                 }
                                 // The value is passed unchanged.
-                                GetChannel().set_LongBoardStopperOffsetFront_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                GetChannel().set_LongBoardStopperOffsetFront_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }

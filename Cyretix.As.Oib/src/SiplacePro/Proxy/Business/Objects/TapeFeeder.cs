@@ -1012,7 +1012,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                     GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                     GetChannel().set_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                      // Rollback records the previous value only after the server
                                      // call succeeds.
                                      RollbackManager.Set(_fieldOffsetX, PropertyId.TapeFeeder_OffsetX, this);
@@ -1074,7 +1074,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                     GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                     GetChannel().set_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                      // Rollback records the previous value only after the server
                                      // call succeeds.
                                      RollbackManager.Set(_fieldOffsetY, PropertyId.TapeFeeder_OffsetY, this);
@@ -1136,7 +1136,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                     GetChannel().set_OffsetZ_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                     GetChannel().set_OffsetZ_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                      // Rollback records the previous value only after the server
                                      // call succeeds.
                                      RollbackManager.Set(_fieldOffsetZ, PropertyId.TapeFeeder_OffsetZ, this);

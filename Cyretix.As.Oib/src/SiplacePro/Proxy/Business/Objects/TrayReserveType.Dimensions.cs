@@ -127,7 +127,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // The value is sent as is, with no range check on the client.
                                     // Any validation of negative or zero sizes is left to the
                                     // server.
-                                    GetChannel().set_Length_Long(OID_Long, (double)value);
+                                    GetChannel().set_Length_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
@@ -225,7 +225,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 if ((SessionInstance.IsServiceAlive || SessionInstance.IsInitializing))
                                 {
-                                    GetChannel().set_Width_Long(OID_Long, (double)value);
+                                    GetChannel().set_Width_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
@@ -315,7 +315,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 if ((SessionInstance.IsServiceAlive || SessionInstance.IsInitializing))
                                 {
-                                    GetChannel().set_Height_Long(OID_Long, (double)value);
+                                    GetChannel().set_Height_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
@@ -589,7 +589,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 if ((SessionInstance.IsServiceAlive || SessionInstance.IsInitializing))
                                 {
-                                    GetChannel().set_SeperationDistanceX_Long(OID_Long, (double)value);
+                                    GetChannel().set_SeperationDistanceX_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
@@ -679,7 +679,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 if ((SessionInstance.IsServiceAlive || SessionInstance.IsInitializing))
                                 {
-                                    GetChannel().set_SeperationDistanceY_Long(OID_Long, (double)value);
+                                    GetChannel().set_SeperationDistanceY_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
@@ -769,7 +769,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 if ((SessionInstance.IsServiceAlive || SessionInstance.IsInitializing))
                                 {
-                                    GetChannel().set_PocketWidth_Long(OID_Long, (double)value);
+                                    GetChannel().set_PocketWidth_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
