@@ -427,7 +427,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 // Same order as IsSymetrical: the server accepts the value before
                                 // the undo record and the field change.
-                                GetChannel().set_SymmetricalTolerance_Long(OID_Long, ParentId_Long, this.ServerObjectId, (double)value);
+                                GetChannel().set_SymmetricalTolerance_Long(OID_Long, ParentId_Long, this.ServerObjectId, value);
                                 RollbackManager.Set(this._fieldSymmetricalTolerance, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ToleranceLimit_SymmetricalTolerance, this);
                                 _fieldSymmetricalTolerance = value;
                                 SessionInstance.IsServiceAlive = true;
@@ -487,7 +487,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 // Same order as IsSymetrical: the server first, then the undo
                                 // record, then the field.
-                                GetChannel().set_UpperTolerance_Long(OID_Long, ParentId_Long, this.ServerObjectId, (double)value);
+                                GetChannel().set_UpperTolerance_Long(OID_Long, ParentId_Long, this.ServerObjectId, value);
                                 RollbackManager.Set(this._fieldUpperTolerance, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ToleranceLimit_UpperTolerance, this);
                                 _fieldUpperTolerance = value;
                                 SessionInstance.IsServiceAlive = true;
@@ -547,7 +547,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 // Same order as IsSymetrical: the server first, then the undo
                                 // record, then the field.
-                                GetChannel().set_LowerTolerance_Long(OID_Long, ParentId_Long, this.ServerObjectId, (double)value);
+                                GetChannel().set_LowerTolerance_Long(OID_Long, ParentId_Long, this.ServerObjectId, value);
                                 RollbackManager.Set(this._fieldLowerTolerance, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ToleranceLimit_LowerTolerance, this);
                                 _fieldLowerTolerance = value;
                                 SessionInstance.IsServiceAlive = true;

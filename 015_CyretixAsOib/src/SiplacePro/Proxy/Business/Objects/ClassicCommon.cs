@@ -392,7 +392,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                         // The server is updated first. If this call throws, no
                                         // rollback entry is recorded and the local field keeps its
                                         // old value.
-                                        GetChannel().set_IdlePressure_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                        GetChannel().set_IdlePressure_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                         // The old value is recorded before the field is
                                         // overwritten, so an undo restores the value from before
                                         // this change.
@@ -465,7 +465,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     {
                                         // Order matters here as in IdlePressure: server first,
                                         // then the rollback entry, then the local field.
-                                        GetChannel().set_SystemPressure_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                                        GetChannel().set_SystemPressure_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                         RollbackManager.Set(_fieldSystemPressure, PropertyId.ClassicCommon_SystemPressure, this);
                                         _fieldSystemPressure = value;
 

@@ -107,7 +107,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
               {
 					// Unlike the getter, the setter does not check SessionInstance for null; it is
 					// used to open the transaction and for the retry limit.
-					var nValue = (double)value;
+					var nValue = value;
 					
 					// The transaction is committed only after the loop exits normally; a rethrown
 					// exception leaves it uncommitted when the using block disposes it.

@@ -68,7 +68,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 									// untouched.
 									GetChannel().set_PickupForce_Long(
 														this.OID_Long, 
-														(double)value
+														value
 														);					
 	
 
@@ -142,7 +142,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 								} else {														
 									GetChannel().set_Force_Long(
 														this.OID_Long, 
-														(double)value
+														value
 														);					
 	
 
@@ -238,7 +238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 								} else {														
 									GetChannel().set_PlacementForceRaw_Long(
 														this.OID_Long, 
-														(double)value					
+														value					
 									);
 																
 

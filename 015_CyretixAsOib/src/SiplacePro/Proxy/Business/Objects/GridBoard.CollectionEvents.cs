@@ -629,7 +629,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                              this.GetChannel().set_Length_Long(this.OID_Long, (double)value);
+                              this.GetChannel().set_Length_Long(this.OID_Long, value);
                               //Make an entry for potential rollback
                               RollbackManager.Set(_fieldLength, PropertyId.GridBoard_Length, this);
                               _fieldLength = value;
@@ -692,7 +692,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                              this.GetChannel().set_Width_Long(this.OID_Long, (double)value);
+                              this.GetChannel().set_Width_Long(this.OID_Long, value);
                               //Make an entry for potential rollback
                               RollbackManager.Set(_fieldWidth, PropertyId.GridBoard_Width, this);
                               _fieldWidth = value;
@@ -755,7 +755,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                              this.GetChannel().set_Height_Long(this.OID_Long, (double)value);
+                              this.GetChannel().set_Height_Long(this.OID_Long, value);
                               //Make an entry for potential rollback
                               RollbackManager.Set(_fieldHeight, PropertyId.GridBoard_Height, this);
                               _fieldHeight = value;

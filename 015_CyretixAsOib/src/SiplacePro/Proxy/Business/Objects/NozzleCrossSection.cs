@@ -592,7 +592,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
 				                        continue;
 				                    }
-				                    GetChannel().set_InnerWidth_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+				                    GetChannel().set_InnerWidth_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				                    RollbackManager.Set(_fieldInnerWidth, PropertyId.NozzleCrossSection_InnerWidth, this);
 				                    _fieldInnerWidth = value;
 				                    SessionInstance.IsServiceAlive = true;
@@ -653,7 +653,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
 				                        continue;
 				                    }
-				                    GetChannel().set_InnerLength_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+				                    GetChannel().set_InnerLength_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				                    RollbackManager.Set(_fieldInnerLength, PropertyId.NozzleCrossSection_InnerLength, this);
 				                    _fieldInnerLength = value;
 				                    SessionInstance.IsServiceAlive = true;
@@ -778,7 +778,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
 				                        continue;
 				                    }
-				                    GetChannel().set_OuterHeight_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+				                    GetChannel().set_OuterHeight_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				                    RollbackManager.Set(_fieldOuterHeight, PropertyId.NozzleCrossSection_OuterHeight, this);
 				                    _fieldOuterHeight = value;
 				                    SessionInstance.IsServiceAlive = true;
@@ -899,7 +899,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
 				                        continue;
 				                    }
-				                    GetChannel().set_OuterWidth_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+				                    GetChannel().set_OuterWidth_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				                    RollbackManager.Set(_fieldOuterWidth, PropertyId.NozzleCrossSection_OuterWidth, this);
 				                    _fieldOuterWidth = value;
 				                    SessionInstance.IsServiceAlive = true;
@@ -959,7 +959,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
 				                        continue;
 				                    }
-				                    GetChannel().set_OuterLength_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+				                    GetChannel().set_OuterLength_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				                    RollbackManager.Set(_fieldOuterLength, PropertyId.NozzleCrossSection_OuterLength, this);
 				                    _fieldOuterLength = value;
 				                    SessionInstance.IsServiceAlive = true;

@@ -626,7 +626,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                                         // Rollback recording and the cache update happen only
                                         // after this call succeeds.
-                                        GetChannel().set_ConcaveDiameter_Long(OID_Long, ((double)value));
+                                        GetChannel().set_ConcaveDiameter_Long(OID_Long, (value));
                                         RollbackManager.Set(_fieldConcaveDiameter, PropertyId.NozzleType_ConcaveDiameter, this);
                                         _fieldConcaveDiameter = value;
                                         SessionInstance.IsServiceAlive = true;
@@ -711,7 +711,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                                         // Rollback recording and the cache update happen only
                                         // after the server accepts the value.
-                                        GetChannel().set_ConcaveWidth_Long(OID_Long, ((double)value));
+                                        GetChannel().set_ConcaveWidth_Long(OID_Long, (value));
                                         RollbackManager.Set(_fieldConcaveWidth, PropertyId.NozzleType_ConcaveWidth, this);
                                         _fieldConcaveWidth = value;
                                         SessionInstance.IsServiceAlive = true;
@@ -797,7 +797,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                                         // Rollback recording and the cache update follow this call
                                         // for the same reason as in Sort.
-                                        GetChannel().set_FlatDiameter_Long(OID_Long, ((double)value));
+                                        GetChannel().set_FlatDiameter_Long(OID_Long, (value));
                                         RollbackManager.Set(_fieldFlatDiameter, PropertyId.NozzleType_FlatDiameter, this);
                                         _fieldFlatDiameter = value;
                                         SessionInstance.IsServiceAlive = true;
@@ -882,7 +882,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                                         // Rollback recording and the cache update follow a
                                         // successful call only.
-                                        GetChannel().set_VacuumCrossSection_Long(OID_Long, ((double)value));
+                                        GetChannel().set_VacuumCrossSection_Long(OID_Long, (value));
                                         RollbackManager.Set(_fieldVacuumCrossSection, PropertyId.NozzleType_VacuumCrossSection, this);
                                         _fieldVacuumCrossSection = value;
                                         SessionInstance.IsServiceAlive = true;

@@ -406,7 +406,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 										// value and assigning the field, so a call that throws
 										// leaves the cached value and the undo record untouched
 										// and the retry loop can try again cleanly.
-										GetChannel().set_CriticalNeighborMaxDistanceX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										GetChannel().set_CriticalNeighborMaxDistanceX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										// The previous value is recorded before the field is
 										// overwritten; recording it after the assignment would
 										// make undo restore the new value instead of the old one.
@@ -472,7 +472,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										GetChannel().set_CriticalNeighborMaxDistanceY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										GetChannel().set_CriticalNeighborMaxDistanceY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										RollbackManager.Set(_fieldCriticalNeighborMaxDistanceY, Proxy.Types.PropertyId.PrecedenceCalculationParameters_CriticalNeighborMaxDistanceY, this);
 										_fieldCriticalNeighborMaxDistanceY = value;
 										SessionInstance.IsServiceAlive = true;
@@ -535,7 +535,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										GetChannel().set_CriticalNeighborToleranceHeightDeviation_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										GetChannel().set_CriticalNeighborToleranceHeightDeviation_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										RollbackManager.Set(_fieldCriticalNeighborToleranceHeightDeviation, Proxy.Types.PropertyId.PrecedenceCalculationParameters_CriticalNeighborToleranceHeightDeviation, this);
 										_fieldCriticalNeighborToleranceHeightDeviation = value;
 										SessionInstance.IsServiceAlive = true;
@@ -598,7 +598,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										GetChannel().set_CriticalNeighborTolerableHeightDifference_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										GetChannel().set_CriticalNeighborTolerableHeightDifference_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										RollbackManager.Set(_fieldCriticalNeighborTolerableHeightDifference, Proxy.Types.PropertyId.PrecedenceCalculationParameters_CriticalNeighborTolerableHeightDifference, this);
 										_fieldCriticalNeighborTolerableHeightDifference = value;
 										SessionInstance.IsServiceAlive = true;
@@ -724,7 +724,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										GetChannel().set_CriticalNeighborComponentDimensionXMin_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										GetChannel().set_CriticalNeighborComponentDimensionXMin_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										RollbackManager.Set(_fieldCriticalNeighborComponentDimensionXMin, Proxy.Types.PropertyId.PrecedenceCalculationParameters_CriticalNeighborComponentDimensionXMin, this);
 										_fieldCriticalNeighborComponentDimensionXMin = value;
 										SessionInstance.IsServiceAlive = true;
@@ -787,7 +787,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										GetChannel().set_CriticalNeighborComponentDimensionYMin_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										GetChannel().set_CriticalNeighborComponentDimensionYMin_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										RollbackManager.Set(_fieldCriticalNeighborComponentDimensionYMin, Proxy.Types.PropertyId.PrecedenceCalculationParameters_CriticalNeighborComponentDimensionYMin, this);
 										_fieldCriticalNeighborComponentDimensionYMin = value;
 										SessionInstance.IsServiceAlive = true;
@@ -850,7 +850,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										GetChannel().set_CriticalNeighborComponentDimensionXMax_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										GetChannel().set_CriticalNeighborComponentDimensionXMax_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										RollbackManager.Set(_fieldCriticalNeighborComponentDimensionXMax, Proxy.Types.PropertyId.PrecedenceCalculationParameters_CriticalNeighborComponentDimensionXMax, this);
 										_fieldCriticalNeighborComponentDimensionXMax = value;
 										SessionInstance.IsServiceAlive = true;
@@ -913,7 +913,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										GetChannel().set_CriticalNeighborComponentDimensionYMax_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										GetChannel().set_CriticalNeighborComponentDimensionYMax_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										RollbackManager.Set(_fieldCriticalNeighborComponentDimensionYMax, Proxy.Types.PropertyId.PrecedenceCalculationParameters_CriticalNeighborComponentDimensionYMax, this);
 										_fieldCriticalNeighborComponentDimensionYMax = value;
 										SessionInstance.IsServiceAlive = true;

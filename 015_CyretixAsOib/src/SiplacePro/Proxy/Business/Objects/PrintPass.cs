@@ -465,7 +465,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                               continue;
                            }
 
-                           GetChannel().set_SelectMarkX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                           GetChannel().set_SelectMarkX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                            RollbackManager.Set(_fieldSelectMarkX, PropertyId.PrintPass_SelectMarkX, this);
                            _fieldSelectMarkX = value;
                            SessionInstance.IsServiceAlive = true;
@@ -532,7 +532,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                               continue;
                            }
 
-                           GetChannel().set_SelectMarkY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+                           GetChannel().set_SelectMarkY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                            RollbackManager.Set(_fieldSelectMarkY, PropertyId.PrintPass_SelectMarkY, this);
                            _fieldSelectMarkY = value;
                            SessionInstance.IsServiceAlive = true;

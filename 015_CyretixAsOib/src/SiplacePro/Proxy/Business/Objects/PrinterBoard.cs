@@ -1310,7 +1310,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                         // The server is updated first; the local field changes
                                         // only after the call succeeds, so a thrown error leaves
                                         // the proxy showing the last confirmed value.
-                                        GetChannel().set_Length_Long(OID_Long, (double)value);
+                                        GetChannel().set_Length_Long(OID_Long, value);
                                         // The old value is recorded for undo only after the server
                                         // call returns, so a failed call leaves no undo entry and
                                         // the field unchanged.
@@ -1385,7 +1385,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     }
                                     else
                                     {
-                                        GetChannel().set_Width_Long(OID_Long, (double)value);
+                                        GetChannel().set_Width_Long(OID_Long, value);
                                         // Same order as Length: server first, then undo record,
                                         // then the local field.
                                         RollbackManager.Set(_fieldWidth, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Width, this);
@@ -1459,7 +1459,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     }
                                     else
                                     {
-                                        GetChannel().set_Height_Long(OID_Long, (double)value);
+                                        GetChannel().set_Height_Long(OID_Long, value);
                                         // Same order as Length: server first, then undo record,
                                         // then the local field.
                                         RollbackManager.Set(_fieldHeight, Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBoard_Height, this);

@@ -432,7 +432,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // changed. The old value goes to RollbackManager before it is
                                     // overwritten, and Undo later reads it back from there.
                                     GetChannel().set_SqueegeeStop_Long(OID_Long, ParentId_Long, ServerObjectId,
-                                                                    (double) value);
+                                                                    value);
                                     RollbackManager.Set(_fieldSqueegeeStop, PropertyId.PrinterBoardEdge_SqueegeeStop, this);
                                     _fieldSqueegeeStop = value;
 
@@ -507,7 +507,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // then the rollback entry with the old value, then the local
                                     // field.
                                     GetChannel().set_ClosestPadDistance_Long(OID_Long, ParentId_Long, ServerObjectId,
-                                                                    (double) value);
+                                                                    value);
                                     RollbackManager.Set(_fieldClosestPadDistance, PropertyId.PrinterBoardEdge_ClosestPadDistance, this);
                                     _fieldClosestPadDistance = value;
 

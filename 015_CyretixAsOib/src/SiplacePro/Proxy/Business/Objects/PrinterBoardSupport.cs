@@ -117,7 +117,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									// entry and the field assignment below never run, so the local
 									// value and the rollback log stay as they were before the set.
 									GetChannel()
-										.set_SoftRailLandDistance_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										.set_SoftRailLandDistance_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									// The rollback entry is recorded only after the server accepts
 									// the change. It holds the value being replaced, so an undo
 									// restores what the server had before this set.
@@ -202,7 +202,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 
 									GetChannel()
-										.set_SoftRailLandSpeed_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										.set_SoftRailLandSpeed_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldSoftRailLandSpeed, PropertyId.PrinterBoardSupport_SoftRailLandSpeed, this);
 
 									_fieldSoftRailLandSpeed = value;
@@ -269,7 +269,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 
 									GetChannel()
-										.set_SoftRailLiftDistance_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										.set_SoftRailLiftDistance_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldSoftRailLiftDistance, PropertyId.PrinterBoardSupport_SoftRailLiftDistance, this);
 
 									_fieldSoftRailLiftDistance = value;
@@ -336,7 +336,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 
 									GetChannel()
-										.set_SoftRailLiftSpeed_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										.set_SoftRailLiftSpeed_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldSoftRailLiftSpeed, PropertyId.PrinterBoardSupport_SoftRailLiftSpeed, this);
 
 									_fieldSoftRailLiftSpeed = value;
@@ -536,7 +536,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 
 									GetChannel()
-										.set_FlattenVacDelay_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										.set_FlattenVacDelay_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldFlattenVacDelay, PropertyId.PrinterBoardSupport_FlattenVacDelay, this);
 
 									_fieldFlattenVacDelay = value;
@@ -603,7 +603,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 
 									GetChannel()
-										.set_VacuumSensorDelay_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										.set_VacuumSensorDelay_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldVacuumSensorDelay, PropertyId.PrinterBoardSupport_VacuumSensorDelay, this);
 
 									_fieldVacuumSensorDelay = value;
@@ -671,7 +671,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 
 									GetChannel()
-										.set_SeparateVacDelay_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										.set_SeparateVacDelay_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldSeparateVacDelay, PropertyId.PrinterBoardSupport_SeparateVacDelay, this);
 
 									_fieldSeparateVacDelay = value;
@@ -738,7 +738,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 
 									GetChannel()
-										.set_VacuumDecayDelay_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+										.set_VacuumDecayDelay_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldVacuumDecayDelay, PropertyId.PrinterBoardSupport_VacuumDecayDelay, this);
 
 									_fieldVacuumDecayDelay = value;

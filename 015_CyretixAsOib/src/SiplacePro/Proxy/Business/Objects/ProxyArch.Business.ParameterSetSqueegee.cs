@@ -451,7 +451,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     								// channel call throws, the local field and the rollback record
     								// both stay untouched. Keep this order so a failed write
     								// leaves no rollback entry.
-    								GetChannel().set_HopOverDistance_Long(OID_Long, ParentId_Long, this.ServerObjectId, (double)value);
+    								GetChannel().set_HopOverDistance_Long(OID_Long, ParentId_Long, this.ServerObjectId, value);
     							RollbackManager.Set(this._fieldHopOverDistance, Types.PropertyId.ParameterSetSqueegee_HopOverDistance, this);
     							this._fieldHopOverDistance = value;
     								
@@ -523,7 +523,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     								}
     								// Same order as in HopOverDistance: server call first, then
     								// the rollback record, then the field.
-    								GetChannel().set_HoldHeight_Long(OID_Long, ParentId_Long, this.ServerObjectId, (double)value);
+    								GetChannel().set_HoldHeight_Long(OID_Long, ParentId_Long, this.ServerObjectId, value);
     							RollbackManager.Set(this._fieldHoldHeight, Types.PropertyId.ParameterSetSqueegee_HoldHeight, this);
     							this._fieldHoldHeight = value;
     								
@@ -593,7 +593,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     								}
     								// Same order as in HopOverDistance: server call first, then
     								// the rollback record, then the field.
-    								GetChannel().set_HoldSpeed_Long(OID_Long, ParentId_Long, this.ServerObjectId, (double)value);
+    								GetChannel().set_HoldSpeed_Long(OID_Long, ParentId_Long, this.ServerObjectId, value);
     							RollbackManager.Set(this._fieldHoldSpeed, Types.PropertyId.ParameterSetSqueegee_HoldSpeed, this);
     							this._fieldHoldSpeed = value;
     								
@@ -663,7 +663,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     								}
     								// Same order as in HopOverDistance: server call first, then
     								// the rollback record, then the field.
-    								GetChannel().set_PrePrintPressureWindow_Long(OID_Long, ParentId_Long, this.ServerObjectId, (double)value);
+    								GetChannel().set_PrePrintPressureWindow_Long(OID_Long, ParentId_Long, this.ServerObjectId, value);
     							RollbackManager.Set(this._fieldPrePrintPressureWindow, Types.PropertyId.ParameterSetSqueegee_PrePrintPressureWindow, this);
     							this._fieldPrePrintPressureWindow = value;
     								

@@ -470,7 +470,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 										ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref counter );
 										continue;
 									}			        
-									GetChannel().set_X_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+									GetChannel().set_X_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldX, ProxyTypes.PropertyId.SmartPinPlacementZone_X, this);
 									_fieldX = value;
 									SessionInstance.IsServiceAlive = true;
@@ -527,7 +527,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 										ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref counter );
 										continue;
 									}			        
-									GetChannel().set_Y_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+									GetChannel().set_Y_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldY, ProxyTypes.PropertyId.SmartPinPlacementZone_Y, this);
 									_fieldY = value;
 									SessionInstance.IsServiceAlive = true;
@@ -584,7 +584,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 										ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref counter );
 										continue;
 									}			        
-									GetChannel().set_SizeX_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+									GetChannel().set_SizeX_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldSizeX, ProxyTypes.PropertyId.SmartPinPlacementZone_SizeX, this);
 									_fieldSizeX = value;
 									SessionInstance.IsServiceAlive = true;
@@ -638,7 +638,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 										ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref counter );
 										continue;
 									}			        
-									GetChannel().set_SizeY_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+									GetChannel().set_SizeY_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldSizeY, ProxyTypes.PropertyId.SmartPinPlacementZone_SizeY, this);
 									_fieldSizeY = value;
 									SessionInstance.IsServiceAlive = true;
@@ -696,7 +696,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 										ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref counter );
 										continue;
 									}			        
-									GetChannel().set_Radius_Long(OID_Long, ParentId_Long, ServerObjectId, (double)value);
+									GetChannel().set_Radius_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 									RollbackManager.Set(_fieldRadius, ProxyTypes.PropertyId.SmartPinPlacementZone_Radius, this);
 									_fieldRadius = value;
 									SessionInstance.IsServiceAlive = true;
