@@ -715,7 +715,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
 				                        continue;
 				                    }
-				                    GetChannel().set_SeparationNumber_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+				                    GetChannel().set_SeparationNumber_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				                    RollbackManager.Set(_fieldSeparationNumber, PropertyId.NozzleCrossSection_SeparationNumber, this);
 				                    _fieldSeparationNumber = value;
 				                    SessionInstance.IsServiceAlive = true;

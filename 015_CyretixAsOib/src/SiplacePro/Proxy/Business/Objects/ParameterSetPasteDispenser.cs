@@ -491,7 +491,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
                                         continue;
                                     }
 
-                                    GetChannel().set_DispenseRate_Long(OID_Long, ParentId_Long, ServerObjectId, (int) value);
+                                    GetChannel().set_DispenseRate_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                     RollbackManager.Set(_fieldDispenseRate, PropertyId.ParameterSetPasteDispenser_DispenseRate, this);                                        
                                     _fieldDispenseRate = value;
@@ -752,7 +752,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
                                         continue;
                                     }
 
-                                    GetChannel().set_DeferBoardCount_Long(OID_Long, ParentId_Long, ServerObjectId, (int) value);
+                                    GetChannel().set_DeferBoardCount_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                     RollbackManager.Set(_fieldDeferBoardCount, PropertyId.ParameterSetPasteDispenser_DeferBoardCount, this);                                        
                                     _fieldDeferBoardCount = value;

@@ -1022,7 +1022,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 										// nothing with the RollbackManager, and it does not touch
 										// any cached millimetre field. The value is only written
 										// on the server.
-										GetChannel().set_CriticalNeighborMaxDistanceXMicroM_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+										GetChannel().set_CriticalNeighborMaxDistanceXMicroM_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										SessionInstance.IsServiceAlive = true;
 										break;
 									}
@@ -1122,7 +1122,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									{
 										// The value goes straight to the server with no rollback
 										// record and no update of the local millimetre field.
-										GetChannel().set_CriticalNeighborMaxDistanceYMicroM_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+										GetChannel().set_CriticalNeighborMaxDistanceYMicroM_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										SessionInstance.IsServiceAlive = true;
 										break;
 									}
@@ -1223,7 +1223,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									{
 										// The value goes straight to the server with no rollback
 										// record and no update of the local millimetre field.
-										GetChannel().set_CriticalNeighborToleranceHeightDeviationMicroM_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+										GetChannel().set_CriticalNeighborToleranceHeightDeviationMicroM_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										SessionInstance.IsServiceAlive = true;
 										break;
 									}
@@ -1324,7 +1324,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									{
 										// The value goes straight to the server with no rollback
 										// record and no update of the local millimetre field.
-										GetChannel().set_CriticalNeighborTolerableHeightDifferenceMicroM_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+										GetChannel().set_CriticalNeighborTolerableHeightDifferenceMicroM_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										SessionInstance.IsServiceAlive = true;
 										break;
 									}

@@ -588,7 +588,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 										RollbackManager.Set(_fieldPeriod, PropertyId.ProFlowKneading_Period, this);
 
-										_fieldPeriod = (int)value;
+										_fieldPeriod = value;
 										SessionInstance.IsServiceAlive = true;
 
 										break;
@@ -665,7 +665,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 										RollbackManager.Set(_fieldDeposits, PropertyId.ProFlowKneading_Deposits, this);
 
-										_fieldDeposits = (int)value;
+										_fieldDeposits = value;
 										SessionInstance.IsServiceAlive = true;
 
 										break;
@@ -742,7 +742,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 										RollbackManager.Set(_fieldPressurePercent, PropertyId.ProFlowKneading_PressurePercent, this);
 
-										_fieldPressurePercent = (int)value;
+										_fieldPressurePercent = value;
 										SessionInstance.IsServiceAlive = true;
 
 										break;

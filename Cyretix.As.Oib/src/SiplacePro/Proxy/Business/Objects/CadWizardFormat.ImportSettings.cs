@@ -176,7 +176,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                            // Same order as every setter here: server first, then the undo record
                            // of the old value, then the local field. If the remote call fails, the
                            // proxy and the undo history stay unchanged.
-                           GetChannel().set_UnitType_Long(OID_Long, (int)value);
+                           GetChannel().set_UnitType_Long(OID_Long, value);
                            // Records the previous unit type under its property id so undo can send
                            // it back to the server.
                            RollbackManager.Set(_fieldUnitType, PropertyId.CadWizardFormat_UnitType, this);
@@ -647,7 +647,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         else
                         {
                            // The integer code is passed as given; this setter does no range check.
-                           GetChannel().set_Radix_Long(OID_Long, (int)value);
+                           GetChannel().set_Radix_Long(OID_Long, value);
                            // The previous code is stored for undo before the field changes.
                            RollbackManager.Set(_fieldRadix, PropertyId.CadWizardFormat_Radix, this);
                            _fieldRadix = value;
@@ -722,7 +722,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                            // Column positions are passed through unchanged, including zero or
                            // negative values, and any check is left to the server.
-                           GetChannel().set_RefDesPos_Long(OID_Long, (int)value);
+                           GetChannel().set_RefDesPos_Long(OID_Long, value);
                            // The old position is recorded for undo before overwrite.
                            RollbackManager.Set(_fieldRefDesPos, PropertyId.CadWizardFormat_RefDesPos, this);
                            _fieldRefDesPos = value;
@@ -797,7 +797,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                            // Same pattern: server update, undo record of the old value, then the
                            // cache.
-                           GetChannel().set_ComponentPos_Long(OID_Long, (int)value);
+                           GetChannel().set_ComponentPos_Long(OID_Long, value);
                            // Undo entry keyed by the component position property id.
                            RollbackManager.Set(_fieldComponentPos, PropertyId.CadWizardFormat_ComponentPos, this);
                            _fieldComponentPos = value;
@@ -872,7 +872,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         else
                         {
                            // Server first, so a failed call leaves the cached position untouched.
-                           GetChannel().set_PackageFormPos_Long(OID_Long, (int)value);
+                           GetChannel().set_PackageFormPos_Long(OID_Long, value);
                            // The previous package form position is saved for undo.
                            RollbackManager.Set(_fieldPackageFormPos, PropertyId.CadWizardFormat_PackageFormPos, this);
                            _fieldPackageFormPos = value;

@@ -274,7 +274,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_DwellTime_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+                                    GetChannel().set_DwellTime_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                         
                                     // The server is updated first. The previous value is recorded
                                     // for rollback and the field changed only after the call
@@ -358,7 +358,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_FluxThickness_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+                                    GetChannel().set_FluxThickness_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                         
                                     RollbackManager.Set(_fieldFluxThickness, ProxyTypes.PropertyId.DipHandlingInfo_FluxThickness, this);
                                     _fieldFluxThickness = value;
@@ -1126,7 +1126,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_AxisTravelSpeedDownPercentage_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+                                    GetChannel().set_AxisTravelSpeedDownPercentage_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                         
                                     RollbackManager.Set(_fieldAxisTravelSpeedDownPercentage, ProxyTypes.PropertyId.DipHandlingInfo_AxisTravelSpeedDownPercentage, this);
                                     _fieldAxisTravelSpeedDownPercentage = value;
@@ -1195,7 +1195,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_AxisTravelSpeedUpPercentage_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+                                    GetChannel().set_AxisTravelSpeedUpPercentage_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                         
                                     RollbackManager.Set(_fieldAxisTravelSpeedUpPercentage, ProxyTypes.PropertyId.DipHandlingInfo_AxisTravelSpeedUpPercentage, this);
                                     _fieldAxisTravelSpeedUpPercentage = value;

@@ -1241,7 +1241,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_NumberOfLeads_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+                                    GetChannel().set_NumberOfLeads_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     // Order matters: server first, then record the old value for
                                     // rollback, then update the field. If the server call throws,
                                     // neither the rollback log nor the local value changes.
@@ -1814,7 +1814,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    GetChannel().set_Alignment_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+                                    GetChannel().set_Alignment_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(
                                         _fieldAlignment, ProxyTypes.PropertyId.Group_Alignment, this);
                                     _fieldAlignment = value;

@@ -703,7 +703,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 else
                                 {
                                     // [Upt CN="OptRestrictionRule_RuleNoRef" /]
-                                    GetChannel().set_RuleNoRef_Long(OID_Long, ParentId_Long, ServerObjectId, (int) value);
+                                    GetChannel().set_RuleNoRef_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                     RollbackManager.Set(_fieldRuleNoRef, PropertyId.OptRestrictionRule_RuleNoRef, this);
                                     _fieldRuleNoRef = value;
                                     SessionInstance.IsServiceAlive = true;
