@@ -522,7 +522,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 								} else {														
 									GetChannel().set_UsePinInPasteComponentHeightCheck_Long(
 														this.OID_Long, 
-														(bool)value
+														value
 														);					
 	
 
@@ -609,7 +609,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 								} else {														
 									GetChannel().set_HasAlternativePlacementParameters_Long(
 														this.OID_Long, 
-														(bool)value					
+														value					
 									);
 																
 

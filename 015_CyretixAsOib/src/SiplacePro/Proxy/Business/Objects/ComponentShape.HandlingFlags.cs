@@ -238,7 +238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // Unlike the travel profile setter, this one neither skips
                                     // unchanged values nor records the previous value with the
                                     // rollback manager. Every assignment is sent to the server.
-                                    GetChannel().set_PickupWithLowForce_Long(OID_Long, (bool)value);
+                                    GetChannel().set_PickupWithLowForce_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -340,7 +340,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // No previous value is captured for rollback here. Undoing
                                     // this change relies on whatever the transaction itself
                                     // provides.
-                                    GetChannel().set_IsVacuumCheck_Long(OID_Long, (bool)value);
+                                    GetChannel().set_IsVacuumCheck_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -443,7 +443,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // The same assignment is repeated on every attempt. A
                                     // connection fault that arrives after the server applied the
                                     // value leads to the same value being sent again.
-                                    GetChannel().set_IsVacuumCheckOverPosition_Long(OID_Long, (bool)value);
+                                    GetChannel().set_IsVacuumCheckOverPosition_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -546,7 +546,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // This setter does not compare with the current value, so
                                     // assigning an unchanged value still costs a round trip and a
                                     // commit.
-                                    GetChannel().set_IsAutoCorrection_Long(OID_Long, (bool)value);
+                                    GetChannel().set_IsAutoCorrection_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -648,7 +648,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // The previous value is not recorded with the rollback
                                     // manager, so this change is not listed among the property
                                     // changes kept for rollback.
-                                    GetChannel().set_IsEnableCentering_Long(OID_Long, (bool)value);
+                                    GetChannel().set_IsEnableCentering_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -749,7 +749,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // This setter always sends the value, without checking the
                                     // current one and without recording the previous value for
                                     // rollback.
-                                    GetChannel().set_IsReduceOpticalWidth_Long(OID_Long, (bool)value);
+                                    GetChannel().set_IsReduceOpticalWidth_Long(OID_Long, value);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }

@@ -817,7 +817,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             }
                             else
                             {
-                              this.GetChannel().set_RequiresTraceInformation_Long(this.OID_Long, (bool)value);
+                              this.GetChannel().set_RequiresTraceInformation_Long(this.OID_Long, value);
                               //Make an entry for potential rollback
                               RollbackManager.Set(_fieldRequiresTraceInformation, PropertyId.GridBoard_RequiresTraceInformation, this);
                               _fieldRequiresTraceInformation = value;

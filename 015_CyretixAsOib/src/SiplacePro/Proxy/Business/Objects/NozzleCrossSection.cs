@@ -839,7 +839,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				                        ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref nNumberOfRetryAttempts);
 				                        continue;
 				                    }
-				                    GetChannel().set_HasTipCube_Long(OID_Long, ParentId_Long, ServerObjectId, (bool)value);
+				                    GetChannel().set_HasTipCube_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 				                    RollbackManager.Set(_fieldHasTipCube, PropertyId.NozzleCrossSection_HasTipCube, this);
 				                    _fieldHasTipCube = value;
 				                    SessionInstance.IsServiceAlive = true;

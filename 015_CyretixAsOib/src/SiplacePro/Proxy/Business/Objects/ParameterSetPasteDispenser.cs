@@ -619,7 +619,7 @@ void IDeserializationCallback.OnDeserialization(object sender)
                                         continue;
                                     }
 
-                                    GetChannel().set_PasteWithBoard_Long(OID_Long, ParentId_Long, ServerObjectId, (bool) value);
+                                    GetChannel().set_PasteWithBoard_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 
                                     RollbackManager.Set(_fieldPasteWithBoard, PropertyId.ParameterSetPasteDispenser_PasteWithBoard, this);                                        
                                     _fieldPasteWithBoard = value;

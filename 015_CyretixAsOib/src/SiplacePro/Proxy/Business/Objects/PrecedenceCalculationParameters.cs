@@ -661,7 +661,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										GetChannel().set_CriticalNeighborUseComponentDimensions_Long(OID_Long, ParentId_Long, ServerObjectId, (bool)value);
+										GetChannel().set_CriticalNeighborUseComponentDimensions_Long(OID_Long, ParentId_Long, ServerObjectId, value);
 										RollbackManager.Set(_fieldCriticalNeighborUseComponentDimensions, Proxy.Types.PropertyId.PrecedenceCalculationParameters_CriticalNeighborUseComponentDimensions, this);
 										_fieldCriticalNeighborUseComponentDimensions = value;
 										SessionInstance.IsServiceAlive = true;

@@ -435,7 +435,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 										// the undo value.
 										RollbackManager.Set(_fieldAfterReplensish, PropertyId.ProFlowKneading_AfterReplensish, this);
 
-										_fieldAfterReplensish = (bool)value;
+										_fieldAfterReplensish = value;
 										SessionInstance.IsServiceAlive = true;
 
 										break;
@@ -511,7 +511,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 										RollbackManager.Set(_fieldAfterDowntime, PropertyId.ProFlowKneading_AfterDowntime, this);
 
-										_fieldAfterDowntime = (bool)value;
+										_fieldAfterDowntime = value;
 										SessionInstance.IsServiceAlive = true;
 
 										break;

@@ -866,7 +866,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    this.GetChannel().set_BoardHoleUsageMechCentering_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, (bool)value);
+                                    this.GetChannel().set_BoardHoleUsageMechCentering_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId, value);
                                     this.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }

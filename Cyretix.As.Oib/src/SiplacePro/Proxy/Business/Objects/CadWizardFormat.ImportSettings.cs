@@ -336,7 +336,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         else
                         {
                            // Bool flag sent to the server before any local state changes.
-                           GetChannel().set_CreateComponent_Long(OID_Long, (bool)value);
+                           GetChannel().set_CreateComponent_Long(OID_Long, value);
                            // Old flag value recorded for undo before it is overwritten.
                            RollbackManager.Set(_fieldCreateComponent, PropertyId.CadWizardFormat_CreateComponent, this);
                            _fieldCreateComponent = value;
@@ -412,7 +412,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                            // Server update first; on failure, the flag and undo history keep their
                            // previous state.
-                           GetChannel().set_CreatePackageForm_Long(OID_Long, (bool)value);
+                           GetChannel().set_CreatePackageForm_Long(OID_Long, value);
                            // The undo entry holds the flag value from before this change.
                            RollbackManager.Set(_fieldCreatePackageForm, PropertyId.CadWizardFormat_CreatePackageForm, this);
                            _fieldCreatePackageForm = value;
