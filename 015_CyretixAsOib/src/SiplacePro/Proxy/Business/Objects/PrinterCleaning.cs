@@ -115,7 +115,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         try
                         {
-                            // Issue #74408: don't call Service at if Init.
+                            // No alive check is made while the session is initializing.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
                                 ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
@@ -177,7 +177,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         try
                         {
-                            // Issue #74408: don't call Service at if Init.
+                            // No alive check is made while the session is initializing.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
                                 ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
@@ -530,7 +530,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         try
                         {
-                            // Issue #74408: don't call Service at if Init.
+                            // No alive check is made while the session is initializing.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
                                 ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
@@ -729,7 +729,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 try
                                 {
-                                    // Issue #74408: don't call Service at if Init.
+                                    // No alive check is made while the session is initializing.
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
                                         ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
@@ -802,7 +802,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 try
                                 {
-                                    // Issue #74408: don't call Service at if Init.
+                                    // No alive check is made while the session is initializing.
                                     if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                                     {
                                         ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
@@ -904,7 +904,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         try
                         {
-                            // Issue #74408: don't call Service at if Init.
+                            // No alive check is made while the session is initializing.
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing)
                             {
                                 ProxyArch.Objects.ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retryCount);
