@@ -225,7 +225,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				// entries use the mapped OID.
 				if (data.OID_Long<0 && SessionInstance.MapOids.ContainsKey(data.OID_Long))
 				{
-					//Fix for SiplaceEdit Bug 33900: ContainsKey is checked instead of TryGetValue for performance reasons.
+					//ContainsKey is checked instead of TryGetValue for performance reasons.
 					//Changes to MapOids should only occur if there is a problem with the server or an new object is added.
 					data.OID_Long=SessionInstance.MapOids[data.OID_Long];
 				}
@@ -370,7 +370,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									// leaves local state unchanged.
 									if (value != null)
 									{
-										//Fix for SiplaceEdit Bug 28960: ParentId has to be the containerID not server Id.
+										//ParentId has to be the containerID not server Id.
 										GetChannel().set_TypeRef_Long(OID_Long, ParentId_Long, ServerObjectId, value.OID_Long);
 										_fieldTypeId.SetOID(value.OID_Long, SessionInstance);
 										// The old value is recorded before _fieldType is replaced,
@@ -380,7 +380,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										//Fix for SiplaceEdit Bug 28960: ParentId has to be the containerID not server Id.
+										//ParentId has to be the containerID not server Id.
 										GetChannel().set_Type_Long(OID_Long, ParentId_Long, ServerObjectId, null);
 										// OID 0 is written to mark that no type is referenced.
 										_fieldTypeId.SetOID(0, SessionInstance);
