@@ -23,7 +23,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             // The session must be set before the cache lookup below, because _session is read
             // right after and the re-parenting step may need it.
             SetSessionInstance(ProxyArch.Objects.Session.InitializingSessionForDeserialization);
-            // Ping #2816003 / #1731046
             // When a resource is deserialized, the object itself is added to the cache. 
             // This ensures, that the reference stored in the cache is used, while the data is already set.
             if (_session != null && IsResourceObject)
