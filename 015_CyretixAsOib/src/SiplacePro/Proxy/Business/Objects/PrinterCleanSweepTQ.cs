@@ -58,23 +58,23 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// Observe the additional meanings/constraints concerning proxy methods compared to those of the constructor with argument in this case.<br>
         /// Note: this just creates a PrinterCleanSweepTQ in server context. It does NOT place it in the application!
         /// </summary>
-        [Obsolete("This constructor only works when connecting to one SPI adapter. Please use PrinterCleanSweepTQ(ProxyArch.Session session) if you are connecting to more than one adapter.")] // TFS41670
+        [Obsolete("This constructor only works when connecting to one SPI adapter. Please use PrinterCleanSweepTQ(ProxyArch.Session session) if you are connecting to more than one adapter.")]
         public PrinterCleanSweepTQ () {
             // Construction asks the server to create the object and loads the returned contract.
             // The service is marked alive only after LoadData succeeds.
-            using (new Annotation.Log4NetRuntimeContextScope ("PrinterCleanSweepTQ()")) { // TFS36359
+            using (new Annotation.Log4NetRuntimeContextScope ("PrinterCleanSweepTQ()")) {
                 if (Log.IsDebugEnabled) {
-                    Log.DoLog("Starting PrinterCleanSweepTQ()");            // TFS36359
+                    Log.DoLog("Starting PrinterCleanSweepTQ()");
                 }
-                int nAttempt = 0;                                           // TFS36359
+                int nAttempt = 0;
                 
                 lock (LockObject) {
                     // The lock is held for the whole retry loop, so other calls on this object
                     // wait through every retry.
-                    while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) { // TFS36359
+                    while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
-                            if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) { // TFS36359
-                                ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt); // TFS36359
+                            if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) {
+                                ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt);
                             }
                             else {
                                 LoadData(GetChannel().Create()); 
@@ -82,14 +82,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 return;
                             }
                         }
-                        catch (System.ServiceModel.CommunicationException cex) { // TFS36358
-                            ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance); // TFS36358
+                        catch (System.ServiceModel.CommunicationException cex) {
+                            ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance);
                         }
-                        catch (System.Net.Sockets.SocketException sex) { // TFS36358
-                            ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance); // TFS36358
+                        catch (System.Net.Sockets.SocketException sex) {
+                            ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance);
                         }
                         catch (Exception ex) {
-                            Log.DoLog("PrinterCleanSweepTQ(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
+                            Log.DoLog("PrinterCleanSweepTQ(): Got exception!", Log.LogLevel.Error, ex);
                             throw;
                         }
                     } // while
@@ -104,17 +104,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         public PrinterCleanSweepTQ (Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.Session session) : base(session) {
             // This follows the same create-and-retry sequence as the parameterless constructor,
             // but uses the session it is given.
-            using (new Annotation.Log4NetRuntimeContextScope ("PrinterCleanSweepTQ(ProxyArch.Session session)")) { // TFS36359
+            using (new Annotation.Log4NetRuntimeContextScope ("PrinterCleanSweepTQ(ProxyArch.Session session)")) {
                 if (Log.IsDebugEnabled) {
-                    Log.DoLog("Starting PrinterCleanSweepTQ()");            // TFS36359
+                    Log.DoLog("Starting PrinterCleanSweepTQ()");
                 }
-                int nAttempt = 0;                                           // TFS36359
+                int nAttempt = 0;
                 
                 lock (LockObject) {
-                    while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) { // TFS36359
+                    while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
-                            if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) { // TFS36359
-                                ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt); // TFS36359
+                            if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) {
+                                ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt);
                             }
                             else {
                                 LoadData(GetChannel().Create()); 
@@ -122,14 +122,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 return;
                             }
                         }
-                        catch (System.ServiceModel.CommunicationException cex) { // TFS36358
-                            ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance); // TFS36358
+                        catch (System.ServiceModel.CommunicationException cex) {
+                            ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance);
                         }
-                        catch (System.Net.Sockets.SocketException sex) { // TFS36358
-                            ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance); // TFS36358
+                        catch (System.Net.Sockets.SocketException sex) {
+                            ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance);
                         }
                         catch (Exception ex) {
-                            Log.DoLog("PrinterCleanSweepTQ(ProxyArch.Session session): Got exception!", Log.LogLevel.Error, ex); // TFS38664
+                            Log.DoLog("PrinterCleanSweepTQ(ProxyArch.Session session): Got exception!", Log.LogLevel.Error, ex);
                             throw;
                         }
                     } // while
@@ -149,7 +149,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         : base(session) {
             SetParent(parent, true, true);
             LoadData(data);
-            AddToServerObjectSubObjectCache(parent);    // TFS36021
+            AddToServerObjectSubObjectCache(parent);
         }
         
         internal PrinterCleanSweepTQ (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterCleanSweepTQ data, ProxyArch.Interfaces.IObject parent, ProxyTypes.AssociationId aid, ProxyArch.Objects.Session session)
@@ -157,7 +157,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             SetParent(parent, false, true);
             LoadData(data); 
             _aid = aid;
-            AddToServerObjectSubObjectCache(parent);    // TFS36021
+            AddToServerObjectSubObjectCache(parent);
         }
         
         /// <summary>
@@ -174,7 +174,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             // The object is marked loaded so that LoadData or Reload is not expected before it is
             // used.
             IsLoaded = true;                                                /// treat this object as being loaded because we constructed it from a notification
-            AddToServerObjectSubObjectCache(parent);    // TFS36021
+            AddToServerObjectSubObjectCache(parent);
         }
         /// <summary>
         /// Fields keep their initialiser defaults, such as 23 and 80, because no data or
@@ -186,7 +186,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             UpdateObjectType(ProxyTypes.ObjectType.PrinterCleanSweepTQ);        
             _aid = aid;
             IsLoaded = true;                                                /// treat this object as being loaded because we constructed it from a notification
-            AddToServerObjectSubObjectCache(parent);    // TFS36021
+            AddToServerObjectSubObjectCache(parent);
         }
     
         /// <summary>
@@ -194,7 +194,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// this object unchanged.
         /// </summary>
         internal override void LoadDataFromBase (Contracts.Data.Architecture.BaseClasses.ObjectBase data) {
-            // TFS36315 - Unnecessary null check removed
             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterCleanSweepTQ test_data = data as Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PrinterCleanSweepTQ;
 
             if (test_data != null) {
@@ -235,13 +234,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 // OID.
                 SessionInstance.ObjectCache.AddNonServerNewlyCreated(OID_Long, this);
                 //// PrinterCleanSweepTQ data.
-                _fieldWet = data.Wet;                                // TFS38001
-                _fieldVac = data.Vac;                                // TFS38001
-                _fieldFabricAdvanceBefore = data.FabricAdvanceBefore; // TFS38001 
-                _fieldCleanSweepSpeed = data.CleanSweepSpeed;         // TFS38001  
+                _fieldWet = data.Wet;
+                _fieldVac = data.Vac;
+                _fieldFabricAdvanceBefore = data.FabricAdvanceBefore;
+                _fieldCleanSweepSpeed = data.CleanSweepSpeed;
                 // The stored integer is cast straight to PowerLevel, and its range is not checked
                 // here. An integer with no named member still loads as an enum value.
-                _fieldVacuumPowerLevel = (ProxyBizTypes.PowerLevel)data.VacuumPowerLevel_Int; // TFS38001 
+                _fieldVacuumPowerLevel = (ProxyBizTypes.PowerLevel)data.VacuumPowerLevel_Int;
                 
                 // Resource objects are also registered in the static cache, the same one
                 // OnDeserialization fills. This lets later lookups by OID find this instance.
@@ -262,36 +261,36 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// Reloads this PrinterCleanSweepTQ instance's data contract from the server.
         /// </summary>
         public override void Reload() {
-            using (new Annotation.Log4NetRuntimeContextScope ("Reload")) { // TFS36359
+            using (new Annotation.Log4NetRuntimeContextScope ("Reload")) {
                 if (Log.IsDebugEnabled) {
-                    Log.DoLog("Starting PrinterCleanSweepTQ.Reload()");            // TFS36359
+                    Log.DoLog("Starting PrinterCleanSweepTQ.Reload()");
                 }
-                int nAttempt = 0;                                           // TFS36359
+                int nAttempt = 0;
                 
                 lock (LockObject) {
-                    while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) { // TFS36359
+                    while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
-                            if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) { // TFS36359
-                                ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt); // TFS36359
+                            if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) {
+                                ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt);
                             }
                             else {
                                 // The server is addressed by this object's OID, its parent's id
                                 // and the server object id. The reply is loaded through LoadData,
                                 // so a loaded resource object is left unchanged.
-                                Contracts.Data.Business.Objects.PrinterCleanSweepTQ data = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId); // TFS37983
+                                Contracts.Data.Business.Objects.PrinterCleanSweepTQ data = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
                                 LoadData (data);
                                 SessionInstance.IsServiceAlive = true;      /// success
                                 return;
                             }
                         }
-                        catch (System.ServiceModel.CommunicationException cex) { // TFS36358
-                            ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance); // TFS36358
+                        catch (System.ServiceModel.CommunicationException cex) {
+                            ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance);
                         }
-                        catch (System.Net.Sockets.SocketException sex) { // TFS36358
-                            ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance); // TFS36358
+                        catch (System.Net.Sockets.SocketException sex) {
+                            ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance);
                         }
                         catch (Exception ex) {
-                            Log.DoLog("PrinterCleanSweepTQ.Reload(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
+                            Log.DoLog("PrinterCleanSweepTQ.Reload(): Got exception!", Log.LogLevel.Error, ex);
                             throw;
                         }
                     } // while
@@ -304,7 +303,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         #region UpdateProperty_Wet
         [DefaultValue(false)]
         [ProxyAs::PropertyStereoType (ProxyArch.Types.PropertyType.Primitive)]
-        [ProxyAs::Model (true)] // TFS36363
+        [ProxyAs::Model (true)]
         [ProxyAs::Documentation ("")]
         public bool Wet {                                          
             get { 
@@ -316,7 +315,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             // the old value is recorded for rollback, and only then is the field written. If the
             // server call throws, the field keeps its old value.
             set {
-                using (new Annotation.Log4NetRuntimeContextScope ("set_bool Wet")) { // TFS36359
+                using (new Annotation.Log4NetRuntimeContextScope ("set_bool Wet")) {
                     // Equality is tested before any transaction is opened, so setting the current
                     // value costs nothing and leaves no rollback entry.
                     if (_fieldWet.Equals(value)) { 
@@ -324,45 +323,45 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     }
                     // The transaction scope is committed only after the retry loop ends. An
                     // exception that is rethrown skips the Commit.
-                    using (ProxyObjs.TransactionScope transactionScope = new ProxyObjs.TransactionScope(SessionInstance)) { // TFS36250
-                        int nAttempt = 0;                                           // TFS36359
+                    using (ProxyObjs.TransactionScope transactionScope = new ProxyObjs.TransactionScope(SessionInstance)) {
+                        int nAttempt = 0;
 
                         lock (LockObject) {
                             // The attempt counter is advanced only inside ForceCheckAlive and
                             // HandleCommunicationError. A successful call breaks out of the loop
                             // on its first pass.
-                            while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) { // TFS36359
+                            while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
                                     // While the service is marked dead and the session is not
                                     // initializing, each pass only checks whether the service is
                                     // alive. The real call is made on a later pass.
-                                    if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) { // TFS36359
-                                        ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt); // TFS36359
+                                    if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) {
+                                        ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt);
                                     }
                                     else {
-                                        GetChannel().set_Wet_Long(OID_Long, ParentId_Long, ServerObjectId, value); // TFS37983
+                                        GetChannel().set_Wet_Long(OID_Long, ParentId_Long, ServerObjectId, value);
                                         // The old value must be captured before the field is
                                         // overwritten on the next line, or the undo would restore
                                         // the new value.
-                                        RollbackManager.Set (_fieldWet, ProxyTypes.PropertyId.PrinterCleanSweepTQ_Wet, this); // TFS36587
+                                        RollbackManager.Set (_fieldWet, ProxyTypes.PropertyId.PrinterCleanSweepTQ_Wet, this);
                                         _fieldWet = value;
                                         SessionInstance.IsServiceAlive = true;      /// success
-                                        break;                                      // TFS36359
+                                        break;
                                     }
                                 }
-                                catch (System.ServiceModel.CommunicationException cex) { // TFS36358
-                                    ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance); // TFS36358
+                                catch (System.ServiceModel.CommunicationException cex) {
+                                    ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance);
                                 }
-                                catch (System.Net.Sockets.SocketException sex) { // TFS36358
-                                    ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance); // TFS36358
+                                catch (System.Net.Sockets.SocketException sex) {
+                                    ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance);
                                 }
                                 catch (Exception ex) {
-                                    Log.DoLog("PrinterCleanSweepTQ:bool Wet: Got exception!", Log.LogLevel.Error, ex); // TFS38664
+                                    Log.DoLog("PrinterCleanSweepTQ:bool Wet: Got exception!", Log.LogLevel.Error, ex);
                                     throw;
                                 }
                             } // while
                         }
-                        transactionScope.Commit(); // TFS36250
+                        transactionScope.Commit();
                     }
                 }
             }
@@ -372,7 +371,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         #region UpdateProperty_Vac
         [DefaultValue(false)]
         [ProxyAs::PropertyStereoType (ProxyArch.Types.PropertyType.Primitive)]
-        [ProxyAs::Model (true)] // TFS36363
+        [ProxyAs::Model (true)]
         [ProxyAs::Documentation ("")]
         public bool Vac {                                          
             get { 
@@ -380,40 +379,40 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             }
             
             set {
-                using (new Annotation.Log4NetRuntimeContextScope ("set_bool Vac")) { // TFS36359
+                using (new Annotation.Log4NetRuntimeContextScope ("set_bool Vac")) {
                     if (_fieldVac.Equals(value)) { 
                         return;
                     }
-                    using (ProxyObjs.TransactionScope transactionScope = new ProxyObjs.TransactionScope(SessionInstance)) { // TFS36250
-                        int nAttempt = 0;                                           // TFS36359
+                    using (ProxyObjs.TransactionScope transactionScope = new ProxyObjs.TransactionScope(SessionInstance)) {
+                        int nAttempt = 0;
 
                         lock (LockObject) {
-                            while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) { // TFS36359
+                            while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
-                                    if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) { // TFS36359
-                                        ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt); // TFS36359
+                                    if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) {
+                                        ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt);
                                     }
                                     else {
-                                        GetChannel().set_Vac_Long(OID_Long, ParentId_Long, ServerObjectId, value); // TFS37983
-                                        RollbackManager.Set (_fieldVac, ProxyTypes.PropertyId.PrinterCleanSweepTQ_Vac, this); // TFS36587
+                                        GetChannel().set_Vac_Long(OID_Long, ParentId_Long, ServerObjectId, value);
+                                        RollbackManager.Set (_fieldVac, ProxyTypes.PropertyId.PrinterCleanSweepTQ_Vac, this);
                                         _fieldVac = value;
                                         SessionInstance.IsServiceAlive = true;      /// success
-                                        break;                                      // TFS36359
+                                        break;
                                     }
                                 }
-                                catch (System.ServiceModel.CommunicationException cex) { // TFS36358
-                                    ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance); // TFS36358
+                                catch (System.ServiceModel.CommunicationException cex) {
+                                    ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance);
                                 }
-                                catch (System.Net.Sockets.SocketException sex) { // TFS36358
-                                    ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance); // TFS36358
+                                catch (System.Net.Sockets.SocketException sex) {
+                                    ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance);
                                 }
                                 catch (Exception ex) {
-                                    Log.DoLog("PrinterCleanSweepTQ:bool Vac: Got exception!", Log.LogLevel.Error, ex); // TFS38664
+                                    Log.DoLog("PrinterCleanSweepTQ:bool Vac: Got exception!", Log.LogLevel.Error, ex);
                                     throw;
                                 }
                             } // while
                         }
-                        transactionScope.Commit(); // TFS36250
+                        transactionScope.Commit();
                     }
                 }
             }
@@ -428,7 +427,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [ProxyAs::RangeValue (4, 30)]
         [DefaultValue(23)]
         [ProxyAs::PropertyStereoType (ProxyArch.Types.PropertyType.Primitive)]
-        [ProxyAs::Model (true)] // TFS36363
+        [ProxyAs::Model (true)]
         [ProxyAs::Documentation ("")]
         public double FabricAdvanceBefore {                                          
             get { 
@@ -436,42 +435,42 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             }
             
             set {
-                using (new Annotation.Log4NetRuntimeContextScope ("set_double FabricAdvanceBefore")) { // TFS36359
+                using (new Annotation.Log4NetRuntimeContextScope ("set_double FabricAdvanceBefore")) {
                     // double.Equals treats NaN as equal to NaN and 0.0 as equal to -0.0. So
                     // setting NaN over NaN, or -0.0 over 0.0, sends nothing to the server.
                     if (_fieldFabricAdvanceBefore.Equals(value)) { 
                         return;
                     }
-                    using (ProxyObjs.TransactionScope transactionScope = new ProxyObjs.TransactionScope(SessionInstance)) { // TFS36250
-                        int nAttempt = 0;                                           // TFS36359
+                    using (ProxyObjs.TransactionScope transactionScope = new ProxyObjs.TransactionScope(SessionInstance)) {
+                        int nAttempt = 0;
 
                         lock (LockObject) {
-                            while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) { // TFS36359
+                            while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
-                                    if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) { // TFS36359
-                                        ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt); // TFS36359
+                                    if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) {
+                                        ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt);
                                     }
                                     else {
-                                        GetChannel().set_FabricAdvanceBefore_Long(OID_Long, ParentId_Long, ServerObjectId, value); // TFS37983
-                                        RollbackManager.Set (_fieldFabricAdvanceBefore, ProxyTypes.PropertyId.PrinterCleanSweepTQ_FabricAdvanceBefore, this); // TFS36587
+                                        GetChannel().set_FabricAdvanceBefore_Long(OID_Long, ParentId_Long, ServerObjectId, value);
+                                        RollbackManager.Set (_fieldFabricAdvanceBefore, ProxyTypes.PropertyId.PrinterCleanSweepTQ_FabricAdvanceBefore, this);
                                         _fieldFabricAdvanceBefore = value;
                                         SessionInstance.IsServiceAlive = true;      /// success
-                                        break;                                      // TFS36359
+                                        break;
                                     }
                                 }
-                                catch (System.ServiceModel.CommunicationException cex) { // TFS36358
-                                    ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance); // TFS36358
+                                catch (System.ServiceModel.CommunicationException cex) {
+                                    ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance);
                                 }
-                                catch (System.Net.Sockets.SocketException sex) { // TFS36358
-                                    ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance); // TFS36358
+                                catch (System.Net.Sockets.SocketException sex) {
+                                    ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance);
                                 }
                                 catch (Exception ex) {
-                                    Log.DoLog("PrinterCleanSweepTQ:double FabricAdvanceBefore: Got exception!", Log.LogLevel.Error, ex); // TFS38664
+                                    Log.DoLog("PrinterCleanSweepTQ:double FabricAdvanceBefore: Got exception!", Log.LogLevel.Error, ex);
                                     throw;
                                 }
                             } // while
                         }
-                        transactionScope.Commit(); // TFS36250
+                        transactionScope.Commit();
                     }
                 }
             }
@@ -486,7 +485,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         [ProxyAs::RangeValue (10, 200)]
         [DefaultValue(80)]
         [ProxyAs::PropertyStereoType (ProxyArch.Types.PropertyType.Primitive)]
-        [ProxyAs::Model (true)] // TFS36363
+        [ProxyAs::Model (true)]
         [ProxyAs::Documentation ("")]
         public double CleanSweepSpeed {                                          
             get { 
@@ -494,40 +493,40 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             }
             
             set {
-                using (new Annotation.Log4NetRuntimeContextScope ("set_double CleanSweepSpeed")) { // TFS36359
+                using (new Annotation.Log4NetRuntimeContextScope ("set_double CleanSweepSpeed")) {
                     if (_fieldCleanSweepSpeed.Equals(value)) { 
                         return;
                     }
-                    using (ProxyObjs.TransactionScope transactionScope = new ProxyObjs.TransactionScope(SessionInstance)) { // TFS36250
-                        int nAttempt = 0;                                           // TFS36359
+                    using (ProxyObjs.TransactionScope transactionScope = new ProxyObjs.TransactionScope(SessionInstance)) {
+                        int nAttempt = 0;
 
                         lock (LockObject) {
-                            while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) { // TFS36359
+                            while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
-                                    if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) { // TFS36359
-                                        ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt); // TFS36359
+                                    if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) {
+                                        ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt);
                                     }
                                     else {
-                                        GetChannel().set_CleanSweepSpeed_Long(OID_Long, ParentId_Long, ServerObjectId, value); // TFS37983
-                                        RollbackManager.Set (_fieldCleanSweepSpeed, ProxyTypes.PropertyId.PrinterCleanSweepTQ_CleanSweepSpeed, this); // TFS36587
+                                        GetChannel().set_CleanSweepSpeed_Long(OID_Long, ParentId_Long, ServerObjectId, value);
+                                        RollbackManager.Set (_fieldCleanSweepSpeed, ProxyTypes.PropertyId.PrinterCleanSweepTQ_CleanSweepSpeed, this);
                                         _fieldCleanSweepSpeed = value;
                                         SessionInstance.IsServiceAlive = true;      /// success
-                                        break;                                      // TFS36359
+                                        break;
                                     }
                                 }
-                                catch (System.ServiceModel.CommunicationException cex) { // TFS36358
-                                    ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance); // TFS36358
+                                catch (System.ServiceModel.CommunicationException cex) {
+                                    ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance);
                                 }
-                                catch (System.Net.Sockets.SocketException sex) { // TFS36358
-                                    ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance); // TFS36358
+                                catch (System.Net.Sockets.SocketException sex) {
+                                    ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance);
                                 }
                                 catch (Exception ex) {
-                                    Log.DoLog("PrinterCleanSweepTQ:double CleanSweepSpeed: Got exception!", Log.LogLevel.Error, ex); // TFS38664
+                                    Log.DoLog("PrinterCleanSweepTQ:double CleanSweepSpeed: Got exception!", Log.LogLevel.Error, ex);
                                     throw;
                                 }
                             } // while
                         }
-                        transactionScope.Commit(); // TFS36250
+                        transactionScope.Commit();
                     }
                 }
             }
@@ -537,7 +536,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         #region UpdateProperty_VacuumPowerLevel
         [DefaultValue(ProxyBizTypes.PowerLevel.High)]
         [ProxyAs::PropertyStereoType (ProxyArch.Types.PropertyType.Primitive)]
-        [ProxyAs::Model (true)] // TFS36363
+        [ProxyAs::Model (true)]
         [ProxyAs::Documentation ("")]
         public ProxyBizTypes.PowerLevel VacuumPowerLevel {                                          
             get { 
@@ -545,42 +544,42 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             }
             
             set {
-                using (new Annotation.Log4NetRuntimeContextScope ("set_ProxyBizTypes.PowerLevel VacuumPowerLevel")) { // TFS36359
+                using (new Annotation.Log4NetRuntimeContextScope ("set_ProxyBizTypes.PowerLevel VacuumPowerLevel")) {
                     if (_fieldVacuumPowerLevel.Equals(value)) { 
                         return;
                     }
-                    using (ProxyObjs.TransactionScope transactionScope = new ProxyObjs.TransactionScope(SessionInstance)) { // TFS36250
-                        int nAttempt = 0;                                           // TFS36359
+                    using (ProxyObjs.TransactionScope transactionScope = new ProxyObjs.TransactionScope(SessionInstance)) {
+                        int nAttempt = 0;
 
                         lock (LockObject) {
-                            while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) { // TFS36359
+                            while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) {
                                 try {
-                                    if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) { // TFS36359
-                                        ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt); // TFS36359
+                                    if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) {
+                                        ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt);
                                     }
                                     else {
                                         // The enum travels over the channel as its int value,
                                         // matching the int read back in LoadData.
-                                        GetChannel().set_VacuumPowerLevel_Int_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value); // TFS37983
-                                        RollbackManager.Set (_fieldVacuumPowerLevel, ProxyTypes.PropertyId.PrinterCleanSweepTQ_VacuumPowerLevel, this); // TFS36587
+                                        GetChannel().set_VacuumPowerLevel_Int_Long(OID_Long, ParentId_Long, ServerObjectId, (int)value);
+                                        RollbackManager.Set (_fieldVacuumPowerLevel, ProxyTypes.PropertyId.PrinterCleanSweepTQ_VacuumPowerLevel, this);
                                         _fieldVacuumPowerLevel = value;
                                         SessionInstance.IsServiceAlive = true;      /// success
-                                        break;                                      // TFS36359
+                                        break;
                                     }
                                 }
-                                catch (System.ServiceModel.CommunicationException cex) { // TFS36358
-                                    ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance); // TFS36358
+                                catch (System.ServiceModel.CommunicationException cex) {
+                                    ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance);
                                 }
-                                catch (System.Net.Sockets.SocketException sex) { // TFS36358
-                                    ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance); // TFS36358
+                                catch (System.Net.Sockets.SocketException sex) {
+                                    ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance);
                                 }
                                 catch (Exception ex) {
-                                    Log.DoLog("PrinterCleanSweepTQ:ProxyBizTypes.PowerLevel VacuumPowerLevel: Got exception!", Log.LogLevel.Error, ex); // TFS38664
+                                    Log.DoLog("PrinterCleanSweepTQ:ProxyBizTypes.PowerLevel VacuumPowerLevel: Got exception!", Log.LogLevel.Error, ex);
                                     throw;
                                 }
                             } // while
                         }
-                        transactionScope.Commit(); // TFS36250
+                        transactionScope.Commit();
                     }
                 }
             }
@@ -592,35 +591,35 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// indicated by receiving an AssociationUpdated notification. It is called after the contained value was updated.<br/>
         /// </summary>
         protected override void OnUpdatedAssociation() {
-            using (new Annotation.Log4NetRuntimeContextScope ("OnUpdatedAssociation")) { // TFS36359
+            using (new Annotation.Log4NetRuntimeContextScope ("OnUpdatedAssociation")) {
                 if (Log.IsDebugEnabled) {
-                    Log.DoLog("Starting PrinterCleanSweepTQ.OnUpdatedAssociation()");            // TFS36359
+                    Log.DoLog("Starting PrinterCleanSweepTQ.OnUpdatedAssociation()");
                 }
-                int nAttempt = 0;                                           // TFS36359
+                int nAttempt = 0;
 
                 lock (LockObject) {
-                    while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) { // TFS36359
+                    while (nAttempt < SessionInstance.MaxNumberOfRetryAttempts) {
                         try {
                             // The retry pattern matches the constructors: success returns at once,
                             // and communication faults consume an attempt.
-                            if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) { // TFS36359
-                                ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt); // TFS36359
+                            if (false == SessionInstance.IsServiceAlive && false == SessionInstance.IsInitializing) {
+                                ProxyRBH.ForceCheckAlive(SessionInstance, ref nAttempt);
                             }
                             else {
                                 // The association id is sent as its int value.
-                                GetChannel().AssociationChanged_Int_Long(ServerObjectId, ParentId_Long, ServerObjectId, (int)_aid); // TFS37983
+                                GetChannel().AssociationChanged_Int_Long(ServerObjectId, ParentId_Long, ServerObjectId, (int)_aid);
                                 SessionInstance.IsServiceAlive = true;      /// success
                                 return;
                             }
                         }
-                        catch (System.ServiceModel.CommunicationException cex) { // TFS36358
-                            ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance); // TFS36358
+                        catch (System.ServiceModel.CommunicationException cex) {
+                            ProxyRBH.HandleCommunicationError(ref nAttempt, cex, SessionInstance);
                         }
-                        catch (System.Net.Sockets.SocketException sex) { // TFS36358
-                            ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance); // TFS36358
+                        catch (System.Net.Sockets.SocketException sex) {
+                            ProxyRBH.HandleCommunicationError(ref nAttempt, sex, SessionInstance);
                         }
                         catch (Exception ex) {
-                            Log.DoLog("PrinterCleanSweepTQ.OnUpdatedAssociation(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
+                            Log.DoLog("PrinterCleanSweepTQ.OnUpdatedAssociation(): Got exception!", Log.LogLevel.Error, ex);
                             throw;
                         }
                     } // while
@@ -634,10 +633,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// channel the session has replaced is picked up on the next call.
         /// </summary>
         private Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.IPrinterCleanSweepTQ GetChannel() {
-            return ProxyObjs.SessionManager.GetChannel<Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.IPrinterCleanSweepTQ>("IPrinterCleanSweepTQ", SessionInstance); // TFS37983
+            return ProxyObjs.SessionManager.GetChannel<Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.IPrinterCleanSweepTQ>("IPrinterCleanSweepTQ", SessionInstance);
         }
 
-        object ProxyIntfcs.IProxy.GetProxy() { // TFS37210
+        object ProxyIntfcs.IProxy.GetProxy() {
             return GetChannel();
         }
         #endregion GetChannel
@@ -659,7 +658,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             // Packets are applied in the order they arrive. Each one carries its own version,
             // which is handed to SetVersionAndUpdate along with the new value.
             foreach (Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.NotificationUpdatePacket packet in notificationUpdate.Packets) {
-                int nPacketVersion = packet.Version;    // TFS36902
+                int nPacketVersion = packet.Version;
                 // Property ids this class does not own go to the custom hook, so subclass-specific
                 // properties can still be updated.
                 switch ((ProxyTypes.PropertyId)packet.PropertyId_Int) {
@@ -667,24 +666,24 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     case ProxyTypes.PropertyId.PrinterCleanSweepTQ_Wet:
                         // NewValue is unboxed straight to bool. A packet whose value has a
                         // different type throws InvalidCastException here.
-                        SetVersionAndUpdate(ProxyTypes.PropertyId.PrinterCleanSweepTQ_Wet, nPacketVersion, ref _fieldWet, (bool)packet.NewValue); // TFS36563 - TFS36564
+                        SetVersionAndUpdate(ProxyTypes.PropertyId.PrinterCleanSweepTQ_Wet, nPacketVersion, ref _fieldWet, (bool)packet.NewValue);
                         break;
                 
                     case ProxyTypes.PropertyId.PrinterCleanSweepTQ_Vac:
-                        SetVersionAndUpdate(ProxyTypes.PropertyId.PrinterCleanSweepTQ_Vac, nPacketVersion, ref _fieldVac, (bool)packet.NewValue); // TFS36563 - TFS36564
+                        SetVersionAndUpdate(ProxyTypes.PropertyId.PrinterCleanSweepTQ_Vac, nPacketVersion, ref _fieldVac, (bool)packet.NewValue);
                         break;
                 
                     case ProxyTypes.PropertyId.PrinterCleanSweepTQ_FabricAdvanceBefore:
-                        SetVersionAndUpdate(ProxyTypes.PropertyId.PrinterCleanSweepTQ_FabricAdvanceBefore, nPacketVersion, ref _fieldFabricAdvanceBefore, (double)packet.NewValue); // TFS36563 - TFS36564
+                        SetVersionAndUpdate(ProxyTypes.PropertyId.PrinterCleanSweepTQ_FabricAdvanceBefore, nPacketVersion, ref _fieldFabricAdvanceBefore, (double)packet.NewValue);
                         break;
                 
                     case ProxyTypes.PropertyId.PrinterCleanSweepTQ_CleanSweepSpeed:
-                        SetVersionAndUpdate(ProxyTypes.PropertyId.PrinterCleanSweepTQ_CleanSweepSpeed, nPacketVersion, ref _fieldCleanSweepSpeed, (double)packet.NewValue); // TFS36563 - TFS36564
+                        SetVersionAndUpdate(ProxyTypes.PropertyId.PrinterCleanSweepTQ_CleanSweepSpeed, nPacketVersion, ref _fieldCleanSweepSpeed, (double)packet.NewValue);
                         break;
                 
                     case ProxyTypes.PropertyId.PrinterCleanSweepTQ_VacuumPowerLevel:
                         // NewValue is cast straight to PowerLevel, with no range check.
-                        SetVersionAndUpdate(ProxyTypes.PropertyId.PrinterCleanSweepTQ_VacuumPowerLevel, nPacketVersion, ref _fieldVacuumPowerLevel, (ProxyBizTypes.PowerLevel)packet.NewValue); // TFS36563 - TFS36564
+                        SetVersionAndUpdate(ProxyTypes.PropertyId.PrinterCleanSweepTQ_VacuumPowerLevel, nPacketVersion, ref _fieldVacuumPowerLevel, (ProxyBizTypes.PowerLevel)packet.NewValue);
                         break;
                 
                     default:
@@ -712,21 +711,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <param name="nOid"></param>
         /// <returns></returns>
         public override ProxyIntfcs.IObject FindObject(long nOid) {
-            ProxyIntfcs.IObject obj = null;                             // TFS41161
+            ProxyIntfcs.IObject obj = null;
           
             if (Log.IsDebugEnabled) {
-                Log.DoLog("Starting PrinterCleanSweepTQ[{1}]:FindObject({0})", nOid, OID_Long);           // TFS41161 Entering {0}.{1}, [{2}]  -  That way the logs are searchable with {1} filled in by OID instance.
+                Log.DoLog("Starting PrinterCleanSweepTQ[{1}]:FindObject({0})", nOid, OID_Long);           // Entering {0}.{1}, [{2}]  -  That way the logs are searchable with {1} filled in by OID instance.
             }
             
             try {
-                obj = InternalFindObject(nOid);                                  // TFS41161
+                obj = InternalFindObject(nOid);
             }
-            catch (Exception ex) { // TFS36359
-                Log.DoLog("PrinterCleanSweepTQ.FindObject(): Got exception!", Log.LogLevel.Error, ex); // TFS38664 
-                throw; // TFS36359
+            catch (Exception ex) {
+                Log.DoLog("PrinterCleanSweepTQ.FindObject(): Got exception!", Log.LogLevel.Error, ex);
+                throw;
             }
             finally {
-                // TFS41161 Added the following Else block to align with the EPL Shared Code Base Implementation
+                // Added the following Else block to align with the EPL Shared Code Base Implementation
                 if (obj != null) {
                     Log.DoLog("PrinterCleanSweepTQ[{2}].FindObject({0}) found object type: {1}", nOid, obj.GetType().Name, OID_Long);
                 }
@@ -751,22 +750,22 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <param name="nOid"></param>
         /// <returns></returns>
         public override ProxyIntfcs.IObject FindObjectDeep(long nOid) {
-            using (new Annotation.Log4NetRuntimeContextScope ("FindObjectDeep")) { // TFS36359
-                ProxyIntfcs.IObject obj = null;                 // TFS41161
+            using (new Annotation.Log4NetRuntimeContextScope ("FindObjectDeep")) {
+                ProxyIntfcs.IObject obj = null;
             
                 if (Log.IsDebugEnabled) {
-                    Log.DoLog("Starting PrinterCleanSweepTQ[{1}]:FindObjectDeep({0})", nOid, OID_Long);   // TFS41161 Entering {0}.{1}, [{2}]  -  That way the logs are searchable with {1} filled in by OID instance.
+                    Log.DoLog("Starting PrinterCleanSweepTQ[{1}]:FindObjectDeep({0})", nOid, OID_Long);   // Entering {0}.{1}, [{2}]  -  That way the logs are searchable with {1} filled in by OID instance.
                 }
                 
                 try {
-                    obj = InternalFindObjectDeep(nOid);                      // TFS41161
+                    obj = InternalFindObjectDeep(nOid);
                 }
-                catch (Exception ex) { // TFS36359
-                    Log.DoLog("PrinterCleanSweepTQ.FindObjectDeep(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
-                    throw; // TFS36359
+                catch (Exception ex) {
+                    Log.DoLog("PrinterCleanSweepTQ.FindObjectDeep(): Got exception!", Log.LogLevel.Error, ex);
+                    throw;
                 }
                 finally {
-                    // TFS41161 Added the following Else block to align with the EPL Shared Code Base Implementation
+                    // Added the following Else block to align with the EPL Shared Code Base Implementation
                     if (obj != null) {
                         Log.DoLog("PrinterCleanSweepTQ[{2}].FindObjectDeep({0}) found object type: {1}", nOid, obj.GetType().Name, OID_Long);
                     }
@@ -791,7 +790,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// </list>
         /// </param>
         public override void GetChildServerObjects (bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ProxyArch.BaseClasses.ServerObjectBase, int> dictServerObjects) {
-            using (new Annotation.Log4NetRuntimeContextScope ("GetChildServerObjects")) { // TFS36359
+            using (new Annotation.Log4NetRuntimeContextScope ("GetChildServerObjects")) {
                 // The argument is checked before the try block, so a null dictionary throws
                 // without the error being logged here.
                 if (dictServerObjects == null) {
@@ -799,18 +798,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 }
           
                 if (Log.IsDebugEnabled) {
-                    Log.DoLog("Starting PrinterCleanSweepTQ[{2}]:GetChildServerObjects({0},{1})", bOnlyIncludeLoaded, nHierarchyLevel, OID_Long); // TFS41161 Entering {0}.{1}, [{2}]  -  That way the logs are searchable with {1} filled in by OID instance.
+                    Log.DoLog("Starting PrinterCleanSweepTQ[{2}]:GetChildServerObjects({0},{1})", bOnlyIncludeLoaded, nHierarchyLevel, OID_Long); // Entering {0}.{1}, [{2}]  -  That way the logs are searchable with {1} filled in by OID instance.
                 }
                 
                 try {
-                    InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects); // TFS41161
+                    InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
                 }
                 catch (Exception ex) { 
-                    Log.DoLog("PrinterCleanSweepTQ.GetChildServerObjects(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
+                    Log.DoLog("PrinterCleanSweepTQ.GetChildServerObjects(): Got exception!", Log.LogLevel.Error, ex);
                     throw;
                 }
                 finally {
-                    // TFS41161 Added the following Else block to align with the EPL Shared Code Base Implementation
+                    // Added the following Else block to align with the EPL Shared Code Base Implementation
                     Log.DoLog("PrinterCleanSweepTQ[{2}]:GetChildServerObjects({0},{1}) returning {3} objects.", bOnlyIncludeLoaded, nHierarchyLevel, OID_Long, dictServerObjects.Count);
                 }
             }
@@ -828,11 +827,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             }
           
             try {
-                InternalGetChildSubObjects(childObjects);                // TFS41161
+                InternalGetChildSubObjects(childObjects);
             }
             catch (Exception ex) {
-                Log.DoLog("PrinterCleanSweepTQ.GetChildSubObjects(): Got exception!", Log.LogLevel.Error, ex); // TFS36359, // TFS38664
-                throw; // TFS36359
+                Log.DoLog("PrinterCleanSweepTQ.GetChildSubObjects(): Got exception!", Log.LogLevel.Error, ex);
+                throw;
             }
         }
         /// <summary>
@@ -850,20 +849,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <param name="nOid"></param>
         /// <returns></returns>
         public override ProxyIntfcs.IObject FindServerObject(long nServerObjectId) {
-            ProxyIntfcs.IObject obj = null;                 // TFS41161
+            ProxyIntfcs.IObject obj = null;
           
             if (Log.IsDebugEnabled) {
-                Log.DoLog("Starting PrinterCleanSweepTQ[{1}]:FindServerObject({0})", nServerObjectId, OID_Long);    // TFS41161 Entering {0}.{1}, [{2}]  -  That way the logs are searchable with {1} filled in by OID instance.
+                Log.DoLog("Starting PrinterCleanSweepTQ[{1}]:FindServerObject({0})", nServerObjectId, OID_Long);    // Entering {0}.{1}, [{2}]  -  That way the logs are searchable with {1} filled in by OID instance.
             }
             try {
-                obj = InternalFindServerObject(nServerObjectId);         // TFS41161
+                obj = InternalFindServerObject(nServerObjectId);
             }
-            catch (Exception ex) { // TFS36359
-                Log.DoLog("PrinterCleanSweepTQ.FindServerObject(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
-                throw; // TFS36359
+            catch (Exception ex) {
+                Log.DoLog("PrinterCleanSweepTQ.FindServerObject(): Got exception!", Log.LogLevel.Error, ex);
+                throw;
             }
             finally {
-                // TFS41161 Added the following Else block to align with the EPL Shared Code Base Implementation
+                // Added the following Else block to align with the EPL Shared Code Base Implementation
                 if (obj != null) {
                     Log.DoLog("PrinterCleanSweepTQ[{2}].FindServerObject({0}) found object type: {1}", nServerObjectId, obj.GetType().Name, OID_Long);
                 }
@@ -889,21 +888,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// <param name="nOid"></param>
         /// <returns></returns>
         public override bool IsReferencedInHierarchy(long nOid) {
-            using (new Annotation.Log4NetRuntimeContextScope ("IsReferencedInHierarchy")) { // TFS36359
-                bool bRetVal = false;                               // TFS41161
+            using (new Annotation.Log4NetRuntimeContextScope ("IsReferencedInHierarchy")) {
+                bool bRetVal = false;
             
                 if (Log.IsDebugEnabled) {
-                    Log.DoLog("Starting PrinterCleanSweepTQ[{1}]:IsReferencedInHierarchy({0})", nOid, OID_Long); // TFS41161 Entering {0}.{1}, [{2}]  -  That way the logs are searchable with {1} filled in by OID instance.
+                    Log.DoLog("Starting PrinterCleanSweepTQ[{1}]:IsReferencedInHierarchy({0})", nOid, OID_Long); // Entering {0}.{1}, [{2}]  -  That way the logs are searchable with {1} filled in by OID instance.
                 }
                 try {
-                    bRetVal = InternalIsReferencedInHierarchy(nOid);     // TFS41161
+                    bRetVal = InternalIsReferencedInHierarchy(nOid);
                 }
-                catch (Exception ex) { // TFS36359    
-                    Log.DoLog("PrinterCleanSweepTQ.IsReferencedInHierarchy(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
-                    throw; // TFS36359
+                catch (Exception ex) {
+                    Log.DoLog("PrinterCleanSweepTQ.IsReferencedInHierarchy(): Got exception!", Log.LogLevel.Error, ex);
+                    throw;
                 }
                 finally {
-                    // TFS41161 Added the following Else block to align with the EPL Shared Code Base Implementation
+                    // Added the following Else block to align with the EPL Shared Code Base Implementation
                     Log.DoLog("PrinterCleanSweepTQ[{2}].IsReferencedInHierarchy({0}) returning: {1}", nOid, bRetVal, OID_Long);
                 }
                 return bRetVal;
@@ -956,7 +955,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 default:
                     // Property ids this class does not own go to the custom undo hook, which
                     // returns the value it displaced.
-                    orig = OnCustomUndo(pid, orig);                     // TFS36587
+                    orig = OnCustomUndo(pid, orig);
                     break;
             }
         }
@@ -987,8 +986,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 return OnInternalFindObject(nOid);           /// try children (Custom)
             }
             catch (Exception ex) { 
-                Log.DoLog("PrinterCleanSweepTQ.InternalFindObject(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
-                throw; // TFS36359
+                Log.DoLog("PrinterCleanSweepTQ.InternalFindObject(): Got exception!", Log.LogLevel.Error, ex);
+                throw;
             }
         }
         /// <summary>
@@ -1016,9 +1015,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 }
                 return OnInternalFindObjectDeep(nOid);           /// try children
             }
-            catch (Exception ex) { // TFS36359
-                Log.DoLog("PrinterCleanSweepTQ.InternalFindObjectDeep(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
-                throw; // TFS36359
+            catch (Exception ex) {
+                Log.DoLog("PrinterCleanSweepTQ.InternalFindObjectDeep(): Got exception!", Log.LogLevel.Error, ex);
+                throw;
             }
         }
 
@@ -1040,9 +1039,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             try {
                 return OnInternalFindServerObject(nServerObjectId);           /// try children
             }
-            catch (Exception ex) { // TFS36359    
-                Log.DoLog("PrinterCleanSweepTQ.InternalFindServerObject(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
-                throw; // TFS36359
+            catch (Exception ex) {
+                Log.DoLog("PrinterCleanSweepTQ.InternalFindServerObject(): Got exception!", Log.LogLevel.Error, ex);
+                throw;
             }
         }
         public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<ProxyArch.BaseClasses.ServerObjectBase, int> dictServerObjects) {
@@ -1052,9 +1051,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 nHierarchyLevel++;
                 OnInternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
             }
-            catch (Exception ex) { // TFS36359   
-                Log.DoLog("PrinterCleanSweepTQ.InternalGetChildServerObjects(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
-                throw; // TFS36359
+            catch (Exception ex) {
+                Log.DoLog("PrinterCleanSweepTQ.InternalGetChildServerObjects(): Got exception!", Log.LogLevel.Error, ex);
+                throw;
             }
         }
 
@@ -1097,9 +1096,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 }
                 return OnInternalIsReferencedInHierarchy(nOid);          /// try children
             }
-            catch (Exception ex) { // TFS36359   
-                Log.DoLog("PrinterCleanSweepTQ.InternalIsReferencedInHierarchy(): Got exception!", Log.LogLevel.Error, ex); // TFS38664
-                throw; // TFS36359
+            catch (Exception ex) {
+                Log.DoLog("PrinterCleanSweepTQ.InternalIsReferencedInHierarchy(): Got exception!", Log.LogLevel.Error, ex);
+                throw;
             }
         }
 
