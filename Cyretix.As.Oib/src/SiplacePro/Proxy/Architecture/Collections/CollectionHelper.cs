@@ -91,44 +91,44 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             }
             else
             {
-                PropertyInfo property = type.GetProperty("Key");
-                object value = property != null ? property.GetValue(key, null) : null;
+                PropertyInfo keyProperty = type.GetProperty("Key");
+                object keyPart = keyProperty != null ? keyProperty.GetValue(key, null) : null;
                 if (keyTypes.Count == 3)
                 {
                     // For 3-part keys, Key is itself a pair, so its Key and Value are read through
                     // reflection on the property type.
-                    object value2 = ((property != null) ? property.PropertyType.GetProperty("Key") : null) != null
-                        ? property.PropertyType.GetProperty("Key").GetValue(value, null)
+                    object innerKey = ((keyProperty != null) ? keyProperty.PropertyType.GetProperty("Key") : null) != null
+                        ? keyProperty.PropertyType.GetProperty("Key").GetValue(keyPart, null)
                         : null;
-                    if (value2 is InternalIObject)
+                    if (innerKey is InternalIObject)
                     {
-                        list.Add((InternalIObject) value2);
+                        list.Add((InternalIObject) innerKey);
                     }
-                    object value3 = ((property != null) ? property.PropertyType.GetProperty("Value") : null) != null
-                        ? property.PropertyType.GetProperty("Value").GetValue(value, null)
+                    object innerValue = ((keyProperty != null) ? keyProperty.PropertyType.GetProperty("Value") : null) != null
+                        ? keyProperty.PropertyType.GetProperty("Value").GetValue(keyPart, null)
                         : null;
-                    if (value3 is InternalIObject)
+                    if (innerValue is InternalIObject)
                     {
-                        list.Add((InternalIObject) value3);
+                        list.Add((InternalIObject) innerValue);
                     }
-                    PropertyInfo property2 = type.GetProperty("Value");
-                    object value4 = (property2 != null) ? property2.GetValue(key, null) : null;
-                    if (value4 is InternalIObject)
+                    PropertyInfo valueProperty = type.GetProperty("Value");
+                    object valuePart = (valueProperty != null) ? valueProperty.GetValue(key, null) : null;
+                    if (valuePart is InternalIObject)
                     {
-                        list.Add((InternalIObject) value4);
+                        list.Add((InternalIObject) valuePart);
                     }
                 }
                 else if (keyTypes.Count == 2)
                 {
-                    if (value is InternalIObject)
+                    if (keyPart is InternalIObject)
                     {
-                        list.Add((InternalIObject) value);
+                        list.Add((InternalIObject) keyPart);
                     }
-                    PropertyInfo property3 = type.GetProperty("Value");
-                    object value5 = (property3 != null) ? property3.GetValue(key, null) : null;
-                    if (value5 is InternalIObject)
+                    PropertyInfo valueProperty = type.GetProperty("Value");
+                    object valuePart = (valueProperty != null) ? valueProperty.GetValue(key, null) : null;
+                    if (valuePart is InternalIObject)
                     {
-                        list.Add((InternalIObject)value5);
+                        list.Add((InternalIObject)valuePart);
                     }
                 }
             }
@@ -144,62 +144,62 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
         {
             lock (Lock)
             {
-                object obj;
+                object key;
                 // A 3-part key is built as ((token1, token2), token3). constructorInfos[0] builds
                 // the inner pair and constructorInfos[1] the outer one.
                 if (keyTypes.Count == 3)
                 {
-                    object instance = CreateInstance(1, parent, keyTypes[0], notificationCreate, session);
-                    if (instance == ObjectNotFound)
+                    object token1 = CreateInstance(1, parent, keyTypes[0], notificationCreate, session);
+                    if (token1 == ObjectNotFound)
                     {
                         return ObjectNotFound;
                     }
-                    object instance2 = CreateInstance(2, parent, keyTypes[1], notificationCreate, session);
-                    if (instance2 == ObjectNotFound)
+                    object token2 = CreateInstance(2, parent, keyTypes[1], notificationCreate, session);
+                    if (token2 == ObjectNotFound)
                     {
                         return ObjectNotFound;
                     }
-                    object obj2 = constructorInfos[0].Invoke(new object[]
+                    object innerKey = constructorInfos[0].Invoke(new object[]
                     {
-                        instance,
-                        instance2
+                        token1,
+                        token2
                     });
-                    obj = CreateInstance(3, parent, keyTypes[2], notificationCreate, session);
-                    if (obj == ObjectNotFound)
+                    key = CreateInstance(3, parent, keyTypes[2], notificationCreate, session);
+                    if (key == ObjectNotFound)
                     {
                         return ObjectNotFound;
                     }
-                    obj = constructorInfos[1].Invoke(new object[]
+                    key = constructorInfos[1].Invoke(new object[]
                     {
-                        obj2,
-                        obj
+                        innerKey,
+                        key
                     });
                 }
                 else if (keyTypes.Count == 2)
                 {
-                    object instance3 = CreateInstance(1, parent, keyTypes[0], notificationCreate, session);
-                    if (instance3 == ObjectNotFound)
+                    object token1 = CreateInstance(1, parent, keyTypes[0], notificationCreate, session);
+                    if (token1 == ObjectNotFound)
                     {
                         return ObjectNotFound;
                     }
-                    object instance4 = CreateInstance(2, parent, keyTypes[1], notificationCreate, session);
-                    if (instance4 == ObjectNotFound)
+                    object token2 = CreateInstance(2, parent, keyTypes[1], notificationCreate, session);
+                    if (token2 == ObjectNotFound)
                     {
                         return ObjectNotFound;
                     }
-                    obj = constructorInfos[0].Invoke(new object[]
+                    key = constructorInfos[0].Invoke(new object[]
                     {
-                        instance3,
-                        instance4
+                        token1,
+                        token2
                     });
                 }
                 else
                 {
                     // A single-part key is returned without a constructor, and may be null or
                     // ObjectNotFound.
-                    obj = CreateInstance(1, parent, keyTypes[0], notificationCreate, session);
+                    key = CreateInstance(1, parent, keyTypes[0], notificationCreate, session);
                 }
-                return obj;
+                return key;
             }
         }
 
@@ -215,7 +215,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
         /// </summary>
         private static object CreateInstance(int tokenId, IObject parent, Type type, NotificationCreateSubObject notificationCreate, Session session)
         {
-            object obj = null;
+            object tokenValue = null;
 
             // response to the type
             if (type.Name == "IFeederType" ||
@@ -236,14 +236,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
                             // this contains the OID
                             long lOid = (long)notificationUpdatePacket.NewValue;
 
-                            obj = session.GetObject(lOid);
-                            if (obj == null)
+                            tokenValue = session.GetObject(lOid);
+                            if (tokenValue == null)
                             {
                                 Logger.DoLog(Logger.LogLevel.Info, "CollectionHelper.CreateInstance() did not get {0} with OID {1}", new object[] { type.Name, lOid });
                                 // The ObjectNotFound sentinel, rather than null, tells callers the
                                 // OID was given but could not be resolved. RemoteCreateRecordKey
                                 // stops at it and passes it on.
-                                obj = ObjectNotFound;
+                                tokenValue = ObjectNotFound;
                             }
                             break;
                         }
@@ -277,7 +277,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
 
                                     if (nonserverObject != null)
                                     {
-                                        obj = nonserverObject;
+                                        tokenValue = nonserverObject;
                                     }
                                     else if (parent != null && parent.ServerParent != null)
                                     {
@@ -342,25 +342,25 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
                                 {
                                     // Enum-typed tokens are converted from the raw packet value
                                     // and never looked up as OIDs.
-                                    obj = Enum.ToObject(type, notificationUpdatePacket.NewValue);
+                                    tokenValue = Enum.ToObject(type, notificationUpdatePacket.NewValue);
                                     break;
                                 }
 
                                 // this contains the OID
-                                obj = notificationUpdatePacket.NewValue;
+                                tokenValue = notificationUpdatePacket.NewValue;
                                 // A long value is looked up as an OID only for Identity and
                                 // StaticObjectBase types. Any other type gets the raw packet value
                                 // as is.
-                                if (obj is long)
+                                if (tokenValue is long)
                                 {
-                                    long lOid = (long) obj;
+                                    long lOid = (long) tokenValue;
 
                                     if (type.Name == "Identity") // Special case
                                     {
                                         Identity id = GetIdentity(lOid, session);
                                         if (id != null)
                                         {
-                                            obj = id;
+                                            tokenValue = id;
                                         }
                                         else
                                         {
@@ -369,22 +369,22 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
                                                 new object[] { type.Name, lOid });
                                             // The failure path returns the sentinel and not null,
                                             // the same as the server-object branch above.
-                                            obj = ObjectNotFound;
+                                            tokenValue = ObjectNotFound;
                                         }
                                         break;
                                     }
 
                                     if (type.BaseType == typeof (StaticObjectBase))
                                     {
-                                        long staticObjectOid = (long) obj;
+                                        long staticObjectOid = (long) tokenValue;
                                         StaticObjectBase staticObjectB = session.GetCachedResourceObject(staticObjectOid) as StaticObjectBase;
                                         if (staticObjectB != null)
                                         {
-                                            obj = staticObjectB;
+                                            tokenValue = staticObjectB;
                                         }
                                         else
                                         {
-                                            obj = ObjectNotFound;
+                                            tokenValue = ObjectNotFound;
                                             Logger.DoLog(Logger.LogLevel.Error, "CollectionHelper.CreateInstance() did not get {0} with OID {1}", new object[] { type.Name, staticObjectOid });
                                         }
                                         break;
@@ -400,71 +400,71 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
 
             // This stays null when no packet matched, which is distinct from ObjectNotFound,
             // meaning a matching OID failed to resolve.
-            return obj;
+            return tokenValue;
         }
 
         internal static Dictionary<long, KeyValuePair<TK, TP>> GetOidKeysOfDictionaryDataSimple<TP, TK>(IDictionary<TK, KeyValuePair<long, TP>> dictionary)
         {
-            Dictionary<long, KeyValuePair<TK, TP>> dictionary2 = new Dictionary<long, KeyValuePair<TK, TP>>(dictionary.Count);
+            Dictionary<long, KeyValuePair<TK, TP>> result = new Dictionary<long, KeyValuePair<TK, TP>>(dictionary.Count);
             foreach (KeyValuePair<TK, KeyValuePair<long, TP>> current in dictionary)
             {
                 // Entries are keyed by the OID held in the value pair, and later duplicates of an
                 // OID are dropped.
-                if (!dictionary2.ContainsKey(current.Value.Key))
+                if (!result.ContainsKey(current.Value.Key))
                 {
-                    dictionary2.Add(current.Value.Key, new KeyValuePair<TK, TP>(current.Key, current.Value.Value));
+                    result.Add(current.Value.Key, new KeyValuePair<TK, TP>(current.Key, current.Value.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<long, KeyValuePair<TK, TP>> GetOidKeysOfDictionaryProxySimple<TP, TK>(DictionaryProxy<TK, TP> dictionary)
         {
-            Dictionary<long, KeyValuePair<TK, TP>> dictionary2 = new Dictionary<long, KeyValuePair<TK, TP>>(dictionary.Count);
+            Dictionary<long, KeyValuePair<TK, TP>> result = new Dictionary<long, KeyValuePair<TK, TP>>(dictionary.Count);
             foreach (KeyValuePair<TK, TP> current in dictionary)
             {
                 ICollectionRecord collectonRecord = dictionary.GetCollectionRecord(current.Key);
                 // Entries without a collection record are skipped, so they never count as present
                 // in the old data.
-                if (collectonRecord != null && !dictionary2.ContainsKey(collectonRecord.RecordId_Long))
+                if (collectonRecord != null && !result.ContainsKey(collectonRecord.RecordId_Long))
                 {
-                    dictionary2.Add(collectonRecord.RecordId_Long, new KeyValuePair<TK, TP>(current.Key, current.Value));
+                    result.Add(collectonRecord.RecordId_Long, new KeyValuePair<TK, TP>(current.Key, current.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<long, KeyValuePair<TK, TP>> GetOidKeysOfDictionaryProxy<TP, TK>(IDictionary<TK, TP> dictionary)
             where TK : IObject
         {
-            Dictionary<long, KeyValuePair<TK, TP>> dictionary2 = new Dictionary<long, KeyValuePair<TK, TP>>(dictionary.Count);
+            Dictionary<long, KeyValuePair<TK, TP>> result = new Dictionary<long, KeyValuePair<TK, TP>>(dictionary.Count);
             foreach (KeyValuePair<TK, TP> current in dictionary)
             {
-                if (!dictionary2.ContainsKey(current.Key.OID_Long))
+                if (!result.ContainsKey(current.Key.OID_Long))
                 {
-                    dictionary2.Add(current.Key.OID_Long, new KeyValuePair<TK, TP>(current.Key, current.Value));
+                    result.Add(current.Key.OID_Long, new KeyValuePair<TK, TP>(current.Key, current.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<long, KeyValuePair<IDownloadableDevice, TP>> GetOidKeysOfIDownloadableDeviceProxy<TP>(IDictionary<IDownloadableDevice, TP> dictionary)
         {
-            Dictionary<long, KeyValuePair<IDownloadableDevice, TP>> dictionary2 = new Dictionary<long, KeyValuePair<IDownloadableDevice, TP>>(dictionary.Count);
+            Dictionary<long, KeyValuePair<IDownloadableDevice, TP>> result = new Dictionary<long, KeyValuePair<IDownloadableDevice, TP>>(dictionary.Count);
             foreach (KeyValuePair<IDownloadableDevice, TP> current in dictionary)
             {
-                if (!dictionary2.ContainsKey(current.Key.Identity.OID_Long))
+                if (!result.ContainsKey(current.Key.Identity.OID_Long))
                 {
-                    dictionary2.Add(current.Key.Identity.OID_Long, new KeyValuePair<IDownloadableDevice, TP>(current.Key, current.Value));
+                    result.Add(current.Key.Identity.OID_Long, new KeyValuePair<IDownloadableDevice, TP>(current.Key, current.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<long, KeyValuePair<TK, TP>> GetOidKeysOfDictionaryData<TK, TP>(IDictionary<TK, TP> dictionary)
             where TK : class
         {
-            Dictionary<long, KeyValuePair<TK, TP>> dictionary2 = new Dictionary<long, KeyValuePair<TK, TP>>(dictionary.Count);
+            Dictionary<long, KeyValuePair<TK, TP>> result = new Dictionary<long, KeyValuePair<TK, TP>>(dictionary.Count);
             foreach (KeyValuePair<TK, TP> current in dictionary)
             {
                 // An Identity key takes precedence over an ObjectBase key. Keys of neither type
@@ -473,48 +473,48 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
                 Contracts.Data.Architecture.Objects.Identity identity = (object)current.Key as Contracts.Data.Architecture.Objects.Identity;
                 if (identity != null)
                 {
-                    if (!dictionary2.ContainsKey(identity.OID_Long))
+                    if (!result.ContainsKey(identity.OID_Long))
                     {
-                        dictionary2.Add(identity.OID_Long, new KeyValuePair<TK, TP>(current.Key, current.Value));
+                        result.Add(identity.OID_Long, new KeyValuePair<TK, TP>(current.Key, current.Value));
                     }
                 }
-                else if (objectBase != null && !dictionary2.ContainsKey(objectBase.OID_Long))
+                else if (objectBase != null && !result.ContainsKey(objectBase.OID_Long))
                 {
-                    dictionary2.Add(objectBase.OID_Long, new KeyValuePair<TK, TP>(current.Key, current.Value));
+                    result.Add(objectBase.OID_Long, new KeyValuePair<TK, TP>(current.Key, current.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<long, KeyValuePair<Contracts.Data.Business.Interfaces.IDownloadableDevice, TP>> GetOidKeysOfIDownloadableDeviceData<TP>(IDictionary<Contracts.Data.Business.Interfaces.IDownloadableDevice, TP> dictionary)
         {
-            Dictionary<long, KeyValuePair<Contracts.Data.Business.Interfaces.IDownloadableDevice, TP>> dictionary2 = new Dictionary<long, KeyValuePair<Contracts.Data.Business.Interfaces.IDownloadableDevice, TP>>(dictionary.Count);
+            Dictionary<long, KeyValuePair<Contracts.Data.Business.Interfaces.IDownloadableDevice, TP>> result = new Dictionary<long, KeyValuePair<Contracts.Data.Business.Interfaces.IDownloadableDevice, TP>>(dictionary.Count);
             foreach (KeyValuePair<Contracts.Data.Business.Interfaces.IDownloadableDevice, TP> current in dictionary)
             {
                 Contracts.Data.Architecture.Objects.Identity identity = current.Key.Identity;
                 // Devices with a null Identity are left out of the map.
-                if (identity != null && !dictionary2.ContainsKey(identity.OID_Long))
+                if (identity != null && !result.ContainsKey(identity.OID_Long))
                 {
-                    dictionary2.Add(identity.OID_Long, new KeyValuePair<Contracts.Data.Business.Interfaces.IDownloadableDevice, TP>(current.Key, current.Value));
+                    result.Add(identity.OID_Long, new KeyValuePair<Contracts.Data.Business.Interfaces.IDownloadableDevice, TP>(current.Key, current.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<KeyValuePair<long, long>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>> GetOidOf2ObjectKeysOfDictionaryData<TDk1, TDk2, TDv>(IDictionary<KeyValuePair<TDk1, TDk2>, TDv> dictionary)
             where TDk1 : Contracts.Data.Architecture.BaseClasses.ObjectBase
             where TDk2 : Contracts.Data.Architecture.BaseClasses.ObjectBase
         {
-            Dictionary<KeyValuePair<long, long>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>> dictionary2 = new Dictionary<KeyValuePair<long, long>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>>(dictionary.Count);
+            Dictionary<KeyValuePair<long, long>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>> result = new Dictionary<KeyValuePair<long, long>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>>(dictionary.Count);
             foreach (KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv> keyValuePair in dictionary)
             {
                 KeyValuePair<long, long> key = new KeyValuePair<long, long>(keyValuePair.Key.Key.OID_Long, keyValuePair.Key.Value.OID_Long);
-                if (!dictionary2.ContainsKey(key))
+                if (!result.ContainsKey(key))
                 {
-                    dictionary2.Add(key, new KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>(keyValuePair.Key, keyValuePair.Value));
+                    result.Add(key, new KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>(keyValuePair.Key, keyValuePair.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<KeyValuePair<KeyValuePair<long, long>, int>, KeyValuePair<KeyValuePair<KeyValuePair<TDk1, TDk2>, TDk3>, TDv>> GetOidOf3ObjectKeysOfDictionaryData<TDk1, TDk2, TDk3, TDv>(IDictionary<KeyValuePair<KeyValuePair<TDk1, TDk2>, TDk3>, TDv> dictionary)
@@ -522,35 +522,35 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             where TDk2 : Contracts.Data.Architecture.BaseClasses.ObjectBase
             where TDk3 : struct, IConvertible
         {
-            Dictionary<KeyValuePair<KeyValuePair<long, long>, int>, KeyValuePair<KeyValuePair<KeyValuePair<TDk1, TDk2>, TDk3>, TDv>> dictionary2 = new Dictionary<KeyValuePair<KeyValuePair<long, long>, int>, KeyValuePair<KeyValuePair<KeyValuePair<TDk1, TDk2>, TDk3>, TDv>>(dictionary.Count);
+            Dictionary<KeyValuePair<KeyValuePair<long, long>, int>, KeyValuePair<KeyValuePair<KeyValuePair<TDk1, TDk2>, TDk3>, TDv>> result = new Dictionary<KeyValuePair<KeyValuePair<long, long>, int>, KeyValuePair<KeyValuePair<KeyValuePair<TDk1, TDk2>, TDk3>, TDv>>(dictionary.Count);
             foreach (KeyValuePair<KeyValuePair<KeyValuePair<TDk1, TDk2>, TDk3>, TDv> keyValuePair in dictionary)
             {
                 // Composite key ((OID1, OID2), enum int). Example: ((5, 9), 2).
                 KeyValuePair<KeyValuePair<long, long>, int> key = new KeyValuePair<KeyValuePair<long, long>, int>(
                     new KeyValuePair<long, long>(keyValuePair.Key.Key.Key.OID_Long, keyValuePair.Key.Key.Value.OID_Long),
                     GetInt(keyValuePair.Key.Value));
-                if (!dictionary2.ContainsKey(key))
+                if (!result.ContainsKey(key))
                 {
-                    dictionary2.Add(key, new KeyValuePair<KeyValuePair<KeyValuePair<TDk1, TDk2>, TDk3>, TDv>(keyValuePair.Key, keyValuePair.Value));
+                    result.Add(key, new KeyValuePair<KeyValuePair<KeyValuePair<TDk1, TDk2>, TDk3>, TDv>(keyValuePair.Key, keyValuePair.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>> GetOidOfIdentityAndEnumKeysOfDictionaryData<TDk1, TDk2, TDv>(IDictionary<KeyValuePair<TDk1, TDk2>, TDv> dictionary)
             where TDk1 : Contracts.Data.Architecture.Objects.Identity
             where TDk2 : struct, IConvertible
         {
-            Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>> dictionary2 = new Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>>(dictionary.Count);
+            Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>> result = new Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>>(dictionary.Count);
             foreach (KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv> keyValuePair in dictionary)
             {
                 KeyValuePair<long, int> key = new KeyValuePair<long, int>(keyValuePair.Key.Key.OID_Long, GetInt(keyValuePair.Key.Value));
-                if (!dictionary2.ContainsKey(key))
+                if (!result.ContainsKey(key))
                 {
-                    dictionary2.Add(key, new KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>(keyValuePair.Key, keyValuePair.Value));
+                    result.Add(key, new KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>(keyValuePair.Key, keyValuePair.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<KeyValuePair<KeyValuePair<long, long>, int>, KeyValuePair<KeyValuePair<KeyValuePair<TPk1, TPk2>, TPk3>, TDv>> GetOidOf3ObjectKeysOfDictionaryProxy<TPk1, TPk2, TPk3, TDv>(
@@ -559,49 +559,49 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             where TPk2 : IObject
             where TPk3 : struct, IConvertible
         {
-            Dictionary<KeyValuePair<KeyValuePair<long, long>, int>, KeyValuePair<KeyValuePair<KeyValuePair<TPk1, TPk2>, TPk3>, TDv>> dictionary2 = new Dictionary<KeyValuePair<KeyValuePair<long, long>, int>, KeyValuePair<KeyValuePair<KeyValuePair<TPk1, TPk2>, TPk3>, TDv>>(dictionary.Count);
+            Dictionary<KeyValuePair<KeyValuePair<long, long>, int>, KeyValuePair<KeyValuePair<KeyValuePair<TPk1, TPk2>, TPk3>, TDv>> result = new Dictionary<KeyValuePair<KeyValuePair<long, long>, int>, KeyValuePair<KeyValuePair<KeyValuePair<TPk1, TPk2>, TPk3>, TDv>>(dictionary.Count);
             foreach (KeyValuePair<KeyValuePair<KeyValuePair<TPk1, TPk2>, TPk3>, TDv> keyValuePair in dictionary)
             {
                 KeyValuePair<KeyValuePair<long, long>, int> key = new KeyValuePair<KeyValuePair<long, long>, int>(
                     new KeyValuePair<long, long>(keyValuePair.Key.Key.Key.OID_Long, keyValuePair.Key.Key.Value.OID_Long),
                     GetInt(keyValuePair.Key.Value));
-                if (!dictionary2.ContainsKey(key))
+                if (!result.ContainsKey(key))
                 {
-                    dictionary2.Add(key, new KeyValuePair<KeyValuePair<KeyValuePair<TPk1, TPk2>, TPk3>, TDv>(keyValuePair.Key, keyValuePair.Value));
+                    result.Add(key, new KeyValuePair<KeyValuePair<KeyValuePair<TPk1, TPk2>, TPk3>, TDv>(keyValuePair.Key, keyValuePair.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>> GetOidAndEnumIntOfKeysOfDictionaryData<TDk1, TDk2, TDv>(IDictionary<KeyValuePair<TDk1, TDk2>, TDv> dictionary)
             where TDk1 : Contracts.Data.Architecture.BaseClasses.ObjectBase
             where TDk2 : struct, IConvertible
         {
-            Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>> dictionary2 = new Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>>(dictionary.Count);
+            Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>> result = new Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>>(dictionary.Count);
             foreach (KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv> keyValuePair in dictionary)
             {
                 KeyValuePair<long, int> key = new KeyValuePair<long, int>(keyValuePair.Key.Key.OID_Long, GetInt(keyValuePair.Key.Value));
-                if (!dictionary2.ContainsKey(key))
+                if (!result.ContainsKey(key))
                 {
-                    dictionary2.Add(key, new KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>(keyValuePair.Key, keyValuePair.Value));
+                    result.Add(key, new KeyValuePair<KeyValuePair<TDk1, TDk2>, TDv>(keyValuePair.Key, keyValuePair.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<long, KeyValuePair<TK, TV>> GetEnumIntOfKeyOfDictionary<TK, TV>(IDictionary<TK, TV> dictionary)
             where TK : struct, IConvertible
         {
-            Dictionary<long, KeyValuePair<TK, TV>> dictionary2 = new Dictionary<long, KeyValuePair<TK, TV>>(dictionary.Count);
+            Dictionary<long, KeyValuePair<TK, TV>> result = new Dictionary<long, KeyValuePair<TK, TV>>(dictionary.Count);
             foreach (KeyValuePair<TK, TV> current in dictionary)
             {
                 int enumInt = GetInt(current.Key);
-                if (!dictionary2.ContainsKey(enumInt))
+                if (!result.ContainsKey(enumInt))
                 {
-                    dictionary2.Add(enumInt, new KeyValuePair<TK, TV>(current.Key, current.Value));
+                    result.Add(enumInt, new KeyValuePair<TK, TV>(current.Key, current.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>> GetOidAndEnumIntOfKeysOfDictionaryProxy<TPk1, TPk2, TPv>(
@@ -609,16 +609,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             where TPk1 : IObject
             where TPk2 : struct, IConvertible
         {
-            Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>> dictionary2 = new Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>>(dictionary.Count);
+            Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>> result = new Dictionary<KeyValuePair<long, int>, KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>>(dictionary.Count);
             foreach (KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv> current in dictionary)
             {
                 KeyValuePair<long, int> key = new KeyValuePair<long, int>(current.Key.Key.OID_Long, GetInt(current.Key.Value));
-                if (!dictionary2.ContainsKey(key))
+                if (!result.ContainsKey(key))
                 {
-                    dictionary2.Add(key, new KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>(current.Key, current.Value));
+                    result.Add(key, new KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>(current.Key, current.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<KeyValuePair<long, long>, KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>> GetOidOf2ObjectKeysOfDictionaryProxy<TPk1, TPk2, TPv>(
@@ -626,58 +626,58 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             where TPk1 : IObject
             where TPk2 : IObject
         {
-            Dictionary<KeyValuePair<long, long>, KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>> dictionary2 = new Dictionary<KeyValuePair<long, long>, KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>>(dictionary.Count);
+            Dictionary<KeyValuePair<long, long>, KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>> result = new Dictionary<KeyValuePair<long, long>, KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>>(dictionary.Count);
             foreach (KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv> current in dictionary)
             {
                 KeyValuePair<long, long> key = new KeyValuePair<long, long>(current.Key.Key.OID_Long, current.Key.Value.OID_Long);
-                if (!dictionary2.ContainsKey(key))
+                if (!result.ContainsKey(key))
                 {
-                    dictionary2.Add(key, new KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>(current.Key, current.Value));
+                    result.Add(key, new KeyValuePair<KeyValuePair<TPk1, TPk2>, TPv>(current.Key, current.Value));
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<long, TP> GetOidValuesOfDictionaryProxy<TP, TK>(IDictionary<TK, TP> dictionary)
             where TP : ObjectBase
         {
-            Dictionary<long, TP> dictionary2 = new Dictionary<long, TP>(dictionary.Count);
+            Dictionary<long, TP> result = new Dictionary<long, TP>(dictionary.Count);
             foreach (KeyValuePair<TK, TP> current in dictionary)
             {
-                if (!dictionary2.ContainsKey(current.Value.OID_Long))
+                if (!result.ContainsKey(current.Value.OID_Long))
                 {
-                    dictionary2.Add(current.Value.OID_Long, current.Value);
+                    result.Add(current.Value.OID_Long, current.Value);
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<long, TP> GetOidValuesOfDictionaryData<TP, TK>(IDictionary<TK, TP> dictionary)
             where TP : Contracts.Data.Architecture.BaseClasses.ObjectBase
         {
-            Dictionary<long, TP> dictionary2 = new Dictionary<long, TP>(dictionary.Count);
+            Dictionary<long, TP> result = new Dictionary<long, TP>(dictionary.Count);
             foreach (KeyValuePair<TK, TP> current in dictionary)
             {
-                if (!dictionary2.ContainsKey(current.Value.OID_Long))
+                if (!result.ContainsKey(current.Value.OID_Long))
                 {
-                    dictionary2.Add(current.Value.OID_Long, current.Value);
+                    result.Add(current.Value.OID_Long, current.Value);
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<long, KeyValuePair<TK, TP>> GetOidsOfValuesDictionaryProxy<TP, TK>(IDictionary<TK, TP> dictionary)
             where TP : ObjectBase
         {
-            Dictionary<long, KeyValuePair<TK, TP>> dictionary2 = new Dictionary<long, KeyValuePair<TK, TP>>(dictionary.Count);
+            Dictionary<long, KeyValuePair<TK, TP>> result = new Dictionary<long, KeyValuePair<TK, TP>>(dictionary.Count);
             foreach (KeyValuePair<TK, TP> current in dictionary)
             {
-                if (!dictionary2.ContainsKey(current.Value.OID_Long))
+                if (!result.ContainsKey(current.Value.OID_Long))
                 {
-                    dictionary2.Add(current.Value.OID_Long, current);
+                    result.Add(current.Value.OID_Long, current);
                 }
             }
-            return dictionary2;
+            return result;
         }
 
         internal static Dictionary<long, KeyValuePair<long, TP>> GetOidDictionaryProxy<TP>(IList<TP> list)
@@ -716,16 +716,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             where TP : ObjectBase
         {
             Dictionary<long, KeyValuePair<long, KeyValuePair<long, TP>>> dictionary = new Dictionary<long, KeyValuePair<long, KeyValuePair<long, TP>>>(listProxy.Count);
-            // num is never incremented, so every entry stores 0 as its first part. Only the record
+            // listIndex is never incremented, so every entry stores 0 as its first part. Only the record
             // id and the value carry information.
-            int num = 0;
+            int listIndex = 0;
             for (int index = 0; index < listProxy.Count; index++)
             {
                 CollectionRecordList<TP> collectionRecord = listProxy.GetCollectionRecord(index);
                 TP value = collectionRecord.Value;
                 if (!dictionary.ContainsKey(value.OID_Long))
                 {
-                    dictionary.Add(value.OID_Long, new KeyValuePair<long, KeyValuePair<long, TP>>(num, new KeyValuePair<long, TP>(collectionRecord.RecordId_Long, value)));
+                    dictionary.Add(value.OID_Long, new KeyValuePair<long, KeyValuePair<long, TP>>(listIndex, new KeyValuePair<long, TP>(collectionRecord.RecordId_Long, value)));
                 }
             }
             return dictionary;
@@ -757,18 +757,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             where TP : ObjectBase
         {
             Dictionary<long, TP> dictionary = new Dictionary<long, TP>();
-            Dictionary<long, KeyValuePair<long, TP>> dictionary2 = GetOidDictionaryProxy<TP>(oldList);
-            int num = 0;
+            Dictionary<long, KeyValuePair<long, TP>> oldByOid = GetOidDictionaryProxy<TP>(oldList);
+            int newIndex = 0;
             foreach (T current in newList)
             {
                 long runtimeOid = current.OID_Long;
-                if (dictionary2.ContainsKey(runtimeOid))
+                if (oldByOid.ContainsKey(runtimeOid))
                 {
-                    KeyValuePair<long, TP> keyValuePair = dictionary2[runtimeOid];
+                    KeyValuePair<long, TP> keyValuePair = oldByOid[runtimeOid];
                     TP value = keyValuePair.Value;
-                    dictionary.Add(num, value);
+                    dictionary.Add(newIndex, value);
                 }
-                num++;
+                newIndex++;
             }
             return dictionary;
         }
@@ -778,18 +778,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             where TP : ObjectBase
         {
             Dictionary<long, TP> dictionary = new Dictionary<long, TP>();
-            Dictionary<long, KeyValuePair<long, TP>> dictionary2 = GetOidDictionaryProxy<TP>(oldList);
-            int num = 0;
+            Dictionary<long, KeyValuePair<long, TP>> oldByOid = GetOidDictionaryProxy<TP>(oldList);
+            int newIndex = 0;
             foreach (KeyValuePair<long, T> current in newList)
             {
                 long runtimeOid = current.Value.OID_Long;
-                if (dictionary2.ContainsKey(runtimeOid))
+                if (oldByOid.ContainsKey(runtimeOid))
                 {
-                    KeyValuePair<long, TP> keyValuePair = dictionary2[runtimeOid];
+                    KeyValuePair<long, TP> keyValuePair = oldByOid[runtimeOid];
                     TP value = keyValuePair.Value;
-                    dictionary.Add(num, value);
+                    dictionary.Add(newIndex, value);
                 }
-                num++;
+                newIndex++;
             }
             return dictionary;
         }
@@ -820,8 +820,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Collections
             foreach (TS ts in Enum.GetValues(typeof(TS)))
             {
                 int i = ts.ToInt32(System.Globalization.CultureInfo.InvariantCulture);
-                int pp = enumValue.ToInt32(System.Globalization.CultureInfo.InvariantCulture);
-                if (i == pp)
+                int enumValueInt = enumValue.ToInt32(System.Globalization.CultureInfo.InvariantCulture);
+                if (i == enumValueInt)
                 {
                     return i;
                 }
