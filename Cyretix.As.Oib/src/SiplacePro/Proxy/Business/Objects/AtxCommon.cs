@@ -1180,60 +1180,60 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // The current value is kept in a temporary before the field is
                         // overwritten. This lets fieldValue end up holding the value that was
                         // replaced, and the log line above shows both values.
-                        object temp1 = _fieldIdlePressure;
+                        object fieldIdlePressure = _fieldIdlePressure;
                         // This is an unboxing cast, so the stored undo value must be a boxed
                         // double. RollbackManager.Set in the setter records the field exactly in
                         // that form.
                         _fieldIdlePressure = (double)fieldValue;
-                        fieldValue = temp1;
+                        fieldValue = fieldIdlePressure;
                         break;
                     }
 
                 case PropertyId.AtxCommon_SystemPressure:
                     {
                         Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + fieldTag.ToString() + "] Value ] [" + _fieldSystemPressure.ToString() + "] Orig Value = [" + fieldValue + "].", "Undo");
-                        object temp2 = _fieldSystemPressure;
+                        object fieldSystemPressure = _fieldSystemPressure;
                         _fieldSystemPressure = (double)fieldValue;
-                        fieldValue = temp2;
+                        fieldValue = fieldSystemPressure;
                         break;
                     }
 
                 case PropertyId.AtxCommon_TransferHeadSize:
                     {
                         Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + fieldTag.ToString() + "] Value ] [" + _fieldTransferHeadSize.ToString() + "] Orig Value = [" + fieldValue + "].", "Undo");
-                        object temp3 = _fieldTransferHeadSize;
+                        object fieldTransferHeadSize = _fieldTransferHeadSize;
                         // This also accepts a boxed int of the enum's underlying type.
                         _fieldTransferHeadSize = (ProFlowAtxTransferHeadSizeTypes)fieldValue;
-                        fieldValue = temp3;
+                        fieldValue = fieldTransferHeadSize;
                         break;
                     }
 
                 case PropertyId.AtxCommon_GridSpeedCoefficient:
                     {
                         Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + fieldTag.ToString() + "] Value ] [" + _fieldGridSpeedCoefficient.ToString() + "] Orig Value = [" + fieldValue + "].", "Undo");
-                        object temp4 = _fieldGridSpeedCoefficient;
+                        object fieldGridSpeedCoefficient = _fieldGridSpeedCoefficient;
                         // The undo value must be a boxed int. A boxed long throws
                         // InvalidCastException.
                         _fieldGridSpeedCoefficient = (int)fieldValue;
-                        fieldValue = temp4;
+                        fieldValue = fieldGridSpeedCoefficient;
                         break;
                     }
 
                 case PropertyId.AtxCommon_PastePressureDelay:
                     {
                         Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + fieldTag.ToString() + "] Value ] [" + _fieldPastePressureDelay.ToString() + "] Orig Value = [" + fieldValue + "].", "Undo");
-                        object temp5 = _fieldPastePressureDelay;
+                        object fieldPastePressureDelay = _fieldPastePressureDelay;
                         _fieldPastePressureDelay = (double)fieldValue;
-                        fieldValue = temp5;
+                        fieldValue = fieldPastePressureDelay;
                         break;
                     }
 
                 case PropertyId.AtxCommon_PressureDecayInterval:
                     {
                         Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + fieldTag.ToString() + "] Value ] [" + _fieldPressureDecayInterval.ToString() + "] Orig Value = [" + fieldValue + "].", "Undo");
-                        object temp6 = _fieldPressureDecayInterval;
+                        object fieldPressureDecayInterval = _fieldPressureDecayInterval;
                         _fieldPressureDecayInterval = (double)fieldValue;
-                        fieldValue = temp6;
+                        fieldValue = fieldPressureDecayInterval;
                         break;
                     }
 

@@ -1606,14 +1606,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldAngle.ToString() + "] Orig Value = [" + ((oldValue != null) ? oldValue.ToString() : null) + "].", "Undo");                          
 
                     // Store and reset
-                    object val5 = this._fieldAngle;
+                    object fieldAngle = this._fieldAngle;
                     // The field is written directly rather than through the Angle setter. Undo
                     // therefore makes no service call and records no new rollback entry, so it
                     // cannot re-trigger itself. Unboxing requires oldValue to be a boxed double: a
                     // null oldValue throws NullReferenceException, and another boxed type throws
                     // InvalidCastException.
                     this._fieldAngle = (double) oldValue;
-                    oldValue = val5;
+                    oldValue = fieldAngle;
                     
                     break;
                       
@@ -1624,10 +1624,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldColor.ToString() + "] Orig Value = [" + ((oldValue != null) ? oldValue.ToString() : null) + "].", "Undo");                          
 
                     // Store and reset
-                    object val8 = this._fieldColor;
+                    object fieldColor = this._fieldColor;
                     // Color is a value type, so a null oldValue cannot be unboxed here and throws.
                     this._fieldColor = (System.Drawing.Color) oldValue;
-                    oldValue = val8;
+                    oldValue = fieldColor;
                     
                     break;
                       
@@ -1638,11 +1638,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldReflectivity.ToString() + "] Orig Value = [" + ((oldValue != null) ? oldValue.ToString() : null) + "].", "Undo");                          
 
                     // Store and reset
-                    object val11 = this._fieldReflectivity;
+                    object fieldReflectivity = this._fieldReflectivity;
                     // RollbackManager.Set stored the old int, so this unbox matches the type used
                     // by the Reflectivity setter.
                     this._fieldReflectivity = (int) oldValue;
-                    oldValue = val11;
+                    oldValue = fieldReflectivity;
                     
                     break;
                       
@@ -1653,9 +1653,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldWidth.ToString() + "] Orig Value = [" + ((oldValue != null) ? oldValue.ToString() : null) + "].", "Undo");                          
 
                     // Store and reset
-                    object val14 = this._fieldWidth;
+                    object fieldWidth = this._fieldWidth;
                     this._fieldWidth = (double) oldValue;
-                    oldValue = val14;
+                    oldValue = fieldWidth;
                     
                     break;
                       
@@ -1666,9 +1666,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldHeight.ToString() + "] Orig Value = [" + ((oldValue != null) ? oldValue.ToString() : null) + "].", "Undo");                          
 
                     // Store and reset
-                    object val17 = this._fieldHeight;
+                    object fieldHeight = this._fieldHeight;
                     this._fieldHeight = (double) oldValue;
-                    oldValue = val17;
+                    oldValue = fieldHeight;
                     
                     break;
                       
@@ -1679,9 +1679,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldLength.ToString() + "] Orig Value = [" + ((oldValue != null) ? oldValue.ToString() : null) + "].", "Undo");                          
 
                     // Store and reset
-                    object val20 = this._fieldLength;
+                    object fieldLength = this._fieldLength;
                     this._fieldLength = (double) oldValue;
-                    oldValue = val20;
+                    oldValue = fieldLength;
                     
                     break;
                       

@@ -866,27 +866,27 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 case PropertyId.ClassicCommon_IdlePressure:
                     Logger.DoLog("Object [" + ObjectTypeName + @"] OID [" + OID_Long + @"] PropertyId [" + id + "] Value ] [" + _fieldIdlePressure + "] Orig Value = [" + origValue + "].", "Undo");
-                    object tmp1 = _fieldIdlePressure;
+                    object fieldIdlePressure = _fieldIdlePressure;
                     // Unboxing requires origValue to be a boxed double. RollbackManager.Set stores
                     // the field's old double value.
                     _fieldIdlePressure = (double)origValue;
-                    origValue = tmp1;
+                    origValue = fieldIdlePressure;
                     break;
 
                 case PropertyId.ClassicCommon_SystemPressure:
                     Logger.DoLog("Object [" + ObjectTypeName + @"] OID [" + OID_Long + @"] PropertyId [" + id + "] Value ] [" + _fieldSystemPressure + "] Orig Value = [" + origValue + "].", "Undo");
-                    object tmp2 = _fieldSystemPressure;
+                    object fieldSystemPressure = _fieldSystemPressure;
                     _fieldSystemPressure = (double)origValue;
-                    origValue = tmp2;
+                    origValue = fieldSystemPressure;
                     break;
 
                 case PropertyId.ClassicCommon_TransferHeadSize:
                     Logger.DoLog("Object [" + ObjectTypeName + @"] OID [" + OID_Long + @"] PropertyId [" + id + "] Value ] [" + _fieldTransferHeadSize + "] Orig Value = [" + origValue + "].", "Undo");
-                    object tmp3 = _fieldTransferHeadSize;
+                    object fieldTransferHeadSize = _fieldTransferHeadSize;
                     // The value recorded by the TransferHeadSize setter is the enum itself, so it
                     // unboxes here.
                     _fieldTransferHeadSize = (ProxyBizTypes.ProFlowClassicTransferHeadSizeTypes)origValue;
-                    origValue = tmp3;
+                    origValue = fieldTransferHeadSize;
                     break;
 
                 default:

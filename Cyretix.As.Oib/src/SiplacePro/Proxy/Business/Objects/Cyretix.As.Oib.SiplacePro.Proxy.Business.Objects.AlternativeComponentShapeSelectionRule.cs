@@ -1044,11 +1044,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         "] Value ] [" + _fieldTag + "] Orig Value = [" + value + "].",
                         "Undo");
 
-                    // The current value is kept in b before the field is overwritten with the
+                    // The current value is kept in fieldTag before the field is overwritten with the
                     // recorded one.
-                    var b = _fieldTag;
+                    var fieldTag = _fieldTag;
                     _fieldTag = (AlternativeSelectionKeyTag)value;
-                    value = b;
+                    value = fieldTag;
 
                     break;
                 case PropertyId.AlternativeComponentShapeSelectionRule_Value:
@@ -1057,9 +1057,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         "] Value ] [" + _fieldValue + "] Orig Value = [" + value + "].",
                         "Undo");
 
-                    var value2 = _fieldValue;
+                    var fieldValue = _fieldValue;
                     _fieldValue = (string)value;
-                    value = value2;
+                    value = fieldValue;
 
                     break;
                 default:

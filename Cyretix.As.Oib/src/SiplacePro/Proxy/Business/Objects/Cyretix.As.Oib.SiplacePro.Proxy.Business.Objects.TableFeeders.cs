@@ -583,40 +583,40 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Table_OffsetX:
                     global::Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + pid.ToString() + "] Value ] [" + _fieldOffsetX.ToString() + "] Orig Value = [" + (tmp == null ?  null : tmp.ToString()) + "].", "Undo");
-                    object tmp0 = _fieldOffsetX;
+                    object fieldOffsetX = _fieldOffsetX;
                     // Unboxing needs a boxed double. A null value here throws
                     // NullReferenceException, and any other boxed type throws
                     // InvalidCastException. The same holds for the bool and int cases below.
                     _fieldOffsetX = (double) tmp;
-                    tmp = tmp0;
+                    tmp = fieldOffsetX;
                     break; 
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Table_OffsetY:
                     global::Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + pid.ToString() + "] Value ] [" + _fieldOffsetY.ToString() + "] Orig Value = [" + (tmp == null ?  null : tmp.ToString()) + "].", "Undo");
-                    object tmp1 = _fieldOffsetY;
+                    object fieldOffsetY = _fieldOffsetY;
                     _fieldOffsetY = (double) tmp;
-                    tmp = tmp1;
+                    tmp = fieldOffsetY;
                     break; 
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Table_OffsetZ:
                     global::Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + pid.ToString() + "] Value ] [" + _fieldOffsetZ.ToString() + "] Orig Value = [" + (tmp == null ?  null : tmp.ToString()) + "].", "Undo");
-                    object tmp2 = _fieldOffsetZ;
+                    object fieldOffsetZ = _fieldOffsetZ;
                     _fieldOffsetZ = (double) tmp;
-                    tmp = tmp2;
+                    tmp = fieldOffsetZ;
                     break; 
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Table_Frozen:
                     global::Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + pid.ToString() + "] Value ] [" + _fieldFrozen.ToString() + "] Orig Value = [" + (tmp == null ?  null : tmp.ToString()) + "].", "Undo");
-                    object tmp3 = _fieldFrozen;
+                    object fieldFrozen = _fieldFrozen;
                     _fieldFrozen = (bool) tmp;
-                    tmp = tmp3;
+                    tmp = fieldFrozen;
                     break; 
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Table_SplitLevel:
                     global::Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + pid.ToString() + "] Value ] [" + _fieldSplitLevel.ToString() + "] Orig Value = [" + (tmp == null ?  null : tmp.ToString()) + "].", "Undo");
-                    object tmp4 = _fieldSplitLevel;
+                    object fieldSplitLevel = _fieldSplitLevel;
                     _fieldSplitLevel = (int) tmp;
-                    tmp = tmp4;
+                    tmp = fieldSplitLevel;
                     break; 
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Table_TypeRef:
                     global::Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + pid.ToString() + "] Value ] [" + (_fieldType == null ? null : _fieldType.ToString()) + "] Orig Value = [" + (tmp == null ?  null : tmp.ToString()) + "].", "Undo");
-                    global::Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.TableType tmp5 = _fieldType;
+                    global::Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.TableType fieldType = _fieldType;
                     // The object reference and its stored OID must be kept in step. A null type is
                     // stored as OID 0.
                     _fieldType = (global::Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.TableType) tmp;
@@ -628,7 +628,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         _fieldTypeId.SetOID(0, SessionInstance);
                     }
-                    tmp = tmp5;
+                    tmp = fieldType;
                     break; 
                 default:
                     // Custom properties follow the same contract: the hook returns the value that

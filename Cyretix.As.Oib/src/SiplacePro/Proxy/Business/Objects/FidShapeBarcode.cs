@@ -1083,66 +1083,66 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 case PropertyId.FidShapeBarcode_Width:
                 {
                     Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldWidth.ToString() + "] Orig Value = [" + ((origValue != null) ? origValue.ToString() : null) + "].", new object[] { "Undo" });
-                    object obj6 = this._fieldWidth;
+                    object fieldWidth = this._fieldWidth;
                     // A null stored value for a double property throws here when it is unboxed.
                     this._fieldWidth = (double) origValue;
-                    origValue = obj6;
+                    origValue = fieldWidth;
                     break;
                 }
                 case PropertyId.FidShapeBarcode_Length:
                 {
                     Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldLength.ToString() + "] Orig Value = [" + ((origValue != null) ? origValue.ToString() : null) + "].", new object[] { "Undo" });
-                    object obj7 = this._fieldLength;
+                    object fieldLength = this._fieldLength;
                     this._fieldLength = (double) origValue;
-                    origValue = obj7;
+                    origValue = fieldLength;
                     break;
                 }
                 case PropertyId.FidShapeBarcode_SizeTolX:
                 {
                     Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldSizeTolX.ToString() + "] Orig Value = [" + ((origValue != null) ? origValue.ToString() : null) + "].", new object[] { "Undo" });
-                    object obj8 = this._fieldSizeTolX;
+                    object fieldSizeTolX = this._fieldSizeTolX;
                     this._fieldSizeTolX = (double) origValue;
-                    origValue = obj8;
+                    origValue = fieldSizeTolX;
                     break;
                 }
                 case PropertyId.FidShapeBarcode_SizeTolY:
                 {
                     Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldSizeTolY.ToString() + "] Orig Value = [" + ((origValue != null) ? origValue.ToString() : null) + "].", new object[] { "Undo" });
-                    object obj9 = this._fieldSizeTolY;
+                    object fieldSizeTolY = this._fieldSizeTolY;
                     this._fieldSizeTolY = (double) origValue;
-                    origValue = obj9;
+                    origValue = fieldSizeTolY;
                     break;
                 }
                 case PropertyId.FidShapeBarcode_ModuleSize:
                 {
                     Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldModuleSize.ToString() + "] Orig Value = [" + ((origValue != null) ? origValue.ToString() : null) + "].", new object[] { "Undo" });
-                    object obj10 = this._fieldModuleSize;
+                    object fieldModuleSize = this._fieldModuleSize;
                     this._fieldModuleSize = (double) origValue;
-                    origValue = obj10;
+                    origValue = fieldModuleSize;
                     break;
                 }
                 case PropertyId.FidShapeBarcode_Type:
                 {
                     Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldType + "] Orig Value = [" + ((origValue != null) ? origValue.ToString() : null) + "].", new object[] { "Undo" });
-                    object obj11 = this._fieldType;
+                    object fieldType = this._fieldType;
                     this._fieldType = (string) origValue;
-                    origValue = obj11;
+                    origValue = fieldType;
                     break;
                 }
                 case PropertyId.FidShapeBarcode_OutputFormat:
                 {
                     Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldOutputFormat + "] Orig Value = [" + ((origValue != null) ? origValue.ToString() : null) + "].", new object[] { "Undo" });
-                    object obj12 = this._fieldOutputFormat;
+                    object fieldOutputFormat = this._fieldOutputFormat;
                     this._fieldOutputFormat = (string) origValue;
-                    origValue = obj12;
+                    origValue = fieldOutputFormat;
                     break;
                 }
                 case PropertyId.FidShapeBarcode_Reserved:
                 {
                     Logger.DoLog("Object [" + base.ObjectTypeName + "] OID [" + base.OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldReserved + "] Orig Value = [" + ((origValue != null) ? origValue.ToString() : null) + "].", new object[] { "Undo" });
-                    object obj13 = this._fieldReserved;
+                    object fieldReserved = this._fieldReserved;
                     this._fieldReserved = (string) origValue;
-                    origValue = obj13;
+                    origValue = fieldReserved;
                     break;
                 }
                 case PropertyId.FidShapeBarcode_Conditions:

@@ -1542,7 +1542,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // Undo swaps the values: the current field value goes into value and the recorded
                     // value goes back into the field. The coupler is kept in step with the
                     // restored reference, with OID 0 when it is null.
-                    FiducialType temp1 = _fieldType;
+                    FiducialType fieldType = _fieldType;
                     _fieldType = (FiducialType)value;
                     if (_fieldType != null)
                     {
@@ -1552,63 +1552,63 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         _fieldTypeId.SetOID(0, SessionInstance);
                     }
-                    value = temp1;
+                    value = fieldType;
                     break;
                 case PropertyId.Fiducial_OffsetX:
                     Logger.DoLog(
                         "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldOffsetX.ToString() + "] Orig Value = [" + ((value != null)
                         ? value.ToString()
                         : null) + "].", "Undo");
-                    object temp2 = _fieldOffsetX;
+                    object fieldOffsetX = _fieldOffsetX;
                     // An unboxing cast: the recorded value must be a boxed double, as
                     // RollbackManager.Set stores it.
                     _fieldOffsetX = (double)value;
-                    value = temp2;
+                    value = fieldOffsetX;
                     break;
                 case PropertyId.Fiducial_OffsetY:
                     Logger.DoLog(
                         "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldOffsetY.ToString() + "] Orig Value = [" + ((value != null)
                         ? value.ToString()
                         : null) + "].", "Undo");
-                    object temp3 = _fieldOffsetY;
+                    object fieldOffsetY = _fieldOffsetY;
                     _fieldOffsetY = (double)value;
-                    value = temp3;
+                    value = fieldOffsetY;
                     break;
                 case PropertyId.Fiducial_Angle:
                     Logger.DoLog(
                         "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldAngle.ToString() + "] Orig Value = [" + ((value != null)
                         ? value.ToString()
                         : null) + "].", "Undo");
-                    object temp4 = _fieldAngle;
+                    object fieldAngle = _fieldAngle;
                     _fieldAngle = (double)value;
-                    value = temp4;
+                    value = fieldAngle;
                     break;
                 case PropertyId.Fiducial_PositionTolerance:
                     Logger.DoLog(
                         "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldPositionTolerance.ToString() + "] Orig Value = [" + ((value != null)
                         ? value.ToString()
                         : null) + "].", "Undo");
-                    object temp5 = _fieldPositionTolerance;
+                    object fieldPositionTolerance = _fieldPositionTolerance;
                     _fieldPositionTolerance = (double)value;
-                    value = temp5;
+                    value = fieldPositionTolerance;
                     break;
                 case PropertyId.Fiducial_ToleranceMode:
                     Logger.DoLog(
                         "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldToleranceMode.ToString() + "] Orig Value = [" + ((value != null)
                         ? value.ToString()
                         : null) + "].", "Undo");
-                    object temp6 = _fieldToleranceMode;
+                    object fieldToleranceMode = _fieldToleranceMode;
                     _fieldToleranceMode = (ProxyBizTypes.FiducialPositionToleranceMode)value;
-                    value = temp6;
+                    value = fieldToleranceMode;
                     break;
                 case PropertyId.Fiducial_Omit:
                     Logger.DoLog(
                         "Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldOmit.ToString() + "] Orig Value = [" + ((value != null)
                         ? value.ToString()
                         : null) + "].", "Undo");
-                    object temp7 = _fieldOmit;
+                    object fieldOmit = _fieldOmit;
                     _fieldOmit = (bool)value;
-                    value = temp7;
+                    value = fieldOmit;
                     break;
                 #endregion
                 default:

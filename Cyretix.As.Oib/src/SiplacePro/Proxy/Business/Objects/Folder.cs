@@ -1302,23 +1302,23 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_DisplayName:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + pid + "] Value ] [" + _fieldName + "] Orig Value = [" + val + "].", "Undo");
-                    var p1 = _fieldName;
+                    var fieldName = _fieldName;
                     _fieldName = (String)val;
-                    val = p1;
+                    val = fieldName;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_TypeOfFolder:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + pid + "] Value ] [" + TypeOfFolder + "] Orig Value = [" + val + "].", "Undo");
-                    var p2 = TypeOfFolder;
+                    var typeOfFolder = TypeOfFolder;
                     TypeOfFolder = (Cyretix.As.Oib.SiplacePro.Proxy.Types.FolderType)val;
-                    val = p2;
+                    val = typeOfFolder;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Folder_ParentFolderRef:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + pid + "] Value ] [" + _fieldParentId + "] Orig Value = [" + val + "].", "Undo");
-                    var p3 = _fieldParentFolder;
+                    var fieldParentFolder = _fieldParentFolder;
                     _fieldParentFolder = (Folder)val;
                     // A null parent is stored as OID 0, which makes IsRootFolder return true.
                     _fieldParentId.SetOID(_fieldParentFolder?.OID_Long ?? 0L, SessionInstance);
-                    val = p3;
+                    val = fieldParentFolder;
                     break;
             }
 

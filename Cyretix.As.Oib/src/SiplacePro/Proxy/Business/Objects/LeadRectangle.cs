@@ -1450,47 +1450,47 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					// The current value is kept before the field is overwritten, so the two values
 					// are swapped. For example, undoing a change of SizeX from 2 to 3 sets the
 					// field back to 2 and leaves 3 in i_OrigValue.
-					object v0 = this._fieldFeatureIsBright;
+					object fieldFeatureIsBright = this._fieldFeatureIsBright;
 					// The unboxing cast must match the field type exactly. A boxed value of a
 					// different type throws an InvalidCastException.
 					this._fieldFeatureIsBright = (bool)i_OrigValue;
-					i_OrigValue = v0;
+					i_OrigValue = fieldFeatureIsBright;
 					break;
 				
 				case ProxyTypes.PropertyId.LeadRectangle_SizeX:
 					ProxyCommon.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + i_PropertyId.ToString() + "] Value ] [" + _fieldSizeX.ToString() + "] Orig Value = [" + (i_OrigValue == null ? null : i_OrigValue.ToString()) + "].", "Undo");
-					object v1 = this._fieldSizeX;
+					object fieldSizeX = this._fieldSizeX;
 					this._fieldSizeX = (double)i_OrigValue;
-					i_OrigValue = v1;
+					i_OrigValue = fieldSizeX;
 					break;
 				
 				case ProxyTypes.PropertyId.LeadRectangle_SizeY:
 					ProxyCommon.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + i_PropertyId.ToString() + "] Value ] [" + _fieldSizeY.ToString() + "] Orig Value = [" + (i_OrigValue == null ? null : i_OrigValue.ToString()) + "].", "Undo");
-					object v2 = this._fieldSizeY;
+					object fieldSizeY = this._fieldSizeY;
 					this._fieldSizeY = (double)i_OrigValue;
-					i_OrigValue = v2;
+					i_OrigValue = fieldSizeY;
 					break;
 				
 				case ProxyTypes.PropertyId.LeadRectangle_SizeTolX:
 					ProxyCommon.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + i_PropertyId.ToString() + "] Value ] [" + _fieldSizeTolX.ToString() + "] Orig Value = [" + (i_OrigValue == null ? null : i_OrigValue.ToString()) + "].", "Undo");
-					object v3 = this._fieldSizeTolX;
+					object fieldSizeTolX = this._fieldSizeTolX;
 					this._fieldSizeTolX = (double)i_OrigValue;
-					i_OrigValue = v3;
+					i_OrigValue = fieldSizeTolX;
 					break;
 				
 				case ProxyTypes.PropertyId.LeadRectangle_SizeTolY:
 					ProxyCommon.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + i_PropertyId.ToString() + "] Value ] [" + _fieldSizeTolY.ToString() + "] Orig Value = [" + (i_OrigValue == null ? null : i_OrigValue.ToString()) + "].", "Undo");
-					object v4 = this._fieldSizeTolY;
+					object fieldSizeTolY = this._fieldSizeTolY;
 					this._fieldSizeTolY = (double)i_OrigValue;
-					i_OrigValue = v4;
+					i_OrigValue = fieldSizeTolY;
 					break;
 				
 				case ProxyTypes.PropertyId.LeadRectangle_Color:
 					ProxyCommon.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + i_PropertyId.ToString() + "] Value ] [" + _fieldColor.ToString() + "] Orig Value = [" + (i_OrigValue == null ? null : i_OrigValue.ToString()) + "].", "Undo");
-					object v5 = this._fieldColor;
+					object fieldColor = this._fieldColor;
 					// Undo writes only the local field. No service call is made here.
 					this._fieldColor = (System.Drawing.Color)i_OrigValue;
-					i_OrigValue = v5;
+					i_OrigValue = fieldColor;
 					break;
 				
                 default:

@@ -1975,56 +1975,56 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                     Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldComponentIsFixed.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
-                    object current0 = _fieldComponentIsFixed;
+                    object fieldComponentIsFixed = _fieldComponentIsFixed;
                     // The stored value is cast with the field's own type. It must therefore hold a
                     // boxed value of exactly that type, or the unboxing throws.
                     _fieldComponentIsFixed = (bool)value;
-                    value = current0;
+                    value = fieldComponentIsFixed;
                     break;
 
                 case PropertyId.LinearReserve_ID:
 
                     Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldID.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
-                    object current1 = _fieldID;
+                    object fieldID = _fieldID;
                     _fieldID = (int)value;
-                    value = current1;
+                    value = fieldID;
                     break;
 
                 case PropertyId.LinearReserve_CycleTime:
 
                     Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldCycleTime.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
-                    object current2 = _fieldCycleTime;
+                    object fieldCycleTime = _fieldCycleTime;
                     _fieldCycleTime = (int)value;
-                    value = current2;
+                    value = fieldCycleTime;
                     break;
 
                 case PropertyId.LinearReserve_OffsetX:
 
                     Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldOffsetX.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
-                    object current3 = _fieldOffsetX;
+                    object fieldOffsetX = _fieldOffsetX;
                     _fieldOffsetX = (double)value;
-                    value = current3;
+                    value = fieldOffsetX;
                     break;
 
                 case PropertyId.LinearReserve_HeadWaitTime:
 
                     Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldHeadWaitTime.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
-                    object current4 = _fieldHeadWaitTime;
+                    object fieldHeadWaitTime = _fieldHeadWaitTime;
                     _fieldHeadWaitTime = (int)value;
-                    value = current4;
+                    value = fieldHeadWaitTime;
                     break;
 
                 case PropertyId.LinearReserve_OffsetY:
 
                     Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + this._fieldOffsetY.ToString() + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].", "Undo");
 
-                    object current5 = _fieldOffsetY;
+                    object fieldOffsetY = _fieldOffsetY;
                     _fieldOffsetY = (double)value;
-                    value = current5;
+                    value = fieldOffsetY;
                     break;
 
                 default:

@@ -1479,7 +1479,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                   _fieldNextManufacturedProdScheduleData2.RemoveFromSubObjectCacheAndSetParentNull();
                }
                // The current value, swapped out below.
-               var value1 = _fieldNextManufacturedProdScheduleData2;
+               var fieldNextManufacturedProdScheduleData2 = _fieldNextManufacturedProdScheduleData2;
                // Restores lane two.
                _fieldNextManufacturedProdScheduleData2 = (NextManufacturedProductionScheduleData) orgValue;
                if (_fieldNextManufacturedProdScheduleData2 != null)
@@ -1490,7 +1490,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                   _fieldNextManufacturedProdScheduleData2.AddToServerObjectSubObjectCache(this);
                }
                // Swap.
-               orgValue = value1;
+               orgValue = fieldNextManufacturedProdScheduleData2;
                break;
             case PropertyId.NextManufacturedData_NextManufacturedJobData:
                Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldNextManufacturedJobData + "] Orig Value = [" + orgValue + "].", "Undo");
@@ -1501,7 +1501,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                   _fieldNextManufacturedJobData.RemoveFromSubObjectCacheAndSetParentNull();
                }
                // The current job.
-               var value2 = _fieldNextManufacturedJobData;
+               var fieldNextManufacturedJobData = _fieldNextManufacturedJobData;
                // Restores the job.
                _fieldNextManufacturedJobData = (NextManufacturedJobData) orgValue;
                if (_fieldNextManufacturedJobData != null)
@@ -1512,7 +1512,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                   _fieldNextManufacturedJobData.AddToServerObjectSubObjectCache(this);
                }
                // Swap.
-               orgValue = value2;
+               orgValue = fieldNextManufacturedJobData;
                break;
             default:
                // Other properties go to the custom hook.

@@ -292,11 +292,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         case PropertyId.PrinterVerificationList_LastUpdateInDoraVersion: 
         // Logs the current and stored values before swapping them.
         Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldLastUpdateInDoraVersion + "] Orig Value = [" + (oValue != null ? oValue.ToString() : null) + "].", "Undo");
-              string tmp0 = _fieldLastUpdateInDoraVersion;
+              string fieldLastUpdateInDoraVersion = _fieldLastUpdateInDoraVersion;
               // Restored locally only; the server is not called from here.
               _fieldLastUpdateInDoraVersion = (string)oValue;
           // The value just replaced is saved so a redo can swap back.
-          oValue = tmp0;
+          oValue = fieldLastUpdateInDoraVersion;
           break;        
         default:
           oValue = OnCustomUndo(nPropertyId, oValue);

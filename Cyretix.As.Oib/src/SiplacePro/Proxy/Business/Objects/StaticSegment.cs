@@ -963,23 +963,23 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 case PropertyId.StaticSegment_MatrixArranged:
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog(string.Concat(new object[] { "Object [", this.ObjectTypeName, "] OID [", this.OID_Long.ToString(), "] PropertyId [", id.ToString(), "] Value ] [", this._fieldMatrixArranged.ToString(), "] Orig Value = [", (value != null) ? value.ToString() : null, "]." }), new object[] { "Undo" });
-                    object obj2 = this._fieldMatrixArranged;
+                    object fieldMatrixArranged = this._fieldMatrixArranged;
                     this._fieldMatrixArranged = (bool)value;
-                    value = obj2;
+                    value = fieldMatrixArranged;
                     return;
 
                 case PropertyId.StaticSegment_StaticSegmentInfo:
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog(string.Concat(new object[] { "Object [", this.ObjectTypeName, "] OID [", this.OID_Long.ToString(), "] PropertyId [", id.ToString(), "] Value ] [", this._fieldStaticSegmentInfo.ToString(), "] Orig Value = [", (value != null) ? value.ToString() : null, "]." }), new object[] { "Undo" });
-                    object obj3 = this._fieldStaticSegmentInfo;
+                    object fieldStaticSegmentInfo = this._fieldStaticSegmentInfo;
                     this._fieldStaticSegmentInfo = (SegmentInfo)value;
-                    value = obj3;
+                    value = fieldStaticSegmentInfo;
                     return;
 
                 case PropertyId.StaticSegment_SegmentId:
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog(string.Concat(new object[] { "Object [", this.ObjectTypeName, "] OID [", this.OID_Long.ToString(), "] PropertyId [", id.ToString(), "] Value ] [", this._fieldSegmentId.ToString(), "] Orig Value = [", (value != null) ? value.ToString() : null, "]." }), new object[] { "Undo" });
-                    object obj4 = this._fieldSegmentId;
+                    object fieldSegmentId = this._fieldSegmentId;
                     this._fieldSegmentId = (int)value;
-                    value = obj4;
+                    value = fieldSegmentId;
                     return;
             }
             // Properties that are not handled above go to the base class hook.
