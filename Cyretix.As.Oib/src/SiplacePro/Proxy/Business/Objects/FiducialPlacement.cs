@@ -1921,7 +1921,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // This returns 0.0 when there is no session or every retry failed, the same as a
                 // real zero offset.
-                var temp = 0.0;
+                var result = 0.0;
                 var nLocalNumberOfRetryAttempts = 0;
                 if (SessionInstance != null)
                 {
@@ -1938,7 +1938,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 else
                                 {
                                     
-                                    temp = GetChannel().get_PanelOffsetY_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    result = GetChannel().get_PanelOffsetY_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1959,7 +1959,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                 }
-                return temp;
+                return result;
             }
             set
             {
@@ -2020,7 +2020,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             get
             {
-                var temp = 0.0;
+                var result = 0.0;
                 var nLocalNumberOfRetryAttempts = 0;
                 if (SessionInstance != null)
                 {
@@ -2037,7 +2037,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 else
                                 {
                                     
-                                    temp = GetChannel().get_PanelOffsetX_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    result = GetChannel().get_PanelOffsetX_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -2058,7 +2058,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                 }
-                return temp;
+                return result;
             }
             set
             {
@@ -2114,7 +2114,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             get
             {
-                var temp = false;
+                var result = false;
                 var nLocalNumberOfRetryAttempts = 0;
                 if (SessionInstance != null)
                 {
@@ -2131,7 +2131,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 else
                                 {
                                     
-                                    temp = GetChannel().get_IsBoardOrPanelInkspot_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    result = GetChannel().get_IsBoardOrPanelInkspot_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -2152,7 +2152,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                 }
-                return temp;
+                return result;
             }
         }
         
@@ -2165,7 +2165,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             get
             {
-                var temp = false;
+                var result = false;
                 var nLocalNumberOfRetryAttempts = 0;
                 if (SessionInstance != null)
                 {
@@ -2182,7 +2182,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 else
                                 {
                                     
-                                    temp = GetChannel().get_IsInkspot_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    result = GetChannel().get_IsInkspot_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -2203,7 +2203,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                 }
-                return temp;
+                return result;
             }
         }
         
@@ -2221,7 +2221,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             get
             {
-                var temp = 0.0;
+                var result = 0.0;
                 var nLocalNumberOfRetryAttempts = 0;
                 if (SessionInstance != null)
                 {
@@ -2238,7 +2238,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 else
                                 {
                                     
-                                    temp = GetChannel().get_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    result = GetChannel().get_OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -2259,7 +2259,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                 }
-                return temp;
+                return result;
             }
             set
             {
@@ -2320,7 +2320,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             get
             {
-                var temp = 0.0;
+                var result = 0.0;
                 var nLocalNumberOfRetryAttempts = 0;
                 if (SessionInstance != null)
                 {
@@ -2337,7 +2337,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 else
                                 {
                                     
-                                    temp = GetChannel().get_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    result = GetChannel().get_OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -2358,7 +2358,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                 }
-                return temp;
+                return result;
             }
             set
             {
@@ -2660,7 +2660,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             get
             {
-                var temp = 0.0;
+                var result = 0.0;
                 var nLocalNumberOfRetryAttempts = 0;
                 if (SessionInstance != null)
                 {
@@ -2677,7 +2677,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 else
                                 {
                                     
-                                    temp = GetChannel().get_CalculatedOffsetY_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    result = GetChannel().get_CalculatedOffsetY_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -2698,7 +2698,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                 }
-                return temp;
+                return result;
             }
             set
             {
@@ -2759,7 +2759,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             get
             {
-                var temp = 0.0;
+                var result = 0.0;
                 var nLocalNumberOfRetryAttempts = 0;
                 if (SessionInstance != null)
                 {
@@ -2776,7 +2776,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 else
                                 {
                                     
-                                    temp = GetChannel().get_CalculatedOffsetX_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    result = GetChannel().get_CalculatedOffsetX_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -2797,7 +2797,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                 }
-                return temp;
+                return result;
             }
             set
             {
@@ -2860,7 +2860,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 // This getter has no session null check, unlike the other server-read getters; it
                 // returns Undefined only if every retry failed.
-                ProxyBizTypes.FiducialPositionToleranceMode temp = ProxyBizTypes.FiducialPositionToleranceMode.Undefined;
+                ProxyBizTypes.FiducialPositionToleranceMode result = ProxyBizTypes.FiducialPositionToleranceMode.Undefined;
                 var nLocalNumberOfRetryAttempts = 0;
                 lock (LockObject)
                 {
@@ -2877,7 +2877,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 
                                 // The server sends the mode as an int, which is cast to the enum
                                 // without checking its range.
-                                temp = (ProxyBizTypes.FiducialPositionToleranceMode)GetChannel().get_ToleranceMode_Int_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                result = (ProxyBizTypes.FiducialPositionToleranceMode)GetChannel().get_ToleranceMode_Int_Long(OID_Long, ParentId_Long, ServerObjectId);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -2897,7 +2897,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                 }
-                return temp;
+                return result;
             }
             set
             {
@@ -3048,7 +3048,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             get
             {
-                var temp = 0.0;
+                var result = 0.0;
                 var nLocalNumberOfRetryAttempts = 0;
                 if (SessionInstance != null)
                 {
@@ -3065,7 +3065,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 else
                                 {
                                     
-                                    temp = GetChannel().get_PositionToleranceExtDouble_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    result = GetChannel().get_PositionToleranceExtDouble_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -3086,7 +3086,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         }
                     }
                 }
-                return temp;
+                return result;
             }
             set
             {

@@ -24,7 +24,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				// Stays 0.0 when there is no session, when MaxNumberOfRetryAttempts is zero or
 				// less, or when every attempt fails with a communication error. A caller cannot
 				// tell any of these apart from a real stored 0.0.
-				double num = 0.0;
+				double result = 0.0;
 				int retryCount = 0;
 				// Without a session the getter returns the default and never calls GetChannel.
 				if (base.SessionInstance != null)
@@ -56,7 +56,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									// The three arguments identify this object on the server. They
 									// must match the object the session knows, or the server
 									// answers for a different station setup.
-									num = GetChannel().get_LongBoardStopperOffsetRear_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
+									result = GetChannel().get_LongBoardStopperOffsetRear_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
 									// This marks the service alive after a success, so later calls
 									// skip the liveness check until a failure handler changes it.
 									base.SessionInstance.IsServiceAlive = true;
@@ -84,7 +84,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 				}
 				// This can be the untouched default described above.
-				return num;
+				return result;
 			}
 			// Each assignment is its own server write inside its own TransactionScope. Setting
 			// several properties therefore makes one transaction per property, not one for the
@@ -156,7 +156,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			get
 			{
 				// Returns 0.0 with no session or when retries run out, as for the other getters.
-				double num = 0.0;
+				double result = 0.0;
 				int retryCount = 0;
 				if (base.SessionInstance != null)
 				{
@@ -173,7 +173,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								else
 								{
-									num = GetChannel().get_LBOPosition11_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
+									result = GetChannel().get_LBOPosition11_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
 									base.SessionInstance.IsServiceAlive = true;
 									break;
 								}
@@ -194,7 +194,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 					}
 				}
-				return num;
+				return result;
 			}
 			set
 			{
@@ -250,7 +250,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				double num = 0.0;
+				double result = 0.0;
 				int retryCount = 0;
 				if (base.SessionInstance != null)
 				{
@@ -266,7 +266,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								else
 								{
-									num = GetChannel().get_LBOPosition12_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
+									result = GetChannel().get_LBOPosition12_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
 									base.SessionInstance.IsServiceAlive = true;
 									break;
 								}
@@ -287,7 +287,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 					}
 				}
-				return num;
+				return result;
 			}
 			set
 			{
@@ -340,7 +340,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				double num = 0.0;
+				double result = 0.0;
 				int retryCount = 0;
 				if (base.SessionInstance != null)
 				{
@@ -356,7 +356,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								else
 								{
-									num = GetChannel().get_LBOPosition21_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
+									result = GetChannel().get_LBOPosition21_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
 									base.SessionInstance.IsServiceAlive = true;
 									break;
 								}
@@ -377,7 +377,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 					}
 				}
-				return num;
+				return result;
 			}
 			set
 			{
@@ -430,7 +430,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				double num = 0.0;
+				double result = 0.0;
 				int retryCount = 0;
 				if (base.SessionInstance != null)
 				{
@@ -446,7 +446,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								else
 								{
-									num = GetChannel().get_LBOPosition22_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
+									result = GetChannel().get_LBOPosition22_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
 									base.SessionInstance.IsServiceAlive = true;
 									break;
 								}
@@ -467,7 +467,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 					}
 				}
-				return num;
+				return result;
 			}
 			set
 			{
@@ -521,7 +521,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			get
 			{
 				// Returns 0.0 without a session or after exhausted retries.
-				double num = 0.0;
+				double result = 0.0;
 				int retryCount = 0;
 				if (base.SessionInstance != null)
 				{
@@ -537,7 +537,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								else
 								{
-									num = GetChannel().get_LBOPositionReverseArea1_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
+									result = GetChannel().get_LBOPositionReverseArea1_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
 									base.SessionInstance.IsServiceAlive = true;
 									break;
 								}
@@ -558,7 +558,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 					}
 				}
-				return num;
+				return result;
 			}
 			set
 			{
@@ -610,7 +610,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				double num = 0.0;
+				double result = 0.0;
 				int retryCount = 0;
 				if (base.SessionInstance != null)
 				{
@@ -626,7 +626,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								}
 								else
 								{
-									num = GetChannel().get_LBOPositionReverseArea2_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
+									result = GetChannel().get_LBOPositionReverseArea2_Long(base.OID_Long, base.ParentId_Long, base.ServerObjectId);
 									base.SessionInstance.IsServiceAlive = true;
 									break;
 								}
@@ -647,7 +647,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 					}
 				}
-				return num;
+				return result;
 			}
 			set
 			{
