@@ -92,13 +92,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 // with nothing after it. The prefix itself is not compared, so any name of that
                 // length has its tail parsed: "MyGroupXYZ 7" would also count as 7.
                 if (groupName.Length > autoNamePattern.Length) {
-                    int num = 0;
-                    // TryParse leaves num at 0 when the suffix is not a plain integer, so a group
+                    int groupNumber = 0;
+                    // TryParse leaves groupNumber at 0 when the suffix is not a plain integer, so a group
                     // renamed to "LeadGroup A" or "LeadGroup 2b" adds nothing to the maximum and
                     // cannot push the counter.
-                    int.TryParse(groupName.Substring(autoNamePattern.Length), out num);
-                    if (num > maxNumber) {
-                        maxNumber = num;
+                    int.TryParse(groupName.Substring(autoNamePattern.Length), out groupNumber);
+                    if (groupNumber > maxNumber) {
+                        maxNumber = groupNumber;
                     }
                 }
             }
