@@ -840,7 +840,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			try
 			{
-				var arg_253_0 = dComponentWidthInTape;
 				double ret = 0;
 				var attempts = 0;
 
@@ -856,7 +855,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							else
 							{
-								ret = GetChannel().GetPUPYOffset_Long(OID_Long, arg_253_0);
+								ret = GetChannel().GetPUPYOffset_Long(OID_Long, dComponentWidthInTape);
 								SessionInstance.IsServiceAlive = true;
 								break;
 							}
@@ -888,7 +887,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			try
 			{
-				var arg_253_0 = dComponentWidthInTape;
 				var ret = 0;
 				var attempts = 0;
 
@@ -904,7 +902,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							else
 							{
-								ret = GetChannel().GetDefaultPitch_Long(OID_Long, arg_253_0);
+								ret = GetChannel().GetDefaultPitch_Long(OID_Long, dComponentWidthInTape);
 								SessionInstance.IsServiceAlive = true;
 								break;
 							}
@@ -937,8 +935,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			try
 			{
-				var arg_253_0 = lFeederSpeedProfile;
-				var arg_253_1 = lTapePitch;
 				var ret = 0;
 				var attempts = 0;
 
@@ -954,7 +950,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							else
 							{
-								ret = GetChannel().GetFeederCycleTime_Long(OID_Long, arg_253_0, arg_253_1);
+								ret = GetChannel().GetFeederCycleTime_Long(OID_Long, lFeederSpeedProfile, lTapePitch);
 								SessionInstance.IsServiceAlive = true;
 								break;
 							}
@@ -1094,7 +1090,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			try
 			{
-				var arg_253_0 = (int) setting;
+				var settingValue = (int) setting;
 				var ret = false;
 				var attempts = 0;
 				object tempLock = LockObject;
@@ -1114,7 +1110,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							}
 							else
 							{
-								ret = GetChannel().IsFeederSettingSupported_Int_Long(OID_Long, arg_253_0);
+								ret = GetChannel().IsFeederSettingSupported_Int_Long(OID_Long, settingValue);
 								SessionInstance.IsServiceAlive = true;
 								break;
 							}
