@@ -40,19 +40,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // Unlike the mutating methods, this read goes through ReliableChannelHelper
                     // rather than an inline retry loop and opens no transaction scope.
                     List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>>, long?>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>>, long?>(this.GetChannel().GetCameraTypes_Int_Long), compShapeOid);
-                    List<KeyValuePair<CameraType, BlobVisionType>> list2 = new List<KeyValuePair<CameraType, BlobVisionType>>();
+                    List<KeyValuePair<CameraType, BlobVisionType>> result = new List<KeyValuePair<CameraType, BlobVisionType>>();
                     foreach (KeyValuePair<Contracts.Data.Business.Objects.CameraType, int> pair in list)
                     {
-                        CameraType orCreateStatic = ObjectInstanceHelper.GetOrCreateStatic<Contracts.Data.Business.Objects.CameraType, CameraType>(base.SessionInstance, pair.Key);
-                        if (orCreateStatic != null)
+                        CameraType cameraType = ObjectInstanceHelper.GetOrCreateStatic<Contracts.Data.Business.Objects.CameraType, CameraType>(base.SessionInstance, pair.Key);
+                        if (cameraType != null)
                         {
                             // The integer from the service is cast straight to BlobVisionType
                             // without a range check. A value outside the enum survives as an
                             // undefined enum value.
-                            list2.Add(new KeyValuePair<CameraType, BlobVisionType>(orCreateStatic, (BlobVisionType) pair.Value));
+                            result.Add(new KeyValuePair<CameraType, BlobVisionType>(cameraType, (BlobVisionType) pair.Value));
                         }
                     }
-                    return list2;
+                    return result;
                 }
             }
         }
@@ -71,7 +71,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 lock (this.LockObject)
                 {
                     List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetLineDefaults_Int_Long), compShapeOid, cameraTypeOid, visionTypeValue);
-                    List<KeyValuePair<Line, CameraBlob>> list2 = new List<KeyValuePair<Line, CameraBlob>>();
+                    List<KeyValuePair<Line, CameraBlob>> result = new List<KeyValuePair<Line, CameraBlob>>();
                     foreach (KeyValuePair<Contracts.Data.Business.Objects.Line, Contracts.Data.Business.Objects.CameraBlob> pair in list)
                     {
                         // Blobs are resolved as non-server objects owned by the container
@@ -82,10 +82,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // to the session silently drops that entry.
                         if ((nonserver != null) && (server != null))
                         {
-                            list2.Add(new KeyValuePair<Line, CameraBlob>(server, nonserver));
+                            result.Add(new KeyValuePair<Line, CameraBlob>(server, nonserver));
                         }
                     }
-                    return list2;
+                    return result;
                 }
             }
         }
@@ -104,17 +104,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 lock (this.LockObject)
                 {
                     List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>> list = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob>>, long?, long?, int>(this.GetChannel().GetStationDefaults_Int_Long), compShapeOid, cameraTypeOid, visionTypeValue);
-                    List<KeyValuePair<Station, CameraBlob>> list2 = new List<KeyValuePair<Station, CameraBlob>>();
+                    List<KeyValuePair<Station, CameraBlob>> result = new List<KeyValuePair<Station, CameraBlob>>();
                     foreach (KeyValuePair<Contracts.Data.Business.Objects.Station, Contracts.Data.Business.Objects.CameraBlob> pair in list)
                     {
                         CameraBlob nonserver = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.CameraBlob, CameraBlob>(base.SessionInstance, pair.Value, this._fieldBlobContainers, false);
                         Station server = ObjectInstanceHelper.GetOrCreateServer<Contracts.Data.Business.Objects.Station, Station>(base.SessionInstance, pair.Key);
                         if ((nonserver != null) && (server != null))
                         {
-                            list2.Add(new KeyValuePair<Station, CameraBlob>(server, nonserver));
+                            result.Add(new KeyValuePair<Station, CameraBlob>(server, nonserver));
                         }
                     }
-                    return list2;
+                    return result;
                 }
             }
         }
@@ -130,26 +130,26 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 lock (this.LockObject)
                 {
                     List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>> systemDefaults = ReliableChannelHelper.ExecuteDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this, base.SessionInstance, new ReliableMethodDelegate<List<KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob>>, long?>(this.GetChannel().GetSystemDefaults_Int_Long), compShapeOid);
-                    List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>> list2 = new List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>>();
+                    List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>> result = new List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>>();
                     foreach (KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob> pair in systemDefaults)
                     {
                         Session sessionInstance = base.SessionInstance;
                         KeyValuePair<Contracts.Data.Business.Objects.CameraType, int> key = pair.Key;
-                        CameraType orCreateStatic = ObjectInstanceHelper.GetOrCreateStatic<Contracts.Data.Business.Objects.CameraType, CameraType>(sessionInstance, key.Key);
+                        CameraType cameraType = ObjectInstanceHelper.GetOrCreateStatic<Contracts.Data.Business.Objects.CameraType, CameraType>(sessionInstance, key.Key);
                         CameraBlob nonserver = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.CameraBlob, CameraBlob>(base.SessionInstance, pair.Value, this._fieldBlobContainers, false);
                         // An entry is dropped if either its camera type or its blob cannot be
                         // resolved in this session.
-                        if ((orCreateStatic != null) && (nonserver != null))
+                        if ((cameraType != null) && (nonserver != null))
                         {
-                            CameraType pKey = orCreateStatic;
+                            CameraType pKey = cameraType;
                             key = pair.Key;
                             // As elsewhere, the vision type integer is cast without validation.
-                            KeyValuePair<CameraType, BlobVisionType> pair3 = new KeyValuePair<CameraType, BlobVisionType>(pKey, (BlobVisionType) key.Value);
-                            KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob> item = new KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>(pair3, nonserver);
-                            list2.Add(item);
+                            KeyValuePair<CameraType, BlobVisionType> cameraAndVisionType = new KeyValuePair<CameraType, BlobVisionType>(pKey, (BlobVisionType) key.Value);
+                            KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob> item = new KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>(cameraAndVisionType, nonserver);
+                            result.Add(item);
                         }
                     }
-                    return list2;
+                    return result;
                 }
             }
         }
