@@ -133,18 +133,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>> result = new List<KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>>();
                     foreach (KeyValuePair<KeyValuePair<Contracts.Data.Business.Objects.CameraType, int>, Contracts.Data.Business.Objects.CameraBlob> pair in systemDefaults)
                     {
-                        Session sessionInstance = base.SessionInstance;
                         KeyValuePair<Contracts.Data.Business.Objects.CameraType, int> key = pair.Key;
-                        CameraType cameraType = ObjectInstanceHelper.GetOrCreateStatic<Contracts.Data.Business.Objects.CameraType, CameraType>(sessionInstance, key.Key);
+                        CameraType cameraType = ObjectInstanceHelper.GetOrCreateStatic<Contracts.Data.Business.Objects.CameraType, CameraType>(base.SessionInstance, key.Key);
                         CameraBlob nonserver = ObjectInstanceHelper.GetOrCreateNonserver<Contracts.Data.Business.Objects.CameraBlob, CameraBlob>(base.SessionInstance, pair.Value, this._fieldBlobContainers, false);
                         // An entry is dropped if either its camera type or its blob cannot be
                         // resolved in this session.
                         if ((cameraType != null) && (nonserver != null))
                         {
-                            CameraType pKey = cameraType;
                             key = pair.Key;
                             // As elsewhere, the vision type integer is cast without validation.
-                            KeyValuePair<CameraType, BlobVisionType> cameraAndVisionType = new KeyValuePair<CameraType, BlobVisionType>(pKey, (BlobVisionType) key.Value);
+                            KeyValuePair<CameraType, BlobVisionType> cameraAndVisionType = new KeyValuePair<CameraType, BlobVisionType>(cameraType, (BlobVisionType) key.Value);
                             KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob> item = new KeyValuePair<KeyValuePair<CameraType, BlobVisionType>, CameraBlob>(cameraAndVisionType, nonserver);
                             result.Add(item);
                         }
