@@ -1832,8 +1832,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						return true;
 					}
 				}
-				bool isReferenced = OnInternalIsReferencedInHierarchy(nOid);
-				return isReferenced;
+				return OnInternalIsReferencedInHierarchy(nOid);
 			}
 			catch(Exception ex) 
 			{

@@ -654,8 +654,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         internal override Boolean ProcessDeleteSubObjectNotification(Int64 nDeleteSubObjectOid)
         {
-            Boolean bRemove = OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
-            return bRemove;
+            return OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
         }
 
         /// <summary>

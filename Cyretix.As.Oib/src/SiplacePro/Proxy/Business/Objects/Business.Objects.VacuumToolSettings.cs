@@ -894,8 +894,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				{
 					return this;
 				}
-				IObject result = OnInternalFindObject(nOid);
-				return result;
+				return OnInternalFindObject(nOid);
 			}
 			catch (Exception ex)
 			{
@@ -999,8 +998,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 					return _fieldType;
 				}
-				IObject result = OnInternalFindServerObject(nServerObjectId);
-				return result;
+				return OnInternalFindServerObject(nServerObjectId);
 			}
 			catch (Exception ex)
 			{

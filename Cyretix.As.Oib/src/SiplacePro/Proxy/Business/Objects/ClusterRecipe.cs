@@ -1797,8 +1797,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         internal override bool ProcessDeleteSubObjectNotification(long nDeleteSubObjectOid)
         {
-            bool handledDeletion = OnCustomProcessDeleteSubObjectNotification( nDeleteSubObjectOid: nDeleteSubObjectOid );
-            return handledDeletion;
+            return OnCustomProcessDeleteSubObjectNotification( nDeleteSubObjectOid: nDeleteSubObjectOid );
         }
 
 		/// <summary>
@@ -2187,8 +2186,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 if (OID_Long == nOid)
                     return this;
 
-                IObject foundObject = OnInternalFindObject(nOid);
-                return foundObject;
+                return OnInternalFindObject(nOid);
             }
             catch (Exception ex)
             {
@@ -2287,8 +2285,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                    return _fieldBoard2Ref;
                }
                {
-                  var objFoundServerObject = OnInternalFindServerObject( nServerObjectId );
-                  return objFoundServerObject;
+                  return OnInternalFindServerObject( nServerObjectId );
                }
             }
             catch (Exception ex)
@@ -2391,8 +2388,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
 
                  // Delegate to NonGenerated Method //
-                var doesTheOidExistInHierarchy = OnInternalIsReferencedInHierarchy(nOid);
-                return doesTheOidExistInHierarchy;
+                return OnInternalIsReferencedInHierarchy(nOid);
             }
             catch (Exception ex)
             {

@@ -505,8 +505,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 				// When the OID does not match, the result comes entirely from the hook. This class
 				// has no children of its own to search.
-				var obj = OnInternalFindObject(nOid);
-                return obj;
+                return OnInternalFindObject(nOid);
             }
             catch (Exception ex)
             {
@@ -538,8 +537,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 				}
 				
-                var ret = OnInternalFindObjectDeep(nOid);
-                return ret;
+                return OnInternalFindObjectDeep(nOid);
             }
             catch (Exception ex)
             {
@@ -566,8 +564,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
 				// Unlike the other lookups, this one has no self-match, because a non-server
 				// object is not itself a server object.
-				var ret = OnInternalFindServerObject(nServerObjectId);
-                return ret;
+                return OnInternalFindServerObject(nServerObjectId);
             }
             catch (Exception ex)
             {
@@ -615,8 +612,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						return true;
 					}
 					
-				var ret = OnInternalIsReferencedInHierarchy(nOid);
-                return ret;
+                return OnInternalIsReferencedInHierarchy(nOid);
             }
             catch (Exception ex)
             {

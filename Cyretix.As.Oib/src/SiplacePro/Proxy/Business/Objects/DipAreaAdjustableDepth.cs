@@ -1094,8 +1094,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         return true;
                     }
                 }
-                bool returnValue = OnInternalIsReferencedInHierarchy(nOid);
-                return returnValue;
+                return OnInternalIsReferencedInHierarchy(nOid);
             }
             catch (Exception e)
             {

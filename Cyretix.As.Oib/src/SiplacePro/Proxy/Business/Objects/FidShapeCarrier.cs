@@ -1127,8 +1127,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						return true;
 				}
 				// The custom hook gets the final decision only when no built-in child matched.
-				bool bReferenced = OnInternalIsReferencedInHierarchy(nOid);
-				return bReferenced;
+				return OnInternalIsReferencedInHierarchy(nOid);
 			}
 			catch (Exception e)
 			{

@@ -1172,8 +1172,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           return this;
         }
 
-        IObject retVal = OnInternalFindObject(nOid);
-        return retVal;
+        return OnInternalFindObject(nOid);
       }
       catch (Exception e)
       {
@@ -1373,8 +1372,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           }
         }
 
-        bool bRetVal = OnInternalIsReferencedInHierarchy(nOid);
-        return bRetVal;
+        return OnInternalIsReferencedInHierarchy(nOid);
       }
       catch (Exception e)
       {

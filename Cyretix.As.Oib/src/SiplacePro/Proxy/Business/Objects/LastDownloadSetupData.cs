@@ -1316,8 +1316,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal override bool ProcessDeleteSubObjectNotification(long nDeleteSubObjectOid)
         {
             // The decision to delete the sub-object rests entirely with the custom handler.
-            bool deleteSubObject = OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
-            return deleteSubObject;
+            return OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
         }
         
         /// <summary>

@@ -2074,8 +2074,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         return true;
                     }
                 }
-                bool returnValue = OnInternalIsReferencedInHierarchy(nOid);
-                return returnValue;
+                return OnInternalIsReferencedInHierarchy(nOid);
             }
             catch (Exception ex)
             {

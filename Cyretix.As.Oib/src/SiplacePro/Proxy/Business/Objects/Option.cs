@@ -463,8 +463,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 if (OID_Long == nOid)
 					return this;
 
-				IObject o = OnInternalFindObject(nOid);
-				return o;
+				return OnInternalFindObject(nOid);
 
 			}
 			catch (Exception e)
@@ -488,8 +487,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 if (OID_Long == nOid)
 					return this;
 					
-				IObject o = OnInternalFindObjectDeep(nOid);
-				return o;
+				return OnInternalFindObjectDeep(nOid);
 				
 			}
 			catch (Exception e)
@@ -527,8 +525,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             try
             {
-                IObject o = OnInternalFindServerObject(nServerObjectId);
-                return o;
+                return OnInternalFindServerObject(nServerObjectId);
             }
             catch (Exception e)
             {

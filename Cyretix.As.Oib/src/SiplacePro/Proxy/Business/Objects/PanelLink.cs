@@ -354,8 +354,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		/// </summary>
 		public override IObject InternalFindObjectDeep(long nOid)
 		{
-			IObject result = null;
-			return result;
+			return null;
 		}
 
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
@@ -366,8 +365,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		public override IObject InternalFindServerObject(long nServerObjectId)
 		{
-			IObject result = null;
-			return result;
+			return null;
 		}
 
 		/// <summary>
@@ -389,8 +387,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		public override IObject InternalFindObject(long nOid)
 		{
-			IObject result = null;
-			return result;
+			return null;
 		}
 
 		public override string ToString()
@@ -448,8 +445,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		public override IObject FindObjectDeep(long nOid)
 		{
-			IObject result = null;
-			return result;
+			return null;
 		}
 
 		[Obsolete("Please use the new overloaded method which uses OID of type long.")]
@@ -460,8 +456,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		public override IObject FindServerObject(long nServerObjectId)
 		{
-			IObject result = null;
-			return result;
+			return null;
 		}
 
 		public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
@@ -480,8 +475,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 		public override IObject FindObject(long nOid)
 		{
-			IObject result = null;
-			return result;
+			return null;
 		}
 		#endregion
 	}

@@ -1546,8 +1546,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
 
 
-                Boolean isInHierarchy = OnInternalIsReferencedInHierarchy(nOid);
-                return isInHierarchy;
+                return OnInternalIsReferencedInHierarchy(nOid);
             }
             catch (Exception e)
             {

@@ -1085,8 +1085,7 @@ public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject 
 	{
 		// The point itself never counts as a server object match; the lookup is left entirely to
 		// the hook.
-		Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject findObj = OnInternalFindServerObject(nServerObjectId);
-		return findObj;
+		return OnInternalFindServerObject(nServerObjectId);
 	}
 	catch (Exception exc)
 	{

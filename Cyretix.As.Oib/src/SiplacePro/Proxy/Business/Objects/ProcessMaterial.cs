@@ -1659,8 +1659,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				}
 				// Looks only for sub-objects, not deep into the collections; see
 				// InternalFindObjectDeep.
-				IObject retValue = InternalFindSubObject(nOid);
-				return retValue;
+				return InternalFindSubObject(nOid);
 			}
 			catch (Exception e)
 			{

@@ -594,8 +594,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 
                 //then search custom code and additional attached non-server-objects
-                IObject retObj = this.OnInternalFindObject(nOid);
-                return retObj;
+                return this.OnInternalFindObject(nOid);
             }
 
             catch (Exception exc)

@@ -476,8 +476,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         }
 
         internal override bool ProcessDeleteSubObjectNotification(long nDeleteSubObjectOid) {
-            bool bProcessed = OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
-            return bProcessed;
+            return OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
         }
 
         internal override void ProcessUpdateNotification(Cyretix.As.Oib.SiplacePro.Contracts.Data.Architecture.Notifications.NotificationUpdate notificationUpdate) {

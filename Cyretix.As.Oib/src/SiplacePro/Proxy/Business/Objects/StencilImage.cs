@@ -1570,8 +1570,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public override IObject FindObject(Int32 nOid)
         {
-            IObject result = FindObject((long)nOid);
-            return result;
+            return FindObject((long)nOid);
         }
 
         /// <summary>
@@ -1621,8 +1620,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public override IObject FindObjectDeep(Int32 nOid)
         {
-            IObject result = FindObjectDeep((long)nOid);
-            return result;
+            return FindObjectDeep((long)nOid);
         }
 
         public override IObject FindObjectDeep(long nOid)
@@ -1726,8 +1724,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public override IObject FindServerObject(Int32 nServerObjectId)
         {
-            IObject result = FindServerObject((long)nServerObjectId);
-            return result;
+            return FindServerObject((long)nServerObjectId);
         }
 
         public override IObject FindServerObject(long nServerObjectId)
@@ -1770,8 +1767,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public override bool IsReferencedInHierarchy(Int32 nOid)
         {
-            bool result = IsReferencedInHierarchy((long)nOid);
-            return result;
+            return IsReferencedInHierarchy((long)nOid);
         }
 
         public override bool IsReferencedInHierarchy(long nOid)
@@ -1855,8 +1851,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public override IObject InternalFindObject(Int32 nOid)
         {
-            IObject result = InternalFindObject((long)nOid);
-            return result;
+            return InternalFindObject((long)nOid);
         }
 
         /// <summary>
@@ -1886,8 +1881,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public override IObject InternalFindObjectDeep(Int32 nOid)
         {
-            IObject result = InternalFindObjectDeep((long)nOid);
-            return result;
+            return InternalFindObjectDeep((long)nOid);
         }
 
         /// <summary>
@@ -1955,8 +1949,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public override IObject InternalFindServerObject(Int32 nServerObjectId)
         {
-            IObject result = InternalFindServerObject((long)nServerObjectId);
-            return result;
+            return InternalFindServerObject((long)nServerObjectId);
         }
 
         public override IObject InternalFindServerObject(long nServerObjectId)
@@ -2070,8 +2063,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
         public override bool InternalIsReferencedInHierarchy(Int32 nOid)
         {
-            bool result = InternalIsReferencedInHierarchy((long)nOid);
-            return result;
+            return InternalIsReferencedInHierarchy((long)nOid);
         }
 
         public override bool InternalIsReferencedInHierarchy(long nOid)

@@ -1676,8 +1676,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     return this;
                 }
 
-                IObject objOwnedFound = OnInternalFindObject(nOid);
-                return objOwnedFound;
+                return OnInternalFindObject(nOid);
             }
             catch (Exception e)
             {

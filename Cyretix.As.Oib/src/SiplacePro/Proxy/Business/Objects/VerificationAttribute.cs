@@ -626,8 +626,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         internal override bool ProcessDeleteSubObjectNotification(
             long nDeleteSubObjectOid)
         {
-            bool bRetVal = this.OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
-            return bRetVal;
+            return this.OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
         }
 
         internal override void ProcessUpdateNotification(

@@ -604,8 +604,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
         /// built-in sub-object list to search.
         /// </summary>
         internal override bool ProcessDeleteSubObjectNotification(long nDeleteSubObjectOid) {
-            bool found = OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
-            return found;
+            return OnCustomProcessDeleteSubObjectNotification(nDeleteSubObjectOid);
         }
         
         /// <summary>
