@@ -78,8 +78,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy
 
 			// FromBase64String throws FormatException on text outside the base64 alphabet or with
 			// bad padding.
-			var memoryStream = new MemoryStream(System.Convert.FromBase64String(strStream)) { Position = 0 };
-			return memoryStream;
+			return new MemoryStream(System.Convert.FromBase64String(strStream)) { Position = 0 };
 		}
 		
 		/// <summary>

@@ -328,8 +328,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
             try
             {
                 CheckDisposed();
-                Folder folder = FolderCache.GetFolder(folderId.OID);
-                return folder;
+                return FolderCache.GetFolder(folderId.OID);
             }
             catch (Exception e)
             {
@@ -343,8 +342,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
             try
             {
                 CheckDisposed();
-                Folder folder = FolderCache.GetFolder(folderId.OID, bCheckUpdates);
-                return folder;
+                return FolderCache.GetFolder(folderId.OID, bCheckUpdates);
             }
             catch (Exception e)
             {

@@ -431,8 +431,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				double val = this._fieldX;
-				return val;
+				return this._fieldX;
 			}
 			set
 			{
@@ -496,8 +495,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				double val = this._fieldY;
-				return val;
+				return this._fieldY;
 			}
 			set
 			{
@@ -554,8 +552,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			get
 			{
-				double val = this._fieldZ;
-				return val;
+				return this._fieldZ;
 			}
 			set
 			{

@@ -1462,8 +1462,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
          /// </summary>
          Channel.IStencilImage GetChannel()
         {
-            Channel.IStencilImage  theChannel = SessionManager.GetChannel<Channel.IStencilImage>("IStencilImage", SessionInstance);
-            return theChannel;
+            return SessionManager.GetChannel<Channel.IStencilImage>("IStencilImage", SessionInstance);
         }
         object IProxy.GetProxy()
         {
