@@ -362,7 +362,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             // Each call asks the SessionManager for an "IPlacingArea" channel bound to this
             // object's session.
-            return (Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.IPlacingArea)SessionManager.GetChannel<Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.IPlacingArea>("IPlacingArea", SessionInstance);
+            return SessionManager.GetChannel<Cyretix.As.Oib.SiplacePro.Contracts.Service.Business.Objects.IPlacingArea>("IPlacingArea", SessionInstance);
         }
         
         /// <summary>
