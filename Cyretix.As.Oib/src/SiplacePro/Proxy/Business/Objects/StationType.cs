@@ -357,20 +357,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     var stationTopologyConfiguration =
                                         (Types.StationTopologyConfiguration)configPair.Key;
 
-                                    var list = new Dictionary<Types.StationRestrictionElements, Dictionary<Types.StationRestrictionElements, Types.ConfigureType>>();
+                                    var topologyRestrictions = new Dictionary<Types.StationRestrictionElements, Dictionary<Types.StationRestrictionElements, Types.ConfigureType>>();
                                 
                                     foreach (KeyValuePair<int, Dictionary<int, int>> pair2 in configPair.Value)
                                     {
                                         var key1 = (Types.StationRestrictionElements)pair2.Key;
 
-                                        var list1 = new Dictionary<Types.StationRestrictionElements, Types.ConfigureType>();
+                                        var elementConfigureTypes = new Dictionary<Types.StationRestrictionElements, Types.ConfigureType>();
                                         foreach (KeyValuePair<int, int> pair1 in pair2.Value)
                                         {
                                             var key2 = (Types.StationRestrictionElements)pair1.Key;
                                             var value = (Types.ConfigureType)pair1.Value;
-                                            list1.Add(key2, value);
+                                            elementConfigureTypes.Add(key2, value);
                                         }
-                                        list.Add(key1, list1);
+                                        topologyRestrictions.Add(key1, elementConfigureTypes);
 
                                         // Dictionary.Add would throw on a key already taken by an
                                         // earlier topology, so only the first inner table for each
@@ -382,12 +382,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                             // The same inner dictionary instance is shared with
                                             // the per-topology table, so changing one changes the
                                             // other.
-                                            flattenedList.Add(key1, list1);
+                                            flattenedList.Add(key1, elementConfigureTypes);
                                         }
 
                                     }
 
-                                    stationTopologyConfigurationDictionary.Add(stationTopologyConfiguration, list);
+                                    stationTopologyConfigurationDictionary.Add(stationTopologyConfiguration, topologyRestrictions);
 
                                 }
 
