@@ -1027,8 +1027,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects
 				throw new Exception("Can't get a Channel for communicating to the SPI Adapter Service because local Session has been disposed.");
 			}
 
-			bool b;
-			return GetChannel<T>(strName, session, out b);
+			bool bCreatedNewSinceOldWasInvalid;
+			return GetChannel<T>(strName, session, out bCreatedNewSinceOldWasInvalid);
 		}
 
 		/// <summary>
