@@ -856,15 +856,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           }
           if (data.Comments_CR_Long != null)
           {
-            foreach (var b in data.Comments_CR_Long)
+            foreach (var comment in data.Comments_CR_Long)
             {
-              int key = b.Key;
-              System.Collections.Generic.KeyValuePair<long, string> value = b.Value;
-              string v = value.Value;
-              value = b.Value;
-              long p = value.Key;
-              string o = v;
-              _fieldComments.AddInternal(key, o, p);
+              int key = comment.Key;
+              System.Collections.Generic.KeyValuePair<long, string> value = comment.Value;
+              string text = value.Value;
+              value = comment.Value;
+              long recordId = value.Key;
+              string o = text;
+              _fieldComments.AddInternal(key, o, recordId);
             }
           }
         }
@@ -873,15 +873,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           if (data.Comments_CR_Long != null)
           {
             System.Collections.Generic.List<int> itemListToBeRemoved = Architecture.Collections.CollectionHelper.GetItemsToBeRemovedSimple<string, int, string, int>(ref _fieldComments, data.Comments_CR_Long);
-            foreach (var b in data.Comments_CR_Long)
+            foreach (var comment in data.Comments_CR_Long)
             {
-              int key = b.Key;
-              System.Collections.Generic.KeyValuePair<long, string> value = b.Value;
-              string v = value.Value;
-              value = b.Value;
-              long p = value.Key;
-              string o = v;
-              if (!_fieldComments.ContainsCollectionRecord(key, p))
+              int key = comment.Key;
+              System.Collections.Generic.KeyValuePair<long, string> value = comment.Value;
+              string text = value.Value;
+              value = comment.Value;
+              long recordId = value.Key;
+              string o = text;
+              if (!_fieldComments.ContainsCollectionRecord(key, recordId))
               {
                 if (_fieldComments.ContainsKey(key))
                 {
@@ -890,7 +890,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                   // Remove it from the removal range list.
                   itemListToBeRemoved.Remove(key);
                 }
-                _fieldComments.AddInternal(key, o, p);
+                _fieldComments.AddInternal(key, o, recordId);
               }
             }
             foreach (var id in itemListToBeRemoved)
