@@ -863,8 +863,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
               string text = value.Value;
               value = comment.Value;
               long recordId = value.Key;
-              string o = text;
-              _fieldComments.AddInternal(key, o, recordId);
+              _fieldComments.AddInternal(key, text, recordId);
             }
           }
         }
@@ -880,7 +879,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
               string text = value.Value;
               value = comment.Value;
               long recordId = value.Key;
-              string o = text;
               if (!_fieldComments.ContainsCollectionRecord(key, recordId))
               {
                 if (_fieldComments.ContainsKey(key))
@@ -890,7 +888,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                   // Remove it from the removal range list.
                   itemListToBeRemoved.Remove(key);
                 }
-                _fieldComments.AddInternal(key, o, recordId);
+                _fieldComments.AddInternal(key, text, recordId);
               }
             }
             foreach (var id in itemListToBeRemoved)
