@@ -132,13 +132,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 					}
 					if (data.CompMaxSetupCounts != null) {
 						foreach (KeyValuePair<ComponentData, ComponentMaxSetupCountData> pair in data.CompMaxSetupCounts) {
-							Component instance3;
-							instance3 = ObjectInstanceHelper.GetOrCreateServer<ComponentData, Component>(SessionInstance, pair.Key);
-							ComponentMaxSetupCount instance4;
-							instance4 = ObjectInstanceHelper.GetOrCreateNonserver<ComponentMaxSetupCountData, ComponentMaxSetupCount>(SessionInstance, pair.Value, _fieldCompMaxSetupCounts, AssociationId.ClusterJob_m_spCompMaxSetupCounts, false);
+							Component component;
+							component = ObjectInstanceHelper.GetOrCreateServer<ComponentData, Component>(SessionInstance, pair.Key);
+							ComponentMaxSetupCount maxSetupCount;
+							maxSetupCount = ObjectInstanceHelper.GetOrCreateNonserver<ComponentMaxSetupCountData, ComponentMaxSetupCount>(SessionInstance, pair.Value, _fieldCompMaxSetupCounts, AssociationId.ClusterJob_m_spCompMaxSetupCounts, false);
 							// Entries whose component could not be resolved are skipped rather
 							// than stored under a null key.
-							if (instance3 != null) _fieldCompMaxSetupCounts.AddInternal(instance3, instance4, -1L);
+							if (component != null) _fieldCompMaxSetupCounts.AddInternal(component, maxSetupCount, -1L);
 						}
 				    }
 					}
@@ -149,20 +149,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 					// entries.
 					List<Component> oldItemRemoved = CollectionHelper.GetItemsToBeRemoved<ComponentData, ComponentMaxSetupCountData, Component, ComponentMaxSetupCount>(ref _fieldCompMaxSetupCounts, data.CompMaxSetupCounts);
 						foreach (KeyValuePair<ComponentData, ComponentMaxSetupCountData> pair in data.CompMaxSetupCounts) {
-							Component instance7;
-							instance7 = ObjectInstanceHelper.GetOrCreateServer<ComponentData, Component>(SessionInstance, pair.Key);
-							ComponentMaxSetupCount instance8;
-							instance8 = ObjectInstanceHelper.GetOrCreateNonserver<ComponentMaxSetupCountData, ComponentMaxSetupCount>(SessionInstance, pair.Value, _fieldCompMaxSetupCounts, AssociationId.ClusterJob_m_spCompMaxSetupCounts, false);
-							if (instance7 != null) {
-								Boolean alreadyContainsKey = _fieldCompMaxSetupCounts.ContainsKey(instance7);
+							Component component;
+							component = ObjectInstanceHelper.GetOrCreateServer<ComponentData, Component>(SessionInstance, pair.Key);
+							ComponentMaxSetupCount maxSetupCount;
+							maxSetupCount = ObjectInstanceHelper.GetOrCreateNonserver<ComponentMaxSetupCountData, ComponentMaxSetupCount>(SessionInstance, pair.Value, _fieldCompMaxSetupCounts, AssociationId.ClusterJob_m_spCompMaxSetupCounts, false);
+							if (component != null) {
+								Boolean alreadyContainsKey = _fieldCompMaxSetupCounts.ContainsKey(component);
 								// A key whose value instance changed is removed and re-added
 								// rather than overwritten, so both change notifications are
 								// raised. An identical instance is left untouched.
-								if (alreadyContainsKey && object.ReferenceEquals(instance8, _fieldCompMaxSetupCounts[instance7]) == false) {
-									_fieldCompMaxSetupCounts.RemoveInternal(instance7);
-									_fieldCompMaxSetupCounts.AddInternal(instance7, instance8, -1L);
+								if (alreadyContainsKey && object.ReferenceEquals(maxSetupCount, _fieldCompMaxSetupCounts[component]) == false) {
+									_fieldCompMaxSetupCounts.RemoveInternal(component);
+									_fieldCompMaxSetupCounts.AddInternal(component, maxSetupCount, -1L);
 								} else if (alreadyContainsKey == false) {
-									_fieldCompMaxSetupCounts.AddInternal(instance7, instance8, -1L);
+									_fieldCompMaxSetupCounts.AddInternal(component, maxSetupCount, -1L);
 								}
 							}
 						}
@@ -315,20 +315,20 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 					_fieldRecipesInAllClusters.ListClearing += new ListChangeEvent(OnRecipesInAllClustersClearing);
 					if (data.RecipesInAllClusters != null) {
 						foreach (ClusterRecipeData entry in data.RecipesInAllClusters) {
-							ClusterRecipe instance1 = 
+							ClusterRecipe recipe = 
 								ObjectInstanceHelper.GetOrCreateNonserverReference<ClusterRecipeData, ClusterRecipe>(SessionInstance, entry, _fieldRecipesInAllClusters, this);
-							_fieldRecipesInAllClusters.AddInternal(instance1, -1);
+							_fieldRecipesInAllClusters.AddInternal(recipe, -1);
 						}
 					}
 				} else {
 					if (data.RecipesInAllClusters != null) {
 						List<ClusterRecipe> oldItemRemoved = CollectionHelper.GetListItemsToBeRemoved<ClusterRecipeData, ClusterRecipe>(ref _fieldRecipesInAllClusters, data.RecipesInAllClusters);
 						foreach (ClusterRecipeData entry in data.RecipesInAllClusters) {
-							ClusterRecipe instance2 = 
+							ClusterRecipe recipe = 
 								ObjectInstanceHelper.GetOrCreateNonserverReference<ClusterRecipeData, ClusterRecipe>(SessionInstance, entry, _fieldRecipesInAllClusters, this);
 							// Contains check keeps the list free of duplicates when the same
 							// recipe is already referenced.
-							if((_fieldRecipesInAllClusters.Contains(instance2) == false)) _fieldRecipesInAllClusters.AddInternal(instance2, -1);
+							if((_fieldRecipesInAllClusters.Contains(recipe) == false)) _fieldRecipesInAllClusters.AddInternal(recipe, -1);
 						}
 						// Removal runs after additions, using the set computed before any change.
 						foreach(ClusterRecipe current in oldItemRemoved) _fieldRecipesInAllClusters.RemoveInternal(current);
