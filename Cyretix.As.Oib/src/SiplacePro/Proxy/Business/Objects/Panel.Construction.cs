@@ -438,13 +438,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         _fieldChildPanels.DictionaryClearing += OnChildPanelsClearing;
                     }
                     if (data.ChildPanels != null) {
-                        foreach (var value2 in data.ChildPanels) {
-                            String key2 = value2.Key;
-                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix dataObject2 = value2.Value;
-                            var obj2 = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix, PanelMatrix>(SessionInstance, dataObject2, _fieldChildPanels, AssociationId.Panel_m_spChildPanels, false);
+                        foreach (var pair in data.ChildPanels) {
+                            String key = pair.Key;
+                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix matrixData = pair.Value;
+                            var matrix = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix, PanelMatrix>(SessionInstance, matrixData, _fieldChildPanels, AssociationId.Panel_m_spChildPanels, false);
                             // AddInternal fills the collection without raising DictionaryAdding,
                             // so loading never sends server calls back.
-                            _fieldChildPanels.AddInternal(key2, obj2, -1);
+                            _fieldChildPanels.AddInternal(key, matrix, -1);
                         }
                     }
                 }
@@ -452,37 +452,37 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // Later load: the local dictionary is merged with the server data instead of
                     // being rebuilt, so objects already handed out stay the same instances.
                     if (data.ChildPanels != null) {
-                        var uptaekDictionary3 = new Dictionary<String, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix>();
-                        var destroyDictionary4 = CollectionHelper.GetItemsToBeRemovedPrimiveKeyValueType<String, PanelMatrix, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix>(_fieldChildPanels, data.ChildPanels, out uptaekDictionary3);
-                        foreach (var value2 in data.ChildPanels) {
-                            String key2 = value2.Key;
-                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix dataObject2 = value2.Value;
-                            var obj2 = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix, PanelMatrix>(SessionInstance, dataObject2, _fieldChildPanels, AssociationId.Panel_m_spChildPanels, false);
+                        var changedItems = new Dictionary<String, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix>();
+                        var oldItemRemoved = CollectionHelper.GetItemsToBeRemovedPrimiveKeyValueType<String, PanelMatrix, Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix>(_fieldChildPanels, data.ChildPanels, out changedItems);
+                        foreach (var pair in data.ChildPanels) {
+                            String key = pair.Key;
+                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix matrixData = pair.Value;
+                            var matrix = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PanelMatrix, PanelMatrix>(SessionInstance, matrixData, _fieldChildPanels, AssociationId.Panel_m_spChildPanels, false);
                             // Keys new to the client are added. An existing key is replaced only
                             // when the helper has listed it for update; otherwise the current
                             // entry stays.
-                            if (!_fieldChildPanels.ContainsKey(key2)) {
-                                _fieldChildPanels.AddInternal(key2, obj2, -1);
+                            if (!_fieldChildPanels.ContainsKey(key)) {
+                                _fieldChildPanels.AddInternal(key, matrix, -1);
                             }
                             else {
-                                if (uptaekDictionary3.ContainsKey(key2)) {
-                                    _fieldChildPanels.RemoveInternal(key2);
-                                    _fieldChildPanels.AddInternal(key2, obj2, -1);
+                                if (changedItems.ContainsKey(key)) {
+                                    _fieldChildPanels.RemoveInternal(key);
+                                    _fieldChildPanels.AddInternal(key, matrix, -1);
                                 }
                             }
                         }
                         // Keys missing from the server data are removed only after all adds and
                         // updates are done.
-                        foreach (var value2 in destroyDictionary4) {
-                            _fieldChildPanels.RemoveInternal(value2.Key);
+                        foreach (var pair in oldItemRemoved) {
+                            _fieldChildPanels.RemoveInternal(pair.Key);
                         }
-                        foreach (var value2 in destroyDictionary4) {
-                            if (value2.Value != null) {
+                        foreach (var pair in oldItemRemoved) {
+                            if (pair.Value != null) {
                                 // Removed matrices are attached again to the collection and the
                                 // sub-object cache, so their instances can still be found after
                                 // they leave the dictionary.
-                                value2.Value.SetParent(_fieldChildPanels, false, true);
-                                value2.Value.AddToServerObjectSubObjectCache(_fieldChildPanels);
+                                pair.Value.SetParent(_fieldChildPanels, false, true);
+                                pair.Value.AddToServerObjectSubObjectCache(_fieldChildPanels);
                             }
                         }
                     }
@@ -520,10 +520,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         _fieldPolygonPoints.ListMoving += OnPolygonPointsMoving;
                     }
                     if (data.PolygonPoints != null) {
-                        foreach (var value2 in data.PolygonPoints) {
-                            var obj2 = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PolygonPoint, PolygonPoint>(SessionInstance, value2, _fieldPolygonPoints, AssociationId.Panel_m_spPolygonPoints, false);
+                        foreach (var pointData in data.PolygonPoints) {
+                            var point = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PolygonPoint, PolygonPoint>(SessionInstance, pointData, _fieldPolygonPoints, AssociationId.Panel_m_spPolygonPoints, false);
                             // An index of -1 appends, so the points keep the server's order.
-                            _fieldPolygonPoints.AddInternal(obj2, -1);
+                            _fieldPolygonPoints.AddInternal(point, -1);
                         }
                     }
                 }
@@ -531,26 +531,26 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     if (data.PolygonPoints != null) {
                         // Maps each position in the incoming list to an existing PolygonPoint that
                         // can be reused at that position.
-                        var uptaekDictionary3 = CollectionHelper.GetNewIndexesAndObjects<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PolygonPoint, PolygonPoint>(_fieldPolygonPoints, data.PolygonPoints);
-                        var newList3 = new List<PolygonPoint>(data.PolygonPoints.Count);
-                        var index2 = 0;
-                        foreach (var value2 in data.PolygonPoints) {
-                            PolygonPoint obj2 = null;
+                        var newIndexes = CollectionHelper.GetNewIndexesAndObjects<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PolygonPoint, PolygonPoint>(_fieldPolygonPoints, data.PolygonPoints);
+                        var newList = new List<PolygonPoint>(data.PolygonPoints.Count);
+                        var index = 0;
+                        foreach (var pointData in data.PolygonPoints) {
+                            PolygonPoint point = null;
                             // A reused point gets its data in place; any other position gets an
                             // instance from the cache or a new one.
-                            if (uptaekDictionary3.ContainsKey(((long)(index2)))) {
-                                obj2 = (uptaekDictionary3[((long)(index2))]);
-                                obj2.LoadData(value2);
+                            if (newIndexes.ContainsKey(((long)(index)))) {
+                                point = (newIndexes[((long)(index))]);
+                                point.LoadData(pointData);
                             }
                             else {
-                                obj2 = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PolygonPoint, PolygonPoint>(SessionInstance, value2, _fieldPolygonPoints, AssociationId.Panel_m_spPolygonPoints, false);
+                                point = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.PolygonPoint, PolygonPoint>(SessionInstance, pointData, _fieldPolygonPoints, AssociationId.Panel_m_spPolygonPoints, false);
                             }
-                            newList3.Add(obj2);
-                            index2++;
+                            newList.Add(point);
+                            index++;
                         }
                         // The whole list is replaced at once so the local order matches the
                         // server, without raising change events.
-                        _fieldPolygonPoints.SyncInternal(newList3);
+                        _fieldPolygonPoints.SyncInternal(newList);
                     }
                     else {
                         _fieldPolygonPoints.ClearInternal();
