@@ -497,18 +497,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// Camera types are resolved as server objects and blobs as non-server
 							// objects owned by this collection. Two snapshots that name the same
 							// camera type therefore share one key instance.
-							var obj1 = ObjectInstanceHelper.GetOrCreateServer<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, CameraType>(SessionInstance, dataCameraType);
+							var cameraType = ObjectInstanceHelper.GetOrCreateServer<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, CameraType>(SessionInstance, dataCameraType);
 				    		key = dataCameraBlob.Key;
 							// The wire key is an Int32 and is cast straight to BlobVisionType.
 							// Values outside the enum's named members are kept as they are,
 							// without validation.
-							var enm2 = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BlobVisionType)key.Value;
+							var visionType = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BlobVisionType)key.Value;
 				    		var dataObj = dataCameraBlob.Value;
-							var obj2 = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob, CameraBlob>(
+							var cameraBlob = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob, CameraBlob>(
 							SessionInstance, dataObj, this._fieldCameraBlobs, AssociationId.PlacementPositionInspection_m_spCameraBlobs, false);
 				    		// The -1 is passed through for every entry loaded from a snapshot. Its
 				    		// meaning is defined by DictionaryProxy.
-				    		_fieldCameraBlobs.AddInternal(new KeyValuePair<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.CameraType, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BlobVisionType> (obj1, enm2), obj2, -1);
+				    		_fieldCameraBlobs.AddInternal(new KeyValuePair<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.CameraType, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BlobVisionType> (cameraType, visionType), cameraBlob, -1);
 				    	}
 			    	}
                 }
@@ -525,32 +525,32 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			    		{
                             var key = dataCameraBlob.Key;
 							var dataCameraType = key.Key;
-							var obj1 = ObjectInstanceHelper.GetOrCreateServer<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, CameraType>(SessionInstance, dataCameraType);
+							var cameraType = ObjectInstanceHelper.GetOrCreateServer<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraType, CameraType>(SessionInstance, dataCameraType);
 				    		key = dataCameraBlob.Key;
-							var enm2 = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BlobVisionType)key.Value;
+							var visionType = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BlobVisionType)key.Value;
 				    		var dataObj = dataCameraBlob.Value;
-							var obj2 = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob, CameraBlob>(
+							var cameraBlob = ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.CameraBlob, CameraBlob>(
 								SessionInstance, dataObj, this._fieldCameraBlobs, AssociationId.PlacementPositionInspection_m_spCameraBlobs, false);
 
                             var newKey =
 									new KeyValuePair
 										<Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.CameraType, Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BlobVisionType>(
-									    obj1, enm2);
+									    cameraType, visionType);
                             // An existing key is only replaced when the resolved blob is a
                             // different instance. Reloading identical data causes no remove/add
                             // churn on the dictionary.
                             bool exists = _fieldCameraBlobs.ContainsKey(newKey);
                             if (exists)
                             {
-                                if (!ReferenceEquals(obj2, _fieldCameraBlobs[newKey]))
+                                if (!ReferenceEquals(cameraBlob, _fieldCameraBlobs[newKey]))
                                 {
                                     _fieldCameraBlobs.RemoveInternal(newKey);
-                                    _fieldCameraBlobs.AddInternal(newKey, obj2, -1);
+                                    _fieldCameraBlobs.AddInternal(newKey, cameraBlob, -1);
                                 }
                             }
                             else
                             {
-                                _fieldCameraBlobs.AddInternal(newKey, obj2, -1);    
+                                _fieldCameraBlobs.AddInternal(newKey, cameraBlob, -1);    
                             }                            
 			    		}
                         // Removals run after all adds and replacements. For a while the dictionary
