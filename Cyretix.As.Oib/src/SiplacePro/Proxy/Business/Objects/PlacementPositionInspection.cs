@@ -1612,33 +1612,33 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     case PropertyId.PlacementPositionInspection_Length:
                // The log shows the current value first and then the value being restored.
                Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + pid + "] Value ] [" + _fieldLength + "] Orig Value = [" + value + "].", "Undo");
-               var oldValue1 = _fieldLength;
+               var fieldLength = _fieldLength;
                _fieldLength = (double)value;
-               value = oldValue1;
+               value = fieldLength;
                break;
     case PropertyId.PlacementPositionInspection_Width:
                Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + pid + "] Value ] [" + _fieldWidth + "] Orig Value = [" + value + "].", "Undo");
-               var oldValue2 = _fieldWidth;
+               var fieldWidth = _fieldWidth;
                _fieldWidth = (double)value;
-               value = oldValue2;
+               value = fieldWidth;
                break;
     case PropertyId.PlacementPositionInspection_OffsetX:
                Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + pid + "] Value ] [" + _fieldOffsetX + "] Orig Value = [" + value + "].", "Undo");
-               var oldValue3 = _fieldOffsetX;
+               var fieldOffsetX = _fieldOffsetX;
                _fieldOffsetX = (double)value;
-               value = oldValue3;
+               value = fieldOffsetX;
                break;
     case PropertyId.PlacementPositionInspection_OffsetY:
                Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + pid + "] Value ] [" + _fieldOffsetY + "] Orig Value = [" + value + "].", "Undo");
-               var oldValue4 = _fieldOffsetY;
+               var fieldOffsetY = _fieldOffsetY;
                _fieldOffsetY = (double)value;
-               value = oldValue4;
+               value = fieldOffsetY;
                break;
     case PropertyId.PlacementPositionInspection_Omit:
                Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + pid + "] Value ] [" + _fieldOmit + "] Orig Value = [" + value + "].", "Undo");
-               var oldValue5 = _fieldOmit;
+               var fieldOmit = _fieldOmit;
                _fieldOmit = (bool)value;
-               value = oldValue5;
+               value = fieldOmit;
                break;
                 default:
                     value = OnCustomUndo(pid, value);
