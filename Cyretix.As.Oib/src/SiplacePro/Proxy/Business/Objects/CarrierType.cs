@@ -801,58 +801,58 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     break;  
                 case PropertyId.CarrierType_SizeY:
                     Logger.DoLog("Object ["+ObjectTypeName+"] OID ["+OID_Long+"] PropertyId [" + propertyId + "] Value ] [" + _fieldSizeY + "] Orig Value = ["+currentValue+"].","Undo");
-                    double origValue2                   = _fieldSizeY;
+                    double fieldSizeY                   = _fieldSizeY;
                     _fieldSizeY           = (double)currentValue;
-                    currentValue                    = origValue2;
+                    currentValue                    = fieldSizeY;
                     break;  
                 case PropertyId.CarrierType_SizeZ:
                     Logger.DoLog("Object ["+ObjectTypeName+"] OID ["+OID_Long+"] PropertyId [" + propertyId + "] Value ] [" + _fieldSizeZ + "] Orig Value = ["+currentValue+"].","Undo");
-                    double origValue3                   = _fieldSizeZ;
+                    double fieldSizeZ                   = _fieldSizeZ;
                     _fieldSizeZ           = (double)currentValue;
-                    currentValue                    = origValue3;
+                    currentValue                    = fieldSizeZ;
                     break;  
                 case PropertyId.CarrierType_SizeX:
                     Logger.DoLog("Object ["+ObjectTypeName+"] OID ["+OID_Long+"] PropertyId [" + propertyId + "] Value ] [" + _fieldSizeX + "] Orig Value = ["+currentValue+"].","Undo");
-                    double origValue4                   = _fieldSizeX;
+                    double fieldSizeX                   = _fieldSizeX;
                     _fieldSizeX           = (double)currentValue;
-                    currentValue                    = origValue4;
+                    currentValue                    = fieldSizeX;
                     break;  
                 case PropertyId.CarrierType_OffsetZeroPointX:
                     Logger.DoLog("Object ["+ObjectTypeName+"] OID ["+OID_Long+"] PropertyId [" + propertyId + "] Value ] [" + _fieldOffsetZeroPointX + "] Orig Value = ["+currentValue+"].","Undo");
-                    double origValue5                   = _fieldOffsetZeroPointX;
+                    double fieldOffsetZeroPointX                   = _fieldOffsetZeroPointX;
                     _fieldOffsetZeroPointX           = (double)currentValue;
-                    currentValue                    = origValue5;
+                    currentValue                    = fieldOffsetZeroPointX;
                     break;  
                 case PropertyId.CarrierType_OffsetZeroPointY:
                     Logger.DoLog("Object ["+ObjectTypeName+"] OID ["+OID_Long+"] PropertyId [" + propertyId + "] Value ] [" + _fieldOffsetZeroPointY + "] Orig Value = ["+currentValue+"].","Undo");
-                    double origValue6                   = _fieldOffsetZeroPointY;
+                    double fieldOffsetZeroPointY                   = _fieldOffsetZeroPointY;
                     _fieldOffsetZeroPointY           = (double)currentValue;
-                    currentValue                    = origValue6;
+                    currentValue                    = fieldOffsetZeroPointY;
                     break;  
                 case PropertyId.CarrierType_OffsetZeroPointZ:
                     Logger.DoLog("Object ["+ObjectTypeName+"] OID ["+OID_Long+"] PropertyId [" + propertyId + "] Value ] [" + _fieldOffsetZeroPointZ + "] Orig Value = ["+currentValue+"].","Undo");
-                    double origValue7                   = _fieldOffsetZeroPointZ;
+                    double fieldOffsetZeroPointZ                   = _fieldOffsetZeroPointZ;
                     _fieldOffsetZeroPointZ           = (double)currentValue;
-                    currentValue                    = origValue7;
+                    currentValue                    = fieldOffsetZeroPointZ;
                     break;  
                 case PropertyId.CarrierType_Color:
                     Logger.DoLog("Object ["+ObjectTypeName+"] OID ["+OID_Long+"] PropertyId [" + propertyId + "] Value ] [" + _fieldColor + "] Orig Value = ["+currentValue+"].","Undo");
-                    System.Drawing.Color origValue8                   = _fieldColor;
+                    System.Drawing.Color fieldColor                   = _fieldColor;
                     _fieldColor           = (System.Drawing.Color)currentValue;
-                    currentValue                    = origValue8;
+                    currentValue                    = fieldColor;
                     break;  
                 case PropertyId.CarrierType_TrayReferenceCorner:
                     Logger.DoLog("Object ["+ObjectTypeName+"] OID ["+OID_Long+"] PropertyId [" + propertyId + "] Value ] [" + _fieldTrayReferenceCorner + "] Orig Value = ["+currentValue+"].","Undo");
-                    TrayReferenceCorner origValue9                   = _fieldTrayReferenceCorner;
+                    TrayReferenceCorner fieldTrayReferenceCorner                   = _fieldTrayReferenceCorner;
                     // This cast accepts any underlying integer, just like the cast in LoadData.
                     _fieldTrayReferenceCorner           = (TrayReferenceCorner)currentValue;
-                    currentValue                    = origValue9;
+                    currentValue                    = fieldTrayReferenceCorner;
                     break;  
                 case PropertyId.CarrierType_StaticHeightRestriction:
                     Logger.DoLog("Object ["+ObjectTypeName+"] OID ["+OID_Long+"] PropertyId [" + propertyId + "] Value ] [" + _fieldStaticHeightRestriction + "] Orig Value = ["+currentValue+"].","Undo");
-                    double origValue10                   = _fieldStaticHeightRestriction;
+                    double fieldStaticHeightRestriction                   = _fieldStaticHeightRestriction;
                     _fieldStaticHeightRestriction           = (double)currentValue;
-                    currentValue                    = origValue10;
+                    currentValue                    = fieldStaticHeightRestriction;
                     break;  
             default:
                     // Unknown property IDs go to OnCustomUndo. Whatever it returns is stored back

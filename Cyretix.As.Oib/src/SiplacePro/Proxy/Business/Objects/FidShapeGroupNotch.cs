@@ -829,24 +829,24 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.FidShapeGroupNotch_Length:
 					Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldLength + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].",  "Undo");
-					var tmpValue1 = _fieldLength;
+					var fieldLength = _fieldLength;
 					// If the stored value is null or is not a boxed double, this unboxing throws.
 					_fieldLength = (double)value;
-					value = tmpValue1;
+					value = fieldLength;
 					break;
 				
 				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.FidShapeGroupNotch_Depth:
 					Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldDepth + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].",  "Undo");
-					var tmpValue2 = _fieldDepth;
+					var fieldDepth = _fieldDepth;
 					_fieldDepth = (double)value;
-					value = tmpValue2;
+					value = fieldDepth;
 					break;
 				
 				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.FidShapeGroupNotch_Radius:
 					Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldRadius + "] Orig Value = [" + (value == null ? null : value.ToString()) + "].",  "Undo");
-					var tmpValue3 = _fieldRadius;
+					var fieldRadius = _fieldRadius;
 					_fieldRadius = (double)value;
-					value = tmpValue3;
+					value = fieldRadius;
 					break;
 				
 				default:

@@ -2315,7 +2315,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         case global::Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Job_SetupRef:
           Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() +
                                                     "] Value ] [" + _fieldSetup + "] Orig Value = [" + origValue + "].", "Undo");
-          Setup tmpValue1 = _fieldSetup;
+          Setup fieldSetup = _fieldSetup;
           _fieldSetup = (Setup)origValue;
           if (_fieldSetup != null)
           {
@@ -2325,26 +2325,26 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           {
             _fieldSetupId.SetOID(0, SessionInstance);
           }
-          origValue = tmpValue1;
+          origValue = fieldSetup;
           break;
         case global::Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Job_OptimizerID:
           Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() +
                                                     "] Value ] [" + _fieldOptimizerID + "] Orig Value = [" + origValue + "].", "Undo");
-          string tmpValue2 = _fieldOptimizerID;
+          string fieldOptimizerID = _fieldOptimizerID;
           _fieldOptimizerID = (string)origValue;
-          origValue = tmpValue2;
+          origValue = fieldOptimizerID;
           break;
         case global::Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Job_OptDate:
           Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() +
                                                     "] Value ] [" + _fieldOptDate + "] Orig Value = [" + origValue + "].", "Undo");
-          System.DateTime tmpValue3 = _fieldOptDate;
+          System.DateTime fieldOptDate = _fieldOptDate;
           _fieldOptDate = (System.DateTime)origValue;
-          origValue = tmpValue3;
+          origValue = fieldOptDate;
           break;
         case global::Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Job_InventoryRef:
           Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() +
                                                     "] Value ] [" + _fieldInventory + "] Orig Value = [" + origValue + "].", "Undo");
-          Inventory tmpValue4 = _fieldInventory;
+          Inventory fieldInventory = _fieldInventory;
           _fieldInventory = (Inventory)origValue;
           if (_fieldInventory != null)
           {
@@ -2354,12 +2354,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           {
             _fieldInventoryId.SetOID(0, SessionInstance);
           }
-          origValue = tmpValue4;
+          origValue = fieldInventory;
           break;
         case global::Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Job_RestrictionRef:
           Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() +
                                                     "] Value ] [" + _fieldRestriction + "] Orig Value = [" + origValue + "].", "Undo");
-          OptRestrictions tmpValue5 = _fieldRestriction;
+          OptRestrictions fieldRestriction = _fieldRestriction;
           _fieldRestriction = (OptRestrictions)origValue;
           if (_fieldRestriction != null)
           {
@@ -2369,14 +2369,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           {
             _fieldRestrictionId.SetOID(0, SessionInstance);
           }
-          origValue = tmpValue5;
+          origValue = fieldRestriction;
           break;
         case global::Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Job_LineControlDownloadSettings:
           Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() +
                                                     "] Value ] [" + _fieldLineControlDownloadSettings + "] Orig Value = [" + origValue + "].", "Undo");
-          int tmpValue6 = _fieldLineControlDownloadSettings;
+          int fieldLineControlDownloadSettings = _fieldLineControlDownloadSettings;
           _fieldLineControlDownloadSettings = (int)origValue;
-          origValue = tmpValue6;
+          origValue = fieldLineControlDownloadSettings;
           break;
         default:
           origValue = OnCustomUndo(id, origValue);

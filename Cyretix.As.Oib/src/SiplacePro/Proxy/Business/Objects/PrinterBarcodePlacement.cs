@@ -1016,21 +1016,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             		break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_PositionX:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldPositionX + "] Orig Value = [" + value + "].", "Undo");
-            		object oldValue1 = _fieldPositionX;
+            		object fieldPositionX = _fieldPositionX;
             		_fieldPositionX = (double)value;
-            		value = oldValue1;
+            		value = fieldPositionX;
             		break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_PositionY:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldPositionY + "] Orig Value = [" + value + "].", "Undo");
-            		object oldValue2 = _fieldPositionY;
+            		object fieldPositionY = _fieldPositionY;
             		_fieldPositionY = (double)value;
-            		value = oldValue2;
+            		value = fieldPositionY;
             		break;
                 // The coupler id is reset along with the cached type, so the lazy getter cannot
                 // resolve the undone reference again. A null type maps to id 0.
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_TypeRef:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldType + "] Orig Value = [" + value + "].", "Undo");
-					FiducialType oldValue3 = _fieldType;
+					FiducialType fieldType = _fieldType;
 					_fieldType = (FiducialType) value;
 					if (_fieldType != null)
 					{
@@ -1040,19 +1040,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					{
 						_fieldTypeId.SetOID(0, SessionInstance);
 					}
-					value = oldValue3;
+					value = fieldType;
                 	break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_UsedForVerification:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldUsedForVerification + "] Orig Value = [" + value + "].", "Undo");
-            		object oldValue4 = _fieldUsedForVerification;
+            		object fieldUsedForVerification = _fieldUsedForVerification;
             		_fieldUsedForVerification = (bool)value;
-            		value = oldValue4;
+            		value = fieldUsedForVerification;
             		break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterBarcodePlacement_UsedForTraceability:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + nPropertyId + "] Value ] [" + _fieldUsedForTraceability + "] Orig Value = [" + value + "].", "Undo");
-            		object oldValue5 = _fieldUsedForTraceability;
+            		object fieldUsedForTraceability = _fieldUsedForTraceability;
             		_fieldUsedForTraceability = (bool)value;
-            		value = oldValue5;
+            		value = fieldUsedForTraceability;
             		break;
             default:
                 value = OnCustomUndo(nPropertyId, value);

@@ -309,21 +309,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					break;
 				case PropertyId.SqueegeeProcess_RearSpeed:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldRearSpeed.ToString() + "] Orig Value = [" + (value != null ? value.ToString() : null) + "].", "Undo");
-					var origValue1 = _fieldRearSpeed;
+					var fieldRearSpeed = _fieldRearSpeed;
 					_fieldRearSpeed = (int)value;
-					value = origValue1;
+					value = fieldRearSpeed;
 					break;
 				case PropertyId.SqueegeeProcess_FrontPressure:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldFrontPressure.ToString() + "] Orig Value = [" + (value != null ? value.ToString() : null) + "].", "Undo");
-					var origValue2 = _fieldFrontPressure;
+					var fieldFrontPressure = _fieldFrontPressure;
 					_fieldFrontPressure = (double)value;
-					value = origValue2;
+					value = fieldFrontPressure;
 					break;
 				case PropertyId.SqueegeeProcess_RearPressure:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + id.ToString() + "] Value ] [" + _fieldRearPressure.ToString() + "] Orig Value = [" + (value != null ? value.ToString() : null) + "].", "Undo");
-					var origValue3 = _fieldRearPressure;
+					var fieldRearPressure = _fieldRearPressure;
 					_fieldRearPressure = (double)value;
-					value = origValue3;
+					value = fieldRearPressure;
 					break;
 				default:
 					// Property ids outside this class's four fields go to the custom hook.
