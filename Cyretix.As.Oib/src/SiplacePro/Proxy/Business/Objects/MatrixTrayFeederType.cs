@@ -522,12 +522,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 // the list object is always created just above.
                 if (data.Fiducials != null)
                 {
-                    foreach (Contracts.Data.Business.Objects.Fiducial object2 in data.Fiducials)
+                    foreach (Contracts.Data.Business.Objects.Fiducial fiducialData in data.Fiducials)
                     {
                         // Existing instances are reused through the helper where it finds them,
                         // with this list as the owner. Each item is then appended. The -1L
                         // argument is passed the same way for all three lists.
-                        Fiducial item = ObjectInstanceHelper.GetOrCreateStaticNonserver<Contracts.Data.Business.Objects.Fiducial, Fiducial>(this.SessionInstance, object2, this._fieldFiducials);
+                        Fiducial item = ObjectInstanceHelper.GetOrCreateStaticNonserver<Contracts.Data.Business.Objects.Fiducial, Fiducial>(this.SessionInstance, fiducialData, this._fieldFiducials);
                         this._fieldFiducials.AddInternal(item, -1L);
                     }
                 }
@@ -538,10 +538,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 if (data.Tower1CarrierTypes != null)
                 {
-                    foreach (Contracts.Data.Business.Objects.CarrierType object3 in data.Tower1CarrierTypes)
+                    foreach (Contracts.Data.Business.Objects.CarrierType carrierTypeData in data.Tower1CarrierTypes)
                     {
-                        CarrierType item2 = ObjectInstanceHelper.GetOrCreateStaticNonserver<Contracts.Data.Business.Objects.CarrierType, CarrierType>(this.SessionInstance, object3, this._fieldTower1CarrierTypes);
-                        this._fieldTower1CarrierTypes.AddInternal(item2, -1L);
+                        CarrierType carrierType = ObjectInstanceHelper.GetOrCreateStaticNonserver<Contracts.Data.Business.Objects.CarrierType, CarrierType>(this.SessionInstance, carrierTypeData, this._fieldTower1CarrierTypes);
+                        this._fieldTower1CarrierTypes.AddInternal(carrierType, -1L);
                     }
                 }
 
@@ -551,10 +551,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                 if (data.Tower2CarrierTypes != null)
                 {
-                    foreach (Contracts.Data.Business.Objects.CarrierType object4 in data.Tower2CarrierTypes)
+                    foreach (Contracts.Data.Business.Objects.CarrierType carrierTypeData in data.Tower2CarrierTypes)
                     {
-                        CarrierType item3 = ObjectInstanceHelper.GetOrCreateStaticNonserver<Contracts.Data.Business.Objects.CarrierType, CarrierType>(this.SessionInstance, object4, this._fieldTower2CarrierTypes);
-                        this._fieldTower2CarrierTypes.AddInternal(item3, -1L);
+                        CarrierType carrierType = ObjectInstanceHelper.GetOrCreateStaticNonserver<Contracts.Data.Business.Objects.CarrierType, CarrierType>(this.SessionInstance, carrierTypeData, this._fieldTower2CarrierTypes);
+                        this._fieldTower2CarrierTypes.AddInternal(carrierType, -1L);
                     }
                 }
 
