@@ -958,14 +958,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(long nOid)
         {
-            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2 = null;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
             if (Logger.IsDebugEnabled)
             {
                 Logger.DoLog("Starting FidShapeBarcode[{1}]:FindObject({0})", new object[] { nOid, base.OID_Long });
             }
             try
             {
-                obj2 = this.InternalFindObject(nOid);
+                foundObject = this.InternalFindObject(nOid);
             }
             catch (Exception exception)
             {
@@ -974,16 +974,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                if (obj2 != null)
+                if (foundObject != null)
                 {
-                    Logger.DoLog("FidShapeBarcode[{2}].FindObject({0}) found object type: {1}", new object[] { nOid, obj2.GetType().Name, base.OID_Long });
+                    Logger.DoLog("FidShapeBarcode[{2}].FindObject({0}) found object type: {1}", new object[] { nOid, foundObject.GetType().Name, base.OID_Long });
                 }
                 else
                 {
                     Logger.DoLog("FidShapeBarcode[{1}].FindObject({0}) did not find Object", new object[] { nOid, base.OID_Long });
                 }
             }
-            return obj2;
+            return foundObject;
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
@@ -994,14 +994,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(long nOid)
         {
-            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2 = null;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
             if (Logger.IsDebugEnabled)
             {
                 Logger.DoLog("Starting FidShapeBarcode[{1}]:FindObjectDeep({0})", new object[] { nOid, base.OID_Long });
             }
             try
             {
-                obj2 = this.InternalFindObjectDeep(nOid);
+                foundObject = this.InternalFindObjectDeep(nOid);
             }
             catch (Exception exception)
             {
@@ -1010,16 +1010,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                if (obj2 != null)
+                if (foundObject != null)
                 {
-                    Logger.DoLog("FidShapeBarcode[{2}].FindObjectDeep({0}) found object type: {1}", new object[] { nOid, obj2.GetType().Name, base.OID_Long });
+                    Logger.DoLog("FidShapeBarcode[{2}].FindObjectDeep({0}) found object type: {1}", new object[] { nOid, foundObject.GetType().Name, base.OID_Long });
                 }
                 else
                 {
                     Logger.DoLog("FidShapeBarcode[{1}].FindObjectDeep({0}) did not find Object", new object[] { nOid, base.OID_Long });
                 }
             }
-            return obj2;
+            return foundObject;
         }
 
         /// <summary>
@@ -1180,14 +1180,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(long nServerObjectId)
         {
-            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2 = null;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
             if (Logger.IsDebugEnabled)
             {
                 Logger.DoLog("Starting FidShapeBarcode[{1}]:FindServerObject({0})", new object[] { nServerObjectId, base.OID_Long });
             }
             try
             {
-                obj2 = this.InternalFindServerObject(nServerObjectId);
+                foundObject = this.InternalFindServerObject(nServerObjectId);
             }
             catch (Exception exception)
             {
@@ -1196,16 +1196,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                if (obj2 != null)
+                if (foundObject != null)
                 {
-                    Logger.DoLog("FidShapeBarcode[{2}].FindServerObject({0}) found object type: {1}", new object[] { nServerObjectId, obj2.GetType().Name, base.OID_Long });
+                    Logger.DoLog("FidShapeBarcode[{2}].FindServerObject({0}) found object type: {1}", new object[] { nServerObjectId, foundObject.GetType().Name, base.OID_Long });
                 }
                 else
                 {
                     Logger.DoLog("FidShapeBarcode[{1}].FindServerObject({0}) did not find Object", new object[] { nServerObjectId, base.OID_Long });
                 }
             }
-            return obj2;
+            return foundObject;
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
@@ -1250,24 +1250,24 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject InternalFindObject(long nOid)
         {
-            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj3;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject result;
             try
             {
                 if (base.OID_Long == nOid)
                 {
                     return this;
                 }
-                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2 = null;
+                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
                 if (this._fieldVisionSystemBarcode != null)
                 {
                     if (this._fieldVisionSystemBarcode.OID_Long == nOid)
                     {
                         return this._fieldVisionSystemBarcode;
                     }
-                    obj2 = ((InternalIObject) this._fieldVisionSystemBarcode).InternalFindObject(nOid);
-                    if (obj2 != null)
+                    foundObject = ((InternalIObject) this._fieldVisionSystemBarcode).InternalFindObject(nOid);
+                    if (foundObject != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
                 if (this._fieldBarcodeFilters != null)
@@ -1276,10 +1276,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         return this._fieldBarcodeFilters;
                     }
-                    obj2 = ((InternalIObject) this._fieldBarcodeFilters).InternalFindObject(nOid);
-                    if (obj2 != null)
+                    foundObject = ((InternalIObject) this._fieldBarcodeFilters).InternalFindObject(nOid);
+                    if (foundObject != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
                 if (this._fieldConditions != null)
@@ -1288,21 +1288,21 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         return this._fieldConditions;
                     }
-                    obj2 = ((InternalIObject) this._fieldConditions).InternalFindObject(nOid);
-                    if (obj2 != null)
+                    foundObject = ((InternalIObject) this._fieldConditions).InternalFindObject(nOid);
+                    if (foundObject != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
-                obj2 = this.OnInternalFindObject(nOid);
-                obj3 = obj2;
+                foundObject = this.OnInternalFindObject(nOid);
+                result = foundObject;
             }
             catch (Exception exception)
             {
                 Logger.DoLog("FidShapeBarcode.InternalFindObject(): Got exception!", Logger.LogLevel.Error, exception, new object[0]);
                 throw;
             }
-            return obj3;
+            return result;
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
@@ -1319,7 +1319,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             try
             {
-                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2;
+                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject;
                 if (base.OID_Long == nOid)
                 {
                     return this;
@@ -1330,10 +1330,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         return this._fieldVisionSystemBarcode;
                     }
-                    obj2 = ((InternalIObject) this._fieldVisionSystemBarcode).InternalFindObjectDeep(nOid);
-                    if (obj2 != null)
+                    foundObject = ((InternalIObject) this._fieldVisionSystemBarcode).InternalFindObjectDeep(nOid);
+                    if (foundObject != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
                 if (this._fieldBarcodeFilters != null)
@@ -1342,10 +1342,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         return this._fieldBarcodeFilters;
                     }
-                    obj2 = ((InternalIObject) this._fieldBarcodeFilters).InternalFindObjectDeep(nOid);
-                    if (obj2 != null)
+                    foundObject = ((InternalIObject) this._fieldBarcodeFilters).InternalFindObjectDeep(nOid);
+                    if (foundObject != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
                 if (this._fieldConditions != null)
@@ -1354,10 +1354,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         return this._fieldConditions;
                     }
-                    obj2 = ((InternalIObject) this._fieldConditions).InternalFindObjectDeep(nOid);
-                    if (obj2 != null)
+                    foundObject = ((InternalIObject) this._fieldConditions).InternalFindObjectDeep(nOid);
+                    if (foundObject != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
                 return this.OnInternalFindObjectDeep(nOid);
@@ -1383,29 +1383,29 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             try
             {
-                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2;
+                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject;
                 if (this._fieldVisionSystemBarcode != null)
                 {
-                    obj2 = ((InternalIObject) this._fieldVisionSystemBarcode).InternalFindServerObject(nServerObjectId);
-                    if (obj2 != null)
+                    foundObject = ((InternalIObject) this._fieldVisionSystemBarcode).InternalFindServerObject(nServerObjectId);
+                    if (foundObject != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
                 if (this._fieldBarcodeFilters != null)
                 {
-                    obj2 = ((InternalIObject) this._fieldBarcodeFilters).InternalFindServerObject(nServerObjectId);
-                    if (obj2 != null)
+                    foundObject = ((InternalIObject) this._fieldBarcodeFilters).InternalFindServerObject(nServerObjectId);
+                    if (foundObject != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
                 if (this._fieldConditions != null)
                 {
-                    obj2 = ((InternalIObject) this._fieldConditions).InternalFindServerObject(nServerObjectId);
-                    if (obj2 != null)
+                    foundObject = ((InternalIObject) this._fieldConditions).InternalFindServerObject(nServerObjectId);
+                    if (foundObject != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
                 return this.OnInternalFindServerObject(nServerObjectId);

@@ -572,7 +572,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
         void IUndo.Undo(UndoOperation operation) {
             // Only the first property of the operation is used. The current value is saved into
-            // obj2 so the swap could serve as a redo value, but obj2 is a local and is dropped
+            // a local so the swap could serve as a redo value, but that local is dropped
             // when the method returns.
             UndoProperty property = operation[0];
             PropertyId id = property.Id;
@@ -608,16 +608,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 if (base.OID_Long == nOid) {
                     return this;
                 }
-                IObject obj2 = null;
+                IObject foundObject = null;
                 if (this._fieldZone != null) {
                     if (this._fieldZone.OID_Long == nOid) {
                         return this._fieldZone;
                     }
                     // Search order: this object first, then the Zone itself, then Zone's subtree,
                     // then the custom hook. The first match wins.
-                    obj2 = this._fieldZone.InternalFindObject(nOid);
-                    if (obj2 != null) {
-                        return obj2;
+                    foundObject = this._fieldZone.InternalFindObject(nOid);
+                    if (foundObject != null) {
+                        return foundObject;
                     }
                 }
                 return this.OnInternalFindObject(nOid);
@@ -637,14 +637,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                 if (base.OID_Long == nOid) {
                     return this;
                 }
-                IObject obj2 = null;
+                IObject foundObject = null;
                 if (this._fieldZone != null) {
                     if (this._fieldZone.OID_Long == nOid) {
                         return this._fieldZone;
                     }
-                    obj2 = this._fieldZone.InternalFindObjectDeep(nOid);
-                    if (obj2 != null) {
-                        return obj2;
+                    foundObject = this._fieldZone.InternalFindObjectDeep(nOid);
+                    if (foundObject != null) {
+                        return foundObject;
                     }
                 }
                 return this.OnInternalFindObjectDeep(nOid);
@@ -661,13 +661,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 
         public override IObject InternalFindServerObject(long nServerObjectId) {
             try {
-                IObject obj2 = null;
+                IObject foundObject = null;
                 if (this._fieldZone != null) {
                     // This object is not tested itself; only the Zone subtree and the hook are
                     // searched for server objects.
-                    obj2 = this._fieldZone.InternalFindServerObject(nServerObjectId);
-                    if (obj2 != null) {
-                        return obj2;
+                    foundObject = this._fieldZone.InternalFindServerObject(nServerObjectId);
+                    if (foundObject != null) {
+                        return foundObject;
                     }
                 }
                 return this.OnInternalFindServerObject(nServerObjectId);

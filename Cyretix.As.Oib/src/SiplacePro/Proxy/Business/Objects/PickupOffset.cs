@@ -175,7 +175,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public override IObject FindObject(long nOid)
         {
-            IObject obj2 = null;
+            IObject foundObject = null;
             if (Logger.IsDebugEnabled)
             {
                 // This start message is written only at debug level. The result message in the
@@ -184,7 +184,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             try
             {
-                obj2 = this.InternalFindObject(nOid);
+                foundObject = this.InternalFindObject(nOid);
             }
             catch (Exception exception)
             {
@@ -195,18 +195,18 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                // obj2 is still null if InternalFindObject threw, so a failed call also logs "did
+                // foundObject is still null if InternalFindObject threw, so a failed call also logs "did
                 // not find".
-                if (obj2 != null)
+                if (foundObject != null)
                 {
-                    Logger.DoLog("PickupOffset[{2}].FindObject({0}) found object type: {1}", new object[] { nOid, obj2.GetType().Name, base.OID_Long });
+                    Logger.DoLog("PickupOffset[{2}].FindObject({0}) found object type: {1}", new object[] { nOid, foundObject.GetType().Name, base.OID_Long });
                 }
                 else
                 {
                     Logger.DoLog("PickupOffset[{1}].FindObject({0}) did not find Object", new object[] { nOid, base.OID_Long });
                 }
             }
-            return obj2;
+            return foundObject;
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]
@@ -217,14 +217,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public override IObject FindObjectDeep(long nOid)
         {
-            IObject obj2 = null;
+            IObject foundObject = null;
             if (Logger.IsDebugEnabled)
             {
                 Logger.DoLog("Starting PickupOffset[{1}]:FindObjectDeep({0})", new object[] { nOid, base.OID_Long });
             }
             try
             {
-                obj2 = this.InternalFindObjectDeep(nOid);
+                foundObject = this.InternalFindObjectDeep(nOid);
             }
             catch (Exception exception)
             {
@@ -233,16 +233,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                if (obj2 != null)
+                if (foundObject != null)
                 {
-                    Logger.DoLog("PickupOffset[{2}].FindObjectDeep({0}) found object type: {1}", new object[] { nOid, obj2.GetType().Name, base.OID_Long });
+                    Logger.DoLog("PickupOffset[{2}].FindObjectDeep({0}) found object type: {1}", new object[] { nOid, foundObject.GetType().Name, base.OID_Long });
                 }
                 else
                 {
                     Logger.DoLog("PickupOffset[{1}].FindObjectDeep({0}) did not find Object", new object[] { nOid, base.OID_Long });
                 }
             }
-            return obj2;
+            return foundObject;
         }
 
         public override void GetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
@@ -299,14 +299,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public override IObject FindServerObject(long nServerObjectId)
         {
-            IObject obj2 = null;
+            IObject foundObject = null;
             if (Logger.IsDebugEnabled)
             {
                 Logger.DoLog("Starting PickupOffset[{1}]:FindServerObject({0})", new object[] { nServerObjectId, base.OID_Long });
             }
             try
             {
-                obj2 = this.InternalFindServerObject(nServerObjectId);
+                foundObject = this.InternalFindServerObject(nServerObjectId);
             }
             catch (Exception exception)
             {
@@ -315,16 +315,16 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                if (obj2 != null)
+                if (foundObject != null)
                 {
-                    Logger.DoLog("PickupOffset[{2}].FindServerObject({0}) found object type: {1}", new object[] { nServerObjectId, obj2.GetType().Name, base.OID_Long });
+                    Logger.DoLog("PickupOffset[{2}].FindServerObject({0}) found object type: {1}", new object[] { nServerObjectId, foundObject.GetType().Name, base.OID_Long });
                 }
                 else
                 {
                     Logger.DoLog("PickupOffset[{1}].FindServerObject({0}) did not find Object", new object[] { nServerObjectId, base.OID_Long });
                 }
             }
-            return obj2;
+            return foundObject;
         }
 
         [Obsolete("Please use the new overloaded method which uses OID of type long.")]

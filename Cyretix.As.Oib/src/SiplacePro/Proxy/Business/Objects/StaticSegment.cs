@@ -779,14 +779,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         /// </summary>
         public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObject(long nOid)
         {
-            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2 = null;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
             if (Cyretix.As.Oib.Common.Proxy.Logging.Logger.IsDebugEnabled)
             {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting StaticSegment[{1}]:FindObject({0})", new object[] { nOid, base.OID_Long });
             }
             try
             {
-                return (obj2 = this.InternalFindObject(nOid));
+                return (foundObject = this.InternalFindObject(nOid));
             }
             catch (Exception exception)
             {
@@ -795,9 +795,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                if (obj2 != null)
+                if (foundObject != null)
                 {
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("StaticSegment[{2}].FindObject({0}) found object type: {1}", new object[] { nOid, obj2.GetType().Name, base.OID_Long });
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("StaticSegment[{2}].FindObject({0}) found object type: {1}", new object[] { nOid, foundObject.GetType().Name, base.OID_Long });
                 }
                 else
                 {
@@ -814,14 +814,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindObjectDeep(long nOid)
         {
-            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2 = null;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
             if (Cyretix.As.Oib.Common.Proxy.Logging.Logger.IsDebugEnabled)
             {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting StaticSegment[{1}]:FindObjectDeep({0})", new object[] { nOid, base.OID_Long });
             }
             try
             {
-                return (obj2 = this.InternalFindObjectDeep(nOid));
+                return (foundObject = this.InternalFindObjectDeep(nOid));
             }
             catch (Exception exception)
             {
@@ -830,9 +830,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                if (obj2 != null)
+                if (foundObject != null)
                 {
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("StaticSegment[{2}].FindObjectDeep({0}) found object type: {1}", new object[] { nOid, obj2.GetType().Name, base.OID_Long });
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("StaticSegment[{2}].FindObjectDeep({0}) found object type: {1}", new object[] { nOid, foundObject.GetType().Name, base.OID_Long });
                 }
                 else
                 {
@@ -895,14 +895,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         public override Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject FindServerObject(long nServerObjectId)
         {
-            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2 = null;
+            Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
             if (Cyretix.As.Oib.Common.Proxy.Logging.Logger.IsDebugEnabled)
             {
                 Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Starting StaticSegment[{1}]:FindServerObject({0})", new object[] { nServerObjectId, base.OID_Long });
             }
             try
             {
-                return (obj2 = this.InternalFindServerObject(nServerObjectId));
+                return (foundObject = this.InternalFindServerObject(nServerObjectId));
             }
             catch (Exception exception)
             {
@@ -911,9 +911,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                if (obj2 != null)
+                if (foundObject != null)
                 {
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("StaticSegment[{2}].FindServerObject({0}) found object type: {1}", new object[] { nServerObjectId, obj2.GetType().Name, base.OID_Long });
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("StaticSegment[{2}].FindServerObject({0}) found object type: {1}", new object[] { nServerObjectId, foundObject.GetType().Name, base.OID_Long });
                 }
                 else
                 {
@@ -1004,19 +1004,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 {
                     return this;
                 }
-                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2 = null;
+                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
                 if (this._fieldOffset != null)
                 {
                     if (this._fieldOffset.OID_Long == nOid)
                     {
                         return this._fieldOffset;
                     }
-                    if ((obj2 = ((InternalIObject) this._fieldOffset).InternalFindObject(nOid)) != null)
+                    if ((foundObject = ((InternalIObject) this._fieldOffset).InternalFindObject(nOid)) != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
-                return (obj2 = base.OnInternalFindObject(nOid));
+                return (foundObject = base.OnInternalFindObject(nOid));
             }
             catch (Exception exception)
             {
@@ -1035,7 +1035,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             try
             {
-                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2 = null;
+                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
                 if (base.OID_Long == nOid)
                 {
                     return this;
@@ -1046,12 +1046,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         return this._fieldOffset;
                     }
-                    if ((obj2 = ((InternalIObject) this._fieldOffset).InternalFindObjectDeep(nOid)) != null)
+                    if ((foundObject = ((InternalIObject) this._fieldOffset).InternalFindObjectDeep(nOid)) != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
-                return (obj2 = base.OnInternalFindObjectDeep(nOid));
+                return (foundObject = base.OnInternalFindObjectDeep(nOid));
             }
             catch (Exception exception)
             {
@@ -1074,15 +1074,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             try
             {
-                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject obj2 = null;
+                Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Interfaces.IObject foundObject = null;
                 if (this._fieldOffset != null)
                 {
-                    if ((obj2 = ((InternalIObject) this._fieldOffset).InternalFindServerObject(nServerObjectId)) != null)
+                    if ((foundObject = ((InternalIObject) this._fieldOffset).InternalFindServerObject(nServerObjectId)) != null)
                     {
-                        return obj2;
+                        return foundObject;
                     }
                 }
-                return (obj2 = base.OnInternalFindServerObject(nServerObjectId));
+                return (foundObject = base.OnInternalFindServerObject(nServerObjectId));
             }
             catch (Exception exception)
             {

@@ -238,11 +238,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Logger.DoLog("Starting StaticSupportPinPicker[{1}]:FindObject({0})", nOid, OID_Long);
             }
-            IObject object2 = null;
+            IObject foundObject = null;
             try
             {
-                object2 = InternalFindObject(nOid);
-                return object2;
+                foundObject = InternalFindObject(nOid);
+                return foundObject;
             }
             catch (System.Exception ex)
             {
@@ -252,11 +252,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             finally
             {
                 // The finally block runs after the return value is assigned, so it logs the actual
-                // result. On an exception object2 is still null, and "did not find" is logged
+                // result. On an exception foundObject is still null, and "did not find" is logged
                 // after the error.
-                if (object2 != null)
+                if (foundObject != null)
                 {
-                    Logger.DoLog("StaticSupportPinPicker[{2}].FindObject({0}) found object type: {1}", nOid, object2.GetType().Name, OID_Long);
+                    Logger.DoLog("StaticSupportPinPicker[{2}].FindObject({0}) found object type: {1}", nOid, foundObject.GetType().Name, OID_Long);
                 }
                 else
                 {
@@ -277,11 +277,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Logger.DoLog("Starting StaticSupportPinPicker[{1}]:FindObjectDeep({0})", nOid, OID_Long);
             }
-            IObject object2 = null;
+            IObject foundObject = null;
             try
             {
-                object2 = InternalFindObjectDeep(nOid);
-                return object2;
+                foundObject = InternalFindObjectDeep(nOid);
+                return foundObject;
             }
             catch (System.Exception ex)
             {
@@ -290,9 +290,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                if (object2 != null)
+                if (foundObject != null)
                 {
-                    Logger.DoLog("StaticSupportPinPicker[{2}].FindObjectDeep({0}) found object type: {1}", nOid, object2.GetType().Name, OID_Long);
+                    Logger.DoLog("StaticSupportPinPicker[{2}].FindObjectDeep({0}) found object type: {1}", nOid, foundObject.GetType().Name, OID_Long);
                 }
                 else
                 {
@@ -358,11 +358,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 Logger.DoLog("Starting StaticSupportPinPicker[{1}]:FindServerObject({0})", nServerObjectId, OID_Long);
             }
-            IObject object2 = null;
+            IObject foundObject = null;
             try
             {
-                object2 = InternalFindServerObject(nServerObjectId);
-                return object2;
+                foundObject = InternalFindServerObject(nServerObjectId);
+                return foundObject;
             }
             catch (System.Exception ex)
             {
@@ -371,9 +371,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             finally
             {
-                if (object2 != null)
+                if (foundObject != null)
                 {
-                    Logger.DoLog("StaticSupportPinPicker[{2}].FindServerObject({0}) found object type: {1}", nServerObjectId, object2.GetType().Name, OID_Long);
+                    Logger.DoLog("StaticSupportPinPicker[{2}].FindServerObject({0}) found object type: {1}", nServerObjectId, foundObject.GetType().Name, OID_Long);
                 }
                 else
                 {
