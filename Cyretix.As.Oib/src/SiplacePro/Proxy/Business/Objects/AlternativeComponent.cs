@@ -1183,14 +1183,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         _fieldPlacementOffset.RemoveFromSubObjectCacheAndSetParentNull();
                     }
-                    PlacementOffset RefTemp123 = _fieldPlacementOffset;
+                    PlacementOffset fieldPlacementOffset = _fieldPlacementOffset;
                     _fieldPlacementOffset = (PlacementOffset)propValue;
                     if (_fieldPlacementOffset != null)
                     {
                         _fieldPlacementOffset.SetParent(this, false, true);
                         _fieldPlacementOffset.AddToServerObjectSubObjectCache(this);
                     }
-                    propValue = RefTemp123;
+                    propValue = fieldPlacementOffset;
                     break;
                 case ProxyTypes.PropertyId.AlternativeComponent_TeachPosition:
                     ProxyLog.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + propId + "] Value ] [" + this._fieldTeachPosition + "] Orig Value = [" + propValue + "].", "Undo");

@@ -393,9 +393,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldSnuggingForce + "] Orig Value = [" + ((oldValue != null) ? oldValue.ToString() : null) + "].", "Undo");
 
 				//swap values so field is restored back to its previous value
-				object tempValue2 = _fieldSnuggingForce;
+				object fieldSnuggingForce = _fieldSnuggingForce;
 				_fieldSnuggingForce = (int)oldValue;
-				oldValue = tempValue2;
+				oldValue = fieldSnuggingForce;
 
                 break;
 
@@ -405,9 +405,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldClampPressure + "] Orig Value = [" + ((oldValue != null) ? oldValue.ToString() : null) + "].", "Undo");
 
 				//swap values so field is restored back to its previous value
-				object tempValue3 = _fieldClampPressure;
+				object fieldClampPressure = _fieldClampPressure;
 				_fieldClampPressure = (double)oldValue;
-				oldValue = tempValue3;
+				oldValue = fieldClampPressure;
 
                 break;
 
@@ -417,9 +417,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldVacuumToolingWhilstSnugging + "] Orig Value = [" + ((oldValue != null) ? oldValue.ToString() : null) + "].", "Undo");
 
 				//swap values so field is restored back to its previous value
-				object tempValue4 = _fieldVacuumToolingWhilstSnugging;
+				object fieldVacuumToolingWhilstSnugging = _fieldVacuumToolingWhilstSnugging;
 				_fieldVacuumToolingWhilstSnugging = (ProxyBizTypes.VacuumToolingWhilstSnugging)oldValue;
-				oldValue = tempValue4;
+				oldValue = fieldVacuumToolingWhilstSnugging;
 
                 break;
 

@@ -1099,11 +1099,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     break;
                 case PropertyId.AvailablePrinterCleaning_Duo:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldDuo + "] " + "Orig Value = [" + val + "].", "Undo");
-                    var tempVar2 = _fieldDuo;
+                    var fieldDuo = _fieldDuo;
 
                     // Restored locally only. The stored value must be a boxed bool.
                     _fieldDuo = (bool)val;
-                    val = tempVar2;
+                    val = fieldDuo;
                     break;
                 default:
                     // Property ids this class does not own go to the custom undo hook.

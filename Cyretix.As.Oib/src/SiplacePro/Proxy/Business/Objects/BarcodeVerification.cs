@@ -1544,9 +1544,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     break;
                 case PropertyId.BarcodeVerification_NotVerifiedAction:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldNotVerifiedAction.ToString() + "] Orig Value = [" + (value != null ? value.ToString() : null) + "].", "Undo");
-                    object undoVariableInputBoardInterlockFeatureAction2 = _fieldNotVerifiedAction;
+                    object fieldNotVerifiedAction = _fieldNotVerifiedAction;
                     _fieldNotVerifiedAction = (InputBoardInterlockFeatureAction)value;
-                    value = undoVariableInputBoardInterlockFeatureAction2;
+                    value = fieldNotVerifiedAction;
                     break;
                 case PropertyId.BarcodeVerification_Source:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + _fieldSource.ToString() + "] Orig Value = [" + (value != null ? value.ToString() : null) + "].", "Undo");

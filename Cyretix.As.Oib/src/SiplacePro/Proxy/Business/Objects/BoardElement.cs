@@ -1928,58 +1928,58 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 case PropertyId.BoardElement_BoardRef:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + enumPropertyId.ToString() + "] Value ] [" + (_fieldBoard != null ? _fieldBoard.ToString() : null) + "] Orig Value = [" + (objValue != null ? objValue.ToString() : null) + "].", "Undo");
-                    ProxyBiz.Board objExchange_0 = _fieldBoard;
+                    ProxyBiz.Board fieldBoard = _fieldBoard;
                     // The coupler is resynchronised so that Board, lookups and
                     // InternalFindServerObject agree with the restored instance; null maps to id
                     // 0.
                     _fieldBoard = (ProxyBiz.Board)objValue;
                     if(_fieldBoard!=null){_fieldBoardId.SetOID(_fieldBoard.OID_Long,SessionInstance);}
                     else{_fieldBoardId.SetOID((System.Int64)0,SessionInstance);}
-                    objValue = objExchange_0;
+                    objValue = fieldBoard;
                     break;
                 case PropertyId.BoardElement_BoardSideProduced:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + enumPropertyId.ToString() + "] Value ] [" + _fieldBoardSideProduced.ToString() + "] Orig Value = [" + (objValue != null ? objValue.ToString() : null) + "].", "Undo");
-                    object objExchange_1 = _fieldBoardSideProduced;
+                    object fieldBoardSideProduced = _fieldBoardSideProduced;
                     // Unboxing needs the same enum type that RollbackManager.Set stored, otherwise
                     // this throws.
                     _fieldBoardSideProduced = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BoardSide)objValue;
-                    objValue = objExchange_1;
+                    objValue = fieldBoardSideProduced;
                     break;
                 case PropertyId.BoardElement_BoardOrientation:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + enumPropertyId.ToString() + "] Value ] [" + _fieldBoardOrientation.ToString() + "] Orig Value = [" + (objValue != null ? objValue.ToString() : null) + "].", "Undo");
-                    object objExchange_2 = _fieldBoardOrientation;
+                    object fieldBoardOrientation = _fieldBoardOrientation;
                     _fieldBoardOrientation = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BoardOrientation)objValue;
-                    objValue = objExchange_2;
+                    objValue = fieldBoardOrientation;
                     break;
                 case PropertyId.BoardElement_ExplicitOffsetX:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + enumPropertyId.ToString() + "] Value ] [" + _fieldExplicitOffsetX.ToString() + "] Orig Value = [" + (objValue != null ? objValue.ToString() : null) + "].", "Undo");
-                    object objExchange_3 = _fieldExplicitOffsetX;
+                    object fieldExplicitOffsetX = _fieldExplicitOffsetX;
                     _fieldExplicitOffsetX = (double)objValue;
-                    objValue = objExchange_3;
+                    objValue = fieldExplicitOffsetX;
                     break;
                 case PropertyId.BoardElement_ExplicitOffsetY:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + enumPropertyId.ToString() + "] Value ] [" + _fieldExplicitOffsetY.ToString() + "] Orig Value = [" + (objValue != null ? objValue.ToString() : null) + "].", "Undo");
-                    object objExchange_4 = _fieldExplicitOffsetY;
+                    object fieldExplicitOffsetY = _fieldExplicitOffsetY;
                     _fieldExplicitOffsetY = (double)objValue;
-                    objValue = objExchange_4;
+                    objValue = fieldExplicitOffsetY;
                     break;
                 case PropertyId.BoardElement_ExplicitOffsetZ:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + enumPropertyId.ToString() + "] Value ] [" + _fieldExplicitOffsetZ.ToString() + "] Orig Value = [" + (objValue != null ? objValue.ToString() : null) + "].", "Undo");
-                    object objExchange_5 = _fieldExplicitOffsetZ;
+                    object fieldExplicitOffsetZ = _fieldExplicitOffsetZ;
                     _fieldExplicitOffsetZ = (double)objValue;
-                    objValue = objExchange_5;
+                    objValue = fieldExplicitOffsetZ;
                     break;
                 case PropertyId.BoardElement_BoardElementOffsetMode:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + enumPropertyId.ToString() + "] Value ] [" + _fieldBoardElementOffsetMode.ToString() + "] Orig Value = [" + (objValue != null ? objValue.ToString() : null) + "].", "Undo");
-                    object objExchange_6 = _fieldBoardElementOffsetMode;
+                    object fieldBoardElementOffsetMode = _fieldBoardElementOffsetMode;
                     _fieldBoardElementOffsetMode = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.BoardElementOffsetMode)objValue;
-                    objValue = objExchange_6;
+                    objValue = fieldBoardElementOffsetMode;
                     break;
                 case PropertyId.BoardElement_SubLaneId:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + enumPropertyId.ToString() + "] Value ] [" + _fieldSubLaneId.ToString() + "] Orig Value = [" + (objValue != null ? objValue.ToString() : null) + "].", "Undo");
-                    object objExchange_7 = _fieldSubLaneId;
+                    object fieldSubLaneId = _fieldSubLaneId;
                     _fieldSubLaneId = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ConveyorSubLaneType)objValue;
-                    objValue = objExchange_7;
+                    objValue = fieldSubLaneId;
                     break;
                 default:
                         objValue = OnCustomUndo(enumPropertyId,objValue);

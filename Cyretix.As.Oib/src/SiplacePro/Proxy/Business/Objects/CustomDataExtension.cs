@@ -930,9 +930,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.CustomDataExtension_Value:
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog(((((((((("Object [" + ObjectTypeName) + "] OID [") + OID_Long.ToString()) + "] PropertyId [") + propertyId.ToString()) + "] Value ] [") + _fieldValue) + "] Orig Value = [") + tempValue) + "].", "Undo");
-                    string tempValue_1 = _fieldValue;
+                    string fieldValue = _fieldValue;
                     _fieldValue = ((string)(tempValue));
-                    tempValue = tempValue_1;
+                    tempValue = fieldValue;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.CustomDataExtension_Checksum:
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog(((((((((("Object [" + ObjectTypeName) + "] OID [") + OID_Long.ToString()) + "] PropertyId [") + propertyId.ToString()) + "] Value ] [") + _fieldChecksum.ToString()) + "] Orig Value = [") + tempValue) + "].", "Undo");

@@ -1695,9 +1695,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         "Undo"
                         );
 
-                    var tempVar2 = _fieldVerificationPeriod;
+                    var fieldVerificationPeriod = _fieldVerificationPeriod;
                     _fieldVerificationPeriod = (int)orig;
-                    orig = tempVar2;
+                    orig = fieldVerificationPeriod;
                     break;
                 case PropertyId.ElectricalVerificationHandling_VerifySequential:
                     Logger.DoLog(
@@ -1705,9 +1705,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         "Undo"
                         );
 
-                    var tempVar3 = _fieldVerifySequential;
+                    var fieldVerifySequential = _fieldVerifySequential;
                     _fieldVerifySequential = (bool)orig;
-                    orig = tempVar3;
+                    orig = fieldVerifySequential;
                     break;
                 case PropertyId.ElectricalVerificationHandling_DiscardGrayZoneComponents:
                     Logger.DoLog(
@@ -1715,9 +1715,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         "Undo"
                         );
 
-                    var tempVar4 = _fieldDiscardGrayZoneComponents;
+                    var fieldDiscardGrayZoneComponents = _fieldDiscardGrayZoneComponents;
                     _fieldDiscardGrayZoneComponents = (bool)orig;
-                    orig = tempVar4;
+                    orig = fieldDiscardGrayZoneComponents;
                     break;
                 case PropertyId.ElectricalVerificationHandling_DisposeGrayZoneComponentsInRejectBin:
                     Logger.DoLog(
@@ -1725,9 +1725,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         "Undo"
                         );
 
-                    var tempVar5 = _fieldDisposeGrayZoneComponentsInRejectBin;
+                    var fieldDisposeGrayZoneComponentsInRejectBin = _fieldDisposeGrayZoneComponentsInRejectBin;
                     _fieldDisposeGrayZoneComponentsInRejectBin = (bool)orig;
-                    orig = tempVar5;
+                    orig = fieldDisposeGrayZoneComponentsInRejectBin;
                     break;
                 default:
                     // Unknown property ids are left to the custom undo hook.

@@ -1155,14 +1155,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         this._fieldConditions.RemoveFromSubObjectCacheAndSetParentNull();
                     }
-                    FiducialBarcodeCondition condition2 = this._fieldConditions;
+                    FiducialBarcodeCondition fieldConditions = this._fieldConditions;
                     this._fieldConditions = (FiducialBarcodeCondition) origValue;
                     if (this._fieldConditions != null)
                     {
                         this._fieldConditions.SetParent(this, false, true);
                         this._fieldConditions.AddToServerObjectSubObjectCache(this);
                     }
-                    origValue = condition2;
+                    origValue = fieldConditions;
                     break;
                 }
                 default:

@@ -1588,27 +1588,27 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                         Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propID.ToString() + "] Value ] [" + _fieldRate.ToString() + "] Orig Value = [" + (val != null ? val.ToString() : null) + "].", "Undo");
 
-                        var oldValueInt1 = _fieldRate;
+                        var fieldRate = _fieldRate;
                         _fieldRate = (int)(val);
-                        val = oldValueInt1;
+                        val = fieldRate;
                         break;
 
                     case PropertyId.HawkEyeArea_WarningThreshold:
 
                         Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propID.ToString() + "] Value ] [" + _fieldWarningThreshold.ToString() + "] Orig Value = [" + (val != null ? val.ToString() : null) + "].", "Undo");
 
-                        var oldValueInt2 = _fieldWarningThreshold;
+                        var fieldWarningThreshold = _fieldWarningThreshold;
                         _fieldWarningThreshold = (int)(val);
-                        val = oldValueInt2;
+                        val = fieldWarningThreshold;
                         break;
 
                     case PropertyId.HawkEyeArea_ErrorThreshold:
 
                         Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propID.ToString() + "] Value ] [" + _fieldErrorThreshold.ToString() + "] Orig Value = [" + (val != null ? val.ToString() : null) + "].", "Undo");
 
-                        var oldValueInt3 = _fieldErrorThreshold;
+                        var fieldErrorThreshold = _fieldErrorThreshold;
                         _fieldErrorThreshold = (int)(val);
-                        val = oldValueInt3;
+                        val = fieldErrorThreshold;
                         break;
 
                     case PropertyId.HawkEyeArea_Left:
@@ -1624,27 +1624,27 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                         Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propID.ToString() + "] Value ] [" + _fieldBottom.ToString() + "] Orig Value = [" + (val != null ? val.ToString() : null) + "].", "Undo");
 
-                        var oldValueDouble1 = _fieldBottom;
+                        var fieldBottom = _fieldBottom;
                         _fieldBottom = (double)(val);
-                        val = oldValueDouble1;
+                        val = fieldBottom;
                         break;
 
                     case PropertyId.HawkEyeArea_Right:
 
                         Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propID.ToString() + "] Value ] [" + _fieldRight.ToString() + "] Orig Value = [" + (val != null ? val.ToString() : null) + "].", "Undo");
 
-                        var oldValueDouble2 = _fieldRight;
+                        var fieldRight = _fieldRight;
                         _fieldRight = (double)(val);
-                        val = oldValueDouble2;
+                        val = fieldRight;
                         break;
 
                     case PropertyId.HawkEyeArea_Top:
 
                         Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propID.ToString() + "] Value ] [" + _fieldTop.ToString() + "] Orig Value = [" + (val != null ? val.ToString() : null) + "].", "Undo");
 
-                        var oldValueDouble3 = _fieldTop;
+                        var fieldTop = _fieldTop;
                         _fieldTop = (double)(val);
-                        val = oldValueDouble3;
+                        val = fieldTop;
                         break;
 
                 default:

@@ -1056,30 +1056,30 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					// put the newer value back. Only the first property in the operation is
 					// handled.
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldFeatureIsBright + "] Orig Value = [" + (originalValue == null ? null : originalValue.ToString()) + "].", "Undo");
-					object newvalueFeatureIsBright1 = _fieldFeatureIsBright;
+					object fieldFeatureIsBright = _fieldFeatureIsBright;
 					// The cast assumes the rollback buffer holds a boxed bool, as stored by the
 					// FeatureIsBright setter. Any other type would throw InvalidCastException
 					// here.
 					_fieldFeatureIsBright = (bool)originalValue;
-					originalValue = newvalueFeatureIsBright1;
+					originalValue = fieldFeatureIsBright;
 					break;
 				case PropertyId.LeadPolygonCircle_Diameter:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldDiameter + "] Orig Value = [" + (originalValue == null ? null : originalValue.ToString()) + "].", "Undo");
-					object newvalueDiameter2 = _fieldDiameter;
+					object fieldDiameter = _fieldDiameter;
 					_fieldDiameter = (double)originalValue;
-					originalValue = newvalueDiameter2;
+					originalValue = fieldDiameter;
 					break;
 				case PropertyId.LeadPolygonCircle_DiameterTol:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldDiameterTol + "] Orig Value = [" + (originalValue == null ? null : originalValue.ToString()) + "].", "Undo");
-					object newvalueDiameterTol3 = _fieldDiameterTol;
+					object fieldDiameterTol = _fieldDiameterTol;
 					_fieldDiameterTol = (double)originalValue;
-					originalValue = newvalueDiameterTol3;
+					originalValue = fieldDiameterTol;
 					break;
 				case PropertyId.LeadPolygonCircle_Color:
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldColor + "] Orig Value = [" + (originalValue == null ? null : originalValue.ToString()) + "].", "Undo");
-					object newvalueColor4 = _fieldColor;
+					object fieldColor = _fieldColor;
 					_fieldColor = (System.Drawing.Color)originalValue;
-					originalValue = newvalueColor4;
+					originalValue = fieldColor;
 					break;
 				default:
 					// Property ids outside this class are handed to the custom hook. Its return

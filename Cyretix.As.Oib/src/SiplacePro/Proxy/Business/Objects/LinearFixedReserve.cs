@@ -679,67 +679,67 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         // The old value is boxed before being overwritten so it can be written
                         // back into the UndoProperty at the end. For example, undoing CycleTime
                         // from 500 to 200 leaves 500 in the operation.
-                        object tojava_copy_0 = _fieldID;
+                        object fieldID = _fieldID;
                         // The cast throws InvalidCastException if the stored value is not exactly
                         // a boxed int; for example, a boxed long is rejected.
                         _fieldID = (int)val;
-                        val = tojava_copy_0;
+                        val = fieldID;
                         break;
                     }
                 case PropertyId.LinearFixedReserve_ComponentIsFixed:
                     {
                         Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldComponentIsFixed + "] Orig Value = [" + val + "].", "Undo");
-                        object tojava_copy_1 = _fieldComponentIsFixed;
+                        object fieldComponentIsFixed = _fieldComponentIsFixed;
                         _fieldComponentIsFixed = (bool)val;
-                        val = tojava_copy_1;
+                        val = fieldComponentIsFixed;
                         break;
                     }
                 case PropertyId.LinearFixedReserve_CycleTime:
                     {
                         Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldCycleTime + "] Orig Value = [" + val + "].", "Undo");
-                        object tojava_copy_2 = _fieldCycleTime;
+                        object fieldCycleTime = _fieldCycleTime;
                         _fieldCycleTime = (int)val;
-                        val = tojava_copy_2;
+                        val = fieldCycleTime;
                         break;
                     }
                 case PropertyId.LinearFixedReserve_HeadWaitTime:
                     {
                         Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldHeadWaitTime + "] Orig Value = [" + val + "].", "Undo");
-                        object tojava_copy_3 = _fieldHeadWaitTime;
+                        object fieldHeadWaitTime = _fieldHeadWaitTime;
                         _fieldHeadWaitTime = (int)val;
-                        val = tojava_copy_3;
+                        val = fieldHeadWaitTime;
                         break;
                     }
                 case PropertyId.LinearFixedReserve_OffsetX:
                     {
                         Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldOffsetX + "] Orig Value = [" + val + "].", "Undo");
-                        object tojava_copy_4 = _fieldOffsetX;
+                        object fieldOffsetX = _fieldOffsetX;
                         _fieldOffsetX = (double)val;
-                        val = tojava_copy_4;
+                        val = fieldOffsetX;
                         break;
                     }
                 case PropertyId.LinearFixedReserve_OffsetY:
                     {
                         Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldOffsetY + "] Orig Value = [" + val + "].", "Undo");
-                        object tojava_copy_5 = _fieldOffsetY;
+                        object fieldOffsetY = _fieldOffsetY;
                         _fieldOffsetY = (double)val;
-                        val = tojava_copy_5;
+                        val = fieldOffsetY;
                         break;
                     }
                 case PropertyId.LinearFixedReserve_OffsetZ:
                     {
                         Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldOffsetZ + "] Orig Value = [" + val + "].", "Undo");
-                        object tojava_copy_6 = _fieldOffsetZ;
+                        object fieldOffsetZ = _fieldOffsetZ;
                         _fieldOffsetZ = (double)val;
-                        val = tojava_copy_6;
+                        val = fieldOffsetZ;
                         break;
                     }
                 case PropertyId.LinearFixedReserve_Color:
                     {
                         Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldColor + "] Orig Value = [" + val + "].", "Undo");
-                        object tojava_copy_7 = _fieldColor;
+                        object fieldColor = _fieldColor;
                         _fieldColor = (System.Drawing.Color)val;
-                        val = tojava_copy_7;
+                        val = fieldColor;
                         break;
                     }
                 // Properties without a case here, such as TypeRef, Fiducials or

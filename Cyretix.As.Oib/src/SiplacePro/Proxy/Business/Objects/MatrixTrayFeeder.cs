@@ -2988,63 +2988,63 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				case PropertyId.MatrixTrayFeeder_StartTrack:
 					Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "]" +
 						" Value ] [" + _fieldStartTrack.ToString() + "] Orig Value = [" + (item == null ? "" : item.ToString()) + "].", "Undo");
-					var undoField1 = _fieldStartTrack;
+					var fieldStartTrack = _fieldStartTrack;
 					_fieldStartTrack = (Int32) item;
-					item = undoField1;
+					item = fieldStartTrack;
 					break;
 				case PropertyId.MatrixTrayFeeder_AccelerationZ:
 					Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "]" +
 						" Value ] [" + _fieldAccelerationZ.ToString() + "] Orig Value = [" + (item == null ? "" : item.ToString()) + "].", "Undo");
-					var undoField2 = _fieldAccelerationZ;
+					var fieldAccelerationZ = _fieldAccelerationZ;
 					_fieldAccelerationZ = (Double) item;
-					item = undoField2;
+					item = fieldAccelerationZ;
 					break;
 				case PropertyId.MatrixTrayFeeder_Fixed:
 					Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "]" +
 						" Value ] [" + _fieldFixed.ToString() + "] Orig Value = [" + (item == null ? "" : item.ToString()) + "].", "Undo");
-					var undoField3 = _fieldFixed;
+					var fieldFixed = _fieldFixed;
 					_fieldFixed = (Boolean) item;
-					item = undoField3;
+					item = fieldFixed;
 					break;
 				case PropertyId.MatrixTrayFeeder_AccelerationY:
 					Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "]" +
 						" Value ] [" + _fieldAccelerationY.ToString() + "] Orig Value = [" + (item == null ? "" : item.ToString()) + "].", "Undo");
-					var undoField4 = _fieldAccelerationY;
+					var fieldAccelerationY = _fieldAccelerationY;
 					_fieldAccelerationY = (Double) item;
-					item = undoField4;
+					item = fieldAccelerationY;
 					break;
 				case PropertyId.MatrixTrayFeeder_OffsetX:
 					Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "]" +
 						" Value ] [" + _fieldOffsetX.ToString() + "] Orig Value = [" + (item == null ? "" : item.ToString()) + "].", "Undo");
-					var undoField5 = _fieldOffsetX;
+					var fieldOffsetX = _fieldOffsetX;
 					_fieldOffsetX = (Double) item;
-					item = undoField5;
+					item = fieldOffsetX;
 					break;
 				case PropertyId.MatrixTrayFeeder_OffsetY:
 					Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "]" +
 						" Value ] [" + _fieldOffsetY.ToString() + "] Orig Value = [" + (item == null ? "" : item.ToString()) + "].", "Undo");
-					var undoField6 = _fieldOffsetY;
+					var fieldOffsetY = _fieldOffsetY;
 					_fieldOffsetY = (Double) item;
-					item = undoField6;
+					item = fieldOffsetY;
 					break;
 				case PropertyId.MatrixTrayFeeder_OffsetZ:
 					Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "]" +
 						" Value ] [" + _fieldOffsetZ.ToString() + "] Orig Value = [" + (item == null ? "" : item.ToString()) + "].", "Undo");
-					var undoField7 = _fieldOffsetZ;
+					var fieldOffsetZ = _fieldOffsetZ;
 					_fieldOffsetZ = (Double) item;
-					item = undoField7;
+					item = fieldOffsetZ;
 					break;
 				case PropertyId.MatrixTrayFeeder_MultipleTraysPerLevel:
 					Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "]" +
 						" Value ] [" + _fieldMultipleTraysPerLevel.ToString() + "] Orig Value = [" + (item == null ? "" : item.ToString()) + "].", "Undo");
-					var undoField8 = _fieldMultipleTraysPerLevel;
+					var fieldMultipleTraysPerLevel = _fieldMultipleTraysPerLevel;
 					_fieldMultipleTraysPerLevel = (Boolean) item;
-					item = undoField8;
+					item = fieldMultipleTraysPerLevel;
 					break;
 				case PropertyId.MatrixTrayFeeder_Type:
 					Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "]" +
 						" Value ] [" + ((_fieldType==null)?"":_fieldType.ToString()) + "] Orig Value = [" + (item == null ? "" : item.ToString()) + "].", "Undo");
-					var undoField9 = _fieldType;
+					var fieldType = _fieldType;
 					// The coupler follows the restored object, and a null restore resets it to OID
 					// 0, as the Type setter does.
 					_fieldType = (MatrixTrayFeederType) item;
@@ -3056,7 +3056,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					{
 						_fieldTypeId.SetOID(0, SessionInstance);
 					}
-					item = undoField9;
+					item = fieldType;
 					break;
 				default:
 					item = OnCustomUndo(propertyId, item);

@@ -1358,29 +1358,29 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
           case PropertyId.NextManufacturedRecipeDataJob_RecipeDisplayPath: 
              Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "]" + " PropertyId [" + undoPropertyId0 + "]" + " Value ] [" + (_fieldRecipeDisplayPath != null ? _fieldRecipeDisplayPath.ToString() : null) + "]" + " Orig Value = [" + (undoValue0 != null ? undoValue0.ToString() : null) + "].", "Undo");
-             string RecipeDisplayPath0 = _fieldRecipeDisplayPath;
+             string fieldRecipeDisplayPath = _fieldRecipeDisplayPath;
              // The restored field is set directly without calling the service, so the server value
              // is not rolled back by this assignment.
              _fieldRecipeDisplayPath = (string)undoValue0;
              // After the swap, undoValue0 holds the value that was current before the undo and the
              // cached field holds the recorded original.
-             undoValue0 = RecipeDisplayPath0;
+             undoValue0 = fieldRecipeDisplayPath;
               break;
           case PropertyId.NextManufacturedRecipeDataJob_ReasonForRecipeSelection: 
              Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "]" + " PropertyId [" + undoPropertyId0 + "]" + " Value ] [" + _fieldReasonForRecipeSelection + "]" + " Orig Value = [" + (undoValue0 != null ? undoValue0.ToString() : null) + "].", "Undo");
              // The current value is held as object because it is assigned back into the
              // object-typed undoValue0 slot.
-             object ReasonForRecipeSelection0 = _fieldReasonForRecipeSelection;
+             object fieldReasonForRecipeSelection = _fieldReasonForRecipeSelection;
              // The cast unboxes an int, so the operation must have recorded a boxed int for this
              // property; a null or other type throws here.
              _fieldReasonForRecipeSelection = (int)undoValue0;
-             undoValue0 = ReasonForRecipeSelection0;
+             undoValue0 = fieldReasonForRecipeSelection;
               break;
           case PropertyId.NextManufacturedRecipeDataJob_SetupDisplayPath: 
              Common.Proxy.Logging.Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "]" + " PropertyId [" + undoPropertyId0 + "]" + " Value ] [" + (_fieldSetupDisplayPath != null ? _fieldSetupDisplayPath.ToString() : null) + "]" + " Orig Value = [" + (undoValue0 != null ? undoValue0.ToString() : null) + "].", "Undo");
-             string SetupDisplayPath0 = _fieldSetupDisplayPath;
+             string fieldSetupDisplayPath = _fieldSetupDisplayPath;
              _fieldSetupDisplayPath = (string)undoValue0;
-             undoValue0 = SetupDisplayPath0;
+             undoValue0 = fieldSetupDisplayPath;
               break;
         default:
         {

@@ -2071,19 +2071,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propId.ToString() + "] Value ] [" + _fieldNozzlePerReceptacle.ToString() + "] Orig Value = [" + ((val != null) ? val.ToString() : null) + "].", "Undo");
                     // The current value is kept before the field is overwritten so that the local
                     // val ends up holding the value being replaced, swapping old and new.
-                    object tmpVal7 = _fieldNozzlePerReceptacle;
+                    object fieldNozzlePerReceptacle = _fieldNozzlePerReceptacle;
                     // The cast assumes the stored value is a boxed bool, which holds for the
                     // rollback entries recorded by the NozzlePerReceptacle setter.
                     _fieldNozzlePerReceptacle = (bool)val;
-                    val = tmpVal7;
+                    val = fieldNozzlePerReceptacle;
                     break;
                 case PropertyId.NozzleChanger_Frozen:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propId.ToString() + "] Value ] [" + _fieldFrozen.ToString() + "] Orig Value = [" + ((val != null) ? val.ToString() : null) + "].", "Undo");
-                    object tmpVal8 = _fieldFrozen;
+                    object fieldFrozen = _fieldFrozen;
                     // Same swap as above; the rollback entry for Frozen is recorded as a bool by
                     // the Frozen setter, so the unboxing cast matches.
                     _fieldFrozen = (bool)val;
-                    val = tmpVal8;
+                    val = fieldFrozen;
                     break;
                 #endregion Properties
                 default:

@@ -1347,35 +1347,35 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             {
                 case PropertyId.ParameterSetHawkEye_ScreenVertical:
                     Logger.DoLog(@"Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyType.ToString() + "] Value ] [" + _fieldScreenVertical.ToString() + "] Orig Value = [" + (value != null ? value.ToString() : "") + "].", "Undo");
-                    object originalValue_000_0_000 = _fieldScreenVertical;
+                    object fieldScreenVertical = _fieldScreenVertical;
                     // Casts without a check. A stored value of another type throws
                     // InvalidCastException.
                     _fieldScreenVertical = (int)value;
-                    value = originalValue_000_0_000;
+                    value = fieldScreenVertical;
                     break;
                 case PropertyId.ParameterSetHawkEye_ScreenOblique:
                     Logger.DoLog(@"Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyType.ToString() + "] Value ] [" + _fieldScreenOblique.ToString() + "] Orig Value = [" + (value != null ? value.ToString() : "") + "].", "Undo");
-                    object originalValue_001_0_000 = _fieldScreenOblique;
+                    object fieldScreenOblique = _fieldScreenOblique;
                     _fieldScreenOblique = (int)value;
-                    value = originalValue_001_0_000;
+                    value = fieldScreenOblique;
                     break;
                 case PropertyId.ParameterSetHawkEye_BoardVertical:
                     Logger.DoLog(@"Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyType.ToString() + "] Value ] [" + _fieldBoardVertical.ToString() + "] Orig Value = [" + (value != null ? value.ToString() : "") + "].", "Undo");
-                    object originalValue_002_0_000 = _fieldBoardVertical;
+                    object fieldBoardVertical = _fieldBoardVertical;
                     _fieldBoardVertical = (int)value;
-                    value = originalValue_002_0_000;
+                    value = fieldBoardVertical;
                     break;
                 case PropertyId.ParameterSetHawkEye_BoardOblique:
                     Logger.DoLog(@"Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyType.ToString() + "] Value ] [" + _fieldBoardOblique.ToString() + "] Orig Value = [" + (value != null ? value.ToString() : "") + "].", "Undo");
-                    object originalValue_003_0_000 = _fieldBoardOblique;
+                    object fieldBoardOblique = _fieldBoardOblique;
                     _fieldBoardOblique = (int)value;
-                    value = originalValue_003_0_000;
+                    value = fieldBoardOblique;
                     break;
                 case PropertyId.ParameterSetHawkEye_PostPrintAnalysis:
                     Logger.DoLog(@"Object [" + ObjectTypeName + "] OID [" + OID_Long.ToString() + "] PropertyId [" + propertyType.ToString() + "] Value ] [" + _fieldPostPrintAnalysis.ToString() + "] Orig Value = [" + (value != null ? value.ToString() : "") + "].", "Undo");
-                    object originalValue_004_0_000 = _fieldPostPrintAnalysis;
+                    object fieldPostPrintAnalysis = _fieldPostPrintAnalysis;
                     _fieldPostPrintAnalysis = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.PostPrintAnalysis)value;
-                    value = originalValue_004_0_000;
+                    value = fieldPostPrintAnalysis;
                     break;
                 default:
                     // Property ids not handled above go to the custom undo hook.

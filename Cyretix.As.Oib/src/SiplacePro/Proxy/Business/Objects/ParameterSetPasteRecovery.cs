@@ -1074,15 +1074,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     break;
                 case PropertyId.ParameterSetPasteRecovery_FrontRecoveryDistance:
                     Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + id + "] Value ] [" + this._fieldFrontRecoveryDistance + "] Orig Value = [" + value + "].", "Undo");
-                    double dblValue1 = this._fieldFrontRecoveryDistance;
+                    double fieldFrontRecoveryDistance = this._fieldFrontRecoveryDistance;
                     this._fieldFrontRecoveryDistance = (double) value;
-                    value = dblValue1;
+                    value = fieldFrontRecoveryDistance;
                     break;
                 case PropertyId.ParameterSetPasteRecovery_RearRecoveryDistance:
                     Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + id + "] Value ] [" + this._fieldRearRecoveryDistance + "] Orig Value = [" + value + "].", "Undo");
-                    double dblValue2 = this._fieldRearRecoveryDistance;
+                    double fieldRearRecoveryDistance = this._fieldRearRecoveryDistance;
                     this._fieldRearRecoveryDistance = (double) value;
-                    value = dblValue2;
+                    value = fieldRearRecoveryDistance;
                     break;
                 default:
                     // Property ids not listed above go to the custom undo hook.

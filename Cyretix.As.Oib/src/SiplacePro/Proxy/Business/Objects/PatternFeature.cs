@@ -1303,35 +1303,35 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldSizeX + "] Orig Value = [" + value + "].", "Undo");
 					// Current and stored values are swapped, so value holds what was there before
 					// the undo.
-					var _nTempUndoValue_10_7  = _fieldSizeX;
+					var fieldSizeX  = _fieldSizeX;
 					// The cast needs the stored value to be a boxed double; any other type throws
 					// InvalidCastException.
 					_fieldSizeX = (double)value;
-					value = _nTempUndoValue_10_7;
+					value = fieldSizeX;
 					break;
 				
 				case PropertyId.PatternFeature_SizeY:
 				
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldSizeY + "] Orig Value = [" + value + "].", "Undo");
-					var _nTempUndoValue_11_7  = _fieldSizeY;
+					var fieldSizeY  = _fieldSizeY;
 					_fieldSizeY = (double)value;
-					value = _nTempUndoValue_11_7;
+					value = fieldSizeY;
 					break;
 				
 				case PropertyId.PatternFeature_Color:
 				
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldColor + "] Orig Value = [" + value + "].", "Undo");
-					var _nTempUndoValue_12_7  = _fieldColor;
+					var fieldColor  = _fieldColor;
 					_fieldColor = (Color)value;
-					value = _nTempUndoValue_12_7;
+					value = fieldColor;
 					break;
 				
 				case PropertyId.PatternFeature_PointPairDistance:
 				
 					Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldPointPairDistance + "] Orig Value = [" + value + "].", "Undo");
-					var _nTempUndoValue_13_7  = _fieldPointPairDistance;
+					var fieldPointPairDistance  = _fieldPointPairDistance;
 					_fieldPointPairDistance = (double)value;
-					value = _nTempUndoValue_13_7;
+					value = fieldPointPairDistance;
 					break;
 				
 				default:

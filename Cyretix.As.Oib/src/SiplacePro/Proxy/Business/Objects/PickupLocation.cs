@@ -844,11 +844,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             // The current and recorded values are swapped: the field gets the recorded value.
             // Example: recorded 1.5 and current 2.0 leave the field at 1.5. The field is changed
             // locally only; no server call is made here.
-            System.Double temp0 = _fieldOffsetX;
+            System.Double fieldOffsetX = _fieldOffsetX;
             // The recorded value must be a boxed double; any other type throws
             // InvalidCastException.
             this._fieldOffsetX = (Double)oldValue;
-            oldValue = temp0;
+            oldValue = fieldOffsetX;
             break;
           }
 
@@ -860,9 +860,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     "] Value ] [" + _fieldOffsetY.ToString() +
                     "] Orig Value = [" + oldValue + "].", "Undo");
             // The current and recorded values are swapped, locally only, as for OffsetX.
-            System.Double temp1 = _fieldOffsetY;
+            System.Double fieldOffsetY = _fieldOffsetY;
             this._fieldOffsetY = (Double)oldValue;
-            oldValue = temp1;
+            oldValue = fieldOffsetY;
             break;
           }
 
@@ -874,9 +874,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                     "] Value ] [" + _fieldOffsetZ.ToString() +
                     "] Orig Value = [" + oldValue + "].", "Undo");
             // The current and recorded values are swapped, locally only, as for OffsetX.
-            System.Double temp2 = _fieldOffsetZ;
+            System.Double fieldOffsetZ = _fieldOffsetZ;
             this._fieldOffsetZ = (Double)oldValue;
-            oldValue = temp2;
+            oldValue = fieldOffsetZ;
             break;
           }
 

@@ -143,14 +143,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_ProductId:
 						Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldProductId + 
 																"] Orig Value = [" + propertyValue + "].", "Undo");
-						string currentValue1 = this._fieldProductId;
+						string fieldProductId = this._fieldProductId;
 						this._fieldProductId = (string)propertyValue;
-						propertyValue = currentValue1;
+						propertyValue = fieldProductId;
 						break;
 				case  Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_DepositionRef:
 						Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldDeposition + 
 																"] Orig Value = [" + propertyValue + "].", "Undo");
-						PrinterDeposition currentValue2 = this._fieldDeposition;
+						PrinterDeposition fieldDeposition = this._fieldDeposition;
 						// The cast throws InvalidCastException if the recorded value is not a
 						// PrinterDeposition. A null value is allowed and clears the reference.
 						this._fieldDeposition = (PrinterDeposition)propertyValue;
@@ -167,12 +167,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 							// restored value is null.
 							this._fieldDepositionId.SetOID(0, this.SessionInstance);
 						}
-						propertyValue = currentValue2;
+						propertyValue = fieldDeposition;
 						break;
 				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_SeparationProcessRef:
 						Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldSeparationProcess + 
 																"] Orig Value = [" + propertyValue + "].", "Undo");
-						SeparationProcess currentValue3 = this._fieldSeparationProcess;
+						SeparationProcess fieldSeparationProcess = this._fieldSeparationProcess;
 						this._fieldSeparationProcess = (SeparationProcess)propertyValue;
 						// Same coupler sync as for the deposition reference. A null separation
 						// process stores OID 0.
@@ -184,12 +184,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						{
 						    this._fieldSeparationProcessId.SetOID(0, this.SessionInstance);
 						}
-						propertyValue = currentValue3;
+						propertyValue = fieldSeparationProcess;
 						break;
 				case  Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_ToolingRef:
 						Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldTooling + 
 																"] Orig Value = [" + propertyValue + "].", "Undo");
-						PrinterTooling currentValue4 = this._fieldTooling;
+						PrinterTooling fieldTooling = this._fieldTooling;
 						this._fieldTooling = (PrinterTooling)propertyValue;
 						// Same coupler sync as for the deposition reference. A null tooling stores
 						// OID 0.
@@ -201,14 +201,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						{
 							this._fieldToolingId.SetOID(0, this.SessionInstance);
 						}
-						propertyValue = currentValue4;
+						propertyValue = fieldTooling;
 						break;
 				case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_LastPrinterDataBlobUpdateInDoraVersion:
 						Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldLastPrinterDataBlobUpdateInDoraVersion + 
 																"] Orig Value = [" + propertyValue + "].", "Undo");
-						string currentValue5 = this._fieldLastPrinterDataBlobUpdateInDoraVersion;
+						string fieldLastPrinterDataBlobUpdateInDoraVersion = this._fieldLastPrinterDataBlobUpdateInDoraVersion;
 						this._fieldLastPrinterDataBlobUpdateInDoraVersion = (string)propertyValue;
-						propertyValue = currentValue5;
+						propertyValue = fieldLastPrinterDataBlobUpdateInDoraVersion;
 						break;
 				case  Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_PrinterDataBlob:
 						Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldPrinterDataBlob + 
@@ -224,7 +224,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						// The outgoing value is captured before the field is overwritten. Through
 						// propertyValue, it is what the undo step hands back as the value to
 						// restore on a later redo.
-						StreamWrapper currentValue6 = this._fieldPrinterDataBlob;
+						StreamWrapper fieldPrinterDataBlob = this._fieldPrinterDataBlob;
 						this._fieldPrinterDataBlob = (StreamWrapper)propertyValue;
 						if (this._fieldPrinterDataBlob != null)
 						{
@@ -234,12 +234,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						    this._fieldPrinterDataBlob.SetParent(this, false, true);
 						    this._fieldPrinterDataBlob.AddToServerObjectSubObjectCache(this);
 						}
-						propertyValue = currentValue6;
+						propertyValue = fieldPrinterDataBlob;
 						break;
 				case  Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.PrinterProgramData_VerificationListRef:
 						Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + propertyId + "] Value ] [" + _fieldVerificationList + 
 																"] Orig Value = [" + propertyValue + "].", "Undo");
-						PrinterVerificationList currentValue7 = this._fieldVerificationList;
+						PrinterVerificationList fieldVerificationList = this._fieldVerificationList;
 						this._fieldVerificationList = (PrinterVerificationList)propertyValue;
 						// Same coupler sync as for the deposition reference. A null verification
 						// list stores OID 0.
@@ -251,7 +251,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						{
 						    this._fieldVerificationListId.SetOID(0, this.SessionInstance);
 						}
-						propertyValue = currentValue7;
+						propertyValue = fieldVerificationList;
 						break;
 				default:
 					// Property ids not handled above are passed to OnCustomUndo, and its return

@@ -1538,9 +1538,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     + (_fieldItemIdV9.ToString() 
                                     + ("] Orig Value = [" 
                                     + (value + "].")))))))))), "Undo");
-                    object _loc_itemidv9 = _fieldItemIdV9;
+                    object fieldItemIdV9 = _fieldItemIdV9;
                     _fieldItemIdV9 = ((ProxyBizTypes.VerificationItemIdV9)(value));
-                    value = _loc_itemidv9;
+                    value = fieldItemIdV9;
                     break;
                 case PropertyId.PrinterVerificationItemDefinition_ItemType:
                     Logger.DoLog(("Object [" 

@@ -522,90 +522,90 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
           break;
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_RecipeCycleTime:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldRecipeCycleTime + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          object ___oldvalue__2 = _fieldRecipeCycleTime;
+          object fieldRecipeCycleTime = _fieldRecipeCycleTime;
 
           _fieldRecipeCycleTime = (int)origValue;
 
-          origValue = ___oldvalue__2;
+          origValue = fieldRecipeCycleTime;
           break;
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_GenerateTraceInformation:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldGenerateTraceInformation + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          object ___oldvalue__3 = _fieldGenerateTraceInformation;
+          object fieldGenerateTraceInformation = _fieldGenerateTraceInformation;
 
           _fieldGenerateTraceInformation = (bool)origValue;
 
-          origValue = ___oldvalue__3;
+          origValue = fieldGenerateTraceInformation;
           break;
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_AverageUtilization:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldAverageUtilization + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          object ___oldvalue__4 = _fieldAverageUtilization;
+          object fieldAverageUtilization = _fieldAverageUtilization;
 
           _fieldAverageUtilization = (double)origValue;
 
-          origValue = ___oldvalue__4;
+          origValue = fieldAverageUtilization;
           break;
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_SplitTableModeSetting:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldSplitTableModeSetting + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          object ___oldvalue__5 = _fieldSplitTableModeSetting;
+          object fieldSplitTableModeSetting = _fieldSplitTableModeSetting;
 
           _fieldSplitTableModeSetting = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.SplitTableMode)origValue;
 
-          origValue = ___oldvalue__5;
+          origValue = fieldSplitTableModeSetting;
           break;
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_SpecialHandling:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldSpecialHandling + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          object ___oldvalue__6 = _fieldSpecialHandling;
+          object fieldSpecialHandling = _fieldSpecialHandling;
 
           _fieldSpecialHandling = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.RecipeHandling)origValue;
 
-          origValue = ___oldvalue__6;
+          origValue = fieldSpecialHandling;
           break;
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_FractionNumber:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldFractionNumber + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          object ___oldvalue__7 = _fieldFractionNumber;
+          object fieldFractionNumber = _fieldFractionNumber;
 
           _fieldFractionNumber = (int)origValue;
 
-          origValue = ___oldvalue__7;
+          origValue = fieldFractionNumber;
           break;
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_FractionCount:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldFractionCount + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          object ___oldvalue__8 = _fieldFractionCount;
+          object fieldFractionCount = _fieldFractionCount;
 
           _fieldFractionCount = (int)origValue;
 
-          origValue = ___oldvalue__8;
+          origValue = fieldFractionCount;
           break;
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_CheckIntegrityForAllConveyorLanes:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldCheckIntegrityForAllConveyorLanes + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          object ___oldvalue__9 = _fieldCheckIntegrityForAllConveyorLanes;
+          object fieldCheckIntegrityForAllConveyorLanes = _fieldCheckIntegrityForAllConveyorLanes;
 
           _fieldCheckIntegrityForAllConveyorLanes = (bool)origValue;
 
-          origValue = ___oldvalue__9;
+          origValue = fieldCheckIntegrityForAllConveyorLanes;
           break;
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_BoardElement2OptimzationMode:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldBoardElement2OptimzationMode + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          object ___oldvalue__10 = _fieldBoardElement2OptimzationMode;
+          object fieldBoardElement2OptimzationMode = _fieldBoardElement2OptimzationMode;
 
           _fieldBoardElement2OptimzationMode = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.RecipeBoard2OptimizationMode)origValue;
 
-          origValue = ___oldvalue__10;
+          origValue = fieldBoardElement2OptimzationMode;
           break;
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_EnableProxyMode:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldEnableProxyMode + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          object ___oldvalue__11 = _fieldEnableProxyMode;
+          object fieldEnableProxyMode = _fieldEnableProxyMode;
 
           _fieldEnableProxyMode = (bool)origValue;
 
-          origValue = ___oldvalue__11;
+          origValue = fieldEnableProxyMode;
           break;
 
         // The Line object and its id holder must be restored together. If only _fieldLine were
         // reset, the stored OID would still point at the line that was set later.
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_LineRef:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldLine + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Line ___oldvalue__12 = _fieldLine;
+          Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Line fieldLine = _fieldLine;
           
           _fieldLine = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Line)origValue;
 
@@ -622,13 +622,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             _fieldLineId.SetOID(0, this.SessionInstance);
           }
 
-          origValue = ___oldvalue__12;
+          origValue = fieldLine;
           break;
         // Setup follows the same rule as Line: the object and the id holder are restored as a
         // pair, and a null setup becomes OID 0.
         case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Recipe_SetupRef:
           Logger.DoLog(@"Object [" + this.ObjectTypeName + @"] OID [" + this.OID_Long + @"] PropertyId [" + propId.ToString() + @"] Value ] [" + this._fieldSetup + @"] Orig Value = [" + (origValue == null ? null : origValue.ToString()) + @"].", "Undo");
-          Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Setup ___oldvalue__13 = _fieldSetup;
+          Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Setup fieldSetup = _fieldSetup;
           
           _fieldSetup = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.Setup)origValue;
 
@@ -643,7 +643,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             _fieldSetupId.SetOID(0, this.SessionInstance);
           }
 
-          origValue = ___oldvalue__13;
+          origValue = fieldSetup;
           break;
         // AdditionalOperationInformation, LotSizeCountUnit, PrinterBoardElement and
         // PrinterBoard2Element have no case here, so they reach this branch together with any

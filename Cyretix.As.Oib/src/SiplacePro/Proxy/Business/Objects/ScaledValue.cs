@@ -1044,25 +1044,25 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + previousPropertyId + "] Value ] [" + this._fieldUnit.ToString() + "] Orig Value = [" + (temp == null ? null : temp.ToString()) + "].", "Undo");
 
                     // swap values
-                    object swapVar0 = this._fieldUnit;
+                    object fieldUnit = this._fieldUnit;
                     this._fieldUnit=(Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.SIUnit)temp;;
-                    temp = swapVar0;;
+                    temp = fieldUnit;;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ScaledValue_ScalingFactorType:
                     Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + previousPropertyId + "] Value ] [" + this._fieldScalingFactorType.ToString() + "] Orig Value = [" + (temp == null ? null : temp.ToString()) + "].", "Undo");
 
                     // swap values
-                    object swapVar1 = this._fieldScalingFactorType;
+                    object fieldScalingFactorType = this._fieldScalingFactorType;
                     this._fieldScalingFactorType=(Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ScalingFactor)temp;;
-                    temp = swapVar1;;
+                    temp = fieldScalingFactorType;;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.ScaledValue_DisplayValue:
                     Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + previousPropertyId + "] Value ] [" + this._fieldDisplayValue.ToString() + "] Orig Value = [" + (temp == null ? null : temp.ToString()) + "].", "Undo");
 
                     // swap values
-                    object swapVar2 = this._fieldDisplayValue;
+                    object fieldDisplayValue = this._fieldDisplayValue;
                     this._fieldDisplayValue=(Double)temp;;
-                    temp = swapVar2;;
+                    temp = fieldDisplayValue;;
                     break;
                 // Unknown property ids are handed to custom undo code.
                 default: // Custom code 

@@ -2248,11 +2248,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         propertyId.ToString() + "] Value ] [" + _fieldLastUpdateInDoraVersion + "] Orig Value = [" +
                         (value != null ? value.ToString() : null) + "].", "Undo");
 
-                    string _tempVale1 = _fieldLastUpdateInDoraVersion;
+                    string fieldLastUpdateInDoraVersion = _fieldLastUpdateInDoraVersion;
                     // Undo changes only the local field and makes no server call. Keeping the
                     // server in step is left to whatever drives the undo.
                     _fieldLastUpdateInDoraVersion = (string)value;
-                    value = _tempVale1;
+                    value = fieldLastUpdateInDoraVersion;
                     break;
                         
                     
@@ -2262,11 +2262,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         propertyId.ToString() + "] Value ] [" + _fieldSpeed.ToString() + "] Orig Value = [" +
                         (value != null ? value.ToString() : null) + "].", "Undo");
 
-                    object _tempVale2 = _fieldSpeed;
+                    object fieldSpeed = _fieldSpeed;
                     // This is an unboxing cast, so the stored value must be a boxed double. A
                     // boxed int or float would throw InvalidCastException.
                     _fieldSpeed = (double)value;
-                    value = _tempVale2;
+                    value = fieldSpeed;
                     break;
                         
                     
@@ -2276,9 +2276,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         propertyId.ToString() + "] Value ] [" + _fieldDistance.ToString() + "] Orig Value = [" +
                         (value != null ? value.ToString() : null) + "].", "Undo");
 
-                    object _tempVale3 = _fieldDistance;
+                    object fieldDistance = _fieldDistance;
                     _fieldDistance = (double)value;
-                    value = _tempVale3;
+                    value = fieldDistance;
                     break;
                         
                     
@@ -2288,9 +2288,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         propertyId.ToString() + "] Value ] [" + _fieldDelay.ToString() + "] Orig Value = [" +
                         (value != null ? value.ToString() : null) + "].", "Undo");
 
-                    object _tempVale4 = _fieldDelay;
+                    object fieldDelay = _fieldDelay;
                     _fieldDelay = (double)value;
-                    value = _tempVale4;
+                    value = fieldDelay;
                     break;
                         
                     
@@ -2300,10 +2300,10 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         propertyId.ToString() + "] Value ] [" + _fieldStepCount.ToString() + "] Orig Value = [" +
                         (value != null ? value.ToString() : null) + "].", "Undo");
 
-                    object _tempVale5 = _fieldStepCount;
+                    object fieldStepCount = _fieldStepCount;
                     // This must be a boxed int, to match what the StepCount setter recorded.
                     _fieldStepCount = (int)value;
-                    value = _tempVale5;
+                    value = fieldStepCount;
                     break;
                         
                     
@@ -2313,9 +2313,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         propertyId.ToString() + "] Value ] [" + _fieldStepDelay.ToString() + "] Orig Value = [" +
                         (value != null ? value.ToString() : null) + "].", "Undo");
 
-                    object _tempVale6 = _fieldStepDelay;
+                    object fieldStepDelay = _fieldStepDelay;
                     _fieldStepDelay = (double)value;
-                    value = _tempVale6;
+                    value = fieldStepDelay;
                     break;
                         
                     
@@ -2325,9 +2325,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         propertyId.ToString() + "] Value ] [" + _fieldSeparationType.ToString() + "] Orig Value = [" +
                         (value != null ? value.ToString() : null) + "].", "Undo");
 
-                    object _tempVale7 = _fieldSeparationType;
+                    object fieldSeparationType = _fieldSeparationType;
                     _fieldSeparationType = (SeparationType)value;
-                    value = _tempVale7;
+                    value = fieldSeparationType;
                     break;
                         
                         

@@ -1085,44 +1085,44 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 						
 						case ProxyTypes.PropertyId.SmartPinPlacementZone_Shape:
 							Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + this._fieldShape + "] Orig Value = [" + (origValue!=null ? origValue.ToString() : null) + "].", "Undo");
-							object curValue42 = _fieldShape;
+							object fieldShape = _fieldShape;
 							// The cast unboxes the stored value, so the stored value must have
 							// exactly the field's type. For example, a boxed int stored for X
 							// would throw here.
 							_fieldShape = (ProxyBizTypes.SmartPinZoneShape)origValue;
 							// After the swap, origValue holds the value being replaced, which is
 							// what a redo would need. The method does not return it.
-							origValue = curValue42;
+							origValue = fieldShape;
 							break; 
 						case ProxyTypes.PropertyId.SmartPinPlacementZone_X:
 							Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + this._fieldX + "] Orig Value = [" + (origValue!=null ? origValue.ToString() : null) + "].", "Undo");
-							object curValue43 = _fieldX;
+							object fieldX = _fieldX;
 							_fieldX = (double)origValue;
-							origValue = curValue43;
+							origValue = fieldX;
 							break; 
 						case ProxyTypes.PropertyId.SmartPinPlacementZone_Y:
 							Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + this._fieldY + "] Orig Value = [" + (origValue!=null ? origValue.ToString() : null) + "].", "Undo");
-							object curValue44 = _fieldY;
+							object fieldY = _fieldY;
 							_fieldY = (double)origValue;
-							origValue = curValue44;
+							origValue = fieldY;
 							break; 
 						case ProxyTypes.PropertyId.SmartPinPlacementZone_SizeX:
 							Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + this._fieldSizeX + "] Orig Value = [" + (origValue!=null ? origValue.ToString() : null) + "].", "Undo");
-							object curValue45 = _fieldSizeX;
+							object fieldSizeX = _fieldSizeX;
 							_fieldSizeX = (double)origValue;
-							origValue = curValue45;
+							origValue = fieldSizeX;
 							break; 
 						case ProxyTypes.PropertyId.SmartPinPlacementZone_SizeY:
 							Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + this._fieldSizeY + "] Orig Value = [" + (origValue!=null ? origValue.ToString() : null) + "].", "Undo");
-							object curValue46 = _fieldSizeY;
+							object fieldSizeY = _fieldSizeY;
 							_fieldSizeY = (double)origValue;
-							origValue = curValue46;
+							origValue = fieldSizeY;
 							break; 
 						case ProxyTypes.PropertyId.SmartPinPlacementZone_Radius:
 							Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long.ToString() + "] PropertyId [" + propertyId.ToString() + "] Value ] [" + this._fieldRadius + "] Orig Value = [" + (origValue!=null ? origValue.ToString() : null) + "].", "Undo");
-							object curValue47 = _fieldRadius;
+							object fieldRadius = _fieldRadius;
 							_fieldRadius = (double)origValue;
-							origValue = curValue47;
+							origValue = fieldRadius;
 							break; 
 						
 						default:

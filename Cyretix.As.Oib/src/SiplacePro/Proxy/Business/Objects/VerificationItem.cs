@@ -875,7 +875,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             switch (id) {
                 case PropertyId.VerificationItem_VerificationItemDefinitionRef:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldVerificationItemDefinition + "] Orig Value = [" + (value != null ? value.ToString() : null) + "].", "Undo");
-                    PrinterVerificationItemDefinition t0 = _fieldVerificationItemDefinition;
+                    PrinterVerificationItemDefinition fieldVerificationItemDefinition = _fieldVerificationItemDefinition;
                     // The stored instance is restored directly, and the coupler id is then taken
                     // from it, with 0 meaning none. No server call is made here.
                     _fieldVerificationItemDefinition = (PrinterVerificationItemDefinition)value;
@@ -885,11 +885,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     else {
                         _fieldVerificationItemDefinitionId.SetOID(0, SessionInstance);
                     }
-                    value = t0;
+                    value = fieldVerificationItemDefinition;
                     break;
                 case PropertyId.VerificationItem_VerificationItemRuleSetRef:
                     Logger.DoLog("Object [" + ObjectTypeName + "] OID [" + OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldVerificationItemRuleSet + "] Orig Value = [" + (value != null ? value.ToString() : null) + "].", "Undo");
-                    PrinterVerificationItemRuleSet t1 = _fieldVerificationItemRuleSet;
+                    PrinterVerificationItemRuleSet fieldVerificationItemRuleSet = _fieldVerificationItemRuleSet;
                     _fieldVerificationItemRuleSet = (PrinterVerificationItemRuleSet)value;
                     if (_fieldVerificationItemRuleSet != null){
                         _fieldVerificationItemRuleSetId.SetOID(_fieldVerificationItemRuleSet.OID_Long, SessionInstance);
@@ -897,7 +897,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     else {
                         _fieldVerificationItemRuleSetId.SetOID(0, SessionInstance);
                     }
-                    value = t1;
+                    value = fieldVerificationItemRuleSet;
                     break;
                 case PropertyId.VerificationItem_Mode:
                 {
