@@ -37,25 +37,25 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // This case is repeated for every scalar property. The log line shows the
                     // current value and the value being restored, then the two are swapped through
                     // an object temporary.
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldActionProperties + "] Orig Value = [" + value + "].", "Undo"); object t75; t75 = _fieldActionProperties; _fieldActionProperties = (int)value; value = t75;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldActionProperties + "] Orig Value = [" + value + "].", "Undo"); object fieldActionProperties; fieldActionProperties = _fieldActionProperties; _fieldActionProperties = (int)value; value = fieldActionProperties;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_MaxSetupCount:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldMaxSetupCount + "] Orig Value = [" + value + "].", "Undo"); object t76; t76 = _fieldMaxSetupCount; _fieldMaxSetupCount = (int)value; value = t76;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldMaxSetupCount + "] Orig Value = [" + value + "].", "Undo"); object fieldMaxSetupCount; fieldMaxSetupCount = _fieldMaxSetupCount; _fieldMaxSetupCount = (int)value; value = fieldMaxSetupCount;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_ComponentsPerReel:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldComponentsPerReel + "] Orig Value = [" + value + "].", "Undo"); object t77; t77 = _fieldComponentsPerReel; _fieldComponentsPerReel = (int)value; value = t77;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldComponentsPerReel + "] Orig Value = [" + value + "].", "Undo"); object fieldComponentsPerReel; fieldComponentsPerReel = _fieldComponentsPerReel; _fieldComponentsPerReel = (int)value; value = fieldComponentsPerReel;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_ValidationMode:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldValidationMode + "] Orig Value = [" + value + "].", "Undo"); object t78; t78 = _fieldValidationMode; _fieldValidationMode = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ValidationMode)value; value = t78;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldValidationMode + "] Orig Value = [" + value + "].", "Undo"); object fieldValidationMode; fieldValidationMode = _fieldValidationMode; _fieldValidationMode = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ValidationMode)value; value = fieldValidationMode;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_RejectFeeder:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldRejectFeeder + "] Orig Value = [" + value + "].", "Undo"); object t79; t79 = _fieldRejectFeeder; _fieldRejectFeeder = (bool)value; value = t79;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldRejectFeeder + "] Orig Value = [" + value + "].", "Undo"); object fieldRejectFeeder; fieldRejectFeeder = _fieldRejectFeeder; _fieldRejectFeeder = (bool)value; value = fieldRejectFeeder;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_DippingActive:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldDippingActive + "] Orig Value = [" + value + "].", "Undo"); object t80; t80 = _fieldDippingActive; _fieldDippingActive = (bool)value; value = t80;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldDippingActive + "] Orig Value = [" + value + "].", "Undo"); object fieldDippingActive; fieldDippingActive = _fieldDippingActive; _fieldDippingActive = (bool)value; value = fieldDippingActive;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_NumberOfRepicks:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldNumberOfRepicks + "] Orig Value = [" + value + "].", "Undo"); object t81; t81 = _fieldNumberOfRepicks; _fieldNumberOfRepicks = (int)value; value = t81;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldNumberOfRepicks + "] Orig Value = [" + value + "].", "Undo"); object fieldNumberOfRepicks; fieldNumberOfRepicks = _fieldNumberOfRepicks; _fieldNumberOfRepicks = (int)value; value = fieldNumberOfRepicks;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_DefaultReserveTypeRef:
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldDefaultReserveType + "] Orig Value = [" + value + "].", "Undo");
@@ -67,7 +67,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         ((ObjectBase)_fieldDefaultReserveType).RemoveFromSubObjectCacheAndSetParentNull();
                     }
-                    {object t82; t82 = _fieldDefaultReserveType; _fieldDefaultReserveType = (IReserveType)value; value = t82;}
+                    {object fieldDefaultReserveType; fieldDefaultReserveType = _fieldDefaultReserveType; _fieldDefaultReserveType = (IReserveType)value; value = fieldDefaultReserveType;}
                     // The restored reserve type is re-parented and cached so that deep lookups and
                     // the parent chain find it again. A null restore leaves the component without
                     // a default reserve type.
@@ -78,37 +78,37 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_Pitch:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldPitch + "] Orig Value = [" + value + "].", "Undo"); object t83; t83 = _fieldPitch; _fieldPitch = (int)value; value = t83;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldPitch + "] Orig Value = [" + value + "].", "Undo"); object fieldPitch; fieldPitch = _fieldPitch; _fieldPitch = (int)value; value = fieldPitch;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_ComponentType:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldComponentType + "] Orig Value = [" + value + "].", "Undo"); object t84; t84 = _fieldComponentType; _fieldComponentType = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ComponentType)value; value = t84;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldComponentType + "] Orig Value = [" + value + "].", "Undo"); object fieldComponentType; fieldComponentType = _fieldComponentType; _fieldComponentType = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ComponentType)value; value = fieldComponentType;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_ShortageTracking:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldShortageTracking + "] Orig Value = [" + value + "].", "Undo"); object t85; t85 = _fieldShortageTracking; _fieldShortageTracking = (bool)value; value = t85;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldShortageTracking + "] Orig Value = [" + value + "].", "Undo"); object fieldShortageTracking; fieldShortageTracking = _fieldShortageTracking; _fieldShortageTracking = (bool)value; value = fieldShortageTracking;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_OrientationCheckByOperator:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldOrientationCheckByOperator + "] Orig Value = [" + value + "].", "Undo"); object t86; t86 = _fieldOrientationCheckByOperator; _fieldOrientationCheckByOperator = (bool)value; value = t86;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldOrientationCheckByOperator + "] Orig Value = [" + value + "].", "Undo"); object fieldOrientationCheckByOperator; fieldOrientationCheckByOperator = _fieldOrientationCheckByOperator; _fieldOrientationCheckByOperator = (bool)value; value = fieldOrientationCheckByOperator;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_MeasurePickupPositionPerPick:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldMeasurePickupPositionPerPick + "] Orig Value = [" + value + "].", "Undo"); object t87; t87 = _fieldMeasurePickupPositionPerPick; _fieldMeasurePickupPositionPerPick = (bool)value; value = t87;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldMeasurePickupPositionPerPick + "] Orig Value = [" + value + "].", "Undo"); object fieldMeasurePickupPositionPerPick; fieldMeasurePickupPositionPerPick = _fieldMeasurePickupPositionPerPick; _fieldMeasurePickupPositionPerPick = (bool)value; value = fieldMeasurePickupPositionPerPick;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_ScanIndividualBarcode:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldScanIndividualBarcode + "] Orig Value = [" + value + "].", "Undo"); object t88; t88 = _fieldScanIndividualBarcode; _fieldScanIndividualBarcode = (bool)value; value = t88;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldScanIndividualBarcode + "] Orig Value = [" + value + "].", "Undo"); object fieldScanIndividualBarcode; fieldScanIndividualBarcode = _fieldScanIndividualBarcode; _fieldScanIndividualBarcode = (bool)value; value = fieldScanIndividualBarcode;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_VerifyElectrical:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldVerifyElectrical + "] Orig Value = [" + value + "].", "Undo"); object t89; t89 = _fieldVerifyElectrical; _fieldVerifyElectrical = (bool)value; value = t89;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldVerifyElectrical + "] Orig Value = [" + value + "].", "Undo"); object fieldVerifyElectrical; fieldVerifyElectrical = _fieldVerifyElectrical; _fieldVerifyElectrical = (bool)value; value = fieldVerifyElectrical;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_AlternativeTrackHandling:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldAlternativeTrackHandling + "] Orig Value = [" + value + "].", "Undo"); object t90; t90 = _fieldAlternativeTrackHandling; _fieldAlternativeTrackHandling = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.AlternativeTrackHandling)value; value = t90;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldAlternativeTrackHandling + "] Orig Value = [" + value + "].", "Undo"); object fieldAlternativeTrackHandling; fieldAlternativeTrackHandling = _fieldAlternativeTrackHandling; _fieldAlternativeTrackHandling = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.AlternativeTrackHandling)value; value = fieldAlternativeTrackHandling;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_ScanIndividualBarcodeOnBottom:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldScanIndividualBarcodeOnBottom + "] Orig Value = [" + value + "].", "Undo"); object t91; t91 = _fieldScanIndividualBarcodeOnBottom; _fieldScanIndividualBarcodeOnBottom = (bool)value; value = t91;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldScanIndividualBarcodeOnBottom + "] Orig Value = [" + value + "].", "Undo"); object fieldScanIndividualBarcodeOnBottom; fieldScanIndividualBarcodeOnBottom = _fieldScanIndividualBarcodeOnBottom; _fieldScanIndividualBarcodeOnBottom = (bool)value; value = fieldScanIndividualBarcodeOnBottom;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_AutomaticPitchLearning:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldAutomaticPitchLearning + "] Orig Value = [" + value + "].", "Undo"); object t92; t92 = _fieldAutomaticPitchLearning; _fieldAutomaticPitchLearning = (bool)value; value = t92;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldAutomaticPitchLearning + "] Orig Value = [" + value + "].", "Undo"); object fieldAutomaticPitchLearning; fieldAutomaticPitchLearning = _fieldAutomaticPitchLearning; _fieldAutomaticPitchLearning = (bool)value; value = fieldAutomaticPitchLearning;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_AutomaticPitchLearningCycle:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldAutomaticPitchLearningCycle + "] Orig Value = [" + value + "].", "Undo"); object t93; t93 = _fieldAutomaticPitchLearningCycle; _fieldAutomaticPitchLearningCycle = (int)value; value = t93;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldAutomaticPitchLearningCycle + "] Orig Value = [" + value + "].", "Undo"); object fieldAutomaticPitchLearningCycle; fieldAutomaticPitchLearningCycle = _fieldAutomaticPitchLearningCycle; _fieldAutomaticPitchLearningCycle = (int)value; value = fieldAutomaticPitchLearningCycle;
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_AutomaticOrientationCheckSettings:
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldAutomaticOrientationCheckSettings + "] Orig Value = [" + value + "].", "Undo");
@@ -119,7 +119,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     {
                         _fieldAutomaticOrientationCheckSettings.RemoveFromSubObjectCacheAndSetParentNull();
                     }
-                    {object t94; t94 = _fieldAutomaticOrientationCheckSettings; _fieldAutomaticOrientationCheckSettings = (PeriodSettings)value; value = t94;}
+                    {object fieldAutomaticOrientationCheckSettings; fieldAutomaticOrientationCheckSettings = _fieldAutomaticOrientationCheckSettings; _fieldAutomaticOrientationCheckSettings = (PeriodSettings)value; value = fieldAutomaticOrientationCheckSettings;}
                     // The caching happens after SetParent, so the settings object is registered
                     // under this component as its owner.
                     if (_fieldAutomaticOrientationCheckSettings != null)
@@ -134,7 +134,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // child. That is why there is no re-parenting here, only the stored OID being
                     // kept in step with the field.
                     Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldComponentShape + "] Orig Value = [" + value + "].", "Undo");
-                    ComponentShape t95; t95 = _fieldComponentShape; _fieldComponentShape = (ComponentShape)value; value = t95;
+                    ComponentShape fieldComponentShape; fieldComponentShape = _fieldComponentShape; _fieldComponentShape = (ComponentShape)value; value = fieldComponentShape;
                     // The coupler must follow the field. Otherwise the lazy load in
                     // InternalFindObjectDeep could bring back the shape that was just undone.
                     if (_fieldComponentShape != null)
@@ -148,7 +148,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     }
                     break;
                 case Cyretix.As.Oib.SiplacePro.Proxy.Types.PropertyId.Component_OrientationCheckMode:
-                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldOrientationCheckMode + "] Orig Value = [" + value + "].", "Undo"); object t96; t96 = _fieldOrientationCheckMode; _fieldOrientationCheckMode = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ActivationMode)value; value = t96;
+                    Cyretix.As.Oib.Common.Proxy.Logging.Logger.DoLog("Object [" + this.ObjectTypeName + "] OID [" + this.OID_Long + "] PropertyId [" + id + "] Value ] [" + _fieldOrientationCheckMode + "] Orig Value = [" + value + "].", "Undo"); object fieldOrientationCheckMode; fieldOrientationCheckMode = _fieldOrientationCheckMode; _fieldOrientationCheckMode = (Cyretix.As.Oib.SiplacePro.Proxy.Business.Types.ActivationMode)value; value = fieldOrientationCheckMode;
                     break;
                 // Property ids without a case here go to the partial hook, and its return value
                 // becomes the new stored undo value. It must return the displaced value so that
