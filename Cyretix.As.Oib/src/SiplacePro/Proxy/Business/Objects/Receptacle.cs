@@ -1074,9 +1074,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			try
 			{
-				double returnValue0 = 0;
-				double returnValue1 = 0;
-				double returnValue2 = 0;
+				double dX = 0;
+				double dY = 0;
+				double dZ = 0;
 				pdX = 0;
 				pdY = 0;
 				pdZ = 0;
@@ -1100,7 +1100,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 							// WCF out parameters are filled only on a successful reply, so the
 							// locals keep their zero defaults after a failed attempt.
-							GetChannel().GetOffsetZeroPoint_Long(OID_Long, ParentId_Long, ServerObjectId, out returnValue0, out returnValue1, out returnValue2);
+							GetChannel().GetOffsetZeroPoint_Long(OID_Long, ParentId_Long, ServerObjectId, out dX, out dY, out dZ);
 							SessionInstance.IsServiceAlive = true;
 							break;
 						}
@@ -1117,9 +1117,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
 				// The out values are assigned only after the loop. If no attempt succeeds and no
 				// exception escapes, all three stay 0 because they were set to 0 above.
-				pdX = returnValue0;
-				pdY = returnValue1;
-				pdZ = returnValue2;
+				pdX = dX;
+				pdY = dY;
+				pdZ = dZ;
 			}
 			catch (Exception ex)
 			{
@@ -1189,9 +1189,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 		{
 			try
 			{
-				double returnValue0 = 0;
-				double returnValue1 = 0;
-				double returnValue2 = 0;
+				double dX = 0;
+				double dY = 0;
+				double dZ = 0;
 				// The out parameters must be assigned on every path before an exception can leave
 				// the try block, and these assignments satisfy that rule.
 				pdX = 0;
@@ -1215,7 +1215,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								continue;
 							}
 
-							GetChannel().GetSize_Long(OID_Long, ParentId_Long, ServerObjectId, out returnValue0, out returnValue1, out returnValue2);
+							GetChannel().GetSize_Long(OID_Long, ParentId_Long, ServerObjectId, out dX, out dY, out dZ);
 							SessionInstance.IsServiceAlive = true;
 							break;
 						}
@@ -1230,9 +1230,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 				}
 
-				pdX = returnValue0;
-				pdY = returnValue1;
-				pdZ = returnValue2;
+				pdX = dX;
+				pdY = dY;
+				pdZ = dZ;
 			}
 			catch (Exception ex)
 			{

@@ -516,9 +516,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			{
 				try
 				{
-						double d0 = 0;
-						double d1 = 0;
-						double d2 = 0;
+						double dX = 0;
+						double dY = 0;
+						double dZ = 0;
 						pdX = 0;
 						pdY = 0;
 						pdZ = 0;
@@ -541,7 +541,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-                                        GetChannel().GetOffset_Long(OID_Long, ParentId_Long, ServerObjectId, out d0, out d1, out d2);
+                                        GetChannel().GetOffset_Long(OID_Long, ParentId_Long, ServerObjectId, out dX, out dY, out dZ);
 										// A successful call marks the service alive again, so
 										// later calls skip the liveness check.
 										SessionInstance.IsServiceAlive = true;
@@ -563,9 +563,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 					}
 						// Results are copied only after the lock is released; until then the
 						// outputs hold zero.
-						pdX = d0;
-						pdY = d1;
-						pdZ = d2;
+						pdX = dX;
+						pdY = dY;
+						pdZ = dZ;
 				}
 				catch (Exception ex)
 				{

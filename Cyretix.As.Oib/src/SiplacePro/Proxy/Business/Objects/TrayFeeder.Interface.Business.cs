@@ -397,10 +397,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
         {
             try 
             {
-                // Despite the names, these hold doubles that receive the three offsets.
-                double bInternalResult1 = 0;
-                double bInternalResult2 = 0;
-                double bInternalResult3 = 0;
+                double dX = 0;
+                double dY = 0;
+                double dZ = 0;
                 // The out parameters are set at once, so the caller gets 0, 0, 0 if every retry
                 // fails without an exception.
                 pdX = 0;
@@ -422,7 +421,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 // Asks the server instead of returning the cached OffsetX/Y/Z
                                 // fields.
-                                GetChannel().GetOffset_Long(OID_Long, ParentId_Long, ServerObjectId, out bInternalResult1, out bInternalResult2, out bInternalResult3);
+                                GetChannel().GetOffset_Long(OID_Long, ParentId_Long, ServerObjectId, out dX, out dY, out dZ);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -439,9 +438,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                 }
                 // Copied after the lock is released; the values are those of the last successful
                 // call.
-                pdX = bInternalResult1;
-                pdY = bInternalResult2;
-                pdZ = bInternalResult3;
+                pdX = dX;
+                pdY = dY;
+                pdZ = dZ;
             }
             catch (Exception x)
             {
