@@ -1110,7 +1110,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    retVal = (double)GetChannel().get_OffsetX_Long(OID_Long,ParentId_Long,ServerObjectId);
+                                    retVal = GetChannel().get_OffsetX_Long(OID_Long,ParentId_Long,ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                                
@@ -1191,7 +1191,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    retVal = (double)GetChannel().get_OffsetY_Long(OID_Long,ParentId_Long,ServerObjectId);
+                                    retVal = GetChannel().get_OffsetY_Long(OID_Long,ParentId_Long,ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                                
@@ -1270,7 +1270,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    retVal = (double)GetChannel().get_OffsetZ_Long(OID_Long,ParentId_Long,ServerObjectId);
+                                    retVal = GetChannel().get_OffsetZ_Long(OID_Long,ParentId_Long,ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                                
@@ -1349,7 +1349,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    retVal = (double)GetChannel().get_XDimension_Long(OID_Long,ParentId_Long,ServerObjectId);
+                                    retVal = GetChannel().get_XDimension_Long(OID_Long,ParentId_Long,ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                                
@@ -1391,7 +1391,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    retVal = (double)GetChannel().get_YDimension_Long(OID_Long,ParentId_Long,ServerObjectId);
+                                    retVal = GetChannel().get_YDimension_Long(OID_Long,ParentId_Long,ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                                
@@ -1487,7 +1487,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    retVal = (string)GetChannel().get_AssembledPCBCountString_Long(OID_Long,ParentId_Long,ServerObjectId);
+                                    retVal = GetChannel().get_AssembledPCBCountString_Long(OID_Long,ParentId_Long,ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                                
@@ -1529,7 +1529,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    retVal = (int)GetChannel().get_AssembledPCBCount_Long(OID_Long,ParentId_Long,ServerObjectId);
+                                    retVal = GetChannel().get_AssembledPCBCount_Long(OID_Long,ParentId_Long,ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                                
@@ -1571,7 +1571,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 if(!SessionInstance.IsServiceAlive&&!SessionInstance.IsInitializing){ProxyArchObjects.ReliableChannelHelper.ForceCheckAlive(SessionInstance,ref attempts);}
                                 else
                                 {
-                                    retVal = (bool)GetChannel().get_HasAssembledPCBMarkers_Long(OID_Long,ParentId_Long,ServerObjectId);
+                                    retVal = GetChannel().get_HasAssembledPCBMarkers_Long(OID_Long,ParentId_Long,ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                                

@@ -726,7 +726,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     // The diameter is not cached. Every read is a server round
                                     // trip, under the lock.
-                                    value = (double)this.GetChannel().get_BoardHoleCircularDiameter_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
+                                    value = this.GetChannel().get_BoardHoleCircularDiameter_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
                                     this.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                               
@@ -823,7 +823,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // The flag is read from the server on every access rather than
                                     // worked out from the local Usage field, so it may not match
                                     // Usage until an update notification arrives.
-                                    value = (bool)this.GetChannel().get_BoardHoleUsageMechCentering_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
+                                    value = this.GetChannel().get_BoardHoleUsageMechCentering_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
                                     this.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }                               

@@ -954,7 +954,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 // A value read from the server is returned even though it is not
                                 // stored. Two reads can differ if the points change in between.
-                                retVal = (double) GetChannel().get_Length_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                retVal = GetChannel().get_Length_Long(OID_Long, ParentId_Long, ServerObjectId);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }
@@ -1006,7 +1006,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref retries);
                                     continue;
                                 }
-                                retVal = (double) GetChannel().get_Width_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                retVal = GetChannel().get_Width_Long(OID_Long, ParentId_Long, ServerObjectId);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }

@@ -74,7 +74,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                           }
                           else
                           {
-    				            _retValue = (double)(GetChannel().get_TeachPlacementAngleDegrees_Long(this.OID_Long, ParentId_Long, ServerObjectId));
+    				            _retValue = GetChannel().get_TeachPlacementAngleDegrees_Long(this.OID_Long, ParentId_Long, ServerObjectId);
                             // A successful call marks the service alive again, so the next access
                             // on this session skips the liveness probe.
                             SessionInstance.IsServiceAlive = true;

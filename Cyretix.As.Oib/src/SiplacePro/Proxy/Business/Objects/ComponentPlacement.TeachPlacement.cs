@@ -625,7 +625,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									{
 										// The server result is converted to double. The caller
 										// cannot tell a real 0 from a failed read.
-										value = (double)GetChannel().get_TopHeight_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
+										value = GetChannel().get_TopHeight_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
 
 							
 
@@ -705,7 +705,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										value = (double)GetChannel().get_TeachPlacementOffsetX_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
+										value = GetChannel().get_TeachPlacementOffsetX_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
 
 							
 
@@ -848,7 +848,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										value = (double)GetChannel().get_TeachPlacementOffsetY_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
+										value = GetChannel().get_TeachPlacementOffsetY_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
 
 							
 
@@ -990,7 +990,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									}
 									else
 									{
-										value = (double)GetChannel().get_TeachPlacementAngle_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
+										value = GetChannel().get_TeachPlacementAngle_Long(this.OID_Long, this.ParentId_Long, this.ServerObjectId);
 
 							
 

@@ -199,7 +199,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
 								if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing) {
 									ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref localConnectionCounter);
 								} else {			
-										ret = (double)GetChannel().get_PlacementForceRaw_Long(this.OID_Long);
+										ret = GetChannel().get_PlacementForceRaw_Long(this.OID_Long);
 								
 								SessionInstance.IsServiceAlive = true;
 								break;
@@ -662,7 +662,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing) {
                                 ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref localConnectionCounter);
                             } else {
-                                retInt = (int) (int) GetChannel().RetrieveEffectiveTapeFeederPitch_Long(
+                                retInt = GetChannel().RetrieveEffectiveTapeFeederPitch_Long(
                                     this.OID_Long,
                                         pTapeFixedReserveTypeOID
                                         );
@@ -704,7 +704,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             if (!SessionInstance.IsServiceAlive && !SessionInstance.IsInitializing) {
                                 ReliableChannelHelper.ForceCheckAlive(SessionInstance, ref localConnectionCounter);
                             } else {
-                                retDouble = (double) (double) GetChannel().GetBodyLength_Long(
+                                retDouble = GetChannel().GetBodyLength_Long(
                                     this.OID_Long
                                         );
 

@@ -2322,7 +2322,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                                 else 
                                 {
-                                    returnValue = (System.Double)GetChannel().get_Length_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    returnValue = GetChannel().get_Length_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -2372,7 +2372,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                                 else 
                                 {
-                                    returnValue = (System.Double)GetChannel().get_Width_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    returnValue = GetChannel().get_Width_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -2425,7 +2425,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                                 else 
                                 {
-                                    returnValue = (System.Double)GetChannel().get_Height_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    returnValue = GetChannel().get_Height_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -2479,7 +2479,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 }
                                 else 
                                 {
-                                    returnValue = (System.Double)GetChannel().get_HeightICOS_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    returnValue = GetChannel().get_HeightICOS_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }

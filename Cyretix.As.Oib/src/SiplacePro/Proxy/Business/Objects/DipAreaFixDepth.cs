@@ -499,7 +499,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     // The corner offsets are not cached locally; every read is a
                                     // server round trip under the object lock.
-                                    retValue = (double)GetChannel().get_DipAreaCorner1OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    retValue = GetChannel().get_DipAreaCorner1OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -600,7 +600,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    retValue = (double)GetChannel().get_DipAreaCorner1OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    retValue = GetChannel().get_DipAreaCorner1OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -698,7 +698,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    retValue = (double)GetChannel().get_DipAreaCorner2OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    retValue = GetChannel().get_DipAreaCorner2OffsetX_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -796,7 +796,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    retValue = (double)GetChannel().get_DipAreaCorner2OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    retValue = GetChannel().get_DipAreaCorner2OffsetY_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }

@@ -1690,7 +1690,7 @@ public GridPanelType ( Nullable<Double> dRowPitch, Nullable<Double> dColumnPitch
 
                         // The reload reply is cast to this data contract type, so the server must
                         // return a GridPanelType for this OID.
-                        DataContractBiz.Objects.GridPanelType data = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.GridPanelType)(GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId));
+                        DataContractBiz.Objects.GridPanelType data = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
                         // For resource objects that are already loaded, LoadData ignores this
                         // data, so Reload has no local effect on them.
                         LoadData(data);

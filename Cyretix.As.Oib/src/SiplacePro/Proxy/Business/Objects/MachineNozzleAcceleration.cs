@@ -1289,7 +1289,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 // The explicit cast converts whatever numeric type the channel
                                 // returns to double.
-                                nTemp = (double)this.GetChannel().get_SpecificNozzleOrientationAngleDegrees_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                nTemp = this.GetChannel().get_SpecificNozzleOrientationAngleDegrees_Long(OID_Long, ParentId_Long, ServerObjectId);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }

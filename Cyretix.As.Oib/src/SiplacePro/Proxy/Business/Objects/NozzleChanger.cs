@@ -1481,7 +1481,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
                                 // Angle has no backing field. Every read is a server round trip,
                                 // made under the object lock.
-                                ret = (double)GetChannel().get_Angle_Long(OID_Long,
+                                ret = GetChannel().get_Angle_Long(OID_Long,
                         ParentId_Long,
                         ServerObjectId);
                                 SessionInstance.IsServiceAlive = true;

@@ -1589,7 +1589,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 else
                                 {
-                                    ret = (String)GetChannel().get_Name_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                    ret = GetChannel().get_Name_Long(OID_Long, ParentId_Long, ServerObjectId);
                                     SessionInstance.IsServiceAlive = true;
                                     break;
                                 }

@@ -1067,7 +1067,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 									{
 										// The value from the channel is cast to double. Through
 										// this property it is never served from _fieldForce.
-										ret = (double)GetChannel().get_PlacementForceRaw_Long(OID_Long, ParentId_Long, ServerObjectId);
+										ret = GetChannel().get_PlacementForceRaw_Long(OID_Long, ParentId_Long, ServerObjectId);
 										SessionInstance.IsServiceAlive = true;
 
 										// We're good to leave the loop....

@@ -352,7 +352,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 						}
 						else
 						{
-                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.RoundDipPlate data = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.RoundDipPlate) GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
+                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.RoundDipPlate data = GetChannel().Reload_Long(OID_Long, ParentId_Long, ServerObjectId);
 							LoadData(data);
 							SessionInstance.IsServiceAlive = true;
 							return;

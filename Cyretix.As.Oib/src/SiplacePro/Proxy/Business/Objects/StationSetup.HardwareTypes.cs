@@ -822,7 +822,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 }
                                 // The cast to double does not change the value. The offset is read
                                 // from the server on every access.
-                                returnValue = (double)GetChannel().get_LongBoardStopperOffsetFront_Long(OID_Long, ParentId_Long, ServerObjectId);
+                                returnValue = GetChannel().get_LongBoardStopperOffsetFront_Long(OID_Long, ParentId_Long, ServerObjectId);
                                 SessionInstance.IsServiceAlive = true;
                                 break;
                             }

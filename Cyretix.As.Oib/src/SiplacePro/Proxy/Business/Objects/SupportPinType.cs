@@ -1231,7 +1231,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing) {
                                     ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nCountServiceRetries);
                                 } else {
-                                    val = ((double)(this.GetChannel().get_PinTipRadius_Long(this.OID_Long)));
+                                    val = this.GetChannel().get_PinTipRadius_Long(this.OID_Long);
                                     this.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }
@@ -1264,7 +1264,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                 if (!this.SessionInstance.IsServiceAlive && !this.SessionInstance.IsInitializing) {
                                     ReliableChannelHelper.ForceCheckAlive(this.SessionInstance, ref nCountServiceRetries);
                                 } else {
-                                    val = ((double)(this.GetChannel().get_MaximumInterferingRadius_Long(this.OID_Long)));
+                                    val = this.GetChannel().get_MaximumInterferingRadius_Long(this.OID_Long);
                                     this.SessionInstance.IsServiceAlive = true;
                                     break;
                                 }

@@ -874,7 +874,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             else
             {
-              Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Component remoteResult = (Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Component)GetChannel().get_ComponentObjectNi_Long(OID_Long, ParentId_Long, ServerObjectId);
+              Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.Component remoteResult = GetChannel().get_ComponentObjectNi_Long(OID_Long, ParentId_Long, ServerObjectId);
               if (remoteResult != null)
               {
                 // GetOrCreateServer returns the session's existing proxy for this component when
@@ -1015,7 +1015,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             else
             {
-              value = (Boolean)GetChannel().get_HasUserDefinedPickupPosition_Long(OID_Long, ParentId_Long, ServerObjectId);
+              value = GetChannel().get_HasUserDefinedPickupPosition_Long(OID_Long, ParentId_Long, ServerObjectId);
               SessionInstance.IsServiceAlive = true;
               
               break;
@@ -1069,7 +1069,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             else
             {
-              value = (Boolean)GetChannel().get_CanOverrideAutomaticTapeFeederPickUpPosition_Long(OID_Long, ParentId_Long, ServerObjectId);
+              value = GetChannel().get_CanOverrideAutomaticTapeFeederPickUpPosition_Long(OID_Long, ParentId_Long, ServerObjectId);
               SessionInstance.IsServiceAlive = true;
               
               break;
@@ -1124,7 +1124,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             else
             {
-              value = (System.Collections.ArrayList)GetChannel().get_SupportedPickUpPositionValues_Long(OID_Long, ParentId_Long, ServerObjectId);
+              value = GetChannel().get_SupportedPickUpPositionValues_Long(OID_Long, ParentId_Long, ServerObjectId);
               SessionInstance.IsServiceAlive = true;
               
               break;
@@ -1482,7 +1482,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             else
             {
-              value = (Double)GetChannel().GetPUPYOffset_Long(OID_Long, ParentId_Long, ServerObjectId);
+              value = GetChannel().GetPUPYOffset_Long(OID_Long, ParentId_Long, ServerObjectId);
               SessionInstance.IsServiceAlive = true;
               
               break;
@@ -1547,7 +1547,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
             }
             else
             {
-              proxyReturn = (Boolean)GetChannel().AssignComponentAndOffset_Long(OID_Long, ParentId_Long, ServerObjectId, pComponent__innerOid, pFeederOffset__innerOid, bIsFixed__inner);
+              proxyReturn = GetChannel().AssignComponentAndOffset_Long(OID_Long, ParentId_Long, ServerObjectId, pComponent__innerOid, pFeederOffset__innerOid, bIsFixed__inner);
               SessionInstance.IsServiceAlive = true;
               
               break;

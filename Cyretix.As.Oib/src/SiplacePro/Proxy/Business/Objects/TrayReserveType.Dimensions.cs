@@ -60,7 +60,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                     // through a cached channel. After a communication error the
                                     // next attempt then uses whatever channel the session
                                     // currently provides.
-                                    val = (double)GetChannel().get_Length_Long(OID_Long);
+                                    val = GetChannel().get_Length_Long(OID_Long);
                                     // A call that succeeded marks the service alive, so later
                                     // calls skip ForceCheckAlive until something marks the service
                                     // as not alive.
@@ -183,7 +183,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 if ((SessionInstance.IsServiceAlive || SessionInstance.IsInitializing))
                                 {
-                                    val = (double)GetChannel().get_Width_Long(OID_Long);
+                                    val = GetChannel().get_Width_Long(OID_Long);
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
@@ -273,7 +273,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 if ((SessionInstance.IsServiceAlive || SessionInstance.IsInitializing))
                                 {
-                                    val = (double)GetChannel().get_Height_Long(OID_Long);
+                                    val = GetChannel().get_Height_Long(OID_Long);
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
@@ -549,7 +549,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     // The name must match get_SeperationDistanceX_Long on the
                                     // channel exactly.
-                                    val = (double)GetChannel().get_SeperationDistanceX_Long(OID_Long);
+                                    val = GetChannel().get_SeperationDistanceX_Long(OID_Long);
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
@@ -639,7 +639,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 {
                                     // The name must match get_SeperationDistanceY_Long on the
                                     // channel exactly.
-                                    val = (double)GetChannel().get_SeperationDistanceY_Long(OID_Long);
+                                    val = GetChannel().get_SeperationDistanceY_Long(OID_Long);
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }
@@ -727,7 +727,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             {
                                 if ((SessionInstance.IsServiceAlive || SessionInstance.IsInitializing))
                                 {
-                                    val = (double)GetChannel().get_PocketWidth_Long(OID_Long);
+                                    val = GetChannel().get_PocketWidth_Long(OID_Long);
                                     SessionInstance.IsServiceAlive = true;
                                     goto EndMethod;
                                 }

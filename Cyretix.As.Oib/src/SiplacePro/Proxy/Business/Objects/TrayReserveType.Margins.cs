@@ -140,7 +140,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								{
 									// Unlike the colour, the margins are not cached; every read
 									// asks the server.
-									returnValue = (double) GetChannel().get_RightMargin_Long(OID_Long);
+									returnValue = GetChannel().get_RightMargin_Long(OID_Long);
 									SessionInstance.IsServiceAlive = true;
 									break;
 								}
@@ -245,7 +245,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								else
 								{
 									// Read from the server on every call; nothing is cached.
-									returnValue = (double) GetChannel().get_TopMargin_Long(OID_Long);
+									returnValue = GetChannel().get_TopMargin_Long(OID_Long);
 									SessionInstance.IsServiceAlive = true;
 									break;
 								}
@@ -345,7 +345,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 								else
 								{
 									// Read from the server on every call; nothing is cached.
-									returnValue = (double) GetChannel().get_BottomMargin_Long(OID_Long);
+									returnValue = GetChannel().get_BottomMargin_Long(OID_Long);
 									SessionInstance.IsServiceAlive = true;
 									break;
 								}
