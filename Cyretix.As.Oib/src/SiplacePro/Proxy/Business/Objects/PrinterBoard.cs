@@ -924,8 +924,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             // pair's key and the comment text is its value.
                             crDataValue = crData.Value;
                               long collectionRecordOid = crDataValue.Key;
-                            string value2 = value;
-                            _fieldComments.AddInternal(key, value2, collectionRecordOid);
+                            _fieldComments.AddInternal(key, value, collectionRecordOid);
                         }
                     }
                 }
@@ -944,7 +943,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                             string value = crDataValue.Value;
                             crDataValue = crData.Value;
                               long collectionRecordOid = crDataValue.Key;
-                            string value2 = value;
                             // A key whose collection record OID is unchanged is kept as is; only
                             // new or replaced records are touched, so an entry whose record OID
                             // changed is dropped and re-added under the new OID.
@@ -955,7 +953,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
                                     _fieldComments.RemoveInternal(key);
                                     removedKeys.Remove(key);
                                 }
-                                _fieldComments.AddInternal(key, value2, collectionRecordOid);
+                                _fieldComments.AddInternal(key, value, collectionRecordOid);
                             }
                         }
                         foreach (int removedKey in removedKeys)
