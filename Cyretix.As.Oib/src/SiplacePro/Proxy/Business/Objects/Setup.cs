@@ -993,11 +993,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                             int key = item.Key;
 
-                            KeyValuePair<long, string> value2 = item.Value;
+                            KeyValuePair<long, string> crDataValue = item.Value;
 
-                            string value = value2.Value;
-                            value2 = item.Value;
-                            long lOIDOfCR = value2.Key;
+                            string value = crDataValue.Value;
+                            crDataValue = item.Value;
+                            long lOIDOfCR = crDataValue.Key;
 
                             string objectValue = value;
 
@@ -1017,11 +1017,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         {
                             int key = item.Key;
 
-                            KeyValuePair<long, string> value2 = item.Value;
+                            KeyValuePair<long, string> crDataValue = item.Value;
 
-                            string value = value2.Value;
-                            value2 = item.Value;
-                            long lOIDOfCR = value2.Key;
+                            string value = crDataValue.Value;
+                            crDataValue = item.Value;
+                            long lOIDOfCR = crDataValue.Key;
 
                             string objectValue = value;
 
