@@ -194,17 +194,17 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       _fieldDefaultFixedRailPositions = new Architecture.Collections.DictionaryProxy<System.Collections.Generic.KeyValuePair<int, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.StationConveyorOperationSetting>, double>(SessionInstance, this, false, defaultFixedRailPositionsIsAssociation);
       if (data.DefaultFixedRailPositions != null)
       {
-        foreach (System.Collections.Generic.KeyValuePair<System.Collections.Generic.KeyValuePair<int, Contracts.Data.Business.Objects.StationConveyorOperationSetting>, double> pair3 in data.DefaultFixedRailPositions)
+        foreach (System.Collections.Generic.KeyValuePair<System.Collections.Generic.KeyValuePair<int, Contracts.Data.Business.Objects.StationConveyorOperationSetting>, double> pair in data.DefaultFixedRailPositions)
         {
-          int key1 = pair3.Key.Key;
-          Contracts.Data.Business.Objects.StationConveyorOperationSetting value2 = pair3.Key.Value;
+          int lane = pair.Key.Key;
+          Contracts.Data.Business.Objects.StationConveyorOperationSetting settingData = pair.Key.Value;
           // Settings are fetched through the static non-server cache, so equal setting data shares
           // one instance, owned by the dictionary.
-          Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.StationConveyorOperationSetting typedValue2 = Architecture.Objects.ObjectInstanceHelper.GetOrCreateStaticNonserver<Contracts.Data.Business.Objects.StationConveyorOperationSetting, Business.Objects.StationConveyorOperationSetting>(SessionInstance, value2, _fieldDefaultFixedRailPositions);
-          double key2 = pair3.Value;
+          Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.StationConveyorOperationSetting setting = Architecture.Objects.ObjectInstanceHelper.GetOrCreateStaticNonserver<Contracts.Data.Business.Objects.StationConveyorOperationSetting, Business.Objects.StationConveyorOperationSetting>(SessionInstance, settingData, _fieldDefaultFixedRailPositions);
+          double railPosition = pair.Value;
           // The key is the pair (lane int, setting) and the double is the rail position. The -1L
           // argument is passed the same way in every AddInternal call in this file.
-          _fieldDefaultFixedRailPositions.AddInternal(new System.Collections.Generic.KeyValuePair<int, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.StationConveyorOperationSetting>(key1, typedValue2), key2, -1L);
+          _fieldDefaultFixedRailPositions.AddInternal(new System.Collections.Generic.KeyValuePair<int, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.StationConveyorOperationSetting>(lane, setting), railPosition, -1L);
         }
       }
       // Rebuilt empty on each load, like the dictionary. A null source list gives an empty list,
@@ -212,11 +212,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
       _fieldAllowedConveyorClearanceSettings = new Architecture.Collections.ListProxy<Business.Objects.StationConveyorClearanceSetting>(SessionInstance, this, false, false);
       if (data.AllowedConveyorClearanceSettings != null)
       {
-        foreach (Contracts.Data.Business.Objects.StationConveyorClearanceSetting typedValue3 in data.AllowedConveyorClearanceSettings)
+        foreach (Contracts.Data.Business.Objects.StationConveyorClearanceSetting clearanceData in data.AllowedConveyorClearanceSettings)
         {
-          Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.StationConveyorClearanceSetting typedValue4 = Architecture.Objects.ObjectInstanceHelper.GetOrCreateStaticNonserver<Contracts.Data.Business.Objects.StationConveyorClearanceSetting, Business.Objects.StationConveyorClearanceSetting>(SessionInstance, typedValue3, _fieldAllowedConveyorClearanceSettings);
+          Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.StationConveyorClearanceSetting clearance = Architecture.Objects.ObjectInstanceHelper.GetOrCreateStaticNonserver<Contracts.Data.Business.Objects.StationConveyorClearanceSetting, Business.Objects.StationConveyorClearanceSetting>(SessionInstance, clearanceData, _fieldAllowedConveyorClearanceSettings);
           // Items are appended in the order of the source data.
-          _fieldAllowedConveyorClearanceSettings.AddInternal(typedValue4, -1L);
+          _fieldAllowedConveyorClearanceSettings.AddInternal(clearance, -1L);
         }
       }
       if (data.OptionalInputConveyorExtension2 != null)
