@@ -606,15 +606,15 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             // already known to the session is reused, not duplicated.
                             Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearFixedReserve key = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateStaticNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearFixedReserve, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearFixedReserve>(SessionInstance, keyData, _fieldLinearReserves);
                             
-                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearReserve data_fieldyple2 = kvp.Value;
-                            Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearReserve val_fieldyple1 = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearReserve, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearReserve>(SessionInstance, data_fieldyple2, _fieldLinearReserves, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LinearFeeder_m_spLinearReserves, false);
+                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearReserve linearReserveData = kvp.Value;
+                            Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearReserve linearReserve = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearReserve, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearReserve>(SessionInstance, linearReserveData, _fieldLinearReserves, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LinearFeeder_m_spLinearReserves, false);
                             
                             // An entry whose key cannot be resolved is skipped silently. The
                             // collection can therefore hold fewer entries than
                             // data.LinearReserves.
                             if (key != null)
                             {
-                                _fieldLinearReserves.AddInternal(key, val_fieldyple1);
+                                _fieldLinearReserves.AddInternal(key, linearReserve);
                             }
                         }
                     }
@@ -632,8 +632,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                             Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearFixedReserve keyData = kvp.Key;
                             Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearFixedReserve key = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateStaticNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearFixedReserve, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearFixedReserve>(SessionInstance, keyData, _fieldLinearReserves);
                             
-                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearReserve data_fieldyple2 = kvp.Value;
-                            Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearReserve val_fieldyple1 = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearReserve, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearReserve>(SessionInstance, data_fieldyple2, _fieldLinearReserves, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LinearFeeder_m_spLinearReserves, false);
+                            Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearReserve linearReserveData = kvp.Value;
+                            Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearReserve linearReserve = Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.ObjectInstanceHelper.GetOrCreateNonserver<Cyretix.As.Oib.SiplacePro.Contracts.Data.Business.Objects.LinearReserve, Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects.LinearReserve>(SessionInstance, linearReserveData, _fieldLinearReserves, Cyretix.As.Oib.SiplacePro.Proxy.Types.AssociationId.LinearFeeder_m_spLinearReserves, false);
                             
                             if (key != null)
                             {
@@ -642,14 +642,14 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                                 // instance is replaced by a remove and re-add. A key that maps to
                                 // the same instance is left untouched, so unchanged entries cause
                                 // no churn.
-                                if (containsKey && !ReferenceEquals(val_fieldyple1, _fieldLinearReserves[key]))
+                                if (containsKey && !ReferenceEquals(linearReserve, _fieldLinearReserves[key]))
                                 {
                                     _fieldLinearReserves.RemoveInternal(key);
-                                    _fieldLinearReserves.AddInternal(key, val_fieldyple1);
+                                    _fieldLinearReserves.AddInternal(key, linearReserve);
                                 }
                                 else if (!containsKey)
                                 {
-                                    _fieldLinearReserves.AddInternal(key, val_fieldyple1);
+                                    _fieldLinearReserves.AddInternal(key, linearReserve);
                                 }
                             }
                         }
