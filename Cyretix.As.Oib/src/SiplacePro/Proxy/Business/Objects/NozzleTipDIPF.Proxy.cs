@@ -442,19 +442,19 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				foreach (KeyValuePair<KeyValuePair<BusContracts.CameraType, int>, BusContracts.CameraBlob> pair in data.CameraBlobs_Int)
 				{
 				  KeyValuePair<BusContracts.CameraType, int> key = pair.Key;
-				  BusContracts.CameraType val = key.Key;
+				  BusContracts.CameraType cameraTypeData = key.Key;
 				  // The camera type is resolved as a shared server object, while the blob below is
 				  // resolved as a non-server child owned by this collection. Two definitions with
 				  // equal camera types therefore share one CameraType instance as their key part.
-				  CameraType varval = ObjectInstanceHelper.GetOrCreateServer<BusContracts.CameraType, CameraType>(SessionInstance, val);
+				  CameraType cameraType = ObjectInstanceHelper.GetOrCreateServer<BusContracts.CameraType, CameraType>(SessionInstance, cameraTypeData);
 				  key = pair.Key;
 				  // The wire format carries BlobVisionType as a plain int. It is cast back without
 				  // a range check, so an int outside the enum's defined values becomes an
 				  // undefined enum value.
-				  BlobVisionType valval = (BlobVisionType)key.Value;
-				  BusContracts.CameraBlob val1 = pair.Value;
-				  CameraBlob varval1 = ObjectInstanceHelper.GetOrCreateNonserver<BusContracts.CameraBlob, CameraBlob>(SessionInstance, val1, _fieldCameraBlobs, AssociationId.NozzleTipDIPF_m_spCameraBlobs, false);
-				  _fieldCameraBlobs.AddInternal(new KeyValuePair<CameraType, BlobVisionType>(varval, valval), varval1, -1);
+				  BlobVisionType visionType = (BlobVisionType)key.Value;
+				  BusContracts.CameraBlob blobData = pair.Value;
+				  CameraBlob cameraBlob = ObjectInstanceHelper.GetOrCreateNonserver<BusContracts.CameraBlob, CameraBlob>(SessionInstance, blobData, _fieldCameraBlobs, AssociationId.NozzleTipDIPF_m_spCameraBlobs, false);
+				  _fieldCameraBlobs.AddInternal(new KeyValuePair<CameraType, BlobVisionType>(cameraType, visionType), cameraBlob, -1);
 				}
 			  }
 			}
@@ -468,25 +468,25 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				foreach (KeyValuePair<KeyValuePair<BusContracts.CameraType, int>, BusContracts.CameraBlob> pair1 in data.CameraBlobs_Int)
 				{
 				  KeyValuePair<BusContracts.CameraType, int> key = pair1.Key;
-				  BusContracts.CameraType val = key.Key;
-				  CameraType valval = ObjectInstanceHelper.GetOrCreateServer<BusContracts.CameraType, CameraType>(SessionInstance, val);
+				  BusContracts.CameraType cameraTypeData = key.Key;
+				  CameraType cameraType = ObjectInstanceHelper.GetOrCreateServer<BusContracts.CameraType, CameraType>(SessionInstance, cameraTypeData);
 				  key = pair1.Key;
-				  BlobVisionType valval1 = (BlobVisionType)key.Value;
-				  BusContracts.CameraBlob val1 = pair1.Value;
-				  CameraBlob varval = ObjectInstanceHelper.GetOrCreateNonserver<BusContracts.CameraBlob, CameraBlob>(SessionInstance, val1, _fieldCameraBlobs, AssociationId.NozzleTipDIPF_m_spCameraBlobs, false);
-				  KeyValuePair<CameraType, BlobVisionType> pair = new KeyValuePair<CameraType, BlobVisionType>(valval, valval1);
+				  BlobVisionType visionType = (BlobVisionType)key.Value;
+				  BusContracts.CameraBlob blobData = pair1.Value;
+				  CameraBlob cameraBlob = ObjectInstanceHelper.GetOrCreateNonserver<BusContracts.CameraBlob, CameraBlob>(SessionInstance, blobData, _fieldCameraBlobs, AssociationId.NozzleTipDIPF_m_spCameraBlobs, false);
+				  KeyValuePair<CameraType, BlobVisionType> pair = new KeyValuePair<CameraType, BlobVisionType>(cameraType, visionType);
 				  bool containsKey = _fieldCameraBlobs.ContainsKey(pair);
 				  // Only a different instance under an existing key triggers remove and add. When
 				  // GetOrCreateNonserver returns the same cached instance, the entry is left as it
 				  // is.
-				  if (containsKey && varval != _fieldCameraBlobs[pair])
+				  if (containsKey && cameraBlob != _fieldCameraBlobs[pair])
 				  {
 					_fieldCameraBlobs.RemoveInternal(pair);
-					_fieldCameraBlobs.AddInternal(pair, varval, -1);
+					_fieldCameraBlobs.AddInternal(pair, cameraBlob, -1);
 				  }
 				  if (!containsKey)
 				  {
-					_fieldCameraBlobs.AddInternal(pair, varval, -1);
+					_fieldCameraBlobs.AddInternal(pair, cameraBlob, -1);
 				  }
 				}
 				// Keys absent from the incoming data are removed last, after adds and
