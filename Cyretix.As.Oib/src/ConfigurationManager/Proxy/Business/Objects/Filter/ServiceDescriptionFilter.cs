@@ -124,13 +124,13 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
                 var sd = serviceDescriptions[i];
                 var count = serviceFactoryGroup[i].Item2;
 
-                // Skipping by group size is only right when a group's members are contiguous in
-                // the input; otherwise unrelated entries are skipped and group members can appear
-                // twice.
+                // A group is added whole at its first member; its later members are passed over.
                 if (count.Count > 1)
                 {
-                    finalDescriptions.AddRange(count.OrderBy(s => s.OrderIndex));
-                    i += (count.Count - 1);
+                    if (factoryGroup.Remove(sd.FactoryElementId))
+                    {
+                        finalDescriptions.AddRange(count.OrderBy(s => s.OrderIndex));
+                    }
                 }
                 else
                 {
