@@ -496,12 +496,11 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 		/// </summary>
 		private void CheckOidRange(OIDInfo oidInfo)
 		{
-			// MaxOIDInfo here is the property, so each check makes its own remote call.
-			if (oidInfo != null && MaxOIDInfo.HighestOID > MaxOIDInfo.MaxOidIntCount)
+			if (oidInfo != null && oidInfo.HighestOID > oidInfo.MaxOidIntCount)
 			{
 				throw new NotSupportedException(string.Format(
 					"Please use the new overloaded method which uses OID of type long. The current OID range ({0}) is bigger than {1}.",
-					MaxOIDInfo.HighestOID, MaxOIDInfo.MaxOidIntCount));
+					oidInfo.HighestOID, oidInfo.MaxOidIntCount));
 			}
 		}
 

@@ -1122,8 +1122,7 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
                 {
                     CheckDisposed();
 
-                    // This is not cached, and every read calls the service. CheckOidRange reads it
-                    // twice for each check.
+                    // This is not cached, and every read calls the service.
                     return InternalGetMaxOidInfo();
                 }
                 catch (Exception e)

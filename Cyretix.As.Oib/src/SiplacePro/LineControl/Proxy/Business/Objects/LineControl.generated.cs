@@ -406,11 +406,8 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 		{
 			if (oidInfo != null)
 			{
-				// This compares the values of the MaxOIDInfo property, which makes a further
-				// service call. The oidInfo argument only controls whether the check runs, and a
-				// null argument skips it.
-				if (MaxOIDInfo.HighestOID > MaxOIDInfo.MaxOidIntCount)
-					throw new NotSupportedException(string.Format("Please use the new overloaded method which uses OID of type long. The current OID range ({0}) is bigger than {1}.", MaxOIDInfo.HighestOID, MaxOIDInfo.MaxOidIntCount));
+				if (oidInfo.HighestOID > oidInfo.MaxOidIntCount)
+					throw new NotSupportedException(string.Format("Please use the new overloaded method which uses OID of type long. The current OID range ({0}) is bigger than {1}.", oidInfo.HighestOID, oidInfo.MaxOidIntCount));
 			}
 		}
 		#endregion
