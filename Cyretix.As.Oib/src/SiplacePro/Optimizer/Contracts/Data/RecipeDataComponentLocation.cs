@@ -7,43 +7,49 @@ using Cyretix.As.Oib.Common.Utilities;
 
 namespace Cyretix.As.Oib.SiplacePro.Optimizer.Contracts.Data
 {
-    /// <summary>
-    /// No member carries DataMember, so under this DataContract none of the properties are
-    /// serialized and the type crosses the wire empty; only the log text shows them.
-    /// </summary>
     [DataContract(Namespace = Constants.NamespaceUriData)]
     public class RecipeDataComponentLocation
     {
-        /// <summary>
-        /// Adding DataMember to these properties would change the wire contract for every peer.
-        /// </summary>
+        [DataMember]
         public String Component { get; set; }
 
+        [DataMember]
         public String FeederType { get; set; }
 
+        [DataMember]
         public String ReserveType { get; set; }
 
+        [DataMember]
         public Int32 Track { get; set; }
 
+        [DataMember]
         public Int32 Division { get; set; }
 
+        [DataMember]
         public Int32 Tower { get; set; }
 
+        [DataMember]
         public Int32 Level { get; set; }
 
         /// <summary>
         /// The four pickup values are doubles logged with the current culture's formatting.
         /// </summary>
+        [DataMember]
         public Double PickupX { get; set; }
 
+        [DataMember]
         public Double PickupY { get; set; }
 
+        [DataMember]
         public Double PickupZ { get; set; }
 
+        [DataMember]
         public Double PickupPhi { get; set; }
 
+        [DataMember]
         public Boolean FixedFeeder { get; set; }
 
+        [DataMember]
         public Boolean FixedComponent { get; set; }
 
         /// <summary>
