@@ -226,10 +226,10 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
                 {
                     Inspector = new WellKnownApplicationMessageInspector(ContractsVersion);
                 }
-                // Unlike the client side, the inspector is added to the dispatch runtime only when
-                // it is created here.
-                endpointDispatcher.DispatchRuntime.MessageInspectors.Add(Inspector);
             }
+            // As on the client side, the inspector is added on every call, even when it already
+            // existed.
+            endpointDispatcher.DispatchRuntime.MessageInspectors.Add(Inspector);
         }
 
         public void Validate(ServiceEndpoint endpoint)
