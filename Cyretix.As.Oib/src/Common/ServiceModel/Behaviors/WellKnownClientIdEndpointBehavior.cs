@@ -47,16 +47,16 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
 
         public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
         {
-            // create and register the inspector only if it does not exist yet
+            // create the inspector only once
             if (Inspector == null)
             {
                 if (ContractsVersion == null)
                     Inspector = new WellKnownApplicationMessageInspector();
                 else
                     Inspector = new WellKnownApplicationMessageInspector(ContractsVersion);
-
-                endpointDispatcher.DispatchRuntime.MessageInspectors.Add(Inspector);
             }
+            // every dispatcher gets the inspector, also when it was created before
+            endpointDispatcher.DispatchRuntime.MessageInspectors.Add(Inspector);
         }
         public void Validate(ServiceEndpoint endpoint)
         {
