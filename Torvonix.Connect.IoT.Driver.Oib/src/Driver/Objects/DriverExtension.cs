@@ -90,8 +90,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Driver.Objects
         /// <summary>
         /// Create a new instance of <see cref="DriverExtension"/>
         /// </summary>
+        /// <param name="provider">A valid <see cref="IServiceProvider"/> service.</param>
         /// <param name="metadata">Extension metadata values</param>
-        public DriverExtension(IDictionary<string, object> metadata) => Setup(metadata);
+        public DriverExtension(IServiceProvider provider, IDictionary<string, object> metadata)
+            : this(provider.GetRequiredService<IDriverLogger>(), provider.GetRequiredService<ICommunicationSettings>(), provider) => Setup(metadata);
 
         #endregion Constructors
 
