@@ -103,8 +103,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
         /// </summary>
         /// <param name="strHostName">The host name of the monitoring service</param>
         /// <param name="strEndpoint">The wcf endpoint address of the monitoring service</param>
+        /// <param name="alwaysCheckCoreConnection">Passed on to a newly created Monitoring</param>
         /// <returns>The Monitoring instance, or null if the host name is empty</returns>
-        internal static Monitoring GetOrCreateInstance(string strHostName, string strEndpoint)
+        internal static Monitoring GetOrCreateInstance(string strHostName, string strEndpoint, bool alwaysCheckCoreConnection = false)
         {
             // Empty host names never reach the registry. Callers such as MonitoringBase get a null
             // owner.
@@ -137,7 +138,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                             // Creation runs inside the lock, so concurrent callers for any host
                             // wait for it. A failure here is logged and rethrown.
                             var foundBinding = ProxyEndpointHelper.CreateProxyBindingFromEndpointString(strEndpoint);
-                            retVal = new Monitoring(new EndpointAddress(strEndpoint), foundBinding);
+                            retVal = new Monitoring(new EndpointAddress(strEndpoint), foundBinding, alwaysCheckCoreConnection);
                             DictMonitoring[strHostName] = retVal;
                         }
                     }
@@ -245,7 +246,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
                 EndpointHelper.AddWellKnownApplicationBehavior(siplaceMonitoringChannelFactory.Endpoint);
                 siplaceMonitoring = EndpointHelper.GetProxyToService(siplaceMonitoringChannelFactory, ref siplaceMonitoring);
                 var strHostName = EndpointCache.DoReliableCallFactory("Monitoring", siplaceMonitoring.GetHostName, siplaceMonitoringChannelFactory);
-                return GetOrCreateInstance(strHostName, siplaceMonitoringChannelFactory.Endpoint.Address.ToString());
+                return GetOrCreateInstance(strHostName, siplaceMonitoringChannelFactory.Endpoint.Address.ToString(), alwaysCheckCoreConnection);
             }
             finally
             {

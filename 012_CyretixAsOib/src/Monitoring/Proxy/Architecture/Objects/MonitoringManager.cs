@@ -96,8 +96,9 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 		/// </summary>
 		/// <param name="strHostName">Name of the machine of which the Monitoring instance is needed</param>
 		/// <param name="strEndpoint">Endpoint of the monitoring service, used when a new instance has to be created</param>
+		/// <param name="alwaysCheckCoreConnection">Passed on to a newly created instance</param>
 		/// <returns>Monitoring instance wrapping the monitoring service on that machine</returns>
-		internal static Monitoring GetOrCreateInstance(string strHostName, string strEndpoint)
+		internal static Monitoring GetOrCreateInstance(string strHostName, string strEndpoint, bool alwaysCheckCoreConnection = false)
 		{
 			// An empty host name yields null instead of a cache entry under an empty key.
 			if (String.IsNullOrEmpty(strHostName))
@@ -127,7 +128,7 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 						if (!String.IsNullOrEmpty(strEndpoint))
 						{
 							Binding b = ProxyEndpointHelper.CreateProxyBindingFromEndpointString(strEndpoint, null);
-							ret = new Monitoring(new EndpointAddress(strEndpoint), b, false);
+							ret = new Monitoring(new EndpointAddress(strEndpoint), b, alwaysCheckCoreConnection);
 							DictMonitoring[strHostName] = ret;    // when ret was not null here, it would mean it has been disposed => replace existing instance
 						}
 					}
@@ -254,10 +255,10 @@ namespace Cyretix.As.Oib.Monitoring.Proxy.Architecture.Objects
 				EndpointHelper.AddWellKnownApplicationBehavior(epaFactory.Endpoint);
 				conn = EndpointHelper.GetProxyToService(epaFactory, ref conn, true, true);
 
-				// The alwaysCheckCoreConnection flag is not passed on; the cached instance is
-				// always created with false.
+				// The alwaysCheckCoreConnection flag only applies when a new instance is created;
+				// an instance already cached for the host is returned as it is.
 				return GetOrCreateInstance(EndpointCache.DoReliableCallFactory("Monitoring", conn.GetHostName, epaFactory),
-					epaFactory.Endpoint.Address.ToString());
+					epaFactory.Endpoint.Address.ToString(), alwaysCheckCoreConnection);
 			}
 			finally
 			{
