@@ -149,8 +149,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonit
                     DateTimeStamp = DateTime.Now,
                 };
 
-                args.NewValue = args.ServerObjectPathName;
-
                 // Without an identity, ServerObjectPathName stays null and Subobject keeps its
                 // default value.
                 if (ident != null)
@@ -158,6 +156,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonit
                     args.ServerObjectPathName = ident.FullTypePath;
                     args.Subobject = ident.ObjectType;
                 }
+
+                args.NewValue = args.ServerObjectPathName;
 
                 FireUpdate(args);
             }

@@ -114,14 +114,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonit
                ComputerName = strComputerName,
                DateTimeStamp = DateTime.Now
             };
-            // Runs before ServerObjectPathName is set from ident, so NewValue gets the field's
-            // prior value, not the path set below.
-            args.NewValue = args.ServerObjectPathName;
             if (ident != null)
             {
                args.ServerObjectPathName = ident.FullTypePath;
                args.Subobject = ident.ObjectType;
             }
+            args.NewValue = args.ServerObjectPathName;
             this.FireUpdate(args);
          }
       }

@@ -140,9 +140,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonit
                                                      ComputerName = strComputerName,
                                                      DateTimeStamp = DateTime.Now
                                                  };
-                // This runs before the identity path is assigned below, so NewValue gets whatever
-                // the constructor put into ServerObjectPathName, not ident.FullTypePath.
-                systemMonitorUpdatargs.NewValue = systemMonitorUpdatargs.ServerObjectPathName;
                 // A null ident leaves the path and Subobject as the constructor set them, and the
                 // event is still raised.
                 if (ident != null)
@@ -150,6 +147,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonit
                     systemMonitorUpdatargs.ServerObjectPathName = ident.FullTypePath;
                     systemMonitorUpdatargs.Subobject = ident.ObjectType;
                 }
+                systemMonitorUpdatargs.NewValue = systemMonitorUpdatargs.ServerObjectPathName;
 
                 FireUpdate(systemMonitorUpdatargs);
             }
