@@ -268,7 +268,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonit
                     DateTimeStamp = DateTime.Now,
                 };
 
-                args.OidPathName = args.ServerObjectPathName;
                 // Without an identity, ServerObjectId stays 0 and ServerObjectPathName stays null.
                 if (ident != null)
                 {
@@ -276,6 +275,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonit
                     args.ServerObjectPathName = ident.FullTypePath;
                     args.Subobject = ident.ObjectType;
                 }
+                args.OidPathName = args.ServerObjectPathName;
 
                 FireUpdate(args);
             }

@@ -223,9 +223,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonit
                ComputerName = strComputerName,
                DateTimeStamp = DateTime.Now
             };
-            // Copied before ServerObjectPathName is set from ident, so OidPathName gets the
-            // field's prior value, not the deleted object's path.
-            args.OidPathName = args.ServerObjectPathName;
             if (ident != null)
             {
                args.ServerObjectId = (int)ident.OID_Long;
@@ -233,6 +230,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonit
                args.ServerObjectPathName = ident.FullTypePath;
                args.Subobject = ident.ObjectType;
             }
+            args.OidPathName = args.ServerObjectPathName;
             this.FireUpdate(args);
          }
       }

@@ -261,9 +261,6 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonit
                                                      ComputerName = strComputerName,
                                                      DateTimeStamp = DateTime.Now
                                                  };
-                // This is copied before ident's path is assigned, so OidPathName holds the
-                // constructor's value of ServerObjectPathName.
-                systemMonitorUpdateArgs.OidPathName = systemMonitorUpdateArgs.ServerObjectPathName;
                 if (ident != null)
                 {
                     systemMonitorUpdateArgs.ServerObjectId = (int)ident.OID_Long;
@@ -271,6 +268,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Notifications.SystemMonit
                     systemMonitorUpdateArgs.ServerObjectPathName = ident.FullTypePath;
                     systemMonitorUpdateArgs.Subobject = ident.ObjectType;
                 }
+                systemMonitorUpdateArgs.OidPathName = systemMonitorUpdateArgs.ServerObjectPathName;
 
                 FireUpdate(systemMonitorUpdateArgs);
             }
