@@ -967,11 +967,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
                         return retVal;
                     }
                 }
-
-                // The lock statement nests on the same thread, so GetObject re-enters the session
-                // lock.
-                return GetObject(nOid, true);
             }
+
+            // GetObject is called after the lock is released, so its wait for the loaded event
+            // does not hold the session lock.
+            return GetObject(nOid, true);
         }
 
         internal NamedObjectBase GetServerObject(Int32 nOid)

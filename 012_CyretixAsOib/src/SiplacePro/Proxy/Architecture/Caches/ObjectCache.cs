@@ -917,11 +917,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
                 {
                     return collection;
                 }
-
-                // GetObject is called while the lock is held, so its wait for the loaded event
-                // runs inside the session lock.
-                return GetObject(nOid, true);
             }
+
+            // GetObject is called after the lock is released, so its wait for the loaded event
+            // does not hold the session lock.
+            return GetObject(nOid, true);
         }
 
         /// <summary>

@@ -905,11 +905,11 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Caches
                         return result;
                     }
                 }
-
-                // GetObject takes the same lock again. Monitor locks are reentrant, so this works,
-                // but the wait in GetObject then happens while this lock is still held.
-                return GetObject(nOid, true);
             }
+
+            // GetObject is called after the lock is released, so its wait for the loaded event
+            // does not hold the session lock.
+            return GetObject(nOid, true);
         }
 
         internal NamedObjectBase GetServerObject(long nOid)
