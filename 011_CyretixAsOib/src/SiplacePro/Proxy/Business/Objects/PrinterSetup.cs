@@ -1431,12 +1431,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 				if (_fieldLine != null && _fieldLine.IsServerObject)
 				{
 					// A Line already in the dictionary keeps the level it was first recorded at.
-					// Its children are still walked again.
+					// Its children are not walked again.
 					if(!dictServerObjects.ContainsKey(_fieldLine))
 					{
 						dictServerObjects.Add(_fieldLine, nHierarchyLevel);
+						_fieldLine.InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
 					}
-					_fieldLine.InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
 				}
 				if (_fieldComments != null && !_fieldComments.IsResourceObject)
 				{

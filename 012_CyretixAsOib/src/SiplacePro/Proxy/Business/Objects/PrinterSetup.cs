@@ -1844,13 +1844,13 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                     // This is to avoid complex circular parent-child-relation issues
                     if (!dictServerObjects.ContainsKey(_fieldLine))
                     {
-                        // A Line that is already in the dictionary keeps its first level, but its
-                        // subtree is still traversed.
+                        // A Line that is already in the dictionary keeps its first level, and its
+                        // subtree is not traversed again.
                         dictServerObjects.Add(_fieldLine, nHierarchyLevel);
-                    }
 
-                    // Now start recursive search at child object (e.g. for contained server objects)
-                    _fieldLine.InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
+                        // Now start recursive search at child object (e.g. for contained server objects)
+                        _fieldLine.InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
+                    }
                 }
 
                 #endregion

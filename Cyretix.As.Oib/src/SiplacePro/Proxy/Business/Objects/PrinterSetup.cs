@@ -1440,7 +1440,7 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 
         /// <summary>
         /// nHierarchyLevel is raised by one, so direct children are recorded one level below the
-        /// caller. The Line is added only once. Its own children are still walked on every visit.
+        /// caller. The Line is added only once, and its own children are walked only then.
         /// </summary>
         public override void InternalGetChildServerObjects(bool bOnlyIncludeLoaded, int nHierarchyLevel, Dictionary<Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ServerObjectBase, int> dictServerObjects)
         {
@@ -1462,8 +1462,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
                         if (!dictServerObjects.ContainsKey(_fieldLine))
                         {
                             dictServerObjects.Add(_fieldLine, nHierarchyLevel);
+                            ((InternalIObject)_fieldLine).InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
                         }
-                        ((InternalIObject)_fieldLine).InternalGetChildServerObjects(bOnlyIncludeLoaded, nHierarchyLevel, dictServerObjects);
                     }
                 }
                 if (_fieldComments != null)
