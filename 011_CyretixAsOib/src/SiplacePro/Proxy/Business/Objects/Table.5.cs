@@ -579,9 +579,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
       try
       {
-        // pFeeder must be an ObjectBase instance. Its OID, not the object, crosses the channel,
-        // and a null reference throws here.
-        var temppFeeder = ((ObjectBase)pFeeder).OID;
+        // pFeeder must be an ObjectBase instance. Its OID, not the object, crosses the channel;
+        // a null feeder (blank feeder) is sent as a null OID.
+        var temppFeeder = pFeeder == null ? (int?)null : ((ObjectBase)pFeeder).OID;
         var templStartTrack = lStartTrack;
         var tempbIsFixed = bIsFixed;
         var returnValue = false;

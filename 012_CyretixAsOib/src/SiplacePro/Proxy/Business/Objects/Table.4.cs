@@ -751,9 +751,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
       try
       {
-        // pFeeder must be a non-null ObjectBase. The cast happens before the transaction scope is
-        // opened.
-        Int64 nlFeeder = ((ObjectBase)pFeeder).OID_Long;
+        // pFeeder must be an ObjectBase, or null for a blank feeder. The cast happens before the
+        // transaction scope is opened.
+        Int64? nlFeeder = pFeeder == null ? (Int64?)null : ((ObjectBase)pFeeder).OID_Long;
         Int32 nlStartTrack = lStartTrack;
         Boolean nbIsFixed = bIsFixed;
         Boolean lRv = false;

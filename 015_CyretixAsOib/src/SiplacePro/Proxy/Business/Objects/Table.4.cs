@@ -121,9 +121,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects {
             using (var __log4net = new Cyretix.As.Oib.Common.Utilities.Log4NetRuntimeContextScope("LoadFeeder_Long")) {
                 try {
                     // The feeder must derive from ObjectBase, because only its object id is sent.
-                    // A null feeder or another implementation of IFeeder throws here, before any
-                    // server call, and the outer catch logs it.
-                    System.Int64 _pFeeder = ((Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ObjectBase)(pFeeder)).OID_Long;
+                    // Another implementation of IFeeder throws here, before any server call, and
+                    // the outer catch logs it. A null feeder (blank feeder) is sent as a null id.
+                    System.Int64? _pFeeder = pFeeder == null ? (System.Int64?)null : ((Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ObjectBase)(pFeeder)).OID_Long;
                     System.Int32 _lStartTrack = ((System.Int32)(lStartTrack));
                     System.Boolean _bIsFixed = ((System.Boolean)(bIsFixed));
                     System.Boolean _lpReturnValue = false;

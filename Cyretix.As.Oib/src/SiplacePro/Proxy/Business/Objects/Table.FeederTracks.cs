@@ -907,8 +907,8 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
 			try
 			{
 				// pFeeder must be an ObjectBase at runtime; otherwise the cast throws before any
-				// transaction is opened.
-				long pFeederOID_Long = ((Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ObjectBase)(object)pFeeder).OID_Long;
+				// transaction is opened. A null feeder (blank feeder) is sent as a null OID.
+				long? pFeederOID_Long = pFeeder == null ? (long?)null : ((Cyretix.As.Oib.SiplacePro.Proxy.Architecture.BaseClasses.ObjectBase)(object)pFeeder).OID_Long;
 				int pStartTrack = lStartTrack;
 				bool pIsFixed = bIsFixed;
 				bool pbResult = false;
