@@ -89,7 +89,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
         /// <summary>
         /// Constructs an instance and tries to get the Token from the header
         /// </summary>
-        private readonly bool _allowNullToken = true;
+        private readonly bool _allowNullToken = false;
         public OIBServiceCredentials4()
         {
             // analysing Service Request

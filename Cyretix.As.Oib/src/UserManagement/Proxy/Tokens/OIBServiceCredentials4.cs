@@ -94,7 +94,7 @@ namespace Cyretix.As.Oib.UserManagement.Proxy.Tokens
 
         #region constructor
 
-        private readonly bool _allowNullToken = true;
+        private readonly bool _allowNullToken = false;
         /// <summary>
         /// Initializes a new instance of the <see cref="OIBServiceCredentials4"/> class. Uses the token present in the current ServiceModel Header
         /// </summary>
