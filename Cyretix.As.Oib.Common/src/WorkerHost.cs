@@ -370,7 +370,7 @@ namespace Cyretix.As.Oib.Common.Utilities
 
 					ServiceDebugBehavior sb = new ServiceDebugBehavior
 					{
-						IncludeExceptionDetailInFaults = true,
+						IncludeExceptionDetailInFaults = false,
 						HttpHelpPageEnabled = true
 					};
 
@@ -422,7 +422,7 @@ namespace Cyretix.As.Oib.Common.Utilities
 
 									var sb = new ServiceDebugBehavior
 									{
-										IncludeExceptionDetailInFaults = true,
+										IncludeExceptionDetailInFaults = false,
 										HttpHelpPageEnabled = true
 									};
 									

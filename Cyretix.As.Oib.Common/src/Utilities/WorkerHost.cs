@@ -371,7 +371,7 @@ namespace Cyretix.As.Oib.Common.Utilities
 
                         ServiceDebugBehavior serviceDebugBehavior = new ServiceDebugBehavior()
                         {
-                            IncludeExceptionDetailInFaults = true,
+                            IncludeExceptionDetailInFaults = false,
                             HttpHelpPageEnabled = true
                         };
 
@@ -431,7 +431,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                                         _host.Description.Endpoints.Clear();
                                         ServiceDebugBehavior serviceDebugBehavior = new ServiceDebugBehavior()
                                         {
-                                            IncludeExceptionDetailInFaults = true,
+                                            IncludeExceptionDetailInFaults = false,
                                             HttpHelpPageEnabled = true
                                         };
 

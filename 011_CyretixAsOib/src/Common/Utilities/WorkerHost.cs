@@ -310,7 +310,7 @@ namespace Cyretix.As.Oib.Common.Utilities
 
                     ServiceDebugBehavior debug = new ServiceDebugBehavior
                                                  {
-                                                     IncludeExceptionDetailInFaults = true,
+                                                     IncludeExceptionDetailInFaults = false,
                                                      HttpHelpPageEnabled = true
                                                  };
 
@@ -367,7 +367,7 @@ namespace Cyretix.As.Oib.Common.Utilities
 
                                     ServiceDebugBehavior debug = new ServiceDebugBehavior
                                                                  {
-                                                                     IncludeExceptionDetailInFaults = true,
+                                                                     IncludeExceptionDetailInFaults = false,
                                                                      HttpHelpPageEnabled = true
                                                                  };
 

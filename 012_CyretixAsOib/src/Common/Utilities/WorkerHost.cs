@@ -354,7 +354,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                     // Apply throttling limits so we don't get hit with GetCallBackChannel limit exceded errors
                     EndpointHelper.ApplyThrottlingBehavior(host.Description, 10000, 10000, 10000);
 
-                    ServiceDebugBehavior debugBehavior = new ServiceDebugBehavior { IncludeExceptionDetailInFaults = true, HttpHelpPageEnabled = true };
+                    ServiceDebugBehavior debugBehavior = new ServiceDebugBehavior { IncludeExceptionDetailInFaults = false, HttpHelpPageEnabled = true };
                     // Behaviors is keyed by type and Add throws on a second behavior of the same
                     // type, so any existing ServiceDebugBehavior is removed first.
                     host.Description.Behaviors.RemoveAll<ServiceDebugBehavior>();
@@ -407,7 +407,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                                     // listens only on listenerAddresses.
                                     host.Description.Endpoints.Clear();
 
-                                    ServiceDebugBehavior debugBehavior = new ServiceDebugBehavior { IncludeExceptionDetailInFaults = true, HttpHelpPageEnabled = true };
+                                    ServiceDebugBehavior debugBehavior = new ServiceDebugBehavior { IncludeExceptionDetailInFaults = false, HttpHelpPageEnabled = true };
                                     host.Description.Behaviors.RemoveAll<ServiceDebugBehavior>();
                                     host.Description.Behaviors.Add(debugBehavior);
 

@@ -296,7 +296,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                     EndpointHelper.ApplyThrottlingBehavior(newHost.Description, 10000, 10000, 10000);
                     ServiceDebugBehavior debugBehavior = new ServiceDebugBehavior
                     {
-                        IncludeExceptionDetailInFaults = true,
+                        IncludeExceptionDetailInFaults = false,
                         HttpHelpPageEnabled = true
                     };
                     // The behavior is replaced rather than added, because the behaviors collection
@@ -345,7 +345,7 @@ namespace Cyretix.As.Oib.Common.Utilities
                                     _host.Description.Endpoints.Clear();
                                     ServiceDebugBehavior debugBehavior = new ServiceDebugBehavior
                                     {
-                                        IncludeExceptionDetailInFaults = true,
+                                        IncludeExceptionDetailInFaults = false,
                                         HttpHelpPageEnabled = true
                                     };
                                     _host.Description.Behaviors.RemoveAll<ServiceDebugBehavior>();
