@@ -1,5 +1,7 @@
 using Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Contracts.Oib;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -13,7 +15,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Oib
         public string Model { get; set; }
         /// <summary>
         /// The dictionary starts empty, so the property is never null unless set to null. The
-        /// values are an interface type, which needs type handling to deserialize from JSON.
+        /// values are an interface type, read from JSON as <see cref="LocationData"/>.
         /// </summary>
         public Dictionary<string, ILocationData> Locations { get; set; } = new Dictionary<string, ILocationData>();
         public Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Enums.StationType StationType { get; set; }
@@ -73,7 +75,16 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Classes.Oib
                     MetadataPropertyHandling = MetadataPropertyHandling.Ignore,
                     PreserveReferencesHandling = PreserveReferencesHandling.All,
                     ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
+                    Converters = { new LocationDataConverter() },
                 });
+        }
+
+        /// <summary>
+        /// Reads each value of <see cref="IStationData.Locations"/> as a <see cref="LocationData"/>
+        /// </summary>
+        private class LocationDataConverter : CustomCreationConverter<ILocationData>
+        {
+            public override ILocationData Create(Type objectType) => new LocationData();
         }
     }
 }
