@@ -362,9 +362,6 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.SetupCenter
             Driver.RegisterEvent("SetupCenter.Event.MaterialsMoved",
                 (EventOccurrence evt) =>
                 {
-                    // Set before the assertions, so the wait below ends even when an assertion in
-                    // this handler fails.
-                    receivedEventMaterialsMoved = true;
                     Assert.IsTrue(evt.EventProperties.ContainsKey("SetupCenter.Property.FactoryLocation"), "SetupCenter.Event.MaterialsMoved doesn't have the FactoryLocation property.");
                     Assert.IsTrue(evt.EventProperties.ContainsKey("SetupCenter.Property.MaterialsMoved"), "SetupCenter.Event.MaterialsMoved doesn't have the MaterialsMoved property."); 
 
@@ -384,9 +381,10 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests.SetupCenter
                         materialsToValidate.Remove((materialMoved["PackagingUnitLocation"]["PackagingUnit"]["UID"].Value<string>()));
                     }
 
-                    // Assertions inside the handler run on the event thread; the test thread only
-                    // waits for the flag set above them.
+                    // Assertions inside the handler run on the event thread; the flag is set only
+                    // after all of them pass, so a failed one leaves the wait below to time out.
                     Assert.IsFalse(materialsToValidate.Count > 0, "Not all moved materials information where received");
+                    receivedEventMaterialsMoved = true;
                 });
 
             // single material movement
