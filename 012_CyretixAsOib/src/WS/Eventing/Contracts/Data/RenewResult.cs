@@ -44,7 +44,6 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         /// <param name="subscription">Value to set <see cref="Subscription" /></param>
         public RenewResult(Expires expires, Subscription subscription)
         {
-            // Only Subscription is a DataMember; Expires carries MessageHeader instead.
             Expires = expires;
             Subscription = subscription;
         }
@@ -52,7 +51,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         /// <summary>
         ///     Gets or sets the expiration instance
         /// </summary>
-        [MessageHeader(Name = "Expires")]
+        [DataMember(Name = "Expires")]
         public Expires Expires { get; set; }
 
         /// <summary>

@@ -36,11 +36,7 @@ namespace Cyretix.As.Oib.WS.Eventing.Contracts.Data
         }
 
         #region DataMember
-        /// <summary>
-        /// This member has [MessageHeader] instead of [DataMember], so the data contract serializer
-        /// does not write it with this type. Only Subscription goes into the data contract.
-        /// </summary>
-        [MessageHeader(Name = "Expires")]
+        [DataMember(Name = "Expires")]
         public Expires Expires { get; set; }
 
         [DataMember(Name = "Subscription", Order=1)]
