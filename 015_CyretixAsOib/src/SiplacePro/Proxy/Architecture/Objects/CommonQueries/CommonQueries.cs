@@ -703,11 +703,12 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Architecture.Objects.CommonQueries
         }
 
         /// <summary>
-        /// Only the line identity is validated and sent in the input built here.
+        /// Only the line identity is validated; the key is sent beside it in the input built here.
         /// </summary>
         public QueryRecipesForCustomDataExtensionResult QueryRecipesForCustomDataExtension(Identity lineIdentity, string customDataExtensionKey)
         {
             var result = CheckIdentityForObjectTypeAndCopyToParam(lineIdentity, ObjectServerType.Line);
+            result.AdditionalStringParameter = customDataExtensionKey;
 
             return new QueryRecipesForCustomDataExtensionResult(
                 ExecuteQueryWithResult(GetChannel().QueryRecipesForCustomDataExtension, result, "QueryRecipesForCustomDataExtension"), SessionInstance);
