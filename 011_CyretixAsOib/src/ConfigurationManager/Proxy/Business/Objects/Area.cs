@@ -376,9 +376,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             {
                 // The removed entry is added back to the list and registered in the cache again,
                 // together with its subobjects.
-                case AssociationIds.Area_ProductionLines: this.ProductionLines.AddInternal((ProductionLine)removedArgs.Value.ReferenceTypeValue); Session.CurrentSession.ObjectCache.AddProductionLineAndSubobjectsToObjectCache((ProductionLine)removedArgs.Value.ReferenceTypeValue); break;
-                case AssociationIds.Area_WorkCells: this.WorkCells.AddInternal((WorkCell)removedArgs.Value.ReferenceTypeValue); Session.CurrentSession.ObjectCache.AddWorkCellAnsSubobjectsToObjectCache((WorkCell)removedArgs.Value.ReferenceTypeValue); break;
-                case AssociationIds.Area_StorageZones: this.StorageZones.AddInternal((StorageZone)removedArgs.Value.ReferenceTypeValue); Session.CurrentSession.ObjectCache.AddStorageZoneAnsSubobjectsToObjectCache((StorageZone)removedArgs.Value.ReferenceTypeValue); break;
+                case AssociationIds.Area_ProductionLines: this.ProductionLines.InsertInternalCheckExisting(removedArgs.Index, (ProductionLine)removedArgs.Value.ReferenceTypeValue); Session.CurrentSession.ObjectCache.AddProductionLineAndSubobjectsToObjectCache((ProductionLine)removedArgs.Value.ReferenceTypeValue); break;
+                case AssociationIds.Area_WorkCells: this.WorkCells.InsertInternalCheckExisting(removedArgs.Index, (WorkCell)removedArgs.Value.ReferenceTypeValue); Session.CurrentSession.ObjectCache.AddWorkCellAnsSubobjectsToObjectCache((WorkCell)removedArgs.Value.ReferenceTypeValue); break;
+                case AssociationIds.Area_StorageZones: this.StorageZones.InsertInternalCheckExisting(removedArgs.Index, (StorageZone)removedArgs.Value.ReferenceTypeValue); Session.CurrentSession.ObjectCache.AddStorageZoneAnsSubobjectsToObjectCache((StorageZone)removedArgs.Value.ReferenceTypeValue); break;
             }
             this.SetVersionFromUndo(removedArgs.OldVersion);
         }

@@ -268,7 +268,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             switch (removedArgs.AssociationId)
             {
                 case AssociationIds.ProductionLine_WorkCells:
-                    WorkCells.AddInternal((WorkCell)removedArgs.Value.ReferenceTypeValue);
+                    WorkCells.InsertInternalCheckExisting(removedArgs.Index, (WorkCell)removedArgs.Value.ReferenceTypeValue);
                     Session.CurrentSession.ObjectCache.AddWorkCellAnsSubobjectsToObjectCache((WorkCell)removedArgs.Value.ReferenceTypeValue);
                     break;
             }

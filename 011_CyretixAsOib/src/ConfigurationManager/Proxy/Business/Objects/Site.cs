@@ -409,15 +409,15 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             switch (removedArgs.AssociationId)
             {
                 case AssociationIds.Site_ProductionLines:
-                    ProductionLines.AddInternal((ProductionLine)removedArgs.Value.ReferenceTypeValue);
+                    ProductionLines.InsertInternalCheckExisting(removedArgs.Index, (ProductionLine)removedArgs.Value.ReferenceTypeValue);
                     Session.CurrentSession.ObjectCache.AddProductionLineAndSubobjectsToObjectCache((ProductionLine)removedArgs.Value.ReferenceTypeValue);
                     break;
                 case AssociationIds.Site_WorkCells:
-                    WorkCells.AddInternal((WorkCell)removedArgs.Value.ReferenceTypeValue);
+                    WorkCells.InsertInternalCheckExisting(removedArgs.Index, (WorkCell)removedArgs.Value.ReferenceTypeValue);
                     Session.CurrentSession.ObjectCache.AddWorkCellAnsSubobjectsToObjectCache((WorkCell)removedArgs.Value.ReferenceTypeValue);
                     break;
                 case AssociationIds.Site_Areas:
-                    Areas.AddInternal((Area)removedArgs.Value.ReferenceTypeValue);
+                    Areas.InsertInternalCheckExisting(removedArgs.Index, (Area)removedArgs.Value.ReferenceTypeValue);
                     Session.CurrentSession.ObjectCache.AddAreaAndSubobjectsToObjectCache((Area)removedArgs.Value.ReferenceTypeValue);
                     break;
             }

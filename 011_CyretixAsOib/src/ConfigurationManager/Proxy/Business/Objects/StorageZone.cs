@@ -242,7 +242,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             {
                 case Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Notifications.AssociationIds.StorageZone_StorageUnits:
                     // The removed unit is added back and registered in the object cache again.
-                    _storageUnits.AddInternal((StorageUnit)removedArgs.Value.ReferenceTypeValue);
+                    _storageUnits.InsertInternalCheckExisting(removedArgs.Index, (StorageUnit)removedArgs.Value.ReferenceTypeValue);
                     Cyretix.As.Oib.ConfigurationManager.Proxy.Architecture.Objects.Session.CurrentSession.ObjectCache.AddStorageUnitToObjectCache((StorageUnit)removedArgs.Value.ReferenceTypeValue);
                     break;
             }

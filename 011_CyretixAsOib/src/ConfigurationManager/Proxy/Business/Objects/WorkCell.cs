@@ -243,7 +243,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             switch (removedArgs.AssociationId)
             {
                 case AssociationIds.WorkCell_SubWorkCells:
-                    _workCells.AddInternal((WorkCell)removedArgs.Value.ReferenceTypeValue);
+                    _workCells.InsertInternalCheckExisting(removedArgs.Index, (WorkCell)removedArgs.Value.ReferenceTypeValue);
                     // update object cache
                     Session.CurrentSession.ObjectCache.AddWorkCellAnsSubobjectsToObjectCache((WorkCell)removedArgs.Value.ReferenceTypeValue);
                     break;

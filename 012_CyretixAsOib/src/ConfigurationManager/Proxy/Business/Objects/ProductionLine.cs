@@ -219,7 +219,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects {
     internal override void UndoListRemoved(ListRemovedArgs removedArgs) {
       switch (removedArgs.AssociationId) {
         case Contracts.Data.Notifications.AssociationIds.ProductionLine_WorkCells:
-          WorkCells.AddInternal((WorkCell)removedArgs.Value.ReferenceTypeValue);
+          WorkCells.InsertInternalCheckExisting(removedArgs.Index, (WorkCell)removedArgs.Value.ReferenceTypeValue);
           Session.CurrentSession.ObjectCache.AddWorkCellAnsSubobjectsToObjectCache((WorkCell)removedArgs.Value.ReferenceTypeValue);
           break;
       }

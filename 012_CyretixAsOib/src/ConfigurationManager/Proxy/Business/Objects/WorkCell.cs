@@ -205,8 +205,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
             AssociationIds id = removedArgs.AssociationId;
             if (id == AssociationIds.WorkCell_SubWorkCells)
             {
-                // The removed entry is appended at the end; its original index is not used here.
-                SubWorkCells.AddInternal((WorkCell)removedArgs.Value.ReferenceTypeValue);
+                // The removed entry goes back at its recorded index.
+                SubWorkCells.InsertInternalCheckExisting(removedArgs.Index, (WorkCell)removedArgs.Value.ReferenceTypeValue);
                 Session.CurrentSession.ObjectCache.AddWorkCellAnsSubobjectsToObjectCache((WorkCell)removedArgs.Value.ReferenceTypeValue);
             }
             SetVersionFromUndo(removedArgs.OldVersion);

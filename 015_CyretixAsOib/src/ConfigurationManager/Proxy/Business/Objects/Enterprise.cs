@@ -317,8 +317,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         {
             if (removedArgs.AssociationId == AssociationIds.Enterise_Sites)
             {
-                // The removed site is appended to the end, not reinserted at the recorded index.
-                Sites.AddInternal((Site)removedArgs.Value.ReferenceTypeValue);
+                // The removed site is reinserted at the recorded index.
+                Sites.InsertInternalCheckExisting(removedArgs.Index, (Site)removedArgs.Value.ReferenceTypeValue);
                 Session.CurrentSession.ObjectCache.AddSiteAndSubobjectsToObjectCache((Site)removedArgs.Value.ReferenceTypeValue);
             }
 

@@ -385,24 +385,24 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         }
         
         /// <summary>
-        /// Reverses a remove. The item is appended and re-cached with its subobjects.
+        /// Reverses a remove. The item goes back at its recorded index and is re-cached with its subobjects.
         /// </summary>
         internal override void UndoListRemoved(ListRemovedArgs removedArgs)
         {
             switch (removedArgs.AssociationId)
             {
                 case Contracts.Data.Notifications.AssociationIds.Area_ProductionLines:
-                    ProductionLines.AddInternal((ProductionLine)removedArgs.Value.ReferenceTypeValue);
+                    ProductionLines.InsertInternalCheckExisting(removedArgs.Index, (ProductionLine)removedArgs.Value.ReferenceTypeValue);
 					Session.CurrentSession.ObjectCache.AddProductionLineAndSubobjectsToObjectCache((ProductionLine)removedArgs.Value.ReferenceTypeValue);
                     break;
 
                 case Contracts.Data.Notifications.AssociationIds.Area_WorkCells:
-                    WorkCells.AddInternal((WorkCell)removedArgs.Value.ReferenceTypeValue);
+                    WorkCells.InsertInternalCheckExisting(removedArgs.Index, (WorkCell)removedArgs.Value.ReferenceTypeValue);
 					Session.CurrentSession.ObjectCache.AddWorkCellAnsSubobjectsToObjectCache((WorkCell)removedArgs.Value.ReferenceTypeValue);
                     break;
 
                 case Contracts.Data.Notifications.AssociationIds.Area_StorageZones:
-                    StorageZones.AddInternal((StorageZone)removedArgs.Value.ReferenceTypeValue);
+                    StorageZones.InsertInternalCheckExisting(removedArgs.Index, (StorageZone)removedArgs.Value.ReferenceTypeValue);
 					Session.CurrentSession.ObjectCache.AddStorageZoneAnsSubobjectsToObjectCache((StorageZone)removedArgs.Value.ReferenceTypeValue);
                     break;
             }

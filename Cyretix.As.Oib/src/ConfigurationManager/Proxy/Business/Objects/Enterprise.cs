@@ -199,7 +199,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         {
             if (removedArgs.AssociationId == Contracts.Data.Notifications.AssociationIds.Enterise_Sites)
             {
-                this.Sites.AddInternal((Site)removedArgs.Value.ReferenceTypeValue);
+                this.Sites.InsertInternalCheckExisting(removedArgs.Index, (Site)removedArgs.Value.ReferenceTypeValue);
                 Session.CurrentSession.ObjectCache.AddSiteAndSubobjectsToObjectCache((Site)removedArgs.Value.ReferenceTypeValue);
             }
             base.SetVersionFromUndo(removedArgs.OldVersion);

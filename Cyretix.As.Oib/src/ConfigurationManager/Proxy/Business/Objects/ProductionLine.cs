@@ -215,7 +215,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 		{
 			if (removedArgs.AssociationId == AssociationIds.ProductionLine_WorkCells)
 			{
-				WorkCells.AddInternal((WorkCell)removedArgs.Value.ReferenceTypeValue);
+				WorkCells.InsertInternalCheckExisting(removedArgs.Index, (WorkCell)removedArgs.Value.ReferenceTypeValue);
 				Session.CurrentSession.ObjectCache.AddWorkCellAnsSubobjectsToObjectCache((WorkCell)removedArgs.Value.ReferenceTypeValue);
 			}
 			SetVersionFromUndo(removedArgs.OldVersion);

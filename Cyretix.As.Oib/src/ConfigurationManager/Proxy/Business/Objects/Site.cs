@@ -443,22 +443,22 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         }
 
         /// <summary>
-        /// The item goes back through AddInternal. Its recorded index is not used here.
+        /// The item goes back at its recorded index.
         /// </summary>
         internal override void UndoListRemoved(ListRemovedArgs removedArgs)
         {
             switch (removedArgs.AssociationId)
             {
                 case AssociationIds.Site_ProductionLines:
-                    ProductionLines.AddInternal((ProductionLine)removedArgs.Value.ReferenceTypeValue);
+                    ProductionLines.InsertInternalCheckExisting(removedArgs.Index, (ProductionLine)removedArgs.Value.ReferenceTypeValue);
                     Session.CurrentSession.ObjectCache.AddProductionLineAndSubobjectsToObjectCache((ProductionLine)removedArgs.Value.ReferenceTypeValue);
                     break;
                 case AssociationIds.Site_WorkCells:
-                    WorkCells.AddInternal((WorkCell)removedArgs.Value.ReferenceTypeValue);
+                    WorkCells.InsertInternalCheckExisting(removedArgs.Index, (WorkCell)removedArgs.Value.ReferenceTypeValue);
                     Session.CurrentSession.ObjectCache.AddWorkCellAnsSubobjectsToObjectCache((WorkCell)removedArgs.Value.ReferenceTypeValue);
                     break;
                 case AssociationIds.Site_Areas:
-                    Areas.AddInternal((Area)removedArgs.Value.ReferenceTypeValue);
+                    Areas.InsertInternalCheckExisting(removedArgs.Index, (Area)removedArgs.Value.ReferenceTypeValue);
                     Session.CurrentSession.ObjectCache.AddAreaAndSubobjectsToObjectCache((Area)removedArgs.Value.ReferenceTypeValue);
                     break;
                 default:

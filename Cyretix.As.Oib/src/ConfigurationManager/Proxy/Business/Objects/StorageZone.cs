@@ -209,9 +209,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
 		{
 			if (removedArgs.AssociationId == AssociationIds.StorageZone_StorageUnits)
 			{
-				// The unit is appended, not reinserted at the recorded index, so after undo its
-				// position can differ from where it was.
-				_storageUnits.AddInternal((StorageUnit) removedArgs.Value.ReferenceTypeValue);
+				// The unit is reinserted at the recorded index, where it was before the removal.
+				_storageUnits.InsertInternalCheckExisting(removedArgs.Index, (StorageUnit) removedArgs.Value.ReferenceTypeValue);
 				CurrentSession.ObjectCache.AddStorageUnitToObjectCache((StorageUnit)removedArgs.Value.ReferenceTypeValue);
 			}
 

@@ -346,9 +346,8 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects
         {
             if (removedArgs.AssociationId == AssociationIds.WorkCell_SubWorkCells)
             {
-                // AddInternal appends the restored cell at the end of the list; the index stored
-                // in the removed args is not used here.
-                this._workCells.AddInternal((WorkCell)removedArgs.Value.ReferenceTypeValue);
+                // The restored cell goes back at the index stored in the removed args.
+                this._workCells.InsertInternalCheckExisting(removedArgs.Index, (WorkCell)removedArgs.Value.ReferenceTypeValue);
                 Session.CurrentSession.ObjectCache.AddWorkCellAnsSubobjectsToObjectCache((WorkCell)removedArgs.Value.ReferenceTypeValue);
             }
 
