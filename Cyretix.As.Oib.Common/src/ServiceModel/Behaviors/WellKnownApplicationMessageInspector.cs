@@ -168,9 +168,8 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
 
 
         /// <summary>
-        /// Sends the contracts version as four ints in Major, Minor, MajorRevision, MinorRevision
-        /// order; MajorRevision and MinorRevision are the high and low 16 bits of the Revision
-        /// part, not Build and Revision.
+        /// Sends the contracts version as four ints in Major, Minor, Build, Revision order, the
+        /// order in which EndpointHelper.CurrentClientDataContractsVersion reads them.
         /// </summary>
         public WellKnownApplicationMessageInspector(Version contractsVersion)
             : this()
@@ -178,8 +177,8 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
             this._dataContractVersionNumbers = new int[]{
                 contractsVersion.Major,
                 contractsVersion.Minor,
-                contractsVersion.MajorRevision,
-                contractsVersion.MinorRevision};
+                contractsVersion.Build,
+                contractsVersion.Revision};
         }
 
 

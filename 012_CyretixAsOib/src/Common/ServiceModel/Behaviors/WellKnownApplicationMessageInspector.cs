@@ -103,9 +103,7 @@ namespace Cyretix.As.Oib.Common.ServiceModel.Behaviors
         public WellKnownApplicationMessageInspector(System.Version contractsVersion)
             :this()
         {
-            // MajorRevision and MinorRevision are the high and low 16 bits of Revision, not Build.
-            // For example, 6.0.12.65539 gives [6, 0, 1, 3].
-            _dataContractVersionNumbers = new int[] { contractsVersion.Major, contractsVersion.Minor, contractsVersion.MajorRevision, contractsVersion.MinorRevision };
+            _dataContractVersionNumbers = new int[] { contractsVersion.Major, contractsVersion.Minor, contractsVersion.Build, contractsVersion.Revision };
         }
         #region Implementation of IClientMessageInspector
 
