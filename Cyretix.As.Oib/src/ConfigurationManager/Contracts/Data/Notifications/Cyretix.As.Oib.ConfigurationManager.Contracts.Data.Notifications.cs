@@ -177,10 +177,7 @@ namespace Cyretix.As.Oib.ConfigurationManager.Contracts.Data.Notifications
 		public bool BoolValue;
 		[DataMember]
 		public DateTime DateTimeValue;
-		/// <summary>
-		/// DeletedObjects has no DataMember, so a Reserved_1 variant loses its payload when
-		/// serialized and arrives with DeletedObjects null.
-		/// </summary>
+		[DataMember]
 		public List<PersistBase> DeletedObjects;
 		[DataMember]
 		public double DoubleValue;
