@@ -58,9 +58,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// <returns>true if the incoming dictionary contains element that has the specified key else returns false</returns>
         public static bool Contains<K, V>(this ConcurrentDictionary<K, V> dictionary, System.Func<KeyValuePair<K, V>, bool> predicate)
         {
-            // An entry whose value is null counts as not found, and so does any match at all when
-            // V is a non-nullable value type.
-            return dictionary.FirstOrDefault(predicate).Value != null;
+            return dictionary.Any(predicate);
         }
     }
 }

@@ -90,7 +90,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         {   
             // The result goes through text so that stored values such as "yes", "1" or "t" are
             // accepted.
-            return dic.Get(key, defaultValue).ToString().ToBoolean(defaultValue);
+            return dic.Get<object>(key, defaultValue).ToString().ToBoolean(defaultValue);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.ExtensionBase.Extensions
         /// <returns>value for the specified key, else default</returns>
         public static int GetValue(this IDictionary<string, object> dic, string key, int defaultValue)
         {
-            return dic.Get(key, defaultValue).ToString().ToInt(defaultValue);
+            return dic.Get<object>(key, defaultValue).ToString().ToInt(defaultValue);
         }
 
         /// <summary>
