@@ -1,5 +1,6 @@
 using Torvonix.Connect.IoT.Driver.Oib.DriverMock;
 using Torvonix.Connect.IoT.Driver.Oib.DriverMock.TestScenario;
+using Torvonix.Connect.IoT.Driver.Oib.SdkMock.MockServer;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -36,6 +37,27 @@ namespace Torvonix.Connect.IoT.Driver.Oib.Tests
             })));
             Assert.AreEqual("Recipes\\Recipe1", (string)recipe["RecipeFullPath"]);
             Assert.AreEqual("R1", (string)recipe["Boards"][0]["PlacementLists"][0]["ComponentPlacements"][0]["ReferenceDesignator"]);
+        }
+
+        /// <summary>
+        /// A scenario given its own SiplacePro server registers that server.
+        /// </summary>
+        [TestMethod]
+        public async Task JobDetailsFromTheScenariosOwnServer()
+        {
+            var server = new MockSiplaceProServer();
+            server.AddDefaultDummyData();
+            TestScenario scenario = await new TestScenario()
+                                          .SetOneSiteMultipleLines()
+                                          .RegisterSPIServer("Enterprise", server)
+                                          .Connect();
+
+            JArray jobs = JArray.Parse(scenario.Driver.ExecuteCommand<string>(new ExecuteCommand("SiplacePro.Command.GetJobDetails", new Dictionary<string, object>
+            {
+                { "LineFullPath", "Line1" },
+                { "JobFullPath", "Jobs\\Job1" }
+            })));
+            Assert.AreEqual("Setups\\Setup1", (string)jobs[0]["JobSetupFullPath"]);
         }
 
         /// <summary>

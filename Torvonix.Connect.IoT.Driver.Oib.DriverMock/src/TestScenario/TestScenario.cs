@@ -45,11 +45,11 @@ namespace Torvonix.Connect.IoT.Driver.Oib.DriverMock.TestScenario
       if (server == null)
       {
         server = new MockSiplaceProServer();
-        configurationServer.RegisterMockService(layoutElement, server.GetServiceDescription());
 
         // Add dummy data.
         server.AddDefaultDummyData();
       }
+      configurationServer.RegisterMockService(layoutElement, server.GetServiceDescription());
 
       return this;
     }
