@@ -259,7 +259,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
             try
             {
                 // Active assists are tracked only after the send succeeds. On failure the error is
-                // logged and the serialized assists are still returned.
+                // logged and passed on to the caller.
                 serviceChannel.SendOperatorAssist(msg);
 
                 foreach (var assist in msg.CreateOrUpdateAssists)
@@ -294,6 +294,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
             catch (Exception e)
             {
                 m_Log.Error($"OperatorAssist - Failed Sending CreateOrUpdateOperatorAssist '{e.Message}'");
+                throw;
             }
             finally
             {
@@ -345,6 +346,7 @@ namespace Torvonix.Connect.IoT.Driver.Oib.OperatorAssist
             catch (Exception e)
             {
                 m_Log.Error($"OperatorAssist - Failed Sending CreateOrUpdateOperatorAssist '{e.Message}'");
+                throw;
             }
             finally
             {
