@@ -459,10 +459,9 @@ namespace Cyretix.As.Oib.ConfigurationManager.Proxy.Business.Objects.Filter
                     bool endpointmatched;
                     if (criteria.SearchForHealthCheckEndpointSubstring)
                     {
-                        // A null health-check endpoint on the service throws here, unlike the
-                        // exact comparison below, which handles null.
-                        endpointmatched = service.HealthCheckEndpoint.ToLowerInvariant()
-                            .Contains(criteria.HealthCheckEndpoint.ToLowerInvariant());
+                        // A service without a health-check endpoint does not match.
+                        endpointmatched = service.HealthCheckEndpoint?.ToLowerInvariant()
+                            .Contains(criteria.HealthCheckEndpoint.ToLowerInvariant()) == true;
                     }
                     else
                     {
