@@ -65,9 +65,8 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 		}
 
 		/// <summary>
-		/// Probes the service immediately instead of returning the last timer result. Exceptions
-		/// are only logged here, so the returned flag is whatever the last probe left. A failed
-		/// probe here does not clear ServiceAlive; only the timer path does that.
+		/// Probes the service immediately instead of returning the last timer result. A failed
+		/// probe is logged and clears ServiceAlive, as the timer path does.
 		/// </summary>
 		public bool IsServiceAlive()
 		{
@@ -78,6 +77,11 @@ namespace Cyretix.As.Oib.SiplacePro.LineControl.Proxy.Business.Objects
 			catch (Exception ex)
 			{
 				Logger.DoLog(Logger.LogLevel.Info, "InternalCallCheckAlive got exception: " + ex);
+				if (ServiceAlive)
+				{
+					FireServiceUnreachableEvent(ex.ToString());
+				}
+				ServiceAlive = false;
 			}
 
 			return ServiceAlive;
