@@ -10,9 +10,9 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Objects
     {
         #region Properties
 
-        public TableType ID
+        public Types.TableType ID
         {
-            get; 
+            get; set;
         }
 
         #endregion

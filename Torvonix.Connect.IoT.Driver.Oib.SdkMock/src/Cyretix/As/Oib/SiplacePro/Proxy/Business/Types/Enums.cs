@@ -155,4 +155,45 @@ namespace Cyretix.As.Oib.SiplacePro.Proxy.Business.Types
         Outer = 14,
         
     }
+
+    [System.Flags]
+    public enum TableType
+    {
+        Undefined = 0,
+        Virtual = 1,
+        Wpc120 = 2,
+        ChangeoverWpc60X = 3,
+        Changeover120 = 4,
+        Changeover120F = 8,
+        Changeover72 = 16,
+        Mtc1 = 32,
+        Changeover120_0201 = 64,
+        Changeover90 = 128,
+        Mtc2 = 256,
+        Changeover_40X = 512,
+        Changeover90D = 1024,
+        ChangeoverWpc90D = 2048,
+        Sws_12_1_3 = 4096,
+        Changeover_34X = 8192,
+        ChangeoverWpc90 = 16384,
+        Sws_12_2_4 = 32768,
+        Changeover_60X = 65536,
+        Fixed_60X = 65537,
+        FixedWpc60X = 65538,
+        Fixed_40X = 65539,
+        Fixed_34X = 65540,
+        ChangeoverDx_60X = 65541,
+        ChangeoverDxWpc60X = 65542,
+        ChangeoverDx_40X = 65543,
+        ChangeoverDx_34X = 65544,
+        ChangeoverWpc40X = 65545,
+        Changeover_60E = 65546,
+        Fixed_60E = 65547,
+        ThPlateE = 65548,
+        FixedJtfMl_40X = 65549,
+        FixedTrayUnit_40X = 65550,
+        Mws_5_1 = 65551,
+        Mws_5_2 = 65552,
+        Changeover_45X = 65555,
+    }
 }
